@@ -116,7 +116,7 @@ namespace PelneRex.Shared.Exceptions
             var EnglishMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Accelerator.MaximumLengthOfTenantDatabaseSuffixIs30Charterers;
             var exception = new AcceleratorException(EnglishMessage) { ExceptionCode = "Shared-Accelerator-62A89CDD", ResourceKey = "MaximumLengthOfTenantDatabaseSuffixIs30Charterers", ResourceFileName = "Accelerator", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Accelerator.Culture))
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Accelerator.ResourceManager.GetString("MaximumLengthOfTenantDatabaseSuffixIs30Charterers");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Accelerator.ResourceManager.GetString("MaximumLengthOfTenantDatabaseSuffixIs30Charterers", System.Globalization.CultureInfo.InvariantCulture);
             return exception.AddMetadata();
         }
 
@@ -126,7 +126,7 @@ namespace PelneRex.Shared.Exceptions
             var EnglishMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Accelerator.MaximumLengthOfTenantName100Charterers;
             var exception = new AcceleratorException(EnglishMessage) { ExceptionCode = "Shared-Accelerator-75412264", ResourceKey = "MaximumLengthOfTenantName100Charterers", ResourceFileName = "Accelerator", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Accelerator.Culture))
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Accelerator.ResourceManager.GetString("MaximumLengthOfTenantName100Charterers");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Accelerator.ResourceManager.GetString("MaximumLengthOfTenantName100Charterers", System.Globalization.CultureInfo.InvariantCulture);
             return exception.AddMetadata();
         }
 
@@ -136,7 +136,7 @@ namespace PelneRex.Shared.Exceptions
             var EnglishMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Accelerator.NoTenantNameProvided;
             var exception = new AcceleratorException(EnglishMessage) { ExceptionCode = "Shared-Accelerator-C462F451", ResourceKey = "NoTenantNameProvided", ResourceFileName = "Accelerator", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Accelerator.Culture))
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Accelerator.ResourceManager.GetString("NoTenantNameProvided");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Accelerator.ResourceManager.GetString("NoTenantNameProvided", System.Globalization.CultureInfo.InvariantCulture);
             return exception.AddMetadata();
         }
 

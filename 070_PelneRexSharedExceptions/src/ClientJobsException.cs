@@ -105,7 +105,7 @@ namespace PelneRex.Shared.Exceptions
                 // GetString is called without a culture argument here. That lookup gives the
                 // invariant text only under the condition this branch is entered in; the pattern
                 // relies on that.
-                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("AttributeHasNotBeenSet");
+                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("AttributeHasNotBeenSet", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ClientJobsException>();
         }
@@ -121,7 +121,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRexExceptions.ClientJobs.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("AudienceDefinitionNotFound");
+                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("AudienceDefinitionNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ClientJobsException>();
         }
@@ -137,7 +137,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRexExceptions.ClientJobs.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("CachedAttributeListNotFound");
+                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("CachedAttributeListNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ClientJobsException>();
         }
@@ -153,7 +153,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRexExceptions.ClientJobs.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("ChannelContactKeyDoesNotReferenceNoSQLDatabaseDefinition");
+                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("ChannelContactKeyDoesNotReferenceNoSQLDatabaseDefinition", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ClientJobsException>();
         }
@@ -169,7 +169,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRexExceptions.ClientJobs.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("ChannelContactKeyIsNotParameterAttributeUnableToDetermineCollectionToUpdate");
+                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("ChannelContactKeyIsNotParameterAttributeUnableToDetermineCollectionToUpdate", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ClientJobsException>();
         }
@@ -185,7 +185,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRexExceptions.ClientJobs.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("ChannelContactKeyReferencesMissingNoSQLDatabaseDefinition");
+                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("ChannelContactKeyReferencesMissingNoSQLDatabaseDefinition", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ClientJobsException>();
         }
@@ -201,7 +201,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRexExceptions.ClientJobs.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("ChannelDoesNotReSubscribe");
+                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("ChannelDoesNotReSubscribe", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ClientJobsException>();
         }
@@ -217,7 +217,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRexExceptions.ClientJobs.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("ChannelNotFound");
+                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("ChannelNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ClientJobsException>();
         }
@@ -233,7 +233,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRexExceptions.ClientJobs.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("CollectionTypeNotValid");
+                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("CollectionTypeNotValid", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ClientJobsException>();
         }
@@ -249,7 +249,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRexExceptions.ClientJobs.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("CompletedResultsNotFoundForWaterfallInstance");
+                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("CompletedResultsNotFoundForWaterfallInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ClientJobsException>();
         }
@@ -265,7 +265,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRexExceptions.ClientJobs.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("ContentManagementConnectorNotFound");
+                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("ContentManagementConnectorNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ClientJobsException>();
         }
@@ -308,7 +308,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRexExceptions.ClientJobs.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("ExternalFolderHasNotBeenConfigured");
+                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("ExternalFolderHasNotBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ClientJobsException>();
         }
@@ -324,7 +324,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRexExceptions.ClientJobs.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("FailedToAlterTable");
+                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("FailedToAlterTable", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ClientJobsException>();
         }
@@ -340,7 +340,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRexExceptions.ClientJobs.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("FileIDDoesNotMatchAnOffer");
+                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("FileIDDoesNotMatchAnOffer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ClientJobsException>();
         }
@@ -356,7 +356,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRexExceptions.ClientJobs.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("FileOutputDirectoryConfigurationPropertyCouldNotBeFound");
+                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("FileOutputDirectoryConfigurationPropertyCouldNotBeFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ClientJobsException>();
         }
@@ -372,7 +372,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRexExceptions.ClientJobs.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("FileOutputDirectoryConfigurationPropertyCouldNotBeFoundToExecuteStorageItemExportJob");
+                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("FileOutputDirectoryConfigurationPropertyCouldNotBeFoundToExecuteStorageItemExportJob", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ClientJobsException>();
         }
@@ -388,7 +388,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRexExceptions.ClientJobs.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("ItemToTestNotFound");
+                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("ItemToTestNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ClientJobsException>();
         }
@@ -404,7 +404,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRexExceptions.ClientJobs.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("ListNotFound");
+                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("ListNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ClientJobsException>();
         }
@@ -420,7 +420,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRexExceptions.ClientJobs.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("LookupKeyDoesNotContainReferenceToNoSQLDefinition");
+                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("LookupKeyDoesNotContainReferenceToNoSQLDefinition", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ClientJobsException>();
         }
@@ -436,7 +436,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRexExceptions.ClientJobs.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("NoEmailAddressAttributeHasBeenConfiguredForThisChannelOrOffer");
+                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("NoEmailAddressAttributeHasBeenConfiguredForThisChannelOrOffer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ClientJobsException>();
         }
@@ -452,7 +452,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRexExceptions.ClientJobs.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("NoOfferContentFound");
+                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("NoOfferContentFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ClientJobsException>();
         }
@@ -468,7 +468,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRexExceptions.ClientJobs.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("NoRecipientNumberAttributeHasBeenConfiguredForThisChannelOrOffer");
+                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("NoRecipientNumberAttributeHasBeenConfiguredForThisChannelOrOffer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ClientJobsException>();
         }
@@ -484,7 +484,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRexExceptions.ClientJobs.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("NoResultsAvailable");
+                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("NoResultsAvailable", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ClientJobsException>();
         }
@@ -500,7 +500,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRexExceptions.ClientJobs.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("NoSQLDatabasesDoNotSupportRefreshingOfAttributeValueCounts");
+                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("NoSQLDatabasesDoNotSupportRefreshingOfAttributeValueCounts", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ClientJobsException>();
         }
@@ -516,7 +516,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRexExceptions.ClientJobs.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("NoSQLOfferHistoryDefinitionNotFound");
+                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("NoSQLOfferHistoryDefinitionNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ClientJobsException>();
         }
@@ -532,7 +532,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRexExceptions.ClientJobs.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("NoWorkflowCommandHandlerHasBeenRegistered");
+                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("NoWorkflowCommandHandlerHasBeenRegistered", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ClientJobsException>();
         }
@@ -548,7 +548,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRexExceptions.ClientJobs.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("OfferNotFound");
+                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("OfferNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ClientJobsException>();
         }
@@ -564,7 +564,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRexExceptions.ClientJobs.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("OfferTemplateNotFound");
+                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("OfferTemplateNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ClientJobsException>();
         }
@@ -580,7 +580,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRexExceptions.ClientJobs.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("ResolutionKeyIsNull");
+                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("ResolutionKeyIsNull", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ClientJobsException>();
         }
@@ -622,7 +622,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRexExceptions.ClientJobs.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("UnableToLocatedNoSQLDefinitionUnqiqueKeyAttribute");
+                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("UnableToLocatedNoSQLDefinitionUnqiqueKeyAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ClientJobsException>();
         }
@@ -638,7 +638,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRexExceptions.ClientJobs.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("WaterfallFailedUnexpectedlyNoErrorReported");
+                exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("WaterfallFailedUnexpectedlyNoErrorReported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ClientJobsException>();
         }

@@ -85,7 +85,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The text is fetched again by key with no culture argument. A renamed resource
                 // key returns null here and is not caught at compile time.
-                exception.InvariantMessage = UserExceptions.ClientJobs.ResourceManager.GetString("AnonymousDatabasesCannotBeUsedWithTheDataViewer");
+                exception.InvariantMessage = UserExceptions.ClientJobs.ResourceManager.GetString("AnonymousDatabasesCannotBeUsedWithTheDataViewer", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             // Metadata is attached last, after code, key and messages are set, so it sees the
@@ -104,7 +104,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.ClientJobs.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.ClientJobs.ResourceManager.GetString("ChannelNotFound");
+                exception.InvariantMessage = UserExceptions.ClientJobs.ResourceManager.GetString("ChannelNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<ClientJobsUserException>();
@@ -121,7 +121,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.ClientJobs.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.ClientJobs.ResourceManager.GetString("ChannelTypeDoesNotSupportThisFeature");
+                exception.InvariantMessage = UserExceptions.ClientJobs.ResourceManager.GetString("ChannelTypeDoesNotSupportThisFeature", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<ClientJobsUserException>();
@@ -160,7 +160,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.ClientJobs.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.ClientJobs.ResourceManager.GetString("DataExportFailed");
+                exception.InvariantMessage = UserExceptions.ClientJobs.ResourceManager.GetString("DataExportFailed", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<ClientJobsUserException>();
@@ -177,7 +177,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.ClientJobs.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.ClientJobs.ResourceManager.GetString("ErrorCreatingActivityFilter");
+                exception.InvariantMessage = UserExceptions.ClientJobs.ResourceManager.GetString("ErrorCreatingActivityFilter", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<ClientJobsUserException>();
@@ -194,7 +194,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.ClientJobs.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.ClientJobs.ResourceManager.GetString("ExportDirectoryNotConfigured");
+                exception.InvariantMessage = UserExceptions.ClientJobs.ResourceManager.GetString("ExportDirectoryNotConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<ClientJobsUserException>();
@@ -211,7 +211,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.ClientJobs.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.ClientJobs.ResourceManager.GetString("ExportTemplateContainsFieldsThatCannotBeExportedFromThisAnonymousDatabase");
+                exception.InvariantMessage = UserExceptions.ClientJobs.ResourceManager.GetString("ExportTemplateContainsFieldsThatCannotBeExportedFromThisAnonymousDatabase", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<ClientJobsUserException>();
@@ -228,7 +228,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.ClientJobs.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.ClientJobs.ResourceManager.GetString("FileAssetDirectoryNotConfigured");
+                exception.InvariantMessage = UserExceptions.ClientJobs.ResourceManager.GetString("FileAssetDirectoryNotConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<ClientJobsUserException>();
@@ -265,7 +265,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.ClientJobs.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.ClientJobs.ResourceManager.GetString("FulfillmentActivityNotFound");
+                exception.InvariantMessage = UserExceptions.ClientJobs.ResourceManager.GetString("FulfillmentActivityNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<ClientJobsUserException>();
@@ -282,7 +282,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.ClientJobs.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.ClientJobs.ResourceManager.GetString("NoEmailDeliveryCheckServiceHasBeenConfigured");
+                exception.InvariantMessage = UserExceptions.ClientJobs.ResourceManager.GetString("NoEmailDeliveryCheckServiceHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<ClientJobsUserException>();
@@ -299,7 +299,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.ClientJobs.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.ClientJobs.ResourceManager.GetString("OnlyASingleFieldPerExportFileCanBeExportedFromAnAnonymousDatabase");
+                exception.InvariantMessage = UserExceptions.ClientJobs.ResourceManager.GetString("OnlyASingleFieldPerExportFileCanBeExportedFromAnAnonymousDatabase", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<ClientJobsUserException>();
@@ -316,7 +316,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.ClientJobs.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.ClientJobs.ResourceManager.GetString("ReAnalysisRequestedButNoFileOptionsWereSpecified");
+                exception.InvariantMessage = UserExceptions.ClientJobs.ResourceManager.GetString("ReAnalysisRequestedButNoFileOptionsWereSpecified", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<ClientJobsUserException>();
@@ -358,7 +358,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.ClientJobs.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.ClientJobs.ResourceManager.GetString("UnableToLoadCompletedActivityInstance");
+                exception.InvariantMessage = UserExceptions.ClientJobs.ResourceManager.GetString("UnableToLoadCompletedActivityInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<ClientJobsUserException>();

@@ -96,7 +96,7 @@ namespace PelneRex.Shared.Exceptions
                 // GetString without a culture argument resolves against the current UI culture,
                 // not the resource class's Culture property. The invariant copy therefore depends
                 // on how those two relate.
-                result.InvariantMessage = PelneRexExceptions.ClusterShared.ResourceManager.GetString("ClientNotFound");
+                result.InvariantMessage = PelneRexExceptions.ClusterShared.ResourceManager.GetString("ClientNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             // AddMetadata is the last step, so it sees the final code, key and both messages.
@@ -212,7 +212,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.ClusterShared.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.ClusterShared.ResourceManager.GetString("FailedToCopyHelpFiles");
+                result.InvariantMessage = PelneRexExceptions.ClusterShared.ResourceManager.GetString("FailedToCopyHelpFiles", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata();
@@ -234,7 +234,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.ClusterShared.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.ClusterShared.ResourceManager.GetString("FailedToInitializePriorToResumingJobQueue");
+                result.InvariantMessage = PelneRexExceptions.ClusterShared.ResourceManager.GetString("FailedToInitializePriorToResumingJobQueue", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata();
@@ -276,7 +276,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.ClusterShared.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.ClusterShared.ResourceManager.GetString("FailedToLoadJobQueue");
+                result.InvariantMessage = PelneRexExceptions.ClusterShared.ResourceManager.GetString("FailedToLoadJobQueue", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata();
@@ -298,7 +298,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.ClusterShared.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.ClusterShared.ResourceManager.GetString("FailedToReplaceParametersInRootXMLElement");
+                result.InvariantMessage = PelneRexExceptions.ClusterShared.ResourceManager.GetString("FailedToReplaceParametersInRootXMLElement", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata();
@@ -320,7 +320,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.ClusterShared.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.ClusterShared.ResourceManager.GetString("FailedToStartExecutingJobQueue");
+                result.InvariantMessage = PelneRexExceptions.ClusterShared.ResourceManager.GetString("FailedToStartExecutingJobQueue", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata();

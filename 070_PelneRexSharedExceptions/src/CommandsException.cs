@@ -88,7 +88,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // This message has no placeholders and is read without string.Format, so braces in
                 // the translated text are harmless here.
-                result.InvariantMessage = PelneRexExceptions.Commands.ResourceManager.GetString("NoCommandHandlerHasBeenRegistered");
+                result.InvariantMessage = PelneRexExceptions.Commands.ResourceManager.GetString("NoCommandHandlerHasBeenRegistered", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata();

@@ -133,7 +133,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // A plain GetString lookup: a missing key yields null rather than an exception, so
                 // InvariantMessage can end up null.
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("CouldNotConnectToTheServiceControlManager");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("CouldNotConnectToTheServiceControlManager", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -181,7 +181,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("CouldNotDetermineRealtimeConfigVersionFromProvidedFile");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("CouldNotDetermineRealtimeConfigVersionFromProvidedFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -331,7 +331,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("ErrorLoadingFile");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("ErrorLoadingFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -398,7 +398,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToAddANewClient");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToAddANewClient", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -416,7 +416,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToAddANewUser");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToAddANewUser", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -434,7 +434,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToAddNewListItemInRealtimeProfiles");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToAddNewListItemInRealtimeProfiles", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -452,7 +452,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToApplySortingToTheSourceObjectProvided");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToApplySortingToTheSourceObjectProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -494,7 +494,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToCallUpTheDialogToAddClientsToTheSelectedUser");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToCallUpTheDialogToAddClientsToTheSelectedUser", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -512,7 +512,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToCallUpTheDialogToAddUsersToTheSelectedClient");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToCallUpTheDialogToAddUsersToTheSelectedClient", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -530,7 +530,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToCallUpTheGroupChooseForTheClientUserProvided");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToCallUpTheGroupChooseForTheClientUserProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -548,7 +548,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToChangeTheClientSIcon");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToChangeTheClientSIcon", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -566,7 +566,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToCheckThisConfigurationPageForChanges");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToCheckThisConfigurationPageForChanges", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -584,7 +584,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToCreateANewExternalContentProvider");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToCreateANewExternalContentProvider", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -602,7 +602,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToCreateANewProvider");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToCreateANewProvider", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -620,7 +620,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToCreateARealtimeProfile");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToCreateARealtimeProfile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -661,7 +661,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToDeleteTheSelectedProviders");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToDeleteTheSelectedProviders", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -679,7 +679,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToDeleteTheSelectedRealtimeConfigurations");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToDeleteTheSelectedRealtimeConfigurations", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -697,7 +697,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToFindTheListboxItemFromTheFrameworkElementSourceProvided");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToFindTheListboxItemFromTheFrameworkElementSourceProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -719,7 +719,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToFindTheMainUIWindowToReturnALocalNodeManagerAgentServiceClient");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToFindTheMainUIWindowToReturnALocalNodeManagerAgentServiceClient", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -737,7 +737,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToGenerateRealtimeProfileExportContent");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToGenerateRealtimeProfileExportContent", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -755,7 +755,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToGetAConnectionToTheLocalNodeManagerAgentService");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToGetAConnectionToTheLocalNodeManagerAgentService", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -794,7 +794,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToGetTheClientConfigurationParametersAsXML");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToGetTheClientConfigurationParametersAsXML", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -812,7 +812,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToGetTheConfigurationParametersAsXML");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToGetTheConfigurationParametersAsXML", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -851,7 +851,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToGetTheListOfStringValuesAsLines");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToGetTheListOfStringValuesAsLines", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -869,7 +869,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToImportThePlugins");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToImportThePlugins", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -887,7 +887,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToInitializeTheQueueProvidersPageAfterItHasLoaded");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToInitializeTheQueueProvidersPageAfterItHasLoaded", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -927,7 +927,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToLoadAnAttachAndImageToTheImageContentFile");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToLoadAnAttachAndImageToTheImageContentFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -966,7 +966,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToLoadTheClientConfigurationParametersFromTheXMLProvided");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToLoadTheClientConfigurationParametersFromTheXMLProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -984,7 +984,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToLoadTheCollection");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToLoadTheCollection", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -1024,7 +1024,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToLoadTheConfigurationParametersFromTheXMLProvided");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToLoadTheConfigurationParametersFromTheXMLProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -1042,7 +1042,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToLoadTheJobQueue");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToLoadTheJobQueue", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -1060,7 +1060,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToLoadTheQueueProviderAdminPlugins");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToLoadTheQueueProviderAdminPlugins", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -1078,7 +1078,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToLoadTheSpecifiedFileAsAnImage");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToLoadTheSpecifiedFileAsAnImage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -1096,7 +1096,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToManageTheAdditionalDataWarehouseConnections");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToManageTheAdditionalDataWarehouseConnections", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -1136,7 +1136,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToOverwriteTheServiceBaseAddress");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToOverwriteTheServiceBaseAddress", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -1180,7 +1180,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToQueryTheStatusOfAServiceUsingTheProvidedServiceHandle");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToQueryTheStatusOfAServiceUsingTheProvidedServiceHandle", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -1198,7 +1198,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToReadInputFile");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToReadInputFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -1216,7 +1216,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToRefreshTheListOfPlugins");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToRefreshTheListOfPlugins", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -1234,7 +1234,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToRefreshThePage");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToRefreshThePage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -1252,7 +1252,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToRemoveSelectedListItemInRealtimeProfiles");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToRemoveSelectedListItemInRealtimeProfiles", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -1270,7 +1270,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToRemoveTheSelectedClient");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToRemoveTheSelectedClient", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -1288,7 +1288,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToRemoveTheSelectedClientsFromTheSelectedUser");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToRemoveTheSelectedClientsFromTheSelectedUser", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -1306,7 +1306,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToRemoveTheSelectedUser");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToRemoveTheSelectedUser", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -1324,7 +1324,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToRemoveTheSelectedUsersFromTheSelectedClient");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToRemoveTheSelectedUsersFromTheSelectedClient", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -1342,7 +1342,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToReplaceParametersInTheRootXMLElement");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToReplaceParametersInTheRootXMLElement", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -1360,7 +1360,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToResumeTheDeploymentOperation");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToResumeTheDeploymentOperation", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -1378,7 +1378,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToRetrieveTheLatestListOfAuxiliaryDatabasesFromTheServer");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToRetrieveTheLatestListOfAuxiliaryDatabasesFromTheServer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -1396,7 +1396,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToRetrieveTheMemoryStreamFromTheImageProvided");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToRetrieveTheMemoryStreamFromTheImageProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -1414,7 +1414,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToSaveChanges");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToSaveChanges", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -1432,7 +1432,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToSaveTheCollection");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToSaveTheCollection", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -1450,7 +1450,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToSaveTheListOfAuxiliaryDatabasesToTheServer");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToSaveTheListOfAuxiliaryDatabasesToTheServer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -1468,7 +1468,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToSelectTheFirstItemWithinTheSourceObjectProvided");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToSelectTheFirstItemWithinTheSourceObjectProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -1486,7 +1486,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToSelectTheItemWithinTheSourceObjectProvided");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToSelectTheItemWithinTheSourceObjectProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -1522,7 +1522,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToShowTheSetPasswordDialog");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToShowTheSetPasswordDialog", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -1540,7 +1540,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToStartExecutingTheJobQueue");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToStartExecutingTheJobQueue", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -1558,7 +1558,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToStartTheDeploymentOperation");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToStartTheDeploymentOperation", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -1576,7 +1576,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToStartTheProcess");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToStartTheProcess", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -1594,7 +1594,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToTestTheAuxiliaryDatabaseConnection");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToTestTheAuxiliaryDatabaseConnection", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -1612,7 +1612,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToTestTheClientDataWarehouseConnection");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToTestTheClientDataWarehouseConnection", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -1630,7 +1630,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToTestTheClientOperationalDatabasesConnections");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToTestTheClientOperationalDatabasesConnections", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -1648,7 +1648,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToUpdateTheDesignerForTheConnectorProvided");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToUpdateTheDesignerForTheConnectorProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -1666,7 +1666,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToUpdateTheEditArea");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToUpdateTheEditArea", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -1684,7 +1684,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToUpdateTheWaitoverlayControlWithTheFailureMessage");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToUpdateTheWaitoverlayControlWithTheFailureMessage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -1702,7 +1702,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("ImportFileIsNotAValidJSONDocument");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("ImportFileIsNotAValidJSONDocument", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -1720,7 +1720,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("ImportFileNotFound");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("ImportFileNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -1741,7 +1741,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("InvalidArgumentProvidedToTheRefreshWorkerWasExpectingRefreshWorkerCommand");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("InvalidArgumentProvidedToTheRefreshWorkerWasExpectingRefreshWorkerCommand", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -1780,7 +1780,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("NoDesignerCouldBeFoundForTheChosenProviderTypeCreated");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("NoDesignerCouldBeFoundForTheChosenProviderTypeCreated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -1802,7 +1802,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("NoHttpClientCouldBeCreatedAsThereIsNoAccessTokenAvailableAndNoUsernamePasswordWasSuppliedToRetrieveANewOne");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("NoHttpClientCouldBeCreatedAsThereIsNoAccessTokenAvailableAndNoUsernamePasswordWasSuppliedToRetrieveANewOne", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -1820,7 +1820,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("OnlyAClusterNodeOrServerRoleCanGoOffline");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("OnlyAClusterNodeOrServerRoleCanGoOffline", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -1838,7 +1838,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("OnlyAClusterNodeOrServerRoleCanGoOnline");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("OnlyAClusterNodeOrServerRoleCanGoOnline", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -1856,7 +1856,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("PleaseChooseAProviderToTestConnectivity");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("PleaseChooseAProviderToTestConnectivity", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -1895,7 +1895,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("SearchCompletedButNoResultsWereReturned");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("SearchCompletedButNoResultsWereReturned", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -1952,7 +1952,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheApplicationSettingsElementIsMissingFromTheInstalledNORTALIARealtimeAgentWebConfig");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheApplicationSettingsElementIsMissingFromTheInstalledNORTALIARealtimeAgentWebConfig", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -1973,7 +1973,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheApplicationSettingsElementIsMissingFromTheInstalledNORTALIARealtimeAPIWebConfig");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheApplicationSettingsElementIsMissingFromTheInstalledNORTALIARealtimeAPIWebConfig", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -1991,7 +1991,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheArgumentPassedToTheConfigurationWorkerWasNotAJobProcessor");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheArgumentPassedToTheConfigurationWorkerWasNotAJobProcessor", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -2027,7 +2027,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheClientsUsersCollectionHasnTBeenInitializedSoItCannotBeSaved");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheClientsUsersCollectionHasnTBeenInitializedSoItCannotBeSaved", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -2045,7 +2045,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheClusterClientsAndUsersWorkerCompletedButNoResultWasReturned");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheClusterClientsAndUsersWorkerCompletedButNoResultWasReturned", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -2063,7 +2063,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheConfigSectionsElementIsMissingFromTheInstalledNORTALIARealtimeAgentWebConfig");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheConfigSectionsElementIsMissingFromTheInstalledNORTALIARealtimeAgentWebConfig", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -2081,7 +2081,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheConfigSectionsElementIsMissingFromTheInstalledNORTALIARealtimeAPIWebConfig");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheConfigSectionsElementIsMissingFromTheInstalledNORTALIARealtimeAPIWebConfig", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -2125,7 +2125,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheDeploymentCommandsCouldNotBeUpdatedAsTheConfigurationParametersHasNotBeenSetBeforeTheClusterNodeIsAvailable");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheDeploymentCommandsCouldNotBeUpdatedAsTheConfigurationParametersHasNotBeenSetBeforeTheClusterNodeIsAvailable", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -2143,7 +2143,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheDeploymentXMLCouldNotBeParsed");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheDeploymentXMLCouldNotBeParsed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -2161,7 +2161,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheDeploymentXMLIsEmptyOrNotSet");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheDeploymentXMLIsEmptyOrNotSet", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -2200,7 +2200,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("ThePluginRequestedDoesNotExistInTheAssemblyProvided");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("ThePluginRequestedDoesNotExistInTheAssemblyProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -2218,7 +2218,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("ThePluginRequestedDoesNotMatchTheTypeProvided");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("ThePluginRequestedDoesNotMatchTheTypeProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -2236,7 +2236,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheRealtimeAPIConfigurationElementIsMissingFromProvidedConfigFile");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheRealtimeAPIConfigurationElementIsMissingFromProvidedConfigFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -2254,7 +2254,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheRealtimeAPIConfigurationElementIsMissingFromTheInstalledNORTALIARealtimeAPIAppSettingsJsonConfig");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheRealtimeAPIConfigurationElementIsMissingFromTheInstalledNORTALIARealtimeAPIAppSettingsJsonConfig", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -2272,7 +2272,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("ThePelneRexInteractionRealtimePropertiesSettingsElementIsMissingFromTheInstalledWebConfig");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("ThePelneRexInteractionRealtimePropertiesSettingsElementIsMissingFromTheInstalledWebConfig", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -2290,7 +2290,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("ThePelneRexResonanceWebSharedPropertiesSettingsElementIsMissingFromTheInstalledWebConfig");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("ThePelneRexResonanceWebSharedPropertiesSettingsElementIsMissingFromTheInstalledWebConfig", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -2308,7 +2308,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheRefreshCompletedButNoConfigurationParametersWereReturned");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheRefreshCompletedButNoConfigurationParametersWereReturned", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -2329,7 +2329,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheRefreshCompletedButNoDeploymentCommandStatusObjectWasReturned");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheRefreshCompletedButNoDeploymentCommandStatusObjectWasReturned", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -2347,7 +2347,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheRefreshCompletedButNoPluginsWereReturned");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheRefreshCompletedButNoPluginsWereReturned", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -2365,7 +2365,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheSectionGroupElementIsMissingFromTheInstalledNORTALIARealtimeAPIWebConfig");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheSectionGroupElementIsMissingFromTheInstalledNORTALIARealtimeAPIWebConfig", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -2383,7 +2383,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheSelectedProviderTypeCouldNotBeCreated");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheSelectedProviderTypeCouldNotBeCreated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -2444,7 +2444,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheSharedFolderWithGivenNameDoesNotExist");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheSharedFolderWithGivenNameDoesNotExist", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -2462,7 +2462,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("ThisProviderDoesNotSupportTestingConnectivity");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("ThisProviderDoesNotSupportTestingConnectivity", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -2480,7 +2480,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("ThisProviderTypeIsNotCurrentlySupported");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("ThisProviderTypeIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -2498,7 +2498,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("UnableToAllocateTheServiceDescriptionBuffer");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("UnableToAllocateTheServiceDescriptionBuffer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }
@@ -2520,7 +2520,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("UnexpectedErrorSavingTheCollection");
+                exceptionObj.InvariantMessage = Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("UnexpectedErrorSavingTheCollection", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata();
         }

@@ -138,7 +138,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // Without string.Format, a missing key just leaves InvariantMessage null instead
                 // of throwing.
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("ApplicationSettingsElementIsMissingFromTheInstalledNORTALIARealtimeAPIWebConfig");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("ApplicationSettingsElementIsMissingFromTheInstalledNORTALIARealtimeAPIWebConfig", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -185,7 +185,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // A key mismatch here yields a null InvariantMessage rather than an exception,
                 // because no formatting follows.
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("ConfigSectionsElementIsMissingFromTheInstalledNORTALIARealtimeAPIWebConfig");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("ConfigSectionsElementIsMissingFromTheInstalledNORTALIARealtimeAPIWebConfig", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -231,7 +231,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("CouldNotConnectToTheServiceControlManager");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("CouldNotConnectToTheServiceControlManager", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -429,7 +429,7 @@ namespace PelneRex.Shared.Exceptions
             exception2.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("ErrorLoadingFile");
+                exception2.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("ErrorLoadingFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata();
         }
@@ -515,7 +515,7 @@ namespace PelneRex.Shared.Exceptions
             exception2.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToGetAConnectionToTheLocalNodeManagerAgentService");
+                exception2.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToGetAConnectionToTheLocalNodeManagerAgentService", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata();
         }
@@ -558,7 +558,7 @@ namespace PelneRex.Shared.Exceptions
             exception2.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToGetTheClientConfigurationParametersAsXML");
+                exception2.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToGetTheClientConfigurationParametersAsXML", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata();
         }
@@ -580,7 +580,7 @@ namespace PelneRex.Shared.Exceptions
             exception2.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToGetTheConfigurationParametersAsXML");
+                exception2.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToGetTheConfigurationParametersAsXML", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata();
         }
@@ -648,7 +648,7 @@ namespace PelneRex.Shared.Exceptions
             exception2.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToLoadTheClientConfigurationParametersFromTheXMLProvided");
+                exception2.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToLoadTheClientConfigurationParametersFromTheXMLProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata();
         }
@@ -670,7 +670,7 @@ namespace PelneRex.Shared.Exceptions
             exception2.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToLoadTheCollection");
+                exception2.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToLoadTheCollection", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata();
         }
@@ -713,7 +713,7 @@ namespace PelneRex.Shared.Exceptions
             exception2.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToLoadTheConfigurationParametersFromTheXMLProvided");
+                exception2.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToLoadTheConfigurationParametersFromTheXMLProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata();
         }
@@ -735,7 +735,7 @@ namespace PelneRex.Shared.Exceptions
             exception2.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToLoadTheJobQueue");
+                exception2.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToLoadTheJobQueue", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata();
         }
@@ -799,7 +799,7 @@ namespace PelneRex.Shared.Exceptions
             exception2.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToOverwriteTheServiceBaseAddress");
+                exception2.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToOverwriteTheServiceBaseAddress", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata();
         }
@@ -842,7 +842,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToQueryTheStatusOfAServiceUsingTheProvidedServiceHandle");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToQueryTheStatusOfAServiceUsingTheProvidedServiceHandle", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -863,7 +863,7 @@ namespace PelneRex.Shared.Exceptions
             exception2.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToReplaceParametersInTheRootXMLElement");
+                exception2.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToReplaceParametersInTheRootXMLElement", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata();
         }
@@ -885,7 +885,7 @@ namespace PelneRex.Shared.Exceptions
             exception2.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToSaveTheCollection");
+                exception2.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToSaveTheCollection", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata();
         }
@@ -927,7 +927,7 @@ namespace PelneRex.Shared.Exceptions
             exception2.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToStartExecutingTheJobQueue");
+                exception2.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToStartExecutingTheJobQueue", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata();
         }
@@ -970,7 +970,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("NoHttpClientCouldBeCreatedAsThereIsNoAccessTokenAvailableAndNoUsernamePasswordWasSuppliedToRetrieveANewOne");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("NoHttpClientCouldBeCreatedAsThereIsNoAccessTokenAvailableAndNoUsernamePasswordWasSuppliedToRetrieveANewOne", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -991,7 +991,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("PelneRexInteractionRealtimePropertiesSettingsElementIsMissingFromTheInstalledWebConfig");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("PelneRexInteractionRealtimePropertiesSettingsElementIsMissingFromTheInstalledWebConfig", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -1013,7 +1013,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("SectionGroupElementIsMissingFromTheInstalledNORTALIARealtimeAPIWebConfig");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("SectionGroupElementIsMissingFromTheInstalledNORTALIARealtimeAPIWebConfig", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -1098,7 +1098,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("SharedFolderWithGivenNameDoesNotExist");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("SharedFolderWithGivenNameDoesNotExist", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -1119,7 +1119,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("UnableToAllocateTheSERVICEDESCRIPTIONBuffer");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("UnableToAllocateTheSERVICEDESCRIPTIONBuffer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -1141,7 +1141,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("UnexpectedErrorSavingTheCollection");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("UnexpectedErrorSavingTheCollection", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }

@@ -121,7 +121,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.Configuration.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Configuration.ResourceManager.GetString("EncryptionHasNotBeenProperlyConfiguredOnThisServer");
+                exception.InvariantMessage = UserExceptions.Configuration.ResourceManager.GetString("EncryptionHasNotBeenProperlyConfiguredOnThisServer", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             // Metadata is added only after every field is assigned, so it reflects the final code
@@ -140,7 +140,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.Configuration.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Configuration.ResourceManager.GetString("GlobalFileOutputDirectoryHasNotBeenConfigured");
+                exception.InvariantMessage = UserExceptions.Configuration.ResourceManager.GetString("GlobalFileOutputDirectoryHasNotBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<ConfigurationUserException>();

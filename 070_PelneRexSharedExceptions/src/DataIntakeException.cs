@@ -96,7 +96,7 @@ namespace PelneRex.Shared.Exceptions
                 // GetString is called without a culture, so it uses the resource manager's default
                 // lookup. The key string must match the property name read above, or the two texts
                 // will describe different entries.
-                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("DecompressionHasTimedOut");
+                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("DecompressionHasTimedOut", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata runs last, after the code, key and invariant text are all set, so it
             // sees the finished exception.
@@ -119,7 +119,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("EmptyExcelFileDetected");
+                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("EmptyExcelFileDetected", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<DataIntakeException>();
         }
@@ -140,7 +140,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("EmptyXmlFileDetected");
+                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("EmptyXmlFileDetected", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<DataIntakeException>();
         }
@@ -212,7 +212,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // Only the resource text is kept in neutral form. The inner exception's message
                 // stays in whatever language it was raised in.
-                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("FailedToSetTheFileOptionsToNewOptionsProvided");
+                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("FailedToSetTheFileOptionsToNewOptionsProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<DataIntakeException>();
         }
@@ -233,7 +233,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("FatalErrorOccurredDuringDecompressionIfPasswordProtectedCheckPasswordIsCorrect");
+                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("FatalErrorOccurredDuringDecompressionIfPasswordProtectedCheckPasswordIsCorrect", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<DataIntakeException>();
         }
@@ -277,7 +277,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("InputSchemaIsNotAssigned");
+                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("InputSchemaIsNotAssigned", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<DataIntakeException>();
         }
@@ -319,7 +319,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("MissingDataSourceParameterInConnectionString");
+                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("MissingDataSourceParameterInConnectionString", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<DataIntakeException>();
         }
@@ -340,7 +340,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("MissingInitialCatalogParameterInConnectionString");
+                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("MissingInitialCatalogParameterInConnectionString", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<DataIntakeException>();
         }
@@ -361,7 +361,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("MissingPasswordParameterInConnectionString");
+                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("MissingPasswordParameterInConnectionString", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<DataIntakeException>();
         }
@@ -382,7 +382,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("MissingUserIDParameterInConnectionString");
+                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("MissingUserIDParameterInConnectionString", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<DataIntakeException>();
         }
@@ -403,7 +403,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("NotSupportedExtension");
+                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("NotSupportedExtension", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<DataIntakeException>();
         }
@@ -424,7 +424,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("TableNameValidationFailed");
+                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("TableNameValidationFailed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<DataIntakeException>();
         }
@@ -466,7 +466,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("UnexpectedErrorHitDuringDecompression");
+                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("UnexpectedErrorHitDuringDecompression", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<DataIntakeException>();
         }

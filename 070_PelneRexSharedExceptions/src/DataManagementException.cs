@@ -114,7 +114,7 @@ namespace PelneRex.Shared.Exceptions
             {
                     // This lookup passes no culture, so ResourceManager uses the thread's current
                     // UI culture for it.
-                    e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataManagement.ResourceManager.GetString("DMOAPIJobCompletedWithErrors");
+                    e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataManagement.ResourceManager.GetString("DMOAPIJobCompletedWithErrors", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Metadata is attached last, after every field is set.
             return e.AddMetadata<DataManagementException>();
@@ -140,7 +140,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataManagement.Culture.IsInvariantUICulture())
             {
-                    e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataManagement.ResourceManager.GetString("ErrorConnectingToDataManagementOAPIWebService");
+                    e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataManagement.ResourceManager.GetString("ErrorConnectingToDataManagementOAPIWebService", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<DataManagementException>();
         }
@@ -165,7 +165,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataManagement.Culture.IsInvariantUICulture())
             {
-                    e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataManagement.ResourceManager.GetString("ErrorLoadingDMProjectsNoProjectIDAvailable");
+                    e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataManagement.ResourceManager.GetString("ErrorLoadingDMProjectsNoProjectIDAvailable", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<DataManagementException>();
         }
@@ -192,7 +192,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataManagement.Culture.IsInvariantUICulture())
             {
-                    e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataManagement.ResourceManager.GetString("ErrorRunningDMProject");
+                    e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataManagement.ResourceManager.GetString("ErrorRunningDMProject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<DataManagementException>();
         }
@@ -218,7 +218,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataManagement.Culture.IsInvariantUICulture())
             {
-                    e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataManagement.ResourceManager.GetString("ErrorRunningTheDataProject");
+                    e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataManagement.ResourceManager.GetString("ErrorRunningTheDataProject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<DataManagementException>();
         }
@@ -244,7 +244,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataManagement.Culture.IsInvariantUICulture())
             {
-                    e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataManagement.ResourceManager.GetString("JobCompletedWithErrors");
+                    e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataManagement.ResourceManager.GetString("JobCompletedWithErrors", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<DataManagementException>();
         }

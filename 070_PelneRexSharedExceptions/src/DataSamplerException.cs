@@ -75,7 +75,7 @@ namespace PelneRex.Shared.Exceptions
             // Otherwise Message is already neutral.
             if (!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataSampler.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataSampler.ResourceManager.GetString("ErrorImportingData");
+                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataSampler.ResourceManager.GetString("ErrorImportingData", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<DataSamplerException>();
         }
@@ -96,7 +96,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataSampler.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataSampler.ResourceManager.GetString("ErrorImportingDataBatch");
+                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataSampler.ResourceManager.GetString("ErrorImportingDataBatch", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<DataSamplerException>();
         }
@@ -117,7 +117,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataSampler.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataSampler.ResourceManager.GetString("FailedToImportKeysForAuxiliaryFilters");
+                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataSampler.ResourceManager.GetString("FailedToImportKeysForAuxiliaryFilters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<DataSamplerException>();
         }

@@ -73,7 +73,7 @@ public class DatabaseAccessUserException : UserException
 		// stays unset.
 		if(!UserExceptions.DatabaseAccess.Culture.IsInvariantUICulture())
 		{
-			exceptionRef.InvariantMessage = UserExceptions.DatabaseAccess.ResourceManager.GetString("DataImportFailed");
+			exceptionRef.InvariantMessage = UserExceptions.DatabaseAccess.ResourceManager.GetString("DataImportFailed", System.Globalization.CultureInfo.InvariantCulture);
 		}
 		return exceptionRef.AddMetadata<DatabaseAccessUserException>();
 	}

@@ -89,7 +89,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // GetString without a culture argument reads the neutral resources, giving the
                 // invariant text under the same key.
-                ex.InvariantMessage = PelneRexExceptions.Decisions.ResourceManager.GetString("CALLookupKeyShouldBeAnDatabaseColumnAttribute");
+                ex.InvariantMessage = PelneRexExceptions.Decisions.ResourceManager.GetString("CALLookupKeyShouldBeAnDatabaseColumnAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             // AddMetadata runs last so it sees the final code and keys rather than the constructor
@@ -116,7 +116,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if(!PelneRexExceptions.Decisions.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Decisions.ResourceManager.GetString("CALLookupKeyShouldBeAnDocumentDatabaseAttribute");
+                ex.InvariantMessage = PelneRexExceptions.Decisions.ResourceManager.GetString("CALLookupKeyShouldBeAnDocumentDatabaseAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -141,7 +141,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if(!PelneRexExceptions.Decisions.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Decisions.ResourceManager.GetString("CALLookupKeyShouldBeAnNoSQLDatabaseAttribute");
+                ex.InvariantMessage = PelneRexExceptions.Decisions.ResourceManager.GetString("CALLookupKeyShouldBeAnNoSQLDatabaseAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -166,7 +166,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if(!PelneRexExceptions.Decisions.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Decisions.ResourceManager.GetString("NoSQLDatabaseExecutionContextIsNotAvailable");
+                ex.InvariantMessage = PelneRexExceptions.Decisions.ResourceManager.GetString("NoSQLDatabaseExecutionContextIsNotAvailable", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();

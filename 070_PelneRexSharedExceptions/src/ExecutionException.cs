@@ -79,7 +79,7 @@ namespace PelneRex.Shared.Exceptions
             // available for logs.
             if(!PelneRexExceptions.Execution.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("NoWorkflowCommandHandlerHasBeenRegistered");
+                ex.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("NoWorkflowCommandHandlerHasBeenRegistered", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();

@@ -284,7 +284,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if(!PelneRexExceptions.FileSystem.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.FileSystem.ResourceManager.GetString("SharedFolderWithGivenNameDoesNotExist");
+                ex.InvariantMessage = PelneRexExceptions.FileSystem.ResourceManager.GetString("SharedFolderWithGivenNameDoesNotExist", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();

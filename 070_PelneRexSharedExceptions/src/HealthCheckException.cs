@@ -79,7 +79,7 @@ namespace PelneRex.Shared.Exceptions
             // leaving InvariantMessage unset.
             if(!PelneRexExceptions.HealthCheck.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.HealthCheck.ResourceManager.GetString("NoWorkflowCommandHandlerHasBeenRegistered");
+                ex.InvariantMessage = PelneRexExceptions.HealthCheck.ResourceManager.GetString("NoWorkflowCommandHandlerHasBeenRegistered", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();

@@ -146,7 +146,7 @@ namespace PelneRex.Shared.Exceptions
             // only when it can differ from Message.
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("AnUpdatedClientIsMissingName");
+                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("AnUpdatedClientIsMissingName", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is the final step, called after the code, the resource fields and the
             // optional invariant text are all in place.
@@ -167,7 +167,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("AttributeFileNotFound");
+                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("AttributeFileNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionAPIException>();
         }
@@ -185,7 +185,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("AudienceSnapshotNotFound");
+                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("AudienceSnapshotNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionAPIException>();
         }
@@ -222,7 +222,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("ChannelIsNotSubscriptionChannel");
+                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("ChannelIsNotSubscriptionChannel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionAPIException>();
         }
@@ -240,7 +240,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("ChannelNotFound");
+                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("ChannelNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionAPIException>();
         }
@@ -258,7 +258,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("ClientIDNotAvailable");
+                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("ClientIDNotAvailable", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionAPIException>();
         }
@@ -276,7 +276,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("ClientNotFound");
+                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("ClientNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionAPIException>();
         }
@@ -294,7 +294,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("ClusterDetailsAreMissing");
+                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("ClusterDetailsAreMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionAPIException>();
         }
@@ -312,7 +312,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("ContentManagementConnectorNotFound");
+                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("ContentManagementConnectorNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionAPIException>();
         }
@@ -330,7 +330,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("CurrentLoggedInUsernameNotAvailable");
+                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("CurrentLoggedInUsernameNotAvailable", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionAPIException>();
         }
@@ -367,7 +367,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("ECPFolderHasNotBeenConfigured");
+                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("ECPFolderHasNotBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionAPIException>();
         }
@@ -424,7 +424,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("EmailAddressIsMissing");
+                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("EmailAddressIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionAPIException>();
         }
@@ -442,7 +442,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("EmailAddressIsNotValidFormat");
+                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("EmailAddressIsNotValidFormat", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionAPIException>();
         }
@@ -460,7 +460,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("ExecutionRecordNotFound");
+                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("ExecutionRecordNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionAPIException>();
         }
@@ -478,7 +478,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("FailedToFindCurrentUserDetails");
+                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("FailedToFindCurrentUserDetails", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionAPIException>();
         }
@@ -496,7 +496,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("FailedToUnlockUserAccount");
+                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("FailedToUnlockUserAccount", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionAPIException>();
         }
@@ -536,7 +536,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("FeatureIsNoLongerSupportedPleaseStopOrStartTheWorkflowManagerWindowServiceManually");
+                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("FeatureIsNoLongerSupportedPleaseStopOrStartTheWorkflowManagerWindowServiceManually", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionAPIException>();
         }
@@ -554,7 +554,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("FileIDDoesNotRelateToAnOffer");
+                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("FileIDDoesNotRelateToAnOffer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionAPIException>();
         }
@@ -572,7 +572,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("FileIDDoesNotRelateToAnOfferOrALandingPage");
+                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("FileIDDoesNotRelateToAnOfferOrALandingPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionAPIException>();
         }
@@ -590,7 +590,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("InteractionNotFound");
+                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("InteractionNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionAPIException>();
         }
@@ -608,7 +608,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("InvalidAction");
+                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("InvalidAction", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionAPIException>();
         }
@@ -626,7 +626,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("InvalidApprovalAction");
+                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("InvalidApprovalAction", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionAPIException>();
         }
@@ -644,7 +644,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("InvalidRequest");
+                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("InvalidRequest", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionAPIException>();
         }
@@ -701,7 +701,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("NoParentFolderHasBeenProvided");
+                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("NoParentFolderHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionAPIException>();
         }
@@ -719,7 +719,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("OfferContentNotFound");
+                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("OfferContentNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionAPIException>();
         }
@@ -737,7 +737,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("OfferTemplateIsNotAWebTemplate");
+                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("OfferTemplateIsNotAWebTemplate", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionAPIException>();
         }
@@ -755,7 +755,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("OfferTemplateNotFound");
+                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("OfferTemplateNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionAPIException>();
         }
@@ -773,7 +773,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("OfferTypeNotCurrentlySupported");
+                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("OfferTypeNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionAPIException>();
         }
@@ -809,7 +809,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("QueueNotFound");
+                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("QueueNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionAPIException>();
         }
@@ -828,7 +828,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("StrengthInBitsMustBeEvenlyDivisibleBy8");
+                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("StrengthInBitsMustBeEvenlyDivisibleBy8", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionAPIException>();
         }
@@ -848,7 +848,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("UnableToDeserializeArguments");
+                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("UnableToDeserializeArguments", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionAPIException>();
         }
@@ -903,7 +903,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("UsernameIsMissing");
+                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("UsernameIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionAPIException>();
         }
@@ -921,7 +921,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("UsernameProvidedIsAlreadyBeingUsed");
+                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("UsernameProvidedIsAlreadyBeingUsed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionAPIException>();
         }
@@ -939,7 +939,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("UserProvidedDoesNotExistOnSystem");
+                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("UserProvidedDoesNotExistOnSystem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionAPIException>();
         }
@@ -994,7 +994,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("WebAdapterNotFound");
+                ex.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("WebAdapterNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionAPIException>();
         }

@@ -107,7 +107,7 @@ namespace PelneRex.Shared.Exceptions
                 // This fetches the entry by key through the ResourceManager, not through the typed
                 // property. A missing or renamed key does not cause a compile error. It shows up
                 // only at run time, on this branch.
-                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("AbilityToDownloadExportFilesFromServerLocationIsCurrentlyDisabled");
+                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("AbilityToDownloadExportFilesFromServerLocationIsCurrentlyDisabled", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -124,7 +124,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("ActivityAssetDetailsNotFound");
+                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("ActivityAssetDetailsNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -168,7 +168,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("CannotDeleteCurrentLoggedInUserAccount");
+                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("CannotDeleteCurrentLoggedInUserAccount", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -238,7 +238,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("CurrentLoggedInUsersAccountDetailsNoLongerExist");
+                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("CurrentLoggedInUsersAccountDetailsNoLongerExist", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -270,7 +270,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("DuplicateMetadataKeysAreNotPermitted");
+                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("DuplicateMetadataKeysAreNotPermitted", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -286,7 +286,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("ErrorDecompressingFileOnArrival");
+                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("ErrorDecompressingFileOnArrival", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -302,7 +302,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("FailedToCreateNewUser");
+                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("FailedToCreateNewUser", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -318,7 +318,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("FailedToSendAnEmailToUserToResetTheirPassword");
+                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("FailedToSendAnEmailToUserToResetTheirPassword", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -374,7 +374,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("FileSaveNotAttemptedBecauseOfErrorSavingPreviousFile");
+                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("FileSaveNotAttemptedBecauseOfErrorSavingPreviousFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -396,7 +396,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("FolderDoesNotExist");
+                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("FolderDoesNotExist", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -412,7 +412,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("FolderNoLongerExists");
+                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("FolderNoLongerExists", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -532,7 +532,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("LaterVersionOfThisFileIsAlreadyAvailable");
+                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("LaterVersionOfThisFileIsAlreadyAvailable", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -564,7 +564,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("NoClientNameProvided");
+                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("NoClientNameProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -580,7 +580,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("NoDatabaseSuffixProvided");
+                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("NoDatabaseSuffixProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -600,7 +600,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("OnlyExistingSystemAdministratorsCanAddSystemAdministratorGroupToAnotherUser");
+                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("OnlyExistingSystemAdministratorsCanAddSystemAdministratorGroupToAnotherUser", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -616,7 +616,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("ParentFolderNotFound");
+                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("ParentFolderNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -728,7 +728,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("ServiceHostNameConfigurationIsMissing");
+                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("ServiceHostNameConfigurationIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -744,7 +744,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("SystemAdministratorsRoleMustContainSystemAdministratorsGroup");
+                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("SystemAdministratorsRoleMustContainSystemAdministratorsGroup", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -760,7 +760,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("ThisFileHasNoAssociatedFolder");
+                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("ThisFileHasNoAssociatedFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -776,7 +776,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("ThisFileIsNoLongerMarkedAsDeleted");
+                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("ThisFileIsNoLongerMarkedAsDeleted", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -840,7 +840,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("UserAccountNoLongerExistsOnTheSystem");
+                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("UserAccountNoLongerExistsOnTheSystem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -860,7 +860,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("UserFolderCouldNotBeCreatedAsSystemConfigurationSettingUsersFolderIDHasNotBeenSet");
+                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("UserFolderCouldNotBeCreatedAsSystemConfigurationSettingUsersFolderIDHasNotBeenSet", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -876,7 +876,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("UsernameProvidedIsAlreadyBeingUsed");
+                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("UsernameProvidedIsAlreadyBeingUsed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -892,7 +892,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("UserRoleAlreadyExists");
+                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("UserRoleAlreadyExists", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -928,7 +928,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("WebContentHasNotYetBeenPublishedToTestOrProduction");
+                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("WebContentHasNotYetBeenPublishedToTestOrProduction", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -944,7 +944,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("YouCannotAssignTheClusterAdministrationPermissionToYourself");
+                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("YouCannotAssignTheClusterAdministrationPermissionToYourself", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -965,7 +965,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("YouCannotRevokeYourOwnClusterAdministrationPermission");
+                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("YouCannotRevokeYourOwnClusterAdministrationPermission", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }

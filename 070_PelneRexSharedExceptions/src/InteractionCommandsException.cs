@@ -102,7 +102,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.ResourceManager.GetString("NoAvailableMachineConnectionCouldNotBeEstablished");
+                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.ResourceManager.GetString("NoAvailableMachineConnectionCouldNotBeEstablished", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionCommandsException>();
         }
@@ -120,7 +120,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.ResourceManager.GetString("EVBEBEXCommandIsNull");
+                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.ResourceManager.GetString("EVBEBEXCommandIsNull", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionCommandsException>();
         }
@@ -138,7 +138,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.ResourceManager.GetString("EVBEBEXServerValueIsNull");
+                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.ResourceManager.GetString("EVBEBEXServerValueIsNull", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionCommandsException>();
         }
@@ -158,7 +158,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.ResourceManager.GetString("SFTPLoginFailed");
+                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.ResourceManager.GetString("SFTPLoginFailed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionCommandsException>();
         }
@@ -176,7 +176,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.ResourceManager.GetString("UnableToConnectToFTP");
+                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.ResourceManager.GetString("UnableToConnectToFTP", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionCommandsException>();
         }
@@ -194,7 +194,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.ResourceManager.GetString("UnableToConnectToSFTPHost");
+                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.ResourceManager.GetString("UnableToConnectToSFTPHost", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionCommandsException>();
         }

@@ -131,7 +131,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // This is a plain lookup by key, with no formatting. A missing key leaves
                 // InvariantMessage null instead of throwing.
-                exception1.InvariantMessage = UserExceptions.License.ResourceManager.GetString("ErrorValidatingTheLicenseRemotely");
+                exception1.InvariantMessage = UserExceptions.License.ResourceManager.GetString("ErrorValidatingTheLicenseRemotely", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<LicenseUserException>();
         }
@@ -155,7 +155,7 @@ namespace PelneRex.Shared.Exceptions
             // the resource culture differs from invariant.
             if (!UserExceptions.License.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.License.ResourceManager.GetString("InvalidRemoteLicense");
+                exception.InvariantMessage = UserExceptions.License.ResourceManager.GetString("InvalidRemoteLicense", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<LicenseUserException>();
         }
@@ -176,7 +176,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.License.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.License.ResourceManager.GetString("LicenseDoesNotContainAnySerialNumbers");
+                exception.InvariantMessage = UserExceptions.License.ResourceManager.GetString("LicenseDoesNotContainAnySerialNumbers", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<LicenseUserException>();
         }
@@ -197,7 +197,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.License.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.License.ResourceManager.GetString("LicenseDoesPermitCloudNodes");
+                exception.InvariantMessage = UserExceptions.License.ResourceManager.GetString("LicenseDoesPermitCloudNodes", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<LicenseUserException>();
         }
@@ -218,7 +218,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.License.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.License.ResourceManager.GetString("LicenseExpiryDateNotFound");
+                exception.InvariantMessage = UserExceptions.License.ResourceManager.GetString("LicenseExpiryDateNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<LicenseUserException>();
         }
@@ -239,7 +239,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.License.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.License.ResourceManager.GetString("LicenseIsNotValidForTheCurrentVersionOfTheSoftware");
+                exception.InvariantMessage = UserExceptions.License.ResourceManager.GetString("LicenseIsNotValidForTheCurrentVersionOfTheSoftware", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<LicenseUserException>();
         }
@@ -260,7 +260,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.License.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.License.ResourceManager.GetString("LicenseSerialNumberAreNotValidForThisServer");
+                exception.InvariantMessage = UserExceptions.License.ResourceManager.GetString("LicenseSerialNumberAreNotValidForThisServer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<LicenseUserException>();
         }
@@ -281,7 +281,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.License.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.License.ResourceManager.GetString("LicenseSerialNumberIsInvalidForThisServer");
+                exception.InvariantMessage = UserExceptions.License.ResourceManager.GetString("LicenseSerialNumberIsInvalidForThisServer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<LicenseUserException>();
         }
@@ -332,7 +332,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.License.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.License.ResourceManager.GetString("LicenseValidationDetailsCannotBeFoundPleaseUploadValidLicense");
+                exception.InvariantMessage = UserExceptions.License.ResourceManager.GetString("LicenseValidationDetailsCannotBeFoundPleaseUploadValidLicense", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<LicenseUserException>();
         }
@@ -380,7 +380,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.License.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.License.ResourceManager.GetString("MaximumTimeLimitHasPassedSinceTheLicenseActivationWasLastValidated");
+                exception.InvariantMessage = UserExceptions.License.ResourceManager.GetString("MaximumTimeLimitHasPassedSinceTheLicenseActivationWasLastValidated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<LicenseUserException>();
         }
@@ -401,7 +401,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.License.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.License.ResourceManager.GetString("NoLicenseFound");
+                exception.InvariantMessage = UserExceptions.License.ResourceManager.GetString("NoLicenseFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<LicenseUserException>();
         }
@@ -422,7 +422,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.License.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.License.ResourceManager.GetString("NumberOfInstalledClientsExceedsPremittedLicensedValue");
+                exception.InvariantMessage = UserExceptions.License.ResourceManager.GetString("NumberOfInstalledClientsExceedsPremittedLicensedValue", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<LicenseUserException>();
         }
@@ -443,7 +443,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.License.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.License.ResourceManager.GetString("NumberOfInstalledServerNodesExceedsPremittedLicensedValue");
+                exception.InvariantMessage = UserExceptions.License.ResourceManager.GetString("NumberOfInstalledServerNodesExceedsPremittedLicensedValue", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<LicenseUserException>();
         }
@@ -493,7 +493,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.License.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.License.ResourceManager.GetString("OperationalDatabaseNameIsMissingLicensedServerSuffix");
+                exception.InvariantMessage = UserExceptions.License.ResourceManager.GetString("OperationalDatabaseNameIsMissingLicensedServerSuffix", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<LicenseUserException>();
         }
@@ -598,7 +598,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.License.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.License.ResourceManager.GetString("RemoteValidationURLHasNotBeenProvided");
+                exception.InvariantMessage = UserExceptions.License.ResourceManager.GetString("RemoteValidationURLHasNotBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<LicenseUserException>();
         }
@@ -647,7 +647,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.License.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.License.ResourceManager.GetString("UnableToAuthenticateTheUser");
+                exception.InvariantMessage = UserExceptions.License.ResourceManager.GetString("UnableToAuthenticateTheUser", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<LicenseUserException>();
         }
@@ -674,7 +674,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // No arguments are involved, so the invariant text is just the raw resource
                 // string.
-                exception1.InvariantMessage = UserExceptions.License.ResourceManager.GetString("UnableToParseTheValidationResponse");
+                exception1.InvariantMessage = UserExceptions.License.ResourceManager.GetString("UnableToParseTheValidationResponse", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<LicenseUserException>();
         }

@@ -102,7 +102,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRex.Shared.Exceptions.Globalization.UserExceptions.Miscellaneous.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.Miscellaneous.ResourceManager.GetString("NoAttributesHaveBeenConfiguredInExportTemplate");
+                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.Miscellaneous.ResourceManager.GetString("NoAttributesHaveBeenConfiguredInExportTemplate", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<MiscellaneousUserException>();
         }

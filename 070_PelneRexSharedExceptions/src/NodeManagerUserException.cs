@@ -73,7 +73,7 @@ namespace PelneRex.Shared.Exceptions
             // and is otherwise left unset.
             if (!PelneRex.Shared.Exceptions.Globalization.UserExceptions.NodeManager.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.NodeManager.ResourceManager.GetString("FolderDoesNotExist");
+                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.NodeManager.ResourceManager.GetString("FolderDoesNotExist", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Metadata is attached after the code and key are final.
             return exception.AddMetadata<NodeManagerUserException>();
@@ -91,7 +91,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRex.Shared.Exceptions.Globalization.UserExceptions.NodeManager.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.NodeManager.ResourceManager.GetString("NodeManagerInstallerIsCurrentlyBusy");
+                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.NodeManager.ResourceManager.GetString("NodeManagerInstallerIsCurrentlyBusy", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<NodeManagerUserException>();
         }

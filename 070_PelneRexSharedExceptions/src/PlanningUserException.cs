@@ -81,7 +81,7 @@ namespace PelneRex.Shared.Exceptions
 			// holds that text.
 			if (!Globalization.UserExceptions.Planning.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = Globalization.UserExceptions.Planning.ResourceManager.GetString("ExpressionNotResolved");
+				ex.InvariantMessage = Globalization.UserExceptions.Planning.ResourceManager.GetString("ExpressionNotResolved", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			// AddMetadata runs after code and key are final so the metadata reflects this
 			// factory's values.

@@ -97,7 +97,7 @@ namespace PelneRex.Shared.Exceptions
                 // The key string must spell the resource name exactly like the accessor property
                 // above. A mismatch makes GetString return null, which leaves InvariantMessage
                 // null here.
-                result.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("ActiveJoinAlreadyExists");
+                result.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("ActiveJoinAlreadyExists", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Metadata is attached last, after code, key and messages are all set.
             return result.AddMetadata<QueryComponentException>();
@@ -143,7 +143,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("AggregateAttributeTableRequiresPrimaryKeyToBeConfigured");
+                result.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("AggregateAttributeTableRequiresPrimaryKeyToBeConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<QueryComponentException>();
         }
@@ -207,7 +207,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("BothRangeOperatorsAreSetToNoLimit");
+                result.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("BothRangeOperatorsAreSetToNoLimit", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<QueryComponentException>();
         }
@@ -226,7 +226,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("ClientJobNotFound");
+                result.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("ClientJobNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<QueryComponentException>();
         }
@@ -245,7 +245,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("CommandObjectIsMissing");
+                result.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("CommandObjectIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<QueryComponentException>();
         }
@@ -264,7 +264,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("CriteriaIDDoesNotMatchToObjectOfAllowedType");
+                result.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("CriteriaIDDoesNotMatchToObjectOfAllowedType", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<QueryComponentException>();
         }
@@ -284,7 +284,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("CriteriaIDNotFound");
+                result.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("CriteriaIDNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<QueryComponentException>();
         }
@@ -304,7 +304,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("CurrentDatawareHouseHasNoSupportForDistributionKey");
+                result.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("CurrentDatawareHouseHasNoSupportForDistributionKey", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<QueryComponentException>();
         }
@@ -345,7 +345,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("DatabaseDoesNotSupportSubQueries");
+                result.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("DatabaseDoesNotSupportSubQueries", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<QueryComponentException>();
         }
@@ -364,7 +364,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("DataSamplersCannotBeCreatedForNoSQLDatabases");
+                result.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("DataSamplersCannotBeCreatedForNoSQLDatabases", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<QueryComponentException>();
         }
@@ -405,7 +405,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("ExportTemplateHasNoResolutionSet");
+                result.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("ExportTemplateHasNoResolutionSet", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<QueryComponentException>();
         }
@@ -430,7 +430,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // Only the resource text is copied here. The inner exception's own message is not
                 // added.
-                result.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("FailedToBuildUpAssetSpecificDetailsForAttribute");
+                result.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("FailedToBuildUpAssetSpecificDetailsForAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<QueryComponentException>();
         }
@@ -450,7 +450,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("FailedToBuildUpAssetSpecificDetailsForSelectionRule");
+                result.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("FailedToBuildUpAssetSpecificDetailsForSelectionRule", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<QueryComponentException>();
         }
@@ -547,7 +547,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("MetaItemAlreadyExists");
+                result.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("MetaItemAlreadyExists", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<QueryComponentException>();
         }
@@ -566,7 +566,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("NoAttributeKeyValueIsSpecified");
+                result.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("NoAttributeKeyValueIsSpecified", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<QueryComponentException>();
         }
@@ -585,7 +585,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("NoCommandExecutorAvailable");
+                result.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("NoCommandExecutorAvailable", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<QueryComponentException>();
         }
@@ -604,7 +604,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("NoMapColumnIsSpecified");
+                result.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("NoMapColumnIsSpecified", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<QueryComponentException>();
         }
@@ -661,7 +661,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("QueueArgumentConnectionStringsAreNull");
+                result.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("QueueArgumentConnectionStringsAreNull", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<QueryComponentException>();
         }
@@ -704,7 +704,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("ScheduleNotFound");
+                result.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("ScheduleNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<QueryComponentException>();
         }
@@ -723,7 +723,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("TimeoutExceededReadingMessageQueue");
+                result.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("TimeoutExceededReadingMessageQueue", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<QueryComponentException>();
         }
@@ -800,7 +800,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("UnexpectedEntryId");
+                result.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("UnexpectedEntryId", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<QueryComponentException>();
         }
@@ -823,7 +823,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("UnexpectedNumberOfColumnsReturnedIneAnalyzeResultSet");
+                result.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("UnexpectedNumberOfColumnsReturnedIneAnalyzeResultSet", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<QueryComponentException>();
         }
@@ -844,7 +844,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("UnexpectedRuleType");
+                result.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("UnexpectedRuleType", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<QueryComponentException>();
         }
@@ -863,7 +863,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("XMLAttributesAreNotCurrentlySupportedOnThisDatabaseType");
+                result.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("XMLAttributesAreNotCurrentlySupportedOnThisDatabaseType", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<QueryComponentException>();
         }

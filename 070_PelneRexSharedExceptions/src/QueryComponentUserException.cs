@@ -100,7 +100,7 @@ namespace PelneRex.Shared.Exceptions
                 // The string passed to GetString must be spelled exactly like the property used
                 // above. If the key were renamed in only one place, GetString would return null
                 // and InvariantMessage would be null.
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("AddingThisCriterionWillResultCircularReference");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("AddingThisCriterionWillResultCircularReference", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             // AddMetadata is called last, after the code, keys and InvariantMessage are all set.
@@ -132,7 +132,7 @@ namespace PelneRex.Shared.Exceptions
                 // This runs only for a non-invariant culture. The lookup key is a literal string,
                 // so renaming the resource entry needs a change here, in the property access and
                 // in the attribute.
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("AddingThisRuleWillCreateCircularReference");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("AddingThisRuleWillCreateCircularReference", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -158,7 +158,7 @@ namespace PelneRex.Shared.Exceptions
             // no second lookup is made.
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("AddingThisScorecardWillCreateCircularReference");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("AddingThisScorecardWillCreateCircularReference", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -182,7 +182,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("AddingThisSelectionRuleWillResultCircularReference");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("AddingThisSelectionRuleWillResultCircularReference", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -206,7 +206,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("AggregateAttributesCannotBeUsedAsComparison");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("AggregateAttributesCannotBeUsedAsComparison", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -287,7 +287,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("AttributeAggregateJoinFound");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("AttributeAggregateJoinFound", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -340,7 +340,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("AttributeDoesReturnValueAndCannotUsedWithThisCriterionAttributeInRange");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("AttributeDoesReturnValueAndCannotUsedWithThisCriterionAttributeInRange", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -364,7 +364,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("AttributeDoesReturnValueAndSoCannotUsedThisContext");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("AttributeDoesReturnValueAndSoCannotUsedThisContext", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -388,7 +388,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("AttributeDoesReturnValueAndSoCannotUsedWithThisCriterionAttributeInList");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("AttributeDoesReturnValueAndSoCannotUsedWithThisCriterionAttributeInList", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -412,7 +412,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("AttributeDoesReturnValueCannotUsedWithThisCriterionNullSelection");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("AttributeDoesReturnValueCannotUsedWithThisCriterionNullSelection", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -436,7 +436,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("AttributeFolderBeenDeleted");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("AttributeFolderBeenDeleted", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -486,7 +486,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("AttributeIsNotValidTypeToAddToTemplate");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("AttributeIsNotValidTypeToAddToTemplate", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -510,7 +510,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("AttributesHaveDataTypeMismatch");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("AttributesHaveDataTypeMismatch", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -611,7 +611,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("CannotOutputDataSampleSameTableResolutionTable");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("CannotOutputDataSampleSameTableResolutionTable", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -635,7 +635,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ComparisonAttributeDoesHaveValidDataTypeToCompareTo");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ComparisonAttributeDoesHaveValidDataTypeToCompareTo", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -659,7 +659,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ComparisonAttributeMustHaveDateTimeOrDataType");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ComparisonAttributeMustHaveDateTimeOrDataType", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -683,7 +683,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ConfigurationSettingAIStudioAPIAddressHasNotBeenSet");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ConfigurationSettingAIStudioAPIAddressHasNotBeenSet", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -707,7 +707,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ConfigurationSettingAIStudioAPICredentialsHasNotBeenSet");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ConfigurationSettingAIStudioAPICredentialsHasNotBeenSet", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -730,7 +730,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("CriterionWillOnlyWorkWithAttributesThatReturnString");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("CriterionWillOnlyWorkWithAttributesThatReturnString", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -753,7 +753,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("DataSamplerNoSamplingDefinitionProvided");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("DataSamplerNoSamplingDefinitionProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -777,7 +777,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ExportTemplateHasnoAttributesAssociatedWithIt");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ExportTemplateHasnoAttributesAssociatedWithIt", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -800,7 +800,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ForSQLServerMapAttributesMustBeBasedOnStringColumnsContainingValidJSON");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ForSQLServerMapAttributesMustBeBasedOnStringColumnsContainingValidJSON", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -823,7 +823,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ImportOfKeysFromAuxiliaryDatabaseTimedOut");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ImportOfKeysFromAuxiliaryDatabaseTimedOut", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -869,7 +869,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("InvalidOverrideJoinCriterionMustJoinCriterionParent");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("InvalidOverrideJoinCriterionMustJoinCriterionParent", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -1033,7 +1033,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("QueueReadingHasBeenCancelled");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("QueueReadingHasBeenCancelled", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -1056,7 +1056,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("RequestAlreadyBeenMadeRetrieveValuesThisAttribute");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("RequestAlreadyBeenMadeRetrieveValuesThisAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -1080,7 +1080,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("RuleCannotBeAddedAsWillCauseCircularReference");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("RuleCannotBeAddedAsWillCauseCircularReference", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -1103,7 +1103,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ScheduleNoLongerBelongsThisService");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ScheduleNoLongerBelongsThisService", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -1126,7 +1126,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("SelectedCriterionIsNotCriteriaList");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("SelectedCriterionIsNotCriteriaList", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -1149,7 +1149,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("SelectionRuleCannotAddedToItself");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("SelectionRuleCannotAddedToItself", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -1173,7 +1173,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("StringSearchesAggregationAttributesCurrentlySupported");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("StringSearchesAggregationAttributesCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -1220,7 +1220,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("TaskHasBeenSuspended");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("TaskHasBeenSuspended", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -1269,7 +1269,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ThisAttributeComparisonCurrentlySupported");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ThisAttributeComparisonCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -1293,7 +1293,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ThisCriteriaListBelongsDifferentSourceDatabase");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ThisCriteriaListBelongsDifferentSourceDatabase", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -1316,7 +1316,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ThisCriterionBelongsDifferentSourceDatabase");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ThisCriterionBelongsDifferentSourceDatabase", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -1339,7 +1339,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ThisDatabaseDoesCurrentlySupportWordCountAnalysis");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ThisDatabaseDoesCurrentlySupportWordCountAnalysis", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -1362,7 +1362,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ThisSelectionRuleBelongsDifferentSourceDatabase");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ThisSelectionRuleBelongsDifferentSourceDatabase", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -1386,7 +1386,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("UnableConvertConstantDateTime");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("UnableConvertConstantDateTime", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -1409,7 +1409,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("UnableConvertConstantInteger");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("UnableConvertConstantInteger", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -1432,7 +1432,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("UnableConvertConstantNumber");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("UnableConvertConstantNumber", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -1455,7 +1455,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("UnableObtainLockRefreshColumnAnotherUserHaveRequestedRefreshSameTime");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("UnableObtainLockRefreshColumnAnotherUserHaveRequestedRefreshSameTime", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -1479,7 +1479,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("UnableParseJSONPleaseCheckSyntax");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("UnableParseJSONPleaseCheckSyntax", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -1549,7 +1549,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("UnableToFindJoinOnEitherDocumentLookupKeyOrAudienceResolutionKey");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("UnableToFindJoinOnEitherDocumentLookupKeyOrAudienceResolutionKey", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -1595,7 +1595,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ValueListsOnlyUsedWithStringDataType");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ValueListsOnlyUsedWithStringDataType", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -1618,7 +1618,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("VennAnalysisPanelOnlyCurrentlySupportsSets");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("VennAnalysisPanelOnlyCurrentlySupportsSets", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -1642,7 +1642,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("YouCannotCompareAttributeToItself");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("YouCannotCompareAttributeToItself", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();

@@ -100,7 +100,7 @@ namespace PelneRex.Shared.Exceptions
             // produced the message.
             if ((UserExceptions.FileApprover.Culture.IsInvariantUICulture() == false))
             {
-                exception.InvariantMessage = UserExceptions.FileApprover.ResourceManager.GetString("ApprovalDenialIsNotAvailable");
+                exception.InvariantMessage = UserExceptions.FileApprover.ResourceManager.GetString("ApprovalDenialIsNotAvailable", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is called last, after every property assignment, and its result is what
             // is returned.
@@ -118,7 +118,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if ((UserExceptions.FileApprover.Culture.IsInvariantUICulture() == false))
             {
-                exception.InvariantMessage = UserExceptions.FileApprover.ResourceManager.GetString("ApprovalHasAlreadyBeenRequestedForThisFile");
+                exception.InvariantMessage = UserExceptions.FileApprover.ResourceManager.GetString("ApprovalHasAlreadyBeenRequestedForThisFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -134,7 +134,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if ((UserExceptions.FileApprover.Culture.IsInvariantUICulture() == false))
             {
-                exception.InvariantMessage = UserExceptions.FileApprover.ResourceManager.GetString("ApprovalHasNotBeenRequestedForThisFile");
+                exception.InvariantMessage = UserExceptions.FileApprover.ResourceManager.GetString("ApprovalHasNotBeenRequestedForThisFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -150,7 +150,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if ((UserExceptions.FileApprover.Culture.IsInvariantUICulture() == false))
             {
-                exception.InvariantMessage = UserExceptions.FileApprover.ResourceManager.GetString("FileApprovalHasBeenDenied");
+                exception.InvariantMessage = UserExceptions.FileApprover.ResourceManager.GetString("FileApprovalHasBeenDenied", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -166,7 +166,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if ((UserExceptions.FileApprover.Culture.IsInvariantUICulture() == false))
             {
-                exception.InvariantMessage = UserExceptions.FileApprover.ResourceManager.GetString("FileApprovalIsNotAvailable");
+                exception.InvariantMessage = UserExceptions.FileApprover.ResourceManager.GetString("FileApprovalIsNotAvailable", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -182,7 +182,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if ((UserExceptions.FileApprover.Culture.IsInvariantUICulture() == false))
             {
-                exception.InvariantMessage = UserExceptions.FileApprover.ResourceManager.GetString("FileApprovalIsNotEnabledForThisFileType");
+                exception.InvariantMessage = UserExceptions.FileApprover.ResourceManager.GetString("FileApprovalIsNotEnabledForThisFileType", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -202,7 +202,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if ((UserExceptions.FileApprover.Culture.IsInvariantUICulture() == false))
             {
-                exception.InvariantMessage = UserExceptions.FileApprover.ResourceManager.GetString("FileApprovalRequestIsNotGranted");
+                exception.InvariantMessage = UserExceptions.FileApprover.ResourceManager.GetString("FileApprovalRequestIsNotGranted", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -218,7 +218,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if ((UserExceptions.FileApprover.Culture.IsInvariantUICulture() == false))
             {
-                exception.InvariantMessage = UserExceptions.FileApprover.ResourceManager.GetString("FileHasAlreadyBeenApproved");
+                exception.InvariantMessage = UserExceptions.FileApprover.ResourceManager.GetString("FileHasAlreadyBeenApproved", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -239,7 +239,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if ((UserExceptions.FileApprover.Culture.IsInvariantUICulture() == false))
             {
-                exception.InvariantMessage = UserExceptions.FileApprover.ResourceManager.GetString("FileIsNoLongerInStateToApproveYourApprovalStatusMayNeedToBeRefreshed");
+                exception.InvariantMessage = UserExceptions.FileApprover.ResourceManager.GetString("FileIsNoLongerInStateToApproveYourApprovalStatusMayNeedToBeRefreshed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -255,7 +255,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if ((UserExceptions.FileApprover.Culture.IsInvariantUICulture() == false))
             {
-                exception.InvariantMessage = UserExceptions.FileApprover.ResourceManager.GetString("FileIsNoLongerInStateToCancelTheApprovalRequestYourApprovalStatusMayNeedToBeRefreshed");
+                exception.InvariantMessage = UserExceptions.FileApprover.ResourceManager.GetString("FileIsNoLongerInStateToCancelTheApprovalRequestYourApprovalStatusMayNeedToBeRefreshed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -271,7 +271,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if ((UserExceptions.FileApprover.Culture.IsInvariantUICulture() == false))
             {
-                exception.InvariantMessage = UserExceptions.FileApprover.ResourceManager.GetString("FileIsNoLongerInStateToDenyApprovalYourApprovalStatusMayNeedToBeRefreshed");
+                exception.InvariantMessage = UserExceptions.FileApprover.ResourceManager.GetString("FileIsNoLongerInStateToDenyApprovalYourApprovalStatusMayNeedToBeRefreshed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -287,7 +287,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if ((UserExceptions.FileApprover.Culture.IsInvariantUICulture() == false))
             {
-                exception.InvariantMessage = UserExceptions.FileApprover.ResourceManager.GetString("FileIsNoLongerInStateToRequestApprovalYourApprovalStatusMayNeedToBeRefreshed");
+                exception.InvariantMessage = UserExceptions.FileApprover.ResourceManager.GetString("FileIsNoLongerInStateToRequestApprovalYourApprovalStatusMayNeedToBeRefreshed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -303,7 +303,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if ((UserExceptions.FileApprover.Culture.IsInvariantUICulture() == false))
             {
-                exception.InvariantMessage = UserExceptions.FileApprover.ResourceManager.GetString("FileIsNoLongerInStateToResendTheApprovalRequestYourApprovalStatusMayNeedToBeRefreshed");
+                exception.InvariantMessage = UserExceptions.FileApprover.ResourceManager.GetString("FileIsNoLongerInStateToResendTheApprovalRequestYourApprovalStatusMayNeedToBeRefreshed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -324,7 +324,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if ((UserExceptions.FileApprover.Culture.IsInvariantUICulture() == false))
             {
-                exception.InvariantMessage = UserExceptions.FileApprover.ResourceManager.GetString("ResendingApprovalRequestsIsNotEnabledForThisApprovalType");
+                exception.InvariantMessage = UserExceptions.FileApprover.ResourceManager.GetString("ResendingApprovalRequestsIsNotEnabledForThisApprovalType", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }

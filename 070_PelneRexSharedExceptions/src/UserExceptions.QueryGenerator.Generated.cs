@@ -87,7 +87,7 @@ namespace PelneRex.Shared.Exceptions
 
     if (!QueryGenerator.Culture.IsInvariantUICulture())
     {
-      userException.InvariantMessage = QueryGenerator.ResourceManager.GetString("MapAttributeIsNotCurrentlySupportedWithThisDatabase");
+      userException.InvariantMessage = QueryGenerator.ResourceManager.GetString("MapAttributeIsNotCurrentlySupportedWithThisDatabase", System.Globalization.CultureInfo.InvariantCulture);
     }
 
     return userException.AddMetadata<QueryGeneratorUserException>();

@@ -67,7 +67,7 @@ namespace PelneRex.Shared.Exceptions
 
     if (!SessionObjects.Culture.IsInvariantUICulture())
     {
-      userException.InvariantMessage = SessionObjects.ResourceManager.GetString("FolderAlreadyExists");
+      userException.InvariantMessage = SessionObjects.ResourceManager.GetString("FolderAlreadyExists", System.Globalization.CultureInfo.InvariantCulture);
     }
 
     return userException.AddMetadata<SessionObjectsUserException>();
@@ -87,7 +87,7 @@ namespace PelneRex.Shared.Exceptions
 
     if (!SessionObjects.Culture.IsInvariantUICulture())
     {
-      userException.InvariantMessage = SessionObjects.ResourceManager.GetString("FolderNotFoundInSessionObjects");
+      userException.InvariantMessage = SessionObjects.ResourceManager.GetString("FolderNotFoundInSessionObjects", System.Globalization.CultureInfo.InvariantCulture);
     }
 
     return userException.AddMetadata<SessionObjectsUserException>();

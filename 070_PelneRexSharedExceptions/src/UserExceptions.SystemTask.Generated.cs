@@ -67,7 +67,7 @@ namespace PelneRex.Shared.Exceptions
 
     if (!SystemTask.Culture.IsInvariantUICulture())
     {
-      userException.InvariantMessage = SystemTask.ResourceManager.GetString("ScheduledHourIsInvalid");
+      userException.InvariantMessage = SystemTask.ResourceManager.GetString("ScheduledHourIsInvalid", System.Globalization.CultureInfo.InvariantCulture);
     }
 
     return userException.AddMetadata<SystemTaskUserException>();
@@ -87,7 +87,7 @@ namespace PelneRex.Shared.Exceptions
 
     if (!SystemTask.Culture.IsInvariantUICulture())
     {
-      userException.InvariantMessage = SystemTask.ResourceManager.GetString("ScheduledMinuteIsInvalid");
+      userException.InvariantMessage = SystemTask.ResourceManager.GetString("ScheduledMinuteIsInvalid", System.Globalization.CultureInfo.InvariantCulture);
     }
 
     return userException.AddMetadata<SystemTaskUserException>();

@@ -67,7 +67,7 @@ namespace PelneRex.Shared.Exceptions
 
     if (!Trigger.Culture.IsInvariantUICulture())
     {
-      userException.InvariantMessage = Trigger.ResourceManager.GetString("RecurrenceExecutionHourBeen");
+      userException.InvariantMessage = Trigger.ResourceManager.GetString("RecurrenceExecutionHourBeen", System.Globalization.CultureInfo.InvariantCulture);
     }
 
     return userException.AddMetadata<TriggerUserException>();
@@ -87,7 +87,7 @@ namespace PelneRex.Shared.Exceptions
 
     if (!Trigger.Culture.IsInvariantUICulture())
     {
-      userException.InvariantMessage = Trigger.ResourceManager.GetString("RecurrenceExecutionMinuteBeen");
+      userException.InvariantMessage = Trigger.ResourceManager.GetString("RecurrenceExecutionMinuteBeen", System.Globalization.CultureInfo.InvariantCulture);
     }
 
     return userException.AddMetadata<TriggerUserException>();
@@ -107,7 +107,7 @@ namespace PelneRex.Shared.Exceptions
 
     if (!Trigger.Culture.IsInvariantUICulture())
     {
-      userException.InvariantMessage = Trigger.ResourceManager.GetString("TriggerAlreadyExists");
+      userException.InvariantMessage = Trigger.ResourceManager.GetString("TriggerAlreadyExists", System.Globalization.CultureInfo.InvariantCulture);
     }
 
     return userException.AddMetadata<TriggerUserException>();

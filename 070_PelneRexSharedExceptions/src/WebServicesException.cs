@@ -172,7 +172,7 @@ namespace PelneRex.Shared.Exceptions
             {
                  // Taken straight from the ResourceManager. If the key is missing,
                  // InvariantMessage becomes null here and no exception is raised.
-                 exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("CouldNoConnectToIISToCreateNewSite");
+                 exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("CouldNoConnectToIISToCreateNewSite", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -259,7 +259,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
-                 exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("CreateNewSiteMethodReturnedNoSiteID");
+                 exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("CreateNewSiteMethodReturnedNoSiteID", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -417,7 +417,7 @@ namespace PelneRex.Shared.Exceptions
             re.ResourceGroupName = "Shared";
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
-                 re.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("FailedToDiscoverIIS6ApplicationSettings");
+                 re.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("FailedToDiscoverIIS6ApplicationSettings", System.Globalization.CultureInfo.InvariantCulture);
             }
             return re.AddMetadata();
         }
@@ -438,7 +438,7 @@ namespace PelneRex.Shared.Exceptions
             re.ResourceGroupName = "Shared";
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
-                 re.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("FailedToDiscoverIIS7ApplicationSettings");
+                 re.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("FailedToDiscoverIIS7ApplicationSettings", System.Globalization.CultureInfo.InvariantCulture);
             }
             return re.AddMetadata();
         }
@@ -607,7 +607,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
-                 exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("IdentityTypeMustBeLocalSystemLocalServiceOrNetworkService");
+                 exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("IdentityTypeMustBeLocalSystemLocalServiceOrNetworkService", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -628,7 +628,7 @@ namespace PelneRex.Shared.Exceptions
             re.ResourceGroupName = "Shared";
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
-                 re.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("IISSiteWasCreatedButTheSiteIDWasNotRecognized");
+                 re.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("IISSiteWasCreatedButTheSiteIDWasNotRecognized", System.Globalization.CultureInfo.InvariantCulture);
             }
             return re.AddMetadata();
         }
@@ -649,7 +649,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
-                 exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("PleaseUseSetAppPoolIdentityAppPoolNameUsernamePasswordToSetACustomIdentity");
+                 exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("PleaseUseSetAppPoolIdentityAppPoolNameUsernamePasswordToSetACustomIdentity", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -691,7 +691,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
-                 exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("SiteAlreadyExists");
+                 exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("SiteAlreadyExists", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -712,7 +712,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
-                 exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("SiteDoesNotExist");
+                 exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("SiteDoesNotExist", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -796,7 +796,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
-                 exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("VirtualDirectoryCanOnlyBeCreatedInSiteOrVirtualDirectoryNode");
+                 exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("VirtualDirectoryCanOnlyBeCreatedInSiteOrVirtualDirectoryNode", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -817,7 +817,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
-                 exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("VirtualDirectoryDoesNotExist");
+                 exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("VirtualDirectoryDoesNotExist", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }

@@ -91,7 +91,7 @@ namespace PelneRex.Shared.Exceptions
             var exception = new WindowsServicesException(message) { ExceptionCode = "Shared-WindowsServices-4756C666", ResourceKey = "CouldNotConnectToServiceControlManager", ResourceFileName = "WindowsServices", ResourceGroupName = "Shared" };
             // When the culture is already invariant, Message is already the invariant text, so
             // InvariantMessage is left unset instead of holding a copy.
-            if (!( PelneRexExceptions.WindowsServices.Culture.IsInvariantUICulture() )) { exception.InvariantMessage = PelneRexExceptions.WindowsServices.ResourceManager.GetString("CouldNotConnectToServiceControlManager"); }
+            if (!( PelneRexExceptions.WindowsServices.Culture.IsInvariantUICulture() )) { exception.InvariantMessage = PelneRexExceptions.WindowsServices.ResourceManager.GetString("CouldNotConnectToServiceControlManager", System.Globalization.CultureInfo.InvariantCulture); }
             return exception.AddMetadata<WindowsServicesException>();
         }
 
@@ -158,7 +158,7 @@ namespace PelneRex.Shared.Exceptions
             var message = PelneRexExceptions.WindowsServices.FailedToQueryStatusOfServiceUsingProvidedServiceHandle;
             var exception = new WindowsServicesException(message) { ExceptionCode = "Shared-WindowsServices-3F847400", ResourceKey = "FailedToQueryStatusOfServiceUsingProvidedServiceHandle", ResourceFileName = "WindowsServices", ResourceGroupName = "Shared" };
             // There are no arguments, so the raw resource string is stored without string.Format.
-            if (!( PelneRexExceptions.WindowsServices.Culture.IsInvariantUICulture() )) { exception.InvariantMessage = PelneRexExceptions.WindowsServices.ResourceManager.GetString("FailedToQueryStatusOfServiceUsingProvidedServiceHandle"); }
+            if (!( PelneRexExceptions.WindowsServices.Culture.IsInvariantUICulture() )) { exception.InvariantMessage = PelneRexExceptions.WindowsServices.ResourceManager.GetString("FailedToQueryStatusOfServiceUsingProvidedServiceHandle", System.Globalization.CultureInfo.InvariantCulture); }
             return exception.AddMetadata<WindowsServicesException>();
         }
 
@@ -196,7 +196,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var message = PelneRexExceptions.WindowsServices.UnableToAllocateServiceDescriptionBuffer;
             var exception = new WindowsServicesException(message) { ExceptionCode = "Shared-WindowsServices-419478AE", ResourceKey = "UnableToAllocateServiceDescriptionBuffer", ResourceFileName = "WindowsServices", ResourceGroupName = "Shared" };
-            if (!( PelneRexExceptions.WindowsServices.Culture.IsInvariantUICulture() )) { exception.InvariantMessage = PelneRexExceptions.WindowsServices.ResourceManager.GetString("UnableToAllocateServiceDescriptionBuffer"); }
+            if (!( PelneRexExceptions.WindowsServices.Culture.IsInvariantUICulture() )) { exception.InvariantMessage = PelneRexExceptions.WindowsServices.ResourceManager.GetString("UnableToAllocateServiceDescriptionBuffer", System.Globalization.CultureInfo.InvariantCulture); }
             return exception.AddMetadata<WindowsServicesException>();
         }
     }

@@ -110,7 +110,7 @@ namespace PelneRex.Client.Exceptions
                 // GetString looks the key up by its string name. If the key is absent,
                 // ResourceManager returns null and InvariantMessage becomes null; no exception is
                 // thrown here.
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("ErrorOccurredWhileChoosingSelectedHierarchyNode");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("ErrorOccurredWhileChoosingSelectedHierarchyNode", System.Globalization.CultureInfo.InvariantCulture);
             }
             // The metadata step comes after every property is set, so it runs on the final code
             // and key.
@@ -132,7 +132,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("ExternalFolderMustBeSelected");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("ExternalFolderMustBeSelected", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -152,7 +152,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddANewDatabaseValueList");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddANewDatabaseValueList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -167,7 +167,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddANewLocalValueList");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddANewLocalValueList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -182,7 +182,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewChildStateToSelectedState");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewChildStateToSelectedState", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -197,7 +197,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewCustomerViewAttributeGroup");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewCustomerViewAttributeGroup", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -212,7 +212,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewCustomerViewAttributeToSelectedAttributeGroup");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewCustomerViewAttributeToSelectedAttributeGroup", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -227,7 +227,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewDatabaseManagedList");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewDatabaseManagedList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -242,7 +242,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewJoinKeyPair");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewJoinKeyPair", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -257,7 +257,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewLocalManagedList");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewLocalManagedList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -272,7 +272,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewSeed");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewSeed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -287,7 +287,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewSeedAttribute");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewSeedAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -302,7 +302,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewSeedGroup");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewSeedGroup", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -317,7 +317,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewStateToSelectedDefinition");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewStateToSelectedDefinition", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -332,7 +332,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAssignSelectedSeedGroupsToSeed");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAssignSelectedSeedGroupsToSeed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -347,7 +347,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAssignSelectedSeedsToSeedGroup");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAssignSelectedSeedsToSeedGroup", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -362,7 +362,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCallUpListOfFulfillmentDefinitionsToChooseOverride");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCallUpListOfFulfillmentDefinitionsToChooseOverride", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -377,7 +377,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToChooseIceonForSelectedProject");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToChooseIceonForSelectedProject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -392,7 +392,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToChooseIconForSelectedProject");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToChooseIconForSelectedProject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -413,7 +413,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToChooseSelectedDatabaseColumnAsNewPrimaryKey");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToChooseSelectedDatabaseColumnAsNewPrimaryKey", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -428,7 +428,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToClearSelectedPrimaryKey");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToClearSelectedPrimaryKey", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -443,7 +443,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCloneSelectedAudienceDefinition");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCloneSelectedAudienceDefinition", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -458,7 +458,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCloneSelectedChannel");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCloneSelectedChannel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -473,7 +473,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCloneSelectedCustomerView");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCloneSelectedCustomerView", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -492,7 +492,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCloneTheSelectedDefinition");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCloneTheSelectedDefinition", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -507,7 +507,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCommitChangesToAttributeLists");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCommitChangesToAttributeLists", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -522,7 +522,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCommitChangesToDatabase");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCommitChangesToDatabase", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -537,7 +537,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCommitChangesToMetadataLists");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCommitChangesToMetadataLists", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -552,7 +552,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCommitChangesToTheValueLists");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCommitChangesToTheValueLists", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -567,7 +567,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCopyContactsToClipboard");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCopyContactsToClipboard", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -582,7 +582,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateAndAddNewAudienceSnapshot");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateAndAddNewAudienceSnapshot", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -597,7 +597,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateANewValueList");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateANewValueList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -637,7 +637,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateJobToReSubscribeChosenContactKeys");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateJobToReSubscribeChosenContactKeys", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -652,7 +652,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateJobToValidateCurrentAudienceDefinitions");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateJobToValidateCurrentAudienceDefinitions", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -667,7 +667,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewAdapter");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewAdapter", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -682,7 +682,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewAttributeList");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewAttributeList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -697,7 +697,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewCustomerView");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewCustomerView", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -712,7 +712,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewDocumentDatabaseDefinition");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewDocumentDatabaseDefinition", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -727,7 +727,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewJoin");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewJoin", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -742,7 +742,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewManagedList");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewManagedList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -757,7 +757,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewMetadataList");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewMetadataList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -772,7 +772,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewWebPublishSite");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewWebPublishSite", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -787,7 +787,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateParameterAttributesFromCurrentListOfDecisionAttributes");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateParameterAttributesFromCurrentListOfDecisionAttributes", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -802,7 +802,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateTheNewWidgetsDashboardPart");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateTheNewWidgetsDashboardPart", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -817,7 +817,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedAudienceDefinitions");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedAudienceDefinitions", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -832,7 +832,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedCustomerViews");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedCustomerViews", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -847,7 +847,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedDocumentDatabaseDefinitions");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedDocumentDatabaseDefinitions", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -862,7 +862,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedJoins");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedJoins", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -877,7 +877,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedManagedLists");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedManagedLists", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -892,7 +892,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedSQLDatabaseDefinitions");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedSQLDatabaseDefinitions", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -907,7 +907,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedWebPublishSite");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedWebPublishSite", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -922,7 +922,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteTheSelectedAttributeLists");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteTheSelectedAttributeLists", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -937,7 +937,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteTheSelectedValueLists");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteTheSelectedValueLists", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -952,7 +952,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToEditConstrainedValueListForSelectedNodeMetaItem");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToEditConstrainedValueListForSelectedNodeMetaItem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -967,7 +967,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToEditConstrainedValueListForSelectedProjectVariable");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToEditConstrainedValueListForSelectedProjectVariable", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -982,7 +982,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToExportListOfJoinsToFileSpecified");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToExportListOfJoinsToFileSpecified", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -997,7 +997,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToExportSeedsToSelectedFile");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToExportSeedsToSelectedFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1012,7 +1012,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToGatherTheUsageDetailsOfTheSelectedItem");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToGatherTheUsageDetailsOfTheSelectedItem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1027,7 +1027,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToGenerateAndSavePelnerexDataManagementProjectStubFile");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToGenerateAndSavePelnerexDataManagementProjectStubFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1045,7 +1045,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToImportSeedsFromSelectedFile");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToImportSeedsFromSelectedFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1060,7 +1060,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeAttributeListsConfigurationPageAfterItHasBeenShown");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeAttributeListsConfigurationPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1075,7 +1075,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeMetadataListsConfigurationPageAfterItHasBeenShown");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeMetadataListsConfigurationPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1093,7 +1093,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeTheManagedListsConfigurationPageAfterItHasBeenShown");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeTheManagedListsConfigurationPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1112,7 +1112,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToOpenFileToImportSeeds");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToOpenFileToImportSeeds", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1127,7 +1127,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToPasteClipboardAsSelectedValues");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToPasteClipboardAsSelectedValues", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1142,7 +1142,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRefreshDocumentDatabaseDefinitionsConfigurationPage");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRefreshDocumentDatabaseDefinitionsConfigurationPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1157,7 +1157,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRefreshJsonDocumentDefinition");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRefreshJsonDocumentDefinition", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1172,7 +1172,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRefreshListOfJoins");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRefreshListOfJoins", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1187,7 +1187,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRemoveSelectedAttribute");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRemoveSelectedAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1202,7 +1202,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRemoveSelectedItem");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRemoveSelectedItem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1220,7 +1220,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRemoveSelectedJoinKeyPairs");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRemoveSelectedJoinKeyPairs", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1235,7 +1235,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRemoveSelectedOperationalAttribute");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRemoveSelectedOperationalAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1250,7 +1250,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRemoveSelectedSeedAttribute");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRemoveSelectedSeedAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1265,7 +1265,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRemoveSelectedSeedGroup");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRemoveSelectedSeedGroup", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1280,7 +1280,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRemoveSelectedSeeds");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRemoveSelectedSeeds", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1295,7 +1295,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRemoveSelectedSeedsFromSelectedSeedGroup");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRemoveSelectedSeedsFromSelectedSeedGroup", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1310,7 +1310,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRemoveSelectedSimpleJoinsFromMultipleJoin");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRemoveSelectedSimpleJoinsFromMultipleJoin", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1325,7 +1325,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRemoveSelectedTransactionalAttribute");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRemoveSelectedTransactionalAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1340,7 +1340,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRetrieveXmlConfigurationForSelectedQueueProviderAndCopyItToClipboard");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRetrieveXmlConfigurationForSelectedQueueProviderAndCopyItToClipboard", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1358,7 +1358,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToSaveChangesToCurrentAudienceDefinitions");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToSaveChangesToCurrentAudienceDefinitions", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1373,7 +1373,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToSaveChangesToServer");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToSaveChangesToServer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1388,7 +1388,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToShowBrowserForAuthentication");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToShowBrowserForAuthentication", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1406,7 +1406,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToShowReSubscribeDialog");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToShowReSubscribeDialog", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1421,7 +1421,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToShowTheMenuToChooseWhatValueListToAdd");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToShowTheMenuToChooseWhatValueListToAdd", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1436,7 +1436,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToStartAssigningSeedGroupsToSelectedSeed");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToStartAssigningSeedGroupsToSelectedSeed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1454,7 +1454,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToStartAssigningSeedsToSelectedSeedGroup");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToStartAssigningSeedsToSelectedSeedGroup", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1469,7 +1469,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToStartConnectivityTestForSelectedAdapter");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToStartConnectivityTestForSelectedAdapter", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1484,7 +1484,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToStartConnectivityTestForSelectedChannel");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToStartConnectivityTestForSelectedChannel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1499,7 +1499,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToStartConnectivityTestForSelectedProvider");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToStartConnectivityTestForSelectedProvider", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1514,7 +1514,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToStartJobToRefreshJoins");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToStartJobToRefreshJoins", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1529,7 +1529,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToSubmitJobToAuditTheJoins");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToSubmitJobToAuditTheJoins", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1544,7 +1544,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToUnassignSelectedSeedGroupsFromTheSeed");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToUnassignSelectedSeedGroupsFromTheSeed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1559,7 +1559,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToUnassignSelectedSeedsToSeedGroup");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToUnassignSelectedSeedsToSeedGroup", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1578,7 +1578,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("ImportDestinationCurrentlySupportsFTPConnector");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("ImportDestinationCurrentlySupportsFTPConnector", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1593,7 +1593,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("ImportDestinationMustBeSelected");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("ImportDestinationMustBeSelected", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1612,7 +1612,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("JoinsCanOnlyBeAddedWhenOnlyOneMultipleJoinIsCurrentlySelected");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("JoinsCanOnlyBeAddedWhenOnlyOneMultipleJoinIsCurrentlySelected", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1627,7 +1627,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("MetricsCannotBeOverriddenForThisHierarchy");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("MetricsCannotBeOverriddenForThisHierarchy", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1642,7 +1642,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("NoChannelDesignerCouldBeFoundForChosenChannelTypeCreated");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("NoChannelDesignerCouldBeFoundForChosenChannelTypeCreated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1657,7 +1657,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("NoCustomerViewHasBeenSelectedToClone");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("NoCustomerViewHasBeenSelectedToClone", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1672,7 +1672,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("NoDefinitionHasBeenSelectedToClone");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("NoDefinitionHasBeenSelectedToClone", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1687,7 +1687,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("NoDesignerCouldBeFoundForChosenProviderTypeCreated");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("NoDesignerCouldBeFoundForChosenProviderTypeCreated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1702,7 +1702,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("NoHierarchyHasBeenSelectedToRemove");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("NoHierarchyHasBeenSelectedToRemove", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1717,7 +1717,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("NoWebAdapterDesignerCouldBeFoundForChosenAdapterTypeCreated");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("NoWebAdapterDesignerCouldBeFoundForChosenAdapterTypeCreated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1732,7 +1732,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("OnlySimpleJoinsCanBeAddedToMultipleJoins");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("OnlySimpleJoinsCanBeAddedToMultipleJoins", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1747,7 +1747,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("PleaseChooseAdapterToTestConnectivity");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("PleaseChooseAdapterToTestConnectivity", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1762,7 +1762,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("PleaseChooseChannelToTestConnectivity");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("PleaseChooseChannelToTestConnectivity", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1777,7 +1777,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("PleaseChooseConnectorToTestConnectivity");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("PleaseChooseConnectorToTestConnectivity", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1792,7 +1792,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("PleaseChooseDatabaseToRefreshJoins");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("PleaseChooseDatabaseToRefreshJoins", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1807,7 +1807,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("PleaseChooseFtpLocationToTestConnectivity");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("PleaseChooseFtpLocationToTestConnectivity", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1822,7 +1822,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("PleaseChooseProviderToCopyXmlConfigurationToClipboard");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("PleaseChooseProviderToCopyXmlConfigurationToClipboard", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1837,7 +1837,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("PleaseChooseProviderToTestConnectivity");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("PleaseChooseProviderToTestConnectivity", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1855,7 +1855,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("PleaseMakeSureContactKeysProvidedAreNotBlank");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("PleaseMakeSureContactKeysProvidedAreNotBlank", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1870,7 +1870,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("PleaseSelectExternalFolder");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("PleaseSelectExternalFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1885,7 +1885,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("PleaseSelectImportDestinationFolder");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("PleaseSelectImportDestinationFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1900,7 +1900,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("PleaseSelectValidImportDestinationFolder");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("PleaseSelectValidImportDestinationFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1915,7 +1915,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("PleaseWaitUntilCurrentOperationHasCompletedAndTryAgain");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("PleaseWaitUntilCurrentOperationHasCompletedAndTryAgain", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1930,7 +1930,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("PubliclyAccessibleFileSharingFeatureIsNotSupportedByThisExternalContentProvider");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("PubliclyAccessibleFileSharingFeatureIsNotSupportedByThisExternalContentProvider", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1945,7 +1945,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("SelectedAdapterTypeCouldntBeCreated");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("SelectedAdapterTypeCouldntBeCreated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1960,7 +1960,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("SelectedChannelTypeCouldntBeCreated");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("SelectedChannelTypeCouldntBeCreated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1975,7 +1975,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("SelectedProviderTypeCouldNotBeCreated");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("SelectedProviderTypeCouldNotBeCreated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -1990,7 +1990,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("SelectedQueueProviderDoesntHaveAnyValidXmlConfiguration");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("SelectedQueueProviderDoesntHaveAnyValidXmlConfiguration", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -2032,7 +2032,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("ThereAreNoMetricSwitchesCurrentlyDefined");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("ThereAreNoMetricSwitchesCurrentlyDefined", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -2047,7 +2047,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("ThereAreNoSeedGroupsToAssignToSeed");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("ThereAreNoSeedGroupsToAssignToSeed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -2062,7 +2062,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("ThereAreNoSeedsToAssignToSeedGroup");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("ThereAreNoSeedsToAssignToSeedGroup", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -2077,7 +2077,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("ThisAdapterDoesNotSupportTestingConnectivity");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("ThisAdapterDoesNotSupportTestingConnectivity", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -2092,7 +2092,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("ThisChannelDoesNotSupportReSubscriptions");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("ThisChannelDoesNotSupportReSubscriptions", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -2107,7 +2107,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("ThisChannelDoesNotSupportTestingConnectivity");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("ThisChannelDoesNotSupportTestingConnectivity", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -2122,7 +2122,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("ThisChannelTypeIsNotCurrentlySupported");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("ThisChannelTypeIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -2137,7 +2137,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("ThisFtpLocationDoesNotSupportTestingConnectivity");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("ThisFtpLocationDoesNotSupportTestingConnectivity", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -2152,7 +2152,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("ThisProviderDoesNotSupportTestingConnectivity");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("ThisProviderDoesNotSupportTestingConnectivity", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -2167,7 +2167,7 @@ namespace PelneRex.Client.Exceptions
             ret.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("ThisProviderTypeIsNotCurrentlySupported");
+                ret.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("ThisProviderTypeIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }

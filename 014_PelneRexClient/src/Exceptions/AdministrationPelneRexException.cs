@@ -115,7 +115,7 @@ namespace PelneRex.Client.Exceptions
                 // The key string must match the resource property read at line 67 exactly.
                 // ResourceManager.GetString returns null for an unknown key, which would leave
                 // InvariantMessage null with no error.
-                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToAddCurrentUserToGroupsSpecified");
+                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToAddCurrentUserToGroupsSpecified", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Metadata is added after InvariantMessage is set, so both culture cases return an
             // instance built the same way.
@@ -139,7 +139,7 @@ namespace PelneRex.Client.Exceptions
             { ExceptionCode = "Client-Administration-DE8D1FE0", ResourceKey = "FailedToAddNewGroup", ResourceFileName = "Administration", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Administration.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToAddNewGroup");
+                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToAddNewGroup", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AdministrationPelneRexException>();
         }
@@ -161,7 +161,7 @@ namespace PelneRex.Client.Exceptions
             { ExceptionCode = "Client-Administration-8609A8DF", ResourceKey = "FailedToAddNewRootLevelTag", ResourceFileName = "Administration", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Administration.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToAddNewRootLevelTag");
+                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToAddNewRootLevelTag", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AdministrationPelneRexException>();
         }
@@ -181,7 +181,7 @@ namespace PelneRex.Client.Exceptions
             { ExceptionCode = "Client-Administration-6ABB2343", ResourceKey = "FailedToAddNewTag", ResourceFileName = "Administration", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Administration.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToAddNewTag");
+                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToAddNewTag", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AdministrationPelneRexException>();
         }
@@ -203,7 +203,7 @@ namespace PelneRex.Client.Exceptions
             { ExceptionCode = "Client-Administration-34658966", ResourceKey = "FailedToAddNewUser", ResourceFileName = "Administration", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Administration.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToAddNewUser");
+                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToAddNewUser", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AdministrationPelneRexException>();
         }
@@ -223,7 +223,7 @@ namespace PelneRex.Client.Exceptions
             { ExceptionCode = "Client-Administration-D64521FE", ResourceKey = "FailedToAddNewUserRole", ResourceFileName = "Administration", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Administration.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToAddNewUserRole");
+                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToAddNewUserRole", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AdministrationPelneRexException>();
         }
@@ -245,7 +245,7 @@ namespace PelneRex.Client.Exceptions
             { ExceptionCode = "Client-Administration-539EB944", ResourceKey = "FailedToCheckIfTagsAreValid", ResourceFileName = "Administration", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Administration.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToCheckIfTagsAreValid");
+                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToCheckIfTagsAreValid", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AdministrationPelneRexException>();
         }
@@ -265,7 +265,7 @@ namespace PelneRex.Client.Exceptions
             { ExceptionCode = "Client-Administration-69AADA30", ResourceKey = "FailedToDeleteSelectedGroups", ResourceFileName = "Administration", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Administration.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToDeleteSelectedGroups");
+                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToDeleteSelectedGroups", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AdministrationPelneRexException>();
         }
@@ -285,7 +285,7 @@ namespace PelneRex.Client.Exceptions
             { ExceptionCode = "Client-Administration-5AC3A020", ResourceKey = "FailedToDeleteSelectedTag", ResourceFileName = "Administration", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Administration.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToDeleteSelectedTag");
+                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToDeleteSelectedTag", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AdministrationPelneRexException>();
         }
@@ -305,7 +305,7 @@ namespace PelneRex.Client.Exceptions
             { ExceptionCode = "Client-Administration-966FB1F4", ResourceKey = "FailedToDeleteSelectedUserRoles", ResourceFileName = "Administration", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Administration.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToDeleteSelectedUserRoles");
+                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToDeleteSelectedUserRoles", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AdministrationPelneRexException>();
         }
@@ -325,7 +325,7 @@ namespace PelneRex.Client.Exceptions
             { ExceptionCode = "Client-Administration-570F8AB0", ResourceKey = "FailedToDeleteSelectedUsers", ResourceFileName = "Administration", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Administration.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToDeleteSelectedUsers");
+                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToDeleteSelectedUsers", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AdministrationPelneRexException>();
         }
@@ -345,7 +345,7 @@ namespace PelneRex.Client.Exceptions
             { ExceptionCode = "Client-Administration-86274AB4", ResourceKey = "FailedToDeleteTagProvided", ResourceFileName = "Administration", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Administration.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToDeleteTagProvided");
+                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToDeleteTagProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AdministrationPelneRexException>();
         }
@@ -367,7 +367,7 @@ namespace PelneRex.Client.Exceptions
             { ExceptionCode = "Client-Administration-B3EA9710", ResourceKey = "FailedToDetermineIfTagsHaveBeenModifiedOnThisPage", ResourceFileName = "Administration", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Administration.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToDetermineIfTagsHaveBeenModifiedOnThisPage");
+                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToDetermineIfTagsHaveBeenModifiedOnThisPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AdministrationPelneRexException>();
         }
@@ -387,7 +387,7 @@ namespace PelneRex.Client.Exceptions
             { ExceptionCode = "Client-Administration-A8368D5F", ResourceKey = "FailedToDetermineIfTagsHaveChanged", ResourceFileName = "Administration", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Administration.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToDetermineIfTagsHaveChanged");
+                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToDetermineIfTagsHaveChanged", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AdministrationPelneRexException>();
         }
@@ -407,7 +407,7 @@ namespace PelneRex.Client.Exceptions
             { ExceptionCode = "Client-Administration-7DB4492E", ResourceKey = "FailedToEditExistingGroup", ResourceFileName = "Administration", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Administration.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToEditExistingGroup");
+                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToEditExistingGroup", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AdministrationPelneRexException>();
         }
@@ -427,7 +427,7 @@ namespace PelneRex.Client.Exceptions
             { ExceptionCode = "Client-Administration-B2E7704F", ResourceKey = "FailedToHandleChangeInCurrentUser", ResourceFileName = "Administration", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Administration.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToHandleChangeInCurrentUser");
+                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToHandleChangeInCurrentUser", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AdministrationPelneRexException>();
         }
@@ -449,7 +449,7 @@ namespace PelneRex.Client.Exceptions
             { ExceptionCode = "Client-Administration-D4A66DBD", ResourceKey = "FailedToInitializeConfigurationConfigurationPageAfterItHasBeenShown", ResourceFileName = "Administration", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Administration.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToInitializeConfigurationConfigurationPageAfterItHasBeenShown");
+                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToInitializeConfigurationConfigurationPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AdministrationPelneRexException>();
         }
@@ -469,7 +469,7 @@ namespace PelneRex.Client.Exceptions
             { ExceptionCode = "Client-Administration-AEB31E6C", ResourceKey = "FailedToInitializeUserConfigurationPageAfterItHasBeenShown", ResourceFileName = "Administration", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Administration.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToInitializeUserConfigurationPageAfterItHasBeenShown");
+                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToInitializeUserConfigurationPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AdministrationPelneRexException>();
         }
@@ -491,7 +491,7 @@ namespace PelneRex.Client.Exceptions
             { ExceptionCode = "Client-Administration-C29C2524", ResourceKey = "FailedToIntiailseUserGroupsConfigurationPage", ResourceFileName = "Administration", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Administration.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToIntiailseUserGroupsConfigurationPage");
+                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToIntiailseUserGroupsConfigurationPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AdministrationPelneRexException>();
         }
@@ -511,7 +511,7 @@ namespace PelneRex.Client.Exceptions
             { ExceptionCode = "Client-Administration-2CA64789", ResourceKey = "FailedToManageSelectedUser", ResourceFileName = "Administration", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Administration.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToManageSelectedUser");
+                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToManageSelectedUser", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AdministrationPelneRexException>();
         }
@@ -532,7 +532,7 @@ namespace PelneRex.Client.Exceptions
             { ExceptionCode = "Client-Administration-D6F8A88C", ResourceKey = "FailedToPropogatePeristanceStateInformation", ResourceFileName = "Administration", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Administration.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToPropogatePeristanceStateInformation");
+                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToPropogatePeristanceStateInformation", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AdministrationPelneRexException>();
         }
@@ -552,7 +552,7 @@ namespace PelneRex.Client.Exceptions
             { ExceptionCode = "Client-Administration-7CEB44F8", ResourceKey = "FailedToRemoveUserFromSelectedGroups", ResourceFileName = "Administration", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Administration.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToRemoveUserFromSelectedGroups");
+                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToRemoveUserFromSelectedGroups", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AdministrationPelneRexException>();
         }
@@ -572,7 +572,7 @@ namespace PelneRex.Client.Exceptions
             { ExceptionCode = "Client-Administration-39768574", ResourceKey = "FailedToRetrieveTagsFromServer", ResourceFileName = "Administration", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Administration.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToRetrieveTagsFromServer");
+                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToRetrieveTagsFromServer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AdministrationPelneRexException>();
         }
@@ -592,7 +592,7 @@ namespace PelneRex.Client.Exceptions
             { ExceptionCode = "Client-Administration-AD21035C", ResourceKey = "FailedToSaveChanges", ResourceFileName = "Administration", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Administration.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToSaveChanges");
+                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToSaveChanges", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AdministrationPelneRexException>();
         }
@@ -612,7 +612,7 @@ namespace PelneRex.Client.Exceptions
             { ExceptionCode = "Client-Administration-B686305F", ResourceKey = "FailedToSetGroupDetails", ResourceFileName = "Administration", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Administration.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToSetGroupDetails");
+                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToSetGroupDetails", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AdministrationPelneRexException>();
         }
@@ -632,7 +632,7 @@ namespace PelneRex.Client.Exceptions
             { ExceptionCode = "Client-Administration-C4D5527A", ResourceKey = "FailedToUpdateEditArea", ResourceFileName = "Administration", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Administration.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToUpdateEditArea");
+                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToUpdateEditArea", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AdministrationPelneRexException>();
         }
@@ -652,7 +652,7 @@ namespace PelneRex.Client.Exceptions
             { ExceptionCode = "Client-Administration-9A48991C", ResourceKey = "FailedToUpdateListOfPermissionsForCurrentUserGroup", ResourceFileName = "Administration", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Administration.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToUpdateListOfPermissionsForCurrentUserGroup");
+                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToUpdateListOfPermissionsForCurrentUserGroup", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AdministrationPelneRexException>();
         }
@@ -672,7 +672,7 @@ namespace PelneRex.Client.Exceptions
             { ExceptionCode = "Client-Administration-95DA7258", ResourceKey = "FailedToUpdateSelectedDetails", ResourceFileName = "Administration", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Administration.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToUpdateSelectedDetails");
+                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToUpdateSelectedDetails", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AdministrationPelneRexException>();
         }
@@ -692,7 +692,7 @@ namespace PelneRex.Client.Exceptions
             { ExceptionCode = "Client-Administration-FBC25F98", ResourceKey = "FailedToUpdateTagsOnServer", ResourceFileName = "Administration", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Administration.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToUpdateTagsOnServer");
+                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("FailedToUpdateTagsOnServer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AdministrationPelneRexException>();
         }
@@ -713,7 +713,7 @@ namespace PelneRex.Client.Exceptions
             { ExceptionCode = "Client-Administration-2323FABD", ResourceKey = "QueryAfterWhereClauseWithColon", ResourceFileName = "Administration", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Administration.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("QueryAfterWhereClauseWithColon");
+                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("QueryAfterWhereClauseWithColon", System.Globalization.CultureInfo.InvariantCulture);
             }
             // The same ordering applies as in the wrapping factories: metadata is attached last.
             return ex.AddMetadata<AdministrationPelneRexException>();
@@ -735,7 +735,7 @@ namespace PelneRex.Client.Exceptions
             { ExceptionCode = "Client-Administration-4776C07C", ResourceKey = "UserFailedToBeCreatedNoExceptionWasThrownFromCreateuser", ResourceFileName = "Administration", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Administration.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("UserFailedToBeCreatedNoExceptionWasThrownFromCreateuser");
+                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("UserFailedToBeCreatedNoExceptionWasThrownFromCreateuser", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AdministrationPelneRexException>();
         }
@@ -755,7 +755,7 @@ namespace PelneRex.Client.Exceptions
             { ExceptionCode = "Client-Administration-93DAB080", ResourceKey = "UserFailedToBeUpdatedNoExceptionWasThrownFromUpdateuserdetails", ResourceFileName = "Administration", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Administration.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("UserFailedToBeUpdatedNoExceptionWasThrownFromUpdateuserdetails");
+                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("UserFailedToBeUpdatedNoExceptionWasThrownFromUpdateuserdetails", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AdministrationPelneRexException>();
         }
@@ -775,7 +775,7 @@ namespace PelneRex.Client.Exceptions
             { ExceptionCode = "Client-Administration-BE179003", ResourceKey = "UserGroupFailedToBeCreatedNoExceptionWasThrownFromCreategroup", ResourceFileName = "Administration", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Administration.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("UserGroupFailedToBeCreatedNoExceptionWasThrownFromCreategroup");
+                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("UserGroupFailedToBeCreatedNoExceptionWasThrownFromCreategroup", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AdministrationPelneRexException>();
         }
@@ -796,7 +796,7 @@ namespace PelneRex.Client.Exceptions
             { ExceptionCode = "Client-Administration-44470EC", ResourceKey = "UsersAndUserGroupsWereNotLoadedButNoExceptionWasGenerated", ResourceFileName = "Administration", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Administration.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("UsersAndUserGroupsWereNotLoadedButNoExceptionWasGenerated");
+                ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager.GetString("UsersAndUserGroupsWereNotLoadedButNoExceptionWasGenerated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AdministrationPelneRexException>();
         }

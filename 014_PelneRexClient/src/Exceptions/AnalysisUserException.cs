@@ -91,7 +91,7 @@ namespace PelneRex.Client.Exceptions
                 // ResourceManager.GetString with no culture argument resolves against the current
                 // UI culture rather than the accessor's Culture. The key string must match the
                 // accessor property used above, or GetString returns null.
-                __exception.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("AddNewQueryFieldFail");
+                __exception.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("AddNewQueryFieldFail", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Returns the result of AddMetadata rather than the local variable itself. Callers
             // should use the returned instance.
@@ -110,7 +110,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Analysis.Culture.IsInvariantUICulture())
             {
-                __exception.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("ApplyRowColumnChangesToPivotTableFailure");
+                __exception.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("ApplyRowColumnChangesToPivotTableFailure", System.Globalization.CultureInfo.InvariantCulture);
             }
             return __exception.AddMetadata<AnalysisUserException>();
         }
@@ -127,7 +127,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Analysis.Culture.IsInvariantUICulture())
             {
-                __exception.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("BuildSelectionRuleFromMapSelectionFail");
+                __exception.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("BuildSelectionRuleFromMapSelectionFail", System.Globalization.CultureInfo.InvariantCulture);
             }
             return __exception.AddMetadata<AnalysisUserException>();
         }
@@ -144,7 +144,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Analysis.Culture.IsInvariantUICulture())
             {
-                __exception.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("CancelLoadingMoreResultsFailure");
+                __exception.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("CancelLoadingMoreResultsFailure", System.Globalization.CultureInfo.InvariantCulture);
             }
             return __exception.AddMetadata<AnalysisUserException>();
         }
@@ -165,7 +165,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Analysis.Culture.IsInvariantUICulture())
             {
-                __exception.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("ExecuteMapQueryFailedWithoutErrorDetail");
+                __exception.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("ExecuteMapQueryFailedWithoutErrorDetail", System.Globalization.CultureInfo.InvariantCulture);
             }
             return __exception.AddMetadata<AnalysisUserException>();
         }
@@ -210,7 +210,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Analysis.Culture.IsInvariantUICulture())
             {
-                __exception.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("FailedToClearResultsFromMap");
+                __exception.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("FailedToClearResultsFromMap", System.Globalization.CultureInfo.InvariantCulture);
             }
             return __exception.AddMetadata<AnalysisUserException>();
         }
@@ -227,7 +227,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Analysis.Culture.IsInvariantUICulture())
             {
-                __exception.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("FailedToCreateNewMapProfileForEditing");
+                __exception.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("FailedToCreateNewMapProfileForEditing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return __exception.AddMetadata<AnalysisUserException>();
         }
@@ -244,7 +244,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Analysis.Culture.IsInvariantUICulture())
             {
-                __exception.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("FailedToCreateNewSelectionRuleFromSelectedItemsInTheChart");
+                __exception.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("FailedToCreateNewSelectionRuleFromSelectedItemsInTheChart", System.Globalization.CultureInfo.InvariantCulture);
             }
             return __exception.AddMetadata<AnalysisUserException>();
         }
@@ -261,7 +261,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Analysis.Culture.IsInvariantUICulture())
             {
-                __exception.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("FailedToEditSelectedMapProfile");
+                __exception.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("FailedToEditSelectedMapProfile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return __exception.AddMetadata<AnalysisUserException>();
         }
@@ -278,7 +278,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Analysis.Culture.IsInvariantUICulture())
             {
-                __exception.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("GenerateSelectionRuleFromSelectedCellFailure");
+                __exception.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("GenerateSelectionRuleFromSelectedCellFailure", System.Globalization.CultureInfo.InvariantCulture);
             }
             return __exception.AddMetadata<AnalysisUserException>();
         }
@@ -295,7 +295,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Analysis.Culture.IsInvariantUICulture())
             {
-                __exception.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("HideSelectedAttributeFailure");
+                __exception.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("HideSelectedAttributeFailure", System.Globalization.CultureInfo.InvariantCulture);
             }
             return __exception.AddMetadata<AnalysisUserException>();
         }
@@ -312,7 +312,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Analysis.Culture.IsInvariantUICulture())
             {
-                __exception.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("LoadMoreResultsFailure");
+                __exception.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("LoadMoreResultsFailure", System.Globalization.CultureInfo.InvariantCulture);
             }
             return __exception.AddMetadata<AnalysisUserException>();
         }
@@ -333,7 +333,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Analysis.Culture.IsInvariantUICulture())
             {
-                __exception.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("MapLayerServiceFailedToInitializeNoMapInformationWillBeDisplayed");
+                __exception.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("MapLayerServiceFailedToInitializeNoMapInformationWillBeDisplayed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return __exception.AddMetadata<AnalysisUserException>();
         }
@@ -354,7 +354,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Analysis.Culture.IsInvariantUICulture())
             {
-                __exception.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("MapLayerServiceUnreachableNoMapDisplayed");
+                __exception.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("MapLayerServiceUnreachableNoMapDisplayed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return __exception.AddMetadata<AnalysisUserException>();
         }
@@ -374,7 +374,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Analysis.Culture.IsInvariantUICulture())
             {
-                __exception.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("NoResultsToBuildSelectionRule");
+                __exception.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("NoResultsToBuildSelectionRule", System.Globalization.CultureInfo.InvariantCulture);
             }
             return __exception.AddMetadata<AnalysisUserException>();
         }
@@ -395,7 +395,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Analysis.Culture.IsInvariantUICulture())
             {
-                __exception.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("PleaseSelectAtLeastOneBarInTheChartToCreateNewSelectionRule");
+                __exception.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("PleaseSelectAtLeastOneBarInTheChartToCreateNewSelectionRule", System.Globalization.CultureInfo.InvariantCulture);
             }
             return __exception.AddMetadata<AnalysisUserException>();
         }
@@ -412,7 +412,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Analysis.Culture.IsInvariantUICulture())
             {
-                __exception.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("RemoveSelectedAttributeFailure");
+                __exception.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("RemoveSelectedAttributeFailure", System.Globalization.CultureInfo.InvariantCulture);
             }
             return __exception.AddMetadata<AnalysisUserException>();
         }
@@ -429,7 +429,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Analysis.Culture.IsInvariantUICulture())
             {
-                __exception.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("RemoveSelectedQueryFieldFail");
+                __exception.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("RemoveSelectedQueryFieldFail", System.Globalization.CultureInfo.InvariantCulture);
             }
             return __exception.AddMetadata<AnalysisUserException>();
         }
@@ -446,7 +446,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Analysis.Culture.IsInvariantUICulture())
             {
-                __exception.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("SaveCurrentMapProfileFail");
+                __exception.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("SaveCurrentMapProfileFail", System.Globalization.CultureInfo.InvariantCulture);
             }
             return __exception.AddMetadata<AnalysisUserException>();
         }
@@ -468,7 +468,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Analysis.Culture.IsInvariantUICulture())
             {
-                __exception.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("SelectionRuleCannotBeGeneratedFromSelectedCell");
+                __exception.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("SelectionRuleCannotBeGeneratedFromSelectedCell", System.Globalization.CultureInfo.InvariantCulture);
             }
             return __exception.AddMetadata<AnalysisUserException>();
         }

@@ -85,7 +85,7 @@ namespace PelneRex.Client.Exceptions
             // message is already untranslated, so InvariantMessage is left as it is.
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.CellListTemplateDesigner.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.CellListTemplateDesigner.ResourceManager.GetString("FailedToUpdateListOfAvailableselectedValuesForSelectionDimension");
+                ex.InvariantMessage = PelneRexExceptions.CellListTemplateDesigner.ResourceManager.GetString("FailedToUpdateListOfAvailableselectedValuesForSelectionDimension", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Metadata is added only after every field is set, so it sees the final code and key.
             return (CellListTemplateDesignerPelneRexException)ex.AddMetadata();
@@ -101,7 +101,7 @@ namespace PelneRex.Client.Exceptions
             ex.ResourceGroupName = "Client";
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.CellListTemplateDesigner.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.CellListTemplateDesigner.ResourceManager.GetString("FailedToUpdateListOfSelectedValues");
+                ex.InvariantMessage = PelneRexExceptions.CellListTemplateDesigner.ResourceManager.GetString("FailedToUpdateListOfSelectedValues", System.Globalization.CultureInfo.InvariantCulture);
             }
             return (CellListTemplateDesignerPelneRexException)ex.AddMetadata();
         }
@@ -116,7 +116,7 @@ namespace PelneRex.Client.Exceptions
             ex.ResourceGroupName = "Client";
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.CellListTemplateDesigner.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.CellListTemplateDesigner.ResourceManager.GetString("FailedToUpdateListOfSelectedValuesForDimensionProvided");
+                ex.InvariantMessage = PelneRexExceptions.CellListTemplateDesigner.ResourceManager.GetString("FailedToUpdateListOfSelectedValuesForDimensionProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return (CellListTemplateDesignerPelneRexException)ex.AddMetadata();
         }

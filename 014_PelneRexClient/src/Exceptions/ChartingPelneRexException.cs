@@ -75,7 +75,7 @@ namespace PelneRex.Client.Exceptions
             // untranslated text survives localization.
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Charting.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.Charting.ResourceManager.GetString("FailedToHandleChangeInStateresults");
+                ex.InvariantMessage = PelneRexExceptions.Charting.ResourceManager.GetString("FailedToHandleChangeInStateresults", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Metadata is attached after all fields are final.
             return (ChartingPelneRexException)ex.AddMetadata();
@@ -91,7 +91,7 @@ namespace PelneRex.Client.Exceptions
             ex.ResourceGroupName = "Client";
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Charting.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.Charting.ResourceManager.GetString("FailedToHandleChangeInStateresultsUpdate");
+                ex.InvariantMessage = PelneRexExceptions.Charting.ResourceManager.GetString("FailedToHandleChangeInStateresultsUpdate", System.Globalization.CultureInfo.InvariantCulture);
             }
             return (ChartingPelneRexException)ex.AddMetadata();
         }

@@ -116,7 +116,7 @@ namespace PelneRex.Client.Exceptions
                 // UI culture, not the resource class's Culture property. The invariant text is
                 // only obtained if the key is missing from the localized set, or if the resource
                 // chain falls back to it.
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("AnErrorOccurredWhileAttemptingToResetThePassword");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("AnErrorOccurredWhileAttemptingToResetThePassword", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is the final step, after code, key and both messages are in place.
             // Moving it earlier would record the dynamic-message defaults instead of this entry's
@@ -140,7 +140,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("AnErrorOccurredWhilePopulatingServerCombobox");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("AnErrorOccurredWhilePopulatingServerCombobox", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -161,7 +161,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("AnErrorOccurredWhileShowingClientChooserPopup");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("AnErrorOccurredWhileShowingClientChooserPopup", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -182,7 +182,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("AnUpgradeCheckCompletedButNoResultWasReturnedFromBackgroundWorker");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("AnUpgradeCheckCompletedButNoResultWasReturnedFromBackgroundWorker", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -203,7 +203,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("ArgumentProvidedToLogRefreshWorkerMustBeOfTypeDataflowStatusSummary");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("ArgumentProvidedToLogRefreshWorkerMustBeOfTypeDataflowStatusSummary", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -299,7 +299,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToAddViewModelToCurrentSelection");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToAddViewModelToCurrentSelection", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -316,7 +316,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToApplyChangesMadeToAttributeValues");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToApplyChangesMadeToAttributeValues", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -333,7 +333,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToBrowseToDashboardPageProvided");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToBrowseToDashboardPageProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -350,7 +350,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCallUpAttributeBuilderToAddNewAttributeToToolbox");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCallUpAttributeBuilderToAddNewAttributeToToolbox", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -367,7 +367,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCallUpFileStorageDialogToManageFileSystem");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCallUpFileStorageDialogToManageFileSystem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -384,7 +384,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCallUpThePopupToChooseAnExternalURLToLinkToTheCurrentFile");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCallUpThePopupToChooseAnExternalURLToLinkToTheCurrentFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -401,7 +401,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCancelCutOperation");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCancelCutOperation", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -418,7 +418,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCancelTheCurrentWizardWorkflow");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCancelTheCurrentWizardWorkflow", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -435,7 +435,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCancelWizardWorkflow");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCancelWizardWorkflow", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -452,7 +452,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToChangeAdornerBrush");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToChangeAdornerBrush", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -469,7 +469,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToChangeDragAdornerText");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToChangeDragAdornerText", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -492,7 +492,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCheckForSavedItemsBeforeClosingPage");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCheckForSavedItemsBeforeClosingPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -509,7 +509,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCheckForTheFileRollForwardCompleteBroadcastParameter");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCheckForTheFileRollForwardCompleteBroadcastParameter", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -526,7 +526,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCheckThisConfigurationPageForChanges");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCheckThisConfigurationPageForChanges", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -543,7 +543,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCheckWhetherStorageItemProvidedIsWithinCurrentPage");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCheckWhetherStorageItemProvidedIsWithinCurrentPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -560,7 +560,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToChooseDatabaseItem");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToChooseDatabaseItem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -577,7 +577,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToChooseFolderUsingFolderExplorer");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToChooseFolderUsingFolderExplorer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -594,7 +594,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToChooseSerializor");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToChooseSerializor", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -611,7 +611,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToChooseStorageItemForChooser");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToChooseStorageItemForChooser", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -628,7 +628,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToClearMouseHoverForEntireCriteriaTree");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToClearMouseHoverForEntireCriteriaTree", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -645,7 +645,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToClearMouseHoverForViewModelProvided");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToClearMouseHoverForViewModelProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -662,7 +662,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToClearSelection");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToClearSelection", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -679,7 +679,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToClearTheLinkedPageFromTheCurrentFile");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToClearTheLinkedPageFromTheCurrentFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -696,7 +696,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCloseTheOpenFileToolWindows");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCloseTheOpenFileToolWindows", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -713,7 +713,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToConfigureAttributeProvidedUsingAttributeBuilder");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToConfigureAttributeProvidedUsingAttributeBuilder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -730,7 +730,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToConvertObjectToItsAssetDetails");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToConvertObjectToItsAssetDetails", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -747,7 +747,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCopyContentsOfGridToClipboard");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCopyContentsOfGridToClipboard", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -764,7 +764,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCopyItem");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCopyItem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -785,7 +785,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCreateNewFolder");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCreateNewFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -802,7 +802,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCreateNewItemToLinkBackToThisStorageItemChooser");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCreateNewItemToLinkBackToThisStorageItemChooser", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -819,7 +819,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCreateNewMsmqConnectorObject");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCreateNewMsmqConnectorObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -836,7 +836,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCreateNewWikiPageBasedOnFileStorageItemProvided");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCreateNewWikiPageBasedOnFileStorageItemProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -856,7 +856,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCreatePlaceholderFile");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCreatePlaceholderFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -873,7 +873,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToDeleteFileProvided");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToDeleteFileProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -890,7 +890,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToDeleteFolderProvided");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToDeleteFolderProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -1011,7 +1011,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToDetermineIfThisPageContainsStorageItemProvided");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToDetermineIfThisPageContainsStorageItemProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -1028,7 +1028,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToEnterEditMode");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToEnterEditMode", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -1045,7 +1045,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToExitEditMode");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToExitEditMode", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -1062,7 +1062,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToFindAndOpenTheStorageItemInAnExistingTabOrANewTab");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToFindAndOpenTheStorageItemInAnExistingTabOrANewTab", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -1079,7 +1079,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToFindCurrentFileContextWithinSerializorClientPage");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToFindCurrentFileContextWithinSerializorClientPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -1096,7 +1096,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToFindDestinationPageForFileProvided");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToFindDestinationPageForFileProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -1155,7 +1155,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToFindTheTreeviewItemForTheSpecifiedItem");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToFindTheTreeviewItemForTheSpecifiedItem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -1172,7 +1172,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToGetToCriterionAssociationViewModelFromSourceObjectProvided");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToGetToCriterionAssociationViewModelFromSourceObjectProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -1189,7 +1189,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToHandleConfigurationBeingAppliedOnPagePart");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToHandleConfigurationBeingAppliedOnPagePart", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -1226,7 +1226,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToHandleDashboardContextChangeForNewContext");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToHandleDashboardContextChangeForNewContext", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -1243,7 +1243,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToHideSegmentSummaryWindow");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToHideSegmentSummaryWindow", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -1263,7 +1263,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToHideTheVisualDragAdorner");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToHideTheVisualDragAdorner", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -1280,7 +1280,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToInitializeConfigurationPage");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToInitializeConfigurationPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -1297,7 +1297,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToInitializePageAfterItHasBeenShown");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToInitializePageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -1314,7 +1314,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToInitializeProfileimagesClass");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToInitializeProfileimagesClass", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -1331,7 +1331,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToLinkSelectedFileToSelectedWikiPage");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToLinkSelectedFileToSelectedWikiPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -1348,7 +1348,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToLoadPageIntoMainTabControl");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToLoadPageIntoMainTabControl", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -1365,7 +1365,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToLoadProfileImage");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToLoadProfileImage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -1382,7 +1382,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToLoadRecentSearchesFromXml");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToLoadRecentSearchesFromXml", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -1399,7 +1399,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToLoadRootFoldersWithEclipsis");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToLoadRootFoldersWithEclipsis", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -1416,7 +1416,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToLoadSerializorObjectInBackgroundThread");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToLoadSerializorObjectInBackgroundThread", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -1433,7 +1433,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToMoveCriterionWithinCriteriaTree");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToMoveCriterionWithinCriteriaTree", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -1450,7 +1450,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToNavigateToPageDetailsProvided");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToNavigateToPageDetailsProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -1467,7 +1467,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToNavigateToRecentItemProvided");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToNavigateToRecentItemProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -1484,7 +1484,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToOpenDataViewer");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToOpenDataViewer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -1501,7 +1501,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToOpenFileProvidedInPlanningPage");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToOpenFileProvidedInPlanningPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -1518,7 +1518,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToOpenIserializorObjectProvided");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToOpenIserializorObjectProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -1535,7 +1535,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToOpenPulseMessageBrowser");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToOpenPulseMessageBrowser", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -1552,7 +1552,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToOpenSpecifiedStorageItemIdProvided");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToOpenSpecifiedStorageItemIdProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -1569,7 +1569,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToOpenStorageItemIdProvided");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToOpenStorageItemIdProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -1586,7 +1586,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToOpenStorageItemProvided");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToOpenStorageItemProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -1603,7 +1603,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToOpenTheWidgetsViewer");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToOpenTheWidgetsViewer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -1620,7 +1620,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToPerformBackgroundInitializationForThisPage");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToPerformBackgroundInitializationForThisPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -1637,7 +1637,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRefreshAttributes");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRefreshAttributes", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -1654,7 +1654,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRefreshFolderContents");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRefreshFolderContents", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -1671,7 +1671,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRefreshGroupsAndPermissionsFromServer");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRefreshGroupsAndPermissionsFromServer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -1688,7 +1688,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRefreshLogInTheViewer");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRefreshLogInTheViewer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -1726,7 +1726,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRefreshValues");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRefreshValues", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -1743,7 +1743,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRemoveFileProvided");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRemoveFileProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -1760,7 +1760,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRenameStorageItemProvided");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRenameStorageItemProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -1777,7 +1777,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRenderDashboardCellProvided");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRenderDashboardCellProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -1794,7 +1794,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRenderDashboardProvided");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRenderDashboardProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -1811,7 +1811,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRequestFileApproval");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRequestFileApproval", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -1828,7 +1828,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRetrieveContentsOfFolderProvided");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRetrieveContentsOfFolderProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -1845,7 +1845,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRetrieveFileApprovalCommandParameterFromExecutedRoutedEventArgsParameters");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRetrieveFileApprovalCommandParameterFromExecutedRoutedEventArgsParameters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -1862,7 +1862,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRetrieveSerializorObject");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRetrieveSerializorObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -1879,7 +1879,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRetrieveTheLogFromTheServer");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRetrieveTheLogFromTheServer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -1899,7 +1899,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRetrieveXmlForRecentSearches");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRetrieveXmlForRecentSearches", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -1916,7 +1916,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToReturnListOfCommonTaskControlItems");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToReturnListOfCommonTaskControlItems", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -1933,7 +1933,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToReturnProfileImageForGivenUsername");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToReturnProfileImageForGivenUsername", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -1950,7 +1950,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToReturnTaskControlItemFromTaskControlName");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToReturnTaskControlItemFromTaskControlName", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -1967,7 +1967,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToReturnTheTaskControlOptionFromTheTaskControlNameAndOptionProvided");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToReturnTheTaskControlOptionFromTheTaskControlNameAndOptionProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -1984,7 +1984,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToReturnXmlForBrowserPages");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToReturnXmlForBrowserPages", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -2001,7 +2001,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRevertAdornerBackToOriginalBrush");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRevertAdornerBackToOriginalBrush", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -2018,7 +2018,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRollStorageItemForward");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRollStorageItemForward", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -2035,7 +2035,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRunCreationAnimationOnSelectionRule");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRunCreationAnimationOnSelectionRule", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -2052,7 +2052,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToSaveSpecificVersionAsNewFile");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToSaveSpecificVersionAsNewFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -2069,7 +2069,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToShowAboutResonanceWindow");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToShowAboutResonanceWindow", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -2086,7 +2086,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToShowApplyResonanceLicenseWindow");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToShowApplyResonanceLicenseWindow", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -2103,7 +2103,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToShowAttributeTranslationWindow");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToShowAttributeTranslationWindow", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -2120,7 +2120,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToShowCreateMultipleAttributesWindow");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToShowCreateMultipleAttributesWindow", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -2137,7 +2137,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToShowDragAdorner");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToShowDragAdorner", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -2154,7 +2154,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToStartNewVisualDragOnMainWindow");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToStartNewVisualDragOnMainWindow", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -2171,7 +2171,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToStartTheWizardWorkflowProvided");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToStartTheWizardWorkflowProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -2188,7 +2188,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToStartWizardWorkflow");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToStartWizardWorkflow", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -2205,7 +2205,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToStopTheVisualDragOnTheMainWindow");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToStopTheVisualDragOnTheMainWindow", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -2225,7 +2225,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToTrimAnyExcessRecentItemsFromCollection");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToTrimAnyExcessRecentItemsFromCollection", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -2242,7 +2242,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToUpdateApproverConfigurationPanel");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToUpdateApproverConfigurationPanel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -2259,7 +2259,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToUpdateCommonTableIcons");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToUpdateCommonTableIcons", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -2276,7 +2276,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToUpdateDragObject");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToUpdateDragObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -2293,7 +2293,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToViewAudienceInstanceProvided");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToViewAudienceInstanceProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -2310,7 +2310,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToViewDetailedResultsForItemProvided");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToViewDetailedResultsForItemProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -2327,7 +2327,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToViewFolderSecurityWindow");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToViewFolderSecurityWindow", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -2344,7 +2344,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToViewHelpWindow");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToViewHelpWindow", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -2361,7 +2361,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToViewInteractionReport");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToViewInteractionReport", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -2378,7 +2378,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToViewSelectedFileInFileInfoWindow");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToViewSelectedFileInFileInfoWindow", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -2395,7 +2395,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToViewWorkflowInstanceProvided");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToViewWorkflowInstanceProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -2412,7 +2412,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToViewWorkflowResultsWindow");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToViewWorkflowResultsWindow", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -2433,7 +2433,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FileWasDeletedButItDoesntHaveFolder");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FileWasDeletedButItDoesntHaveFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -2453,7 +2453,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FolderWasDeletedButItDoesntHaveParentFolder");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FolderWasDeletedButItDoesntHaveParentFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -2470,7 +2470,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("MicrosoftInternetExplorerIsRequiredToRunPelneRexInteraction");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("MicrosoftInternetExplorerIsRequiredToRunPelneRexInteraction", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -2487,7 +2487,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("NoDatabasesCollectionFound");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("NoDatabasesCollectionFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -2508,7 +2508,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("NoLogDetailsWereRetrievedFromServerAndNoErrorInformationWasProvided");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("NoLogDetailsWereRetrievedFromServerAndNoErrorInformationWasProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -2525,7 +2525,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("NoValidParameterWasPassedToOpenTheWidgetsViewerWindow");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("NoValidParameterWasPassedToOpenTheWidgetsViewerWindow", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -2563,7 +2563,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("PagehostProvidedDoesNotContainInstantiatedClientSession");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("PagehostProvidedDoesNotContainInstantiatedClientSession", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -2580,7 +2580,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("PlaceholderFilesCannotBeCreatedForThisFileType");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("PlaceholderFilesCannotBeCreatedForThisFileType", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -2597,7 +2597,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("StorageItemProvidedToOpenWasNotFile");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("StorageItemProvidedToOpenWasNotFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -2614,7 +2614,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("StorageItemProvidedToOpenWasNotIserializorObject");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("StorageItemProvidedToOpenWasNotIserializorObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -2631,7 +2631,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("TheUpdateWorkerRequiresAListOfPluginAssemblyObjectsToStartDownloading");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("TheUpdateWorkerRequiresAListOfPluginAssemblyObjectsToStartDownloading", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -2648,7 +2648,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("TheViewerParametersProvidedToTheWidgetsViewerWindowDidNotContainAValidActivityDataflowTemplate");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("TheViewerParametersProvidedToTheWidgetsViewerWindowDidNotContainAValidActivityDataflowTemplate", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -2665,7 +2665,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("UnsupportedVersionOfMicrosoftInternetExplorerInstalledIE7OrAboveIsRequiredToRunPelneRexInteraction");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("UnsupportedVersionOfMicrosoftInternetExplorerInstalledIE7OrAboveIsRequiredToRunPelneRexInteraction", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -2703,7 +2703,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("ViewerParametersProvidedToTheWidgetsViewerWindowDidNotContainAValidActivityDataflowTemplateNoParam");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("ViewerParametersProvidedToTheWidgetsViewerWindowDidNotContainAValidActivityDataflowTemplateNoParam", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -2725,7 +2725,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("ViewinteractionreportCommandRequiresParameterOfTypeInteractionreportcommandparameter");
+                e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("ViewinteractionreportCommandRequiresParameterOfTypeInteractionreportcommandparameter", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }

@@ -104,7 +104,7 @@ namespace PelneRex.Client.Exceptions
                 // The lookup uses the same key string as ResourceKey. Renaming a resource entry
                 // means changing the property access, this string, ResourceKey and the attribute
                 // together.
-                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("AccountHasBeenLockedOut");
+                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("AccountHasBeenLockedOut", System.Globalization.CultureInfo.InvariantCulture);
             }
             // The caller receives whatever AddMetadata returns, not the local variable directly.
             // Callers should throw the returned value.
@@ -127,7 +127,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("AnErrorOccurredWhileShowingClientUpdateWindow");
+                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("AnErrorOccurredWhileShowingClientUpdateWindow", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<ClientUserException>();
         }
@@ -148,7 +148,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("AnErrorOccurredWhileShuttingDownClientAndStartingTheClientUpdateProcess");
+                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("AnErrorOccurredWhileShuttingDownClientAndStartingTheClientUpdateProcess", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<ClientUserException>();
         }
@@ -171,7 +171,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("ApplicationSupportURLDoesNotStartWithHttpOrHttpsSoCannotBeOpenedInAWebBrowser");
+                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("ApplicationSupportURLDoesNotStartWithHttpOrHttpsSoCannotBeOpenedInAWebBrowser", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<ClientUserException>();
         }
@@ -192,7 +192,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("CannotConvertBack");
+                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("CannotConvertBack", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<ClientUserException>();
         }
@@ -213,7 +213,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("ClientYouAreUsingIsLaterVersionThanServerYouAreTryingToConnectTo");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("ClientYouAreUsingIsLaterVersionThanServerYouAreTryingToConnectTo", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ClientUserException>();
         }
@@ -234,7 +234,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("CollectionFileItemNotFound");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("CollectionFileItemNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ClientUserException>();
         }
@@ -254,7 +254,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("ConfiguredURLForApplicationSupport");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("ConfiguredURLForApplicationSupport", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ClientUserException>();
         }
@@ -275,7 +275,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("CouldNotConnectToServerToRetrieveListOfAvailableClients");
+                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("CouldNotConnectToServerToRetrieveListOfAvailableClients", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<ClientUserException>();
         }
@@ -296,7 +296,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("CouldNotCreateTheDefaultWidgetsToAddToHomePageOnFirstLoad");
+                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("CouldNotCreateTheDefaultWidgetsToAddToHomePageOnFirstLoad", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<ClientUserException>();
         }
@@ -317,7 +317,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("CurrenteditormodeIsNotSetToKnownValue");
+                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("CurrenteditormodeIsNotSetToKnownValue", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<ClientUserException>();
         }
@@ -338,7 +338,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("CurrentItemIsNotValid");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("CurrentItemIsNotValid", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ClientUserException>();
         }
@@ -358,7 +358,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToAddNewRecentItemToCollection");
+                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToAddNewRecentItemToCollection", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<ClientUserException>();
         }
@@ -379,7 +379,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToBackgroundLoadFile");
+                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToBackgroundLoadFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<ClientUserException>();
         }
@@ -426,7 +426,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToClearSessionObjects");
+                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToClearSessionObjects", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<ClientUserException>();
         }
@@ -446,7 +446,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToClearStorageObjects");
+                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToClearStorageObjects", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<ClientUserException>();
         }
@@ -467,7 +467,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToCopyInformationFromAboutDialogToClipboard");
+                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToCopyInformationFromAboutDialogToClipboard", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<ClientUserException>();
         }
@@ -487,7 +487,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToCopyInformationFromLicenseToClipboard");
+                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToCopyInformationFromLicenseToClipboard", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<ClientUserException>();
         }
@@ -508,7 +508,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToCopyTheContentTagOfTheProvideFileToTheClipboard");
+                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToCopyTheContentTagOfTheProvideFileToTheClipboard", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<ClientUserException>();
         }
@@ -574,7 +574,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToDisplayHomePageDashboard");
+                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToDisplayHomePageDashboard", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<ClientUserException>();
         }
@@ -596,7 +596,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToNavigateToPageRequested");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToNavigateToPageRequested", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ClientUserException>();
         }
@@ -660,7 +660,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToRefreshDataViewerResults");
+                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToRefreshDataViewerResults", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<ClientUserException>();
         }
@@ -680,7 +680,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToResetCurrentPassword");
+                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToResetCurrentPassword", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<ClientUserException>();
         }
@@ -700,7 +700,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToStartDownloadingClientUpdates");
+                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToStartDownloadingClientUpdates", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<ClientUserException>();
         }
@@ -720,7 +720,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToUpdateWaitoverlayControlWithFailureMessage");
+                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToUpdateWaitoverlayControlWithFailureMessage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<ClientUserException>();
         }
@@ -740,7 +740,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToViewNotificationPulses");
+                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToViewNotificationPulses", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<ClientUserException>();
         }
@@ -760,7 +760,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToViewRecentWarningAndErrorMessages");
+                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToViewRecentWarningAndErrorMessages", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<ClientUserException>();
         }
@@ -780,7 +780,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedWhileSavingFileAttachment");
+                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedWhileSavingFileAttachment", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<ClientUserException>();
         }
@@ -800,7 +800,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FileCouldNotBeLoadedIntoThisPage");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FileCouldNotBeLoadedIntoThisPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ClientUserException>();
         }
@@ -820,7 +820,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("ItTookTooLongToConnectToServerPleaseTryAgain");
+                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("ItTookTooLongToConnectToServerPleaseTryAgain", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<ClientUserException>();
         }
@@ -840,7 +840,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("LoggedInUserDefaultHomePageDashboardCouldNotBeLoaded");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("LoggedInUserDefaultHomePageDashboardCouldNotBeLoaded", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ClientUserException>();
         }
@@ -861,7 +861,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("MaximumAmountOfTabsHasReached");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("MaximumAmountOfTabsHasReached", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ClientUserException>();
         }
@@ -906,7 +906,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("NewAudienceCouldNotBeCreatedAsThereAreNoAudienceDefinitionsAvailable");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("NewAudienceCouldNotBeCreatedAsThereAreNoAudienceDefinitionsAvailable", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ClientUserException>();
         }
@@ -926,7 +926,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("NewDecisionRuleCouldNotBeCreatedAsThereAreNoDocDBDefinitionsAvailable");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("NewDecisionRuleCouldNotBeCreatedAsThereAreNoDocDBDefinitionsAvailable", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ClientUserException>();
         }
@@ -946,7 +946,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("NewExportTemplateCouldNotBeCreatedAsThereAreNoResolutionLevelsAvailable");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("NewExportTemplateCouldNotBeCreatedAsThereAreNoResolutionLevelsAvailable", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ClientUserException>();
         }
@@ -967,7 +967,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("NewSelectionRuleCouldNotBeCreatedAsThereAreNoResolutionLevelsAvailable");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("NewSelectionRuleCouldNotBeCreatedAsThereAreNoResolutionLevelsAvailable", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ClientUserException>();
         }
@@ -987,7 +987,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("NoOnlineTrainingPageHasBeenDefined");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("NoOnlineTrainingPageHasBeenDefined", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ClientUserException>();
         }
@@ -1007,7 +1007,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("NoTechnicalSupportWebPageHasBeenDefined");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("NoTechnicalSupportWebPageHasBeenDefined", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ClientUserException>();
         }
@@ -1027,7 +1027,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("ProxyNameOfServerCouldNotBeResolvedPleaseCheckYourServerNameAndTryAgain");
+                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("ProxyNameOfServerCouldNotBeResolvedPleaseCheckYourServerNameAndTryAgain", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<ClientUserException>();
         }
@@ -1047,7 +1047,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("ServerCouldBeContactedButPelnerexInteractionIsEitherNotRunningOrNotInstalled");
+                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("ServerCouldBeContactedButPelnerexInteractionIsEitherNotRunningOrNotInstalled", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<ClientUserException>();
         }
@@ -1067,7 +1067,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("ServerCouldNotBeFoundPleaseCheckYourServerNameAndTryAgain");
+                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("ServerCouldNotBeFoundPleaseCheckYourServerNameAndTryAgain", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<ClientUserException>();
         }
@@ -1089,7 +1089,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("ServerCurrentlyUndergoingMaintenancePleaseContactYourSystemAdministratorRequireFurtherInformation");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("ServerCurrentlyUndergoingMaintenancePleaseContactYourSystemAdministratorRequireFurtherInformation", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ClientUserException>();
         }
@@ -1110,7 +1110,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("ServerIsCurrentlyUndergoingMaintenancePleaseContactYourSystemAdministratorIfYouRequireFurtherInformation");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("ServerIsCurrentlyUndergoingMaintenancePleaseContactYourSystemAdministratorIfYouRequireFurtherInformation", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ClientUserException>();
         }
@@ -1131,7 +1131,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("ServerVersionCouldNotBeDetermined");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("ServerVersionCouldNotBeDetermined", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ClientUserException>();
         }
@@ -1173,7 +1173,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("SessionAndUserDetailsCouldNotBeLoaded");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("SessionAndUserDetailsCouldNotBeLoaded", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ClientUserException>();
         }
@@ -1193,7 +1193,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("ThisActivityExecutesAMessageList");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("ThisActivityExecutesAMessageList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ClientUserException>();
         }
@@ -1214,7 +1214,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("TrustErrorOccurredWhileConnectingToServer");
+                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("TrustErrorOccurredWhileConnectingToServer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<ClientUserException>();
         }
@@ -1234,7 +1234,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("UsernameIsNotAssociatedWithAnyClients");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("UsernameIsNotAssociatedWithAnyClients", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ClientUserException>();
         }

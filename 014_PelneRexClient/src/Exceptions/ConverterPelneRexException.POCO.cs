@@ -88,7 +88,7 @@ namespace PelneRex.Client.Exceptions
                 // ResourceManager.GetString with a key and no culture argument resolves against
                 // CurrentUICulture, not the Culture property tested above, so this text follows
                 // the thread's UI culture when the two differ.
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Converter.ResourceManager.GetString("EnumTypeMustBeSpecified");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Converter.ResourceManager.GetString("EnumTypeMustBeSpecified", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ConverterPelneRexException>();
         }
@@ -106,7 +106,7 @@ namespace PelneRex.Client.Exceptions
             e.ResourceGroupName = "Client";
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Converter.Culture))
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Converter.ResourceManager.GetString("FailedToAddPersistanceStateDetailsToStringProvided");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Converter.ResourceManager.GetString("FailedToAddPersistanceStateDetailsToStringProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ConverterPelneRexException>();
         }
@@ -120,7 +120,7 @@ namespace PelneRex.Client.Exceptions
             e.ResourceGroupName = "Client";
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Converter.Culture))
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Converter.ResourceManager.GetString("TargetMustBeBoolean");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Converter.ResourceManager.GetString("TargetMustBeBoolean", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ConverterPelneRexException>();
         }
@@ -134,7 +134,7 @@ namespace PelneRex.Client.Exceptions
             e.ResourceGroupName = "Client";
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Converter.Culture))
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Converter.ResourceManager.GetString("TargetMustBeDouble");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Converter.ResourceManager.GetString("TargetMustBeDouble", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ConverterPelneRexException>();
         }
@@ -148,7 +148,7 @@ namespace PelneRex.Client.Exceptions
             e.ResourceGroupName = "Client";
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Converter.Culture))
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Converter.ResourceManager.GetString("TargetMustBeVisibility");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Converter.ResourceManager.GetString("TargetMustBeVisibility", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ConverterPelneRexException>();
         }
@@ -162,7 +162,7 @@ namespace PelneRex.Client.Exceptions
             e.ResourceGroupName = "Client";
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Converter.Culture))
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Converter.ResourceManager.GetString("ThisDataTypeIsNotSupported");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Converter.ResourceManager.GetString("ThisDataTypeIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ConverterPelneRexException>();
         }
@@ -176,7 +176,7 @@ namespace PelneRex.Client.Exceptions
             e.ResourceGroupName = "Client";
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Converter.Culture))
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Converter.ResourceManager.GetString("TypeMustBeForAnEnum");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Converter.ResourceManager.GetString("TypeMustBeForAnEnum", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ConverterPelneRexException>();
         }
@@ -190,7 +190,7 @@ namespace PelneRex.Client.Exceptions
             e.ResourceGroupName = "Client";
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Converter.Culture))
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Converter.ResourceManager.GetString("ValueMustBeOfTypeBoolean");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Converter.ResourceManager.GetString("ValueMustBeOfTypeBoolean", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ConverterPelneRexException>();
         }
@@ -209,7 +209,7 @@ namespace PelneRex.Client.Exceptions
             e.ResourceGroupName = "Client";
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Converter.Culture))
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Converter.ResourceManager.GetString("ValueMustBeOfTypeDatabaseKeys");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Converter.ResourceManager.GetString("ValueMustBeOfTypeDatabaseKeys", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ConverterPelneRexException>();
         }

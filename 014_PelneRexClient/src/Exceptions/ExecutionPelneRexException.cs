@@ -115,7 +115,7 @@ namespace PelneRex.Client.Exceptions
                 // text comes from the ResourceManager's default lookup, which is independent of
                 // the localized property read above. If the key were missing, GetString would
                 // return null, and InvariantMessage would then be null.
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("AnalyzeDefinitionJobCompletedButNoResultsWereReturned");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("AnalyzeDefinitionJobCompletedButNoResultsWereReturned", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             // AddMetadata runs last, after the code, key, file, group and invariant message are
@@ -140,7 +140,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("AnalyzeDefinitionJobCompletedButReturnValueWasNull");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("AnalyzeDefinitionJobCompletedButReturnValueWasNull", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -162,7 +162,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("AnalyzeDefinitionJobCouldNotBeSubmitted");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("AnalyzeDefinitionJobCouldNotBeSubmitted", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -184,7 +184,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("AttributeValuesCouldNotBeRetrievedAsTheyAreNotLoadedAndAJobIDWasNotGenerated");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("AttributeValuesCouldNotBeRetrievedAsTheyAreNotLoadedAndAJobIDWasNotGenerated", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -202,7 +202,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("AttributeValuesWereRequestedAndJobCompletedButTheJobDoesNotContainAnyResults");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("AttributeValuesWereRequestedAndJobCompletedButTheJobDoesNotContainAnyResults", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -224,7 +224,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("AttributeValuesWereRequestedAndJobCompletedButTheJobResultsAreNotTheExpectedTypeOfAttributeValueJobResults");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("AttributeValuesWereRequestedAndJobCompletedButTheJobResultsAreNotTheExpectedTypeOfAttributeValueJobResults", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -242,7 +242,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("AttributeValuesWereRequestedAndJobCompletedButTheJobResultsCouldNotBeRetrieved");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("AttributeValuesWereRequestedAndJobCompletedButTheJobResultsCouldNotBeRetrieved", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -264,7 +264,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("BroadcastResultJobCompletedButTheJobDoesNotContainAnyResults");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("BroadcastResultJobCompletedButTheJobDoesNotContainAnyResults", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -282,7 +282,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("BroadcastResultJobCompletedButTheJobResultsAreNotTheExpectedTypeOfBroadcastResponseFeedResults");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("BroadcastResultJobCompletedButTheJobResultsAreNotTheExpectedTypeOfBroadcastResponseFeedResults", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -300,7 +300,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("BroadcastResultJobCompletedButTheJobResultsCouldNotBeRetrieved");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("BroadcastResultJobCompletedButTheJobResultsCouldNotBeRetrieved", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -318,7 +318,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("BroadcastResultsCouldNotBeRetrievedAsTheJobCouldNotBeSubmitted");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("BroadcastResultsCouldNotBeRetrievedAsTheJobCouldNotBeSubmitted", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -336,7 +336,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("CountWidgetJobCompletedButNoResultsWereReturned");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("CountWidgetJobCompletedButNoResultsWereReturned", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -354,7 +354,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("CountWidgetJobCompletedButReturnValueWasNull");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("CountWidgetJobCompletedButReturnValueWasNull", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -372,7 +372,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("CountWidgetJobCouldNotBeSubmitted");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("CountWidgetJobCouldNotBeSubmitted", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -396,7 +396,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("CustomerViewResultsCouldNotBeRetrievedAsEitherNoCustomerViewOrCustomerKeyWasProvided");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("CustomerViewResultsCouldNotBeRetrievedAsEitherNoCustomerViewOrCustomerKeyWasProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -414,7 +414,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("CustomerViewResultsCouldNotBeRetrievedAsTheJobCouldNotBeSubmitted");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("CustomerViewResultsCouldNotBeRetrievedAsTheJobCouldNotBeSubmitted", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -432,7 +432,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("CustomerViewResultsJobCompletedButTheJobDoesNotContainAnyResults");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("CustomerViewResultsJobCompletedButTheJobDoesNotContainAnyResults", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -450,7 +450,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("CustomerViewResultsJobCompletedButTheJobResultsAreNotTheExpectedTypeOfCustomerViewResult");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("CustomerViewResultsJobCompletedButTheJobResultsAreNotTheExpectedTypeOfCustomerViewResult", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -468,7 +468,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("CustomerViewResultsJobCompletedButTheJobResultsCouldNotBeRetrieved");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("CustomerViewResultsJobCompletedButTheJobResultsCouldNotBeRetrieved", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -486,7 +486,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("CustomerViewSearchResultsCouldNotBeRetrievedAsEitherNoCustomerViewOrSearchArgsWereProvided");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("CustomerViewSearchResultsCouldNotBeRetrievedAsEitherNoCustomerViewOrSearchArgsWereProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -504,7 +504,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("CustomerViewSearchResultsCouldNotBeRetrievedAsTheJobCouldNotBeSubmitted");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("CustomerViewSearchResultsCouldNotBeRetrievedAsTheJobCouldNotBeSubmitted", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -522,7 +522,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("CustomerViewSearchResultsJobCompletedButTheJobDoesNotContainAnyResults");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("CustomerViewSearchResultsJobCompletedButTheJobDoesNotContainAnyResults", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -544,7 +544,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("CustomerViewSearchResultsJobCompletedButTheJobResultsAreNotTheExpectedTypeOfCustomerViewSearchResult");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("CustomerViewSearchResultsJobCompletedButTheJobResultsAreNotTheExpectedTypeOfCustomerViewSearchResult", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -566,7 +566,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("CustomerViewSearchResultsJobCompletedButTheJobResultsHaveAlreadyBeenRetrievedReRunTheSearchAgain");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("CustomerViewSearchResultsJobCompletedButTheJobResultsHaveAlreadyBeenRetrievedReRunTheSearchAgain", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -584,7 +584,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("DataViewerResultsCouldNotBeRetrievedAsTheJobCouldNotBeSubmitted");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("DataViewerResultsCouldNotBeRetrievedAsTheJobCouldNotBeSubmitted", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -602,7 +602,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("DocumentDatabaseCatalogResultsCouldNotBeRetrievedAsTheJobCouldNotBeSubmitted");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("DocumentDatabaseCatalogResultsCouldNotBeRetrievedAsTheJobCouldNotBeSubmitted", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -629,7 +629,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The invariant text is the resource string alone. It ignores the inner exception,
                 // just as the localized message does.
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("FailedToAddNewClientJob");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("FailedToAddNewClientJob", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -647,7 +647,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("FailedToCreateClientJobService");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("FailedToCreateClientJobService", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -669,7 +669,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("FailedToMarkTheDestinationExternalFolderAsRefreshPendingAfterTheUploadCompleted");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("FailedToMarkTheDestinationExternalFolderAsRefreshPendingAfterTheUploadCompleted", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -687,7 +687,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("FailedToReExecutePostActivity");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("FailedToReExecutePostActivity", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -815,7 +815,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("FailedToSendTestEmail");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("FailedToSendTestEmail", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -877,7 +877,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("NoDataProjectFileDownload");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("NoDataProjectFileDownload", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -895,7 +895,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("NoDestinationPathWasProvidedToDownloadFilesTo");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("NoDestinationPathWasProvidedToDownloadFilesTo", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -917,7 +917,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("NoMethodToViewResultsOfThisJobHasBeenImplemented");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("NoMethodToViewResultsOfThisJobHasBeenImplemented", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -935,7 +935,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("NoPostActivityHasBeenImplementedForThisJob");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("NoPostActivityHasBeenImplementedForThisJob", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -971,7 +971,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("RenderOfferContentResultsCouldNotBeRetrievedAsEitherNoOfferOrKeyWereProvided");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("RenderOfferContentResultsCouldNotBeRetrievedAsEitherNoOfferOrKeyWereProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -989,7 +989,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("RenderOfferContentResultsCouldNotBeRetrievedAsJobCouldNotBeSubmitted");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("RenderOfferContentResultsCouldNotBeRetrievedAsJobCouldNotBeSubmitted", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -1007,7 +1007,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("RenderOfferContentResultsJobCompletedButJobDoesNotContainAnyResults");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("RenderOfferContentResultsJobCompletedButJobDoesNotContainAnyResults", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -1029,7 +1029,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("RenderOfferContentResultsJobCompletedButJobResultsHaveAlreadyBeenRetrievedPleaseAttemptToViewPreviewAgain");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("RenderOfferContentResultsJobCompletedButJobResultsHaveAlreadyBeenRetrievedPleaseAttemptToViewPreviewAgain", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -1047,7 +1047,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("RenderOfferContentResultsJobCompletedButTheJobResultsAreNotTheExpectedTypeOfRenderOfferContentResult");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("RenderOfferContentResultsJobCompletedButTheJobResultsAreNotTheExpectedTypeOfRenderOfferContentResult", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -1187,7 +1187,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("ResultsWereRetrievedButTheyWereNotStorageItemExportResults");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("ResultsWereRetrievedButTheyWereNotStorageItemExportResults", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -1205,7 +1205,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("ResultsWereRetrievedButTheyWereNotWorkflowDiagnosticJobResults");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("ResultsWereRetrievedButTheyWereNotWorkflowDiagnosticJobResults", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -1223,7 +1223,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("ResultsWereRetrievedFromServerButTheyAreNotAudienceDefinitionExportResults");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("ResultsWereRetrievedFromServerButTheyAreNotAudienceDefinitionExportResults", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -1241,7 +1241,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("ResultsWereRetrievedFromServerButTheyAreNotChannelDefinitionExportResults");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("ResultsWereRetrievedFromServerButTheyAreNotChannelDefinitionExportResults", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -1259,7 +1259,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("ResultsWereRetrievedFromServerButTheyAreNotClientFileDownloadResults");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("ResultsWereRetrievedFromServerButTheyAreNotClientFileDownloadResults", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -1277,7 +1277,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("ResultsWereRetrievedFromServerButTheyAreNotClientFileUploadResults");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("ResultsWereRetrievedFromServerButTheyAreNotClientFileUploadResults", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -1295,7 +1295,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("ResultsWereRetrievedFromServerButTheyAreNotConfigurationItemExportResults");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("ResultsWereRetrievedFromServerButTheyAreNotConfigurationItemExportResults", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -1313,7 +1313,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("ResultsWereRetrievedFromServerButTheyAreNotSelectionRuleExportResults");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("ResultsWereRetrievedFromServerButTheyAreNotSelectionRuleExportResults", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -1331,7 +1331,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("ResultsWereRetrievedFromServerButTheyAreNotStorageItemImportJobResults");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("ResultsWereRetrievedFromServerButTheyAreNotStorageItemImportJobResults", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -1349,7 +1349,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("ResultsWereRetrievedFromServerButTheyAreNotWorkflowWaterFallResults");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("ResultsWereRetrievedFromServerButTheyAreNotWorkflowWaterFallResults", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -1372,7 +1372,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("ResultsWereRetrievedFromServerButWorkflowWaterFallResults");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("ResultsWereRetrievedFromServerButWorkflowWaterFallResults", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -1390,7 +1390,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("RetrieveDataViewerResultsJobCompletedButTheJobDoesNotContainAnyResults");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("RetrieveDataViewerResultsJobCompletedButTheJobDoesNotContainAnyResults", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -1412,7 +1412,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("RetrieveDataViewerResultsJobCompletedButTheJobResultsAreNotTheExpectedTypeOfCustomerViewSearchResult");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("RetrieveDataViewerResultsJobCompletedButTheJobResultsAreNotTheExpectedTypeOfCustomerViewSearchResult", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -1430,7 +1430,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("RetrieveDocumentDatabaseCatalogJobCompletedButTheJobDoesNotContainAnyResults");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("RetrieveDocumentDatabaseCatalogJobCompletedButTheJobDoesNotContainAnyResults", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -1452,7 +1452,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("RetrieveDocumentDatabaseCatalogJobCompletedButTheJobResultsAreNotTheExpectedTypeOfCustomerViewSearchResult");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("RetrieveDocumentDatabaseCatalogJobCompletedButTheJobResultsAreNotTheExpectedTypeOfCustomerViewSearchResult", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -1470,7 +1470,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("RetrieveSampleDataJobCompletedButTheJobDoesNotContainAnyResults");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("RetrieveSampleDataJobCompletedButTheJobDoesNotContainAnyResults", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -1488,7 +1488,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("RetrieveSampleDataJobCompletedButTheJobResultsAreNotTheExpectedTypeOfSampleDataTableResult");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("RetrieveSampleDataJobCompletedButTheJobResultsAreNotTheExpectedTypeOfSampleDataTableResult", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -1506,7 +1506,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("RetrieveSampleDataJobCompletedButTheJobResultsCouldNotBeRetrieved");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("RetrieveSampleDataJobCompletedButTheJobResultsCouldNotBeRetrieved", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -1524,7 +1524,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("SampleDataCouldNotBeRetrievedAsTheJobCouldNotBeSubmitted");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("SampleDataCouldNotBeRetrievedAsTheJobCouldNotBeSubmitted", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -1546,7 +1546,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("SQLExpressionCouldNotBeValidatedAsTheAttributeIsNotARawSQLAttributeAggregateAttributeOrFreeQueryCriterion");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("SQLExpressionCouldNotBeValidatedAsTheAttributeIsNotARawSQLAttributeAggregateAttributeOrFreeQueryCriterion", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -1564,7 +1564,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("SQLExpressionCouldNotBeValidatedAsTheJobCouldNotBeSubmitted");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("SQLExpressionCouldNotBeValidatedAsTheJobCouldNotBeSubmitted", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -1582,7 +1582,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("SQLExpressionWasValidatedAndJobCompletedButTheJobDoesNotContainAnyResults");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("SQLExpressionWasValidatedAndJobCompletedButTheJobDoesNotContainAnyResults", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -1600,7 +1600,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("SQLExpressionWasValidatedAndJobCompletedButTheJobResultsAreNotTheExpectedTypeOfValidateSQLExpressionAttributeResults");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("SQLExpressionWasValidatedAndJobCompletedButTheJobResultsAreNotTheExpectedTypeOfValidateSQLExpressionAttributeResults", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -1618,7 +1618,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("SQLExpressionWasValidatedAndJobCompletedButTheJobResultsCouldNotBeRetrieved");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("SQLExpressionWasValidatedAndJobCompletedButTheJobResultsCouldNotBeRetrieved", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -1640,7 +1640,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("TheRefreshWorkerCompletedButNoClientJobSearchResultsOrErrorWasReturned");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("TheRefreshWorkerCompletedButNoClientJobSearchResultsOrErrorWasReturned", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();
@@ -1662,7 +1662,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("ThereWereNoStorageItemsExportedToDownload");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("ThereWereNoStorageItemsExportedToDownload", System.Globalization.CultureInfo.InvariantCulture);
             }
  
             return pelneRexException.AddMetadata();

@@ -97,7 +97,7 @@ public class ExplorerPelneRexException : PelneRexException
         {
             // Looked up by the same key as ResourceKey. A renamed resource entry makes this return
             // null rather than throw.
-            ex.InvariantMessage = Globalization.PelneRexExceptions.Explorer.ResourceManager.GetString("FailedToSetFilterOnDataViewer");
+            ex.InvariantMessage = Globalization.PelneRexExceptions.Explorer.ResourceManager.GetString("FailedToSetFilterOnDataViewer", System.Globalization.CultureInfo.InvariantCulture);
         }
         // AddMetadata is called last, after every property is set, so it sees the final code and
         // key.
@@ -118,7 +118,7 @@ public class ExplorerPelneRexException : PelneRexException
 
         if (!Globalization.PelneRexExceptions.Explorer.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = Globalization.PelneRexExceptions.Explorer.ResourceManager.GetString("FailedToSetTheFilterOnTheDataViewer");
+            ex.InvariantMessage = Globalization.PelneRexExceptions.Explorer.ResourceManager.GetString("FailedToSetTheFilterOnTheDataViewer", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -135,7 +135,7 @@ public class ExplorerPelneRexException : PelneRexException
 
         if (!Globalization.PelneRexExceptions.Explorer.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = Globalization.PelneRexExceptions.Explorer.ResourceManager.GetString("FailedToUpdateFilter");
+            ex.InvariantMessage = Globalization.PelneRexExceptions.Explorer.ResourceManager.GetString("FailedToUpdateFilter", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -153,7 +153,7 @@ public class ExplorerPelneRexException : PelneRexException
 
         if (!Globalization.PelneRexExceptions.Explorer.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = Globalization.PelneRexExceptions.Explorer.ResourceManager.GetString("FailedToUpdateFilterDuplicate");
+            ex.InvariantMessage = Globalization.PelneRexExceptions.Explorer.ResourceManager.GetString("FailedToUpdateFilterDuplicate", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -171,7 +171,7 @@ public class ExplorerPelneRexException : PelneRexException
 
         if (!Globalization.PelneRexExceptions.Explorer.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = Globalization.PelneRexExceptions.Explorer.ResourceManager.GetString("FailedToUpdateListOfSelectedValues");
+            ex.InvariantMessage = Globalization.PelneRexExceptions.Explorer.ResourceManager.GetString("FailedToUpdateListOfSelectedValues", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -189,7 +189,7 @@ public class ExplorerPelneRexException : PelneRexException
 
         if (!Globalization.PelneRexExceptions.Explorer.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = Globalization.PelneRexExceptions.Explorer.ResourceManager.GetString("FailedToUpdateTheListOfSelectedValues");
+            ex.InvariantMessage = Globalization.PelneRexExceptions.Explorer.ResourceManager.GetString("FailedToUpdateTheListOfSelectedValues", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -206,7 +206,7 @@ public class ExplorerPelneRexException : PelneRexException
 
         if (!Globalization.PelneRexExceptions.Explorer.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = Globalization.PelneRexExceptions.Explorer.ResourceManager.GetString("TheWorkerCompletedButNoResultsWereReturned");
+            ex.InvariantMessage = Globalization.PelneRexExceptions.Explorer.ResourceManager.GetString("TheWorkerCompletedButNoResultsWereReturned", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -224,7 +224,7 @@ public class ExplorerPelneRexException : PelneRexException
 
         if (!Globalization.PelneRexExceptions.Explorer.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = Globalization.PelneRexExceptions.Explorer.ResourceManager.GetString("FailedToApplyResultsToDataViewer");
+            ex.InvariantMessage = Globalization.PelneRexExceptions.Explorer.ResourceManager.GetString("FailedToApplyResultsToDataViewer", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -242,7 +242,7 @@ public class ExplorerPelneRexException : PelneRexException
 
         if (!Globalization.PelneRexExceptions.Explorer.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = Globalization.PelneRexExceptions.Explorer.ResourceManager.GetString("FailedToApplyTheResultsToTheDataViewer");
+            ex.InvariantMessage = Globalization.PelneRexExceptions.Explorer.ResourceManager.GetString("FailedToApplyTheResultsToTheDataViewer", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -259,7 +259,7 @@ public class ExplorerPelneRexException : PelneRexException
 
         if (!Globalization.PelneRexExceptions.Explorer.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = Globalization.PelneRexExceptions.Explorer.ResourceManager.GetString("WorkerCompletedButNoResultsWereReturned");
+            ex.InvariantMessage = Globalization.PelneRexExceptions.Explorer.ResourceManager.GetString("WorkerCompletedButNoResultsWereReturned", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -276,7 +276,7 @@ public class ExplorerPelneRexException : PelneRexException
 
         if (!Globalization.PelneRexExceptions.Explorer.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = Globalization.PelneRexExceptions.Explorer.ResourceManager.GetString("FailedToAcceptValuesChosenAndCloseDialog");
+            ex.InvariantMessage = Globalization.PelneRexExceptions.Explorer.ResourceManager.GetString("FailedToAcceptValuesChosenAndCloseDialog", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -294,7 +294,7 @@ public class ExplorerPelneRexException : PelneRexException
 
         if (!Globalization.PelneRexExceptions.Explorer.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = Globalization.PelneRexExceptions.Explorer.ResourceManager.GetString("FailedToAcceptTheValuesChosenAndCloseTheDialog");
+            ex.InvariantMessage = Globalization.PelneRexExceptions.Explorer.ResourceManager.GetString("FailedToAcceptTheValuesChosenAndCloseTheDialog", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }

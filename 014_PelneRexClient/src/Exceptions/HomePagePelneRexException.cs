@@ -124,7 +124,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The key passed to GetString must match ResourceKey above, or the invariant
                 // message will describe a different failure than the exception code reports.
-                exc.InvariantMessage = PelneRexExceptions.HomePage.ResourceManager.GetString("FailedToHideAndStopDefaultHardCodedDashboardOnHomePage");
+                exc.InvariantMessage = PelneRexExceptions.HomePage.ResourceManager.GetString("FailedToHideAndStopDefaultHardCodedDashboardOnHomePage", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata runs last so it sees the final code, key and invariant message set
             // above.
@@ -150,7 +150,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.HomePage.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = PelneRexExceptions.HomePage.ResourceManager.GetString("FailedToInitializePageBeforeItHasBeenShown");
+                exc.InvariantMessage = PelneRexExceptions.HomePage.ResourceManager.GetString("FailedToInitializePageBeforeItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata();
         }
@@ -174,7 +174,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.HomePage.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = PelneRexExceptions.HomePage.ResourceManager.GetString("FailedToShowDefaultHardCodedDashboardOnHomePage");
+                exc.InvariantMessage = PelneRexExceptions.HomePage.ResourceManager.GetString("FailedToShowDefaultHardCodedDashboardOnHomePage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata();
         }
@@ -198,7 +198,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.HomePage.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = PelneRexExceptions.HomePage.ResourceManager.GetString("FailedToShowWidgetTutorial");
+                exc.InvariantMessage = PelneRexExceptions.HomePage.ResourceManager.GetString("FailedToShowWidgetTutorial", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata();
         }

@@ -74,7 +74,7 @@ namespace PelneRex.Client.Exceptions
             // only text.
             if (!Exceptions.Globalization.UserExceptions.HomePage.Culture.IsInvariantUICulture())
             {
-                outer.InvariantMessage = Exceptions.Globalization.UserExceptions.HomePage.ResourceManager.GetString("FailedToInitializeTheNavigationToolbox");
+                outer.InvariantMessage = Exceptions.Globalization.UserExceptions.HomePage.ResourceManager.GetString("FailedToInitializeTheNavigationToolbox", System.Globalization.CultureInfo.InvariantCulture);
             }
             return outer.AddMetadata<HomePageUserException>();
         }
@@ -94,7 +94,7 @@ namespace PelneRex.Client.Exceptions
             // filled when the culture is not invariant.
             if (!Exceptions.Globalization.UserExceptions.HomePage.Culture.IsInvariantUICulture())
             {
-                outer.InvariantMessage = Exceptions.Globalization.UserExceptions.HomePage.ResourceManager.GetString("TheReportChosenIsNotValidOrCouldNotBeFound");
+                outer.InvariantMessage = Exceptions.Globalization.UserExceptions.HomePage.ResourceManager.GetString("TheReportChosenIsNotValidOrCouldNotBeFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return outer.AddMetadata<HomePageUserException>();
         }

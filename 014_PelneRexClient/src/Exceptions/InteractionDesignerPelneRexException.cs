@@ -97,7 +97,7 @@ namespace PelneRex.Client.Exceptions
             // Under the invariant culture InvariantMessage keeps whatever the constructor left,
             // because the primary message already holds that text.
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("ActivityIsNotCurrentlySupported");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("ActivityIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             // Metadata is added only after the code, the key and the second message are in place,
             // so whatever AddMetadata records reflects the final values.
             return result.AddMetadata<InteractionDesignerPelneRexException>();
@@ -113,7 +113,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.AssociationProvidedIsNull) { ExceptionCode = "Client-InteractionDesigner-AAB6B59B", ResourceKey = "AssociationProvidedIsNull", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("AssociationProvidedIsNull");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("AssociationProvidedIsNull", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -128,7 +128,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.AttachedobjectProvidedIsNotValidMustBeIinteractionactivityWorkflowassociationOrOutboundengagementactivity) { ExceptionCode = "Client-InteractionDesigner-5391D912", ResourceKey = "AttachedobjectProvidedIsNotValidMustBeIinteractionactivityWorkflowassociationOrOutboundengagementactivity", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("AttachedobjectProvidedIsNotValidMustBeIinteractionactivityWorkflowassociationOrOutboundengagementactivity");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("AttachedobjectProvidedIsNotValidMustBeIinteractionactivityWorkflowassociationOrOutboundengagementactivity", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -138,7 +138,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.CompletionActivityProvidedToFinishwizardCommandIsNotSupported) { ExceptionCode = "Client-InteractionDesigner-CCAD0463", ResourceKey = "CompletionActivityProvidedToFinishwizardCommandIsNotSupported", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("CompletionActivityProvidedToFinishwizardCommandIsNotSupported");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("CompletionActivityProvidedToFinishwizardCommandIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -154,7 +154,7 @@ namespace PelneRex.Client.Exceptions
             // checks it for null.
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToAddNewChannelToOffer, exception) { ExceptionCode = "Client-InteractionDesigner-CD906651", ResourceKey = "FailedToAddNewChannelToOffer", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToAddNewChannelToOffer");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToAddNewChannelToOffer", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -164,7 +164,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToAddNewTriggerCriteriaToCurrentTrigger, exception) { ExceptionCode = "Client-InteractionDesigner-9D5DE0A4", ResourceKey = "FailedToAddNewTriggerCriteriaToCurrentTrigger", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToAddNewTriggerCriteriaToCurrentTrigger");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToAddNewTriggerCriteriaToCurrentTrigger", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -174,7 +174,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToAddSegmentSummaryColumn, exception) { ExceptionCode = "Client-InteractionDesigner-CACDE5FC", ResourceKey = "FailedToAddSegmentSummaryColumn", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToAddSegmentSummaryColumn");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToAddSegmentSummaryColumn", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -184,7 +184,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToApplyAnyChangesMadeToAssociationInputs, exception) { ExceptionCode = "Client-InteractionDesigner-8DB549A1", ResourceKey = "FailedToApplyAnyChangesMadeToAssociationInputs", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToApplyAnyChangesMadeToAssociationInputs");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToApplyAnyChangesMadeToAssociationInputs", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -194,7 +194,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToApplyAnyChangesMadeToInputs, exception) { ExceptionCode = "Client-InteractionDesigner-DB278B8C", ResourceKey = "FailedToApplyAnyChangesMadeToInputs", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToApplyAnyChangesMadeToInputs");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToApplyAnyChangesMadeToInputs", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -204,7 +204,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToApplyAnyChangesMadeToSeeds, exception) { ExceptionCode = "Client-InteractionDesigner-C3CC7D2D", ResourceKey = "FailedToApplyAnyChangesMadeToSeeds", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToApplyAnyChangesMadeToSeeds");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToApplyAnyChangesMadeToSeeds", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -214,7 +214,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToApplyChangesMadeInDecisionActivityConfigurationPanel, exception) { ExceptionCode = "Client-InteractionDesigner-5F624252", ResourceKey = "FailedToApplyChangesMadeInDecisionActivityConfigurationPanel", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToApplyChangesMadeInDecisionActivityConfigurationPanel");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToApplyChangesMadeInDecisionActivityConfigurationPanel", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -224,7 +224,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToApplyChangesToControlActivityConfigurationWindow, exception) { ExceptionCode = "Client-InteractionDesigner-EE28C0A4", ResourceKey = "FailedToApplyChangesToControlActivityConfigurationWindow", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToApplyChangesToControlActivityConfigurationWindow");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToApplyChangesToControlActivityConfigurationWindow", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -234,7 +234,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToApplyChangesToDataProjectConfigurationPanel, exception) { ExceptionCode = "Client-InteractionDesigner-88C72115", ResourceKey = "FailedToApplyChangesToDataProjectConfigurationPanel", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToApplyChangesToDataProjectConfigurationPanel");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToApplyChangesToDataProjectConfigurationPanel", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -244,7 +244,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToApplyChangesToEngagementGroupConfigurationPanel, exception) { ExceptionCode = "Client-InteractionDesigner-9FB6F81C", ResourceKey = "FailedToApplyChangesToEngagementGroupConfigurationPanel", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToApplyChangesToEngagementGroupConfigurationPanel");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToApplyChangesToEngagementGroupConfigurationPanel", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -254,7 +254,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToApplyChangesToWorkflowAssociationConfigurationPanel, exception) { ExceptionCode = "Client-InteractionDesigner-230984DE", ResourceKey = "FailedToApplyChangesToWorkflowAssociationConfigurationPanel", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToApplyChangesToWorkflowAssociationConfigurationPanel");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToApplyChangesToWorkflowAssociationConfigurationPanel", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -264,7 +264,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToBuildMiniToolbarForActivityPanel, exception) { ExceptionCode = "Client-InteractionDesigner-B11210F4", ResourceKey = "FailedToBuildMiniToolbarForActivityPanel", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToBuildMiniToolbarForActivityPanel");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToBuildMiniToolbarForActivityPanel", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -274,7 +274,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToCheckAndStartLoadingResultsForCurrentLogsqlTraceLogTab, exception) { ExceptionCode = "Client-InteractionDesigner-430B7A0B", ResourceKey = "FailedToCheckAndStartLoadingResultsForCurrentLogsqlTraceLogTab", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToCheckAndStartLoadingResultsForCurrentLogsqlTraceLogTab");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToCheckAndStartLoadingResultsForCurrentLogsqlTraceLogTab", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -284,7 +284,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToCheckIfConnectionFromThisActivityBlockToChildBlockCanBeRemoved, exception) { ExceptionCode = "Client-InteractionDesigner-2D5CA4DA", ResourceKey = "FailedToCheckIfConnectionFromThisActivityBlockToChildBlockCanBeRemoved", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToCheckIfConnectionFromThisActivityBlockToChildBlockCanBeRemoved");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToCheckIfConnectionFromThisActivityBlockToChildBlockCanBeRemoved", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -294,7 +294,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToCheckWhetherThisActivityPanelIsConnctedToProvidedDesignerElement, exception) { ExceptionCode = "Client-InteractionDesigner-D1CA82D5", ResourceKey = "FailedToCheckWhetherThisActivityPanelIsConnctedToProvidedDesignerElement", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToCheckWhetherThisActivityPanelIsConnctedToProvidedDesignerElement");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToCheckWhetherThisActivityPanelIsConnctedToProvidedDesignerElement", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -304,7 +304,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToClearRecurrenceEditorControls, exception) { ExceptionCode = "Client-InteractionDesigner-47F09FEA", ResourceKey = "FailedToClearRecurrenceEditorControls", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToClearRecurrenceEditorControls");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToClearRecurrenceEditorControls", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -314,7 +314,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToCloseAddFilterPopup, exception) { ExceptionCode = "Client-InteractionDesigner-1A00B565", ResourceKey = "FailedToCloseAddFilterPopup", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToCloseAddFilterPopup");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToCloseAddFilterPopup", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -324,7 +324,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToCloseOfferConfigurationWindow, exception) { ExceptionCode = "Client-InteractionDesigner-993C8B8A", ResourceKey = "FailedToCloseOfferConfigurationWindow", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToCloseOfferConfigurationWindow");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToCloseOfferConfigurationWindow", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -334,7 +334,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToConvertRowInfoListToCategoryViewModels, exception) { ExceptionCode = "Client-InteractionDesigner-E8A643AF", ResourceKey = "FailedToConvertRowInfoListToCategoryViewModels", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToConvertRowInfoListToCategoryViewModels");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToConvertRowInfoListToCategoryViewModels", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -344,7 +344,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToDetermineIfColumnHasBeenChosen, exception) { ExceptionCode = "Client-InteractionDesigner-3DEC788E", ResourceKey = "FailedToDetermineIfColumnHasBeenChosen", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToDetermineIfColumnHasBeenChosen");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToDetermineIfColumnHasBeenChosen", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -371,7 +371,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToHandleChangeFromOneTabToNext, exception) { ExceptionCode = "Client-InteractionDesigner-881663D1", ResourceKey = "FailedToHandleChangeFromOneTabToNext", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToHandleChangeFromOneTabToNext");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToHandleChangeFromOneTabToNext", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -381,7 +381,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToHandlePostActionsAfterChangeInTab, exception) { ExceptionCode = "Client-InteractionDesigner-AE483CB5", ResourceKey = "FailedToHandlePostActionsAfterChangeInTab", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToHandlePostActionsAfterChangeInTab");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToHandlePostActionsAfterChangeInTab", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -391,7 +391,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToInitializeAdvancedTab, exception) { ExceptionCode = "Client-InteractionDesigner-E9047221", ResourceKey = "FailedToInitializeAdvancedTab", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToInitializeAdvancedTab");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToInitializeAdvancedTab", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -405,7 +405,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToInitializeAutoReplayOnErrorTab, exception) { ExceptionCode = "Client-InteractionDesigner-ECE5FC0", ResourceKey = "FailedToInitializeAutoReplayOnErrorTab", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToInitializeAutoReplayOnErrorTab");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToInitializeAutoReplayOnErrorTab", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -415,7 +415,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToInitializeGridViewSettings, exception) { ExceptionCode = "Client-InteractionDesigner-DBAEF240", ResourceKey = "FailedToInitializeGridViewSettings", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToInitializeGridViewSettings");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToInitializeGridViewSettings", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -425,7 +425,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToInitializeInputControls, exception) { ExceptionCode = "Client-InteractionDesigner-91A872FA", ResourceKey = "FailedToInitializeInputControls", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToInitializeInputControls");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToInitializeInputControls", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -435,7 +435,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToInitializeListOfInteractionReports, exception) { ExceptionCode = "Client-InteractionDesigner-2985DEB2", ResourceKey = "FailedToInitializeListOfInteractionReports", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToInitializeListOfInteractionReports");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToInitializeListOfInteractionReports", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -445,7 +445,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToInitializeSeedsTab, exception) { ExceptionCode = "Client-InteractionDesigner-939BA92F", ResourceKey = "FailedToInitializeSeedsTab", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToInitializeSeedsTab");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToInitializeSeedsTab", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -455,7 +455,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToInitializeTriggerCombobox, exception) { ExceptionCode = "Client-InteractionDesigner-4B179AED", ResourceKey = "FailedToInitializeTriggerCombobox", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToInitializeTriggerCombobox");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToInitializeTriggerCombobox", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -465,7 +465,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToInitializeWorkflowBuilderControl, exception) { ExceptionCode = "Client-InteractionDesigner-C5E29335", ResourceKey = "FailedToInitializeWorkflowBuilderControl", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToInitializeWorkflowBuilderControl");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToInitializeWorkflowBuilderControl", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -475,7 +475,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToIntialiseAssociationInputControlsForProvidedWorkflowAssociation, exception) { ExceptionCode = "Client-InteractionDesigner-D442FAE1", ResourceKey = "FailedToIntialiseAssociationInputControlsForProvidedWorkflowAssociation", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToIntialiseAssociationInputControlsForProvidedWorkflowAssociation");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToIntialiseAssociationInputControlsForProvidedWorkflowAssociation", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -485,7 +485,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToLinkThisActivityPanelToProvidedDesignerElement, exception) { ExceptionCode = "Client-InteractionDesigner-21FA7BF8", ResourceKey = "FailedToLinkThisActivityPanelToProvidedDesignerElement", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToLinkThisActivityPanelToProvidedDesignerElement");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToLinkThisActivityPanelToProvidedDesignerElement", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -495,7 +495,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToLoadSelectedFile, exception) { ExceptionCode = "Client-InteractionDesigner-DDE9069", ResourceKey = "FailedToLoadSelectedFile", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToLoadSelectedFile");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToLoadSelectedFile", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -505,7 +505,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToRemoveConnectionFromThisActivityBlockToChildBlock, exception) { ExceptionCode = "Client-InteractionDesigner-19D84A2A", ResourceKey = "FailedToRemoveConnectionFromThisActivityBlockToChildBlock", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToRemoveConnectionFromThisActivityBlockToChildBlock");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToRemoveConnectionFromThisActivityBlockToChildBlock", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -515,7 +515,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToRemoveSelectedChannelFromOffer, exception) { ExceptionCode = "Client-InteractionDesigner-5A0DB198", ResourceKey = "FailedToRemoveSelectedChannelFromOffer", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToRemoveSelectedChannelFromOffer");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToRemoveSelectedChannelFromOffer", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -525,7 +525,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToRemoveSelectedTriggerCriteriaFromCurrentTrigger, exception) { ExceptionCode = "Client-InteractionDesigner-1EA18227", ResourceKey = "FailedToRemoveSelectedTriggerCriteriaFromCurrentTrigger", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToRemoveSelectedTriggerCriteriaFromCurrentTrigger");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToRemoveSelectedTriggerCriteriaFromCurrentTrigger", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -535,7 +535,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToRetrieveAudienceDefinitionsFromServer, exception) { ExceptionCode = "Client-InteractionDesigner-D45E7197", ResourceKey = "FailedToRetrieveAudienceDefinitionsFromServer", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToRetrieveAudienceDefinitionsFromServer");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToRetrieveAudienceDefinitionsFromServer", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -545,7 +545,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToRetrieveSystemChannelsFromServer, exception) { ExceptionCode = "Client-InteractionDesigner-6BBA300C", ResourceKey = "FailedToRetrieveSystemChannelsFromServer", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToRetrieveSystemChannelsFromServer");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToRetrieveSystemChannelsFromServer", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -555,7 +555,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToRetrieveSystemSeedGroupsFromServer, exception) { ExceptionCode = "Client-InteractionDesigner-37D46FFF", ResourceKey = "FailedToRetrieveSystemSeedGroupsFromServer", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToRetrieveSystemSeedGroupsFromServer");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToRetrieveSystemSeedGroupsFromServer", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -565,7 +565,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToRunCreationAnimationOnInteractionActivityPanel, exception) { ExceptionCode = "Client-InteractionDesigner-220E6B4C", ResourceKey = "FailedToRunCreationAnimationOnInteractionActivityPanel", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToRunCreationAnimationOnInteractionActivityPanel");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToRunCreationAnimationOnInteractionActivityPanel", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -575,7 +575,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToSaveLastUsedFolderSettings, exception) { ExceptionCode = "Client-InteractionDesigner-7195F9C7", ResourceKey = "FailedToSaveLastUsedFolderSettings", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToSaveLastUsedFolderSettings");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToSaveLastUsedFolderSettings", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -585,7 +585,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToSelectedAssociationProvided, exception) { ExceptionCode = "Client-InteractionDesigner-8BC23177", ResourceKey = "FailedToSelectedAssociationProvided", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToSelectedAssociationProvided");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToSelectedAssociationProvided", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -595,7 +595,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToSetConfigurationPanelToOneProvided, exception) { ExceptionCode = "Client-InteractionDesigner-CE81F86", ResourceKey = "FailedToSetConfigurationPanelToOneProvided", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToSetConfigurationPanelToOneProvided");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToSetConfigurationPanelToOneProvided", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -620,7 +620,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToSetupAndShowAttributeListChooser, exception) { ExceptionCode = "Client-InteractionDesigner-726B6EE4", ResourceKey = "FailedToSetupAndShowAttributeListChooser", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToSetupAndShowAttributeListChooser");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToSetupAndShowAttributeListChooser", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -630,7 +630,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToStartLoadingResultsForActivityInstanceProvided, exception) { ExceptionCode = "Client-InteractionDesigner-AC92EC32", ResourceKey = "FailedToStartLoadingResultsForActivityInstanceProvided", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToStartLoadingResultsForActivityInstanceProvided");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToStartLoadingResultsForActivityInstanceProvided", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -640,7 +640,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToUpdateActivityPanelImageSourceBasedOnCurrentConfiguration, exception) { ExceptionCode = "Client-InteractionDesigner-7D1AC181", ResourceKey = "FailedToUpdateActivityPanelImageSourceBasedOnCurrentConfiguration", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateActivityPanelImageSourceBasedOnCurrentConfiguration");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateActivityPanelImageSourceBasedOnCurrentConfiguration", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -650,7 +650,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToUpdateAudienceFiltersResolutionLevelToMatchSelectedAudiencesDefaultResolutionLevel, exception) { ExceptionCode = "Client-InteractionDesigner-EA1095CF", ResourceKey = "FailedToUpdateAudienceFiltersResolutionLevelToMatchSelectedAudiencesDefaultResolutionLevel", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateAudienceFiltersResolutionLevelToMatchSelectedAudiencesDefaultResolutionLevel");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateAudienceFiltersResolutionLevelToMatchSelectedAudiencesDefaultResolutionLevel", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -660,7 +660,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToUpdateContactRulesTab, exception) { ExceptionCode = "Client-InteractionDesigner-7248E7CF", ResourceKey = "FailedToUpdateContactRulesTab", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateContactRulesTab");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateContactRulesTab", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -670,7 +670,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToUpdateControlFromCurrentProperties, exception) { ExceptionCode = "Client-InteractionDesigner-38A3430", ResourceKey = "FailedToUpdateControlFromCurrentProperties", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateControlFromCurrentProperties");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateControlFromCurrentProperties", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -680,7 +680,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToUpdateControlFromCurrentTrigger, exception) { ExceptionCode = "Client-InteractionDesigner-57F3E675", ResourceKey = "FailedToUpdateControlFromCurrentTrigger", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateControlFromCurrentTrigger");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateControlFromCurrentTrigger", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -690,7 +690,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToUpdateCurrentTriggerBasedOnCurrentControls, exception) { ExceptionCode = "Client-InteractionDesigner-29569F91", ResourceKey = "FailedToUpdateCurrentTriggerBasedOnCurrentControls", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateCurrentTriggerBasedOnCurrentControls");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateCurrentTriggerBasedOnCurrentControls", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -700,7 +700,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToUpdateHeaderTextblockForResultsWindow, exception) { ExceptionCode = "Client-InteractionDesigner-E4B09B5F", ResourceKey = "FailedToUpdateHeaderTextblockForResultsWindow", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateHeaderTextblockForResultsWindow");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateHeaderTextblockForResultsWindow", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -710,7 +710,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToUpdateListOfBroadcastChannels, exception) { ExceptionCode = "Client-InteractionDesigner-DAF37E2D", ResourceKey = "FailedToUpdateListOfBroadcastChannels", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateListOfBroadcastChannels");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateListOfBroadcastChannels", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -720,7 +720,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToUpdateListOfChannelsForSelectedOffers, exception) { ExceptionCode = "Client-InteractionDesigner-A235476F", ResourceKey = "FailedToUpdateListOfChannelsForSelectedOffers", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateListOfChannelsForSelectedOffers");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateListOfChannelsForSelectedOffers", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -730,7 +730,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToUpdateListOfCurrentChannels, exception) { ExceptionCode = "Client-InteractionDesigner-48FE0877", ResourceKey = "FailedToUpdateListOfCurrentChannels", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateListOfCurrentChannels");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateListOfCurrentChannels", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -740,7 +740,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToUpdateListOfFulfillmentItems, exception) { ExceptionCode = "Client-InteractionDesigner-7C581CB4", ResourceKey = "FailedToUpdateListOfFulfillmentItems", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateListOfFulfillmentItems");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateListOfFulfillmentItems", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -750,7 +750,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToUpdateOutputsTab, exception) { ExceptionCode = "Client-InteractionDesigner-8ABAF252", ResourceKey = "FailedToUpdateOutputsTab", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateOutputsTab");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateOutputsTab", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -760,7 +760,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToUpdatePlanResultsWithinWorkflowResultsWindow, exception) { ExceptionCode = "Client-InteractionDesigner-7E415BD2", ResourceKey = "FailedToUpdatePlanResultsWithinWorkflowResultsWindow", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdatePlanResultsWithinWorkflowResultsWindow");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdatePlanResultsWithinWorkflowResultsWindow", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -770,7 +770,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToUpdatePreviewImage, exception) { ExceptionCode = "Client-InteractionDesigner-504F3446", ResourceKey = "FailedToUpdatePreviewImage", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdatePreviewImage");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdatePreviewImage", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -780,7 +780,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToUpdateRecurrenceEditorPropertiesBasedOnCurrentControls, exception) { ExceptionCode = "Client-InteractionDesigner-E73392F4", ResourceKey = "FailedToUpdateRecurrenceEditorPropertiesBasedOnCurrentControls", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateRecurrenceEditorPropertiesBasedOnCurrentControls");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateRecurrenceEditorPropertiesBasedOnCurrentControls", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -790,7 +790,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToUpdateResultsForSelectedAudienceActivity, exception) { ExceptionCode = "Client-InteractionDesigner-363651C4", ResourceKey = "FailedToUpdateResultsForSelectedAudienceActivity", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateResultsForSelectedAudienceActivity");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateResultsForSelectedAudienceActivity", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -800,7 +800,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToUpdateSegmentSummaryGridColumnChooser, exception) { ExceptionCode = "Client-InteractionDesigner-1842F423", ResourceKey = "FailedToUpdateSegmentSummaryGridColumnChooser", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateSegmentSummaryGridColumnChooser");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateSegmentSummaryGridColumnChooser", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -810,7 +810,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToUpdateSelectedResultsPanel, exception) { ExceptionCode = "Client-InteractionDesigner-A06C62D2", ResourceKey = "FailedToUpdateSelectedResultsPanel", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateSelectedResultsPanel");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateSelectedResultsPanel", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -820,7 +820,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToUpdateSinkLabelAfterConnectionHasBeenAddedToThisDesignerElement, exception) { ExceptionCode = "Client-InteractionDesigner-DE493348", ResourceKey = "FailedToUpdateSinkLabelAfterConnectionHasBeenAddedToThisDesignerElement", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateSinkLabelAfterConnectionHasBeenAddedToThisDesignerElement");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateSinkLabelAfterConnectionHasBeenAddedToThisDesignerElement", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -830,7 +830,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToUpdateSinkLabelForThisActivityPanel, exception) { ExceptionCode = "Client-InteractionDesigner-2D17B3D6", ResourceKey = "FailedToUpdateSinkLabelForThisActivityPanel", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateSinkLabelForThisActivityPanel");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateSinkLabelForThisActivityPanel", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -840,7 +840,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToUpdateSlotsList, exception) { ExceptionCode = "Client-InteractionDesigner-6CFA8B7C", ResourceKey = "FailedToUpdateSlotsList", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateSlotsList");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateSlotsList", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -850,7 +850,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToUpdateViewOfSelectedValuesToShowhideRawValue, exception) { ExceptionCode = "Client-InteractionDesigner-7BDB50B3", ResourceKey = "FailedToUpdateViewOfSelectedValuesToShowhideRawValue", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateViewOfSelectedValuesToShowhideRawValue");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateViewOfSelectedValuesToShowhideRawValue", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -860,7 +860,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToViewPlanResultsOfInteraction, exception) { ExceptionCode = "Client-InteractionDesigner-FF41D68B", ResourceKey = "FailedToViewPlanResultsOfInteraction", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToViewPlanResultsOfInteraction");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToViewPlanResultsOfInteraction", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -870,7 +870,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToViewResultsForActivity, exception) { ExceptionCode = "Client-InteractionDesigner-657DA7E1", ResourceKey = "FailedToViewResultsForActivity", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToViewResultsForActivity");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToViewResultsForActivity", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -880,7 +880,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToViewResultsForAssociationInInteraction, exception) { ExceptionCode = "Client-InteractionDesigner-18C479B6", ResourceKey = "FailedToViewResultsForAssociationInInteraction", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToViewResultsForAssociationInInteraction");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToViewResultsForAssociationInInteraction", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -890,7 +890,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToViewResultsForInteraction, exception) { ExceptionCode = "Client-InteractionDesigner-3D1FDD5E", ResourceKey = "FailedToViewResultsForInteraction", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToViewResultsForInteraction");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToViewResultsForInteraction", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -900,7 +900,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToViewResultsForProvidedAudienceInstance, exception) { ExceptionCode = "Client-InteractionDesigner-B15576DC", ResourceKey = "FailedToViewResultsForProvidedAudienceInstance", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToViewResultsForProvidedAudienceInstance");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToViewResultsForProvidedAudienceInstance", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -910,7 +910,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.FailedToViewSelectedWorkflowInstanceReport, exception) { ExceptionCode = "Client-InteractionDesigner-321A3806", ResourceKey = "FailedToViewSelectedWorkflowInstanceReport", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToViewSelectedWorkflowInstanceReport");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToViewSelectedWorkflowInstanceReport", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -924,7 +924,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.IdataflowactivityProvidedToViewAudienceInstanceHasNullWorkflow) { ExceptionCode = "Client-InteractionDesigner-1969AC4E", ResourceKey = "IdataflowactivityProvidedToViewAudienceInstanceHasNullWorkflow", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("IdataflowactivityProvidedToViewAudienceInstanceHasNullWorkflow");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("IdataflowactivityProvidedToViewAudienceInstanceHasNullWorkflow", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -939,7 +939,7 @@ namespace PelneRex.Client.Exceptions
 		{
             var result = new InteractionDesignerPelneRexException(Globalization.PelneRexExceptions.InteractionDesigner.SelectedTriggerTypeIsNotSupported) { ExceptionCode = "Client-InteractionDesigner-C17EF7A8", ResourceKey = "SelectedTriggerTypeIsNotSupported", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("SelectedTriggerTypeIsNotSupported");
+                result.InvariantMessage = Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("SelectedTriggerTypeIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 

@@ -104,7 +104,7 @@ public class InteractionDesignerUserException : UserException
             // GetString is called with no culture argument. It therefore reads the resource set
             // for the current UI culture, and the key string must match the resource entry
             // exactly. A renamed key returns null here and leaves no invariant text.
-            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("ActivityIsNotCurrentlySupported");
+            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("ActivityIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         // Metadata is added after InvariantMessage is set, so it records the complete exception.
@@ -124,7 +124,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("ActivityMustBeConnectedToWorkflowToViewResults");
+            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("ActivityMustBeConnectedToWorkflowToViewResults", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return exception.AddMetadata<InteractionDesignerUserException>();
@@ -143,7 +143,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("ChosenFileIsNotSupported");
+            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("ChosenFileIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return exception.AddMetadata<InteractionDesignerUserException>();
@@ -170,7 +170,7 @@ public class InteractionDesignerUserException : UserException
         {
             // Same invariant-culture rule as the fixed-message factories. The inner exception's
             // own message is not localised here.
-            userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToAddSelectedValuesToList");
+            userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToAddSelectedValuesToList", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return userException.AddMetadata<InteractionDesignerUserException>();
@@ -189,7 +189,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToApplyChangesToBlockConfiguration");
+            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToApplyChangesToBlockConfiguration", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return exception.AddMetadata<InteractionDesignerUserException>();
@@ -208,7 +208,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToCallUpDynamicContentResultsDialog");
+            userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToCallUpDynamicContentResultsDialog", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return userException.AddMetadata<InteractionDesignerUserException>();
@@ -227,7 +227,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToCallUpWorkflowResultsWindow");
+            userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToCallUpWorkflowResultsWindow", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return userException.AddMetadata<InteractionDesignerUserException>();
@@ -246,7 +246,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToCancelWizard");
+            userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToCancelWizard", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return userException.AddMetadata<InteractionDesignerUserException>();
@@ -265,7 +265,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToCopyHelperTextToClipboard");
+            userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToCopyHelperTextToClipboard", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return userException.AddMetadata<InteractionDesignerUserException>();
@@ -284,7 +284,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToCopySegmentSummaryGridToClipboard");
+            userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToCopySegmentSummaryGridToClipboard", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return userException.AddMetadata<InteractionDesignerUserException>();
@@ -303,7 +303,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToCopySqlTraceLogToClipboard");
+            userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToCopySqlTraceLogToClipboard", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return userException.AddMetadata<InteractionDesignerUserException>();
@@ -322,7 +322,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToCreateJobToGenerateWaterfallReport");
+            userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToCreateJobToGenerateWaterfallReport", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return userException.AddMetadata<InteractionDesignerUserException>();
@@ -341,7 +341,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToCreateTheJobToExportDiagnosticsForTheSelectedWorkflowInstance");
+            userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToCreateTheJobToExportDiagnosticsForTheSelectedWorkflowInstance", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return userException.AddMetadata<InteractionDesignerUserException>();
@@ -360,7 +360,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToFinishWizardAndCreateInteraction");
+            userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToFinishWizardAndCreateInteraction", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return userException.AddMetadata<InteractionDesignerUserException>();
@@ -379,7 +379,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToLoadChosenOfferIntoNewActivity");
+            userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToLoadChosenOfferIntoNewActivity", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return userException.AddMetadata<InteractionDesignerUserException>();
@@ -402,7 +402,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToLoadChosenSubscriptionGroupIntoNewActivity");
+            userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToLoadChosenSubscriptionGroupIntoNewActivity", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return userException.AddMetadata<InteractionDesignerUserException>();
@@ -421,7 +421,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToRefreshListOfInstances");
+            userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToRefreshListOfInstances", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return userException.AddMetadata<InteractionDesignerUserException>();
@@ -443,7 +443,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToRefreshResultsForCurrentWorkflowActivity");
+            userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToRefreshResultsForCurrentWorkflowActivity", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return userException.AddMetadata<InteractionDesignerUserException>();
@@ -462,7 +462,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToRemoveSelectedActivitiesFromCurrentInteraction");
+            userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToRemoveSelectedActivitiesFromCurrentInteraction", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return userException.AddMetadata<InteractionDesignerUserException>();
@@ -481,7 +481,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToRemoveSelectedValuesFromList");
+            userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToRemoveSelectedValuesFromList", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return userException.AddMetadata<InteractionDesignerUserException>();
@@ -504,7 +504,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToRollbackSelectedWorkflowInstance");
+            userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToRollbackSelectedWorkflowInstance", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return userException.AddMetadata<InteractionDesignerUserException>();
@@ -523,7 +523,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateResultsForSelectedAudienceActivity");
+            userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateResultsForSelectedAudienceActivity", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return userException.AddMetadata<InteractionDesignerUserException>();
@@ -542,7 +542,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateResultsForSelectedBroadcastActivity");
+            userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateResultsForSelectedBroadcastActivity", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return userException.AddMetadata<InteractionDesignerUserException>();
@@ -561,7 +561,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateResultsForSelectedFulfillmentActivity");
+            userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateResultsForSelectedFulfillmentActivity", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return userException.AddMetadata<InteractionDesignerUserException>();
@@ -580,7 +580,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateResultsForSelectedTranspromoActivity");
+            userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateResultsForSelectedTranspromoActivity", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return userException.AddMetadata<InteractionDesignerUserException>();
@@ -599,7 +599,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateSegmentSummaryListView");
+            userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateSegmentSummaryListView", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return userException.AddMetadata<InteractionDesignerUserException>();
@@ -618,7 +618,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToViewCurrentAudienceInstance");
+            userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToViewCurrentAudienceInstance", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return userException.AddMetadata<InteractionDesignerUserException>();
@@ -637,7 +637,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToViewCurrentWorkflowInstance");
+            userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToViewCurrentWorkflowInstance", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return userException.AddMetadata<InteractionDesignerUserException>();
@@ -656,7 +656,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("FulfillmentDefinitionHasNotBeenConfiguredForThisChannel");
+            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("FulfillmentDefinitionHasNotBeenConfiguredForThisChannel", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return exception.AddMetadata<InteractionDesignerUserException>();
@@ -675,7 +675,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("NoInteractionIsAvailableToShowResults");
+            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("NoInteractionIsAvailableToShowResults", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return exception.AddMetadata<InteractionDesignerUserException>();
@@ -694,7 +694,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("NoInteractionReportsAreAvailable");
+            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("NoInteractionReportsAreAvailable", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return exception.AddMetadata<InteractionDesignerUserException>();
@@ -716,7 +716,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("NoWorkflowInstanceHasBeenSelected");
+            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("NoWorkflowInstanceHasBeenSelected", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return exception.AddMetadata<InteractionDesignerUserException>();
@@ -739,7 +739,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("OnlyWorkflowInstancesGeneratedFromRecurringTriggersThatCreateNewInstancesPerWaveCanBeRolledBackFromHere");
+            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("OnlyWorkflowInstancesGeneratedFromRecurringTriggersThatCreateNewInstancesPerWaveCanBeRolledBackFromHere", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return exception.AddMetadata<InteractionDesignerUserException>();
@@ -761,7 +761,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("OnlyWorkflowInstancesThatHaveBeenExecutedCanHaveDiagnosticsInformationExported");
+            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("OnlyWorkflowInstancesThatHaveBeenExecutedCanHaveDiagnosticsInformationExported", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return exception.AddMetadata<InteractionDesignerUserException>();
@@ -780,7 +780,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseChooseAtLeastOneChannelBeforeContinuing");
+            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseChooseAtLeastOneChannelBeforeContinuing", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return exception.AddMetadata<InteractionDesignerUserException>();
@@ -799,7 +799,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseChooseAtLeastOneValueBeforeContinuing");
+            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseChooseAtLeastOneValueBeforeContinuing", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return exception.AddMetadata<InteractionDesignerUserException>();
@@ -818,7 +818,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseChooseAttributeBeforeContinuing");
+            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseChooseAttributeBeforeContinuing", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return exception.AddMetadata<InteractionDesignerUserException>();
@@ -837,7 +837,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseChooseAudienceBeforeContinuing");
+            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseChooseAudienceBeforeContinuing", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return exception.AddMetadata<InteractionDesignerUserException>();
@@ -856,7 +856,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseChooseFolderForAudienceToBeCreated");
+            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseChooseFolderForAudienceToBeCreated", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return exception.AddMetadata<InteractionDesignerUserException>();
@@ -875,7 +875,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseChooseFolderForInteractionToBeSaved");
+            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseChooseFolderForInteractionToBeSaved", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return exception.AddMetadata<InteractionDesignerUserException>();
@@ -894,7 +894,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseChooseFolderForSelectionRuleToBeCreated");
+            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseChooseFolderForSelectionRuleToBeCreated", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return exception.AddMetadata<InteractionDesignerUserException>();
@@ -913,7 +913,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseChooseOfferBeforeContinuing");
+            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseChooseOfferBeforeContinuing", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return exception.AddMetadata<InteractionDesignerUserException>();
@@ -932,7 +932,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseChooseSelectionRuleBeforeContinuing");
+            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseChooseSelectionRuleBeforeContinuing", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return exception.AddMetadata<InteractionDesignerUserException>();
@@ -955,7 +955,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseChooseValidDatetimeForScheduledTrigger");
+            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseChooseValidDatetimeForScheduledTrigger", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return exception.AddMetadata<InteractionDesignerUserException>();
@@ -974,7 +974,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseChooseValidRecurrencePattern");
+            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseChooseValidRecurrencePattern", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return exception.AddMetadata<InteractionDesignerUserException>();
@@ -993,7 +993,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseConfigureAtLeastOneResolutionLevelBeforeUsingWorkflowBuilder");
+            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseConfigureAtLeastOneResolutionLevelBeforeUsingWorkflowBuilder", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return exception.AddMetadata<InteractionDesignerUserException>();
@@ -1012,7 +1012,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterDateAndTimeToScheduleWorkflow");
+            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterDateAndTimeToScheduleWorkflow", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return exception.AddMetadata<InteractionDesignerUserException>();
@@ -1034,7 +1034,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterNameForAudienceToBeCreated");
+            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterNameForAudienceToBeCreated", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return exception.AddMetadata<InteractionDesignerUserException>();
@@ -1053,7 +1053,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterNameForInteractionToBeSaved");
+            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterNameForInteractionToBeSaved", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return exception.AddMetadata<InteractionDesignerUserException>();
@@ -1072,7 +1072,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterNameForSelectionRuleToBeCreated");
+            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterNameForSelectionRuleToBeCreated", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return exception.AddMetadata<InteractionDesignerUserException>();
@@ -1091,7 +1091,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterNameOfNewWorkflowBeforeContinuing");
+            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterNameOfNewWorkflowBeforeContinuing", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return exception.AddMetadata<InteractionDesignerUserException>();
@@ -1114,7 +1114,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValidValueForDayFrequency");
+            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValidValueForDayFrequency", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return exception.AddMetadata<InteractionDesignerUserException>();
@@ -1133,7 +1133,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValidValueForDayOfMonth");
+            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValidValueForDayOfMonth", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return exception.AddMetadata<InteractionDesignerUserException>();
@@ -1152,7 +1152,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValidValueForEndHour");
+            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValidValueForEndHour", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return exception.AddMetadata<InteractionDesignerUserException>();
@@ -1171,7 +1171,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValidValueForEndMinute");
+            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValidValueForEndMinute", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return exception.AddMetadata<InteractionDesignerUserException>();
@@ -1190,7 +1190,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValidValueForExecutionHour");
+            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValidValueForExecutionHour", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return exception.AddMetadata<InteractionDesignerUserException>();
@@ -1209,7 +1209,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValidValueForExecutionMinute");
+            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValidValueForExecutionMinute", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return exception.AddMetadata<InteractionDesignerUserException>();
@@ -1228,7 +1228,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValidValueForFrequencyAmount");
+            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValidValueForFrequencyAmount", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return exception.AddMetadata<InteractionDesignerUserException>();
@@ -1247,7 +1247,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValidValueForMonthFrequency");
+            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValidValueForMonthFrequency", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return exception.AddMetadata<InteractionDesignerUserException>();
@@ -1266,7 +1266,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValidValueForStartHour");
+            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValidValueForStartHour", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return exception.AddMetadata<InteractionDesignerUserException>();
@@ -1285,7 +1285,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValidValueForStartMinute");
+            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValidValueForStartMinute", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return exception.AddMetadata<InteractionDesignerUserException>();
@@ -1304,7 +1304,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValidValueForWeekFrequency");
+            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValidValueForWeekFrequency", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return exception.AddMetadata<InteractionDesignerUserException>();
@@ -1326,7 +1326,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValueForAmountOfEventsToEndAfter");
+            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValueForAmountOfEventsToEndAfter", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return exception.AddMetadata<InteractionDesignerUserException>();
@@ -1345,7 +1345,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValueForEndDate");
+            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValueForEndDate", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return exception.AddMetadata<InteractionDesignerUserException>();
@@ -1367,7 +1367,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValueForStartDate");
+            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValueForStartDate", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return exception.AddMetadata<InteractionDesignerUserException>();
@@ -1386,7 +1386,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseSaveThisInteractionBeforeViewingResults");
+            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseSaveThisInteractionBeforeViewingResults", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return exception.AddMetadata<InteractionDesignerUserException>();
@@ -1405,7 +1405,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseSelectHowWorkflowInstancesAreCreated");
+            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseSelectHowWorkflowInstancesAreCreated", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return exception.AddMetadata<InteractionDesignerUserException>();
@@ -1424,7 +1424,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("SelectedAttributeCannotBeUsedAsItCantBeUsedInDatabaseQueries");
+            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("SelectedAttributeCannotBeUsedAsItCantBeUsedInDatabaseQueries", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return exception.AddMetadata<InteractionDesignerUserException>();
@@ -1446,7 +1446,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("SelectedReportCouldNotBeLoaded");
+            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("SelectedReportCouldNotBeLoaded", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return exception.AddMetadata<InteractionDesignerUserException>();
@@ -1465,7 +1465,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("SelectedWorkflowInstanceHasNotYetBeenCreated");
+            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("SelectedWorkflowInstanceHasNotYetBeenCreated", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return exception.AddMetadata<InteractionDesignerUserException>();
@@ -1488,7 +1488,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("SelectedWorkflowInstanceHasNotYetBeenCreatedAndCannotBeRolledBack");
+            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("SelectedWorkflowInstanceHasNotYetBeenCreatedAndCannotBeRolledBack", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return exception.AddMetadata<InteractionDesignerUserException>();
@@ -1510,7 +1510,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("SelectedWorkflowInstanceHasNotYetBeenCreatedAndCannotBeViewed");
+            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("SelectedWorkflowInstanceHasNotYetBeenCreatedAndCannotBeViewed", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return exception.AddMetadata<InteractionDesignerUserException>();
@@ -1529,7 +1529,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("SelectedWorkflowInstanceWasCreatedInTestMode");
+            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("SelectedWorkflowInstanceWasCreatedInTestMode", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return exception.AddMetadata<InteractionDesignerUserException>();
@@ -1551,7 +1551,7 @@ public class InteractionDesignerUserException : UserException
 
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("ThisVersionOfInteractionNoLongerExists");
+            exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("ThisVersionOfInteractionNoLongerExists", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return exception.AddMetadata<InteractionDesignerUserException>();

@@ -59,7 +59,7 @@ public class JourneyDesignerUserException : UserException
         // The English text is attached only when the resource culture is not the invariant one,
         // and it is looked up by the same key as the localized message.
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.JourneyDesigner.Culture))
-            userException.InvariantMessage = UserExceptions.JourneyDesigner.ResourceManager.GetString("FailedToBuildNewEngagementActivityToAddToThisEngagementGroup");
+            userException.InvariantMessage = UserExceptions.JourneyDesigner.ResourceManager.GetString("FailedToBuildNewEngagementActivityToAddToThisEngagementGroup", System.Globalization.CultureInfo.InvariantCulture);
         // The metadata is added last, so that it sees the final code and key rather than the
         // constructor defaults.
         return userException.AddMetadata();
@@ -70,7 +70,7 @@ public class JourneyDesignerUserException : UserException
     {
         var userException = new JourneyDesignerUserException(UserExceptions.JourneyDesigner.FailedToRemoveSelectedEngagementActivity, exception) { ExceptionCode = "Client-JourneyDesigner-C5A4652B", ResourceKey = "FailedToRemoveSelectedEngagementActivity", ResourceFileName = "JourneyDesigner", ResourceGroupName = "Client" };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.JourneyDesigner.Culture))
-            userException.InvariantMessage = UserExceptions.JourneyDesigner.ResourceManager.GetString("FailedToRemoveSelectedEngagementActivity");
+            userException.InvariantMessage = UserExceptions.JourneyDesigner.ResourceManager.GetString("FailedToRemoveSelectedEngagementActivity", System.Globalization.CultureInfo.InvariantCulture);
         return userException.AddMetadata();
     }
 
@@ -83,7 +83,7 @@ public class JourneyDesignerUserException : UserException
     {
         var userException = new JourneyDesignerUserException(UserExceptions.JourneyDesigner.FailedToStartBackgroundStatusUpdate, exception) { ExceptionCode = "Client-JourneyDesigner-4BD4DDF3", ResourceKey = "FailedToStartBackgroundStatusUpdate", ResourceFileName = "JourneyDesigner", ResourceGroupName = "Client" };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.JourneyDesigner.Culture))
-            userException.InvariantMessage = UserExceptions.JourneyDesigner.ResourceManager.GetString("FailedToStartBackgroundStatusUpdate");
+            userException.InvariantMessage = UserExceptions.JourneyDesigner.ResourceManager.GetString("FailedToStartBackgroundStatusUpdate", System.Globalization.CultureInfo.InvariantCulture);
         return userException.AddMetadata();
     }
 }

@@ -59,7 +59,7 @@ public class MessageListDesignerUserException : UserException
         // The English copy is stored only when the UI culture is not the invariant one. Under the
         // invariant culture the message is already in that text.
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.MessageListDesigner.Culture))
-            userException.InvariantMessage = UserExceptions.MessageListDesigner.ResourceManager.GetString("ExternalFolderMustBeSelected");
+            userException.InvariantMessage = UserExceptions.MessageListDesigner.ResourceManager.GetString("ExternalFolderMustBeSelected", System.Globalization.CultureInfo.InvariantCulture);
         // AddMetadata runs after every field has been set, so it records the final values.
         return userException.AddMetadata();
     }
@@ -73,7 +73,7 @@ public class MessageListDesignerUserException : UserException
     {
         var userException = new MessageListDesignerUserException(UserExceptions.MessageListDesigner.FailedToAddNewMessageToCurrentMessageList, exception) { ExceptionCode = "Client-MessageListDesigner-5F4E09C9", ResourceKey = "FailedToAddNewMessageToCurrentMessageList", ResourceFileName = "MessageListDesigner", ResourceGroupName = "Client" };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.MessageListDesigner.Culture))
-            userException.InvariantMessage = UserExceptions.MessageListDesigner.ResourceManager.GetString("FailedToAddNewMessageToCurrentMessageList");
+            userException.InvariantMessage = UserExceptions.MessageListDesigner.ResourceManager.GetString("FailedToAddNewMessageToCurrentMessageList", System.Globalization.CultureInfo.InvariantCulture);
         return userException.AddMetadata();
     }
 
@@ -82,7 +82,7 @@ public class MessageListDesignerUserException : UserException
     {
         var userException = new MessageListDesignerUserException(UserExceptions.MessageListDesigner.FailedToAddSelectedEngagementGroupFilter, exception) { ExceptionCode = "Client-MessageListDesigner-C526FF28", ResourceKey = "FailedToAddSelectedEngagementGroupFilter", ResourceFileName = "MessageListDesigner", ResourceGroupName = "Client" };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.MessageListDesigner.Culture))
-            userException.InvariantMessage = UserExceptions.MessageListDesigner.ResourceManager.GetString("FailedToAddSelectedEngagementGroupFilter");
+            userException.InvariantMessage = UserExceptions.MessageListDesigner.ResourceManager.GetString("FailedToAddSelectedEngagementGroupFilter", System.Globalization.CultureInfo.InvariantCulture);
         return userException.AddMetadata();
     }
 
@@ -95,7 +95,7 @@ public class MessageListDesignerUserException : UserException
     {
         var userException = new MessageListDesignerUserException(UserExceptions.MessageListDesigner.FailedToChooseExternalFolder, exception) { ExceptionCode = "Client-MessageListDesigner-8CE9E2CC", ResourceKey = "FailedToChooseExternalFolder", ResourceFileName = "MessageListDesigner", ResourceGroupName = "Client" };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.MessageListDesigner.Culture))
-            userException.InvariantMessage = UserExceptions.MessageListDesigner.ResourceManager.GetString("FailedToChooseExternalFolder");
+            userException.InvariantMessage = UserExceptions.MessageListDesigner.ResourceManager.GetString("FailedToChooseExternalFolder", System.Globalization.CultureInfo.InvariantCulture);
         return userException.AddMetadata();
     }
 
@@ -104,7 +104,7 @@ public class MessageListDesignerUserException : UserException
     {
         var userException = new MessageListDesignerUserException(UserExceptions.MessageListDesigner.FailedToConfigureOfferChannelsForSelectedMessage, exception) { ExceptionCode = "Client-MessageListDesigner-8F5BF6B1", ResourceKey = "FailedToConfigureOfferChannelsForSelectedMessage", ResourceFileName = "MessageListDesigner", ResourceGroupName = "Client" };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.MessageListDesigner.Culture))
-            userException.InvariantMessage = UserExceptions.MessageListDesigner.ResourceManager.GetString("FailedToConfigureOfferChannelsForSelectedMessage");
+            userException.InvariantMessage = UserExceptions.MessageListDesigner.ResourceManager.GetString("FailedToConfigureOfferChannelsForSelectedMessage", System.Globalization.CultureInfo.InvariantCulture);
         return userException.AddMetadata();
     }
 
@@ -113,7 +113,7 @@ public class MessageListDesignerUserException : UserException
     {
         var userException = new MessageListDesignerUserException(UserExceptions.MessageListDesigner.FailedToRemoveSelectedGroupFromListOfEngagementGroups, exception) { ExceptionCode = "Client-MessageListDesigner-419410E4", ResourceKey = "FailedToRemoveSelectedGroupFromListOfEngagementGroups", ResourceFileName = "MessageListDesigner", ResourceGroupName = "Client" };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.MessageListDesigner.Culture))
-            userException.InvariantMessage = UserExceptions.MessageListDesigner.ResourceManager.GetString("FailedToRemoveSelectedGroupFromListOfEngagementGroups");
+            userException.InvariantMessage = UserExceptions.MessageListDesigner.ResourceManager.GetString("FailedToRemoveSelectedGroupFromListOfEngagementGroups", System.Globalization.CultureInfo.InvariantCulture);
         return userException.AddMetadata();
     }
 
@@ -126,7 +126,7 @@ public class MessageListDesignerUserException : UserException
     {
         var userException = new MessageListDesignerUserException(UserExceptions.MessageListDesigner.PleaseSelectExternalFolder) { ExceptionCode = "Client-MessageListDesigner-40FF396D", ResourceKey = "PleaseSelectExternalFolder", ResourceFileName = "MessageListDesigner", ResourceGroupName = "Client" };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.MessageListDesigner.Culture))
-            userException.InvariantMessage = UserExceptions.MessageListDesigner.ResourceManager.GetString("PleaseSelectExternalFolder");
+            userException.InvariantMessage = UserExceptions.MessageListDesigner.ResourceManager.GetString("PleaseSelectExternalFolder", System.Globalization.CultureInfo.InvariantCulture);
         return userException.AddMetadata();
     }
 
@@ -139,7 +139,7 @@ public class MessageListDesignerUserException : UserException
     {
         var userException = new MessageListDesignerUserException(UserExceptions.MessageListDesigner.ScriptGeneratedIsEmpty) { ExceptionCode = "Client-MessageListDesigner-DA53BA97", ResourceKey = "ScriptGeneratedIsEmpty", ResourceFileName = "MessageListDesigner", ResourceGroupName = "Client" };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.MessageListDesigner.Culture))
-            userException.InvariantMessage = UserExceptions.MessageListDesigner.ResourceManager.GetString("ScriptGeneratedIsEmpty");
+            userException.InvariantMessage = UserExceptions.MessageListDesigner.ResourceManager.GetString("ScriptGeneratedIsEmpty", System.Globalization.CultureInfo.InvariantCulture);
         return userException.AddMetadata();
     }
 
@@ -148,7 +148,7 @@ public class MessageListDesignerUserException : UserException
     {
         var userException = new MessageListDesignerUserException(UserExceptions.MessageListDesigner.ScriptsCouldNotBeGenerated) { ExceptionCode = "Client-MessageListDesigner-2442CA4A", ResourceKey = "ScriptsCouldNotBeGenerated", ResourceFileName = "MessageListDesigner", ResourceGroupName = "Client" };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.MessageListDesigner.Culture))
-            userException.InvariantMessage = UserExceptions.MessageListDesigner.ResourceManager.GetString("ScriptsCouldNotBeGenerated");
+            userException.InvariantMessage = UserExceptions.MessageListDesigner.ResourceManager.GetString("ScriptsCouldNotBeGenerated", System.Globalization.CultureInfo.InvariantCulture);
         return userException.AddMetadata();
     }
 
@@ -162,7 +162,7 @@ public class MessageListDesignerUserException : UserException
     {
         var userException = new MessageListDesignerUserException(UserExceptions.MessageListDesigner.TypeOfMessageOnClipboardCannotBePastedIntoThisMessageList) { ExceptionCode = "Client-MessageListDesigner-76C320D", ResourceKey = "TypeOfMessageOnClipboardCannotBePastedIntoThisMessageList", ResourceFileName = "MessageListDesigner", ResourceGroupName = "Client" };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.MessageListDesigner.Culture))
-            userException.InvariantMessage = UserExceptions.MessageListDesigner.ResourceManager.GetString("TypeOfMessageOnClipboardCannotBePastedIntoThisMessageList");
+            userException.InvariantMessage = UserExceptions.MessageListDesigner.ResourceManager.GetString("TypeOfMessageOnClipboardCannotBePastedIntoThisMessageList", System.Globalization.CultureInfo.InvariantCulture);
         return userException.AddMetadata();
     }
 
@@ -175,7 +175,7 @@ public class MessageListDesignerUserException : UserException
     {
         var userException = new MessageListDesignerUserException(UserExceptions.MessageListDesigner.TypeOfMessageRuleOnClipboardCannotBePastedIntoThisMessage) { ExceptionCode = "Client-MessageListDesigner-550A9525", ResourceKey = "TypeOfMessageRuleOnClipboardCannotBePastedIntoThisMessage", ResourceFileName = "MessageListDesigner", ResourceGroupName = "Client" };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.MessageListDesigner.Culture))
-            userException.InvariantMessage = UserExceptions.MessageListDesigner.ResourceManager.GetString("TypeOfMessageRuleOnClipboardCannotBePastedIntoThisMessage");
+            userException.InvariantMessage = UserExceptions.MessageListDesigner.ResourceManager.GetString("TypeOfMessageRuleOnClipboardCannotBePastedIntoThisMessage", System.Globalization.CultureInfo.InvariantCulture);
         return userException.AddMetadata();
     }
 
@@ -184,7 +184,7 @@ public class MessageListDesignerUserException : UserException
     {
         var userException = new MessageListDesignerUserException(UserExceptions.MessageListDesigner.TypeOfMessageRuleOnClipboardCannotBePastedIntoThisRulesGroup) { ExceptionCode = "Client-MessageListDesigner-A2352ED2", ResourceKey = "TypeOfMessageRuleOnClipboardCannotBePastedIntoThisRulesGroup", ResourceFileName = "MessageListDesigner", ResourceGroupName = "Client" };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.MessageListDesigner.Culture))
-            userException.InvariantMessage = UserExceptions.MessageListDesigner.ResourceManager.GetString("TypeOfMessageRuleOnClipboardCannotBePastedIntoThisRulesGroup");
+            userException.InvariantMessage = UserExceptions.MessageListDesigner.ResourceManager.GetString("TypeOfMessageRuleOnClipboardCannotBePastedIntoThisRulesGroup", System.Globalization.CultureInfo.InvariantCulture);
         return userException.AddMetadata();
     }
 
@@ -197,7 +197,7 @@ public class MessageListDesignerUserException : UserException
     {
         var userException = new MessageListDesignerUserException(UserExceptions.MessageListDesigner.WebProcessorServerAddressConfigurationRealtimeAPIAddressCouldNotBeFoundToGenerateScripts) { ExceptionCode = "Client-MessageListDesigner-3CB13649", ResourceKey = "WebProcessorServerAddressConfigurationRealtimeAPIAddressCouldNotBeFoundToGenerateScripts", ResourceFileName = "MessageListDesigner", ResourceGroupName = "Client" };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.MessageListDesigner.Culture))
-            userException.InvariantMessage = UserExceptions.MessageListDesigner.ResourceManager.GetString("WebProcessorServerAddressConfigurationRealtimeAPIAddressCouldNotBeFoundToGenerateScripts");
+            userException.InvariantMessage = UserExceptions.MessageListDesigner.ResourceManager.GetString("WebProcessorServerAddressConfigurationRealtimeAPIAddressCouldNotBeFoundToGenerateScripts", System.Globalization.CultureInfo.InvariantCulture);
         return userException.AddMetadata();
     }
 }

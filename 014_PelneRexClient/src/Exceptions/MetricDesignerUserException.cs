@@ -110,7 +110,7 @@ namespace PelneRex.Client.Exceptions
                 // The string passed to GetString must match the ResourceKey set above and a
                 // property of the generated resource class. Renaming one without the others makes
                 // the lookup return null here.
-                ex.InvariantMessage = UserExceptions.MetricDesigner.ResourceManager.GetString("AddingThisMetricWillResultInCircularReference");
+                ex.InvariantMessage = UserExceptions.MetricDesigner.ResourceManager.GetString("AddingThisMetricWillResultInCircularReference", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is called last so that any metadata it records sees the final code, key
             // and messages. It returns the exception so the factory result can be thrown directly.
@@ -142,7 +142,7 @@ namespace PelneRex.Client.Exceptions
             // factories.
             if (!UserExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.MetricDesigner.ResourceManager.GetString("FailedToApplyChangesMadeToFulfillmentOptions");
+                ex.InvariantMessage = UserExceptions.MetricDesigner.ResourceManager.GetString("FailedToApplyChangesMadeToFulfillmentOptions", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -205,7 +205,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.MetricDesigner.ResourceManager.GetString("FailedToCopyCurrentResultsToClipboard");
+                ex.InvariantMessage = UserExceptions.MetricDesigner.ResourceManager.GetString("FailedToCopyCurrentResultsToClipboard", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -264,7 +264,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.MetricDesigner.ResourceManager.GetString("FailedToExportMetricResultsToExcel");
+                ex.InvariantMessage = UserExceptions.MetricDesigner.ResourceManager.GetString("FailedToExportMetricResultsToExcel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -291,7 +291,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.MetricDesigner.ResourceManager.GetString("FailedToImportResultsFromExcel");
+                ex.InvariantMessage = UserExceptions.MetricDesigner.ResourceManager.GetString("FailedToImportResultsFromExcel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -317,7 +317,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.MetricDesigner.ResourceManager.GetString("FailedToManageFulfillmentOptions");
+                ex.InvariantMessage = UserExceptions.MetricDesigner.ResourceManager.GetString("FailedToManageFulfillmentOptions", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -343,7 +343,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.MetricDesigner.ResourceManager.GetString("FailedToRefreshObjectsAndUpdateResults");
+                ex.InvariantMessage = UserExceptions.MetricDesigner.ResourceManager.GetString("FailedToRefreshObjectsAndUpdateResults", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -369,7 +369,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.MetricDesigner.ResourceManager.GetString("FailedToUpdatePlanResults");
+                ex.InvariantMessage = UserExceptions.MetricDesigner.ResourceManager.GetString("FailedToUpdatePlanResults", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -395,7 +395,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.MetricDesigner.ResourceManager.GetString("FailedToViewDashboardAssociatedWithTheseResults");
+                ex.InvariantMessage = UserExceptions.MetricDesigner.ResourceManager.GetString("FailedToViewDashboardAssociatedWithTheseResults", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -421,7 +421,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.MetricDesigner.ResourceManager.GetString("NoPlanFulfillmentDefinitionsHaveBeenDefined");
+                ex.InvariantMessage = UserExceptions.MetricDesigner.ResourceManager.GetString("NoPlanFulfillmentDefinitionsHaveBeenDefined", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -445,7 +445,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.MetricDesigner.ResourceManager.GetString("NoResultsAreCurrentlyBeingDisplayedToCopy");
+                ex.InvariantMessage = UserExceptions.MetricDesigner.ResourceManager.GetString("NoResultsAreCurrentlyBeingDisplayedToCopy", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -471,7 +471,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.MetricDesigner.ResourceManager.GetString("PleaseWaitUntilCurrentRefreshCompletesBeforeTryingAgain");
+                ex.InvariantMessage = UserExceptions.MetricDesigner.ResourceManager.GetString("PleaseWaitUntilCurrentRefreshCompletesBeforeTryingAgain", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -497,7 +497,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.MetricDesigner.ResourceManager.GetString("ThereAreNoCategoriesInCurrentResultsToCopy");
+                ex.InvariantMessage = UserExceptions.MetricDesigner.ResourceManager.GetString("ThereAreNoCategoriesInCurrentResultsToCopy", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -521,7 +521,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.MetricDesigner.ResourceManager.GetString("ThereIsNothingCurrentlyDisplayedToCopyToClipboard");
+                ex.InvariantMessage = UserExceptions.MetricDesigner.ResourceManager.GetString("ThereIsNothingCurrentlyDisplayedToCopyToClipboard", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -547,7 +547,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.MetricDesigner.ResourceManager.GetString("UnableToFindInstalledCopyOfExcel");
+                ex.InvariantMessage = UserExceptions.MetricDesigner.ResourceManager.GetString("UnableToFindInstalledCopyOfExcel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -573,7 +573,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.MetricDesigner.ResourceManager.GetString("ValueForThisMetricCannotBeOverridden");
+                ex.InvariantMessage = UserExceptions.MetricDesigner.ResourceManager.GetString("ValueForThisMetricCannotBeOverridden", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }

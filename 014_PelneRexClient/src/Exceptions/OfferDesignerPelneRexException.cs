@@ -100,7 +100,7 @@ public class OfferDesignerPelneRexException : PelneRexException
         {
             // The key string must equal ResourceKey above. A mismatched name makes GetString
             // return null rather than fail.
-            e.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("FailedApplyContentLayoutFromUserSettings");
+            e.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("FailedApplyContentLayoutFromUserSettings", System.Globalization.CultureInfo.InvariantCulture);
         }
         // AddMetadata runs last so it sees the final code, key and InvariantMessage. Its result is
         // returned directly, so callers throw the instance it gives back.
@@ -120,7 +120,7 @@ public class OfferDesignerPelneRexException : PelneRexException
         var e = new OfferDesignerPelneRexException(PelneRexExceptions.OfferDesigner.FailedToGetPreviewTextFromCurrentSourcecontentAndPreviewParameters, exception) { ExceptionCode = "Client-OfferDesigner-55CE97E5", ResourceKey = "FailedToGetPreviewTextFromCurrentSourcecontentAndPreviewParameters", ResourceFileName = "OfferDesigner", ResourceGroupName = "Client" };
         if (!PelneRexExceptions.OfferDesigner.Culture.IsInvariantUICulture())
         {
-            e.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("FailedToGetPreviewTextFromCurrentSourcecontentAndPreviewParameters");
+            e.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("FailedToGetPreviewTextFromCurrentSourcecontentAndPreviewParameters", System.Globalization.CultureInfo.InvariantCulture);
         }
         return e.AddMetadata();
     }
@@ -138,7 +138,7 @@ public class OfferDesignerPelneRexException : PelneRexException
         var e = new OfferDesignerPelneRexException(PelneRexExceptions.OfferDesigner.FailedToHandleBroadcastedParameters, exception) { ExceptionCode = "Client-OfferDesigner-C9D560F6", ResourceKey = "FailedToHandleBroadcastedParameters", ResourceFileName = "OfferDesigner", ResourceGroupName = "Client" };
         if (!PelneRexExceptions.OfferDesigner.Culture.IsInvariantUICulture())
         {
-            e.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("FailedToHandleBroadcastedParameters");
+            e.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("FailedToHandleBroadcastedParameters", System.Globalization.CultureInfo.InvariantCulture);
         }
         return e.AddMetadata();
     }
@@ -155,7 +155,7 @@ public class OfferDesignerPelneRexException : PelneRexException
         var e = new OfferDesignerPelneRexException(PelneRexExceptions.OfferDesigner.FailedToRefreshPreviewParameters, exception) { ExceptionCode = "Client-OfferDesigner-1DA8A165", ResourceKey = "FailedToRefreshPreviewParameters", ResourceFileName = "OfferDesigner", ResourceGroupName = "Client" };
         if (!PelneRexExceptions.OfferDesigner.Culture.IsInvariantUICulture())
         {
-            e.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("FailedToRefreshPreviewParameters");
+            e.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("FailedToRefreshPreviewParameters", System.Globalization.CultureInfo.InvariantCulture);
         }
         return e.AddMetadata();
     }
@@ -172,7 +172,7 @@ public class OfferDesignerPelneRexException : PelneRexException
         var e = new OfferDesignerPelneRexException(PelneRexExceptions.OfferDesigner.FailedToRemoveSelectedAttributesFromDirectMailTemplate, exception) { ExceptionCode = "Client-OfferDesigner-8EDDC7D2", ResourceKey = "FailedToRemoveSelectedAttributesFromDirectMailTemplate", ResourceFileName = "OfferDesigner", ResourceGroupName = "Client" };
         if (!PelneRexExceptions.OfferDesigner.Culture.IsInvariantUICulture())
         {
-            e.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("FailedToRemoveSelectedAttributesFromDirectMailTemplate");
+            e.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("FailedToRemoveSelectedAttributesFromDirectMailTemplate", System.Globalization.CultureInfo.InvariantCulture);
         }
         return e.AddMetadata();
     }
@@ -189,7 +189,7 @@ public class OfferDesignerPelneRexException : PelneRexException
         var e = new OfferDesignerPelneRexException(PelneRexExceptions.OfferDesigner.FailedToRemoveSelectedAttributesFromRealtimeCacheOfferTemplate, exception) { ExceptionCode = "Client-OfferDesigner-7017F981", ResourceKey = "FailedToRemoveSelectedAttributesFromRealtimeCacheOfferTemplate", ResourceFileName = "OfferDesigner", ResourceGroupName = "Client" };
         if (!PelneRexExceptions.OfferDesigner.Culture.IsInvariantUICulture())
         {
-            e.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("FailedToRemoveSelectedAttributesFromRealtimeCacheOfferTemplate");
+            e.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("FailedToRemoveSelectedAttributesFromRealtimeCacheOfferTemplate", System.Globalization.CultureInfo.InvariantCulture);
         }
         return e.AddMetadata();
     }
@@ -206,7 +206,7 @@ public class OfferDesignerPelneRexException : PelneRexException
         var e = new OfferDesignerPelneRexException(PelneRexExceptions.OfferDesigner.FailedToRetrieveCurrentlyViewedTextContent, exception) { ExceptionCode = "Client-OfferDesigner-6CD31E98", ResourceKey = "FailedToRetrieveCurrentlyViewedTextContent", ResourceFileName = "OfferDesigner", ResourceGroupName = "Client" };
         if (!PelneRexExceptions.OfferDesigner.Culture.IsInvariantUICulture())
         {
-            e.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("FailedToRetrieveCurrentlyViewedTextContent");
+            e.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("FailedToRetrieveCurrentlyViewedTextContent", System.Globalization.CultureInfo.InvariantCulture);
         }
         return e.AddMetadata();
     }
@@ -223,7 +223,7 @@ public class OfferDesignerPelneRexException : PelneRexException
         var e = new OfferDesignerPelneRexException(PelneRexExceptions.OfferDesigner.FailedToSetPreviewParameterValuesOnPreviewParametersEditor, exception) { ExceptionCode = "Client-OfferDesigner-8C486999", ResourceKey = "FailedToSetPreviewParameterValuesOnPreviewParametersEditor", ResourceFileName = "OfferDesigner", ResourceGroupName = "Client" };
         if (!PelneRexExceptions.OfferDesigner.Culture.IsInvariantUICulture())
         {
-            e.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("FailedToSetPreviewParameterValuesOnPreviewParametersEditor");
+            e.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("FailedToSetPreviewParameterValuesOnPreviewParametersEditor", System.Globalization.CultureInfo.InvariantCulture);
         }
         return e.AddMetadata();
     }
@@ -240,7 +240,7 @@ public class OfferDesignerPelneRexException : PelneRexException
         var e = new OfferDesignerPelneRexException(PelneRexExceptions.OfferDesigner.FailedToStartDelayedPreview, exception) { ExceptionCode = "Client-OfferDesigner-CBE281CC", ResourceKey = "FailedToStartDelayedPreview", ResourceFileName = "OfferDesigner", ResourceGroupName = "Client" };
         if (!PelneRexExceptions.OfferDesigner.Culture.IsInvariantUICulture())
         {
-            e.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("FailedToStartDelayedPreview");
+            e.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("FailedToStartDelayedPreview", System.Globalization.CultureInfo.InvariantCulture);
         }
         return e.AddMetadata();
     }
@@ -257,7 +257,7 @@ public class OfferDesignerPelneRexException : PelneRexException
         var e = new OfferDesignerPelneRexException(PelneRexExceptions.OfferDesigner.FailedToUpdateEmailOfferOptionsBasedOnWhetherThisFileIsTemplate, exception) { ExceptionCode = "Client-OfferDesigner-B5A3D8CE", ResourceKey = "FailedToUpdateEmailOfferOptionsBasedOnWhetherThisFileIsTemplate", ResourceFileName = "OfferDesigner", ResourceGroupName = "Client" };
         if (!PelneRexExceptions.OfferDesigner.Culture.IsInvariantUICulture())
         {
-            e.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("FailedToUpdateEmailOfferOptionsBasedOnWhetherThisFileIsTemplate");
+            e.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("FailedToUpdateEmailOfferOptionsBasedOnWhetherThisFileIsTemplate", System.Globalization.CultureInfo.InvariantCulture);
         }
         return e.AddMetadata();
     }
@@ -274,7 +274,7 @@ public class OfferDesignerPelneRexException : PelneRexException
         var e = new OfferDesignerPelneRexException(PelneRexExceptions.OfferDesigner.FailedToUpdateEmailPreview, exception) { ExceptionCode = "Client-OfferDesigner-A1310B2F", ResourceKey = "FailedToUpdateEmailPreview", ResourceFileName = "OfferDesigner", ResourceGroupName = "Client" };
         if (!PelneRexExceptions.OfferDesigner.Culture.IsInvariantUICulture())
         {
-            e.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("FailedToUpdateEmailPreview");
+            e.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("FailedToUpdateEmailPreview", System.Globalization.CultureInfo.InvariantCulture);
         }
         return e.AddMetadata();
     }
@@ -293,7 +293,7 @@ public class OfferDesignerPelneRexException : PelneRexException
         {
             // As elsewhere, this key must be the same text as ResourceKey and the name of the
             // resource property.
-            e.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("FailedToUpdateEmailSubjectLinePreview");
+            e.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("FailedToUpdateEmailSubjectLinePreview", System.Globalization.CultureInfo.InvariantCulture);
         }
         return e.AddMetadata();
     }
@@ -310,7 +310,7 @@ public class OfferDesignerPelneRexException : PelneRexException
         var e = new OfferDesignerPelneRexException(PelneRexExceptions.OfferDesigner.FailedToUpdateSmsPreview, exception) { ExceptionCode = "Client-OfferDesigner-B308F7F4", ResourceKey = "FailedToUpdateSmsPreview", ResourceFileName = "OfferDesigner", ResourceGroupName = "Client" };
         if (!PelneRexExceptions.OfferDesigner.Culture.IsInvariantUICulture())
         {
-            e.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("FailedToUpdateSmsPreview");
+            e.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("FailedToUpdateSmsPreview", System.Globalization.CultureInfo.InvariantCulture);
         }
         return e.AddMetadata();
     }
@@ -327,7 +327,7 @@ public class OfferDesignerPelneRexException : PelneRexException
         var e = new OfferDesignerPelneRexException(PelneRexExceptions.OfferDesigner.NoContentInsertInformationCouldBeFoundToInsertSocialButton) { ExceptionCode = "Client-OfferDesigner-E9B36848", ResourceKey = "NoContentInsertInformationCouldBeFoundToInsertSocialButton", ResourceFileName = "OfferDesigner", ResourceGroupName = "Client" };
         if (!PelneRexExceptions.OfferDesigner.Culture.IsInvariantUICulture())
         {
-            e.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("NoContentInsertInformationCouldBeFoundToInsertSocialButton");
+            e.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("NoContentInsertInformationCouldBeFoundToInsertSocialButton", System.Globalization.CultureInfo.InvariantCulture);
         }
         return e.AddMetadata();
     }
@@ -344,7 +344,7 @@ public class OfferDesignerPelneRexException : PelneRexException
         var e = new OfferDesignerPelneRexException(PelneRexExceptions.OfferDesigner.NoContentInsertInformationWasProvidedToBeEmbeddedIntoCurrentItextcontentOrCurrentItemIsNotItextcontent) { ExceptionCode = "Client-OfferDesigner-76994B92", ResourceKey = "NoContentInsertInformationWasProvidedToBeEmbeddedIntoCurrentItextcontentOrCurrentItemIsNotItextcontent", ResourceFileName = "OfferDesigner", ResourceGroupName = "Client" };
         if (!PelneRexExceptions.OfferDesigner.Culture.IsInvariantUICulture())
         {
-            e.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("NoContentInsertInformationWasProvidedToBeEmbeddedIntoCurrentItextcontentOrCurrentItemIsNotItextcontent");
+            e.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("NoContentInsertInformationWasProvidedToBeEmbeddedIntoCurrentItextcontentOrCurrentItemIsNotItextcontent", System.Globalization.CultureInfo.InvariantCulture);
         }
         return e.AddMetadata();
     }
@@ -361,7 +361,7 @@ public class OfferDesignerPelneRexException : PelneRexException
         var e = new OfferDesignerPelneRexException(PelneRexExceptions.OfferDesigner.OfferTemplateNeedsToBeWebtemplateToAddWebContentSlots) { ExceptionCode = "Client-OfferDesigner-53F22BDD", ResourceKey = "OfferTemplateNeedsToBeWebtemplateToAddWebContentSlots", ResourceFileName = "OfferDesigner", ResourceGroupName = "Client" };
         if (!PelneRexExceptions.OfferDesigner.Culture.IsInvariantUICulture())
         {
-            e.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("OfferTemplateNeedsToBeWebtemplateToAddWebContentSlots");
+            e.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("OfferTemplateNeedsToBeWebtemplateToAddWebContentSlots", System.Globalization.CultureInfo.InvariantCulture);
         }
         return e.AddMetadata();
     }

@@ -102,7 +102,7 @@ namespace PelneRex.Client.Exceptions
                 // This fetches the entry under the same key as ResourceKey, by name and without a
                 // culture argument. The key string must match the resource entry exactly; a
                 // misspelled key makes GetString return null rather than throw.
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.ResourceManager.GetString("FailedToAddNewPieceOfDigitalContentToCurrentOfferTemplate");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.ResourceManager.GetString("FailedToAddNewPieceOfDigitalContentToCurrentOfferTemplate", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             // AddMetadata is called last, so it sees the final code, key and messages. It returns
@@ -127,7 +127,7 @@ namespace PelneRex.Client.Exceptions
             // otherwise Message already holds that text.
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.ResourceManager.GetString("FailedToAddNewWebSlotContent");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.ResourceManager.GetString("FailedToAddNewWebSlotContent", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -148,7 +148,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.ResourceManager.GetString("FailedToCallUpDynamicContentBrowserDialog");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.ResourceManager.GetString("FailedToCallUpDynamicContentBrowserDialog", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -169,7 +169,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.ResourceManager.GetString("FailedToCopyCurrentScriptsToClipboard");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.ResourceManager.GetString("FailedToCopyCurrentScriptsToClipboard", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -190,7 +190,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.ResourceManager.GetString("FailedToCreateJobToDeleteStagedContentForCurrentEmail");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.ResourceManager.GetString("FailedToCreateJobToDeleteStagedContentForCurrentEmail", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -211,7 +211,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.ResourceManager.GetString("FailedToCreateJobToPublishWebOffer");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.ResourceManager.GetString("FailedToCreateJobToPublishWebOffer", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -232,7 +232,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.ResourceManager.GetString("FailedToCreateJobToSendTestSmsMessages");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.ResourceManager.GetString("FailedToCreateJobToSendTestSmsMessages", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -253,7 +253,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.ResourceManager.GetString("FailedToCreateJobToStageCurrentEmailContentForReview");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.ResourceManager.GetString("FailedToCreateJobToStageCurrentEmailContentForReview", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -274,7 +274,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.ResourceManager.GetString("FailedToCreateJobToTestInboxDeliverability");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.ResourceManager.GetString("FailedToCreateJobToTestInboxDeliverability", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -297,7 +297,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.ResourceManager.GetString("FailedToCreateJobToTestLinksInThisEmail");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.ResourceManager.GetString("FailedToCreateJobToTestLinksInThisEmail", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -317,7 +317,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.ResourceManager.GetString("FailedToDownloadAndOpenFile");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.ResourceManager.GetString("FailedToDownloadAndOpenFile", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -338,7 +338,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.ResourceManager.GetString("FailedToGetPreviewTextFromCurrentSourcecontentAndPreviewParameters");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.ResourceManager.GetString("FailedToGetPreviewTextFromCurrentSourcecontentAndPreviewParameters", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -358,7 +358,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.ResourceManager.GetString("FailedToGetWebChannelResources");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.ResourceManager.GetString("FailedToGetWebChannelResources", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -379,7 +379,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.ResourceManager.GetString("FailedToInitiateSendingTestEmailMessages");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.ResourceManager.GetString("FailedToInitiateSendingTestEmailMessages", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -399,7 +399,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.ResourceManager.GetString("FailedToInitiateTestSmsMessages");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.ResourceManager.GetString("FailedToInitiateTestSmsMessages", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -420,7 +420,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.ResourceManager.GetString("FailedToPerformFindWithinContent");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.ResourceManager.GetString("FailedToPerformFindWithinContent", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -441,7 +441,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.ResourceManager.GetString("FailedToRefreshPreviewParameters");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.ResourceManager.GetString("FailedToRefreshPreviewParameters", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -461,7 +461,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.ResourceManager.GetString("FailedToRefreshPublishedStatus");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.ResourceManager.GetString("FailedToRefreshPublishedStatus", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -483,7 +483,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.ResourceManager.GetString("FailedToRemoveSelectedDigitalContentFromCurrentOfferTemplate");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.ResourceManager.GetString("FailedToRemoveSelectedDigitalContentFromCurrentOfferTemplate", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -504,7 +504,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.ResourceManager.GetString("FailedToRemoveSelectedWebSlotContent");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.ResourceManager.GetString("FailedToRemoveSelectedWebSlotContent", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -524,7 +524,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.ResourceManager.GetString("FailedToSelectEmbeddedItem");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.ResourceManager.GetString("FailedToSelectEmbeddedItem", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -549,7 +549,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.ResourceManager.GetString("PleaseChooseChannelToTestInboxDeliverability");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.ResourceManager.GetString("PleaseChooseChannelToTestInboxDeliverability", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -571,7 +571,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.ResourceManager.GetString("PleaseSelectContentCellAndTryAgain");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.ResourceManager.GetString("PleaseSelectContentCellAndTryAgain", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -594,7 +594,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.ResourceManager.GetString("SelectedFileCannotBeDownloadedAndPreviewed");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.ResourceManager.GetString("SelectedFileCannotBeDownloadedAndPreviewed", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -615,7 +615,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.ResourceManager.GetString("SelectedUrlIsNotValidAndCantBeOpened");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.ResourceManager.GetString("SelectedUrlIsNotValidAndCantBeOpened", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -636,7 +636,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.ResourceManager.GetString("ThereAreNoLinksInThisEmailOfferToTest");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.ResourceManager.GetString("ThereAreNoLinksInThisEmailOfferToTest", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -657,7 +657,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.ResourceManager.GetString("ThereIsNoUrlForSelectedPageToOpen");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.ResourceManager.GetString("ThereIsNoUrlForSelectedPageToOpen", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();

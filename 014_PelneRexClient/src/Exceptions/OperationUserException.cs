@@ -112,7 +112,7 @@ namespace PelneRex.Client.Exceptions
                 // and the property name used in the constructor call. A renamed resource entry
                 // compiles, because the property is regenerated, but leaves this lookup with no
                 // match.
-                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("AudienceStatusSummaryCouldNotBeLoadedToViewThisAudienceInstance");
+                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("AudienceStatusSummaryCouldNotBeLoadedToViewThisAudienceInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is called last, after every field is set, so whatever it records sees
             // the final code, key and messages. Calling it earlier would capture the constructor
@@ -135,7 +135,7 @@ namespace PelneRex.Client.Exceptions
             // not invariant.
             if ((global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.Culture.IsInvariantUICulture() == false))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("FailedToChangeStatusOfWorkflowInstance");
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("FailedToChangeStatusOfWorkflowInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<OperationUserException>();
         }
@@ -150,7 +150,7 @@ namespace PelneRex.Client.Exceptions
             exception.ResourceGroupName = "Client";
             if ((global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.Culture.IsInvariantUICulture() == false))
             {
-                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("FailedToFindWorkflowAssociationForThisAudienceInstance");
+                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("FailedToFindWorkflowAssociationForThisAudienceInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<OperationUserException>();
         }
@@ -169,7 +169,7 @@ namespace PelneRex.Client.Exceptions
             exception.ResourceGroupName = "Client";
             if ((global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.Culture.IsInvariantUICulture() == false))
             {
-                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("FailedToLoadSelectedFile");
+                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("FailedToLoadSelectedFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<OperationUserException>();
         }
@@ -184,7 +184,7 @@ namespace PelneRex.Client.Exceptions
             userException.ResourceGroupName = "Client";
             if ((global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.Culture.IsInvariantUICulture() == false))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("FailedToOpenLocationOfSelectedFile");
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("FailedToOpenLocationOfSelectedFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<OperationUserException>();
         }
@@ -199,7 +199,7 @@ namespace PelneRex.Client.Exceptions
             userException.ResourceGroupName = "Client";
             if ((global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.Culture.IsInvariantUICulture() == false))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("FailedToPauseWorkflowManager");
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("FailedToPauseWorkflowManager", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<OperationUserException>();
         }
@@ -218,7 +218,7 @@ namespace PelneRex.Client.Exceptions
             exception.ResourceGroupName = "Client";
             if ((global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.Culture.IsInvariantUICulture() == false))
             {
-                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("FailedToPerformFileApprovalSummarySearch");
+                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("FailedToPerformFileApprovalSummarySearch", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<OperationUserException>();
         }
@@ -237,7 +237,7 @@ namespace PelneRex.Client.Exceptions
             userException.ResourceGroupName = "Client";
             if ((global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.Culture.IsInvariantUICulture() == false))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("FailedToPerformTheExecutionServiceSearch");
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("FailedToPerformTheExecutionServiceSearch", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<OperationUserException>();
         }
@@ -256,7 +256,7 @@ namespace PelneRex.Client.Exceptions
             exception.ResourceGroupName = "Client";
             if ((global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.Culture.IsInvariantUICulture() == false))
             {
-                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("FailedToPerformTheSearchAgainstTheExecutionService");
+                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("FailedToPerformTheSearchAgainstTheExecutionService", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<OperationUserException>();
         }
@@ -275,7 +275,7 @@ namespace PelneRex.Client.Exceptions
             userException.ResourceGroupName = "Client";
             if ((global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.Culture.IsInvariantUICulture() == false))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("FailedToPerformWorkflowFoundationSearch");
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("FailedToPerformWorkflowFoundationSearch", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<OperationUserException>();
         }
@@ -294,7 +294,7 @@ namespace PelneRex.Client.Exceptions
             exception.ResourceGroupName = "Client";
             if ((global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.Culture.IsInvariantUICulture() == false))
             {
-                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("FailedToPerformWorkflowSummarySearch");
+                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("FailedToPerformWorkflowSummarySearch", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<OperationUserException>();
         }
@@ -313,7 +313,7 @@ namespace PelneRex.Client.Exceptions
             exception.ResourceGroupName = "Client";
             if ((global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.Culture.IsInvariantUICulture() == false))
             {
-                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("FailedToRefreshWorkflowFoundationStatus");
+                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("FailedToRefreshWorkflowFoundationStatus", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<OperationUserException>();
         }
@@ -359,7 +359,7 @@ namespace PelneRex.Client.Exceptions
             userException.ResourceGroupName = "Client";
             if ((global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.Culture.IsInvariantUICulture() == false))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("FailedToResumeWorkflowManager");
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("FailedToResumeWorkflowManager", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<OperationUserException>();
         }
@@ -378,7 +378,7 @@ namespace PelneRex.Client.Exceptions
             userException.ResourceGroupName = "Client";
             if ((global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.Culture.IsInvariantUICulture() == false))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("FailedToRetrieveTheLatestExecutionServicesStatus");
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("FailedToRetrieveTheLatestExecutionServicesStatus", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<OperationUserException>();
         }
@@ -397,7 +397,7 @@ namespace PelneRex.Client.Exceptions
             userException.ResourceGroupName = "Client";
             if ((global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.Culture.IsInvariantUICulture() == false))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("FailedToStartFileApprovalSummarySearch");
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("FailedToStartFileApprovalSummarySearch", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<OperationUserException>();
         }
@@ -415,7 +415,7 @@ namespace PelneRex.Client.Exceptions
             userException.ResourceGroupName = "Client";
             if ((global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.Culture.IsInvariantUICulture() == false))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("FailedToStartRefreshingLogsForSelectedWorkflowSummary");
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("FailedToStartRefreshingLogsForSelectedWorkflowSummary", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<OperationUserException>();
         }
@@ -433,7 +433,7 @@ namespace PelneRex.Client.Exceptions
             userException.ResourceGroupName = "Client";
             if ((global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.Culture.IsInvariantUICulture() == false))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("FailedToStartWorkflowSummarySearch");
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("FailedToStartWorkflowSummarySearch", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<OperationUserException>();
         }
@@ -451,7 +451,7 @@ namespace PelneRex.Client.Exceptions
             userException.ResourceGroupName = "Client";
             if ((global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.Culture.IsInvariantUICulture() == false))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("FailedToTerminateSelectedWorkflowInstance");
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("FailedToTerminateSelectedWorkflowInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<OperationUserException>();
         }
@@ -469,7 +469,7 @@ namespace PelneRex.Client.Exceptions
             userException.ResourceGroupName = "Client";
             if ((global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.Culture.IsInvariantUICulture() == false))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("FailedToViewEventsForSelectedWorkflowFoundationInstance");
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("FailedToViewEventsForSelectedWorkflowFoundationInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<OperationUserException>();
         }
@@ -487,7 +487,7 @@ namespace PelneRex.Client.Exceptions
             userException.ResourceGroupName = "Client";
             if ((global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.Culture.IsInvariantUICulture() == false))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("FailedToViewWorkflowInstanceOfSelectedWorkflowAssociation");
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("FailedToViewWorkflowInstanceOfSelectedWorkflowAssociation", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<OperationUserException>();
         }
@@ -506,7 +506,7 @@ namespace PelneRex.Client.Exceptions
             exception.ResourceGroupName = "Client";
             if ((global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.Culture.IsInvariantUICulture() == false))
             {
-                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("InteractionThatCreatedThisAudienceInstanceCouldNotBeLoaded");
+                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("InteractionThatCreatedThisAudienceInstanceCouldNotBeLoaded", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<OperationUserException>();
         }
@@ -525,7 +525,7 @@ namespace PelneRex.Client.Exceptions
             exception.ResourceGroupName = "Client";
             if ((global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.Culture.IsInvariantUICulture() == false))
             {
-                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("InteractionThatWasUsedToGenerateThisInstanceCouldntBeLoaded");
+                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("InteractionThatWasUsedToGenerateThisInstanceCouldntBeLoaded", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<OperationUserException>();
         }
@@ -544,7 +544,7 @@ namespace PelneRex.Client.Exceptions
             exception.ResourceGroupName = "Client";
             if ((global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.Culture.IsInvariantUICulture() == false))
             {
-                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("NoActivityHasBeenSelectedToViewSqlTraceLog");
+                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("NoActivityHasBeenSelectedToViewSqlTraceLog", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<OperationUserException>();
         }
@@ -563,7 +563,7 @@ namespace PelneRex.Client.Exceptions
             exception.ResourceGroupName = "Client";
             if ((global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.Culture.IsInvariantUICulture() == false))
             {
-                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("NoAudienceActivityHasBeenSelectedToViewInstance");
+                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("NoAudienceActivityHasBeenSelectedToViewInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<OperationUserException>();
         }
@@ -581,7 +581,7 @@ namespace PelneRex.Client.Exceptions
             exception.ResourceGroupName = "Client";
             if ((global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.Culture.IsInvariantUICulture() == false))
             {
-                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("NoWorkflowAssociationHasBeenSelectedToViewInstance");
+                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("NoWorkflowAssociationHasBeenSelectedToViewInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<OperationUserException>();
         }
@@ -599,7 +599,7 @@ namespace PelneRex.Client.Exceptions
             exception.ResourceGroupName = "Client";
             if ((global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.Culture.IsInvariantUICulture() == false))
             {
-                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("NoWorkflowFileHasBeenSelectedToViewAuditLog");
+                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("NoWorkflowFileHasBeenSelectedToViewAuditLog", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<OperationUserException>();
         }
@@ -618,7 +618,7 @@ namespace PelneRex.Client.Exceptions
             exception.ResourceGroupName = "Client";
             if ((global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.Culture.IsInvariantUICulture() == false))
             {
-                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("NoWorkflowFileHasBeenSelectedToViewPulses");
+                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("NoWorkflowFileHasBeenSelectedToViewPulses", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<OperationUserException>();
         }
@@ -636,7 +636,7 @@ namespace PelneRex.Client.Exceptions
             exception.ResourceGroupName = "Client";
             if ((global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.Culture.IsInvariantUICulture() == false))
             {
-                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("PleaseChooseBatchAudienceActivityToViewAudienceInstance");
+                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("PleaseChooseBatchAudienceActivityToViewAudienceInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<OperationUserException>();
         }
@@ -654,7 +654,7 @@ namespace PelneRex.Client.Exceptions
             exception.ResourceGroupName = "Client";
             if ((global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.Culture.IsInvariantUICulture() == false))
             {
-                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("PleaseChooseStatusAndTryAgain");
+                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("PleaseChooseStatusAndTryAgain", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<OperationUserException>();
         }
@@ -672,7 +672,7 @@ namespace PelneRex.Client.Exceptions
             exception.ResourceGroupName = "Client";
             if ((global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.Culture.IsInvariantUICulture() == false))
             {
-                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("PleaseChooseWorkflowInstanceBeforeChangingStatus");
+                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("PleaseChooseWorkflowInstanceBeforeChangingStatus", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<OperationUserException>();
         }
@@ -691,7 +691,7 @@ namespace PelneRex.Client.Exceptions
             exception.ResourceGroupName = "Client";
             if ((global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.Culture.IsInvariantUICulture() == false))
             {
-                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("SelectedWorkflowInstanceHasNotYetBeenCreated");
+                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("SelectedWorkflowInstanceHasNotYetBeenCreated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<OperationUserException>();
         }
@@ -709,7 +709,7 @@ namespace PelneRex.Client.Exceptions
             exception.ResourceGroupName = "Client";
             if ((global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.Culture.IsInvariantUICulture() == false))
             {
-                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("ThisActivityIsNotAudienceActivity");
+                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("ThisActivityIsNotAudienceActivity", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<OperationUserException>();
         }
@@ -728,7 +728,7 @@ namespace PelneRex.Client.Exceptions
             exception.ResourceGroupName = "Client";
             if ((global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.Culture.IsInvariantUICulture() == false))
             {
-                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("WorkflowInstanceInformationCouldNotBeLoadedToViewThisInstance");
+                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("WorkflowInstanceInformationCouldNotBeLoadedToViewThisInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<OperationUserException>();
         }

@@ -24,7 +24,7 @@ namespace PelneRex.Client.Exceptions
             // The key string here must match ResourceKey and the generated property name above.
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Operations.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Operations.ResourceManager.GetString("FailedToOpenLocationOfSelectedFile");
+                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Operations.ResourceManager.GetString("FailedToOpenLocationOfSelectedFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<OperationsUserException>();
         }

@@ -25,7 +25,7 @@ namespace PelneRex.Client.Exceptions
             // The key string is repeated here and must match ResourceKey.
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Operations.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Operations.ResourceManager.GetString("FailedToPerformFileApprovalSummarySearch");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Operations.ResourceManager.GetString("FailedToPerformFileApprovalSummarySearch", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<OperationsUserException>();
         }

@@ -24,7 +24,7 @@ namespace PelneRex.Client.Exceptions
             // InvariantMessage is only filled when the culture is not invariant.
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Operations.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Operations.ResourceManager.GetString("FailedToRetrieveLatestWorkflowManagersInformation");
+                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Operations.ResourceManager.GetString("FailedToRetrieveLatestWorkflowManagersInformation", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<OperationsUserException>();
         }

@@ -24,7 +24,7 @@ namespace PelneRex.Client.Exceptions
             // The key lookup repeats the ResourceKey string and must stay equal to it.
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Operations.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Operations.ResourceManager.GetString("FailedToStartFileApprovalSummarySearch");
+                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Operations.ResourceManager.GetString("FailedToStartFileApprovalSummarySearch", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<OperationsUserException>();
         }

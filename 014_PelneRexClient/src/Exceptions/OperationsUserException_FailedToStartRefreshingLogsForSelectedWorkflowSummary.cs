@@ -24,7 +24,7 @@ namespace PelneRex.Client.Exceptions
             // Neutral text is only fetched when the resource culture is not invariant.
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Operations.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Operations.ResourceManager.GetString("FailedToStartRefreshingLogsForSelectedWorkflowSummary");
+                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Operations.ResourceManager.GetString("FailedToStartRefreshingLogsForSelectedWorkflowSummary", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<OperationsUserException>();
         }

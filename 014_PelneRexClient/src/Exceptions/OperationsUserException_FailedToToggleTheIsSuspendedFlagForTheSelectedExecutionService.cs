@@ -25,7 +25,7 @@ namespace PelneRex.Client.Exceptions
             // The neutral copy is only stored when the culture is not invariant.
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Operations.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Operations.ResourceManager.GetString("FailedToToggleTheIsSuspendedFlagForTheSelectedExecutionService");
+                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Operations.ResourceManager.GetString("FailedToToggleTheIsSuspendedFlagForTheSelectedExecutionService", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<OperationsUserException>();
         }

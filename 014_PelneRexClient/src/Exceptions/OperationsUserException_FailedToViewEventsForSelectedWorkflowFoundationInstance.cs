@@ -24,7 +24,7 @@ namespace PelneRex.Client.Exceptions
             // The key string must match ResourceKey for the neutral text to be the same message.
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Operations.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Operations.ResourceManager.GetString("FailedToViewEventsForSelectedWorkflowFoundationInstance");
+                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Operations.ResourceManager.GetString("FailedToViewEventsForSelectedWorkflowFoundationInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<OperationsUserException>();
         }

@@ -24,7 +24,7 @@ namespace PelneRex.Client.Exceptions
             // The lookup key must match ResourceKey exactly.
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Operations.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Operations.ResourceManager.GetString("InteractionThatCreatedThisAudienceInstanceCouldNotBeLoaded");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Operations.ResourceManager.GetString("InteractionThatCreatedThisAudienceInstanceCouldNotBeLoaded", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<OperationsUserException>();
         }

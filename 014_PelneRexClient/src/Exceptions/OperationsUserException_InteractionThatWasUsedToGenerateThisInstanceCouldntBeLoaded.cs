@@ -25,7 +25,7 @@ namespace PelneRex.Client.Exceptions
             // Neutral text is only looked up when the culture differs from invariant.
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Operations.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Operations.ResourceManager.GetString("InteractionThatWasUsedToGenerateThisInstanceCouldntBeLoaded");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Operations.ResourceManager.GetString("InteractionThatWasUsedToGenerateThisInstanceCouldntBeLoaded", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<OperationsUserException>();
         }

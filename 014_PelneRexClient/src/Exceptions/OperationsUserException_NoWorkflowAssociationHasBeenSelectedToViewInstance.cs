@@ -24,7 +24,7 @@ namespace PelneRex.Client.Exceptions
             // Only a non-invariant resource culture needs the neutral copy.
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Operations.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Operations.ResourceManager.GetString("NoWorkflowAssociationHasBeenSelectedToViewInstance");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Operations.ResourceManager.GetString("NoWorkflowAssociationHasBeenSelectedToViewInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<OperationsUserException>();
         }

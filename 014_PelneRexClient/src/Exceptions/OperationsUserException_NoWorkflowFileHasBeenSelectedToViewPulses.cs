@@ -24,7 +24,7 @@ namespace PelneRex.Client.Exceptions
             // InvariantMessage is set only when the culture is not invariant.
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Operations.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Operations.ResourceManager.GetString("NoWorkflowFileHasBeenSelectedToViewPulses");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Operations.ResourceManager.GetString("NoWorkflowFileHasBeenSelectedToViewPulses", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<OperationsUserException>();
         }

@@ -24,7 +24,7 @@ namespace PelneRex.Client.Exceptions
             // Neutral text is only fetched under a non-invariant culture.
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Operations.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Operations.ResourceManager.GetString("PleaseChooseStatusAndTryAgain");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Operations.ResourceManager.GetString("PleaseChooseStatusAndTryAgain", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<OperationsUserException>();
         }

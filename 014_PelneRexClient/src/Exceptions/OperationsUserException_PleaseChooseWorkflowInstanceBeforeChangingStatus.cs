@@ -24,7 +24,7 @@ namespace PelneRex.Client.Exceptions
             // The lookup key must match ResourceKey.
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Operations.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Operations.ResourceManager.GetString("PleaseChooseWorkflowInstanceBeforeChangingStatus");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Operations.ResourceManager.GetString("PleaseChooseWorkflowInstanceBeforeChangingStatus", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<OperationsUserException>();
         }

@@ -36,7 +36,7 @@ public partial class PagePelneRexException : PelneRexException
         // UI culture. Under the invariant culture the main message already serves that purpose, so
         // InvariantMessage is left at whatever the base type gives it.
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
-			_result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateListOfOrphanedActivitiesForCurrentEngagementGroup");
+			_result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateListOfOrphanedActivitiesForCurrentEngagementGroup", System.Globalization.CultureInfo.InvariantCulture);
 		// AddMetadata runs last so that anything it reads from this instance already sees the
 		// code, key, file, group and invariant message set above. The type argument lets it return
 		// this same type without a cast.
@@ -52,7 +52,7 @@ public partial class PagePelneRexException : PelneRexException
         _result.ResourceFileName = "Page";
         _result.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
-			_result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateListOfOrphanedActivitiesForCurrentInteraction");
+			_result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateListOfOrphanedActivitiesForCurrentInteraction", System.Globalization.CultureInfo.InvariantCulture);
 		return _result.AddMetadata<PagePelneRexException>();
     }
 
@@ -69,7 +69,7 @@ public partial class PagePelneRexException : PelneRexException
         _result.ResourceFileName = "Page";
         _result.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
-			_result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateListOfSubscriptionChannels");
+			_result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateListOfSubscriptionChannels", System.Globalization.CultureInfo.InvariantCulture);
 		return _result.AddMetadata<PagePelneRexException>();
     }
 
@@ -82,7 +82,7 @@ public partial class PagePelneRexException : PelneRexException
         _result.ResourceFileName = "Page";
         _result.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
-			_result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateOperationsPageBasedOnNavigationArgumentsProvided");
+			_result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateOperationsPageBasedOnNavigationArgumentsProvided", System.Globalization.CultureInfo.InvariantCulture);
 		return _result.AddMetadata<PagePelneRexException>();
     }
 
@@ -95,7 +95,7 @@ public partial class PagePelneRexException : PelneRexException
         _result.ResourceFileName = "Page";
         _result.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
-			_result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateOverviewChart");
+			_result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateOverviewChart", System.Globalization.CultureInfo.InvariantCulture);
 		return _result.AddMetadata<PagePelneRexException>();
     }
 
@@ -108,7 +108,7 @@ public partial class PagePelneRexException : PelneRexException
         _result.ResourceFileName = "Page";
         _result.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
-			_result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdatePageAfterItHasBeenNavigatedTo");
+			_result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdatePageAfterItHasBeenNavigatedTo", System.Globalization.CultureInfo.InvariantCulture);
 		return _result.AddMetadata<PagePelneRexException>();
     }
 
@@ -125,7 +125,7 @@ public partial class PagePelneRexException : PelneRexException
         _result.ResourceFileName = "Page";
         _result.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
-			_result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdatePivotChart");
+			_result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdatePivotChart", System.Globalization.CultureInfo.InvariantCulture);
 		return _result.AddMetadata<PagePelneRexException>();
     }
 
@@ -138,7 +138,7 @@ public partial class PagePelneRexException : PelneRexException
         _result.ResourceFileName = "Page";
         _result.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
-			_result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateResultsForContent");
+			_result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateResultsForContent", System.Globalization.CultureInfo.InvariantCulture);
 		return _result.AddMetadata<PagePelneRexException>();
     }
 
@@ -151,7 +151,7 @@ public partial class PagePelneRexException : PelneRexException
         _result.ResourceFileName = "Page";
         _result.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
-			_result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateResultsForContentOverview");
+			_result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateResultsForContentOverview", System.Globalization.CultureInfo.InvariantCulture);
 		return _result.AddMetadata<PagePelneRexException>();
     }
 
@@ -164,7 +164,7 @@ public partial class PagePelneRexException : PelneRexException
         _result.ResourceFileName = "Page";
         _result.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
-			_result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateResultsForLandingPageInstance");
+			_result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateResultsForLandingPageInstance", System.Globalization.CultureInfo.InvariantCulture);
 		return _result.AddMetadata<PagePelneRexException>();
     }
 
@@ -177,7 +177,7 @@ public partial class PagePelneRexException : PelneRexException
         _result.ResourceFileName = "Page";
         _result.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
-			_result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateResultsForLandingPageOverview");
+			_result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateResultsForLandingPageOverview", System.Globalization.CultureInfo.InvariantCulture);
 		return _result.AddMetadata<PagePelneRexException>();
     }
 
@@ -190,7 +190,7 @@ public partial class PagePelneRexException : PelneRexException
         _result.ResourceFileName = "Page";
         _result.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
-			_result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateResultsForLinks");
+			_result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateResultsForLinks", System.Globalization.CultureInfo.InvariantCulture);
 		return _result.AddMetadata<PagePelneRexException>();
     }
 
@@ -207,7 +207,7 @@ public partial class PagePelneRexException : PelneRexException
         _result.ResourceFileName = "Page";
         _result.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
-			_result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateResultsForReferrals");
+			_result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateResultsForReferrals", System.Globalization.CultureInfo.InvariantCulture);
 		return _result.AddMetadata<PagePelneRexException>();
     }
 
@@ -220,7 +220,7 @@ public partial class PagePelneRexException : PelneRexException
         _result.ResourceFileName = "Page";
         _result.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
-			_result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateResultsForWebForms");
+			_result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateResultsForWebForms", System.Globalization.CultureInfo.InvariantCulture);
 		return _result.AddMetadata<PagePelneRexException>();
     }
 
@@ -233,7 +233,7 @@ public partial class PagePelneRexException : PelneRexException
         _result.ResourceFileName = "Page";
         _result.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
-			_result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateStatusForDataProject");
+			_result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateStatusForDataProject", System.Globalization.CultureInfo.InvariantCulture);
 		return _result.AddMetadata<PagePelneRexException>();
     }
 
@@ -246,7 +246,7 @@ public partial class PagePelneRexException : PelneRexException
         _result.ResourceFileName = "Page";
         _result.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
-			_result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateStatusForEngagementGroup");
+			_result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateStatusForEngagementGroup", System.Globalization.CultureInfo.InvariantCulture);
 		return _result.AddMetadata<PagePelneRexException>();
     }
 
@@ -259,7 +259,7 @@ public partial class PagePelneRexException : PelneRexException
         _result.ResourceFileName = "Page";
         _result.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
-			_result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateStatusForInteraction");
+			_result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateStatusForInteraction", System.Globalization.CultureInfo.InvariantCulture);
 		return _result.AddMetadata<PagePelneRexException>();
     }
 
@@ -272,7 +272,7 @@ public partial class PagePelneRexException : PelneRexException
         _result.ResourceFileName = "Page";
         _result.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
-			_result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateThePreview");
+			_result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateThePreview", System.Globalization.CultureInfo.InvariantCulture);
 		return _result.AddMetadata<PagePelneRexException>();
     }
 
@@ -285,7 +285,7 @@ public partial class PagePelneRexException : PelneRexException
         _result.ResourceFileName = "Page";
         _result.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
-			_result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateTheTitleUsingTheCurrentDashboard");
+			_result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateTheTitleUsingTheCurrentDashboard", System.Globalization.CultureInfo.InvariantCulture);
 		return _result.AddMetadata<PagePelneRexException>();
     }
 
@@ -298,7 +298,7 @@ public partial class PagePelneRexException : PelneRexException
         _result.ResourceFileName = "Page";
         _result.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
-			_result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateTopRowScheduleInformationTextBasedOnCurrentscheduleviewinfo");
+			_result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateTopRowScheduleInformationTextBasedOnCurrentscheduleviewinfo", System.Globalization.CultureInfo.InvariantCulture);
 		return _result.AddMetadata<PagePelneRexException>();
     }
 
@@ -314,7 +314,7 @@ public partial class PagePelneRexException : PelneRexException
         _result.ResourceFileName = "Page";
         _result.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
-			_result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToValidatePageBeforeItIsClosed");
+			_result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToValidatePageBeforeItIsClosed", System.Globalization.CultureInfo.InvariantCulture);
 		return _result.AddMetadata<PagePelneRexException>();
     }
 
@@ -327,7 +327,7 @@ public partial class PagePelneRexException : PelneRexException
         _result.ResourceFileName = "Page";
         _result.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
-			_result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToValidateReport");
+			_result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToValidateReport", System.Globalization.CultureInfo.InvariantCulture);
 		return _result.AddMetadata<PagePelneRexException>();
     }
 
@@ -340,7 +340,7 @@ public partial class PagePelneRexException : PelneRexException
         _result.ResourceFileName = "Page";
         _result.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
-			_result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToViewReport");
+			_result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToViewReport", System.Globalization.CultureInfo.InvariantCulture);
 		return _result.AddMetadata<PagePelneRexException>();
     }
 
@@ -353,7 +353,7 @@ public partial class PagePelneRexException : PelneRexException
         _result.ResourceFileName = "Page";
         _result.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
-			_result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToViewReportInBrowser");
+			_result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToViewReportInBrowser", System.Globalization.CultureInfo.InvariantCulture);
 		return _result.AddMetadata<PagePelneRexException>();
     }
 
@@ -366,7 +366,7 @@ public partial class PagePelneRexException : PelneRexException
         _result.ResourceFileName = "Page";
         _result.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
-			_result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToViewSelectedReport");
+			_result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToViewSelectedReport", System.Globalization.CultureInfo.InvariantCulture);
 		return _result.AddMetadata<PagePelneRexException>();
     }
 
@@ -385,7 +385,7 @@ public partial class PagePelneRexException : PelneRexException
         _result.ResourceFileName = "Page";
         _result.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
-			_result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FileIdThatPlanViewModelContainsDoesNotReferenceIplanObject");
+			_result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FileIdThatPlanViewModelContainsDoesNotReferenceIplanObject", System.Globalization.CultureInfo.InvariantCulture);
 		return _result.AddMetadata<PagePelneRexException>();
     }
 

@@ -30,7 +30,7 @@ public partial class PagePelneRexException : PelneRexException
             // The key passed here must equal ResourceKey and the property name used above. If a
             // resource entry is renamed in only one place, GetString returns null and
             // InvariantMessage stays empty without any error.
-            result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToAddRealtimeDecisionPanelToDesigner");
+            result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToAddRealtimeDecisionPanelToDesigner", System.Globalization.CultureInfo.InvariantCulture);
         }
         // Metadata is added last, after the code, resource fields and invariant message are set,
         // so that everything it records from the error is already filled in. The returned instance
@@ -48,7 +48,7 @@ public partial class PagePelneRexException : PelneRexException
         var result = new PagePelneRexException(PelneRexExceptions.Page.FailedToAddRealtimeDecisionToDesigner, exception) { ExceptionCode = "Client-Page-1CA49B82", ResourceKey = "FailedToAddRealtimeDecisionToDesigner", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToAddRealtimeDecisionToDesigner");
+            result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToAddRealtimeDecisionToDesigner", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
     }
@@ -62,7 +62,7 @@ public partial class PagePelneRexException : PelneRexException
         var result = new PagePelneRexException(PelneRexExceptions.Page.FailedToAddSelectedPlanToChosenParentPlanAsChildtoaddIsNull) { ExceptionCode = "Client-Page-51ED0C08", ResourceKey = "FailedToAddSelectedPlanToChosenParentPlanAsChildtoaddIsNull", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToAddSelectedPlanToChosenParentPlanAsChildtoaddIsNull");
+            result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToAddSelectedPlanToChosenParentPlanAsChildtoaddIsNull", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
     }
@@ -77,7 +77,7 @@ public partial class PagePelneRexException : PelneRexException
         var result = new PagePelneRexException(PelneRexExceptions.Page.FailedToAddSelectionRuleExportJobToJobQueue, exception) { ExceptionCode = "Client-Page-4C201AF1", ResourceKey = "FailedToAddSelectionRuleExportJobToJobQueue", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToAddSelectionRuleExportJobToJobQueue");
+            result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToAddSelectionRuleExportJobToJobQueue", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
     }
@@ -93,7 +93,7 @@ public partial class PagePelneRexException : PelneRexException
         var result = new PagePelneRexException(PelneRexExceptions.Page.FailedToApplyAnyChangesMadeToDiagramForThisAudience, exception) { ExceptionCode = "Client-Page-27B01951", ResourceKey = "FailedToApplyAnyChangesMadeToDiagramForThisAudience", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToApplyAnyChangesMadeToDiagramForThisAudience");
+            result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToApplyAnyChangesMadeToDiagramForThisAudience", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
     }
@@ -104,7 +104,7 @@ public partial class PagePelneRexException : PelneRexException
         var result = new PagePelneRexException(PelneRexExceptions.Page.FailedToApplyAnyChangesMadeToDiagramForThisEngagementGroup, exception) { ExceptionCode = "Client-Page-DF3228E7", ResourceKey = "FailedToApplyAnyChangesMadeToDiagramForThisEngagementGroup", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToApplyAnyChangesMadeToDiagramForThisEngagementGroup");
+            result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToApplyAnyChangesMadeToDiagramForThisEngagementGroup", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
     }
@@ -115,7 +115,7 @@ public partial class PagePelneRexException : PelneRexException
         var result = new PagePelneRexException(PelneRexExceptions.Page.FailedToApplyAnyChangesMadeToDiagramForThisInteraction, exception) { ExceptionCode = "Client-Page-E7B17ED3", ResourceKey = "FailedToApplyAnyChangesMadeToDiagramForThisInteraction", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToApplyAnyChangesMadeToDiagramForThisInteraction");
+            result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToApplyAnyChangesMadeToDiagramForThisInteraction", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
     }
@@ -126,7 +126,7 @@ public partial class PagePelneRexException : PelneRexException
         var result = new PagePelneRexException(PelneRexExceptions.Page.FailedToApplyChangesMadeInAddremoveTemplatesPanel, exception) { ExceptionCode = "Client-Page-A8D16831", ResourceKey = "FailedToApplyChangesMadeInAddremoveTemplatesPanel", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToApplyChangesMadeInAddremoveTemplatesPanel");
+            result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToApplyChangesMadeInAddremoveTemplatesPanel", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
     }
@@ -141,7 +141,7 @@ public partial class PagePelneRexException : PelneRexException
         var result = new PagePelneRexException(PelneRexExceptions.Page.FailedToApplyChangesToReport, exception) { ExceptionCode = "Client-Page-D659D94C", ResourceKey = "FailedToApplyChangesToReport", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToApplyChangesToReport");
+            result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToApplyChangesToReport", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
     }
@@ -152,7 +152,7 @@ public partial class PagePelneRexException : PelneRexException
         var result = new PagePelneRexException(PelneRexExceptions.Page.FailedToApplyEngagementActivityInformationToPanel, exception) { ExceptionCode = "Client-Page-DEBAA419", ResourceKey = "FailedToApplyEngagementActivityInformationToPanel", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToApplyEngagementActivityInformationToPanel");
+            result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToApplyEngagementActivityInformationToPanel", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
     }
@@ -163,7 +163,7 @@ public partial class PagePelneRexException : PelneRexException
         var result = new PagePelneRexException(PelneRexExceptions.Page.FailedToApplyLatestStatusToExecutionTabWithinUserInterface, exception) { ExceptionCode = "Client-Page-E3F03942", ResourceKey = "FailedToApplyLatestStatusToExecutionTabWithinUserInterface", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToApplyLatestStatusToExecutionTabWithinUserInterface");
+            result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToApplyLatestStatusToExecutionTabWithinUserInterface", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
     }
@@ -174,7 +174,7 @@ public partial class PagePelneRexException : PelneRexException
         var result = new PagePelneRexException(PelneRexExceptions.Page.FailedToApplyStatusToDefinitionTab, exception) { ExceptionCode = "Client-Page-2E5AEA4D", ResourceKey = "FailedToApplyStatusToDefinitionTab", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToApplyStatusToDefinitionTab");
+            result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToApplyStatusToDefinitionTab", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
     }
@@ -185,7 +185,7 @@ public partial class PagePelneRexException : PelneRexException
         var result = new PagePelneRexException(PelneRexExceptions.Page.FailedToApplyStatusUpdatesToEngagementActivitiesOnCanvas, exception) { ExceptionCode = "Client-Page-94F82564", ResourceKey = "FailedToApplyStatusUpdatesToEngagementActivitiesOnCanvas", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToApplyStatusUpdatesToEngagementActivitiesOnCanvas");
+            result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToApplyStatusUpdatesToEngagementActivitiesOnCanvas", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
     }
@@ -196,7 +196,7 @@ public partial class PagePelneRexException : PelneRexException
         var result = new PagePelneRexException(PelneRexExceptions.Page.FailedToApplyStatusUpdatesToWorkflowsOnCanvas, exception) { ExceptionCode = "Client-Page-977B1C66", ResourceKey = "FailedToApplyStatusUpdatesToWorkflowsOnCanvas", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToApplyStatusUpdatesToWorkflowsOnCanvas");
+            result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToApplyStatusUpdatesToWorkflowsOnCanvas", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
     }
@@ -207,7 +207,7 @@ public partial class PagePelneRexException : PelneRexException
         var result = new PagePelneRexException(PelneRexExceptions.Page.FailedToApplySummariesToCurrentInstance, exception) { ExceptionCode = "Client-Page-72B438AD", ResourceKey = "FailedToApplySummariesToCurrentInstance", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToApplySummariesToCurrentInstance");
+            result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToApplySummariesToCurrentInstance", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
     }
@@ -218,7 +218,7 @@ public partial class PagePelneRexException : PelneRexException
         var result = new PagePelneRexException(PelneRexExceptions.Page.FailedToApplyTheConfigurationFromThePagepartToTheContainer, exception) { ExceptionCode = "Client-Page-5E6F9B4F", ResourceKey = "FailedToApplyTheConfigurationFromThePagepartToTheContainer", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToApplyTheConfigurationFromThePagepartToTheContainer");
+            result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToApplyTheConfigurationFromThePagepartToTheContainer", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
     }
@@ -229,7 +229,7 @@ public partial class PagePelneRexException : PelneRexException
         var result = new PagePelneRexException(PelneRexExceptions.Page.FailedToApplyWorkflowInformationToInteractionPanel, exception) { ExceptionCode = "Client-Page-FEDAF8D4", ResourceKey = "FailedToApplyWorkflowInformationToInteractionPanel", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToApplyWorkflowInformationToInteractionPanel");
+            result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToApplyWorkflowInformationToInteractionPanel", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
     }
@@ -243,7 +243,7 @@ public partial class PagePelneRexException : PelneRexException
         var result = new PagePelneRexException(PelneRexExceptions.Page.FailedToBuildBlockCollection, exception) { ExceptionCode = "Client-Page-C69ACC91", ResourceKey = "FailedToBuildBlockCollection", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToBuildBlockCollection");
+            result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToBuildBlockCollection", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
     }
@@ -254,7 +254,7 @@ public partial class PagePelneRexException : PelneRexException
         var result = new PagePelneRexException(PelneRexExceptions.Page.FailedToBuildListOfSeriesForOverviewChart, exception) { ExceptionCode = "Client-Page-48181C72", ResourceKey = "FailedToBuildListOfSeriesForOverviewChart", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToBuildListOfSeriesForOverviewChart");
+            result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToBuildListOfSeriesForOverviewChart", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
     }
@@ -265,7 +265,7 @@ public partial class PagePelneRexException : PelneRexException
         var result = new PagePelneRexException(PelneRexExceptions.Page.FailedToBuildParentPlansFromCurrentChartPlans, exception) { ExceptionCode = "Client-Page-75D5F565", ResourceKey = "FailedToBuildParentPlansFromCurrentChartPlans", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToBuildParentPlansFromCurrentChartPlans");
+            result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToBuildParentPlansFromCurrentChartPlans", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
     }
@@ -276,7 +276,7 @@ public partial class PagePelneRexException : PelneRexException
         var result = new PagePelneRexException(PelneRexExceptions.Page.FailedToBuildUpListOfAllLinkedRulesWithinSelectionRule, exception) { ExceptionCode = "Client-Page-F9F8604C", ResourceKey = "FailedToBuildUpListOfAllLinkedRulesWithinSelectionRule", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToBuildUpListOfAllLinkedRulesWithinSelectionRule");
+            result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToBuildUpListOfAllLinkedRulesWithinSelectionRule", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
     }
@@ -290,7 +290,7 @@ public partial class PagePelneRexException : PelneRexException
         var result = new PagePelneRexException(PelneRexExceptions.Page.FailedToCancelAddremoveTemplatesPanel, exception) { ExceptionCode = "Client-Page-D86331E8", ResourceKey = "FailedToCancelAddremoveTemplatesPanel", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCancelAddremoveTemplatesPanel");
+            result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCancelAddremoveTemplatesPanel", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
     }
@@ -307,7 +307,7 @@ public partial class PagePelneRexException : PelneRexException
         var result = new PagePelneRexException(PelneRexExceptions.Page.FailedToCancelCurrentDelayedSearch, exception) { ExceptionCode = "Client-Page-1790469", ResourceKey = "FailedToCancelCurrentDelayedSearch", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCancelCurrentDelayedSearch");
+            result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCancelCurrentDelayedSearch", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
     }
@@ -318,7 +318,7 @@ public partial class PagePelneRexException : PelneRexException
         var result = new PagePelneRexException(PelneRexExceptions.Page.FailedToCanceledDelayedRefresh, exception) { ExceptionCode = "Client-Page-C5CA8F5C", ResourceKey = "FailedToCanceledDelayedRefresh", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCanceledDelayedRefresh");
+            result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCanceledDelayedRefresh", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
     }
@@ -333,7 +333,7 @@ public partial class PagePelneRexException : PelneRexException
         var result = new PagePelneRexException(PelneRexExceptions.Page.FailedToCheckIfAudienceSnapshotsAreCurrentlyValid, exception) { ExceptionCode = "Client-Page-1CABFEE6", ResourceKey = "FailedToCheckIfAudienceSnapshotsAreCurrentlyValid", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfAudienceSnapshotsAreCurrentlyValid");
+            result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfAudienceSnapshotsAreCurrentlyValid", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
     }
@@ -347,7 +347,7 @@ public partial class PagePelneRexException : PelneRexException
         var result = new PagePelneRexException(PelneRexExceptions.Page.FailedToCheckIfCurrentCellListIsUnderMaximumAmountOfCells, exception) { ExceptionCode = "Client-Page-B644F594", ResourceKey = "FailedToCheckIfCurrentCellListIsUnderMaximumAmountOfCells", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfCurrentCellListIsUnderMaximumAmountOfCells");
+            result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfCurrentCellListIsUnderMaximumAmountOfCells", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
     }

@@ -35,7 +35,7 @@ public partial class PagePelneRexException : PelneRexException
             // This GetString call uses the same key as ResourceKey. If a resource entry is
             // renamed, this string, ResourceKey and the attribute must all change with it, or the
             // lookup will no longer find the entry.
-            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWorkspaceForAnyDirtyItems");
+            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWorkspaceForAnyDirtyItems", System.Globalization.CultureInfo.InvariantCulture);
         }
         // AddMetadata runs last, after every property and the optional InvariantMessage are set,
         // so whatever it attaches sees the final values. Its result is returned instead of rpex.
@@ -53,7 +53,7 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWorkspaceForAnyDirtyMetricsThatNeedToBeSaved");
+            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWorkspaceForAnyDirtyMetricsThatNeedToBeSaved", System.Globalization.CultureInfo.InvariantCulture);
         }
         return rpex.AddMetadata();
     }
@@ -74,7 +74,7 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWhetherStorageItemProvidedIsWithinCurrentRuleWorkspace");
+            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWhetherStorageItemProvidedIsWithinCurrentRuleWorkspace", System.Globalization.CultureInfo.InvariantCulture);
         }
         return rpex.AddMetadata();
     }
@@ -90,7 +90,7 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWorkspaceForAnyDirtyRealtimeDecisionsThatNeedToBeSaved");
+            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWorkspaceForAnyDirtyRealtimeDecisionsThatNeedToBeSaved", System.Globalization.CultureInfo.InvariantCulture);
         }
         return rpex.AddMetadata();
     }
@@ -106,7 +106,7 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWhetherStorageItemProvidedIsWithinCurrentRealtimeDecisionWorkspace");
+            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWhetherStorageItemProvidedIsWithinCurrentRealtimeDecisionWorkspace", System.Globalization.CultureInfo.InvariantCulture);
         }
         return rpex.AddMetadata();
     }
@@ -122,7 +122,7 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWhetherStorageItemProvidedIsWithinCurrentMetricWorkspace");
+            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWhetherStorageItemProvidedIsWithinCurrentMetricWorkspace", System.Globalization.CultureInfo.InvariantCulture);
         }
         return rpex.AddMetadata();
     }
@@ -142,7 +142,7 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToClearDragEffect");
+            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToClearDragEffect", System.Globalization.CultureInfo.InvariantCulture);
         }
         return rpex.AddMetadata();
     }
@@ -158,7 +158,7 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToClearGridview");
+            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToClearGridview", System.Globalization.CultureInfo.InvariantCulture);
         }
         return rpex.AddMetadata();
     }
@@ -178,7 +178,7 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCleanUpPageBeforeItIsClosed");
+            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCleanUpPageBeforeItIsClosed", System.Globalization.CultureInfo.InvariantCulture);
         }
         return rpex.AddMetadata();
     }
@@ -198,7 +198,7 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCloseDownAnyOpenToolWindowsAsPageIsLosingFocus");
+            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCloseDownAnyOpenToolWindowsAsPageIsLosingFocus", System.Globalization.CultureInfo.InvariantCulture);
         }
         return rpex.AddMetadata();
     }
@@ -221,7 +221,7 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToConvertCriteriaListToSelectionRule");
+            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToConvertCriteriaListToSelectionRule", System.Globalization.CultureInfo.InvariantCulture);
         }
         return rpex.AddMetadata();
     }
@@ -237,7 +237,7 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCreateNewCellList");
+            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCreateNewCellList", System.Globalization.CultureInfo.InvariantCulture);
         }
         return rpex.AddMetadata();
     }
@@ -257,7 +257,7 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCreateMessageListDesignerPage");
+            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCreateMessageListDesignerPage", System.Globalization.CultureInfo.InvariantCulture);
         }
         return rpex.AddMetadata();
     }
@@ -273,7 +273,7 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCreateNewEngagementWhiteboard");
+            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCreateNewEngagementWhiteboard", System.Globalization.CultureInfo.InvariantCulture);
         }
         return rpex.AddMetadata();
     }
@@ -293,7 +293,7 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCreateNewItem");
+            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCreateNewItem", System.Globalization.CultureInfo.InvariantCulture);
         }
         return rpex.AddMetadata();
     }
@@ -313,7 +313,7 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCreateTheNewItem");
+            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCreateTheNewItem", System.Globalization.CultureInfo.InvariantCulture);
         }
         return rpex.AddMetadata();
     }
@@ -329,7 +329,7 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCreateTheNewWikiPage");
+            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCreateTheNewWikiPage", System.Globalization.CultureInfo.InvariantCulture);
         }
         return rpex.AddMetadata();
     }
@@ -345,7 +345,7 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCreateNewRuleFromAttributeProvided");
+            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCreateNewRuleFromAttributeProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return rpex.AddMetadata();
     }
@@ -361,7 +361,7 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCreateRuleDesignerPage");
+            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCreateRuleDesignerPage", System.Globalization.CultureInfo.InvariantCulture);
         }
         return rpex.AddMetadata();
     }
@@ -382,7 +382,7 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToDetermineIfAnyOfTheOpenConfigurationPagesNeedsToBeSaved");
+            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToDetermineIfAnyOfTheOpenConfigurationPagesNeedsToBeSaved", System.Globalization.CultureInfo.InvariantCulture);
         }
         return rpex.AddMetadata();
     }
@@ -398,7 +398,7 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToDetermineIfAssociationIsValidAtRuntime");
+            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToDetermineIfAssociationIsValidAtRuntime", System.Globalization.CultureInfo.InvariantCulture);
         }
         return rpex.AddMetadata();
     }
@@ -414,7 +414,7 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToDetermineIfEngagementActivitysAssociationIsValidAtRuntime");
+            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToDetermineIfEngagementActivitysAssociationIsValidAtRuntime", System.Globalization.CultureInfo.InvariantCulture);
         }
         return rpex.AddMetadata();
     }
@@ -434,7 +434,7 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWhetherTheInteractionDesignerPageContainsTheStorageItem");
+            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWhetherTheInteractionDesignerPageContainsTheStorageItem", System.Globalization.CultureInfo.InvariantCulture);
         }
         return rpex.AddMetadata();
     }
@@ -454,7 +454,7 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWhetherInteractionDesignerPageContainsStorageItem");
+            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWhetherInteractionDesignerPageContainsStorageItem", System.Globalization.CultureInfo.InvariantCulture);
         }
         return rpex.AddMetadata();
     }
@@ -470,7 +470,7 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWhetherEngagementGroupDesignerPageContainsStorageItem");
+            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWhetherEngagementGroupDesignerPageContainsStorageItem", System.Globalization.CultureInfo.InvariantCulture);
         }
         return rpex.AddMetadata();
     }
@@ -490,7 +490,7 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToDetermineIfTheStorageItemProvidedIsContainedWithinThisPage");
+            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToDetermineIfTheStorageItemProvidedIsContainedWithinThisPage", System.Globalization.CultureInfo.InvariantCulture);
         }
         return rpex.AddMetadata();
     }

@@ -30,7 +30,7 @@ namespace PelneRex.Client.Exceptions
                 // strongly typed property passed to the constructor. If one is renamed without the
                 // others, the localized message and InvariantMessage will come from different
                 // resource entries.
-                exceptionResult.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToDetermineIfThisPageContainsStorageItemProvided");
+                exceptionResult.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToDetermineIfThisPageContainsStorageItemProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is the last step so that it sees every property already set, including
             // InvariantMessage. Every factory returns its result rather than the local, so
@@ -50,7 +50,7 @@ namespace PelneRex.Client.Exceptions
             // Culture is read at the moment the error is built, not cached. A culture change made
             // after start-up therefore affects errors created after that change.
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture)) {
-                exceptionResult.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToDetermineWhatCurrentFileContextIsWithinMessageListDesigner");
+                exceptionResult.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToDetermineWhatCurrentFileContextIsWithinMessageListDesigner", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ExceptionExtensions.AddMetadata(exceptionResult);
         }
@@ -60,7 +60,7 @@ namespace PelneRex.Client.Exceptions
         {
             var exceptionResult = new PelneRex.Client.Exceptions.PagePelneRexException(PelneRexExceptions.Page.FailedToDetermineWhatCurrentFileContextIsWithinMetricDesigner, exception){ExceptionCode = "Client-Page-AA5974A9", ResourceKey = "FailedToDetermineWhatCurrentFileContextIsWithinMetricDesigner", ResourceFileName = "Page", ResourceGroupName = "Client"};
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture)) {
-                exceptionResult.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToDetermineWhatCurrentFileContextIsWithinMetricDesigner");
+                exceptionResult.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToDetermineWhatCurrentFileContextIsWithinMetricDesigner", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ExceptionExtensions.AddMetadata(exceptionResult);
         }
@@ -70,7 +70,7 @@ namespace PelneRex.Client.Exceptions
         {
             var exceptionResult = new PelneRex.Client.Exceptions.PagePelneRexException(PelneRexExceptions.Page.FailedToDetermineWhatCurrentFileContextIsWithinPlanSchedulePage, exception){ExceptionCode = "Client-Page-400FEEC5", ResourceKey = "FailedToDetermineWhatCurrentFileContextIsWithinPlanSchedulePage", ResourceFileName = "Page", ResourceGroupName = "Client"};
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture)) {
-                exceptionResult.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToDetermineWhatCurrentFileContextIsWithinPlanSchedulePage");
+                exceptionResult.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToDetermineWhatCurrentFileContextIsWithinPlanSchedulePage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ExceptionExtensions.AddMetadata(exceptionResult);
         }
@@ -80,7 +80,7 @@ namespace PelneRex.Client.Exceptions
         {
             var exceptionResult = new PelneRex.Client.Exceptions.PagePelneRexException(PelneRexExceptions.Page.FailedToDetermineWhatCurrentFileContextIsWithinRealtimeDecisionDesigner, exception){ExceptionCode = "Client-Page-7F540E0A", ResourceKey = "FailedToDetermineWhatCurrentFileContextIsWithinRealtimeDecisionDesigner", ResourceFileName = "Page", ResourceGroupName = "Client"};
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture)) {
-                exceptionResult.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToDetermineWhatCurrentFileContextIsWithinRealtimeDecisionDesigner");
+                exceptionResult.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToDetermineWhatCurrentFileContextIsWithinRealtimeDecisionDesigner", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ExceptionExtensions.AddMetadata(exceptionResult);
         }
@@ -90,7 +90,7 @@ namespace PelneRex.Client.Exceptions
         {
             var exceptionResult = new PelneRex.Client.Exceptions.PagePelneRexException(PelneRexExceptions.Page.FailedToDetermineWhatCurrentFileContextIsWithinRuleDesigner, exception){ExceptionCode = "Client-Page-56AF93FF", ResourceKey = "FailedToDetermineWhatCurrentFileContextIsWithinRuleDesigner", ResourceFileName = "Page", ResourceGroupName = "Client"};
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture)) {
-                exceptionResult.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToDetermineWhatCurrentFileContextIsWithinRuleDesigner");
+                exceptionResult.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToDetermineWhatCurrentFileContextIsWithinRuleDesigner", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ExceptionExtensions.AddMetadata(exceptionResult);
         }
@@ -104,7 +104,7 @@ namespace PelneRex.Client.Exceptions
         {
             var exceptionResult = new PelneRex.Client.Exceptions.PagePelneRexException(PelneRexExceptions.Page.FailedToDownloadFile, exception){ExceptionCode = "Client-Page-BD6C3A28", ResourceKey = "FailedToDownloadFile", ResourceFileName = "Page", ResourceGroupName = "Client"};
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture)) {
-                exceptionResult.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToDownloadFile");
+                exceptionResult.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToDownloadFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ExceptionExtensions.AddMetadata(exceptionResult);
         }
@@ -114,7 +114,7 @@ namespace PelneRex.Client.Exceptions
         {
             var exceptionResult = new PelneRex.Client.Exceptions.PagePelneRexException(PelneRexExceptions.Page.FailedToDropDataProjectTable, exception){ExceptionCode = "Client-Page-66020F90", ResourceKey = "FailedToDropDataProjectTable", ResourceFileName = "Page", ResourceGroupName = "Client"};
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture)) {
-                exceptionResult.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToDropDataProjectTable");
+                exceptionResult.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToDropDataProjectTable", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ExceptionExtensions.AddMetadata(exceptionResult);
         }
@@ -124,7 +124,7 @@ namespace PelneRex.Client.Exceptions
         {
             var exceptionResult = new PelneRex.Client.Exceptions.PagePelneRexException(PelneRexExceptions.Page.FailedToEditSelectedReport, exception){ExceptionCode = "Client-Page-69D61A6F", ResourceKey = "FailedToEditSelectedReport", ResourceFileName = "Page", ResourceGroupName = "Client"};
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture)) {
-                exceptionResult.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToEditSelectedReport");
+                exceptionResult.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToEditSelectedReport", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ExceptionExtensions.AddMetadata(exceptionResult);
         }
@@ -138,7 +138,7 @@ namespace PelneRex.Client.Exceptions
         {
             var exceptionResult = new PelneRex.Client.Exceptions.PagePelneRexException(PelneRexExceptions.Page.FailedToEditTheLayoutColumn, exception){ExceptionCode = "Client-Page-25FC7F25", ResourceKey = "FailedToEditTheLayoutColumn", ResourceFileName = "Page", ResourceGroupName = "Client"};
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture)) {
-                exceptionResult.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToEditTheLayoutColumn");
+                exceptionResult.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToEditTheLayoutColumn", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ExceptionExtensions.AddMetadata(exceptionResult);
         }
@@ -148,7 +148,7 @@ namespace PelneRex.Client.Exceptions
         {
             var exceptionResult = new PelneRex.Client.Exceptions.PagePelneRexException(PelneRexExceptions.Page.FailedToEditTheLayoutRow, exception){ExceptionCode = "Client-Page-861AD1C9", ResourceKey = "FailedToEditTheLayoutRow", ResourceFileName = "Page", ResourceGroupName = "Client"};
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture)) {
-                exceptionResult.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToEditTheLayoutRow");
+                exceptionResult.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToEditTheLayoutRow", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ExceptionExtensions.AddMetadata(exceptionResult);
         }
@@ -162,7 +162,7 @@ namespace PelneRex.Client.Exceptions
         {
             var exceptionResult = new PelneRex.Client.Exceptions.PagePelneRexException(PelneRexExceptions.Page.FailedToExportAudienceInstancesLog, exception){ExceptionCode = "Client-Page-7C499E1C", ResourceKey = "FailedToExportAudienceInstancesLog", ResourceFileName = "Page", ResourceGroupName = "Client"};
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture)) {
-                exceptionResult.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToExportAudienceInstancesLog");
+                exceptionResult.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToExportAudienceInstancesLog", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ExceptionExtensions.AddMetadata(exceptionResult);
         }
@@ -172,7 +172,7 @@ namespace PelneRex.Client.Exceptions
         {
             var exceptionResult = new PelneRex.Client.Exceptions.PagePelneRexException(PelneRexExceptions.Page.FailedToExportSystemHealthDetails, exception){ExceptionCode = "Client-Page-145C8D9B", ResourceKey = "FailedToExportSystemHealthDetails", ResourceFileName = "Page", ResourceGroupName = "Client"};
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture)) {
-                exceptionResult.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToExportSystemHealthDetails");
+                exceptionResult.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToExportSystemHealthDetails", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ExceptionExtensions.AddMetadata(exceptionResult);
         }
@@ -182,7 +182,7 @@ namespace PelneRex.Client.Exceptions
         {
             var exceptionResult = new PelneRex.Client.Exceptions.PagePelneRexException(PelneRexExceptions.Page.FailedToExportWorkflowInstancesLog, exception){ExceptionCode = "Client-Page-6251AD8D", ResourceKey = "FailedToExportWorkflowInstancesLog", ResourceFileName = "Page", ResourceGroupName = "Client"};
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture)) {
-                exceptionResult.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToExportWorkflowInstancesLog");
+                exceptionResult.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToExportWorkflowInstancesLog", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ExceptionExtensions.AddMetadata(exceptionResult);
         }
@@ -197,7 +197,7 @@ namespace PelneRex.Client.Exceptions
         {
             var exceptionResult = new PelneRex.Client.Exceptions.PagePelneRexException(PelneRexExceptions.Page.FailedToFindCurrentFileContextWithinAudienceDesigner, exception){ExceptionCode = "Client-Page-66F7FADD", ResourceKey = "FailedToFindCurrentFileContextWithinAudienceDesigner", ResourceFileName = "Page", ResourceGroupName = "Client"};
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture)) {
-                exceptionResult.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToFindCurrentFileContextWithinAudienceDesigner");
+                exceptionResult.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToFindCurrentFileContextWithinAudienceDesigner", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ExceptionExtensions.AddMetadata(exceptionResult);
         }
@@ -207,7 +207,7 @@ namespace PelneRex.Client.Exceptions
         {
             var exceptionResult = new PelneRex.Client.Exceptions.PagePelneRexException(PelneRexExceptions.Page.FailedToFindCurrentFileContextWithinEngagementGroupDesigner, exception){ExceptionCode = "Client-Page-3E05E4EB", ResourceKey = "FailedToFindCurrentFileContextWithinEngagementGroupDesigner", ResourceFileName = "Page", ResourceGroupName = "Client"};
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture)) {
-                exceptionResult.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToFindCurrentFileContextWithinEngagementGroupDesigner");
+                exceptionResult.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToFindCurrentFileContextWithinEngagementGroupDesigner", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ExceptionExtensions.AddMetadata(exceptionResult);
         }
@@ -217,7 +217,7 @@ namespace PelneRex.Client.Exceptions
         {
             var exceptionResult = new PelneRex.Client.Exceptions.PagePelneRexException(PelneRexExceptions.Page.FailedToFindCurrentFileContextWithinInteractionDesigner, exception){ExceptionCode = "Client-Page-CE22EC6F", ResourceKey = "FailedToFindCurrentFileContextWithinInteractionDesigner", ResourceFileName = "Page", ResourceGroupName = "Client"};
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture)) {
-                exceptionResult.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToFindCurrentFileContextWithinInteractionDesigner");
+                exceptionResult.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToFindCurrentFileContextWithinInteractionDesigner", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ExceptionExtensions.AddMetadata(exceptionResult);
         }
@@ -232,7 +232,7 @@ namespace PelneRex.Client.Exceptions
         {
             var exceptionResult = new PelneRex.Client.Exceptions.PagePelneRexException(PelneRexExceptions.Page.FailedToFindCurrentFileContextWithinReportViewer, exception){ExceptionCode = "Client-Page-8C441A8C", ResourceKey = "FailedToFindCurrentFileContextWithinReportViewer", ResourceFileName = "Page", ResourceGroupName = "Client"};
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture)) {
-                exceptionResult.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToFindCurrentFileContextWithinReportViewer");
+                exceptionResult.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToFindCurrentFileContextWithinReportViewer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ExceptionExtensions.AddMetadata(exceptionResult);
         }
@@ -242,7 +242,7 @@ namespace PelneRex.Client.Exceptions
         {
             var exceptionResult = new PelneRex.Client.Exceptions.PagePelneRexException(PelneRexExceptions.Page.FailedToFindCurrentlySelectedItem, exception){ExceptionCode = "Client-Page-CAD3FA99", ResourceKey = "FailedToFindCurrentlySelectedItem", ResourceFileName = "Page", ResourceGroupName = "Client"};
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture)) {
-                exceptionResult.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToFindCurrentlySelectedItem");
+                exceptionResult.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToFindCurrentlySelectedItem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ExceptionExtensions.AddMetadata(exceptionResult);
         }
@@ -255,7 +255,7 @@ namespace PelneRex.Client.Exceptions
             // identically.
             var exceptionResult = new PelneRex.Client.Exceptions.PagePelneRexException(PelneRexExceptions.Page.FailedToFindDesignerElementFromBlockPanelToBeRemoved){ExceptionCode = "Client-Page-ED0F9195", ResourceKey = "FailedToFindDesignerElementFromBlockPanelToBeRemoved", ResourceFileName = "Page", ResourceGroupName = "Client"};
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture)) {
-                exceptionResult.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToFindDesignerElementFromBlockPanelToBeRemoved");
+                exceptionResult.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToFindDesignerElementFromBlockPanelToBeRemoved", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ExceptionExtensions.AddMetadata(exceptionResult);
         }
@@ -265,7 +265,7 @@ namespace PelneRex.Client.Exceptions
         {
             var exceptionResult = new PelneRex.Client.Exceptions.PagePelneRexException(PelneRexExceptions.Page.FailedToFindDesignerElementFromMetricPanelToBeRemoved){ExceptionCode = "Client-Page-86C0C75E", ResourceKey = "FailedToFindDesignerElementFromMetricPanelToBeRemoved", ResourceFileName = "Page", ResourceGroupName = "Client"};
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture)) {
-                exceptionResult.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToFindDesignerElementFromMetricPanelToBeRemoved");
+                exceptionResult.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToFindDesignerElementFromMetricPanelToBeRemoved", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ExceptionExtensions.AddMetadata(exceptionResult);
         }
@@ -275,7 +275,7 @@ namespace PelneRex.Client.Exceptions
         {
             var exceptionResult = new PelneRex.Client.Exceptions.PagePelneRexException(PelneRexExceptions.Page.FailedToFindDesignerElementFromPanelToBeRemoved){ExceptionCode = "Client-Page-30ECA5C2", ResourceKey = "FailedToFindDesignerElementFromPanelToBeRemoved", ResourceFileName = "Page", ResourceGroupName = "Client"};
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture)) {
-                exceptionResult.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToFindDesignerElementFromPanelToBeRemoved");
+                exceptionResult.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToFindDesignerElementFromPanelToBeRemoved", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ExceptionExtensions.AddMetadata(exceptionResult);
         }
@@ -285,7 +285,7 @@ namespace PelneRex.Client.Exceptions
         {
             var exceptionResult = new PelneRex.Client.Exceptions.PagePelneRexException(PelneRexExceptions.Page.FailedToFindDesignerElementFromRealtimeDecisionPanelToBeRemoved){ExceptionCode = "Client-Page-6503B08F", ResourceKey = "FailedToFindDesignerElementFromRealtimeDecisionPanelToBeRemoved", ResourceFileName = "Page", ResourceGroupName = "Client"};
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture)) {
-                exceptionResult.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToFindDesignerElementFromRealtimeDecisionPanelToBeRemoved");
+                exceptionResult.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToFindDesignerElementFromRealtimeDecisionPanelToBeRemoved", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ExceptionExtensions.AddMetadata(exceptionResult);
         }
@@ -299,7 +299,7 @@ namespace PelneRex.Client.Exceptions
         {
             var exceptionResult = new PelneRex.Client.Exceptions.PagePelneRexException(PelneRexExceptions.Page.FailedToFindTheCurrentFileContextWithinTheReportViewer, exception){ExceptionCode = "Client-Page-D2BD74DC", ResourceKey = "FailedToFindTheCurrentFileContextWithinTheReportViewer", ResourceFileName = "Page", ResourceGroupName = "Client"};
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture)) {
-                exceptionResult.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToFindTheCurrentFileContextWithinTheReportViewer");
+                exceptionResult.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToFindTheCurrentFileContextWithinTheReportViewer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ExceptionExtensions.AddMetadata(exceptionResult);
         }
@@ -313,7 +313,7 @@ namespace PelneRex.Client.Exceptions
         {
             var exceptionResult = new PelneRex.Client.Exceptions.PagePelneRexException(PelneRexExceptions.Page.FailedToGetAUniquePartNameFromTheCurrentDashboard, exception){ExceptionCode = "Client-Page-31518E4C", ResourceKey = "FailedToGetAUniquePartNameFromTheCurrentDashboard", ResourceFileName = "Page", ResourceGroupName = "Client"};
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture)) {
-                exceptionResult.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToGetAUniquePartNameFromTheCurrentDashboard");
+                exceptionResult.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToGetAUniquePartNameFromTheCurrentDashboard", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ExceptionExtensions.AddMetadata(exceptionResult);
         }
@@ -327,7 +327,7 @@ namespace PelneRex.Client.Exceptions
         {
             var exceptionResult = new PelneRex.Client.Exceptions.PagePelneRexException(PelneRexExceptions.Page.FailedToGetListOfFileIdsOnDecisionRuleDesignerPage, exception){ExceptionCode = "Client-Page-A7641B96", ResourceKey = "FailedToGetListOfFileIdsOnDecisionRuleDesignerPage", ResourceFileName = "Page", ResourceGroupName = "Client"};
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture)) {
-                exceptionResult.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToGetListOfFileIdsOnDecisionRuleDesignerPage");
+                exceptionResult.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToGetListOfFileIdsOnDecisionRuleDesignerPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ExceptionExtensions.AddMetadata(exceptionResult);
         }

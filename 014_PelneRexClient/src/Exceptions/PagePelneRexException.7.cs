@@ -27,7 +27,7 @@ namespace PelneRex.Client.Exceptions
                 // must stay identical to the ResourceKey assigned above and to the accessor name
                 // used for the message. A rename that misses any one of the three breaks the link,
                 // and GetString returns null for an unknown key.
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializePlanSchedulePageAfterItHasBeenShown");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializePlanSchedulePageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata runs last, after the code, resource identifiers and optional invariant
             // text are all set. Whatever it attaches can then rely on those values. Its return
@@ -47,7 +47,7 @@ namespace PelneRex.Client.Exceptions
             var result = new PagePelneRexException(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToInitializePlanSchedulePageBeforeItHasBeenShown, exception) { ExceptionCode = "Client-Page-E7E7738", ResourceKey = "FailedToInitializePlanSchedulePageBeforeItHasBeenShown", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializePlanSchedulePageBeforeItHasBeenShown");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializePlanSchedulePageBeforeItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
         }
@@ -59,7 +59,7 @@ namespace PelneRex.Client.Exceptions
             var result = new PagePelneRexException(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToInitializeReportingPageBeforeItHasBeenShown, exception) { ExceptionCode = "Client-Page-E2D0F580", ResourceKey = "FailedToInitializeReportingPageBeforeItHasBeenShown", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializeReportingPageBeforeItHasBeenShown");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializeReportingPageBeforeItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
         }
@@ -73,7 +73,7 @@ namespace PelneRex.Client.Exceptions
             var result = new PagePelneRexException(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToInitializeSearchComboboxes, exception) { ExceptionCode = "Client-Page-CF9C1B49", ResourceKey = "FailedToInitializeSearchComboboxes", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializeSearchComboboxes");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializeSearchComboboxes", System.Globalization.CultureInfo.InvariantCulture);
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
         }
@@ -83,7 +83,7 @@ namespace PelneRex.Client.Exceptions
             var result = new PagePelneRexException(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToInitializeTheDashboardViewerPage, exception) { ExceptionCode = "Client-Page-C9800DB4", ResourceKey = "FailedToInitializeTheDashboardViewerPage", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializeTheDashboardViewerPage");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializeTheDashboardViewerPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
         }
@@ -93,7 +93,7 @@ namespace PelneRex.Client.Exceptions
             var result = new PagePelneRexException(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToInitializeTheDesignerToolbox, exception) { ExceptionCode = "Client-Page-1638CD1", ResourceKey = "FailedToInitializeTheDesignerToolbox", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializeTheDesignerToolbox");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializeTheDesignerToolbox", System.Globalization.CultureInfo.InvariantCulture);
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
         }
@@ -106,7 +106,7 @@ namespace PelneRex.Client.Exceptions
             var result = new PagePelneRexException(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToInitializeThePage, exception) { ExceptionCode = "Client-Page-F5663B88", ResourceKey = "FailedToInitializeThePage", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializeThePage");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializeThePage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
         }
@@ -116,7 +116,7 @@ namespace PelneRex.Client.Exceptions
             var result = new PagePelneRexException(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToInitializeTheWikiDesignerPage, exception) { ExceptionCode = "Client-Page-B7D1F76B", ResourceKey = "FailedToInitializeTheWikiDesignerPage", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializeTheWikiDesignerPage");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializeTheWikiDesignerPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
         }
@@ -133,7 +133,7 @@ namespace PelneRex.Client.Exceptions
             var result = new PagePelneRexException(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToIntialisePageAfterItHasBeenShown, exception) { ExceptionCode = "Client-Page-C79021C1", ResourceKey = "FailedToIntialisePageAfterItHasBeenShown", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToIntialisePageAfterItHasBeenShown");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToIntialisePageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
         }
@@ -148,7 +148,7 @@ namespace PelneRex.Client.Exceptions
             var result = new PagePelneRexException(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToIntialisePageBeforeItHasBeenShown, exception) { ExceptionCode = "Client-Page-30696CAC", ResourceKey = "FailedToIntialisePageBeforeItHasBeenShown", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToIntialisePageBeforeItHasBeenShown");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToIntialisePageBeforeItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
         }
@@ -162,7 +162,7 @@ namespace PelneRex.Client.Exceptions
             var result = new PagePelneRexException(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToIntialisePageToTestAudience, exception) { ExceptionCode = "Client-Page-B8A7ACD2", ResourceKey = "FailedToIntialisePageToTestAudience", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToIntialisePageToTestAudience");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToIntialisePageToTestAudience", System.Globalization.CultureInfo.InvariantCulture);
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
         }
@@ -172,7 +172,7 @@ namespace PelneRex.Client.Exceptions
             var result = new PagePelneRexException(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToLoadDependentInnerPlansForProvidedPlanViewModel, exception) { ExceptionCode = "Client-Page-89062AEE", ResourceKey = "FailedToLoadDependentInnerPlansForProvidedPlanViewModel", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToLoadDependentInnerPlansForProvidedPlanViewModel");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToLoadDependentInnerPlansForProvidedPlanViewModel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
         }
@@ -182,7 +182,7 @@ namespace PelneRex.Client.Exceptions
             var result = new PagePelneRexException(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToLoadInnerPlanForPlanViewModelProvided, exception) { ExceptionCode = "Client-Page-976C347C", ResourceKey = "FailedToLoadInnerPlanForPlanViewModelProvided", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToLoadInnerPlanForPlanViewModelProvided");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToLoadInnerPlanForPlanViewModelProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
         }
@@ -196,7 +196,7 @@ namespace PelneRex.Client.Exceptions
             var result = new PagePelneRexException(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToLoadLegacyWorkspaceProvided, exception) { ExceptionCode = "Client-Page-D472F55D", ResourceKey = "FailedToLoadLegacyWorkspaceProvided", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToLoadLegacyWorkspaceProvided");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToLoadLegacyWorkspaceProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
         }
@@ -232,7 +232,7 @@ namespace PelneRex.Client.Exceptions
             var result = new PagePelneRexException(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToLoadOneOfSubscriptionGroupDesignerPlugins, exception) { ExceptionCode = "Client-Page-6546A3C8", ResourceKey = "FailedToLoadOneOfSubscriptionGroupDesignerPlugins", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToLoadOneOfSubscriptionGroupDesignerPlugins");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToLoadOneOfSubscriptionGroupDesignerPlugins", System.Globalization.CultureInfo.InvariantCulture);
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
         }
@@ -242,7 +242,7 @@ namespace PelneRex.Client.Exceptions
             var result = new PagePelneRexException(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToLoadResultsForAttachedMessageList, exception) { ExceptionCode = "Client-Page-281D1EFE", ResourceKey = "FailedToLoadResultsForAttachedMessageList", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToLoadResultsForAttachedMessageList");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToLoadResultsForAttachedMessageList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
         }
@@ -278,7 +278,7 @@ namespace PelneRex.Client.Exceptions
             var result = new PagePelneRexException(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToLoadWorkspaceProvided, exception) { ExceptionCode = "Client-Page-207A2BFC", ResourceKey = "FailedToLoadWorkspaceProvided", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToLoadWorkspaceProvided");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToLoadWorkspaceProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
         }
@@ -288,7 +288,7 @@ namespace PelneRex.Client.Exceptions
             var result = new PagePelneRexException(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToNavigateToTheSpecifiedAdministrationNode, exception) { ExceptionCode = "Client-Page-77990535", ResourceKey = "FailedToNavigateToTheSpecifiedAdministrationNode", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToNavigateToTheSpecifiedAdministrationNode");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToNavigateToTheSpecifiedAdministrationNode", System.Globalization.CultureInfo.InvariantCulture);
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
         }
@@ -302,7 +302,7 @@ namespace PelneRex.Client.Exceptions
             var result = new PagePelneRexException(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToPasteTheBlockProvidedOntoTheAudienceCanvas, exception) { ExceptionCode = "Client-Page-DA8DAA1B", ResourceKey = "FailedToPasteTheBlockProvidedOntoTheAudienceCanvas", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToPasteTheBlockProvidedOntoTheAudienceCanvas");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToPasteTheBlockProvidedOntoTheAudienceCanvas", System.Globalization.CultureInfo.InvariantCulture);
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
         }
@@ -312,7 +312,7 @@ namespace PelneRex.Client.Exceptions
             var result = new PagePelneRexException(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToPreviewFile, exception) { ExceptionCode = "Client-Page-856D8F04", ResourceKey = "FailedToPreviewFile", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToPreviewFile");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToPreviewFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
         }
@@ -326,7 +326,7 @@ namespace PelneRex.Client.Exceptions
             var result = new PagePelneRexException(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToProcessEngagementWhiteboardBeforeItIsSaved, exception) { ExceptionCode = "Client-Page-A43DCD6C", ResourceKey = "FailedToProcessEngagementWhiteboardBeforeItIsSaved", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToProcessEngagementWhiteboardBeforeItIsSaved");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToProcessEngagementWhiteboardBeforeItIsSaved", System.Globalization.CultureInfo.InvariantCulture);
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
         }
@@ -340,7 +340,7 @@ namespace PelneRex.Client.Exceptions
             var result = new PagePelneRexException(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToRefreshPanel, exception) { ExceptionCode = "Client-Page-6530304F", ResourceKey = "FailedToRefreshPanel", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToRefreshPanel");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToRefreshPanel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
         }
@@ -350,7 +350,7 @@ namespace PelneRex.Client.Exceptions
             var result = new PagePelneRexException(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToRefreshTheListOfStandardBackgroundImages, exception) { ExceptionCode = "Client-Page-DF4CE25E", ResourceKey = "FailedToRefreshTheListOfStandardBackgroundImages", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToRefreshTheListOfStandardBackgroundImages");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToRefreshTheListOfStandardBackgroundImages", System.Globalization.CultureInfo.InvariantCulture);
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
         }
@@ -364,7 +364,7 @@ namespace PelneRex.Client.Exceptions
             var result = new PagePelneRexException(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToRemovePlanProvidedFromChart, exception) { ExceptionCode = "Client-Page-69BC799A", ResourceKey = "FailedToRemovePlanProvidedFromChart", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToRemovePlanProvidedFromChart");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToRemovePlanProvidedFromChart", System.Globalization.CultureInfo.InvariantCulture);
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
         }
@@ -379,7 +379,7 @@ namespace PelneRex.Client.Exceptions
             var result = new PagePelneRexException(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.FailedToRemoveSelectedAttributes, exception) { ExceptionCode = "Client-Page-9D4ED402", ResourceKey = "FailedToRemoveSelectedAttributes", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToRemoveSelectedAttributes");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToRemoveSelectedAttributes", System.Globalization.CultureInfo.InvariantCulture);
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
         }

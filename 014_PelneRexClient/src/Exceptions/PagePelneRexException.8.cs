@@ -32,7 +32,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The key string must match the property name used for the message above. If one
                 // is renamed without the other, this lookup finds a different entry or none.
-                result.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveAnyActiveSubscriptionGroups");
+                result.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveAnyActiveSubscriptionGroups", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Metadata is added last, after every property including InvariantMessage is set.
             // Anything AddMetadata reads from the object therefore sees final values. Moving it
@@ -60,7 +60,7 @@ namespace PelneRex.Client.Exceptions
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
                 // The key literal repeats the property name above and must be changed with it.
-                result.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveAnyCompanyDetailsButNoErrorWasReturned");
+                result.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveAnyCompanyDetailsButNoErrorWasReturned", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata runs after all properties are assigned, as in every factory here.
             return result.AddMetadata();
@@ -87,7 +87,7 @@ namespace PelneRex.Client.Exceptions
             // Wrapping another exception does not change how the message is chosen.
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveAuditLogResults");
+                result.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveAuditLogResults", System.Globalization.CultureInfo.InvariantCulture);
             }
             // The object is returned, not thrown. The caller decides whether to throw it, log it
             // or show it.
@@ -113,7 +113,7 @@ namespace PelneRex.Client.Exceptions
             // resource culture is not invariant.
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveFlattenedBlockCollectionFromCurrentAudience");
+                result.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveFlattenedBlockCollectionFromCurrentAudience", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -137,7 +137,7 @@ namespace PelneRex.Client.Exceptions
             // Same invariant-culture check as the other factories.
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveHousekeepingLog");
+                result.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveHousekeepingLog", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -159,7 +159,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveInstanceLog");
+                result.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveInstanceLog", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -180,7 +180,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveLatestAudienceSnapshots");
+                result.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveLatestAudienceSnapshots", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -202,7 +202,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveLatestStatusAndUpdateInstance");
+                result.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveLatestStatusAndUpdateInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -224,7 +224,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveListOfAttchedObjectsFromCurrentEngagementWhiteboard");
+                result.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveListOfAttchedObjectsFromCurrentEngagementWhiteboard", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -246,7 +246,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveLogResults");
+                result.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveLogResults", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -268,7 +268,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrievePanelForSpecifiedMetric");
+                result.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrievePanelForSpecifiedMetric", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -289,7 +289,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrievePanelForSpecifiedObject");
+                result.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrievePanelForSpecifiedObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -310,7 +310,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveSqlTraceLogResults");
+                result.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveSqlTraceLogResults", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -332,7 +332,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveStatusUpdatesForAllEngagementActivitiesInEngagementGroup");
+                result.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveStatusUpdatesForAllEngagementActivitiesInEngagementGroup", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -353,7 +353,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveStatusUpdatesForAllWorkflowsInInteraction");
+                result.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveStatusUpdatesForAllWorkflowsInInteraction", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -374,7 +374,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveStatusUpdatesFromServerForThisInstance");
+                result.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveStatusUpdatesFromServerForThisInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -395,7 +395,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveWorkflowInstancesResults");
+                result.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveWorkflowInstancesResults", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -417,7 +417,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToSaveAllTheDashboardParts");
+                result.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToSaveAllTheDashboardParts", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -439,7 +439,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToSaveTheDynamicValidationSettingBeforeTheWikiDesignerPageClosed");
+                result.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToSaveTheDynamicValidationSettingBeforeTheWikiDesignerPageClosed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -460,7 +460,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToSelectNearestElementToCurrentMouseLocation");
+                result.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToSelectNearestElementToCurrentMouseLocation", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -481,7 +481,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToSetCurrentDashboard");
+                result.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToSetCurrentDashboard", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -503,7 +503,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToSetCurrentprocessWithinAudienceDesignerPage");
+                result.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToSetCurrentprocessWithinAudienceDesignerPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -525,7 +525,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToSetDashboardDesignerPageIsDynamicValidationOnSettingBeforePageIsClosed");
+                result.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToSetDashboardDesignerPageIsDynamicValidationOnSettingBeforePageIsClosed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -547,7 +547,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToSetMinitoolbarOnDesignerElementProvided");
+                result.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToSetMinitoolbarOnDesignerElementProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -568,7 +568,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToSetUpSearchOptionsAfterPageHasBeenNavigatedTo");
+                result.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToSetUpSearchOptionsAfterPageHasBeenNavigatedTo", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -590,7 +590,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToShowAddremoveTemplatesPanel");
+                result.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToShowAddremoveTemplatesPanel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }

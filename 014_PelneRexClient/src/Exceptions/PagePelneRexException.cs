@@ -107,7 +107,7 @@ namespace PelneRex.Client.Exceptions
                 // passed here must stay equal to ResourceKey above and to the accessor's name. If
                 // the key is renamed in only one place, ResourceManager.GetString returns null and
                 // InvariantMessage ends up null.
-                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("AnErrorOccurredWhileLoadingModels");
+                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("AnErrorOccurredWhileLoadingModels", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Metadata is added last, after InvariantMessage is set, so the result includes the
             // text in both languages.
@@ -127,7 +127,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("AudienceSnapshotEditDialogWasOpenWithoutBeingLinkedToAudienceSnapshotViewModel");
+                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("AudienceSnapshotEditDialogWasOpenWithoutBeingLinkedToAudienceSnapshotViewModel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePelneRexException>();
         }
@@ -145,7 +145,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("BulkImportWorkerRequiresListextendedlistitemviewmodelArgument");
+                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("BulkImportWorkerRequiresListextendedlistitemviewmodelArgument", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePelneRexException>();
         }
@@ -163,7 +163,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("CurrentDesignerModeDoesNotSupportViewingResults");
+                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("CurrentDesignerModeDoesNotSupportViewingResults", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePelneRexException>();
         }
@@ -214,7 +214,7 @@ namespace PelneRex.Client.Exceptions
             // the invariant one.
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("EngagementGroupLoadedIsNotMarkedAsIsdynamicAndCannotBeLoaded");
+                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("EngagementGroupLoadedIsNotMarkedAsIsdynamicAndCannotBeLoaded", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePelneRexException>();
         }
@@ -232,7 +232,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("EngagementGroupLoaderHasCompletedButNoEngagementGroupWasReturned");
+                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("EngagementGroupLoaderHasCompletedButNoEngagementGroupWasReturned", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePelneRexException>();
         }
@@ -255,7 +255,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The invariant text here comes from the key only. The inner exception is not part
                 // of either message.
-                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("ErrorOccurredWhileInitializingAnalysisPanelPlugins");
+                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("ErrorOccurredWhileInitializingAnalysisPanelPlugins", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePelneRexException>();
         }
@@ -274,7 +274,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("ErrorOccurredWhileInitializingToolbox");
+                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("ErrorOccurredWhileInitializingToolbox", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePelneRexException>();
         }
@@ -296,7 +296,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("ErrorOccurredWhileRecursivelySearchingPlanViewModelsForSpecificPlan");
+                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("ErrorOccurredWhileRecursivelySearchingPlanViewModelsForSpecificPlan", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePelneRexException>();
         }
@@ -317,7 +317,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("ErrorOccurredWhileRecursivelySearchingPlanViewModelsForSpecificPlanStaticId");
+                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("ErrorOccurredWhileRecursivelySearchingPlanViewModelsForSpecificPlanStaticId", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePelneRexException>();
         }
@@ -337,7 +337,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("ErrorOccurredWhileSearchingPlanViewModelsForSpecificPlan");
+                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("ErrorOccurredWhileSearchingPlanViewModelsForSpecificPlan", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePelneRexException>();
         }
@@ -356,7 +356,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("ErrorOccurredWhileSearchingPlanViewModelsForSpecificPlanStaticId");
+                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("ErrorOccurredWhileSearchingPlanViewModelsForSpecificPlanStaticId", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePelneRexException>();
         }
@@ -377,7 +377,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedInitializeEngagementGroupDesignerPageAfterItHasBeenShown");
+                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedInitializeEngagementGroupDesignerPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePelneRexException>();
         }
@@ -397,7 +397,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedInitializeEngagementGroupDesignerPageBeforeItHasBeenShown");
+                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedInitializeEngagementGroupDesignerPageBeforeItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePelneRexException>();
         }
@@ -416,7 +416,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedInitializeInteractionDesignerPageBeforeItHasBeenShown");
+                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedInitializeInteractionDesignerPageBeforeItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePelneRexException>();
         }
@@ -435,7 +435,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedResetDigitalAssetDesignerFrame");
+                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedResetDigitalAssetDesignerFrame", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePelneRexException>();
         }
@@ -456,7 +456,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToActivateAudienceForTesting");
+                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToActivateAudienceForTesting", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePelneRexException>();
         }
@@ -477,7 +477,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToAddFilenameProvidedToBulkFileImportList");
+                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToAddFilenameProvidedToBulkFileImportList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePelneRexException>();
         }
@@ -496,7 +496,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToAddItemToWorkspace");
+                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToAddItemToWorkspace", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePelneRexException>();
         }
@@ -515,7 +515,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToAddListOfLinkedRulesToWorkspace");
+                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToAddListOfLinkedRulesToWorkspace", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePelneRexException>();
         }
@@ -534,7 +534,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToAddMetricPanelToDesigner");
+                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToAddMetricPanelToDesigner", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePelneRexException>();
         }
@@ -553,7 +553,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToAddMetricToDesigner");
+                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToAddMetricToDesigner", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePelneRexException>();
         }
@@ -572,7 +572,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToAddNewOfferDesignerTabBasedOnPluginProvided");
+                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToAddNewOfferDesignerTabBasedOnPluginProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePelneRexException>();
         }
@@ -593,7 +593,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToAddPlanViewToListOfWorkingItems");
+                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToAddPlanViewToListOfWorkingItems", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePelneRexException>();
         }

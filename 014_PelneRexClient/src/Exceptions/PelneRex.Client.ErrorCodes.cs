@@ -111,7 +111,7 @@ namespace PelneRex.Client.Exceptions {
 				// The key string must equal ResourceKey above and the resource property used in
 				// the constructor call. GetString returns null for a key it cannot find, so a
 				// mismatch leaves InvariantMessage null and does not throw.
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("AdapterProvidedIsNull");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("AdapterProvidedIsNull", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			// AddMetadata runs last, once the code, both resource names, the key and the invariant
 			// text are all assigned. Its result, not e itself, is what the caller receives.
@@ -133,7 +133,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("CachedAttributeListIsNotValid");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("CachedAttributeListIsNotValid", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -154,7 +154,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedBuildViewModelTreeProvidedDocumentDatabaseObject");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedBuildViewModelTreeProvidedDocumentDatabaseObject", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -174,7 +174,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddMetricToListProvided");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddMetricToListProvided", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -195,7 +195,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewAdapter");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewAdapter", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -215,7 +215,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewAudienceDefinition");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewAudienceDefinition", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -236,7 +236,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewHierarchyToCurrentDefinition");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewHierarchyToCurrentDefinition", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -256,7 +256,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewLinkedNodeToParentNodeProvided");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewLinkedNodeToParentNodeProvided", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -276,7 +276,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewMetric");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewMetric", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -296,7 +296,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewSQLDatabaseDefinition");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewSQLDatabaseDefinition", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -316,7 +316,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToApplySorting");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToApplySorting", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -336,7 +336,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToBuildOutTreeviewmodelHierarchy");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToBuildOutTreeviewmodelHierarchy", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -356,7 +356,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToClearEditingArea");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToClearEditingArea", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -376,7 +376,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToClearListOfRootFolders");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToClearListOfRootFolders", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -396,7 +396,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToClearSearchFilter");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToClearSearchFilter", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -416,7 +416,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToCommitChangesToDatabase");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToCommitChangesToDatabase", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -436,7 +436,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToCommitChangesToManagedLists");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToCommitChangesToManagedLists", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -456,7 +456,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewCachedAttributeList");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewCachedAttributeList", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -477,7 +477,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewCascadeRuleDefinition");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewCascadeRuleDefinition", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -497,7 +497,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewChannel");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewChannel", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -517,7 +517,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewDatabaseKey");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewDatabaseKey", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -537,7 +537,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewDataProcessProject");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewDataProcessProject", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -557,7 +557,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewDocumentDatabaseDefinition");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewDocumentDatabaseDefinition", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -577,7 +577,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewExternalContentProvider");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewExternalContentProvider", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -597,7 +597,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewFtpLocation");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewFtpLocation", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -617,7 +617,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewProvider");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewProvider", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -637,7 +637,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewResolutionLevel");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewResolutionLevel", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -657,7 +657,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteFulfillmentStateFlows");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteFulfillmentStateFlows", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -677,7 +677,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedAdapters");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedAdapters", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -697,7 +697,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedAudienceSnapshots");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedAudienceSnapshots", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -717,7 +717,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedCachedAttributeList");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedCachedAttributeList", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -737,7 +737,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedCascadeRuleDefinitions");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedCascadeRuleDefinitions", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -757,7 +757,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedChannels");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedChannels", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -777,7 +777,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedDataProcessProject");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedDataProcessProject", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -797,7 +797,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedDocumentDatabaseOfferHistoryDefinitions");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedDocumentDatabaseOfferHistoryDefinitions", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -816,7 +816,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedFtpLocations");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedFtpLocations", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -836,7 +836,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedKeys");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedKeys", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -855,7 +855,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedProviders");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedProviders", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -874,7 +874,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedResolutionLevels");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedResolutionLevels", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -894,7 +894,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToFindParentMetricListForSelectedMetric");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToFindParentMetricListForSelectedMetric", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -914,7 +914,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToGetNestedTableDefinitionFromParentAndViewModel");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToGetNestedTableDefinitionFromParentAndViewModel", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -934,7 +934,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToHandleBroadcastedParameters");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToHandleBroadcastedParameters", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -954,7 +954,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeAudienceDefinitionsAdminPageAfterItHasBeenShown");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeAudienceDefinitionsAdminPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -973,7 +973,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeAudienceSnapshotsConfigurationPageAfterItHasBeenShown");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeAudienceSnapshotsConfigurationPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -993,7 +993,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeCachedAttributeListsConfigurationPageAfterItHasBeenShown");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeCachedAttributeListsConfigurationPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -1013,7 +1013,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeCascadeRuleDefinitionsConfigurationPageAfterItHasBeenShown");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeCascadeRuleDefinitionsConfigurationPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -1033,7 +1033,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeCatalogueConfigurationPageAfterItHasBeenShown");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeCatalogueConfigurationPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -1053,7 +1053,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeChannelsConfigurationPageAfterItHasBeenShown");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeChannelsConfigurationPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -1073,7 +1073,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeCustomerViewsConfigurationPageAfterItHasBeenShown");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeCustomerViewsConfigurationPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -1092,7 +1092,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeDatabaseKeysConfigurationPageAfterItHasBeenShown");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeDatabaseKeysConfigurationPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -1111,7 +1111,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeDataProcessProjectsConfigurationPageAfterItHasBeenShown");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeDataProcessProjectsConfigurationPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -1131,7 +1131,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeDocumentDatabaseDefinitionsConfigurationPageAfterItHasBeenShown");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeDocumentDatabaseDefinitionsConfigurationPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -1151,7 +1151,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeDocumentDatabaseOfferHistoryDefinitionsConfigurationPageAfterItHasBeenShown");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeDocumentDatabaseOfferHistoryDefinitionsConfigurationPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -1171,7 +1171,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeExternalContentProvidersPageAfterItHasLoaded");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeExternalContentProvidersPageAfterItHasLoaded", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -1191,7 +1191,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeFileTypeApprovalConfigurationPageAfterItHasBeenShown");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeFileTypeApprovalConfigurationPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -1210,7 +1210,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeFtpLocationsConfigurationPageAfterItHasBeenShown");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeFtpLocationsConfigurationPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -1230,7 +1230,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeJoinsConfigurationPageAfterItHasBeenShown");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeJoinsConfigurationPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -1250,7 +1250,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeManagedListsConfigurationPageAfterItHasBeenShown");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeManagedListsConfigurationPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -1272,7 +1272,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeOrganizationHierarchiesAfterItHasBeenShown");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeOrganizationHierarchiesAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -1292,7 +1292,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeQueueProvidersPageAfterItHasLoaded");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeQueueProvidersPageAfterItHasLoaded", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -1311,7 +1311,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeResolutionLevelsConfigurationPageAfterItHasBeenShown");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeResolutionLevelsConfigurationPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -1331,7 +1331,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeSeedsAdminPageAfterItHasBeenShown");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeSeedsAdminPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -1351,7 +1351,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeStateFlowsAdministrationPageAfterItHasBeenShown");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeStateFlowsAdministrationPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -1371,7 +1371,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeWebAnalyticAdaptersConfigurationPageAfterItHasBeenShown");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeWebAnalyticAdaptersConfigurationPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -1390,7 +1390,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeWebPublishSitesPageAfterItHasBeenShown");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeWebPublishSitesPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -1411,7 +1411,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToLoadChannelAdministrationDesignerPlugins");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToLoadChannelAdministrationDesignerPlugins", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -1431,7 +1431,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToLoadExternalContentProviderAdminPlugins");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToLoadExternalContentProviderAdminPlugins", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -1450,7 +1450,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToLoadFileApproverAdministrationDesignerPlugins");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToLoadFileApproverAdministrationDesignerPlugins", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -1469,7 +1469,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToLoadListOfSQLDatabaseDefinitions");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToLoadListOfSQLDatabaseDefinitions", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -1491,7 +1491,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToLoadQueueProviderAdminPlugins");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToLoadQueueProviderAdminPlugins", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -1512,7 +1512,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToLoadRootFolders");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToLoadRootFolders", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -1557,7 +1557,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToLoadWebAdaptersDesignerPlugins");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToLoadWebAdaptersDesignerPlugins", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -1577,7 +1577,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToRefreshCatalog");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToRefreshCatalog", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -1597,7 +1597,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToRefreshDocumentDatabaseOfferHistoryDefinitionsConfigurationPage");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToRefreshDocumentDatabaseOfferHistoryDefinitionsConfigurationPage", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -1617,7 +1617,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToRefreshPage");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToRefreshPage", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -1636,7 +1636,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToReloadListOfAudienceDefinitions");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToReloadListOfAudienceDefinitions", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -1656,7 +1656,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToReloadSnapshotsFromServer");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToReloadSnapshotsFromServer", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -1675,7 +1675,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToRemoveSelectedSimpleJoinsFromMultipleJoin");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToRemoveSelectedSimpleJoinsFromMultipleJoin", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -1695,7 +1695,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToReSyncCatalogWithDatawarehouse");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToReSyncCatalogWithDatawarehouse", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -1715,7 +1715,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToSaveChanges");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToSaveChanges", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -1734,7 +1734,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToSaveChangesMadeToDataProcessProjects");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToSaveChangesMadeToDataProcessProjects", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -1753,7 +1753,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToSaveChangesToAdapters");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToSaveChangesToAdapters", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -1772,7 +1772,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToSaveChangesToAudienceSnapshots");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToSaveChangesToAudienceSnapshots", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -1792,7 +1792,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToSaveChangesToServer");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToSaveChangesToServer", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -1811,7 +1811,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToSaveOrganizationDefinitionChangesToServer");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToSaveOrganizationDefinitionChangesToServer", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -1830,7 +1830,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToSaveSeedChangesToServer");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToSaveSeedChangesToServer", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -1850,7 +1850,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToShowMenuToChooseWhatManagedListToAdd");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToShowMenuToChooseWhatManagedListToAdd", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -1869,7 +1869,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToUpdateCurrentDefinitionFromParentTableDefinitionViewModel");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToUpdateCurrentDefinitionFromParentTableDefinitionViewModel", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -1888,7 +1888,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToUpdateCurrentListOfHierarchies");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToUpdateCurrentListOfHierarchies", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -1908,7 +1908,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToUpdateDesignerForConnectorProvided");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToUpdateDesignerForConnectorProvided", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -1927,7 +1927,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToUpdateJoinsListFilter");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToUpdateJoinsListFilter", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -1946,7 +1946,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToUpdateListOfSelectedRootFoldersUsingRootfoldernamesProvided");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToUpdateListOfSelectedRootFoldersUsingRootfoldernamesProvided", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -1965,7 +1965,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToUpdatePageForSelectedItem");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToUpdatePageForSelectedItem", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -1984,7 +1984,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToUpdateParentTreeviewViewModelBasedOnCurrentDefinition");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToUpdateParentTreeviewViewModelBasedOnCurrentDefinition", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -2003,7 +2003,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToUpdateSelectedRootFoldersConverterAndListbox");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToUpdateSelectedRootFoldersConverterAndListbox", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -2022,7 +2022,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToUpdateTreeviewWithCurrentDatabasesCatalog");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToUpdateTreeviewWithCurrentDatabasesCatalog", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -2041,7 +2041,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToUpdateWarningArea");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToUpdateWarningArea", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -2060,7 +2060,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedUpdateDocumentTreeViewUsingCurrentlySelectedDocumentDatabaseDefinition");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedUpdateDocumentTreeViewUsingCurrentlySelectedDocumentDatabaseDefinition", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -2080,7 +2080,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("RootfolderworkerCompletedButResultWasNotExpected");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("RootfolderworkerCompletedButResultWasNotExpected", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -2125,7 +2125,7 @@ namespace PelneRex.Client.Exceptions {
 			e.ResourceGroupName = "Client";
 			if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
 			{
-				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("TheViewmodelProvidedNeedsToBeEitherDatabaseTableViewModelOrDatabaseColumnViewModel");
+				e.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("TheViewmodelProvidedNeedsToBeEitherDatabaseTableViewModelOrDatabaseColumnViewModel", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}

@@ -73,7 +73,7 @@ namespace PelneRex.Client.Exceptions
             // invariant culture. Otherwise Message already holds that text.
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.ResonanceCommandHandler.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToCloseTheOpenFileToolWindows");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToCloseTheOpenFileToolWindows", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<ResonanceCommandHandlerPelneRexException>();
         }
@@ -84,7 +84,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new ResonanceCommandHandlerPelneRexException(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.ResonanceCommandHandler.FailedToDisplayTheSQLForTheSelectionRule, exception) { ExceptionCode = "Client-ResonanceCommandHandler-4C20C1F1", ResourceKey = "FailedToDisplayTheSQLForTheSelectionRule", ResourceFileName = "ResonanceCommandHandler", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.ResonanceCommandHandler.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToDisplayTheSQLForTheSelectionRule");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToDisplayTheSQLForTheSelectionRule", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<ResonanceCommandHandlerPelneRexException>();
         }
@@ -95,7 +95,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new ResonanceCommandHandlerPelneRexException(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.ResonanceCommandHandler.FailedToDisplayTheSQLTraceLogForTheSelectionRule, exception) { ExceptionCode = "Client-ResonanceCommandHandler-F813968E", ResourceKey = "FailedToDisplayTheSQLTraceLogForTheSelectionRule", ResourceFileName = "ResonanceCommandHandler", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.ResonanceCommandHandler.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToDisplayTheSQLTraceLogForTheSelectionRule");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToDisplayTheSQLTraceLogForTheSelectionRule", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<ResonanceCommandHandlerPelneRexException>();
         }

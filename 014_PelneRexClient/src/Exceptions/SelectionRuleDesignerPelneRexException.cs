@@ -110,7 +110,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The lookup key is the same string as ResourceKey above. Renaming the resource
                 // entry requires changing both strings and the accessor property together.
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.SelectionRuleDesigner.ResourceManager.GetString("FailedToApplyWaterfallCriterionCountsToRootViewModel");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.SelectionRuleDesigner.ResourceManager.GetString("FailedToApplyWaterfallCriterionCountsToRootViewModel", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Metadata is added after InvariantMessage has been decided, so it sees the final
             // state of the exception.
@@ -136,7 +136,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.SelectionRuleDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.SelectionRuleDesigner.ResourceManager.GetString("FailedToClearIsbeingcutPropertyOnOneOfViewModelsInThisSelectionRule");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.SelectionRuleDesigner.ResourceManager.GetString("FailedToClearIsbeingcutPropertyOnOneOfViewModelsInThisSelectionRule", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -160,7 +160,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.SelectionRuleDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.SelectionRuleDesigner.ResourceManager.GetString("FailedToClearWaterfallCriterionCountsFromRootViewModel");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.SelectionRuleDesigner.ResourceManager.GetString("FailedToClearWaterfallCriterionCountsFromRootViewModel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -184,7 +184,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.SelectionRuleDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.SelectionRuleDesigner.ResourceManager.GetString("FailedToCreateNewSelectionrulepanelObject");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.SelectionRuleDesigner.ResourceManager.GetString("FailedToCreateNewSelectionrulepanelObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -208,7 +208,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.SelectionRuleDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.SelectionRuleDesigner.ResourceManager.GetString("FailedToDropAttributeOntoCriteriaTree");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.SelectionRuleDesigner.ResourceManager.GetString("FailedToDropAttributeOntoCriteriaTree", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -232,7 +232,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.SelectionRuleDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.SelectionRuleDesigner.ResourceManager.GetString("FailedToDropRuleOntoCriteriaTree");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.SelectionRuleDesigner.ResourceManager.GetString("FailedToDropRuleOntoCriteriaTree", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -256,7 +256,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.SelectionRuleDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.SelectionRuleDesigner.ResourceManager.GetString("FailedToExpandAllItemsInSelectionRulePanel");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.SelectionRuleDesigner.ResourceManager.GetString("FailedToExpandAllItemsInSelectionRulePanel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -279,7 +279,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.SelectionRuleDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.SelectionRuleDesigner.ResourceManager.GetString("FailedToExpandAssociationProvided");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.SelectionRuleDesigner.ResourceManager.GetString("FailedToExpandAssociationProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -303,7 +303,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.SelectionRuleDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.SelectionRuleDesigner.ResourceManager.GetString("FailedToGetAnyWarningMessagesFromOriginalSourceObjectProvided");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.SelectionRuleDesigner.ResourceManager.GetString("FailedToGetAnyWarningMessagesFromOriginalSourceObjectProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -327,7 +327,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.SelectionRuleDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.SelectionRuleDesigner.ResourceManager.GetString("FailedToPasteCriterionIntoNewLocation");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.SelectionRuleDesigner.ResourceManager.GetString("FailedToPasteCriterionIntoNewLocation", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -351,7 +351,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.SelectionRuleDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.SelectionRuleDesigner.ResourceManager.GetString("FailedToResetWaterfallCriterionCountsAtRootViewModel");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.SelectionRuleDesigner.ResourceManager.GetString("FailedToResetWaterfallCriterionCountsAtRootViewModel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -375,7 +375,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.SelectionRuleDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.SelectionRuleDesigner.ResourceManager.GetString("FailedToUpdateViewModel");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.SelectionRuleDesigner.ResourceManager.GetString("FailedToUpdateViewModel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -399,7 +399,7 @@ namespace PelneRex.Client.Exceptions
             // The same culture check applies here even though there is no inner exception.
             if (!PelneRexExceptions.SelectionRuleDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.SelectionRuleDesigner.ResourceManager.GetString("SelectedMenuItemHasNoWarningMessageWithAdditionalHelp");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.SelectionRuleDesigner.ResourceManager.GetString("SelectedMenuItemHasNoWarningMessageWithAdditionalHelp", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }

@@ -74,7 +74,7 @@ namespace PelneRex.Client.Exceptions
                 // GetString with no culture argument uses the current UI culture unless the
                 // resource class is built otherwise; which text it returns depends on that
                 // generated class.
-                userException.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.SelectionRuleDesigner.ResourceManager.GetString("CannotDropSelectionRuleOntoItself");
+                userException.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.SelectionRuleDesigner.ResourceManager.GetString("CannotDropSelectionRuleOntoItself", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException
                 .AddMetadata();
@@ -96,7 +96,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Client.Exceptions.Globalization.UserExceptions.SelectionRuleDesigner.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.SelectionRuleDesigner.ResourceManager.GetString("FailedToEmbedSelectionRule");
+                userException.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.SelectionRuleDesigner.ResourceManager.GetString("FailedToEmbedSelectionRule", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException
                 .AddMetadata();
@@ -118,7 +118,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Client.Exceptions.Globalization.UserExceptions.SelectionRuleDesigner.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.SelectionRuleDesigner.ResourceManager.GetString("ThereAreNoWarningMessagesToDisplay");
+                userException.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.SelectionRuleDesigner.ResourceManager.GetString("ThereAreNoWarningMessagesToDisplay", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException
                 .AddMetadata();
@@ -136,7 +136,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Client.Exceptions.Globalization.UserExceptions.SelectionRuleDesigner.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.SelectionRuleDesigner.ResourceManager.GetString("ThisRuleCannotBeAddedToThisSelectionRule");
+                userException.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.SelectionRuleDesigner.ResourceManager.GetString("ThisRuleCannotBeAddedToThisSelectionRule", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException
                 .AddMetadata();

@@ -96,7 +96,7 @@ namespace PelneRex.Client.Exceptions
             // factories.
             if (!PelneRexExceptions.Service.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Service.ResourceManager.GetString("NoHttpclientCouldBeCreatedAsThereIsNoAccesstokenAvailableAndNoUsernamepasswordWasSuppliedToRetrieveNewOne");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Service.ResourceManager.GetString("NoHttpclientCouldBeCreatedAsThereIsNoAccesstokenAvailableAndNoUsernamepasswordWasSuppliedToRetrieveNewOne", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -120,7 +120,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Service.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Service.ResourceManager.GetString("UnableToDeserializeResponseInfo");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Service.ResourceManager.GetString("UnableToDeserializeResponseInfo", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is applied last, after InvariantMessage.
             return ex.AddMetadata();

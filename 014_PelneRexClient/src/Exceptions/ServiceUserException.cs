@@ -64,7 +64,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Client.Exceptions.Globalization.UserExceptions.Service.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Service.ResourceManager.GetString("CurrentLoginSessionCouldNotBeRefreshed");
+                userException.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Service.ResourceManager.GetString("CurrentLoginSessionCouldNotBeRefreshed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException
                 .AddMetadata();
@@ -86,7 +86,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Client.Exceptions.Globalization.UserExceptions.Service.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Service.ResourceManager.GetString("FailedToValidateLoginSettings");
+                userException.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Service.ResourceManager.GetString("FailedToValidateLoginSettings", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException
                 .AddMetadata();
@@ -108,7 +108,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Client.Exceptions.Globalization.UserExceptions.Service.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Service.ResourceManager.GetString("LoginSettingsAreCurrentlyBlank");
+                userException.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Service.ResourceManager.GetString("LoginSettingsAreCurrentlyBlank", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException
                 .AddMetadata();
@@ -126,7 +126,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Client.Exceptions.Globalization.UserExceptions.Service.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Service.ResourceManager.GetString("OneOrMoreLoginSettingsAreEmpty");
+                userException.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Service.ResourceManager.GetString("OneOrMoreLoginSettingsAreEmpty", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException
                 .AddMetadata();
@@ -148,7 +148,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Client.Exceptions.Globalization.UserExceptions.Service.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Service.ResourceManager.GetString("ServerCouldBeContactedButPelneRexInteractionIsEitherNotInstalledOrConfiguredCorrectlyAsUnexpectedDataIsBeingReturnedPleaseContactYourSystemAdministrator");
+                userException.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Service.ResourceManager.GetString("ServerCouldBeContactedButPelneRexInteractionIsEitherNotInstalledOrConfiguredCorrectlyAsUnexpectedDataIsBeingReturnedPleaseContactYourSystemAdministrator", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException
                 .AddMetadata();
@@ -170,7 +170,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Client.Exceptions.Globalization.UserExceptions.Service.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Service.ResourceManager.GetString("SignInWasCanceledByUser");
+                userException.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Service.ResourceManager.GetString("SignInWasCanceledByUser", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException
                 .AddMetadata();
@@ -188,7 +188,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Client.Exceptions.Globalization.UserExceptions.Service.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Service.ResourceManager.GetString("SignInWasCanceledByUserOrAccessWasDenied");
+                userException.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Service.ResourceManager.GetString("SignInWasCanceledByUserOrAccessWasDenied", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException
                 .AddMetadata();
@@ -206,7 +206,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Client.Exceptions.Globalization.UserExceptions.Service.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Service.ResourceManager.GetString("UnableToAuthenticateUser");
+                userException.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Service.ResourceManager.GetString("UnableToAuthenticateUser", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException
                 .AddMetadata();
@@ -228,7 +228,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Client.Exceptions.Globalization.UserExceptions.Service.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Service.ResourceManager.GetString("UsernameOrPasswordIsIncorrect");
+                userException.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Service.ResourceManager.GetString("UsernameOrPasswordIsIncorrect", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException
                 .AddMetadata();
@@ -250,7 +250,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Client.Exceptions.Globalization.UserExceptions.Service.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Service.ResourceManager.GetString("YourAccountHasNotBeenApprovedToLogin");
+                userException.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Service.ResourceManager.GetString("YourAccountHasNotBeenApprovedToLogin", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException
                 .AddMetadata();
@@ -268,7 +268,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Client.Exceptions.Globalization.UserExceptions.Service.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Service.ResourceManager.GetString("YourAccountIsCurrentlyLockedOut");
+                userException.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Service.ResourceManager.GetString("YourAccountIsCurrentlyLockedOut", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException
                 .AddMetadata();

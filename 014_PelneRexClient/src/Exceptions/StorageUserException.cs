@@ -86,7 +86,7 @@ namespace PelneRex.Client.Exceptions
                 // culture. If the resource class's Culture is set, this copy can differ from
                 // Message. The key string must match the property used for Message on the line
                 // above, or the two texts will describe different errors.
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("AnyFileType");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("AnyFileType", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata must stay the last step, after InvariantMessage is assigned, so that any
             // metadata it records includes the invariant text.
@@ -99,7 +99,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.AnyValidFileType, exception) { ExceptionCode = "Client-Storage-B23C9B94", ResourceKey = "AnyValidFileType", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("AnyValidFileType");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("AnyValidFileType", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -112,7 +112,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.CouldNotCreateExternalFolder) { ExceptionCode = "Client-Storage-73E90963", ResourceKey = "CouldNotCreateExternalFolder", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("CouldNotCreateExternalFolder");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("CouldNotCreateExternalFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -123,7 +123,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.CurrentsessionHasNotBeenInitialisedOnDetailsPaneControl, exception) { ExceptionCode = "Client-Storage-93B28E33", ResourceKey = "CurrentsessionHasNotBeenInitialisedOnDetailsPaneControl", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("CurrentsessionHasNotBeenInitialisedOnDetailsPaneControl");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("CurrentsessionHasNotBeenInitialisedOnDetailsPaneControl", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -138,7 +138,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.CurrentsessionMustBeInitialisedBeforeInitialisingTagList, exception) { ExceptionCode = "Client-Storage-9E733D7", ResourceKey = "CurrentsessionMustBeInitialisedBeforeInitialisingTagList", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("CurrentsessionMustBeInitialisedBeforeInitialisingTagList");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("CurrentsessionMustBeInitialisedBeforeInitialisingTagList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -149,7 +149,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.DestinationFolderForCopypasteOperationCouldBeDetermined) { ExceptionCode = "Client-Storage-4EF81F39", ResourceKey = "DestinationFolderForCopypasteOperationCouldBeDetermined", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("DestinationFolderForCopypasteOperationCouldBeDetermined");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("DestinationFolderForCopypasteOperationCouldBeDetermined", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -160,7 +160,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ErrorOccurredWhileCopyingSelectedFilesfoldersToClipboard, exception) { ExceptionCode = "Client-Storage-B05EEED7", ResourceKey = "ErrorOccurredWhileCopyingSelectedFilesfoldersToClipboard", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("ErrorOccurredWhileCopyingSelectedFilesfoldersToClipboard");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("ErrorOccurredWhileCopyingSelectedFilesfoldersToClipboard", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -171,7 +171,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ErrorOccurredWhileFailedToNavigateToFolderPathProvided, exception) { ExceptionCode = "Client-Storage-3872000A", ResourceKey = "ErrorOccurredWhileFailedToNavigateToFolderPathProvided", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("ErrorOccurredWhileFailedToNavigateToFolderPathProvided");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("ErrorOccurredWhileFailedToNavigateToFolderPathProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -182,7 +182,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ErrorOccurredWhileMovingFile, exception) { ExceptionCode = "Client-Storage-CDA2BAE4", ResourceKey = "ErrorOccurredWhileMovingFile", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("ErrorOccurredWhileMovingFile");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("ErrorOccurredWhileMovingFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -193,7 +193,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ErrorOccurredWhileMovingSelectedFilesfolders, exception) { ExceptionCode = "Client-Storage-932709E5", ResourceKey = "ErrorOccurredWhileMovingSelectedFilesfolders", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("ErrorOccurredWhileMovingSelectedFilesfolders");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("ErrorOccurredWhileMovingSelectedFilesfolders", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -204,7 +204,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ErrorOccurredWhilePastingCopiedFilesIntoSelectedFolder, exception) { ExceptionCode = "Client-Storage-9226F720", ResourceKey = "ErrorOccurredWhilePastingCopiedFilesIntoSelectedFolder", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("ErrorOccurredWhilePastingCopiedFilesIntoSelectedFolder");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("ErrorOccurredWhilePastingCopiedFilesIntoSelectedFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -215,7 +215,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ErrorOccurredWhileSearchingForItems, exception) { ExceptionCode = "Client-Storage-E98E3DFF", ResourceKey = "ErrorOccurredWhileSearchingForItems", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("ErrorOccurredWhileSearchingForItems");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("ErrorOccurredWhileSearchingForItems", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -226,7 +226,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToAddNewGroupToFolderPermissions, exception) { ExceptionCode = "Client-Storage-1469BDE7", ResourceKey = "FailedToAddNewGroupToFolderPermissions", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToAddNewGroupToFolderPermissions");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToAddNewGroupToFolderPermissions", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -237,7 +237,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToAddNewMenuItemsToFileContextMenu, exception) { ExceptionCode = "Client-Storage-F46F78BD", ResourceKey = "FailedToAddNewMenuItemsToFileContextMenu", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToAddNewMenuItemsToFileContextMenu");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToAddNewMenuItemsToFileContextMenu", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -248,7 +248,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToAddNewMenuItemsToSerializorObjectContextMenu, exception) { ExceptionCode = "Client-Storage-624979BE", ResourceKey = "FailedToAddNewMenuItemsToSerializorObjectContextMenu", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToAddNewMenuItemsToSerializorObjectContextMenu");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToAddNewMenuItemsToSerializorObjectContextMenu", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -259,7 +259,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToAddSelectedFilesToListOfFilesToImport, exception) { ExceptionCode = "Client-Storage-2F8A0366", ResourceKey = "FailedToAddSelectedFilesToListOfFilesToImport", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToAddSelectedFilesToListOfFilesToImport");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToAddSelectedFilesToListOfFilesToImport", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -270,7 +270,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToApplyChangesToCurrentFile, exception) { ExceptionCode = "Client-Storage-E9894901", ResourceKey = "FailedToApplyChangesToCurrentFile", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToApplyChangesToCurrentFile");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToApplyChangesToCurrentFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -281,7 +281,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToApplyNewNameToStorageItem, exception) { ExceptionCode = "Client-Storage-533C7620", ResourceKey = "FailedToApplyNewNameToStorageItem", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToApplyNewNameToStorageItem");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToApplyNewNameToStorageItem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -292,7 +292,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToApplySortingToSourceObjectProvided, exception) { ExceptionCode = "Client-Storage-CE901F52", ResourceKey = "FailedToApplySortingToSourceObjectProvided", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToApplySortingToSourceObjectProvided");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToApplySortingToSourceObjectProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -307,7 +307,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToCancelDelayedSearch, exception) { ExceptionCode = "Client-Storage-4B566A", ResourceKey = "FailedToCancelDelayedSearch", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToCancelDelayedSearch");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToCancelDelayedSearch", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -318,7 +318,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToCheckAndUpdateEditedObjectAndReturnIt, exception) { ExceptionCode = "Client-Storage-DD28FC1E", ResourceKey = "FailedToCheckAndUpdateEditedObjectAndReturnIt", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToCheckAndUpdateEditedObjectAndReturnIt");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToCheckAndUpdateEditedObjectAndReturnIt", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -329,7 +329,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToCloseFolderPermissionsWindow, exception) { ExceptionCode = "Client-Storage-4D826E82", ResourceKey = "FailedToCloseFolderPermissionsWindow", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToCloseFolderPermissionsWindow");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToCloseFolderPermissionsWindow", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -340,7 +340,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToCreateJobToCopySelectedFilesToSelectedClient, exception) { ExceptionCode = "Client-Storage-F59B7E48", ResourceKey = "FailedToCreateJobToCopySelectedFilesToSelectedClient", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToCreateJobToCopySelectedFilesToSelectedClient");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToCreateJobToCopySelectedFilesToSelectedClient", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -351,7 +351,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToCreateJobToImportSelectedFiles, exception) { ExceptionCode = "Client-Storage-D59FF8DD", ResourceKey = "FailedToCreateJobToImportSelectedFiles", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToCreateJobToImportSelectedFiles");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToCreateJobToImportSelectedFiles", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -362,7 +362,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToDeleteSelectedItems, exception) { ExceptionCode = "Client-Storage-14F4424C", ResourceKey = "FailedToDeleteSelectedItems", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToDeleteSelectedItems");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToDeleteSelectedItems", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -373,7 +373,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToEmptyRecycleBin, exception) { ExceptionCode = "Client-Storage-B872A6DF", ResourceKey = "FailedToEmptyRecycleBin", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToEmptyRecycleBin");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToEmptyRecycleBin", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -384,7 +384,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToExecuteRequestsearchEvent, exception) { ExceptionCode = "Client-Storage-667EFCAA", ResourceKey = "FailedToExecuteRequestsearchEvent", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToExecuteRequestsearchEvent");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToExecuteRequestsearchEvent", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -395,7 +395,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToExportSelectedFilesfolders, exception) { ExceptionCode = "Client-Storage-E3CC51C5", ResourceKey = "FailedToExportSelectedFilesfolders", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToExportSelectedFilesfolders");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToExportSelectedFilesfolders", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -406,7 +406,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToFindTreeviewItemForSpecifiedItem, exception) { ExceptionCode = "Client-Storage-2C0504F7", ResourceKey = "FailedToFindTreeviewItemForSpecifiedItem", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToFindTreeviewItemForSpecifiedItem");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToFindTreeviewItemForSpecifiedItem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -417,7 +417,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToFinishStorageItemDialog, exception) { ExceptionCode = "Client-Storage-543847BF", ResourceKey = "FailedToFinishStorageItemDialog", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToFinishStorageItemDialog");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToFinishStorageItemDialog", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -428,7 +428,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToGetAssetDetailsForStorageItemProvided, exception) { ExceptionCode = "Client-Storage-8FBE3A28", ResourceKey = "FailedToGetAssetDetailsForStorageItemProvided", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToGetAssetDetailsForStorageItemProvided");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToGetAssetDetailsForStorageItemProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -439,7 +439,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToHideRefreshingAnimationPanel, exception) { ExceptionCode = "Client-Storage-2D89E75", ResourceKey = "FailedToHideRefreshingAnimationPanel", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToHideRefreshingAnimationPanel");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToHideRefreshingAnimationPanel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -450,7 +450,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToInitializeUserFolderDetails, exception) { ExceptionCode = "Client-Storage-94F7F3A5", ResourceKey = "FailedToInitializeUserFolderDetails", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToInitializeUserFolderDetails");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToInitializeUserFolderDetails", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -461,7 +461,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToIntialiseTagList, exception) { ExceptionCode = "Client-Storage-18281DBE", ResourceKey = "FailedToIntialiseTagList", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToIntialiseTagList");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToIntialiseTagList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -472,7 +472,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToLoadContentsOfSelectedFolder, exception) { ExceptionCode = "Client-Storage-E79EB538", ResourceKey = "FailedToLoadContentsOfSelectedFolder", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToLoadContentsOfSelectedFolder");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToLoadContentsOfSelectedFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -483,7 +483,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToLoadObjectFromServer, exception) { ExceptionCode = "Client-Storage-93B8E336", ResourceKey = "FailedToLoadObjectFromServer", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToLoadObjectFromServer");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToLoadObjectFromServer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -494,7 +494,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToLoadRootFolders, exception) { ExceptionCode = "Client-Storage-FA8F9989", ResourceKey = "FailedToLoadRootFolders", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToLoadRootFolders");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToLoadRootFolders", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -505,7 +505,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToMoveToNextPage, exception) { ExceptionCode = "Client-Storage-B3B0E934", ResourceKey = "FailedToMoveToNextPage", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToMoveToNextPage");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToMoveToNextPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -516,7 +516,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToMoveToNextSearchResultsPage, exception) { ExceptionCode = "Client-Storage-CD9DBFD0", ResourceKey = "FailedToMoveToNextSearchResultsPage", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToMoveToNextSearchResultsPage");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToMoveToNextSearchResultsPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -527,7 +527,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToMoveToPreviousPage, exception) { ExceptionCode = "Client-Storage-C44C4A0C", ResourceKey = "FailedToMoveToPreviousPage", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToMoveToPreviousPage");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToMoveToPreviousPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -538,7 +538,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToMoveToPreviousSearchResultsPage, exception) { ExceptionCode = "Client-Storage-C6463710", ResourceKey = "FailedToMoveToPreviousSearchResultsPage", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToMoveToPreviousSearchResultsPage");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToMoveToPreviousSearchResultsPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -549,7 +549,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToOpenSelectedVersionOfFile, exception) { ExceptionCode = "Client-Storage-883EEE16", ResourceKey = "FailedToOpenSelectedVersionOfFile", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToOpenSelectedVersionOfFile");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToOpenSelectedVersionOfFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -560,7 +560,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToPutItemIntoEditMode, exception) { ExceptionCode = "Client-Storage-35E35527", ResourceKey = "FailedToPutItemIntoEditMode", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToPutItemIntoEditMode");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToPutItemIntoEditMode", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -571,7 +571,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToRaiseAfterviewmodelchangedeventEventFromStorageTreeView, exception) { ExceptionCode = "Client-Storage-1DB47986", ResourceKey = "FailedToRaiseAfterviewmodelchangedeventEventFromStorageTreeView", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToRaiseAfterviewmodelchangedeventEventFromStorageTreeView");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToRaiseAfterviewmodelchangedeventEventFromStorageTreeView", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -582,7 +582,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToRefreshFileList, exception) { ExceptionCode = "Client-Storage-F5D7ABED", ResourceKey = "FailedToRefreshFileList", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToRefreshFileList");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToRefreshFileList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -593,7 +593,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToRefreshFolderContents, exception) { ExceptionCode = "Client-Storage-58C5FD41", ResourceKey = "FailedToRefreshFolderContents", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToRefreshFolderContents");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToRefreshFolderContents", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -604,7 +604,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToReloadSearchResultGroups, exception) { ExceptionCode = "Client-Storage-722DDB0A", ResourceKey = "FailedToReloadSearchResultGroups", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToReloadSearchResultGroups");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToReloadSearchResultGroups", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -615,7 +615,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToRemoveGroupFromFolderPermissions, exception) { ExceptionCode = "Client-Storage-A5384CFD", ResourceKey = "FailedToRemoveGroupFromFolderPermissions", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToRemoveGroupFromFolderPermissions");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToRemoveGroupFromFolderPermissions", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -626,7 +626,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToRestoreChosenItem, exception) { ExceptionCode = "Client-Storage-5127EF75", ResourceKey = "FailedToRestoreChosenItem", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToRestoreChosenItem");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToRestoreChosenItem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -637,7 +637,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToRetrieveAndShowVersionHistoryForCurrentFile, exception) { ExceptionCode = "Client-Storage-29533E20", ResourceKey = "FailedToRetrieveAndShowVersionHistoryForCurrentFile", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToRetrieveAndShowVersionHistoryForCurrentFile");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToRetrieveAndShowVersionHistoryForCurrentFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -648,7 +648,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToRetrieveUserGroupsFromSystem, exception) { ExceptionCode = "Client-Storage-FAC5B17C", ResourceKey = "FailedToRetrieveUserGroupsFromSystem", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToRetrieveUserGroupsFromSystem");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToRetrieveUserGroupsFromSystem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -659,7 +659,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToSaveSpecificVersionAsNewFile, exception) { ExceptionCode = "Client-Storage-1B180783", ResourceKey = "FailedToSaveSpecificVersionAsNewFile", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToSaveSpecificVersionAsNewFile");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToSaveSpecificVersionAsNewFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -670,7 +670,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToSelectFolderByIdInStorageItemTreeView, exception) { ExceptionCode = "Client-Storage-C81CF0FC", ResourceKey = "FailedToSelectFolderByIdInStorageItemTreeView", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToSelectFolderByIdInStorageItemTreeView");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToSelectFolderByIdInStorageItemTreeView", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -681,7 +681,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToSelectTemplate, exception) { ExceptionCode = "Client-Storage-73919144", ResourceKey = "FailedToSelectTemplate", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToSelectTemplate");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToSelectTemplate", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -692,7 +692,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToShowDialogToCopyFilesToOtherClients, exception) { ExceptionCode = "Client-Storage-6B0A9E8D", ResourceKey = "FailedToShowDialogToCopyFilesToOtherClients", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToShowDialogToCopyFilesToOtherClients");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToShowDialogToCopyFilesToOtherClients", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -703,7 +703,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToShowFileConflictDialog, exception) { ExceptionCode = "Client-Storage-BC217803", ResourceKey = "FailedToShowFileConflictDialog", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToShowFileConflictDialog");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToShowFileConflictDialog", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -714,7 +714,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToShowFileInformationDialog, exception) { ExceptionCode = "Client-Storage-B35262B5", ResourceKey = "FailedToShowFileInformationDialog", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToShowFileInformationDialog");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToShowFileInformationDialog", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -725,7 +725,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToShowFolderSecurityDialog, exception) { ExceptionCode = "Client-Storage-464716B7", ResourceKey = "FailedToShowFolderSecurityDialog", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToShowFolderSecurityDialog");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToShowFolderSecurityDialog", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -736,7 +736,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToShowhideTagsInformationInPane, exception) { ExceptionCode = "Client-Storage-33F5E5F3", ResourceKey = "FailedToShowhideTagsInformationInPane", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToShowhideTagsInformationInPane");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToShowhideTagsInformationInPane", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -747,7 +747,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToShowHistoryDialog, exception) { ExceptionCode = "Client-Storage-D8B029A5", ResourceKey = "FailedToShowHistoryDialog", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToShowHistoryDialog");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToShowHistoryDialog", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -758,7 +758,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToShowImportFilesPopup, exception) { ExceptionCode = "Client-Storage-82A3501D", ResourceKey = "FailedToShowImportFilesPopup", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToShowImportFilesPopup");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToShowImportFilesPopup", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -769,7 +769,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToShowRefreshingAnimationPanel, exception) { ExceptionCode = "Client-Storage-C458A4E6", ResourceKey = "FailedToShowRefreshingAnimationPanel", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToShowRefreshingAnimationPanel");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToShowRefreshingAnimationPanel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -780,7 +780,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToStartDelayedSearchUsingWaitTimer, exception) { ExceptionCode = "Client-Storage-1AE2C632", ResourceKey = "FailedToStartDelayedSearchUsingWaitTimer", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToStartDelayedSearchUsingWaitTimer");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToStartDelayedSearchUsingWaitTimer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -791,7 +791,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToStartRetrievingSerializorObjectForStorageItemProvided, exception) { ExceptionCode = "Client-Storage-F3A183A8", ResourceKey = "FailedToStartRetrievingSerializorObjectForStorageItemProvided", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToStartRetrievingSerializorObjectForStorageItemProvided");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToStartRetrievingSerializorObjectForStorageItemProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -802,7 +802,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToStartSearching, exception) { ExceptionCode = "Client-Storage-4604044E", ResourceKey = "FailedToStartSearching", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToStartSearching");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToStartSearching", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -813,7 +813,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToStartTheFileImport, exception) { ExceptionCode = "Client-Storage-6D6345DA", ResourceKey = "FailedToStartTheFileImport", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToStartTheFileImport");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToStartTheFileImport", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -824,7 +824,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToUpdateFileTypeFiltersInFolderSearchToolboxControl, exception) { ExceptionCode = "Client-Storage-81067ED", ResourceKey = "FailedToUpdateFileTypeFiltersInFolderSearchToolboxControl", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToUpdateFileTypeFiltersInFolderSearchToolboxControl");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToUpdateFileTypeFiltersInFolderSearchToolboxControl", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -835,7 +835,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToUpdateFiltersComboboxWithNewSetOfFileTypeFilters, exception) { ExceptionCode = "Client-Storage-BCEADC53", ResourceKey = "FailedToUpdateFiltersComboboxWithNewSetOfFileTypeFilters", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToUpdateFiltersComboboxWithNewSetOfFileTypeFilters");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToUpdateFiltersComboboxWithNewSetOfFileTypeFilters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -846,7 +846,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToUpdatePaneBasedOnNameChange, exception) { ExceptionCode = "Client-Storage-3D355D12", ResourceKey = "FailedToUpdatePaneBasedOnNameChange", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToUpdatePaneBasedOnNameChange");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToUpdatePaneBasedOnNameChange", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -857,7 +857,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToUpdateRootViewModelWithRecentItemsAndorRecycleBin, exception) { ExceptionCode = "Client-Storage-E730B5C6", ResourceKey = "FailedToUpdateRootViewModelWithRecentItemsAndorRecycleBin", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToUpdateRootViewModelWithRecentItemsAndorRecycleBin");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToUpdateRootViewModelWithRecentItemsAndorRecycleBin", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -868,7 +868,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToUpdateWikiPageEditingAreaUsingCurrentFile, exception) { ExceptionCode = "Client-Storage-FDD2C56A", ResourceKey = "FailedToUpdateWikiPageEditingAreaUsingCurrentFile", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToUpdateWikiPageEditingAreaUsingCurrentFile");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToUpdateWikiPageEditingAreaUsingCurrentFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -879,7 +879,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedToUploadFileToSelectedExternalContentProviderFolder, exception) { ExceptionCode = "Client-Storage-4D092D62", ResourceKey = "FailedToUploadFileToSelectedExternalContentProviderFolder", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToUploadFileToSelectedExternalContentProviderFolder");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedToUploadFileToSelectedExternalContentProviderFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -894,7 +894,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FailedWhileSavingFileAttachment) { ExceptionCode = "Client-Storage-F1084DE7", ResourceKey = "FailedWhileSavingFileAttachment", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedWhileSavingFileAttachment");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FailedWhileSavingFileAttachment", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -905,7 +905,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FileCannotBeSavedWithoutName) { ExceptionCode = "Client-Storage-5A20F5A4", ResourceKey = "FileCannotBeSavedWithoutName", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FileCannotBeSavedWithoutName");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FileCannotBeSavedWithoutName", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -920,7 +920,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FileHasBeenRolledForwardToCurrentVersion, exception) { ExceptionCode = "Client-Storage-BEF8A5DF", ResourceKey = "FileHasBeenRolledForwardToCurrentVersion", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FileHasBeenRolledForwardToCurrentVersion");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FileHasBeenRolledForwardToCurrentVersion", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -931,7 +931,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FileHasCircularDependenciesOnAnotherFileAndCannotBeSaved) { ExceptionCode = "Client-Storage-7A528C90", ResourceKey = "FileHasCircularDependenciesOnAnotherFileAndCannotBeSaved", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FileHasCircularDependenciesOnAnotherFileAndCannotBeSaved");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FileHasCircularDependenciesOnAnotherFileAndCannotBeSaved", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -946,7 +946,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FilenameMustBeBetween1And100CharactersLong, exception) { ExceptionCode = "Client-Storage-C18FDB22", ResourceKey = "FilenameMustBeBetween1And100CharactersLong", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FilenameMustBeBetween1And100CharactersLong");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FilenameMustBeBetween1And100CharactersLong", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -957,7 +957,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FileNoLongerExists, exception) { ExceptionCode = "Client-Storage-F45FBF52", ResourceKey = "FileNoLongerExists", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FileNoLongerExists");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FileNoLongerExists", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -972,7 +972,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FilesDescriptionMustBeBetween1And1000Characters) { ExceptionCode = "Client-Storage-90FAFB42", ResourceKey = "FilesDescriptionMustBeBetween1And1000Characters", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FilesDescriptionMustBeBetween1And1000Characters");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FilesDescriptionMustBeBetween1And1000Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -988,7 +988,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.FilesNameMustBeBetween1And100Characters) { ExceptionCode = "Client-Storage-B78BCF41", ResourceKey = "FilesNameMustBeBetween1And100Characters", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FilesNameMustBeBetween1And100Characters");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("FilesNameMustBeBetween1And100Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -999,7 +999,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ModeIsNotSupported, exception) { ExceptionCode = "Client-Storage-83B2CC98", ResourceKey = "ModeIsNotSupported", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("ModeIsNotSupported");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("ModeIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -1014,7 +1014,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.NewFolderNameCannotBeBlank) { ExceptionCode = "Client-Storage-674D7571", ResourceKey = "NewFolderNameCannotBeBlank", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("NewFolderNameCannotBeBlank");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("NewFolderNameCannotBeBlank", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -1025,7 +1025,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.NewNameCannotBeBlank) { ExceptionCode = "Client-Storage-B755285B", ResourceKey = "NewNameCannotBeBlank", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("NewNameCannotBeBlank");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("NewNameCannotBeBlank", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -1036,7 +1036,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ParentRootFolderNoLongerExists) { ExceptionCode = "Client-Storage-2619844C", ResourceKey = "ParentRootFolderNoLongerExists", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("ParentRootFolderNoLongerExists");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("ParentRootFolderNoLongerExists", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -1047,7 +1047,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.PleaseChooseItemAndTryAgain, exception) { ExceptionCode = "Client-Storage-B4C2BA50", ResourceKey = "PleaseChooseItemAndTryAgain", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("PleaseChooseItemAndTryAgain");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("PleaseChooseItemAndTryAgain", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -1058,7 +1058,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.PleaseChooseVersionAndTryAgain) { ExceptionCode = "Client-Storage-42A6029D", ResourceKey = "PleaseChooseVersionAndTryAgain", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("PleaseChooseVersionAndTryAgain");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("PleaseChooseVersionAndTryAgain", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -1073,7 +1073,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.PleaseSelectYourUserFolderOrStandardFolderInTreeBeforeStartingNewSearch) { ExceptionCode = "Client-Storage-E6090932", ResourceKey = "PleaseSelectYourUserFolderOrStandardFolderInTreeBeforeStartingNewSearch", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("PleaseSelectYourUserFolderOrStandardFolderInTreeBeforeStartingNewSearch");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("PleaseSelectYourUserFolderOrStandardFolderInTreeBeforeStartingNewSearch", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -1084,7 +1084,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.PreviousVersionsOfThisFileTypeCannotBeOpened) { ExceptionCode = "Client-Storage-1C87C792", ResourceKey = "PreviousVersionsOfThisFileTypeCannotBeOpened", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("PreviousVersionsOfThisFileTypeCannotBeOpened");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("PreviousVersionsOfThisFileTypeCannotBeOpened", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -1120,7 +1120,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.TheHyperlinkDoesNotStartWithHttpOrHttpsSoCannotBeOpenedInAWebBrowser) { ExceptionCode = "Client-Storage-716242AE", ResourceKey = "TheHyperlinkDoesNotStartWithHttpOrHttpsSoCannotBeOpenedInAWebBrowser", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("TheHyperlinkDoesNotStartWithHttpOrHttpsSoCannotBeOpenedInAWebBrowser");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("TheHyperlinkDoesNotStartWithHttpOrHttpsSoCannotBeOpenedInAWebBrowser", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -1135,7 +1135,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ThereAreNoFilesCurrentlyInRecycleBinToBeEmptied, exception) { ExceptionCode = "Client-Storage-1A60FBE1", ResourceKey = "ThereAreNoFilesCurrentlyInRecycleBinToBeEmptied", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("ThereAreNoFilesCurrentlyInRecycleBinToBeEmptied");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("ThereAreNoFilesCurrentlyInRecycleBinToBeEmptied", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -1146,7 +1146,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ThisFileIsNoLongerDeletedAndCannotBeRestored, exception) { ExceptionCode = "Client-Storage-7EB5AAB0", ResourceKey = "ThisFileIsNoLongerDeletedAndCannotBeRestored", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("ThisFileIsNoLongerDeletedAndCannotBeRestored");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("ThisFileIsNoLongerDeletedAndCannotBeRestored", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -1157,7 +1157,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ThisFileTypeCannotBeOpened) { ExceptionCode = "Client-Storage-547B8CCB", ResourceKey = "ThisFileTypeCannotBeOpened", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("ThisFileTypeCannotBeOpened");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("ThisFileTypeCannotBeOpened", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -1168,7 +1168,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ThisItemDoesNotSupportRenaming) { ExceptionCode = "Client-Storage-9DE68485", ResourceKey = "ThisItemDoesNotSupportRenaming", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("ThisItemDoesNotSupportRenaming");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("ThisItemDoesNotSupportRenaming", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -1179,7 +1179,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.YouCannotSaveFileInRecentItemsOrRecycleBinFolders, exception) { ExceptionCode = "Client-Storage-8A810471", ResourceKey = "YouCannotSaveFileInRecentItemsOrRecycleBinFolders", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("YouCannotSaveFileInRecentItemsOrRecycleBinFolders");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("YouCannotSaveFileInRecentItemsOrRecycleBinFolders", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -1190,7 +1190,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.YouDoNotHavePermissionToConfigureThisAttribute) { ExceptionCode = "Client-Storage-CF45A0F1", ResourceKey = "YouDoNotHavePermissionToConfigureThisAttribute", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("YouDoNotHavePermissionToConfigureThisAttribute");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("YouDoNotHavePermissionToConfigureThisAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -1201,7 +1201,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.YouNoLongerHaveReadAccessToThisFileToMakeCopy) { ExceptionCode = "Client-Storage-CEC1D2BA", ResourceKey = "YouNoLongerHaveReadAccessToThisFileToMakeCopy", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("YouNoLongerHaveReadAccessToThisFileToMakeCopy");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("YouNoLongerHaveReadAccessToThisFileToMakeCopy", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }
@@ -1212,7 +1212,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new StorageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.YouNoLongerHaveReadAccessToThisFolderToMakeCopy) { ExceptionCode = "Client-Storage-BC5F86B4", ResourceKey = "YouNoLongerHaveReadAccessToThisFolderToMakeCopy", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("YouNoLongerHaveReadAccessToThisFolderToMakeCopy");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("YouNoLongerHaveReadAccessToThisFolderToMakeCopy", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<StorageUserException>();
         }

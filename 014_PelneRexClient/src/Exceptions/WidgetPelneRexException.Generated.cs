@@ -118,7 +118,7 @@ namespace PelneRex.Client.Exceptions
 			{
 				// The lookup is by the literal key, not by the typed property. The string must
 				// match the resource key exactly, or GetString finds no entry.
-				exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.ResourceManager.GetString("AccuWeatherHelperWasNotInitializedBeforeRefreshWasAttempted");
+				exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.ResourceManager.GetString("AccuWeatherHelperWasNotInitializedBeforeRefreshWasAttempted", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			// The code, key, file, group and optional invariant text are all set before this call,
 			// so the returned exception already carries them.
@@ -143,7 +143,7 @@ namespace PelneRex.Client.Exceptions
 			// when the UI runs in the invariant culture.
 			if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.Culture))
 			{
-				exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.ResourceManager.GetString("ConfigurationQuandlStockMarketPricesAPICredentialsNotFound");
+				exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.ResourceManager.GetString("ConfigurationQuandlStockMarketPricesAPICredentialsNotFound", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return exception.AddMetadata<WidgetPelneRexException>();
 		}
@@ -165,7 +165,7 @@ namespace PelneRex.Client.Exceptions
 			wrappedException.ResourceGroupName = "Client";
 			if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.Culture))
 			{
-				wrappedException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.ResourceManager.GetString("FailedToDetermineCurrentTaskControlOptionFromTaskWidgetOptionProvided");
+				wrappedException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.ResourceManager.GetString("FailedToDetermineCurrentTaskControlOptionFromTaskWidgetOptionProvided", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return wrappedException.AddMetadata<WidgetPelneRexException>();
 		}
@@ -185,7 +185,7 @@ namespace PelneRex.Client.Exceptions
 			wrappedException.ResourceGroupName = "Client";
 			if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.Culture))
 			{
-				wrappedException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.ResourceManager.GetString("FailedToDetermineTheWidgetsPagePartContainerFromTheStorageItemProvided");
+				wrappedException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.ResourceManager.GetString("FailedToDetermineTheWidgetsPagePartContainerFromTheStorageItemProvided", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return wrappedException.AddMetadata<WidgetPelneRexException>();
 		}
@@ -205,7 +205,7 @@ namespace PelneRex.Client.Exceptions
 			wrappedException.ResourceGroupName = "Client";
 			if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.Culture))
 			{
-				wrappedException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.ResourceManager.GetString("FailedToGetListOfDefaultShareAttachmentsFromChartWidgetControl");
+				wrappedException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.ResourceManager.GetString("FailedToGetListOfDefaultShareAttachmentsFromChartWidgetControl", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return wrappedException.AddMetadata<WidgetPelneRexException>();
 		}
@@ -225,7 +225,7 @@ namespace PelneRex.Client.Exceptions
 			wrappedException.ResourceGroupName = "Client";
 			if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.Culture))
 			{
-				wrappedException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.ResourceManager.GetString("FailedToHandleChartWidgetChangingDuringConfiguration");
+				wrappedException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.ResourceManager.GetString("FailedToHandleChartWidgetChangingDuringConfiguration", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return wrappedException.AddMetadata<WidgetPelneRexException>();
 		}
@@ -245,7 +245,7 @@ namespace PelneRex.Client.Exceptions
 			wrappedException.ResourceGroupName = "Client";
 			if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.Culture))
 			{
-				wrappedException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.ResourceManager.GetString("FailedToHandleFullContextChangeWithinWidgetsViewer");
+				wrappedException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.ResourceManager.GetString("FailedToHandleFullContextChangeWithinWidgetsViewer", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return wrappedException.AddMetadata<WidgetPelneRexException>();
 		}
@@ -267,7 +267,7 @@ namespace PelneRex.Client.Exceptions
 			wrappedException.ResourceGroupName = "Client";
 			if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.Culture))
 			{
-				wrappedException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.ResourceManager.GetString("FailedToHandleIndividualItemContextChangeWithinWidgetsViewer");
+				wrappedException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.ResourceManager.GetString("FailedToHandleIndividualItemContextChangeWithinWidgetsViewer", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return wrappedException.AddMetadata<WidgetPelneRexException>();
 		}
@@ -286,7 +286,7 @@ namespace PelneRex.Client.Exceptions
 			wrappedException.ResourceGroupName = "Client";
 			if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.Culture))
 			{
-				wrappedException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.ResourceManager.GetString("FailedToHandleNewsReaderWidgetChanging");
+				wrappedException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.ResourceManager.GetString("FailedToHandleNewsReaderWidgetChanging", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return wrappedException.AddMetadata<WidgetPelneRexException>();
 		}
@@ -307,7 +307,7 @@ namespace PelneRex.Client.Exceptions
 			wrappedException.ResourceGroupName = "Client";
 			if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.Culture))
 			{
-				wrappedException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.ResourceManager.GetString("FailedToOpenTaskControlObject");
+				wrappedException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.ResourceManager.GetString("FailedToOpenTaskControlObject", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return wrappedException.AddMetadata<WidgetPelneRexException>();
 		}
@@ -326,7 +326,7 @@ namespace PelneRex.Client.Exceptions
 			wrappedException.ResourceGroupName = "Client";
 			if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.Culture))
 			{
-				wrappedException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.ResourceManager.GetString("FailedToRefreshFileTypeWidgetControl");
+				wrappedException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.ResourceManager.GetString("FailedToRefreshFileTypeWidgetControl", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return wrappedException.AddMetadata<WidgetPelneRexException>();
 		}
@@ -346,7 +346,7 @@ namespace PelneRex.Client.Exceptions
 			wrappedException.ResourceGroupName = "Client";
 			if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.Culture))
 			{
-				wrappedException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.ResourceManager.GetString("FailedToRetrieveAnExternalLinkForCurrentDailyForecast");
+				wrappedException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.ResourceManager.GetString("FailedToRetrieveAnExternalLinkForCurrentDailyForecast", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return wrappedException.AddMetadata<WidgetPelneRexException>();
 		}
@@ -365,7 +365,7 @@ namespace PelneRex.Client.Exceptions
 			wrappedException.ResourceGroupName = "Client";
 			if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.Culture))
 			{
-				wrappedException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.ResourceManager.GetString("FailedToSetHeatmapPalette");
+				wrappedException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.ResourceManager.GetString("FailedToSetHeatmapPalette", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return wrappedException.AddMetadata<WidgetPelneRexException>();
 		}
@@ -385,7 +385,7 @@ namespace PelneRex.Client.Exceptions
 			wrappedException.ResourceGroupName = "Client";
 			if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.Culture))
 			{
-				wrappedException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.ResourceManager.GetString("FailedToShowTheColorChooserForTheSelectedIndicatorLine");
+				wrappedException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.ResourceManager.GetString("FailedToShowTheColorChooserForTheSelectedIndicatorLine", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return wrappedException.AddMetadata<WidgetPelneRexException>();
 		}
@@ -406,7 +406,7 @@ namespace PelneRex.Client.Exceptions
 			wrappedException.ResourceGroupName = "Client";
 			if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.Culture))
 			{
-				wrappedException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.ResourceManager.GetString("FailedToUpdateAvailableMetricsAfterTheWidgetHasChanged");
+				wrappedException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.ResourceManager.GetString("FailedToUpdateAvailableMetricsAfterTheWidgetHasChanged", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return wrappedException.AddMetadata<WidgetPelneRexException>();
 		}
@@ -425,7 +425,7 @@ namespace PelneRex.Client.Exceptions
 			wrappedException.ResourceGroupName = "Client";
 			if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.Culture))
 			{
-				wrappedException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.ResourceManager.GetString("FailedToUpdateListOfAvailableTaskControlItems");
+				wrappedException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.ResourceManager.GetString("FailedToUpdateListOfAvailableTaskControlItems", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return wrappedException.AddMetadata<WidgetPelneRexException>();
 		}
@@ -444,7 +444,7 @@ namespace PelneRex.Client.Exceptions
 			wrappedException.ResourceGroupName = "Client";
 			if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.Culture))
 			{
-				wrappedException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.ResourceManager.GetString("FailedToUpdateListOfRecentItems");
+				wrappedException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.ResourceManager.GetString("FailedToUpdateListOfRecentItems", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return wrappedException.AddMetadata<WidgetPelneRexException>();
 		}
@@ -466,7 +466,7 @@ namespace PelneRex.Client.Exceptions
 			wrappedException.ResourceGroupName = "Client";
 			if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.Culture))
 			{
-				wrappedException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.ResourceManager.GetString("FailedToUpdateTheAvailableAggregrationsForTheChartWidget");
+				wrappedException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.ResourceManager.GetString("FailedToUpdateTheAvailableAggregrationsForTheChartWidget", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return wrappedException.AddMetadata<WidgetPelneRexException>();
 		}
@@ -486,7 +486,7 @@ namespace PelneRex.Client.Exceptions
 			wrappedException.ResourceGroupName = "Client";
 			if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.Culture))
 			{
-				wrappedException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.ResourceManager.GetString("FailedToUpdateTheAvailableMetrics");
+				wrappedException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.ResourceManager.GetString("FailedToUpdateTheAvailableMetrics", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return wrappedException.AddMetadata<WidgetPelneRexException>();
 		}
@@ -505,7 +505,7 @@ namespace PelneRex.Client.Exceptions
 			wrappedException.ResourceGroupName = "Client";
 			if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.Culture))
 			{
-				wrappedException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.ResourceManager.GetString("FailedToUpdateTheChartWithTheLatestSeriesData");
+				wrappedException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.ResourceManager.GetString("FailedToUpdateTheChartWithTheLatestSeriesData", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return wrappedException.AddMetadata<WidgetPelneRexException>();
 		}
@@ -527,7 +527,7 @@ namespace PelneRex.Client.Exceptions
 			wrappedException.ResourceGroupName = "Client";
 			if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.Culture))
 			{
-				wrappedException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.ResourceManager.GetString("FailedToUpdateTheFiltersComboboxWithNewSetOfFileTypeFilters");
+				wrappedException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.ResourceManager.GetString("FailedToUpdateTheFiltersComboboxWithNewSetOfFileTypeFilters", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return wrappedException.AddMetadata<WidgetPelneRexException>();
 		}
@@ -546,7 +546,7 @@ namespace PelneRex.Client.Exceptions
 			wrappedException.ResourceGroupName = "Client";
 			if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.Culture))
 			{
-				wrappedException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.ResourceManager.GetString("FailedToUpdateTheWidgetsUsingTheCurrentDashboard");
+				wrappedException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.ResourceManager.GetString("FailedToUpdateTheWidgetsUsingTheCurrentDashboard", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return wrappedException.AddMetadata<WidgetPelneRexException>();
 		}
@@ -567,7 +567,7 @@ namespace PelneRex.Client.Exceptions
 			// invariant UI culture.
 			if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.Culture))
 			{
-				exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.ResourceManager.GetString("NoFileWasProvidedToRetrieveWidgetsFrom");
+				exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Widget.ResourceManager.GetString("NoFileWasProvidedToRetrieveWidgetsFrom", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			// All properties are set before AddMetadata, matching every other factory.
 			return exception.AddMetadata<WidgetPelneRexException>();

@@ -40,7 +40,7 @@ namespace PelneRex.Client.Validation
                 // InvariantMessage is only filled on this branch. When the check above passes, it
                 // keeps whatever default the ValidationIssue type gives it, so readers must not
                 // expect it to be set.
-                issue.InvariantMessage = PelneRex.Client.Validation.Globalization.ValidationIssue.ResourceManager.GetString("InteractionMustBeApproved");
+                issue.InvariantMessage = PelneRex.Client.Validation.Globalization.ValidationIssue.ResourceManager.GetString("InteractionMustBeApproved", System.Globalization.CultureInfo.InvariantCulture);
             }
             // A new instance is built on every call, so callers may change the returned issue
             // without affecting later calls.
@@ -76,7 +76,7 @@ namespace PelneRex.Client.Validation
             {
                 // The key here is written as a literal rather than taken from the property, so it
                 // must be renamed together with the resource entry.
-                issue.InvariantMessage = PelneRex.Client.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MessageListMustBeApproved");
+                issue.InvariantMessage = PelneRex.Client.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MessageListMustBeApproved", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -148,7 +148,7 @@ namespace PelneRex.Client.Validation
                 // ResourceManager.GetString returns null when the key is absent from every
                 // resource set it searches. In that case InvariantMessage becomes null rather than
                 // throwing.
-                issue.InvariantMessage = PelneRex.Client.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseEnsureTheFilterIsFromTheSameDatabaseFromTheChosenAttribute");
+                issue.InvariantMessage = PelneRex.Client.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseEnsureTheFilterIsFromTheSameDatabaseFromTheChosenAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -178,7 +178,7 @@ namespace PelneRex.Client.Validation
             if(!PelneRex.Client.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
                 // This key must match the property name read for Message two steps above.
-                issue.InvariantMessage = PelneRex.Client.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseEnsureTheFunctionAttributeDiffersFromTheChosenAttribute");
+                issue.InvariantMessage = PelneRex.Client.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseEnsureTheFunctionAttributeDiffersFromTheChosenAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -208,7 +208,7 @@ namespace PelneRex.Client.Validation
             if(!PelneRex.Client.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
                 // This literal key must match the property name read for Message.
-                issue.InvariantMessage = PelneRex.Client.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseEnsureTheFunctionAttributeIsFromTheSameDatabaseFromTheChosenAttribute");
+                issue.InvariantMessage = PelneRex.Client.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseEnsureTheFunctionAttributeIsFromTheSameDatabaseFromTheChosenAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -239,7 +239,7 @@ namespace PelneRex.Client.Validation
             if(!PelneRex.Client.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
                 // This literal key must match the property name read for Message.
-                issue.InvariantMessage = PelneRex.Client.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseEnsureTheHeatmapAttributeDiffersFromTheChosenAttribute");
+                issue.InvariantMessage = PelneRex.Client.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseEnsureTheHeatmapAttributeDiffersFromTheChosenAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -269,7 +269,7 @@ namespace PelneRex.Client.Validation
             if(!PelneRex.Client.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
                 // This literal key must match the property name read for Message.
-                issue.InvariantMessage = PelneRex.Client.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseEnsureTheHeatmapAttributeDiffersFromTheChosenFunctionAttribute");
+                issue.InvariantMessage = PelneRex.Client.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseEnsureTheHeatmapAttributeDiffersFromTheChosenFunctionAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -299,7 +299,7 @@ namespace PelneRex.Client.Validation
             if(!PelneRex.Client.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
                 // This literal key must match the property name read for Message.
-                issue.InvariantMessage = PelneRex.Client.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseEnsureTheHeatmapAttributeIsFromTheSameDatabaseFromTheChosenAttribute");
+                issue.InvariantMessage = PelneRex.Client.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseEnsureTheHeatmapAttributeIsFromTheSameDatabaseFromTheChosenAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -329,7 +329,7 @@ namespace PelneRex.Client.Validation
             if(!PelneRex.Client.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
                 // This literal key must match the property name read for Message.
-                issue.InvariantMessage = PelneRex.Client.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseEnsureTheHeatmapAttributeIsFromTheSameDatabaseFromTheChosenFunctionAttribute");
+                issue.InvariantMessage = PelneRex.Client.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseEnsureTheHeatmapAttributeIsFromTheSameDatabaseFromTheChosenFunctionAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -359,7 +359,7 @@ namespace PelneRex.Client.Validation
             if(!PelneRex.Client.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
                 // This literal key must match the property name read for Message.
-                issue.InvariantMessage = PelneRex.Client.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseMakeSureEveryRuleToChartHasBeenAssignedASelectionRule");
+                issue.InvariantMessage = PelneRex.Client.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseMakeSureEveryRuleToChartHasBeenAssignedASelectionRule", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -389,7 +389,7 @@ namespace PelneRex.Client.Validation
             if(!PelneRex.Client.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
                 // This literal key must match the property name read for Message.
-                issue.InvariantMessage = PelneRex.Client.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseMakeSureEveryTaskHasAName");
+                issue.InvariantMessage = PelneRex.Client.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseMakeSureEveryTaskHasAName", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -422,7 +422,7 @@ namespace PelneRex.Client.Validation
             if(!PelneRex.Client.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
                 // This literal key must match the property name read for Message.
-                issue.InvariantMessage = PelneRex.Client.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectAtLeastOneAggregation");
+                issue.InvariantMessage = PelneRex.Client.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectAtLeastOneAggregation", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -487,7 +487,7 @@ namespace PelneRex.Client.Validation
             if(!PelneRex.Client.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
                 // This literal key must match the property name read for Message.
-                issue.InvariantMessage = PelneRex.Client.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UnnamedNoNameHasBeenSpecified");
+                issue.InvariantMessage = PelneRex.Client.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UnnamedNoNameHasBeenSpecified", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }

@@ -85,7 +85,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The lookup uses the same key as ResourceKey. Renaming the resource entry means
                 // changing both strings and the attribute together.
-                ex.InvariantMessage = PelneRexExceptions.AWS.ResourceManager.GetString("CheckProvidedAWSCredentials");
+                ex.InvariantMessage = PelneRexExceptions.AWS.ResourceManager.GetString("CheckProvidedAWSCredentials", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Metadata is added last, so it sees the final code, key and messages rather than the
             // constructor defaults.
@@ -154,7 +154,7 @@ namespace PelneRex.Plugins.Exceptions
             var ex = new AWSPelneRexException(PelneRexExceptions.AWS.FailedToCreateNewAmazonWebServicesS3ConnectorObject, exception) { ExceptionCode = "Plugins-AWS-152CC524", ResourceKey = "FailedToCreateNewAmazonWebServicesS3ConnectorObject", ResourceFileName = "AWS", ResourceGroupName = "Plugins" };
             if (!PelneRexExceptions.AWS.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.AWS.ResourceManager.GetString("FailedToCreateNewAmazonWebServicesS3ConnectorObject");
+                ex.InvariantMessage = PelneRexExceptions.AWS.ResourceManager.GetString("FailedToCreateNewAmazonWebServicesS3ConnectorObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AWSPelneRexException>();
         }
@@ -184,7 +184,7 @@ namespace PelneRex.Plugins.Exceptions
             var ex = new AWSPelneRexException(PelneRexExceptions.AWS.NewFolderNotFound) { ExceptionCode = "Plugins-AWS-8420ECE1", ResourceKey = "NewFolderNotFound", ResourceFileName = "AWS", ResourceGroupName = "Plugins" };
             if (!PelneRexExceptions.AWS.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.AWS.ResourceManager.GetString("NewFolderNotFound");
+                ex.InvariantMessage = PelneRexExceptions.AWS.ResourceManager.GetString("NewFolderNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AWSPelneRexException>();
         }
@@ -198,7 +198,7 @@ namespace PelneRex.Plugins.Exceptions
             var ex = new AWSPelneRexException(PelneRexExceptions.AWS.RootFolderNotFound) { ExceptionCode = "Plugins-AWS-5DEF3947", ResourceKey = "RootFolderNotFound", ResourceFileName = "AWS", ResourceGroupName = "Plugins" };
             if (!PelneRexExceptions.AWS.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.AWS.ResourceManager.GetString("RootFolderNotFound");
+                ex.InvariantMessage = PelneRexExceptions.AWS.ResourceManager.GetString("RootFolderNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AWSPelneRexException>();
         }

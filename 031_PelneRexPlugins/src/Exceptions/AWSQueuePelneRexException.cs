@@ -79,7 +79,7 @@ namespace PelneRex.Plugins.Exceptions
             // already holds that text.
             if (!PelneRexExceptions.AWSQueue.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.AWSQueue.ResourceManager.GetString("FailedToCreateANewAmazonSimpleQueueServiceConnectorObject");
+                ex.InvariantMessage = PelneRexExceptions.AWSQueue.ResourceManager.GetString("FailedToCreateANewAmazonSimpleQueueServiceConnectorObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Called last so the metadata reflects the final code and key.
             return ex.AddMetadata<AWSQueuePelneRexException>();

@@ -77,7 +77,7 @@ namespace PelneRex.Plugins.Exceptions
             // one.
             if (!PelneRexExceptions.AWSRedshift.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.AWSRedshift.ResourceManager.GetString("AtLeastOneContentProviderIsConfigured");
+                ex.InvariantMessage = PelneRexExceptions.AWSRedshift.ResourceManager.GetString("AtLeastOneContentProviderIsConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AWSRedshiftPelneRexException>();
         }
@@ -110,7 +110,7 @@ namespace PelneRex.Plugins.Exceptions
             var ex = new AWSRedshiftPelneRexException(PelneRexExceptions.AWSRedshift.ContentProviderAndBucketNameIsMissing) { ExceptionCode = "Plugins-AWSRedshift-B4B53286", ResourceKey = "ContentProviderAndBucketNameIsMissing", ResourceFileName = "AWSRedshift", ResourceGroupName = "Plugins" };
             if (!PelneRexExceptions.AWSRedshift.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.AWSRedshift.ResourceManager.GetString("ContentProviderAndBucketNameIsMissing");
+                ex.InvariantMessage = PelneRexExceptions.AWSRedshift.ResourceManager.GetString("ContentProviderAndBucketNameIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AWSRedshiftPelneRexException>();
         }
@@ -124,7 +124,7 @@ namespace PelneRex.Plugins.Exceptions
             var ex = new AWSRedshiftPelneRexException(PelneRexExceptions.AWSRedshift.ContentProviderRootFolderDoesNotExists) { ExceptionCode = "Plugins-AWSRedshift-FEF5629C", ResourceKey = "ContentProviderRootFolderDoesNotExists", ResourceFileName = "AWSRedshift", ResourceGroupName = "Plugins" };
             if (!PelneRexExceptions.AWSRedshift.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.AWSRedshift.ResourceManager.GetString("ContentProviderRootFolderDoesNotExists");
+                ex.InvariantMessage = PelneRexExceptions.AWSRedshift.ResourceManager.GetString("ContentProviderRootFolderDoesNotExists", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AWSRedshiftPelneRexException>();
         }
@@ -138,7 +138,7 @@ namespace PelneRex.Plugins.Exceptions
             var ex = new AWSRedshiftPelneRexException(PelneRexExceptions.AWSRedshift.ContentProviderRootFoldersAreNotAvailable) { ExceptionCode = "Plugins-AWSRedshift-DA446E01", ResourceKey = "ContentProviderRootFoldersAreNotAvailable", ResourceFileName = "AWSRedshift", ResourceGroupName = "Plugins" };
             if (!PelneRexExceptions.AWSRedshift.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.AWSRedshift.ResourceManager.GetString("ContentProviderRootFoldersAreNotAvailable");
+                ex.InvariantMessage = PelneRexExceptions.AWSRedshift.ResourceManager.GetString("ContentProviderRootFoldersAreNotAvailable", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AWSRedshiftPelneRexException>();
         }
@@ -170,7 +170,7 @@ namespace PelneRex.Plugins.Exceptions
             var ex = new AWSRedshiftPelneRexException(PelneRexExceptions.AWSRedshift.InvalidValueFormatForContentProviderAndBucketName) { ExceptionCode = "Plugins-AWSRedshift-30949BD4", ResourceKey = "InvalidValueFormatForContentProviderAndBucketName", ResourceFileName = "AWSRedshift", ResourceGroupName = "Plugins" };
             if (!PelneRexExceptions.AWSRedshift.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.AWSRedshift.ResourceManager.GetString("InvalidValueFormatForContentProviderAndBucketName");
+                ex.InvariantMessage = PelneRexExceptions.AWSRedshift.ResourceManager.GetString("InvalidValueFormatForContentProviderAndBucketName", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AWSRedshiftPelneRexException>();
         }
@@ -186,7 +186,7 @@ namespace PelneRex.Plugins.Exceptions
             var ex = new AWSRedshiftPelneRexException(PelneRexExceptions.AWSRedshift.NoAttributeKeyValueIsSpecified) { ExceptionCode = "Plugins-AWSRedshift-22857481", ResourceKey = "NoAttributeKeyValueIsSpecified", ResourceFileName = "AWSRedshift", ResourceGroupName = "Plugins" };
             if (!PelneRexExceptions.AWSRedshift.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.AWSRedshift.ResourceManager.GetString("NoAttributeKeyValueIsSpecified");
+                ex.InvariantMessage = PelneRexExceptions.AWSRedshift.ResourceManager.GetString("NoAttributeKeyValueIsSpecified", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AWSRedshiftPelneRexException>();
         }
@@ -202,7 +202,7 @@ namespace PelneRex.Plugins.Exceptions
             var ex = new AWSRedshiftPelneRexException(PelneRexExceptions.AWSRedshift.NoMapColumnIsSpecified) { ExceptionCode = "Plugins-AWSRedshift-13B37DBB", ResourceKey = "NoMapColumnIsSpecified", ResourceFileName = "AWSRedshift", ResourceGroupName = "Plugins" };
             if (!PelneRexExceptions.AWSRedshift.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.AWSRedshift.ResourceManager.GetString("NoMapColumnIsSpecified");
+                ex.InvariantMessage = PelneRexExceptions.AWSRedshift.ResourceManager.GetString("NoMapColumnIsSpecified", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AWSRedshiftPelneRexException>();
         }
@@ -218,7 +218,7 @@ namespace PelneRex.Plugins.Exceptions
             var ex = new AWSRedshiftPelneRexException(PelneRexExceptions.AWSRedshift.OneOrMoreTableJoinsNotFound) { ExceptionCode = "Plugins-AWSRedshift-7FAFAF0C", ResourceKey = "OneOrMoreTableJoinsNotFound", ResourceFileName = "AWSRedshift", ResourceGroupName = "Plugins" };
             if (!PelneRexExceptions.AWSRedshift.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.AWSRedshift.ResourceManager.GetString("OneOrMoreTableJoinsNotFound");
+                ex.InvariantMessage = PelneRexExceptions.AWSRedshift.ResourceManager.GetString("OneOrMoreTableJoinsNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is generic so it returns the derived type, and callers can throw the
             // result directly.

@@ -101,7 +101,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // ResourceManager.GetString with no culture argument uses the current UI culture.
                 // The key must match the ResourceKey set above, or a different text is stored.
-                ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AWSRedshift.ResourceManager.GetString("AggregateAttributeTableRequiresPrimaryConfigured");
+                ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AWSRedshift.ResourceManager.GetString("AggregateAttributeTableRequiresPrimaryConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AWSRedshiftUserException>();
         }
@@ -126,7 +126,7 @@ namespace PelneRex.Plugins.Exceptions
             // InvariantMessage must allow for it being empty.
             if (!UserExceptions.AWSRedshift.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AWSRedshift.ResourceManager.GetString("AttributeAggregateJoinFound");
+                ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AWSRedshift.ResourceManager.GetString("AttributeAggregateJoinFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AWSRedshiftUserException>();
         }
@@ -150,7 +150,7 @@ namespace PelneRex.Plugins.Exceptions
             // wording.
             if (!UserExceptions.AWSRedshift.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AWSRedshift.ResourceManager.GetString("MapAttributesMustBeBasedOnStringColumnsContainingValidJSON");
+                ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AWSRedshift.ResourceManager.GetString("MapAttributesMustBeBasedOnStringColumnsContainingValidJSON", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AWSRedshiftUserException>();
         }

@@ -75,7 +75,7 @@ namespace PelneRex.Plugins.Exceptions
         /// Only empty folders can be deleted.
         /// </summary>
         [ExceptionDisplay("Plugins-AWS-CD4167BA", "CD4167BA", "Plugins", "AWS", "OnlyEmptyFoldersCanBeDeleted", "AWSUserException")]
-        public static AWSUserException OnlyEmptyFoldersCanBeDeleted() { var result = new AWSUserException(UserExceptions.AWS.OnlyEmptyFoldersCanBeDeleted) { ExceptionCode = "Plugins-AWS-CD4167BA", ResourceKey = "OnlyEmptyFoldersCanBeDeleted", ResourceFileName = "AWS", ResourceGroupName = "Plugins" }; if (!UserExceptions.AWS.Culture.IsInvariantUICulture()) { result.InvariantMessage = UserExceptions.AWS.ResourceManager.GetString("OnlyEmptyFoldersCanBeDeleted"); }; return result.AddMetadata(); }
+        public static AWSUserException OnlyEmptyFoldersCanBeDeleted() { var result = new AWSUserException(UserExceptions.AWS.OnlyEmptyFoldersCanBeDeleted) { ExceptionCode = "Plugins-AWS-CD4167BA", ResourceKey = "OnlyEmptyFoldersCanBeDeleted", ResourceFileName = "AWS", ResourceGroupName = "Plugins" }; if (!UserExceptions.AWS.Culture.IsInvariantUICulture()) { result.InvariantMessage = UserExceptions.AWS.ResourceManager.GetString("OnlyEmptyFoldersCanBeDeleted", System.Globalization.CultureInfo.InvariantCulture); }; return result.AddMetadata(); }
 
         /// <summary>
         /// The selected folder '{0}' was created using the region '{1}', but the project is configured to use this region.

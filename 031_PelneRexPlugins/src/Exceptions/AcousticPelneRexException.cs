@@ -180,7 +180,7 @@ public class AcousticPelneRexException : PelneRexException
         {
             // When the key is absent from the resources, GetString returns null and
             // InvariantMessage is left null rather than throwing.
-            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("FailedToCalculateMailMergeContentHashcode");
+            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("FailedToCalculateMailMergeContentHashcode", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata<AcousticPelneRexException>();
     }
@@ -203,7 +203,7 @@ public class AcousticPelneRexException : PelneRexException
         };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Acoustic.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("FailedToConvertRowToAMailMergeRowFormat");
+            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("FailedToConvertRowToAMailMergeRowFormat", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata<AcousticPelneRexException>();
     }
@@ -226,7 +226,7 @@ public class AcousticPelneRexException : PelneRexException
         };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Acoustic.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("FailedToConvertRowToAMailMergeSRowFormat");
+            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("FailedToConvertRowToAMailMergeSRowFormat", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata<AcousticPelneRexException>();
     }
@@ -249,7 +249,7 @@ public class AcousticPelneRexException : PelneRexException
         };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Acoustic.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("FailedToCreateMailingList");
+            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("FailedToCreateMailingList", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata<AcousticPelneRexException>();
     }
@@ -272,7 +272,7 @@ public class AcousticPelneRexException : PelneRexException
         };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Acoustic.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("FailedToDeleteRemoteFiles");
+            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("FailedToDeleteRemoteFiles", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata<AcousticPelneRexException>();
     }
@@ -295,7 +295,7 @@ public class AcousticPelneRexException : PelneRexException
         };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Acoustic.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("FailedToParseAssetContentOnAGivenRow");
+            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("FailedToParseAssetContentOnAGivenRow", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata<AcousticPelneRexException>();
     }
@@ -316,7 +316,7 @@ public class AcousticPelneRexException : PelneRexException
         };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Acoustic.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("FailedToReConstructAssetContentOnAGivenRow");
+            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("FailedToReConstructAssetContentOnAGivenRow", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata<AcousticPelneRexException>();
     }
@@ -339,7 +339,7 @@ public class AcousticPelneRexException : PelneRexException
         };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Acoustic.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("FailedToReTagAllCustomFormattingFunctions");
+            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("FailedToReTagAllCustomFormattingFunctions", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata<AcousticPelneRexException>();
     }
@@ -362,7 +362,7 @@ public class AcousticPelneRexException : PelneRexException
         };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Acoustic.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("FailedToSearchCustomFormattingFunctions");
+            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("FailedToSearchCustomFormattingFunctions", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata<AcousticPelneRexException>();
     }
@@ -385,7 +385,7 @@ public class AcousticPelneRexException : PelneRexException
         };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Acoustic.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("FailedToTransferFileIntoFTP");
+            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("FailedToTransferFileIntoFTP", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata<AcousticPelneRexException>();
     }
@@ -458,7 +458,7 @@ public class AcousticPelneRexException : PelneRexException
         };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Acoustic.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("NoTemplateHasBeenGeneratedForMailMerge");
+            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("NoTemplateHasBeenGeneratedForMailMerge", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata<AcousticPelneRexException>();
     }
@@ -481,7 +481,7 @@ public class AcousticPelneRexException : PelneRexException
         };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Acoustic.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("NotExpectedHTTPResponseBody");
+            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("NotExpectedHTTPResponseBody", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata<AcousticPelneRexException>();
     }
@@ -504,7 +504,7 @@ public class AcousticPelneRexException : PelneRexException
         };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Acoustic.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("NoValidEmailAddressEsHaveBeenFoundInSeeds");
+            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("NoValidEmailAddressEsHaveBeenFoundInSeeds", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata<AcousticPelneRexException>();
     }
@@ -527,7 +527,7 @@ public class AcousticPelneRexException : PelneRexException
         };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Acoustic.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("PersonalizationTemplatesNotFound");
+            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("PersonalizationTemplatesNotFound", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata<AcousticPelneRexException>();
     }
@@ -550,7 +550,7 @@ public class AcousticPelneRexException : PelneRexException
         };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Acoustic.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("SomeOfTheEmailAddressesFoundInSeedsAreInvalid");
+            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("SomeOfTheEmailAddressesFoundInSeedsAreInvalid", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata<AcousticPelneRexException>();
     }
@@ -573,7 +573,7 @@ public class AcousticPelneRexException : PelneRexException
         };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Acoustic.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("UnableToSaveXMLFilesExternalContentProviderIsNotConfigured");
+            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("UnableToSaveXMLFilesExternalContentProviderIsNotConfigured", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata<AcousticPelneRexException>();
     }
@@ -596,7 +596,7 @@ public class AcousticPelneRexException : PelneRexException
         };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Acoustic.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("UnableToSaveXMLFilesExternalContentProviderNotFound");
+            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("UnableToSaveXMLFilesExternalContentProviderNotFound", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata<AcousticPelneRexException>();
     }
@@ -619,7 +619,7 @@ public class AcousticPelneRexException : PelneRexException
         };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Acoustic.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("XMLFilesExternalFolderIsNotConfigured");
+            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("XMLFilesExternalFolderIsNotConfigured", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata<AcousticPelneRexException>();
     }

@@ -96,7 +96,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The key string must equal the ResourceKey above so both messages come from the
                 // same entry.
-                ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AzureDatabaseMySQL.ResourceManager.GetString("AttributeAggregateJoinNotFound");
+                ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AzureDatabaseMySQL.ResourceManager.GetString("AttributeAggregateJoinNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AzureDatabaseMySQLUserException>();
         }
@@ -119,7 +119,7 @@ namespace PelneRex.Plugins.Exceptions
             // The invariant copy is only needed when the displayed text was localized.
             if (!UserExceptions.AzureDatabaseMySQL.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AzureDatabaseMySQL.ResourceManager.GetString("MapAttributesMustBeBasedOnStringColumnsContainingValidJSON");
+                ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AzureDatabaseMySQL.ResourceManager.GetString("MapAttributesMustBeBasedOnStringColumnsContainingValidJSON", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AzureDatabaseMySQLUserException>();
         }
@@ -169,7 +169,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The lookup key duplicates the ResourceKey above, and both must name the same
                 // entry.
-                ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AzureDatabaseMySQL.ResourceManager.GetString("UnknownDatePart");
+                ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AzureDatabaseMySQL.ResourceManager.GetString("UnknownDatePart", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AzureDatabaseMySQLUserException>();
         }

@@ -91,7 +91,7 @@ namespace PelneRex.Plugins.Exceptions
             // more is stored.
             if (!UserExceptions.AzurePostgreSQL.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AzurePostgreSQL.ResourceManager.GetString("AttributeAggregateJoinNotFound");
+                ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AzurePostgreSQL.ResourceManager.GetString("AttributeAggregateJoinNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AzurePostgreSQLUserException>();
         }
@@ -137,7 +137,7 @@ namespace PelneRex.Plugins.Exceptions
             // The invariant copy is only needed when the shown text was localized.
             if (!UserExceptions.AzurePostgreSQL.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AzurePostgreSQL.ResourceManager.GetString("AzurePostgreSQLMapAttributesMustBeBasedOnStringColumnsContainingValidJSON");
+                ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AzurePostgreSQL.ResourceManager.GetString("AzurePostgreSQLMapAttributesMustBeBasedOnStringColumnsContainingValidJSON", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AzurePostgreSQLUserException>();
         }
@@ -159,7 +159,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!UserExceptions.AzurePostgreSQL.Culture.IsInvariantUICulture())
             {
                 // The key must equal the ResourceKey above so both copies come from one entry.
-                ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AzurePostgreSQL.ResourceManager.GetString("DatePartIsNotSupported");
+                ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AzurePostgreSQL.ResourceManager.GetString("DatePartIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AzurePostgreSQLUserException>();
         }
@@ -181,7 +181,7 @@ namespace PelneRex.Plugins.Exceptions
             // Skipped for the invariant culture, where Message is already invariant.
             if (!UserExceptions.AzurePostgreSQL.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AzurePostgreSQL.ResourceManager.GetString("ThisAttributeComparisonIsNotCurrentlySupported");
+                ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AzurePostgreSQL.ResourceManager.GetString("ThisAttributeComparisonIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AzurePostgreSQLUserException>();
         }

@@ -74,7 +74,7 @@ namespace PelneRex.Plugins.Exceptions
             // main message is the invariant text, so InvariantMessage stays unset rather than
             // holding a copy.
             if(!(PelneRexExceptions.AzurePushDirect.Culture.IsInvariantUICulture())){
-                r.InvariantMessage = PelneRexExceptions.AzurePushDirect.ResourceManager.GetString("AzurePushDirectIdIMissingSendingWillBeTerminated");
+                r.InvariantMessage = PelneRexExceptions.AzurePushDirect.ResourceManager.GetString("AzurePushDirectIdIMissingSendingWillBeTerminated", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Metadata is added last so that it sees the final code and key set in the
             // initializer.
@@ -89,7 +89,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceFileName = "AzurePushDirect",
                 ResourceGroupName = "Plugins"};
             if(!(PelneRexExceptions.AzurePushDirect.Culture.IsInvariantUICulture())){
-                r.InvariantMessage = PelneRexExceptions.AzurePushDirect.ResourceManager.GetString("FailedCrossPlatformNotifications");
+                r.InvariantMessage = PelneRexExceptions.AzurePushDirect.ResourceManager.GetString("FailedCrossPlatformNotifications", System.Globalization.CultureInfo.InvariantCulture);
             }
             return r.AddMetadata();
         }
@@ -104,7 +104,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceFileName = "AzurePushDirect",
                 ResourceGroupName = "Plugins"};
             if(!(PelneRexExceptions.AzurePushDirect.Culture.IsInvariantUICulture())){
-                r.InvariantMessage = PelneRexExceptions.AzurePushDirect.ResourceManager.GetString("FailedSendingPushNotification");
+                r.InvariantMessage = PelneRexExceptions.AzurePushDirect.ResourceManager.GetString("FailedSendingPushNotification", System.Globalization.CultureInfo.InvariantCulture);
             }
             return r.AddMetadata();
         }
@@ -117,7 +117,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceFileName = "AzurePushDirect",
                 ResourceGroupName = "Plugins"};
             if(!(PelneRexExceptions.AzurePushDirect.Culture.IsInvariantUICulture())){
-                r.InvariantMessage = PelneRexExceptions.AzurePushDirect.ResourceManager.GetString("FailedToBuildPrimaryOfferContent");
+                r.InvariantMessage = PelneRexExceptions.AzurePushDirect.ResourceManager.GetString("FailedToBuildPrimaryOfferContent", System.Globalization.CultureInfo.InvariantCulture);
             }
             return r.AddMetadata();
         }
@@ -130,7 +130,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceFileName = "AzurePushDirect",
                 ResourceGroupName = "Plugins"};
             if(!(PelneRexExceptions.AzurePushDirect.Culture.IsInvariantUICulture())){
-                r.InvariantMessage = PelneRexExceptions.AzurePushDirect.ResourceManager.GetString("FailedToCreateOfferTemplate");
+                r.InvariantMessage = PelneRexExceptions.AzurePushDirect.ResourceManager.GetString("FailedToCreateOfferTemplate", System.Globalization.CultureInfo.InvariantCulture);
             }
             return r.AddMetadata();
         }
@@ -143,7 +143,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceFileName = "AzurePushDirect",
                 ResourceGroupName = "Plugins"};
             if(!(PelneRexExceptions.AzurePushDirect.Culture.IsInvariantUICulture())){
-                r.InvariantMessage = PelneRexExceptions.AzurePushDirect.ResourceManager.GetString("NoMailMergeHasBeenGeneratedSendingWillBeTerminated");
+                r.InvariantMessage = PelneRexExceptions.AzurePushDirect.ResourceManager.GetString("NoMailMergeHasBeenGeneratedSendingWillBeTerminated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return r.AddMetadata();
         }
@@ -173,7 +173,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceFileName = "AzurePushDirect",
                 ResourceGroupName = "Plugins"};
             if(!(PelneRexExceptions.AzurePushDirect.Culture.IsInvariantUICulture())){
-                r.InvariantMessage = PelneRexExceptions.AzurePushDirect.ResourceManager.GetString("SendQueueRootFolderCanBeRetrieved");
+                r.InvariantMessage = PelneRexExceptions.AzurePushDirect.ResourceManager.GetString("SendQueueRootFolderCanBeRetrieved", System.Globalization.CultureInfo.InvariantCulture);
             }
             return r.AddMetadata();
         }

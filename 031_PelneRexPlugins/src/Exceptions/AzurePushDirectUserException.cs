@@ -93,7 +93,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The invariant text is read under the same key and also gets no formatting
                 // arguments.
-                ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AzurePushDirect.ResourceManager.GetString("FailedToPreviewMessageContent");
+                ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AzurePushDirect.ResourceManager.GetString("FailedToPreviewMessageContent", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AzurePushDirectUserException>();
         }
@@ -115,7 +115,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.AzurePushDirect.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AzurePushDirect.ResourceManager.GetString("NoRecipientAddressHasBeenConfigured");
+                ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AzurePushDirect.ResourceManager.GetString("NoRecipientAddressHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AzurePushDirectUserException>();
         }
@@ -137,7 +137,7 @@ namespace PelneRex.Plugins.Exceptions
             // The invariant copy is only set when the user's culture is not invariant.
             if (!UserExceptions.AzurePushDirect.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AzurePushDirect.ResourceManager.GetString("PleaseSpecifyValidJSONContent");
+                ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AzurePushDirect.ResourceManager.GetString("PleaseSpecifyValidJSONContent", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AzurePushDirectUserException>();
         }

@@ -60,7 +60,7 @@ namespace PelneRex.Plugins.Exceptions
             // The invariant message is stored only when the resource culture differs from the
             // invariant one, so logs always have text that does not depend on language.
             if(!(PelneRexExceptions.AzureQueue.Culture.IsInvariantUICulture())){
-                r.InvariantMessage = PelneRexExceptions.AzureQueue.ResourceManager.GetString("FailedToCreateANewAzureServiceBusConnectorObject");
+                r.InvariantMessage = PelneRexExceptions.AzureQueue.ResourceManager.GetString("FailedToCreateANewAzureServiceBusConnectorObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return r.AddMetadata();
         }

@@ -77,7 +77,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceFileName = "AzureSQLDatabase",
                 ResourceGroupName = "Plugins"};
             if(!(PelneRexExceptions.AzureSQLDatabase.Culture.IsInvariantUICulture())){
-                r.InvariantMessage = PelneRexExceptions.AzureSQLDatabase.ResourceManager.GetString("NoAttributeKeyValueIsSpecified");
+                r.InvariantMessage = PelneRexExceptions.AzureSQLDatabase.ResourceManager.GetString("NoAttributeKeyValueIsSpecified", System.Globalization.CultureInfo.InvariantCulture);
             }
             return r.AddMetadata();
         }
@@ -90,7 +90,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceFileName = "AzureSQLDatabase",
                 ResourceGroupName = "Plugins"};
             if(!(PelneRexExceptions.AzureSQLDatabase.Culture.IsInvariantUICulture())){
-                r.InvariantMessage = PelneRexExceptions.AzureSQLDatabase.ResourceManager.GetString("NoMapColumnIsSpecified");
+                r.InvariantMessage = PelneRexExceptions.AzureSQLDatabase.ResourceManager.GetString("NoMapColumnIsSpecified", System.Globalization.CultureInfo.InvariantCulture);
             }
             return r.AddMetadata();
         }

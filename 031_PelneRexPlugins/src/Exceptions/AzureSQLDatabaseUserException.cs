@@ -67,7 +67,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // GetString with no culture argument reads the resource for the current UI
                 // culture, not necessarily the invariant one.
-                exception.InvariantMessage = UserExceptions.AzureSQLDatabase.ResourceManager.GetString("AzureSQLMapAttributesMustBeBasedOnStringColumnsContainingValidJSON");
+                exception.InvariantMessage = UserExceptions.AzureSQLDatabase.ResourceManager.GetString("AzureSQLMapAttributesMustBeBasedOnStringColumnsContainingValidJSON", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -87,7 +87,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.AzureSQLDatabase.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = UserExceptions.AzureSQLDatabase.ResourceManager.GetString("DataImportFailed");
+                exception2.InvariantMessage = UserExceptions.AzureSQLDatabase.ResourceManager.GetString("DataImportFailed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata();
         }

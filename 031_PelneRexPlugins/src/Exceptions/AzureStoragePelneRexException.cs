@@ -96,7 +96,7 @@ namespace PelneRex.Plugins.Exceptions
                 // GetString without a culture argument resolves through ResourceManager's own
                 // lookup rules. It does not use the Culture property checked above, so a change to
                 // that property alone does not change this text.
-                result.InvariantMessage = Globalization.PelneRexExceptions.AzureStorage.ResourceManager.GetString("CannotAddABlankMetadataKey");
+                result.InvariantMessage = Globalization.PelneRexExceptions.AzureStorage.ResourceManager.GetString("CannotAddABlankMetadataKey", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata runs last so it sees the final code, key, file and group set by the
             // initializer and the optional invariant message. Calling it earlier would capture the
@@ -118,7 +118,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.AzureStorage.Culture))
             {
-                result.InvariantMessage = Globalization.PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToCreateANewAzureStorageConnectorObject");
+                result.InvariantMessage = Globalization.PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToCreateANewAzureStorageConnectorObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AzureStoragePelneRexException>();
         }
@@ -275,7 +275,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.AzureStorage.Culture))
             {
-                result.InvariantMessage = Globalization.PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToLoadAzureStorageItems");
+                result.InvariantMessage = Globalization.PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToLoadAzureStorageItems", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AzureStoragePelneRexException>();
         }
@@ -409,7 +409,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.AzureStorage.Culture))
             {
-                result.InvariantMessage = Globalization.PelneRexExceptions.AzureStorage.ResourceManager.GetString("RootFolderNotFound");
+                result.InvariantMessage = Globalization.PelneRexExceptions.AzureStorage.ResourceManager.GetString("RootFolderNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AzureStoragePelneRexException>();
         }

@@ -66,7 +66,7 @@ namespace PelneRex.Plugins.Exceptions
             // invariant text.
             if (!UserExceptions.AzureStorage.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.AzureStorage.ResourceManager.GetString("FailedToUploadFile");
+                exception.InvariantMessage = UserExceptions.AzureStorage.ResourceManager.GetString("FailedToUploadFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }

@@ -122,7 +122,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Bitly.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Bitly.ResourceManager.GetString("FailedToCreateABitlinkForTheURL");
+                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Bitly.ResourceManager.GetString("FailedToCreateABitlinkForTheURL", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<BitlyPelneRexException>();
         }
@@ -143,7 +143,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Bitly.Culture))
             {
-                error.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Bitly.ResourceManager.GetString("FailedToCreateANewBitlyAdapterObject");
+                error.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Bitly.ResourceManager.GetString("FailedToCreateANewBitlyAdapterObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return error.AddMetadata<BitlyPelneRexException>();
         }
@@ -165,7 +165,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Bitly.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Bitly.ResourceManager.GetString("FailedToRetrieveADefaultGroupAssociatedToTheBitlyAccount");
+                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Bitly.ResourceManager.GetString("FailedToRetrieveADefaultGroupAssociatedToTheBitlyAccount", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<BitlyPelneRexException>();
         }
@@ -183,7 +183,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Bitly.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Bitly.ResourceManager.GetString("FailedToRetrieveTheAuthenticationURLForTheBitlyChannel");
+                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Bitly.ResourceManager.GetString("FailedToRetrieveTheAuthenticationURLForTheBitlyChannel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<BitlyPelneRexException>();
         }
@@ -201,7 +201,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Bitly.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Bitly.ResourceManager.GetString("ShortenedUrlNotFoundInResponseFromBitly");
+                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Bitly.ResourceManager.GetString("ShortenedUrlNotFoundInResponseFromBitly", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<BitlyPelneRexException>();
         }
@@ -223,7 +223,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Bitly.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Bitly.ResourceManager.GetString("UnexpectedResponseReceivedFromBitlyAPI");
+                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Bitly.ResourceManager.GetString("UnexpectedResponseReceivedFromBitlyAPI", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<BitlyPelneRexException>();
         }

@@ -76,7 +76,7 @@ namespace PelneRex.Plugins.Exceptions
             // it stays unset for invariant interfaces.
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.ChannelTemplates.Culture))
             {
-                error.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.ChannelTemplates.ResourceManager.GetString("FailedToCreateANewBroadcastChannelObject");
+                error.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.ChannelTemplates.ResourceManager.GetString("FailedToCreateANewBroadcastChannelObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return error.AddMetadata<ChannelTemplatesPelneRexException>();
         }
@@ -94,7 +94,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.ChannelTemplates.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.ChannelTemplates.ResourceManager.GetString("FailedToCreateANewDirectCustomDataTransferChannelObject");
+                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.ChannelTemplates.ResourceManager.GetString("FailedToCreateANewDirectCustomDataTransferChannelObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ChannelTemplatesPelneRexException>();
         }
@@ -116,7 +116,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.ChannelTemplates.Culture))
             {
-                error.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.ChannelTemplates.ResourceManager.GetString("FailedToUpdateBroadcastPreview");
+                error.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.ChannelTemplates.ResourceManager.GetString("FailedToUpdateBroadcastPreview", System.Globalization.CultureInfo.InvariantCulture);
             }
             return error.AddMetadata<ChannelTemplatesPelneRexException>();
         }

@@ -69,7 +69,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Databricks.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Databricks.ResourceManager.GetString("AggregateAttributeTableRequiresPrimaryKeyToBeConfigured");
+                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Databricks.ResourceManager.GetString("AggregateAttributeTableRequiresPrimaryKeyToBeConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<DatabricksPelneRexException>();
         }
@@ -135,7 +135,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Databricks.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Databricks.ResourceManager.GetString("ThereAreNoResultsHaveBeenReturned");
+                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Databricks.ResourceManager.GetString("ThereAreNoResultsHaveBeenReturned", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<DatabricksPelneRexException>();
         }

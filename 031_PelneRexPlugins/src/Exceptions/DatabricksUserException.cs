@@ -61,7 +61,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.Databricks.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Databricks.ResourceManager.GetString("AttributeAggregateJoinNotFound");
+                exception.InvariantMessage = UserExceptions.Databricks.ResourceManager.GetString("AttributeAggregateJoinNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -105,7 +105,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.Databricks.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Databricks.ResourceManager.GetString("HoursInDateComparisonIsNotSupported");
+                exception.InvariantMessage = UserExceptions.Databricks.ResourceManager.GetString("HoursInDateComparisonIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -121,7 +121,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.Databricks.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Databricks.ResourceManager.GetString("MinutesInDateComparisonIsNotSupported");
+                exception.InvariantMessage = UserExceptions.Databricks.ResourceManager.GetString("MinutesInDateComparisonIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -137,7 +137,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.Databricks.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Databricks.ResourceManager.GetString("SecondsInDateComparisonIsNotSupported");
+                exception.InvariantMessage = UserExceptions.Databricks.ResourceManager.GetString("SecondsInDateComparisonIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -179,7 +179,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.Databricks.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Databricks.ResourceManager.GetString("ThisAggregationAttributeComparisonIsNotCurrentlySupported");
+                exception.InvariantMessage = UserExceptions.Databricks.ResourceManager.GetString("ThisAggregationAttributeComparisonIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -195,7 +195,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.Databricks.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Databricks.ResourceManager.GetString("ThisAttributeComparisonIsNotCurrentlySupported");
+                exception.InvariantMessage = UserExceptions.Databricks.ResourceManager.GetString("ThisAttributeComparisonIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }

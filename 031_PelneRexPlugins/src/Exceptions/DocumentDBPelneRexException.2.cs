@@ -26,7 +26,7 @@ public partial class DocumentDBPelneRexException : PelneRexException
         {
             // The lookup is by key with no culture, so it follows the ResourceManager's own
             // culture fallback.
-            ex.InvariantMessage = PelneRexExceptions.DocumentDB.ResourceManager.GetString("DatabaseTransactionIsNotSupported");
+            ex.InvariantMessage = PelneRexExceptions.DocumentDB.ResourceManager.GetString("DatabaseTransactionIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata<DocumentDBPelneRexException>();
     }

@@ -25,7 +25,7 @@ public partial class DocumentDBPelneRexException : PelneRexException
         {
             // The key string must match the resource name exactly, or GetString returns null and
             // no invariant text is kept.
-            ex.InvariantMessage = PelneRexExceptions.DocumentDB.ResourceManager.GetString("PerformingBulkInsertIsNotSupported");
+            ex.InvariantMessage = PelneRexExceptions.DocumentDB.ResourceManager.GetString("PerformingBulkInsertIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata<DocumentDBPelneRexException>();
     }

@@ -24,7 +24,7 @@ public partial class DocumentDBPelneRexException : PelneRexException
         {
             // The key string must match the property name used above, or the two texts come from
             // different resources.
-            ex.InvariantMessage = PelneRexExceptions.DocumentDB.ResourceManager.GetString("ThereAreNoResultsHaveBeenReturned");
+            ex.InvariantMessage = PelneRexExceptions.DocumentDB.ResourceManager.GetString("ThereAreNoResultsHaveBeenReturned", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata<DocumentDBPelneRexException>();
     }

@@ -85,7 +85,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.DocumentDB.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.DocumentDB.ResourceManager.GetString("NeitherDateComputationNorComparisonAreSupportedYetInAzureCosmosDB");
+                exception.InvariantMessage = UserExceptions.DocumentDB.ResourceManager.GetString("NeitherDateComputationNorComparisonAreSupportedYetInAzureCosmosDB", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -101,7 +101,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.DocumentDB.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.DocumentDB.ResourceManager.GetString("TheQueryIsNotSupportedInAzureCosmosDB");
+                exception.InvariantMessage = UserExceptions.DocumentDB.ResourceManager.GetString("TheQueryIsNotSupportedInAzureCosmosDB", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -121,7 +121,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.DocumentDB.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.DocumentDB.ResourceManager.GetString("ThisTypeOfAttributeComparisonIsNotCurrentlySupported");
+                exception.InvariantMessage = UserExceptions.DocumentDB.ResourceManager.GetString("ThisTypeOfAttributeComparisonIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }

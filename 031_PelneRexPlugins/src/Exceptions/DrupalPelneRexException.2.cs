@@ -25,7 +25,7 @@ public partial class DrupalPelneRexException : PelneRexException
         {
             // The lookup is by key alone, so it relies on the ResourceManager's default culture
             // fallback.
-            ex.InvariantMessage = PelneRexExceptions.Drupal.ResourceManager.GetString("FailedToCreateANewDrupalConnectorObject");
+            ex.InvariantMessage = PelneRexExceptions.Drupal.ResourceManager.GetString("FailedToCreateANewDrupalConnectorObject", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata<DrupalPelneRexException>();
     }

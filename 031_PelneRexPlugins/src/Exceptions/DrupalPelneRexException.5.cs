@@ -23,7 +23,7 @@ public partial class DrupalPelneRexException : PelneRexException
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Drupal.Culture))
         {
             // The key must match the property used above, or GetString returns null.
-            ex.InvariantMessage = PelneRexExceptions.Drupal.ResourceManager.GetString("UnableToExtractFile");
+            ex.InvariantMessage = PelneRexExceptions.Drupal.ResourceManager.GetString("UnableToExtractFile", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata<DrupalPelneRexException>();
     }

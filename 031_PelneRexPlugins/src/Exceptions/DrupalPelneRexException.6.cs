@@ -23,7 +23,7 @@ public partial class DrupalPelneRexException : PelneRexException
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Drupal.Culture))
         {
             // The key string must stay identical to the resource property name.
-            ex.InvariantMessage = PelneRexExceptions.Drupal.ResourceManager.GetString("UnableToExtractToken");
+            ex.InvariantMessage = PelneRexExceptions.Drupal.ResourceManager.GetString("UnableToExtractToken", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata<DrupalPelneRexException>();
     }

@@ -116,7 +116,7 @@ public class DrupalUserException : UserException
         var e = new DrupalUserException(ResourceKeys.FolderCannotBeDeletedAsItContainsOneOrMoreContents) { ExceptionCode = "Plugins-Drupal-639D32B3", ResourceKey = "FolderCannotBeDeletedAsItContainsOneOrMoreContents", ResourceFileName = "Drupal", ResourceGroupName = "Plugins" };
         if (!ResourceKeys.Culture.IsInvariantUICulture())
         {
-            e.InvariantMessage = ResourceKeys.ResourceManager.GetString("FolderCannotBeDeletedAsItContainsOneOrMoreContents");
+            e.InvariantMessage = ResourceKeys.ResourceManager.GetString("FolderCannotBeDeletedAsItContainsOneOrMoreContents", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return e.AddMetadata<DrupalUserException>();
@@ -156,7 +156,7 @@ public class DrupalUserException : UserException
         var e = new DrupalUserException(ResourceKeys.RootFolderNotFound) { ExceptionCode = "Plugins-Drupal-5DEF3947", ResourceKey = "RootFolderNotFound", ResourceFileName = "Drupal", ResourceGroupName = "Plugins" };
         if (!ResourceKeys.Culture.IsInvariantUICulture())
         {
-            e.InvariantMessage = ResourceKeys.ResourceManager.GetString("RootFolderNotFound");
+            e.InvariantMessage = ResourceKeys.ResourceManager.GetString("RootFolderNotFound", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return e.AddMetadata<DrupalUserException>();

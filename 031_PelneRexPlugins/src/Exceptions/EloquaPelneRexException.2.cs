@@ -23,7 +23,7 @@ public partial class EloquaPelneRexException : PelneRexException
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Eloqua.Culture))
         {
             // The key must match the resource name exactly, or the invariant message ends up null.
-            ex.InvariantMessage = PelneRexExceptions.Eloqua.ResourceManager.GetString("FailedToCreateANewChannelEloquaChannelObject");
+            ex.InvariantMessage = PelneRexExceptions.Eloqua.ResourceManager.GetString("FailedToCreateANewChannelEloquaChannelObject", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata<EloquaPelneRexException>();
     }

@@ -61,7 +61,7 @@ public class EloquaUserException : UserException
         // InvariantMessage is left unset when the resource culture is already invariant.
         if (!ResourceKeys.Culture.IsInvariantUICulture())
         {
-            e.InvariantMessage = ResourceKeys.ResourceManager.GetString("EloquaChannelIsNotValid");
+            e.InvariantMessage = ResourceKeys.ResourceManager.GetString("EloquaChannelIsNotValid", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return e.AddMetadata<EloquaUserException>();

@@ -78,7 +78,7 @@ public class ExactTargetPelneRexException : PelneRexException
             // ResourceManager.GetString with no culture argument reads the current UI culture, not
             // the resource class's Culture, so the "invariant" copy depends on the thread culture
             // at throw time; both lookups must use the same key as ResourceKey above.
-            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("AttributeParameterIsNotSupportedInDatabaseQueries");
+            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("AttributeParameterIsNotSupportedInDatabaseQueries", System.Globalization.CultureInfo.InvariantCulture);
         }
         // AddMetadata runs last, after every field is set, so whatever it attaches sees the final
         // code, the key and the neutral message.
@@ -97,7 +97,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("DataExtensionWasNotCreated");
+            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("DataExtensionWasNotCreated", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -141,7 +141,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("EmailTemplateImageNotFound");
+            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("EmailTemplateImageNotFound", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -161,7 +161,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("EncryptedDataIsNotValid");
+            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("EncryptedDataIsNotValid", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -280,7 +280,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("FailedToCreateANewChannelEmailDataTransferChannelObject");
+            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("FailedToCreateANewChannelEmailDataTransferChannelObject", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -297,7 +297,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("FailedToCreateANewChannelExactTargetEmailChannelObject");
+            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("FailedToCreateANewChannelExactTargetEmailChannelObject", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -314,7 +314,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("FailedToCreateANewExactTargetSMSChannelObject");
+            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("FailedToCreateANewExactTargetSMSChannelObject", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -335,7 +335,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("FailedToImportEmailStatesViaDataManagementFileImportJobVerifyIfDataManagementServerIsRunningAndProvidedAValidCredentials");
+            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("FailedToImportEmailStatesViaDataManagementFileImportJobVerifyIfDataManagementServerIsRunningAndProvidedAValidCredentials", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -352,7 +352,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("FileToDecryptNotFound");
+            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("FileToDecryptNotFound", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -372,7 +372,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("FileToEncryptNotFound");
+            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("FileToEncryptNotFound", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -389,7 +389,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("ImportTaskIdWasNotGenerated");
+            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("ImportTaskIdWasNotGenerated", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -426,7 +426,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("NeitherEmailAddressNorSubscriberKeyIsConfigured");
+            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("NeitherEmailAddressNorSubscriberKeyIsConfigured", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -443,7 +443,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("NoDataImportTaskDetailsHaveBeenReceivedFromSalesforceMarketingCloud");
+            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("NoDataImportTaskDetailsHaveBeenReceivedFromSalesforceMarketingCloud", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -480,7 +480,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("NoEncryptionKeyFoundInPublicKeyRing");
+            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("NoEncryptionKeyFoundInPublicKeyRing", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -517,7 +517,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("NoImportSummaryRetrievedFromSalesforceMarketingCloud");
+            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("NoImportSummaryRetrievedFromSalesforceMarketingCloud", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -534,7 +534,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("NoPrivateKeyFoundInSecretKey");
+            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("NoPrivateKeyFoundInSecretKey", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -571,7 +571,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("PrivateKeyWasNotProvided");
+            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("PrivateKeyWasNotProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -679,7 +679,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("SMSActivityTimedOutAwaitingNotificationOfCompletion");
+            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("SMSActivityTimedOutAwaitingNotificationOfCompletion", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -696,7 +696,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("SMSSendFinishedWithErrors");
+            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("SMSSendFinishedWithErrors", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -713,7 +713,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("TestSendFinishedWithErrors");
+            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("TestSendFinishedWithErrors", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -730,7 +730,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("TestSendTimedOutAwaitingNotificationOfCompletion");
+            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("TestSendTimedOutAwaitingNotificationOfCompletion", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -750,7 +750,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("ThereWasAProblemWithThePrivateKeyRing");
+            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("ThereWasAProblemWithThePrivateKeyRing", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -770,7 +770,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("ThereWasAProblemWithThePublicKeyRing");
+            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("ThereWasAProblemWithThePublicKeyRing", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -787,7 +787,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("TimedoutWaitingForImagesToUpload");
+            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("TimedoutWaitingForImagesToUpload", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -844,7 +844,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("UnsubscribeImportTimedOut");
+            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("UnsubscribeImportTimedOut", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -861,7 +861,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("UnsubscribeImportWithErrors");
+            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("UnsubscribeImportWithErrors", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }

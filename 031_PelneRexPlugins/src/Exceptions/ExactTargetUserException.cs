@@ -73,7 +73,7 @@ public class ExactTargetUserException : UserException
         {
             // The invariant message has no arguments here, so it carries only the fixed resource
             // text, not the cause.
-            e.InvariantMessage = ResourceKeys.ResourceManager.GetString("FailedToAddPublicKeyFile");
+            e.InvariantMessage = ResourceKeys.ResourceManager.GetString("FailedToAddPublicKeyFile", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return e.AddMetadata<ExactTargetUserException>();
@@ -85,7 +85,7 @@ public class ExactTargetUserException : UserException
         var e = new ExactTargetUserException(ResourceKeys.FailedToLoadDataExtensionFolder, exception) { ExceptionCode = "Plugins-ExactTarget-E4070125", ResourceKey = "FailedToLoadDataExtensionFolder", ResourceFileName = "ExactTarget", ResourceGroupName = "Plugins" };
         if (!ResourceKeys.Culture.IsInvariantUICulture())
         {
-            e.InvariantMessage = ResourceKeys.ResourceManager.GetString("FailedToLoadDataExtensionFolder");
+            e.InvariantMessage = ResourceKeys.ResourceManager.GetString("FailedToLoadDataExtensionFolder", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return e.AddMetadata<ExactTargetUserException>();
@@ -99,7 +99,7 @@ public class ExactTargetUserException : UserException
         var e = new ExactTargetUserException(ResourceKeys.MessageLengthExceeded160Characters) { ExceptionCode = "Plugins-ExactTarget-316BF74D", ResourceKey = "MessageLengthExceeded160Characters", ResourceFileName = "ExactTarget", ResourceGroupName = "Plugins" };
         if (!ResourceKeys.Culture.IsInvariantUICulture())
         {
-            e.InvariantMessage = ResourceKeys.ResourceManager.GetString("MessageLengthExceeded160Characters");
+            e.InvariantMessage = ResourceKeys.ResourceManager.GetString("MessageLengthExceeded160Characters", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return e.AddMetadata<ExactTargetUserException>();
@@ -111,7 +111,7 @@ public class ExactTargetUserException : UserException
         var e = new ExactTargetUserException(ResourceKeys.PleaseProvideAPIServiceAddress) { ExceptionCode = "Plugins-ExactTarget-A67C9126", ResourceKey = "PleaseProvideAPIServiceAddress", ResourceFileName = "ExactTarget", ResourceGroupName = "Plugins" };
         if (!ResourceKeys.Culture.IsInvariantUICulture())
         {
-            e.InvariantMessage = ResourceKeys.ResourceManager.GetString("PleaseProvideAPIServiceAddress");
+            e.InvariantMessage = ResourceKeys.ResourceManager.GetString("PleaseProvideAPIServiceAddress", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return e.AddMetadata<ExactTargetUserException>();
@@ -123,7 +123,7 @@ public class ExactTargetUserException : UserException
         var e = new ExactTargetUserException(ResourceKeys.PleaseProvideServiceUsername) { ExceptionCode = "Plugins-ExactTarget-EED4372C", ResourceKey = "PleaseProvideServiceUsername", ResourceFileName = "ExactTarget", ResourceGroupName = "Plugins" };
         if (!ResourceKeys.Culture.IsInvariantUICulture())
         {
-            e.InvariantMessage = ResourceKeys.ResourceManager.GetString("PleaseProvideServiceUsername");
+            e.InvariantMessage = ResourceKeys.ResourceManager.GetString("PleaseProvideServiceUsername", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return e.AddMetadata<ExactTargetUserException>();
@@ -139,7 +139,7 @@ public class ExactTargetUserException : UserException
         var e = new ExactTargetUserException(ResourceKeys.PleaseProvideTheServicePassword) { ExceptionCode = "Plugins-ExactTarget-4D877DE", ResourceKey = "PleaseProvideTheServicePassword", ResourceFileName = "ExactTarget", ResourceGroupName = "Plugins" };
         if (!ResourceKeys.Culture.IsInvariantUICulture())
         {
-            e.InvariantMessage = ResourceKeys.ResourceManager.GetString("PleaseProvideTheServicePassword");
+            e.InvariantMessage = ResourceKeys.ResourceManager.GetString("PleaseProvideTheServicePassword", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return e.AddMetadata<ExactTargetUserException>();
@@ -151,7 +151,7 @@ public class ExactTargetUserException : UserException
         var e = new ExactTargetUserException(ResourceKeys.PleaseSelectDataExtensionSubfolder) { ExceptionCode = "Plugins-ExactTarget-6471DEBD", ResourceKey = "PleaseSelectDataExtensionSubfolder", ResourceFileName = "ExactTarget", ResourceGroupName = "Plugins" };
         if (!ResourceKeys.Culture.IsInvariantUICulture())
         {
-            e.InvariantMessage = ResourceKeys.ResourceManager.GetString("PleaseSelectDataExtensionSubfolder");
+            e.InvariantMessage = ResourceKeys.ResourceManager.GetString("PleaseSelectDataExtensionSubfolder", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return e.AddMetadata<ExactTargetUserException>();
@@ -177,7 +177,7 @@ public class ExactTargetUserException : UserException
         var e = new ExactTargetUserException(ResourceKeys.SMSMessageFailedValidationTheLengthExceeded160Characters) { ExceptionCode = "Plugins-ExactTarget-9D5A10BD", ResourceKey = "SMSMessageFailedValidationTheLengthExceeded160Characters", ResourceFileName = "ExactTarget", ResourceGroupName = "Plugins" };
         if (!ResourceKeys.Culture.IsInvariantUICulture())
         {
-            e.InvariantMessage = ResourceKeys.ResourceManager.GetString("SMSMessageFailedValidationTheLengthExceeded160Characters");
+            e.InvariantMessage = ResourceKeys.ResourceManager.GetString("SMSMessageFailedValidationTheLengthExceeded160Characters", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return e.AddMetadata<ExactTargetUserException>();

@@ -80,7 +80,7 @@ namespace PelneRex.Plugins.Exceptions
             // left unset.
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.FTP.Culture))
             {
-                  pelneRexException.InvariantMessage = PelneRexExceptions.FTP.ResourceManager.GetString("FailedToCreateANewFTPConnectorObject");
+                  pelneRexException.InvariantMessage = PelneRexExceptions.FTP.ResourceManager.GetString("FailedToCreateANewFTPConnectorObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Every factory returns through AddMetadata, so new factories should end the same way
             // to carry reporting metadata.
@@ -99,7 +99,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.FTP.Culture))
             {
-                  pelneRexException.InvariantMessage = PelneRexExceptions.FTP.ResourceManager.GetString("FolderNotFound");
+                  pelneRexException.InvariantMessage = PelneRexExceptions.FTP.ResourceManager.GetString("FolderNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pelneRexException.AddMetadata();
         }

@@ -138,7 +138,7 @@ public class FTPUserException : UserException
         };
         if (!Globalization.UserExceptions.FTP.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = Globalization.UserExceptions.FTP.ResourceManager.GetString("OnlyEmptyFoldersCanBeDeleted");
+            exception.InvariantMessage = Globalization.UserExceptions.FTP.ResourceManager.GetString("OnlyEmptyFoldersCanBeDeleted", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata();
     }
@@ -161,7 +161,7 @@ public class FTPUserException : UserException
         };
         if (!Globalization.UserExceptions.FTP.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = Globalization.UserExceptions.FTP.ResourceManager.GetString("RootFolderNotFound");
+            exception.InvariantMessage = Globalization.UserExceptions.FTP.ResourceManager.GetString("RootFolderNotFound", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata();
     }

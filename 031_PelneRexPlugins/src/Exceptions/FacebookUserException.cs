@@ -137,7 +137,7 @@ public class FacebookUserException : UserException
         // non-invariant culture.
         if (!Globalization.UserExceptions.Facebook.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = Globalization.UserExceptions.Facebook.ResourceManager.GetString("AuthenticationWasNotSuccessfulSeeErrorLog");
+            exception.InvariantMessage = Globalization.UserExceptions.Facebook.ResourceManager.GetString("AuthenticationWasNotSuccessfulSeeErrorLog", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata();
     }
@@ -160,7 +160,7 @@ public class FacebookUserException : UserException
         };
         if (!Globalization.UserExceptions.Facebook.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = Globalization.UserExceptions.Facebook.ResourceManager.GetString("ErrorValidatingClientSecret");
+            exception.InvariantMessage = Globalization.UserExceptions.Facebook.ResourceManager.GetString("ErrorValidatingClientSecret", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata();
     }
@@ -183,7 +183,7 @@ public class FacebookUserException : UserException
         };
         if (!Globalization.UserExceptions.Facebook.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = Globalization.UserExceptions.Facebook.ResourceManager.GetString("FacebookAppAdTemplateIsNotProvided");
+            exception.InvariantMessage = Globalization.UserExceptions.Facebook.ResourceManager.GetString("FacebookAppAdTemplateIsNotProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata();
     }
@@ -206,7 +206,7 @@ public class FacebookUserException : UserException
         };
         if (!Globalization.UserExceptions.Facebook.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = Globalization.UserExceptions.Facebook.ResourceManager.GetString("FacebookDidNotFindAnyValidInterestFromYourSelection");
+            exception.InvariantMessage = Globalization.UserExceptions.Facebook.ResourceManager.GetString("FacebookDidNotFindAnyValidInterestFromYourSelection", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata();
     }
@@ -229,7 +229,7 @@ public class FacebookUserException : UserException
         };
         if (!Globalization.UserExceptions.Facebook.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = Globalization.UserExceptions.Facebook.ResourceManager.GetString("FacebookDidNotFindAnyValidLocationFromYourSelection");
+            exception.InvariantMessage = Globalization.UserExceptions.Facebook.ResourceManager.GetString("FacebookDidNotFindAnyValidLocationFromYourSelection", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata();
     }
@@ -252,7 +252,7 @@ public class FacebookUserException : UserException
         };
         if (!Globalization.UserExceptions.Facebook.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = Globalization.UserExceptions.Facebook.ResourceManager.GetString("FacebookMarketingAuthenticationWasNotSuccessful");
+            exception.InvariantMessage = Globalization.UserExceptions.Facebook.ResourceManager.GetString("FacebookMarketingAuthenticationWasNotSuccessful", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata();
     }
@@ -306,7 +306,7 @@ public class FacebookUserException : UserException
         };
         if (!Globalization.UserExceptions.Facebook.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = Globalization.UserExceptions.Facebook.ResourceManager.GetString("FacebookMarketingAuthenticationWasNotSuccessful3");
+            exception.InvariantMessage = Globalization.UserExceptions.Facebook.ResourceManager.GetString("FacebookMarketingAuthenticationWasNotSuccessful3", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata();
     }
@@ -329,7 +329,7 @@ public class FacebookUserException : UserException
         };
         if (!Globalization.UserExceptions.Facebook.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = Globalization.UserExceptions.Facebook.ResourceManager.GetString("FacebookMarketingChannelCredentialsAreInvalid");
+            exception.InvariantMessage = Globalization.UserExceptions.Facebook.ResourceManager.GetString("FacebookMarketingChannelCredentialsAreInvalid", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata();
     }
@@ -352,7 +352,7 @@ public class FacebookUserException : UserException
         };
         if (!Globalization.UserExceptions.Facebook.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = Globalization.UserExceptions.Facebook.ResourceManager.GetString("FacebookTemplateIsNotProvided");
+            exception.InvariantMessage = Globalization.UserExceptions.Facebook.ResourceManager.GetString("FacebookTemplateIsNotProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata();
     }
@@ -375,7 +375,7 @@ public class FacebookUserException : UserException
         };
         if (!Globalization.UserExceptions.Facebook.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = Globalization.UserExceptions.Facebook.ResourceManager.GetString("NoMessageSuppliedWithThePost");
+            exception.InvariantMessage = Globalization.UserExceptions.Facebook.ResourceManager.GetString("NoMessageSuppliedWithThePost", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata();
     }
@@ -402,7 +402,7 @@ public class FacebookUserException : UserException
         };
         if (!Globalization.UserExceptions.Facebook.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = Globalization.UserExceptions.Facebook.ResourceManager.GetString("OfflineEventAuthenticationWasNotSuccessfulDueToErrorValidatingClientSecret");
+            exception.InvariantMessage = Globalization.UserExceptions.Facebook.ResourceManager.GetString("OfflineEventAuthenticationWasNotSuccessfulDueToErrorValidatingClientSecret", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata();
     }
@@ -457,7 +457,7 @@ public class FacebookUserException : UserException
         };
         if (!Globalization.UserExceptions.Facebook.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = Globalization.UserExceptions.Facebook.ResourceManager.GetString("OfflineEventAuthenticationWasNotSuccessfulSeeErrorLog");
+            exception.InvariantMessage = Globalization.UserExceptions.Facebook.ResourceManager.GetString("OfflineEventAuthenticationWasNotSuccessfulSeeErrorLog", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata();
     }
@@ -480,7 +480,7 @@ public class FacebookUserException : UserException
         };
         if (!Globalization.UserExceptions.Facebook.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = Globalization.UserExceptions.Facebook.ResourceManager.GetString("SessionDoesNotMatchCurrentStoredSession");
+            exception.InvariantMessage = Globalization.UserExceptions.Facebook.ResourceManager.GetString("SessionDoesNotMatchCurrentStoredSession", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata();
     }
@@ -503,7 +503,7 @@ public class FacebookUserException : UserException
         };
         if (!Globalization.UserExceptions.Facebook.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = Globalization.UserExceptions.Facebook.ResourceManager.GetString("TheFacebookChannelSCredentialsAreInvalid");
+            exception.InvariantMessage = Globalization.UserExceptions.Facebook.ResourceManager.GetString("TheFacebookChannelSCredentialsAreInvalid", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata();
     }
@@ -526,7 +526,7 @@ public class FacebookUserException : UserException
         };
         if (!Globalization.UserExceptions.Facebook.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = Globalization.UserExceptions.Facebook.ResourceManager.GetString("TheVerificationUrlYouHaveEnteredIsNotValid");
+            exception.InvariantMessage = Globalization.UserExceptions.Facebook.ResourceManager.GetString("TheVerificationUrlYouHaveEnteredIsNotValid", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata();
     }

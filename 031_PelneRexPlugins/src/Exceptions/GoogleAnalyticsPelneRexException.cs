@@ -92,7 +92,7 @@ namespace PelneRex.Plugins.Exceptions
                 // The text is looked up by the same key that ResourceKey holds, so the two strings
                 // must stay identical. After a rename, the lookup finds a different entry or none
                 // at all.
-                ex.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("FailedToCreateANewGoogleAnalyticsAdapterObject");
+                ex.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("FailedToCreateANewGoogleAnalyticsAdapterObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Each factory ends with AddMetadata, after every property above has been set. Any
             // metadata it gathers then sees the final code and resource fields, not the defaults
@@ -112,7 +112,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleAnalytics.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("FailedToGetClientSecret");
+                ex.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("FailedToGetClientSecret", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -129,7 +129,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleAnalytics.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("FailedToHandleWebBrowserEvent");
+                ex.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("FailedToHandleWebBrowserEvent", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -146,7 +146,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleAnalytics.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("FailedToRequestAccessToken");
+                ex.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("FailedToRequestAccessToken", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -196,7 +196,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleAnalytics.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("FailedToRetrieveMetricsMessage");
+                ex.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("FailedToRetrieveMetricsMessage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -241,7 +241,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleAnalytics.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("FailedToRetrieveTheAuthenticationUrlForTheGoogleAnalyticsWebAdaptor");
+                ex.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("FailedToRetrieveTheAuthenticationUrlForTheGoogleAnalyticsWebAdaptor", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -258,7 +258,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleAnalytics.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("InvalidClientEitherClientIdOrClientSecretIsInvalid");
+                ex.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("InvalidClientEitherClientIdOrClientSecretIsInvalid", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -279,7 +279,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleAnalytics.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("InvalidGrantInvalidRefreshTokenAuthorizationTokenMustBeReset");
+                ex.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("InvalidGrantInvalidRefreshTokenAuthorizationTokenMustBeReset", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -296,7 +296,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleAnalytics.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("InvalidRequestEitherClientIdClientSecretOrRefreshTokenIsMissing");
+                ex.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("InvalidRequestEitherClientIdClientSecretOrRefreshTokenIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -313,7 +313,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleAnalytics.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("MissingClientIdOrClientSecret");
+                ex.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("MissingClientIdOrClientSecret", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -330,7 +330,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleAnalytics.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("RefreshTokenIsInvalidOrMissingAuthorizationTokenMustBeReset");
+                ex.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("RefreshTokenIsInvalidOrMissingAuthorizationTokenMustBeReset", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -347,7 +347,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleAnalytics.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("UnauthorizedClientUnauthorizedClientAuthorizationTokenMustBeReset");
+                ex.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("UnauthorizedClientUnauthorizedClientAuthorizationTokenMustBeReset", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -364,7 +364,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleAnalytics.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("UnexpectedResponseFromGoogleAuthenticationNoAccessTokenHasBeenGenerated");
+                ex.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("UnexpectedResponseFromGoogleAuthenticationNoAccessTokenHasBeenGenerated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -385,7 +385,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleAnalytics.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("UnexpectedResponseFromGoogleAuthenticationNoRefreshToken");
+                ex.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("UnexpectedResponseFromGoogleAuthenticationNoRefreshToken", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -402,7 +402,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleAnalytics.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("UnexpectedResponseFromGoogleAuthenticationNoRefreshTokenHasBeenGenerated");
+                ex.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("UnexpectedResponseFromGoogleAuthenticationNoRefreshTokenHasBeenGenerated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }

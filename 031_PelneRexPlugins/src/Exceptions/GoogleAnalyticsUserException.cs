@@ -101,7 +101,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // This is looked up by the same key as the display message. If the key is absent,
                 // GetString returns null and no error is raised here.
-                googleAnalyticsUserException.InvariantMessage = UserExceptions.GoogleAnalytics.ResourceManager.GetString("MetaDataShouldNotBeEmpty");
+                googleAnalyticsUserException.InvariantMessage = UserExceptions.GoogleAnalytics.ResourceManager.GetString("MetaDataShouldNotBeEmpty", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is called last, so it sees the final code and resource fields.
             return googleAnalyticsUserException.AddMetadata();
@@ -152,7 +152,7 @@ namespace PelneRex.Plugins.Exceptions
             googleAnalyticsUserException.ResourceGroupName = "Plugins";
             if (!UserExceptions.GoogleAnalytics.Culture.IsInvariantUICulture())
             {
-                googleAnalyticsUserException.InvariantMessage = UserExceptions.GoogleAnalytics.ResourceManager.GetString("PleaseEnterTheCodeProvidedByGoogle");
+                googleAnalyticsUserException.InvariantMessage = UserExceptions.GoogleAnalytics.ResourceManager.GetString("PleaseEnterTheCodeProvidedByGoogle", System.Globalization.CultureInfo.InvariantCulture);
             }
             return googleAnalyticsUserException.AddMetadata();
         }
@@ -177,7 +177,7 @@ namespace PelneRex.Plugins.Exceptions
             googleAnalyticsUserException.ResourceGroupName = "Plugins";
             if (!UserExceptions.GoogleAnalytics.Culture.IsInvariantUICulture())
             {
-                googleAnalyticsUserException.InvariantMessage = UserExceptions.GoogleAnalytics.ResourceManager.GetString("TheCodeYouHaveEnteredIsNotValid");
+                googleAnalyticsUserException.InvariantMessage = UserExceptions.GoogleAnalytics.ResourceManager.GetString("TheCodeYouHaveEnteredIsNotValid", System.Globalization.CultureInfo.InvariantCulture);
             }
             return googleAnalyticsUserException.AddMetadata();
         }

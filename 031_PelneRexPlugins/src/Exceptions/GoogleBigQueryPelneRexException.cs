@@ -79,7 +79,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The lookup key must match ResourceKey set just above; a mismatch would pair a
                 // localized message with another error's invariant text.
-                ex.InvariantMessage = Globalization.PelneRexExceptions.GoogleBigQuery.ResourceManager.GetString("GoogleBigQueryIsMissingAPIConfigurationDetails");
+                ex.InvariantMessage = Globalization.PelneRexExceptions.GoogleBigQuery.ResourceManager.GetString("GoogleBigQueryIsMissingAPIConfigurationDetails", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<GoogleBigQueryPelneRexException>();
         }
@@ -93,7 +93,7 @@ namespace PelneRex.Plugins.Exceptions
             { ExceptionCode = "Plugins-GoogleBigQuery-EA9D2BDF", ResourceKey = "GoogleBigQueryPluginFailedToDeserializeAPIConfigurationDetails", ResourceFileName = "GoogleBigQuery", ResourceGroupName = "Plugins" };
             if (!Globalization.PelneRexExceptions.GoogleBigQuery.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Globalization.PelneRexExceptions.GoogleBigQuery.ResourceManager.GetString("GoogleBigQueryPluginFailedToDeserializeAPIConfigurationDetails");
+                ex.InvariantMessage = Globalization.PelneRexExceptions.GoogleBigQuery.ResourceManager.GetString("GoogleBigQueryPluginFailedToDeserializeAPIConfigurationDetails", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<GoogleBigQueryPelneRexException>();
         }
@@ -105,7 +105,7 @@ namespace PelneRex.Plugins.Exceptions
             { ExceptionCode = "Plugins-GoogleBigQuery-22857481", ResourceKey = "NoAttributeKeyValueIsSpecified", ResourceFileName = "GoogleBigQuery", ResourceGroupName = "Plugins" };
             if (!Globalization.PelneRexExceptions.GoogleBigQuery.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Globalization.PelneRexExceptions.GoogleBigQuery.ResourceManager.GetString("NoAttributeKeyValueIsSpecified");
+                ex.InvariantMessage = Globalization.PelneRexExceptions.GoogleBigQuery.ResourceManager.GetString("NoAttributeKeyValueIsSpecified", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<GoogleBigQueryPelneRexException>();
         }
@@ -117,7 +117,7 @@ namespace PelneRex.Plugins.Exceptions
             { ExceptionCode = "Plugins-GoogleBigQuery-13B37DBB", ResourceKey = "NoMapColumnIsSpecified", ResourceFileName = "GoogleBigQuery", ResourceGroupName = "Plugins" };
             if (!Globalization.PelneRexExceptions.GoogleBigQuery.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Globalization.PelneRexExceptions.GoogleBigQuery.ResourceManager.GetString("NoMapColumnIsSpecified");
+                ex.InvariantMessage = Globalization.PelneRexExceptions.GoogleBigQuery.ResourceManager.GetString("NoMapColumnIsSpecified", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<GoogleBigQueryPelneRexException>();
         }
@@ -129,7 +129,7 @@ namespace PelneRex.Plugins.Exceptions
             { ExceptionCode = "Plugins-GoogleBigQuery-5A81159E", ResourceKey = "ODBCCommandIsRequired", ResourceFileName = "GoogleBigQuery", ResourceGroupName = "Plugins" };
             if (!Globalization.PelneRexExceptions.GoogleBigQuery.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Globalization.PelneRexExceptions.GoogleBigQuery.ResourceManager.GetString("ODBCCommandIsRequired");
+                ex.InvariantMessage = Globalization.PelneRexExceptions.GoogleBigQuery.ResourceManager.GetString("ODBCCommandIsRequired", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<GoogleBigQueryPelneRexException>();
         }
@@ -141,7 +141,7 @@ namespace PelneRex.Plugins.Exceptions
             { ExceptionCode = "Plugins-GoogleBigQuery-DDC98C4C", ResourceKey = "ProjectIdIsRequiredForAPIImports", ResourceFileName = "GoogleBigQuery", ResourceGroupName = "Plugins" };
             if (!Globalization.PelneRexExceptions.GoogleBigQuery.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Globalization.PelneRexExceptions.GoogleBigQuery.ResourceManager.GetString("ProjectIdIsRequiredForAPIImports");
+                ex.InvariantMessage = Globalization.PelneRexExceptions.GoogleBigQuery.ResourceManager.GetString("ProjectIdIsRequiredForAPIImports", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<GoogleBigQueryPelneRexException>();
         }
@@ -153,7 +153,7 @@ namespace PelneRex.Plugins.Exceptions
             { ExceptionCode = "Plugins-GoogleBigQuery-FBFD33AF", ResourceKey = "ServiceAccountJsonPathIsRequiredForAPIImports", ResourceFileName = "GoogleBigQuery", ResourceGroupName = "Plugins" };
             if (!Globalization.PelneRexExceptions.GoogleBigQuery.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Globalization.PelneRexExceptions.GoogleBigQuery.ResourceManager.GetString("ServiceAccountJsonPathIsRequiredForAPIImports");
+                ex.InvariantMessage = Globalization.PelneRexExceptions.GoogleBigQuery.ResourceManager.GetString("ServiceAccountJsonPathIsRequiredForAPIImports", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<GoogleBigQueryPelneRexException>();
         }
@@ -179,7 +179,7 @@ namespace PelneRex.Plugins.Exceptions
             { ExceptionCode = "Plugins-GoogleBigQuery-474CB7BE", ResourceKey = "ThereAreNoResultsHaveBeenReturned", ResourceFileName = "GoogleBigQuery", ResourceGroupName = "Plugins" };
             if (!Globalization.PelneRexExceptions.GoogleBigQuery.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Globalization.PelneRexExceptions.GoogleBigQuery.ResourceManager.GetString("ThereAreNoResultsHaveBeenReturned");
+                ex.InvariantMessage = Globalization.PelneRexExceptions.GoogleBigQuery.ResourceManager.GetString("ThereAreNoResultsHaveBeenReturned", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<GoogleBigQueryPelneRexException>();
         }

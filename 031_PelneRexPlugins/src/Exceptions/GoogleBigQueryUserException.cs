@@ -155,7 +155,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // If the key is missing, GetString yields null and the invariant copy stays null
                 // without an error.
-                googleBigQueryUserException.InvariantMessage = UserExceptions.GoogleBigQuery.ResourceManager.GetString("ForGoogleBigQueryMapAttributesMustBeBasedOnStringColumnsContainingValidJSON");
+                googleBigQueryUserException.InvariantMessage = UserExceptions.GoogleBigQuery.ResourceManager.GetString("ForGoogleBigQueryMapAttributesMustBeBasedOnStringColumnsContainingValidJSON", System.Globalization.CultureInfo.InvariantCulture);
             }
             return googleBigQueryUserException.AddMetadata();
         }
@@ -286,7 +286,7 @@ namespace PelneRex.Plugins.Exceptions
             googleBigQueryUserException.ResourceGroupName = "Plugins";
             if (!UserExceptions.GoogleBigQuery.Culture.IsInvariantUICulture())
             {
-                googleBigQueryUserException.InvariantMessage = UserExceptions.GoogleBigQuery.ResourceManager.GetString("NthingIsNotNotSupportedWithGoggleBigQuery");
+                googleBigQueryUserException.InvariantMessage = UserExceptions.GoogleBigQuery.ResourceManager.GetString("NthingIsNotNotSupportedWithGoggleBigQuery", System.Globalization.CultureInfo.InvariantCulture);
             }
             return googleBigQueryUserException.AddMetadata();
         }
@@ -308,7 +308,7 @@ namespace PelneRex.Plugins.Exceptions
             googleBigQueryUserException.ResourceGroupName = "Plugins";
             if (!UserExceptions.GoogleBigQuery.Culture.IsInvariantUICulture())
             {
-                googleBigQueryUserException.InvariantMessage = UserExceptions.GoogleBigQuery.ResourceManager.GetString("TheQueryIsNotSupportedInGoogleBigQuery");
+                googleBigQueryUserException.InvariantMessage = UserExceptions.GoogleBigQuery.ResourceManager.GetString("TheQueryIsNotSupportedInGoogleBigQuery", System.Globalization.CultureInfo.InvariantCulture);
             }
             return googleBigQueryUserException.AddMetadata();
         }
@@ -331,7 +331,7 @@ namespace PelneRex.Plugins.Exceptions
             googleBigQueryUserException.ResourceGroupName = "Plugins";
             if (!UserExceptions.GoogleBigQuery.Culture.IsInvariantUICulture())
             {
-                googleBigQueryUserException.InvariantMessage = UserExceptions.GoogleBigQuery.ResourceManager.GetString("ThisAttributeComparisonIsNotCurrentlySupported");
+                googleBigQueryUserException.InvariantMessage = UserExceptions.GoogleBigQuery.ResourceManager.GetString("ThisAttributeComparisonIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return googleBigQueryUserException.AddMetadata();
         }

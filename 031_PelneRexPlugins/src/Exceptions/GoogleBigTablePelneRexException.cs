@@ -67,7 +67,7 @@ namespace PelneRex.Plugins.Exceptions
             // otherwise InvariantMessage keeps whatever value the base type gives it.
             if (!Globalization.PelneRexExceptions.GoogleBigTable.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Globalization.PelneRexExceptions.GoogleBigTable.ResourceManager.GetString("AggregateAttributeTableRequiresAPrimaryKey");
+                ex.InvariantMessage = Globalization.PelneRexExceptions.GoogleBigTable.ResourceManager.GetString("AggregateAttributeTableRequiresAPrimaryKey", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<GoogleBigTablePelneRexException>();
         }
@@ -91,7 +91,7 @@ namespace PelneRex.Plugins.Exceptions
             { ExceptionCode = "Plugins-GoogleBigTable-ECE3BC1E", ResourceKey = "NoResultsHaveBeenReturned", ResourceFileName = "GoogleBigTable", ResourceGroupName = "Plugins" };
             if (!Globalization.PelneRexExceptions.GoogleBigTable.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Globalization.PelneRexExceptions.GoogleBigTable.ResourceManager.GetString("NoResultsHaveBeenReturned");
+                ex.InvariantMessage = Globalization.PelneRexExceptions.GoogleBigTable.ResourceManager.GetString("NoResultsHaveBeenReturned", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<GoogleBigTablePelneRexException>();
         }

@@ -91,7 +91,7 @@ namespace PelneRex.Plugins.Exceptions
             // culture.
             if (!UserExceptions.GoogleBigTable.Culture.IsInvariantUICulture())
             {
-                googleBigTableUserException.InvariantMessage = UserExceptions.GoogleBigTable.ResourceManager.GetString("AttributeAggregateJoinNotFound");
+                googleBigTableUserException.InvariantMessage = UserExceptions.GoogleBigTable.ResourceManager.GetString("AttributeAggregateJoinNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return googleBigTableUserException.AddMetadata();
         }
@@ -113,7 +113,7 @@ namespace PelneRex.Plugins.Exceptions
             googleBigTableUserException.ResourceGroupName = "Plugins";
             if (!UserExceptions.GoogleBigTable.Culture.IsInvariantUICulture())
             {
-                googleBigTableUserException.InvariantMessage = UserExceptions.GoogleBigTable.ResourceManager.GetString("AttributeComparisonIsNotCurrentlySupported");
+                googleBigTableUserException.InvariantMessage = UserExceptions.GoogleBigTable.ResourceManager.GetString("AttributeComparisonIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return googleBigTableUserException.AddMetadata();
         }
@@ -162,7 +162,7 @@ namespace PelneRex.Plugins.Exceptions
             googleBigTableUserException.ResourceGroupName = "Plugins";
             if (!UserExceptions.GoogleBigTable.Culture.IsInvariantUICulture())
             {
-                googleBigTableUserException.InvariantMessage = UserExceptions.GoogleBigTable.ResourceManager.GetString("QueryIsNotSupportedInGoogleBigTable");
+                googleBigTableUserException.InvariantMessage = UserExceptions.GoogleBigTable.ResourceManager.GetString("QueryIsNotSupportedInGoogleBigTable", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is called last, after the code and resource fields are final.
             return googleBigTableUserException.AddMetadata();

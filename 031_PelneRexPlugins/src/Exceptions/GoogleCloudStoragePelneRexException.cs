@@ -67,7 +67,7 @@ namespace PelneRex.Plugins.Exceptions
             // common language.
             if (!Globalization.PelneRexExceptions.GoogleCloudStorage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Globalization.PelneRexExceptions.GoogleCloudStorage.ResourceManager.GetString("FailedToCreateANewGoogleDriveConnectorObject");
+                ex.InvariantMessage = Globalization.PelneRexExceptions.GoogleCloudStorage.ResourceManager.GetString("FailedToCreateANewGoogleDriveConnectorObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<GoogleCloudStoragePelneRexException>();
         }

@@ -76,7 +76,7 @@ namespace PelneRex.Plugins.Exceptions
             // InvariantMessage is left unset here.
             if (!Globalization.UserExceptions.GoogleCloudStorage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Globalization.UserExceptions.GoogleCloudStorage.ResourceManager.GetString("OnlyEmptyFoldersCanBeDeleted");
+                ex.InvariantMessage = Globalization.UserExceptions.GoogleCloudStorage.ResourceManager.GetString("OnlyEmptyFoldersCanBeDeleted", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }

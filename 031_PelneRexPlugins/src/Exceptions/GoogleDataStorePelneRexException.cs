@@ -89,7 +89,7 @@ public class GoogleDataStorePelneRexException : PelneRexException
 		// still be localized. The copy is stored only when the resource class's Culture is not
 		// invariant; otherwise InvariantMessage stays unset.
 		if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleDataStore.Culture)) {
-			e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("AtLeastOneGroupByAttributeIsRequired");
+			e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("AtLeastOneGroupByAttributeIsRequired", System.Globalization.CultureInfo.InvariantCulture);
 		}
 		// AddMetadata runs last, after every field is set, so it sees the final code, key and
 		// InvariantMessage.
@@ -139,7 +139,7 @@ public class GoogleDataStorePelneRexException : PelneRexException
 			ResourceGroupName = "Plugins",
 		};
 		if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleDataStore.Culture)) {
-			e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("DataStoreNamespaceDoesNotExists");
+			e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("DataStoreNamespaceDoesNotExists", System.Globalization.CultureInfo.InvariantCulture);
 		}
 		return e.AddMetadata();
 	}
@@ -187,7 +187,7 @@ public class GoogleDataStorePelneRexException : PelneRexException
 			ResourceGroupName = "Plugins",
 		};
 		if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleDataStore.Culture)) {
-			e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("GoogleProjectIdIsMissing");
+			e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("GoogleProjectIdIsMissing", System.Globalization.CultureInfo.InvariantCulture);
 		}
 		return e.AddMetadata();
 	}
@@ -213,7 +213,7 @@ public class GoogleDataStorePelneRexException : PelneRexException
 			ResourceGroupName = "Plugins",
 		};
 		if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleDataStore.Culture)) {
-			e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("MongoDBPluginDoesNotCurrentlySupportCountDistinctAggregations");
+			e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("MongoDBPluginDoesNotCurrentlySupportCountDistinctAggregations", System.Globalization.CultureInfo.InvariantCulture);
 		}
 		return e.AddMetadata();
 	}
@@ -234,7 +234,7 @@ public class GoogleDataStorePelneRexException : PelneRexException
 			ResourceGroupName = "Plugins",
 		};
 		if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleDataStore.Culture)) {
-			e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("OnlyNumericTypeValuesAreAllowed");
+			e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("OnlyNumericTypeValuesAreAllowed", System.Globalization.CultureInfo.InvariantCulture);
 		}
 		return e.AddMetadata();
 	}
@@ -255,7 +255,7 @@ public class GoogleDataStorePelneRexException : PelneRexException
 			ResourceGroupName = "Plugins",
 		};
 		if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleDataStore.Culture)) {
-			e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("OnlyScalarTypeValuesAreAllowed");
+			e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("OnlyScalarTypeValuesAreAllowed", System.Globalization.CultureInfo.InvariantCulture);
 		}
 		return e.AddMetadata();
 	}
@@ -276,7 +276,7 @@ public class GoogleDataStorePelneRexException : PelneRexException
 			ResourceGroupName = "Plugins",
 		};
 		if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleDataStore.Culture)) {
-			e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("OnlyScalarValuesAreAllowed");
+			e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("OnlyScalarValuesAreAllowed", System.Globalization.CultureInfo.InvariantCulture);
 		}
 		return e.AddMetadata();
 	}
@@ -322,7 +322,7 @@ public class GoogleDataStorePelneRexException : PelneRexException
 			ResourceGroupName = "Plugins",
 		};
 		if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleDataStore.Culture)) {
-			e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("PropertyWithNamePropertyNameNotFound");
+			e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("PropertyWithNamePropertyNameNotFound", System.Globalization.CultureInfo.InvariantCulture);
 		}
 		return e.AddMetadata();
 	}
@@ -345,7 +345,7 @@ public class GoogleDataStorePelneRexException : PelneRexException
 			ResourceGroupName = "Plugins",
 		};
 		if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleDataStore.Culture)) {
-			e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("TheMongoDBPluginDoesNotCurrentlySupportCountDistinctAggregations");
+			e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("TheMongoDBPluginDoesNotCurrentlySupportCountDistinctAggregations", System.Globalization.CultureInfo.InvariantCulture);
 		}
 		return e.AddMetadata();
 	}
@@ -366,7 +366,7 @@ public class GoogleDataStorePelneRexException : PelneRexException
 			ResourceGroupName = "Plugins",
 		};
 		if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleDataStore.Culture)) {
-			e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("UnexpectedDecisionRuleType");
+			e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("UnexpectedDecisionRuleType", System.Globalization.CultureInfo.InvariantCulture);
 		}
 		return e.AddMetadata();
 	}

@@ -94,7 +94,7 @@ namespace PelneRex.Plugins.Exceptions
             // holds the invariant text.
             if (!Globalization.UserExceptions.GoogleDataStore.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Globalization.UserExceptions.GoogleDataStore.ResourceManager.GetString("EntityJoinsAreNotSupportedByGoogleDataStore");
+                ex.InvariantMessage = Globalization.UserExceptions.GoogleDataStore.ResourceManager.GetString("EntityJoinsAreNotSupportedByGoogleDataStore", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -114,7 +114,7 @@ namespace PelneRex.Plugins.Exceptions
             ex.ResourceGroupName = "Plugins";
             if (!Globalization.UserExceptions.GoogleDataStore.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Globalization.UserExceptions.GoogleDataStore.ResourceManager.GetString("NotOperatorIsNotSupportedByGoogleDataStore");
+                ex.InvariantMessage = Globalization.UserExceptions.GoogleDataStore.ResourceManager.GetString("NotOperatorIsNotSupportedByGoogleDataStore", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -156,7 +156,7 @@ namespace PelneRex.Plugins.Exceptions
             ex.ResourceGroupName = "Plugins";
             if (!Globalization.UserExceptions.GoogleDataStore.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Globalization.UserExceptions.GoogleDataStore.ResourceManager.GetString("OrOperatorIsNotSupportedByGoogleDataStore");
+                ex.InvariantMessage = Globalization.UserExceptions.GoogleDataStore.ResourceManager.GetString("OrOperatorIsNotSupportedByGoogleDataStore", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }

@@ -75,7 +75,7 @@ public class GoogleDrivePelneRexException : PelneRexException
 		// The invariant copy is set only when the resource culture is not invariant. GetString is
 		// called without a culture, so it resolves against the current UI culture.
 		if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleDrive.Culture)) {
-			e.InvariantMessage = PelneRexExceptions.GoogleDrive.ResourceManager.GetString("FailedToCreateANewGoogleDriveConnectorObject");
+			e.InvariantMessage = PelneRexExceptions.GoogleDrive.ResourceManager.GetString("FailedToCreateANewGoogleDriveConnectorObject", System.Globalization.CultureInfo.InvariantCulture);
 		}
 		// AddMetadata is called after every field is set, so it sees the final values.
 		return e.AddMetadata();
@@ -97,7 +97,7 @@ public class GoogleDrivePelneRexException : PelneRexException
 			ResourceGroupName = "Plugins",
 		};
 		if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleDrive.Culture)) {
-			e.InvariantMessage = PelneRexExceptions.GoogleDrive.ResourceManager.GetString("FailedToCreateFolder");
+			e.InvariantMessage = PelneRexExceptions.GoogleDrive.ResourceManager.GetString("FailedToCreateFolder", System.Globalization.CultureInfo.InvariantCulture);
 		}
 		return e.AddMetadata();
 	}
@@ -118,7 +118,7 @@ public class GoogleDrivePelneRexException : PelneRexException
 			ResourceGroupName = "Plugins",
 		};
 		if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleDrive.Culture)) {
-			e.InvariantMessage = PelneRexExceptions.GoogleDrive.ResourceManager.GetString("FailedToCreateSubfolder");
+			e.InvariantMessage = PelneRexExceptions.GoogleDrive.ResourceManager.GetString("FailedToCreateSubfolder", System.Globalization.CultureInfo.InvariantCulture);
 		}
 		return e.AddMetadata();
 	}
@@ -141,7 +141,7 @@ public class GoogleDrivePelneRexException : PelneRexException
 			ResourceGroupName = "Plugins",
 		};
 		if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleDrive.Culture)) {
-			e.InvariantMessage = PelneRexExceptions.GoogleDrive.ResourceManager.GetString("FailedToDownloadFile");
+			e.InvariantMessage = PelneRexExceptions.GoogleDrive.ResourceManager.GetString("FailedToDownloadFile", System.Globalization.CultureInfo.InvariantCulture);
 		}
 		return e.AddMetadata();
 	}
@@ -166,7 +166,7 @@ public class GoogleDrivePelneRexException : PelneRexException
 			ResourceGroupName = "Plugins",
 		};
 		if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleDrive.Culture)) {
-			e.InvariantMessage = PelneRexExceptions.GoogleDrive.ResourceManager.GetString("FailedToLoadCreateFolder");
+			e.InvariantMessage = PelneRexExceptions.GoogleDrive.ResourceManager.GetString("FailedToLoadCreateFolder", System.Globalization.CultureInfo.InvariantCulture);
 		}
 		return e.AddMetadata();
 	}
@@ -234,7 +234,7 @@ public class GoogleDrivePelneRexException : PelneRexException
 			ResourceGroupName = "Plugins",
 		};
 		if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleDrive.Culture)) {
-			e.InvariantMessage = PelneRexExceptions.GoogleDrive.ResourceManager.GetString("UnexpectedResponseFromGoogleAuthenticationNoAccessToken");
+			e.InvariantMessage = PelneRexExceptions.GoogleDrive.ResourceManager.GetString("UnexpectedResponseFromGoogleAuthenticationNoAccessToken", System.Globalization.CultureInfo.InvariantCulture);
 		}
 		return e.AddMetadata();
 	}

@@ -72,7 +72,7 @@ namespace PelneRex.Plugins.Exceptions
             // current resource culture differs from it.
             if (!Globalization.UserExceptions.GoogleDrive.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Globalization.UserExceptions.GoogleDrive.ResourceManager.GetString("AuthorizingCodeHasFailed");
+                ex.InvariantMessage = Globalization.UserExceptions.GoogleDrive.ResourceManager.GetString("AuthorizingCodeHasFailed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -92,7 +92,7 @@ namespace PelneRex.Plugins.Exceptions
             ex.ResourceGroupName = "Plugins";
             if (!Globalization.UserExceptions.GoogleDrive.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Globalization.UserExceptions.GoogleDrive.ResourceManager.GetString("FailedToCheckFolderContents");
+                ex.InvariantMessage = Globalization.UserExceptions.GoogleDrive.ResourceManager.GetString("FailedToCheckFolderContents", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -134,7 +134,7 @@ namespace PelneRex.Plugins.Exceptions
             ex.ResourceGroupName = "Plugins";
             if (!Globalization.UserExceptions.GoogleDrive.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Globalization.UserExceptions.GoogleDrive.ResourceManager.GetString("FailedToLoadContents");
+                ex.InvariantMessage = Globalization.UserExceptions.GoogleDrive.ResourceManager.GetString("FailedToLoadContents", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -154,7 +154,7 @@ namespace PelneRex.Plugins.Exceptions
             ex.ResourceGroupName = "Plugins";
             if (!Globalization.UserExceptions.GoogleDrive.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Globalization.UserExceptions.GoogleDrive.ResourceManager.GetString("FailedToLoadContentsOrContentsNotFound");
+                ex.InvariantMessage = Globalization.UserExceptions.GoogleDrive.ResourceManager.GetString("FailedToLoadContentsOrContentsNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -174,7 +174,7 @@ namespace PelneRex.Plugins.Exceptions
             ex.ResourceGroupName = "Plugins";
             if (!Globalization.UserExceptions.GoogleDrive.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Globalization.UserExceptions.GoogleDrive.ResourceManager.GetString("FailedToLoadRootFolders");
+                ex.InvariantMessage = Globalization.UserExceptions.GoogleDrive.ResourceManager.GetString("FailedToLoadRootFolders", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -194,7 +194,7 @@ namespace PelneRex.Plugins.Exceptions
             ex.ResourceGroupName = "Plugins";
             if (!Globalization.UserExceptions.GoogleDrive.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Globalization.UserExceptions.GoogleDrive.ResourceManager.GetString("FailedToMakeFilePubliclyAvailable");
+                ex.InvariantMessage = Globalization.UserExceptions.GoogleDrive.ResourceManager.GetString("FailedToMakeFilePubliclyAvailable", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -214,7 +214,7 @@ namespace PelneRex.Plugins.Exceptions
             ex.ResourceGroupName = "Plugins";
             if (!Globalization.UserExceptions.GoogleDrive.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Globalization.UserExceptions.GoogleDrive.ResourceManager.GetString("FailedToUploadFile");
+                ex.InvariantMessage = Globalization.UserExceptions.GoogleDrive.ResourceManager.GetString("FailedToUploadFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -256,7 +256,7 @@ namespace PelneRex.Plugins.Exceptions
             ex.ResourceGroupName = "Plugins";
             if (!Globalization.UserExceptions.GoogleDrive.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Globalization.UserExceptions.GoogleDrive.ResourceManager.GetString("FolderCannotBeDeletedBecauseItHasContents");
+                ex.InvariantMessage = Globalization.UserExceptions.GoogleDrive.ResourceManager.GetString("FolderCannotBeDeletedBecauseItHasContents", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }

@@ -73,7 +73,7 @@ namespace PelneRex.Plugins.Exceptions
 			// otherwise InvariantMessage is left unset.
 			if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.GoogleFirebase.Culture))
 			{
-				__result.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.GoogleFirebase.ResourceManager.GetString("NoMailMergeHasBeenGeneratedSendingWillBeTerminated");
+				__result.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.GoogleFirebase.ResourceManager.GetString("NoMailMergeHasBeenGeneratedSendingWillBeTerminated", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return __result.AddMetadata<GoogleFirebasePelneRexException>();
 		}

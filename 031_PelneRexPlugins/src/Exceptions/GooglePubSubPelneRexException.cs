@@ -69,7 +69,7 @@ namespace PelneRex.Plugins.Exceptions
 			// UI culture.
 			if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.GooglePubSub.Culture))
 			{
-				__result.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.GooglePubSub.ResourceManager.GetString("FailedToCreateNewGooglePubSubConnector");
+				__result.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.GooglePubSub.ResourceManager.GetString("FailedToCreateNewGooglePubSubConnector", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return __result.AddMetadata<GooglePubSubPelneRexException>();
 		}

@@ -65,7 +65,7 @@ namespace PelneRex.Plugins.Exceptions
 			// InvariantMessage stays unset otherwise.
 			if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.GoogleSpanner.Culture))
 			{
-				__result.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.GoogleSpanner.ResourceManager.GetString("AggregateAttributeTableRequiresAPrimaryKey");
+				__result.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.GoogleSpanner.ResourceManager.GetString("AggregateAttributeTableRequiresAPrimaryKey", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return __result.AddMetadata<GoogleSpannerPelneRexException>();
 		}

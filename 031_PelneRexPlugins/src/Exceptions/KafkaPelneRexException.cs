@@ -63,7 +63,7 @@ namespace PelneRex.Plugins.Exceptions
 			// culture.
 			if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Kafka.Culture))
 			{
-				__result.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Kafka.ResourceManager.GetString("FailedToCreateANewKafkaConnectorObject");
+				__result.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Kafka.ResourceManager.GetString("FailedToCreateANewKafkaConnectorObject", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return __result.AddMetadata<KafkaPelneRexException>();
 		}

@@ -63,7 +63,7 @@ namespace PelneRex.Plugins.Exceptions
 			// The invariant text is fetched only for a non-invariant resource culture.
 			if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Litmus.Culture))
 			{
-				__result.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Litmus.ResourceManager.GetString("LitmusEmailTestIDHasNotBeenSet");
+				__result.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Litmus.ResourceManager.GetString("LitmusEmailTestIDHasNotBeenSet", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return __result.AddMetadata<LitmusPelneRexException>();
 		}

@@ -79,7 +79,7 @@ namespace PelneRex.Plugins.Exceptions
 			var __result = new LiveRampPelneRexException(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.LiveRamp.DistributeSegmentToDestinationAccountWasRequestedButReturnedZeroValue) { ExceptionCode = "Plugins-LiveRamp-419D447C", ResourceKey = "DistributeSegmentToDestinationAccountWasRequestedButReturnedZeroValue", ResourceFileName = "LiveRamp", ResourceGroupName = "Plugins" };
 			if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.LiveRamp.Culture))
 			{
-				__result.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.LiveRamp.ResourceManager.GetString("DistributeSegmentToDestinationAccountWasRequestedButReturnedZeroValue");
+				__result.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.LiveRamp.ResourceManager.GetString("DistributeSegmentToDestinationAccountWasRequestedButReturnedZeroValue", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return __result.AddMetadata<LiveRampPelneRexException>();
 		}
@@ -93,7 +93,7 @@ namespace PelneRex.Plugins.Exceptions
 			// The same culture check applies as in the other factories.
 			if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.LiveRamp.Culture))
 			{
-				__result.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.LiveRamp.ResourceManager.GetString("FailedToAddSegmentToDestinationAccount");
+				__result.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.LiveRamp.ResourceManager.GetString("FailedToAddSegmentToDestinationAccount", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return __result.AddMetadata<LiveRampPelneRexException>();
 		}
@@ -105,7 +105,7 @@ namespace PelneRex.Plugins.Exceptions
 			var __result = new LiveRampPelneRexException(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.LiveRamp.FailedToCreateANewChannelLiveRampChannelObject, exception) { ExceptionCode = "Plugins-LiveRamp-4A5E8452", ResourceKey = "FailedToCreateANewChannelLiveRampChannelObject", ResourceFileName = "LiveRamp", ResourceGroupName = "Plugins" };
 			if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.LiveRamp.Culture))
 			{
-				__result.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.LiveRamp.ResourceManager.GetString("FailedToCreateANewChannelLiveRampChannelObject");
+				__result.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.LiveRamp.ResourceManager.GetString("FailedToCreateANewChannelLiveRampChannelObject", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return __result.AddMetadata<LiveRampPelneRexException>();
 		}
@@ -121,7 +121,7 @@ namespace PelneRex.Plugins.Exceptions
 			var __result = new LiveRampPelneRexException(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.LiveRamp.FailedToFetchDestinationAccounts, exception) { ExceptionCode = "Plugins-LiveRamp-1736862", ResourceKey = "FailedToFetchDestinationAccounts", ResourceFileName = "LiveRamp", ResourceGroupName = "Plugins" };
 			if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.LiveRamp.Culture))
 			{
-				__result.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.LiveRamp.ResourceManager.GetString("FailedToFetchDestinationAccounts");
+				__result.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.LiveRamp.ResourceManager.GetString("FailedToFetchDestinationAccounts", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return __result.AddMetadata<LiveRampPelneRexException>();
 		}
@@ -134,7 +134,7 @@ namespace PelneRex.Plugins.Exceptions
 			var __result = new LiveRampPelneRexException(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.LiveRamp.FailedToPerformLiveRampPreExecutionInitialization, exception) { ExceptionCode = "Plugins-LiveRamp-6A546630", ResourceKey = "FailedToPerformLiveRampPreExecutionInitialization", ResourceFileName = "LiveRamp", ResourceGroupName = "Plugins" };
 			if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.LiveRamp.Culture))
 			{
-				__result.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.LiveRamp.ResourceManager.GetString("FailedToPerformLiveRampPreExecutionInitialization");
+				__result.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.LiveRamp.ResourceManager.GetString("FailedToPerformLiveRampPreExecutionInitialization", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return __result.AddMetadata<LiveRampPelneRexException>();
 		}
@@ -146,7 +146,7 @@ namespace PelneRex.Plugins.Exceptions
 			var __result = new LiveRampPelneRexException(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.LiveRamp.FailedToPerformSegmentLookup, exception) { ExceptionCode = "Plugins-LiveRamp-45DEEB5A", ResourceKey = "FailedToPerformSegmentLookup", ResourceFileName = "LiveRamp", ResourceGroupName = "Plugins" };
 			if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.LiveRamp.Culture))
 			{
-				__result.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.LiveRamp.ResourceManager.GetString("FailedToPerformSegmentLookup");
+				__result.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.LiveRamp.ResourceManager.GetString("FailedToPerformSegmentLookup", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return __result.AddMetadata<LiveRampPelneRexException>();
 		}
@@ -158,7 +158,7 @@ namespace PelneRex.Plugins.Exceptions
 			var __result = new LiveRampPelneRexException(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.LiveRamp.FailedToRemoveTheAttributes, exception) { ExceptionCode = "Plugins-LiveRamp-BC885EA8", ResourceKey = "FailedToRemoveTheAttributes", ResourceFileName = "LiveRamp", ResourceGroupName = "Plugins" };
 			if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.LiveRamp.Culture))
 			{
-				__result.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.LiveRamp.ResourceManager.GetString("FailedToRemoveTheAttributes");
+				__result.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.LiveRamp.ResourceManager.GetString("FailedToRemoveTheAttributes", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return __result.AddMetadata<LiveRampPelneRexException>();
 		}
@@ -171,7 +171,7 @@ namespace PelneRex.Plugins.Exceptions
 			var __result = new LiveRampPelneRexException(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.LiveRamp.NoLiveRampSubscriptionGroupHasBeenProvided) { ExceptionCode = "Plugins-LiveRamp-7CAB2C66", ResourceKey = "NoLiveRampSubscriptionGroupHasBeenProvided", ResourceFileName = "LiveRamp", ResourceGroupName = "Plugins" };
 			if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.LiveRamp.Culture))
 			{
-				__result.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.LiveRamp.ResourceManager.GetString("NoLiveRampSubscriptionGroupHasBeenProvided");
+				__result.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.LiveRamp.ResourceManager.GetString("NoLiveRampSubscriptionGroupHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return __result.AddMetadata<LiveRampPelneRexException>();
 		}
@@ -186,7 +186,7 @@ namespace PelneRex.Plugins.Exceptions
 			{
 				// GetString is called with the same key as the initializer, so a rename has to
 				// touch both strings and the attribute.
-				__result.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.LiveRamp.ResourceManager.GetString("TheConfiguredLiveRampIdentityLinkSubscriptionGroupChannelNotMatchToTheCurrentExecutingChannel");
+				__result.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.LiveRamp.ResourceManager.GetString("TheConfiguredLiveRampIdentityLinkSubscriptionGroupChannelNotMatchToTheCurrentExecutingChannel", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return __result.AddMetadata<LiveRampPelneRexException>();
 		}

@@ -82,7 +82,7 @@ namespace PelneRex.Plugins.Exceptions
             // defaults it to, since Message is already in the invariant language.
             if (!PelneRexExceptions.LuxSci.Culture.IsInvariantUICulture())
             {
-                instance.InvariantMessage = PelneRexExceptions.LuxSci.ResourceManager.GetString("FailedToCreateNewLuxSciChannelObject");
+                instance.InvariantMessage = PelneRexExceptions.LuxSci.ResourceManager.GetString("FailedToCreateNewLuxSciChannelObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return instance.AddMetadata<LuxSciPelneRexException>();
         }
@@ -117,7 +117,7 @@ namespace PelneRex.Plugins.Exceptions
             instance.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.LuxSci.Culture.IsInvariantUICulture())
             {
-                instance.InvariantMessage = PelneRexExceptions.LuxSci.ResourceManager.GetString("FailedToLoadMailMergeExternalProviderRootFolder");
+                instance.InvariantMessage = PelneRexExceptions.LuxSci.ResourceManager.GetString("FailedToLoadMailMergeExternalProviderRootFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return instance.AddMetadata<LuxSciPelneRexException>();
         }
@@ -151,7 +151,7 @@ namespace PelneRex.Plugins.Exceptions
             instance.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.LuxSci.Culture.IsInvariantUICulture())
             {
-                instance.InvariantMessage = PelneRexExceptions.LuxSci.ResourceManager.GetString("NoEmailsToSend");
+                instance.InvariantMessage = PelneRexExceptions.LuxSci.ResourceManager.GetString("NoEmailsToSend", System.Globalization.CultureInfo.InvariantCulture);
             }
             return instance.AddMetadata<LuxSciPelneRexException>();
         }
@@ -168,7 +168,7 @@ namespace PelneRex.Plugins.Exceptions
             instance.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.LuxSci.Culture.IsInvariantUICulture())
             {
-                instance.InvariantMessage = PelneRexExceptions.LuxSci.ResourceManager.GetString("NoMailMergeHasBeenGeneratedSendingWillBeTerminated");
+                instance.InvariantMessage = PelneRexExceptions.LuxSci.ResourceManager.GetString("NoMailMergeHasBeenGeneratedSendingWillBeTerminated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return instance.AddMetadata<LuxSciPelneRexException>();
         }
@@ -183,7 +183,7 @@ namespace PelneRex.Plugins.Exceptions
             instance.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.LuxSci.Culture.IsInvariantUICulture())
             {
-                instance.InvariantMessage = PelneRexExceptions.LuxSci.ResourceManager.GetString("OfferContentIDIsMissing");
+                instance.InvariantMessage = PelneRexExceptions.LuxSci.ResourceManager.GetString("OfferContentIDIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return instance.AddMetadata<LuxSciPelneRexException>();
         }
@@ -198,7 +198,7 @@ namespace PelneRex.Plugins.Exceptions
             instance.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.LuxSci.Culture.IsInvariantUICulture())
             {
-                instance.InvariantMessage = PelneRexExceptions.LuxSci.ResourceManager.GetString("OperationalActivityConfigFileIsMissing");
+                instance.InvariantMessage = PelneRexExceptions.LuxSci.ResourceManager.GetString("OperationalActivityConfigFileIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return instance.AddMetadata<LuxSciPelneRexException>();
         }
@@ -213,7 +213,7 @@ namespace PelneRex.Plugins.Exceptions
             instance.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.LuxSci.Culture.IsInvariantUICulture())
             {
-                instance.InvariantMessage = PelneRexExceptions.LuxSci.ResourceManager.GetString("TemplateIDIsMissing");
+                instance.InvariantMessage = PelneRexExceptions.LuxSci.ResourceManager.GetString("TemplateIDIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return instance.AddMetadata<LuxSciPelneRexException>();
         }
@@ -230,7 +230,7 @@ namespace PelneRex.Plugins.Exceptions
             instance.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.LuxSci.Culture.IsInvariantUICulture())
             {
-                instance.InvariantMessage = PelneRexExceptions.LuxSci.ResourceManager.GetString("UnableToSaveMailMergeContentNotConfigured");
+                instance.InvariantMessage = PelneRexExceptions.LuxSci.ResourceManager.GetString("UnableToSaveMailMergeContentNotConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return instance.AddMetadata<LuxSciPelneRexException>();
         }
@@ -245,7 +245,7 @@ namespace PelneRex.Plugins.Exceptions
             instance.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.LuxSci.Culture.IsInvariantUICulture())
             {
-                instance.InvariantMessage = PelneRexExceptions.LuxSci.ResourceManager.GetString("UnableToSaveMailMergeContentNotFound");
+                instance.InvariantMessage = PelneRexExceptions.LuxSci.ResourceManager.GetString("UnableToSaveMailMergeContentNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return instance.AddMetadata<LuxSciPelneRexException>();
         }

@@ -126,7 +126,7 @@ namespace PelneRex.Plugins.Exceptions
                 // ResourceManager's own lookup rather than PelneRexExceptions.Marigold.Culture;
                 // this line assumes that lookup yields the invariant text when the culture check
                 // above has passed.
-                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("AtLeastOneCampaingnEmailMessageBodyIsRequired");
+                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("AtLeastOneCampaingnEmailMessageBodyIsRequired", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -147,7 +147,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("AtLeastOneDataFieldOfEmailTypeMustBeConfigured");
+                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("AtLeastOneDataFieldOfEmailTypeMustBeConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -219,7 +219,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("AudienceFilterNotFound");
+                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("AudienceFilterNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -240,7 +240,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("BatchImportResultNotFound");
+                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("BatchImportResultNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -261,7 +261,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("CampaignNotFound");
+                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("CampaignNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -282,7 +282,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("CampaignStatDoesNotExists");
+                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("CampaignStatDoesNotExists", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -308,7 +308,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // Only the outer message gets an invariant copy; the inner exception's message is
                 // left in whatever language it was raised in.
-                pelneRexException.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("CouldNotEstablishSFTPFTPConnection");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("CouldNotEstablishSFTPFTPConnection", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return pelneRexException.AddMetadata<MarigoldPelneRexException>();
@@ -329,7 +329,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("CouldNotResolveSelectedFtpLocation");
+                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("CouldNotResolveSelectedFtpLocation", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -421,7 +421,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("DynamicAssetsRequireUnmappedDataFieldsOfTypeLongStringForPersonalizedContent");
+                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("DynamicAssetsRequireUnmappedDataFieldsOfTypeLongStringForPersonalizedContent", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -442,7 +442,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("EmailOrPhoneDataFieldIsMissing");
+                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("EmailOrPhoneDataFieldIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -463,7 +463,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("EmailSubjectIsRequired");
+                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("EmailSubjectIsRequired", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -529,7 +529,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("EmailTemplateImageNotFound");
+                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("EmailTemplateImageNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -550,7 +550,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("ExportFileNotFound");
+                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("ExportFileNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -661,7 +661,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("FailedToCreateFilter");
+                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("FailedToCreateFilter", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -705,7 +705,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("FailedToLoadMailMergeExternalProviderRootFolder");
+                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("FailedToLoadMailMergeExternalProviderRootFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -749,7 +749,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("FailedToSendCampaign");
+                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("FailedToSendCampaign", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -770,7 +770,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("FailedToUploadImageAsset");
+                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("FailedToUploadImageAsset", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -812,7 +812,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("MaximumDurationForFileImportReached");
+                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("MaximumDurationForFileImportReached", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -833,7 +833,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("NoEmailBodyHasBeenGenerated");
+                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("NoEmailBodyHasBeenGenerated", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -854,7 +854,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("NoLookupTableHasBeenSelected");
+                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("NoLookupTableHasBeenSelected", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -875,7 +875,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("NoRecordsWereImportedSuccessfully");
+                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("NoRecordsWereImportedSuccessfully", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -896,7 +896,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("NoTriggeredCampaignsHaveBeenGenerated");
+                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("NoTriggeredCampaignsHaveBeenGenerated", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -917,7 +917,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("PropertyMapInfoNotFound");
+                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("PropertyMapInfoNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -940,7 +940,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("SFTPFTPErrorFailedToDownloadFile");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("SFTPFTPErrorFailedToDownloadFile", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return pelneRexException.AddMetadata<MarigoldPelneRexException>();
@@ -963,7 +963,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("SFTPFTPErrorFailedToListFiles");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("SFTPFTPErrorFailedToListFiles", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return pelneRexException.AddMetadata<MarigoldPelneRexException>();
@@ -984,7 +984,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("SMSCampaignMessageBodyIsRequired");
+                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("SMSCampaignMessageBodyIsRequired", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -1030,7 +1030,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("UnableToSaveMailMergeContentNotConfigured");
+                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("UnableToSaveMailMergeContentNotConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -1052,7 +1052,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("UnableToSaveMailMergeContentNotFound");
+                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("UnableToSaveMailMergeContentNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();

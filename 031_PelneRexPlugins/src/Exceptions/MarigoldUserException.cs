@@ -106,7 +106,7 @@ namespace PelneRex.Plugins.Exceptions {
             {
                 // With no format call, a key missing from the resources leaves InvariantMessage
                 // null rather than throwing.
-                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("ExternalContentFolderMustBeSelected");
+                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("ExternalContentFolderMustBeSelected", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldUserException>();
@@ -125,7 +125,7 @@ namespace PelneRex.Plugins.Exceptions {
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("FailedToLoadImageFolder");
+                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("FailedToLoadImageFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldUserException>();
@@ -173,7 +173,7 @@ namespace PelneRex.Plugins.Exceptions {
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("MailMergeExternalFolderMustBeSelected");
+                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("MailMergeExternalFolderMustBeSelected", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldUserException>();
@@ -213,7 +213,7 @@ namespace PelneRex.Plugins.Exceptions {
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("OnlyAttributeValuesAreSupportedForDynamicAssetContentSelection");
+                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("OnlyAttributeValuesAreSupportedForDynamicAssetContentSelection", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldUserException>();
@@ -232,7 +232,7 @@ namespace PelneRex.Plugins.Exceptions {
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("PleaseChooseFolder");
+                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("PleaseChooseFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldUserException>();
@@ -251,7 +251,7 @@ namespace PelneRex.Plugins.Exceptions {
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("PleaseSelectDatabaseEntity");
+                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("PleaseSelectDatabaseEntity", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldUserException>();
@@ -270,7 +270,7 @@ namespace PelneRex.Plugins.Exceptions {
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("PleaseSelectExternalContentFolder");
+                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("PleaseSelectExternalContentFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldUserException>();
@@ -289,7 +289,7 @@ namespace PelneRex.Plugins.Exceptions {
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("PleaseSelectMailMergeExternalFolder");
+                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("PleaseSelectMailMergeExternalFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldUserException>();
@@ -308,7 +308,7 @@ namespace PelneRex.Plugins.Exceptions {
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("PleaseSelectValidExternalContentFolder");
+                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("PleaseSelectValidExternalContentFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldUserException>();
@@ -327,7 +327,7 @@ namespace PelneRex.Plugins.Exceptions {
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("PleaseSpecifyValidJSONContent");
+                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("PleaseSpecifyValidJSONContent", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldUserException>();
@@ -346,7 +346,7 @@ namespace PelneRex.Plugins.Exceptions {
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("PropertyMapIsNotProvided");
+                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("PropertyMapIsNotProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldUserException>();

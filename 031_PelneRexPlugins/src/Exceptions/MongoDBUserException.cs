@@ -65,7 +65,7 @@ namespace PelneRex.Plugins.Exceptions {
             // Skipped under the invariant UI culture, where Message is already the invariant text.
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.MongoDB.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.MongoDB.ResourceManager.GetString("AttributeAggregateJoinNotFound");
+                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.MongoDB.ResourceManager.GetString("AttributeAggregateJoinNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MongoDBUserException>();
@@ -111,7 +111,7 @@ namespace PelneRex.Plugins.Exceptions {
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.MongoDB.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.MongoDB.ResourceManager.GetString("MongoDBPluginDoesNotCurrentlySupportCountDistinctAggregations");
+                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.MongoDB.ResourceManager.GetString("MongoDBPluginDoesNotCurrentlySupportCountDistinctAggregations", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MongoDBUserException>();
@@ -130,7 +130,7 @@ namespace PelneRex.Plugins.Exceptions {
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.MongoDB.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.MongoDB.ResourceManager.GetString("NThingSamplingRuleIsNotCurrentlySupported");
+                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.MongoDB.ResourceManager.GetString("NThingSamplingRuleIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MongoDBUserException>();
@@ -149,7 +149,7 @@ namespace PelneRex.Plugins.Exceptions {
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.MongoDB.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.MongoDB.ResourceManager.GetString("ThisAttributeComparisonIsNotCurrentlySupported");
+                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.MongoDB.ResourceManager.GetString("ThisAttributeComparisonIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MongoDBUserException>();

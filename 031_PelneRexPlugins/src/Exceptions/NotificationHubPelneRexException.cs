@@ -80,7 +80,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The lookup uses the same key as ResourceKey, so renaming one without the other
                 // splits the two texts.
-                exception.InvariantMessage = PelneRexExceptions.NotificationHub.ResourceManager.GetString("AzureNotificationTemplateIsNotOfTheCorrectType");
+                exception.InvariantMessage = PelneRexExceptions.NotificationHub.ResourceManager.GetString("AzureNotificationTemplateIsNotOfTheCorrectType", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<NotificationHubPelneRexException>();
         }
@@ -102,7 +102,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.NotificationHub.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRexExceptions.NotificationHub.ResourceManager.GetString("FailedToCreateANewBroadcastChannelObject");
+                exception2.InvariantMessage = PelneRexExceptions.NotificationHub.ResourceManager.GetString("FailedToCreateANewBroadcastChannelObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<NotificationHubPelneRexException>();
         }
@@ -122,7 +122,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.NotificationHub.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRexExceptions.NotificationHub.ResourceManager.GetString("PleaseCheckYourHubConnectionStringIfCorrect");
+                exception2.InvariantMessage = PelneRexExceptions.NotificationHub.ResourceManager.GetString("PleaseCheckYourHubConnectionStringIfCorrect", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<NotificationHubPelneRexException>();
         }

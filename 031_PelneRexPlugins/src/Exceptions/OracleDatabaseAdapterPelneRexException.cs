@@ -81,7 +81,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The key string must equal ResourceKey above, so that the localized text and the
                 // invariant text come from the same entry.
-                exception.InvariantMessage = PelneRexExceptions.OracleDatabaseAdapter.ResourceManager.GetString("AggregateAttributeTableRequiresPrimaryKeyToBeConfigured");
+                exception.InvariantMessage = PelneRexExceptions.OracleDatabaseAdapter.ResourceManager.GetString("AggregateAttributeTableRequiresPrimaryKeyToBeConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata comes last, after every property is final.
             return exception.AddMetadata<OracleDatabaseAdapterPelneRexException>();
@@ -102,7 +102,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.OracleDatabaseAdapter.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.OracleDatabaseAdapter.ResourceManager.GetString("NoAttributeKeyValueIsSpecified");
+                exception.InvariantMessage = PelneRexExceptions.OracleDatabaseAdapter.ResourceManager.GetString("NoAttributeKeyValueIsSpecified", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<OracleDatabaseAdapterPelneRexException>();
         }
@@ -122,7 +122,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.OracleDatabaseAdapter.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.OracleDatabaseAdapter.ResourceManager.GetString("NoMapColumnIsSpecified");
+                exception.InvariantMessage = PelneRexExceptions.OracleDatabaseAdapter.ResourceManager.GetString("NoMapColumnIsSpecified", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<OracleDatabaseAdapterPelneRexException>();
         }
@@ -147,7 +147,7 @@ namespace PelneRex.Plugins.Exceptions
             // suffix "B1CF7559".
             if (!PelneRexExceptions.OracleDatabaseAdapter.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRexExceptions.OracleDatabaseAdapter.ResourceManager.GetString("OracleTNSAdminRootFolderPathHasBeenConfiguredPleaseRestartAllNORTALIAServicesToTakeEffect");
+                exception2.InvariantMessage = PelneRexExceptions.OracleDatabaseAdapter.ResourceManager.GetString("OracleTNSAdminRootFolderPathHasBeenConfiguredPleaseRestartAllNORTALIAServicesToTakeEffect", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<OracleDatabaseAdapterPelneRexException>();
         }

@@ -95,7 +95,7 @@ public class OutboundDeliveryPelneRexException : PelneRexException
             // The lookup passes only the name and no culture. The result follows the
             // ResourceManager's rule for choosing a culture, not the Culture property tested
             // above.
-            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("ClientIdNotFound");
+            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("ClientIdNotFound", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         // AddMetadata is called last, so it sees the code, the resource names and both messages
@@ -128,7 +128,7 @@ public class OutboundDeliveryPelneRexException : PelneRexException
         var x = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.FailedToBuildPrimaryContentForTemplate, exception) { ExceptionCode = "Plugins-OutboundDelivery-B6B7F0E2", ResourceKey = "FailedToBuildPrimaryContentForTemplate", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToBuildPrimaryContentForTemplate");
+            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToBuildPrimaryContentForTemplate", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return x.AddMetadata<OutboundDeliveryPelneRexException>();
@@ -140,7 +140,7 @@ public class OutboundDeliveryPelneRexException : PelneRexException
         var x = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.FailedToCalculateMailMergeContentHashcode, exception) { ExceptionCode = "Plugins-OutboundDelivery-8EA8F8BB", ResourceKey = "FailedToCalculateMailMergeContentHashcode", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToCalculateMailMergeContentHashcode");
+            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToCalculateMailMergeContentHashcode", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return x.AddMetadata<OutboundDeliveryPelneRexException>();
@@ -152,7 +152,7 @@ public class OutboundDeliveryPelneRexException : PelneRexException
         var x = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.FailedToCombineRowAndAssetData, exception) { ExceptionCode = "Plugins-OutboundDelivery-13A5A516", ResourceKey = "FailedToCombineRowAndAssetData", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToCombineRowAndAssetData");
+            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToCombineRowAndAssetData", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return x.AddMetadata<OutboundDeliveryPelneRexException>();
@@ -164,7 +164,7 @@ public class OutboundDeliveryPelneRexException : PelneRexException
         var x = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.FailedToConvertRowToAMailMergeSRowFormat, exception) { ExceptionCode = "Plugins-OutboundDelivery-5D1D5606", ResourceKey = "FailedToConvertRowToAMailMergeSRowFormat", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToConvertRowToAMailMergeSRowFormat");
+            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToConvertRowToAMailMergeSRowFormat", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return x.AddMetadata<OutboundDeliveryPelneRexException>();
@@ -176,7 +176,7 @@ public class OutboundDeliveryPelneRexException : PelneRexException
         var x = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.FailedToCreateANewChannelOutboundDeliveryChannelObject, exception) { ExceptionCode = "Plugins-OutboundDelivery-7AD3E590", ResourceKey = "FailedToCreateANewChannelOutboundDeliveryChannelObject", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToCreateANewChannelOutboundDeliveryChannelObject");
+            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToCreateANewChannelOutboundDeliveryChannelObject", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return x.AddMetadata<OutboundDeliveryPelneRexException>();
@@ -188,7 +188,7 @@ public class OutboundDeliveryPelneRexException : PelneRexException
         var x = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.FailedToCreateTemplateContent, exception) { ExceptionCode = "Plugins-OutboundDelivery-516202C9", ResourceKey = "FailedToCreateTemplateContent", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToCreateTemplateContent");
+            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToCreateTemplateContent", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return x.AddMetadata<OutboundDeliveryPelneRexException>();
@@ -200,7 +200,7 @@ public class OutboundDeliveryPelneRexException : PelneRexException
         var x = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.FailedToGetTheRowContentAssets, exception) { ExceptionCode = "Plugins-OutboundDelivery-CD07861B", ResourceKey = "FailedToGetTheRowContentAssets", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToGetTheRowContentAssets");
+            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToGetTheRowContentAssets", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return x.AddMetadata<OutboundDeliveryPelneRexException>();
@@ -212,7 +212,7 @@ public class OutboundDeliveryPelneRexException : PelneRexException
         var x = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.FailedToInitializeTheFTPLocationsWhenLoadingTheOutboundDeliveryChannelAdminPage, exception) { ExceptionCode = "Plugins-OutboundDelivery-A3F484D5", ResourceKey = "FailedToInitializeTheFTPLocationsWhenLoadingTheOutboundDeliveryChannelAdminPage", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToInitializeTheFTPLocationsWhenLoadingTheOutboundDeliveryChannelAdminPage");
+            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToInitializeTheFTPLocationsWhenLoadingTheOutboundDeliveryChannelAdminPage", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return x.AddMetadata<OutboundDeliveryPelneRexException>();
@@ -224,7 +224,7 @@ public class OutboundDeliveryPelneRexException : PelneRexException
         var x = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.FailedToLoadRootFolders) { ExceptionCode = "Plugins-OutboundDelivery-FA8F9989", ResourceKey = "FailedToLoadRootFolders", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToLoadRootFolders");
+            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToLoadRootFolders", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return x.AddMetadata<OutboundDeliveryPelneRexException>();
@@ -236,7 +236,7 @@ public class OutboundDeliveryPelneRexException : PelneRexException
         var x = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.FailedToLoadRootFoldersException, exception) { ExceptionCode = "Plugins-OutboundDelivery-F34A3E78", ResourceKey = "FailedToLoadRootFoldersException", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToLoadRootFoldersException");
+            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToLoadRootFoldersException", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return x.AddMetadata<OutboundDeliveryPelneRexException>();
@@ -248,7 +248,7 @@ public class OutboundDeliveryPelneRexException : PelneRexException
         var x = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.FailedToParseAssetContentOnAGivenRow, exception) { ExceptionCode = "Plugins-OutboundDelivery-7959E901", ResourceKey = "FailedToParseAssetContentOnAGivenRow", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToParseAssetContentOnAGivenRow");
+            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToParseAssetContentOnAGivenRow", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return x.AddMetadata<OutboundDeliveryPelneRexException>();
@@ -260,7 +260,7 @@ public class OutboundDeliveryPelneRexException : PelneRexException
         var x = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.FailedToReConstructAssetContentOnAGivenRow, exception) { ExceptionCode = "Plugins-OutboundDelivery-F202EF20", ResourceKey = "FailedToReConstructAssetContentOnAGivenRow", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToReConstructAssetContentOnAGivenRow");
+            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToReConstructAssetContentOnAGivenRow", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return x.AddMetadata<OutboundDeliveryPelneRexException>();
@@ -272,7 +272,7 @@ public class OutboundDeliveryPelneRexException : PelneRexException
         var x = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.FailedToRemoveSelectedAttributes, exception) { ExceptionCode = "Plugins-OutboundDelivery-9D4ED402", ResourceKey = "FailedToRemoveSelectedAttributes", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToRemoveSelectedAttributes");
+            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToRemoveSelectedAttributes", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return x.AddMetadata<OutboundDeliveryPelneRexException>();
@@ -284,7 +284,7 @@ public class OutboundDeliveryPelneRexException : PelneRexException
         var x = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.FailedToReTagAllCustomFormattingFunctions, exception) { ExceptionCode = "Plugins-OutboundDelivery-38EB8251", ResourceKey = "FailedToReTagAllCustomFormattingFunctions", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToReTagAllCustomFormattingFunctions");
+            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToReTagAllCustomFormattingFunctions", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return x.AddMetadata<OutboundDeliveryPelneRexException>();
@@ -296,7 +296,7 @@ public class OutboundDeliveryPelneRexException : PelneRexException
         var x = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.FailedToSearchCustomFormattingFunctions, exception) { ExceptionCode = "Plugins-OutboundDelivery-AC4E0F57", ResourceKey = "FailedToSearchCustomFormattingFunctions", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToSearchCustomFormattingFunctions");
+            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToSearchCustomFormattingFunctions", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return x.AddMetadata<OutboundDeliveryPelneRexException>();
@@ -308,7 +308,7 @@ public class OutboundDeliveryPelneRexException : PelneRexException
         var x = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.FailedToSetAttributesFormat, exception) { ExceptionCode = "Plugins-OutboundDelivery-38BFA3A4", ResourceKey = "FailedToSetAttributesFormat", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToSetAttributesFormat");
+            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToSetAttributesFormat", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return x.AddMetadata<OutboundDeliveryPelneRexException>();
@@ -320,7 +320,7 @@ public class OutboundDeliveryPelneRexException : PelneRexException
         var x = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.FailedToSetTheFormattingFunctions, exception) { ExceptionCode = "Plugins-OutboundDelivery-94712671", ResourceKey = "FailedToSetTheFormattingFunctions", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToSetTheFormattingFunctions");
+            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToSetTheFormattingFunctions", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return x.AddMetadata<OutboundDeliveryPelneRexException>();
@@ -332,7 +332,7 @@ public class OutboundDeliveryPelneRexException : PelneRexException
         var x = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.FailedToUpdateThePreview, exception) { ExceptionCode = "Plugins-OutboundDelivery-88723B12", ResourceKey = "FailedToUpdateThePreview", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToUpdateThePreview");
+            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("FailedToUpdateThePreview", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return x.AddMetadata<OutboundDeliveryPelneRexException>();
@@ -356,7 +356,7 @@ public class OutboundDeliveryPelneRexException : PelneRexException
         var x = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.NoExternalContentConnectorsHaveBeenConfigured) { ExceptionCode = "Plugins-OutboundDelivery-2B84424B", ResourceKey = "NoExternalContentConnectorsHaveBeenConfigured", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("NoExternalContentConnectorsHaveBeenConfigured");
+            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("NoExternalContentConnectorsHaveBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return x.AddMetadata<OutboundDeliveryPelneRexException>();
@@ -368,7 +368,7 @@ public class OutboundDeliveryPelneRexException : PelneRexException
         var x = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.NoTemplateHasBeenGeneratedForMailMerge) { ExceptionCode = "Plugins-OutboundDelivery-FE636FE8", ResourceKey = "NoTemplateHasBeenGeneratedForMailMerge", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("NoTemplateHasBeenGeneratedForMailMerge");
+            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("NoTemplateHasBeenGeneratedForMailMerge", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return x.AddMetadata<OutboundDeliveryPelneRexException>();
@@ -380,7 +380,7 @@ public class OutboundDeliveryPelneRexException : PelneRexException
         var x = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.SaveFile) { ExceptionCode = "Plugins-OutboundDelivery-FEF87D8B", ResourceKey = "SaveFile", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("SaveFile");
+            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("SaveFile", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return x.AddMetadata<OutboundDeliveryPelneRexException>();
@@ -392,7 +392,7 @@ public class OutboundDeliveryPelneRexException : PelneRexException
         var x = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.TemplateContentDoesnTMatchThePreviousValue) { ExceptionCode = "Plugins-OutboundDelivery-927FE1B4", ResourceKey = "TemplateContentDoesnTMatchThePreviousValue", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("TemplateContentDoesnTMatchThePreviousValue");
+            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("TemplateContentDoesnTMatchThePreviousValue", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return x.AddMetadata<OutboundDeliveryPelneRexException>();
@@ -404,7 +404,7 @@ public class OutboundDeliveryPelneRexException : PelneRexException
         var x = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.TemplateContentDoesnTMatchWithThePreviousValue) { ExceptionCode = "Plugins-OutboundDelivery-3B0D936C", ResourceKey = "TemplateContentDoesnTMatchWithThePreviousValue", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("TemplateContentDoesnTMatchWithThePreviousValue");
+            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("TemplateContentDoesnTMatchWithThePreviousValue", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return x.AddMetadata<OutboundDeliveryPelneRexException>();
@@ -416,7 +416,7 @@ public class OutboundDeliveryPelneRexException : PelneRexException
         var x = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.TheDynamicViewCompilationToGenerateMailMergeTemplatesHasFailed, exception) { ExceptionCode = "Plugins-OutboundDelivery-F42C7C07", ResourceKey = "TheDynamicViewCompilationToGenerateMailMergeTemplatesHasFailed", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("TheDynamicViewCompilationToGenerateMailMergeTemplatesHasFailed");
+            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("TheDynamicViewCompilationToGenerateMailMergeTemplatesHasFailed", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return x.AddMetadata<OutboundDeliveryPelneRexException>();
@@ -428,7 +428,7 @@ public class OutboundDeliveryPelneRexException : PelneRexException
         var x = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.TheTemplateForMailMergeCouldNotBeFound) { ExceptionCode = "Plugins-OutboundDelivery-663529A4", ResourceKey = "TheTemplateForMailMergeCouldNotBeFound", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("TheTemplateForMailMergeCouldNotBeFound");
+            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("TheTemplateForMailMergeCouldNotBeFound", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return x.AddMetadata<OutboundDeliveryPelneRexException>();
@@ -468,7 +468,7 @@ public class OutboundDeliveryPelneRexException : PelneRexException
         var x = new OutboundDeliveryPelneRexException(PelneRexExceptions.OutboundDelivery.UnexpectedAudienceDefintionType) { ExceptionCode = "Plugins-OutboundDelivery-673D5241", ResourceKey = "UnexpectedAudienceDefintionType", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("UnexpectedAudienceDefintionType");
+            x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("UnexpectedAudienceDefintionType", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return x.AddMetadata<OutboundDeliveryPelneRexException>();

@@ -86,7 +86,7 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
             // ResourceManager.GetString without a culture argument resolves against the current UI
             // culture, not the Culture property checked above, so this copy is invariant only if
             // that thread culture is.
-            result.InvariantMessage = PelneRexExceptions.PluginShared.ResourceManager.GetString("BufferSizeTooSmall");
+            result.InvariantMessage = PelneRexExceptions.PluginShared.ResourceManager.GetString("BufferSizeTooSmall", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         // AddMetadata runs last, after the code, resource names and invariant message are set, so
@@ -110,7 +110,7 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
 
         if (!PelneRexExceptions.PluginShared.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.PluginShared.ResourceManager.GetString("CampaignListNameUsedToSendListrakEmailCampaign");
+            result.InvariantMessage = PelneRexExceptions.PluginShared.ResourceManager.GetString("CampaignListNameUsedToSendListrakEmailCampaign", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return result.AddMetadata();
@@ -173,7 +173,7 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
 
         if (!PelneRexExceptions.PluginShared.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.PluginShared.ResourceManager.GetString("EnumerationVersionCheckFailed");
+            result.InvariantMessage = PelneRexExceptions.PluginShared.ResourceManager.GetString("EnumerationVersionCheckFailed", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return result.AddMetadata();
@@ -213,7 +213,7 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
 
         if (!PelneRexExceptions.PluginShared.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.PluginShared.ResourceManager.GetString("FastHashIsFullAndCanTAddMoreKeys");
+            result.InvariantMessage = PelneRexExceptions.PluginShared.ResourceManager.GetString("FastHashIsFullAndCanTAddMoreKeys", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return result.AddMetadata();
@@ -310,7 +310,7 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
 
         if (!PelneRexExceptions.PluginShared.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.PluginShared.ResourceManager.GetString("NoCurrentRecord");
+            result.InvariantMessage = PelneRexExceptions.PluginShared.ResourceManager.GetString("NoCurrentRecord", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return result.AddMetadata();
@@ -329,7 +329,7 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
 
         if (!PelneRexExceptions.PluginShared.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.PluginShared.ResourceManager.GetString("NoHeaders");
+            result.InvariantMessage = PelneRexExceptions.PluginShared.ResourceManager.GetString("NoHeaders", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return result.AddMetadata();
@@ -348,7 +348,7 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
 
         if (!PelneRexExceptions.PluginShared.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.PluginShared.ResourceManager.GetString("NotEnoughSpaceInArray");
+            result.InvariantMessage = PelneRexExceptions.PluginShared.ResourceManager.GetString("NotEnoughSpaceInArray", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return result.AddMetadata();
@@ -367,7 +367,7 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
 
         if (!PelneRexExceptions.PluginShared.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.PluginShared.ResourceManager.GetString("NumberOfBytesReadIsLessThanExpectedNumberOfBytesInAFile");
+            result.InvariantMessage = PelneRexExceptions.PluginShared.ResourceManager.GetString("NumberOfBytesReadIsLessThanExpectedNumberOfBytesInAFile", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return result.AddMetadata();
@@ -431,7 +431,7 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
 
         if (!PelneRexExceptions.PluginShared.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.PluginShared.ResourceManager.GetString("ReaderClosed");
+            result.InvariantMessage = PelneRexExceptions.PluginShared.ResourceManager.GetString("ReaderClosed", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return result.AddMetadata();

@@ -94,7 +94,7 @@ namespace PelneRex.Plugins.Exceptions
                 // GetString with no culture argument uses the current UI culture, not the resource
                 // class's Culture, so this copy follows whatever UI culture is active at throw
                 // time.
-                ret.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.PostgreSQL.ResourceManager.GetString("AggregateAttributeTableRequiresPrimaryKeyToBeConfigured");
+                ret.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.PostgreSQL.ResourceManager.GetString("AggregateAttributeTableRequiresPrimaryKeyToBeConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             // Metadata is added only after the code and both messages are set, so it records the
@@ -117,7 +117,7 @@ namespace PelneRex.Plugins.Exceptions
             }
             else
             {
-                ret.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.PostgreSQL.ResourceManager.GetString("NoAttributeKeyValueIsSpecified");
+                ret.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.PostgreSQL.ResourceManager.GetString("NoAttributeKeyValueIsSpecified", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return ret.AddMetadata<PostgreSQLPelneRexException>();
@@ -138,7 +138,7 @@ namespace PelneRex.Plugins.Exceptions
             }
             else
             {
-                ret.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.PostgreSQL.ResourceManager.GetString("NoMapColumnIsSpecified");
+                ret.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.PostgreSQL.ResourceManager.GetString("NoMapColumnIsSpecified", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return ret.AddMetadata<PostgreSQLPelneRexException>();

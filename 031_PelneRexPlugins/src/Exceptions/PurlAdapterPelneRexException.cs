@@ -91,7 +91,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The resource key string must match the property used for Message, or the two
                 // texts will describe different errors.
-                ret.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.PurlAdapter.ResourceManager.GetString("FailedToCreateANewPURLAdapterObject");
+                ret.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.PurlAdapter.ResourceManager.GetString("FailedToCreateANewPURLAdapterObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return ret.AddMetadata<PurlAdapterPelneRexException>();
@@ -117,7 +117,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // This text is fetched only when the resource culture is not the invariant one, so
                 // InvariantMessage can be null.
-                ret.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.PurlAdapter.ResourceManager.GetString("FailedToGetAUniqueParameterName");
+                ret.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.PurlAdapter.ResourceManager.GetString("FailedToGetAUniqueParameterName", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return ret.AddMetadata<PurlAdapterPelneRexException>();

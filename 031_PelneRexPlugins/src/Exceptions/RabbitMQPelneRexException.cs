@@ -85,7 +85,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // As in the other factories, the invariant copy is set only when the resource
                 // culture is not already invariant.
-                ret.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.RabbitMQ.ResourceManager.GetString("FailedToCreateANewRabbitMQConnectorObject");
+                ret.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.RabbitMQ.ResourceManager.GetString("FailedToCreateANewRabbitMQConnectorObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return ret.AddMetadata<RabbitMQPelneRexException>();

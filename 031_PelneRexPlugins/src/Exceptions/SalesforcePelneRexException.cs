@@ -85,7 +85,7 @@ namespace PelneRex.Plugins.Exceptions
             // is left unset rather than duplicated.
             if (!PelneRexExceptions.Salesforce.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Salesforce.ResourceManager.GetString("BatchMonitoringRetriesHaveReachedItsMaximumLimit");
+                result.InvariantMessage = PelneRexExceptions.Salesforce.ResourceManager.GetString("BatchMonitoringRetriesHaveReachedItsMaximumLimit", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -102,7 +102,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Salesforce.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Salesforce.ResourceManager.GetString("CampaignDoesNotExists");
+                result.InvariantMessage = PelneRexExceptions.Salesforce.ResourceManager.GetString("CampaignDoesNotExists", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -144,7 +144,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Salesforce.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Salesforce.ResourceManager.GetString("DataFieldsCouldNotBeLoaded");
+                result.InvariantMessage = PelneRexExceptions.Salesforce.ResourceManager.GetString("DataFieldsCouldNotBeLoaded", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -161,7 +161,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Salesforce.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Salesforce.ResourceManager.GetString("DocumentDatabaseIsNotSupported");
+                result.InvariantMessage = PelneRexExceptions.Salesforce.ResourceManager.GetString("DocumentDatabaseIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -180,7 +180,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Salesforce.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Salesforce.ResourceManager.GetString("FailedToCreateANewSalesforceChannelObject");
+                result.InvariantMessage = PelneRexExceptions.Salesforce.ResourceManager.GetString("FailedToCreateANewSalesforceChannelObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -218,7 +218,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Salesforce.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Salesforce.ResourceManager.GetString("FileInfoIsNull");
+                result.InvariantMessage = PelneRexExceptions.Salesforce.ResourceManager.GetString("FileInfoIsNull", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -235,7 +235,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Salesforce.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Salesforce.ResourceManager.GetString("HeadersIsNull");
+                result.InvariantMessage = PelneRexExceptions.Salesforce.ResourceManager.GetString("HeadersIsNull", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -252,7 +252,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Salesforce.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Salesforce.ResourceManager.GetString("MethodNotImplemented");
+                result.InvariantMessage = PelneRexExceptions.Salesforce.ResourceManager.GetString("MethodNotImplemented", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -269,7 +269,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Salesforce.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Salesforce.ResourceManager.GetString("NORTALIACustomFieldsCouldNotBeCreated");
+                result.InvariantMessage = PelneRexExceptions.Salesforce.ResourceManager.GetString("NORTALIACustomFieldsCouldNotBeCreated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -286,7 +286,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Salesforce.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Salesforce.ResourceManager.GetString("SalesforceChannelIsMissing");
+                result.InvariantMessage = PelneRexExceptions.Salesforce.ResourceManager.GetString("SalesforceChannelIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -303,7 +303,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Salesforce.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Salesforce.ResourceManager.GetString("SOAPDocumentIsNotValid");
+                result.InvariantMessage = PelneRexExceptions.Salesforce.ResourceManager.GetString("SOAPDocumentIsNotValid", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }

@@ -73,7 +73,7 @@ namespace PelneRex.Plugins.Exceptions
             // InvariantMessage is left unset.
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Salesforce.Culture))
             {
-                ex.InvariantMessage = Salesforce.ResourceManager.GetString("SalesforceChannelIsRequiredForThisAction");
+                ex.InvariantMessage = Salesforce.ResourceManager.GetString("SalesforceChannelIsRequiredForThisAction", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Metadata is added last, after the code and key are final, so it sees the specific
             // values and not the constructor defaults.
@@ -94,7 +94,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Salesforce.Culture))
             {
-                ex.InvariantMessage = Salesforce.ResourceManager.GetString("TheCurrentDataWarehouseDoesNotSupportIncrementingRPContactID");
+                ex.InvariantMessage = Salesforce.ResourceManager.GetString("TheCurrentDataWarehouseDoesNotSupportIncrementingRPContactID", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<SalesforceUserException>();
         }

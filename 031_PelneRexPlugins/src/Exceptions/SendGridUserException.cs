@@ -66,7 +66,7 @@ namespace PelneRex.Plugins.Exceptions
             // invariant-language text for support. Otherwise InvariantMessage is not assigned.
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(SendGrid.Culture))
             {
-                ex.InvariantMessage = SendGrid.ResourceManager.GetString("EventsExternalFolderMustBeSelected");
+                ex.InvariantMessage = SendGrid.ResourceManager.GetString("EventsExternalFolderMustBeSelected", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata runs after all properties are set, so the returned exception is
             // complete.
@@ -89,7 +89,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(SendGrid.Culture))
             {
-                ex.InvariantMessage = SendGrid.ResourceManager.GetString("PleaseSelectEventsExternalFolder");
+                ex.InvariantMessage = SendGrid.ResourceManager.GetString("PleaseSelectEventsExternalFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<SendGridUserException>();
         }
@@ -110,7 +110,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(SendGrid.Culture))
             {
-                ex.InvariantMessage = SendGrid.ResourceManager.GetString("SelectedSendgridAPIVersionIsNotSupportedForDataConnectors");
+                ex.InvariantMessage = SendGrid.ResourceManager.GetString("SelectedSendgridAPIVersionIsNotSupportedForDataConnectors", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<SendGridUserException>();
         }

@@ -86,7 +86,7 @@ public class SnowflakePelneRexException : PelneRexException
         // Message would already be the invariant text.
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Snowflake.Culture))
         {
-            exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Snowflake.ResourceManager.GetString("AggregateAttributeTableRequiresAPrimaryKeyToBeConfigured");
+            exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Snowflake.ResourceManager.GetString("AggregateAttributeTableRequiresAPrimaryKeyToBeConfigured", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata<SnowflakePelneRexException>();
     }
@@ -103,7 +103,7 @@ public class SnowflakePelneRexException : PelneRexException
         };
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Snowflake.Culture))
         {
-            exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Snowflake.ResourceManager.GetString("AtLeastOneAWSS3ContentProviderIsConfigured");
+            exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Snowflake.ResourceManager.GetString("AtLeastOneAWSS3ContentProviderIsConfigured", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata<SnowflakePelneRexException>();
     }
@@ -124,7 +124,7 @@ public class SnowflakePelneRexException : PelneRexException
         };
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Snowflake.Culture))
         {
-            exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Snowflake.ResourceManager.GetString("AttributeAggregateJoinNotFound");
+            exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Snowflake.ResourceManager.GetString("AttributeAggregateJoinNotFound", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata<SnowflakePelneRexException>();
     }
@@ -163,7 +163,7 @@ public class SnowflakePelneRexException : PelneRexException
         };
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Snowflake.Culture))
         {
-            exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Snowflake.ResourceManager.GetString("AWSS3ContentProviderAndABucketNameIsMissing");
+            exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Snowflake.ResourceManager.GetString("AWSS3ContentProviderAndABucketNameIsMissing", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata<SnowflakePelneRexException>();
     }
@@ -203,7 +203,7 @@ public class SnowflakePelneRexException : PelneRexException
         };
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Snowflake.Culture))
         {
-            exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Snowflake.ResourceManager.GetString("ContentProviderRootFolderDoesNotExists");
+            exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Snowflake.ResourceManager.GetString("ContentProviderRootFolderDoesNotExists", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata<SnowflakePelneRexException>();
     }
@@ -220,7 +220,7 @@ public class SnowflakePelneRexException : PelneRexException
         };
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Snowflake.Culture))
         {
-            exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Snowflake.ResourceManager.GetString("ContentProviderRootFoldersAreNotAvailable");
+            exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Snowflake.ResourceManager.GetString("ContentProviderRootFoldersAreNotAvailable", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata<SnowflakePelneRexException>();
     }
@@ -244,7 +244,7 @@ public class SnowflakePelneRexException : PelneRexException
         };
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Snowflake.Culture))
         {
-            exception1.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Snowflake.ResourceManager.GetString("ErrorExceedsMaximumRetryCount");
+            exception1.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Snowflake.ResourceManager.GetString("ErrorExceedsMaximumRetryCount", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception1.AddMetadata<SnowflakePelneRexException>();
     }
@@ -261,7 +261,7 @@ public class SnowflakePelneRexException : PelneRexException
         };
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Snowflake.Culture))
         {
-            exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Snowflake.ResourceManager.GetString("InvalidValueFormatForAWSS3ContentProviderAndBucketName");
+            exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Snowflake.ResourceManager.GetString("InvalidValueFormatForAWSS3ContentProviderAndBucketName", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata<SnowflakePelneRexException>();
     }
@@ -278,7 +278,7 @@ public class SnowflakePelneRexException : PelneRexException
         };
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Snowflake.Culture))
         {
-            exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Snowflake.ResourceManager.GetString("NoAttributeKeyValueIsSpecified");
+            exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Snowflake.ResourceManager.GetString("NoAttributeKeyValueIsSpecified", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata<SnowflakePelneRexException>();
     }
@@ -295,7 +295,7 @@ public class SnowflakePelneRexException : PelneRexException
         };
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Snowflake.Culture))
         {
-            exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Snowflake.ResourceManager.GetString("NoMapColumnIsSpecified");
+            exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Snowflake.ResourceManager.GetString("NoMapColumnIsSpecified", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata<SnowflakePelneRexException>();
     }
@@ -335,7 +335,7 @@ public class SnowflakePelneRexException : PelneRexException
         };
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Snowflake.Culture))
         {
-            exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Snowflake.ResourceManager.GetString("ThereAreNoResultsHaveBeenReturned");
+            exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Snowflake.ResourceManager.GetString("ThereAreNoResultsHaveBeenReturned", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata<SnowflakePelneRexException>();
     }
@@ -374,7 +374,7 @@ public class SnowflakePelneRexException : PelneRexException
         };
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Snowflake.Culture))
         {
-            exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Snowflake.ResourceManager.GetString("UnknownDatepart");
+            exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Snowflake.ResourceManager.GetString("UnknownDatepart", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata<SnowflakePelneRexException>();
     }
@@ -397,7 +397,7 @@ public class SnowflakePelneRexException : PelneRexException
         };
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Snowflake.Culture))
         {
-            exception1.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Snowflake.ResourceManager.GetString("UnretryableError");
+            exception1.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Snowflake.ResourceManager.GetString("UnretryableError", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception1.AddMetadata<SnowflakePelneRexException>();
     }

@@ -66,7 +66,7 @@ namespace PelneRex.Plugins.Exceptions
             // In the invariant case InvariantMessage keeps its default.
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Snowflake.Culture))
             {
-                ex.InvariantMessage = Snowflake.ResourceManager.GetString("ForSnowflakeMapAttributesMustBeBasedOnStringColumnsContainingValidJSON");
+                ex.InvariantMessage = Snowflake.ResourceManager.GetString("ForSnowflakeMapAttributesMustBeBasedOnStringColumnsContainingValidJSON", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<SnowflakeUserException>();
         }
@@ -82,7 +82,7 @@ namespace PelneRex.Plugins.Exceptions
             // The invariant copy is stored only when the resource culture is not invariant.
             if (!PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Snowflake.Culture.IsInvariantUICulture())
             {
-                user.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Snowflake.ResourceManager.GetString("ForSnowflakeMapAttributesMustBeBasedOnVariantColumnsContainingValidJSON");
+                user.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Snowflake.ResourceManager.GetString("ForSnowflakeMapAttributesMustBeBasedOnVariantColumnsContainingValidJSON", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             // Metadata is attached only after code, key and both texts are final.

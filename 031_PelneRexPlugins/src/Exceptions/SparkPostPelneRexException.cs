@@ -103,7 +103,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // GetString returns null for a key that is absent from the resource file, so a
                 // renamed or misspelt key leaves InvariantMessage null here instead of throwing.
-                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("APIKeysAssociatedWithSubaccountsAreNotSupportedPleaseProvideAMasterAPIKeyInstead");
+                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("APIKeysAssociatedWithSubaccountsAreNotSupportedPleaseProvideAMasterAPIKeyInstead", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is applied last, after the code and resource fields are set. Its result
             // is what callers receive, so they get the instance as AddMetadata returns it.
@@ -127,7 +127,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SparkPost.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("AtLeastOneGroupByAttributeIsRequired");
+                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("AtLeastOneGroupByAttributeIsRequired", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SparkPostPelneRexException>();
         }
@@ -147,7 +147,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SparkPost.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("AtLeastOneSendDescriptorIsRequiredToSendACampaign");
+                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("AtLeastOneSendDescriptorIsRequiredToSendACampaign", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SparkPostPelneRexException>();
         }
@@ -167,7 +167,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SparkPost.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("BufferSizeTooSmall");
+                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("BufferSizeTooSmall", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SparkPostPelneRexException>();
         }
@@ -215,7 +215,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SparkPost.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("ConnectionIsNotValid");
+                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("ConnectionIsNotValid", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SparkPostPelneRexException>();
         }
@@ -235,7 +235,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SparkPost.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("EndpointCannotBeNullOrEmpty");
+                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("EndpointCannotBeNullOrEmpty", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SparkPostPelneRexException>();
         }
@@ -255,7 +255,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SparkPost.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("EnumerationVersionCheckFailed");
+                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("EnumerationVersionCheckFailed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SparkPostPelneRexException>();
         }
@@ -275,7 +275,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SparkPost.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("FailedToCalculateMailMergeContentHashcode");
+                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("FailedToCalculateMailMergeContentHashcode", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SparkPostPelneRexException>();
         }
@@ -295,7 +295,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SparkPost.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("FailedToConvertRowToAMailMergeSRowFormat");
+                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("FailedToConvertRowToAMailMergeSRowFormat", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SparkPostPelneRexException>();
         }
@@ -315,7 +315,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SparkPost.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("FailedToCreateANewSparkPostEmailChannelObject");
+                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("FailedToCreateANewSparkPostEmailChannelObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SparkPostPelneRexException>();
         }
@@ -335,7 +335,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SparkPost.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("FailedToCreateFooterForEmailMessage");
+                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("FailedToCreateFooterForEmailMessage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SparkPostPelneRexException>();
         }
@@ -355,7 +355,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SparkPost.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("FailedToEvaluateHTMLDynamicContent");
+                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("FailedToEvaluateHTMLDynamicContent", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SparkPostPelneRexException>();
         }
@@ -375,7 +375,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SparkPost.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("FailedToEvaluateSubjectLineDynamicContent");
+                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("FailedToEvaluateSubjectLineDynamicContent", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SparkPostPelneRexException>();
         }
@@ -395,7 +395,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SparkPost.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("FailedToEvaluateTextDynamicContent");
+                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("FailedToEvaluateTextDynamicContent", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SparkPostPelneRexException>();
         }
@@ -415,7 +415,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SparkPost.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("FailedToParseAssetContentOnAGivenRow");
+                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("FailedToParseAssetContentOnAGivenRow", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SparkPostPelneRexException>();
         }
@@ -435,7 +435,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SparkPost.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("FailedToReConstructAssetContentOnAGivenRow");
+                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("FailedToReConstructAssetContentOnAGivenRow", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SparkPostPelneRexException>();
         }
@@ -455,7 +455,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SparkPost.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("FailedToReTagAllCustomFormattingFunctions");
+                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("FailedToReTagAllCustomFormattingFunctions", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SparkPostPelneRexException>();
         }
@@ -475,7 +475,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SparkPost.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("FailedToRetaggedHtmlContent");
+                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("FailedToRetaggedHtmlContent", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SparkPostPelneRexException>();
         }
@@ -495,7 +495,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SparkPost.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("FailedToSearchCustomFormattingFunctions");
+                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("FailedToSearchCustomFormattingFunctions", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SparkPostPelneRexException>();
         }
@@ -557,7 +557,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SparkPost.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("HttpVerbCannotBeNullOrEmpty");
+                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("HttpVerbCannotBeNullOrEmpty", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SparkPostPelneRexException>();
         }
@@ -639,7 +639,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SparkPost.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("MaximumNumberOfHTTPRequestAttemptsHaveBeenReachedPleaseTryAgain");
+                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("MaximumNumberOfHTTPRequestAttemptsHaveBeenReachedPleaseTryAgain", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SparkPostPelneRexException>();
         }
@@ -679,7 +679,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SparkPost.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("NoCurrentRecord");
+                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("NoCurrentRecord", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SparkPostPelneRexException>();
         }
@@ -699,7 +699,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SparkPost.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("NoHeaders");
+                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("NoHeaders", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SparkPostPelneRexException>();
         }
@@ -720,7 +720,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SparkPost.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("NoMailMergeHasBeenGeneratedAndSendingWillBeTerminated");
+                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("NoMailMergeHasBeenGeneratedAndSendingWillBeTerminated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SparkPostPelneRexException>();
         }
@@ -743,7 +743,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SparkPost.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("NoMailMergeHasBeenGeneratedSendingWillBeTerminated");
+                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("NoMailMergeHasBeenGeneratedSendingWillBeTerminated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SparkPostPelneRexException>();
         }
@@ -763,7 +763,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SparkPost.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("NoTemplateHasBeenGeneratedForMailMerge");
+                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("NoTemplateHasBeenGeneratedForMailMerge", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SparkPostPelneRexException>();
         }
@@ -783,7 +783,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SparkPost.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("NotEnoughSpaceInArray");
+                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("NotEnoughSpaceInArray", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SparkPostPelneRexException>();
         }
@@ -803,7 +803,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SparkPost.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("ParameterNameIsNullOrEmpty");
+                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("ParameterNameIsNullOrEmpty", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SparkPostPelneRexException>();
         }
@@ -888,7 +888,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SparkPost.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("PathForEmailTemplateNotFound");
+                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("PathForEmailTemplateNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SparkPostPelneRexException>();
         }
@@ -908,7 +908,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SparkPost.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("ReaderClosed");
+                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("ReaderClosed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SparkPostPelneRexException>();
         }
@@ -948,7 +948,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SparkPost.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("RequestForMessageEventsHasTimedOut");
+                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("RequestForMessageEventsHasTimedOut", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SparkPostPelneRexException>();
         }
@@ -968,7 +968,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SparkPost.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("RequestParameterCannotBeNull");
+                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("RequestParameterCannotBeNull", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SparkPostPelneRexException>();
         }
@@ -988,7 +988,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SparkPost.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("SendDescriptorIdNotFound");
+                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("SendDescriptorIdNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SparkPostPelneRexException>();
         }
@@ -1055,7 +1055,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SparkPost.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("YamlParsingExpectingMappingEntryToContainAAtLineProperCase");
+                result.InvariantMessage = PelneRexExceptions.SparkPost.ResourceManager.GetString("YamlParsingExpectingMappingEntryToContainAAtLineProperCase", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SparkPostPelneRexException>();
         }

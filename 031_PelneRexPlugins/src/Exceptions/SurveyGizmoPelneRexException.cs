@@ -83,7 +83,7 @@ namespace PelneRex.Plugins.Exceptions
                 // GetString is called without a culture, so it resolves against the current UI
                 // culture. It does not use the Culture property checked above. Keep the key string
                 // equal to ResourceKey.
-                exception.InvariantMessage = PelneRexExceptions.SurveyGizmo.ResourceManager.GetString("AccountWasNotAbleToRetrieve");
+                exception.InvariantMessage = PelneRexExceptions.SurveyGizmo.ResourceManager.GetString("AccountWasNotAbleToRetrieve", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Metadata is attached last, so it sees the final code and key set above.
             return exception.AddMetadata<SurveyGizmoPelneRexException>();
@@ -101,7 +101,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.SurveyGizmo.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.SurveyGizmo.ResourceManager.GetString("AlchemerChannelInstanceNotFound");
+                exception.InvariantMessage = PelneRexExceptions.SurveyGizmo.ResourceManager.GetString("AlchemerChannelInstanceNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<SurveyGizmoPelneRexException>();
         }
@@ -118,7 +118,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.SurveyGizmo.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.SurveyGizmo.ResourceManager.GetString("EndpointUrlIsNotSupported");
+                exception.InvariantMessage = PelneRexExceptions.SurveyGizmo.ResourceManager.GetString("EndpointUrlIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<SurveyGizmoPelneRexException>();
         }
@@ -137,7 +137,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.SurveyGizmo.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRexExceptions.SurveyGizmo.ResourceManager.GetString("FailedToRetrieveSurveyLinks");
+                exception2.InvariantMessage = PelneRexExceptions.SurveyGizmo.ResourceManager.GetString("FailedToRetrieveSurveyLinks", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<SurveyGizmoPelneRexException>();
         }
@@ -154,7 +154,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.SurveyGizmo.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.SurveyGizmo.ResourceManager.GetString("NoSurveySubscriptionHasBeenConfigured");
+                exception.InvariantMessage = PelneRexExceptions.SurveyGizmo.ResourceManager.GetString("NoSurveySubscriptionHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<SurveyGizmoPelneRexException>();
         }
@@ -175,7 +175,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.SurveyGizmo.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.SurveyGizmo.ResourceManager.GetString("SurveyGizmoChannelInstanceNotFound");
+                exception.InvariantMessage = PelneRexExceptions.SurveyGizmo.ResourceManager.GetString("SurveyGizmoChannelInstanceNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<SurveyGizmoPelneRexException>();
         }
@@ -192,7 +192,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.SurveyGizmo.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.SurveyGizmo.ResourceManager.GetString("SurveyGizmoChannelNotFound");
+                exception.InvariantMessage = PelneRexExceptions.SurveyGizmo.ResourceManager.GetString("SurveyGizmoChannelNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<SurveyGizmoPelneRexException>();
         }

@@ -64,7 +64,7 @@ namespace PelneRex.Plugins.Exceptions
             // Only outside the invariant culture is a second, invariant-language copy fetched.
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(SurveyGizmo.Culture))
             {
-                ex.InvariantMessage = SurveyGizmo.ResourceManager.GetString("ConfiguredSurveyGizmoSubscriptionGroupChannelNotMatchToTheCurrentExecutingChannel");
+                ex.InvariantMessage = SurveyGizmo.ResourceManager.GetString("ConfiguredSurveyGizmoSubscriptionGroupChannelNotMatchToTheCurrentExecutingChannel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<SurveyGizmoUserException>();
         }
@@ -103,7 +103,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(SurveyGizmo.Culture))
             {
-                ex.InvariantMessage = SurveyGizmo.ResourceManager.GetString("TheConfiguredAlchemeSubscriptionGroupChannelDoesNotMatchTheCurrentExistingChannel");
+                ex.InvariantMessage = SurveyGizmo.ResourceManager.GetString("TheConfiguredAlchemeSubscriptionGroupChannelDoesNotMatchTheCurrentExistingChannel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<SurveyGizmoUserException>();
         }
@@ -124,7 +124,7 @@ namespace PelneRex.Plugins.Exceptions
             // same key.
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(SurveyGizmo.Culture))
             {
-                ex.InvariantMessage = SurveyGizmo.ResourceManager.GetString("UnableToLoadSurveysPleaseSeeLogsForMoreDetails");
+                ex.InvariantMessage = SurveyGizmo.ResourceManager.GetString("UnableToLoadSurveysPleaseSeeLogsForMoreDetails", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Metadata is added once all fields are final.
             return ex.AddMetadata<SurveyGizmoUserException>();

@@ -66,7 +66,7 @@ namespace PelneRex.Plugins.Exceptions
             // uses the current UI culture rather than the checked Culture.
             if (!PelneRexExceptions.Teradata.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.Teradata.ResourceManager.GetString("MapAttributesMustBeBasedOnStringColumnsContainingValidJSON");
+                exception.InvariantMessage = PelneRexExceptions.Teradata.ResourceManager.GetString("MapAttributesMustBeBasedOnStringColumnsContainingValidJSON", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<TeradataPelneRexException>();
         }
@@ -83,7 +83,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Teradata.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.Teradata.ResourceManager.GetString("NoAttributeKeyValueIsSpecified");
+                exception.InvariantMessage = PelneRexExceptions.Teradata.ResourceManager.GetString("NoAttributeKeyValueIsSpecified", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<TeradataPelneRexException>();
         }
@@ -100,7 +100,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Teradata.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.Teradata.ResourceManager.GetString("NoMapColumnIsSpecified");
+                exception.InvariantMessage = PelneRexExceptions.Teradata.ResourceManager.GetString("NoMapColumnIsSpecified", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<TeradataPelneRexException>();
         }

@@ -66,7 +66,7 @@ namespace PelneRex.Plugins.Exceptions
             // invariant, so support always has a language-neutral text.
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Teradata.Culture))
             {
-                ex.InvariantMessage = Teradata.ResourceManager.GetString("AttributeComparisonIsNotCurrentlySupported");
+                ex.InvariantMessage = Teradata.ResourceManager.GetString("AttributeComparisonIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<TeradataUserException>();
         }

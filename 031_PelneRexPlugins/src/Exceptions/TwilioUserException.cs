@@ -65,7 +65,7 @@ namespace PelneRex.Plugins.Exceptions
             // made.
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Twilio.Culture))
             {
-                ex.InvariantMessage = Globalization.UserExceptions.Twilio.ResourceManager.GetString("TwilioNotifyTemplateIsNotProvided");
+                ex.InvariantMessage = Globalization.UserExceptions.Twilio.ResourceManager.GetString("TwilioNotifyTemplateIsNotProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<TwilioUserException>();
         }

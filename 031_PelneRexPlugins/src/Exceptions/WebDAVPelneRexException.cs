@@ -100,7 +100,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.WebDAV.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.WebDAV.ResourceManager.GetString("FailedDeserializingDataReturnedFromServer");
+                result.InvariantMessage = PelneRexExceptions.WebDAV.ResourceManager.GetString("FailedDeserializingDataReturnedFromServer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<WebDAVPelneRexException>();
         }
@@ -178,7 +178,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.WebDAV.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.WebDAV.ResourceManager.GetString("FailedToCreateANewWebDAVConnectorObject");
+                result.InvariantMessage = PelneRexExceptions.WebDAV.ResourceManager.GetString("FailedToCreateANewWebDAVConnectorObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<WebDAVPelneRexException>();
         }

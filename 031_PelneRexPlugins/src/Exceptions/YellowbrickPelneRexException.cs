@@ -58,7 +58,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // Assigned only when the resource culture is not invariant. Otherwise
                 // InvariantMessage keeps whatever value the base type gives it.
-                result.InvariantMessage = PelneRexExceptions.Yellowbrick.ResourceManager.GetString("AggregateAttributeTableRequiresPrimaryKeyToBeConfigured");
+                result.InvariantMessage = PelneRexExceptions.Yellowbrick.ResourceManager.GetString("AggregateAttributeTableRequiresPrimaryKeyToBeConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<YellowbrickPelneRexException>();
         }

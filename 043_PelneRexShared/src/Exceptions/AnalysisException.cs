@@ -104,7 +104,7 @@ public class AnalysisException : PelneRexException
 		{
 			// If the key is missing, GetString returns null and InvariantMessage becomes null. No
 			// formatting step here would throw.
-			ex.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToGenerateSelectionRuleFromCell");
+			ex.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToGenerateSelectionRuleFromCell", System.Globalization.CultureInfo.InvariantCulture);
 		}
 		return ex.AddMetadata();
 	}
@@ -131,7 +131,7 @@ public class AnalysisException : PelneRexException
 		};
 		if (!PelneRexExceptions.Analysis.Culture.IsInvariantUICulture())
 		{
-			ex.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToRenderCircleChart");
+			ex.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToRenderCircleChart", System.Globalization.CultureInfo.InvariantCulture);
 		}
 		return ex.AddMetadata();
 	}
@@ -154,7 +154,7 @@ public class AnalysisException : PelneRexException
 		};
 		if (!PelneRexExceptions.Analysis.Culture.IsInvariantUICulture())
 		{
-			ex.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToReturnListOfDefaultMapProfiles");
+			ex.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToReturnListOfDefaultMapProfiles", System.Globalization.CultureInfo.InvariantCulture);
 		}
 		return ex.AddMetadata();
 	}
@@ -177,7 +177,7 @@ public class AnalysisException : PelneRexException
 		};
 		if (!PelneRexExceptions.Analysis.Culture.IsInvariantUICulture())
 		{
-			ex.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToSetMapProfileOnThePanel");
+			ex.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToSetMapProfileOnThePanel", System.Globalization.CultureInfo.InvariantCulture);
 		}
 		return ex.AddMetadata();
 	}
@@ -200,7 +200,7 @@ public class AnalysisException : PelneRexException
 		};
 		if (!PelneRexExceptions.Analysis.Culture.IsInvariantUICulture())
 		{
-			ex.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToUpdateChartUsingCurrentViewModelResults");
+			ex.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToUpdateChartUsingCurrentViewModelResults", System.Globalization.CultureInfo.InvariantCulture);
 		}
 		return ex.AddMetadata();
 	}
@@ -223,7 +223,7 @@ public class AnalysisException : PelneRexException
 		};
 		if (!PelneRexExceptions.Analysis.Culture.IsInvariantUICulture())
 		{
-			ex.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToUpdateCrosstabTableUsingLatestResults");
+			ex.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToUpdateCrosstabTableUsingLatestResults", System.Globalization.CultureInfo.InvariantCulture);
 		}
 		return ex.AddMetadata();
 	}
@@ -245,7 +245,7 @@ public class AnalysisException : PelneRexException
 		};
 		if (!PelneRexExceptions.Analysis.Culture.IsInvariantUICulture())
 		{
-			ex.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToUpdateDesignerBasedOnAttachedObjectChanging");
+			ex.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToUpdateDesignerBasedOnAttachedObjectChanging", System.Globalization.CultureInfo.InvariantCulture);
 		}
 		return ex.AddMetadata();
 	}
@@ -268,7 +268,7 @@ public class AnalysisException : PelneRexException
 		};
 		if (!PelneRexExceptions.Analysis.Culture.IsInvariantUICulture())
 		{
-			ex.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToUpdateListOfAggregations");
+			ex.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToUpdateListOfAggregations", System.Globalization.CultureInfo.InvariantCulture);
 		}
 		return ex.AddMetadata();
 	}
@@ -291,7 +291,7 @@ public class AnalysisException : PelneRexException
 		};
 		if (!PelneRexExceptions.Analysis.Culture.IsInvariantUICulture())
 		{
-			ex.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToUpdateListOfQueryFieldOverrides");
+			ex.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToUpdateListOfQueryFieldOverrides", System.Globalization.CultureInfo.InvariantCulture);
 		}
 		return ex.AddMetadata();
 	}
@@ -314,7 +314,7 @@ public class AnalysisException : PelneRexException
 		};
 		if (!PelneRexExceptions.Analysis.Culture.IsInvariantUICulture())
 		{
-			ex.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToUpdateMapFeatureLayerUsingProvidedFeatureSetResults");
+			ex.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToUpdateMapFeatureLayerUsingProvidedFeatureSetResults", System.Globalization.CultureInfo.InvariantCulture);
 		}
 		return ex.AddMetadata();
 	}
@@ -339,7 +339,7 @@ public class AnalysisException : PelneRexException
 		{
 			// As with the others, a missing key leaves InvariantMessage null, and no exception is
 			// thrown.
-			ex.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToUpdateMapProfileBeingEditedToBeReadyForSavingOrTesting");
+			ex.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToUpdateMapProfileBeingEditedToBeReadyForSavingOrTesting", System.Globalization.CultureInfo.InvariantCulture);
 		}
 		return ex.AddMetadata();
 	}

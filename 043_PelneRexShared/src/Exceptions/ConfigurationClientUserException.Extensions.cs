@@ -63,7 +63,7 @@ public partial class ConfigurationClientUserException : UserException
             // ResourceManager.GetString without a culture argument uses the current UI culture,
             // not ConfigurationClient.Culture. The copy is therefore invariant only when the
             // current UI culture resolves to the neutral resources.
-            ex.InvariantMessage = ConfigurationClient.ResourceManager.GetString("AnErrorOccurredWhileUpdatingTheListOfValidationIssues");
+            ex.InvariantMessage = ConfigurationClient.ResourceManager.GetString("AnErrorOccurredWhileUpdatingTheListOfValidationIssues", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         // AddMetadata is the last step so that it sees the final code, key and InvariantMessage.
@@ -89,7 +89,7 @@ public partial class ConfigurationClientUserException : UserException
         };
         if (!ConfigurationClient.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = ConfigurationClient.ResourceManager.GetString("FailedToRetrieveAnyResultsFromTheConnectivityTest");
+            ex.InvariantMessage = ConfigurationClient.ResourceManager.GetString("FailedToRetrieveAnyResultsFromTheConnectivityTest", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return ex.AddMetadata<ConfigurationClientUserException>();
@@ -118,7 +118,7 @@ public partial class ConfigurationClientUserException : UserException
         };
         if (!ConfigurationClient.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = ConfigurationClient.ResourceManager.GetString("FailedToRetrieveTheJSONConfigurationForTheSelectedQueueProviderAndCopyItToTheClipboard");
+            ex.InvariantMessage = ConfigurationClient.ResourceManager.GetString("FailedToRetrieveTheJSONConfigurationForTheSelectedQueueProviderAndCopyItToTheClipboard", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return ex.AddMetadata<ConfigurationClientUserException>();
@@ -143,7 +143,7 @@ public partial class ConfigurationClientUserException : UserException
         };
         if (!ConfigurationClient.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = ConfigurationClient.ResourceManager.GetString("FailedToShowTheBrowserForAuthentication");
+            ex.InvariantMessage = ConfigurationClient.ResourceManager.GetString("FailedToShowTheBrowserForAuthentication", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return ex.AddMetadata<ConfigurationClientUserException>();
@@ -168,7 +168,7 @@ public partial class ConfigurationClientUserException : UserException
         };
         if (!ConfigurationClient.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = ConfigurationClient.ResourceManager.GetString("FailedToStartTheConnectivityTestForTheSelectedProvider");
+            ex.InvariantMessage = ConfigurationClient.ResourceManager.GetString("FailedToStartTheConnectivityTestForTheSelectedProvider", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return ex.AddMetadata<ConfigurationClientUserException>();
@@ -193,7 +193,7 @@ public partial class ConfigurationClientUserException : UserException
         };
         if (!ConfigurationClient.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = ConfigurationClient.ResourceManager.GetString("FailedToTestTheAdditionalDatawarehouseConnectionStrings");
+            ex.InvariantMessage = ConfigurationClient.ResourceManager.GetString("FailedToTestTheAdditionalDatawarehouseConnectionStrings", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return ex.AddMetadata<ConfigurationClientUserException>();
@@ -219,7 +219,7 @@ public partial class ConfigurationClientUserException : UserException
         };
         if (!ConfigurationClient.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = ConfigurationClient.ResourceManager.GetString("PleaseChooseAProviderToCopyXMLConfigurationToTheClipboard");
+            ex.InvariantMessage = ConfigurationClient.ResourceManager.GetString("PleaseChooseAProviderToCopyXMLConfigurationToTheClipboard", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return ex.AddMetadata<ConfigurationClientUserException>();
@@ -248,7 +248,7 @@ public partial class ConfigurationClientUserException : UserException
         };
         if (!ConfigurationClient.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = ConfigurationClient.ResourceManager.GetString("ServerCouldBeContactedButPelneRexInteractionIsEitherNotInstalledOrConfiguredCorrectlyAsUnexpectedDataIsBeingReturnedPleaseCheckWhetherTheSQLServerInstanceRunningTheOperationalDatabasesIsRunningAndContactable");
+            ex.InvariantMessage = ConfigurationClient.ResourceManager.GetString("ServerCouldBeContactedButPelneRexInteractionIsEitherNotInstalledOrConfiguredCorrectlyAsUnexpectedDataIsBeingReturnedPleaseCheckWhetherTheSQLServerInstanceRunningTheOperationalDatabasesIsRunningAndContactable", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return ex.AddMetadata<ConfigurationClientUserException>();
@@ -272,7 +272,7 @@ public partial class ConfigurationClientUserException : UserException
         };
         if (!ConfigurationClient.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = ConfigurationClient.ResourceManager.GetString("TheSelectedQueueProviderDoesnTHaveAnyValidJSONConfiguration");
+            ex.InvariantMessage = ConfigurationClient.ResourceManager.GetString("TheSelectedQueueProviderDoesnTHaveAnyValidJSONConfiguration", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return ex.AddMetadata<ConfigurationClientUserException>();
@@ -296,7 +296,7 @@ public partial class ConfigurationClientUserException : UserException
         };
         if (!ConfigurationClient.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = ConfigurationClient.ResourceManager.GetString("TheUsernameOrPasswordIsIncorrectOrYouHaveLoggedInToThisServerUsingTheSameUsernameOnAnotherInstanceOfTheServerWorkbenchApplication");
+            ex.InvariantMessage = ConfigurationClient.ResourceManager.GetString("TheUsernameOrPasswordIsIncorrectOrYouHaveLoggedInToThisServerUsingTheSameUsernameOnAnotherInstanceOfTheServerWorkbenchApplication", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return ex.AddMetadata<ConfigurationClientUserException>();
@@ -320,7 +320,7 @@ public partial class ConfigurationClientUserException : UserException
         };
         if (!ConfigurationClient.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = ConfigurationClient.ResourceManager.GetString("UnableToAuthenticateTheUser");
+            ex.InvariantMessage = ConfigurationClient.ResourceManager.GetString("UnableToAuthenticateTheUser", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return ex.AddMetadata<ConfigurationClientUserException>();
@@ -378,7 +378,7 @@ public partial class ConfigurationClientUserException : UserException
         };
         if (!ConfigurationClient.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = ConfigurationClient.ResourceManager.GetString("YourAccountHasNotBeenApprovedToLoginPleaseContactYourSystemAdministratorToGainAccess");
+            ex.InvariantMessage = ConfigurationClient.ResourceManager.GetString("YourAccountHasNotBeenApprovedToLoginPleaseContactYourSystemAdministratorToGainAccess", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return ex.AddMetadata<ConfigurationClientUserException>();
@@ -406,7 +406,7 @@ public partial class ConfigurationClientUserException : UserException
         };
         if (!ConfigurationClient.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = ConfigurationClient.ResourceManager.GetString("YourAccountIsCurrentlyLockedOutPleaseWaitBeforeTryingAgain");
+            ex.InvariantMessage = ConfigurationClient.ResourceManager.GetString("YourAccountIsCurrentlyLockedOutPleaseWaitBeforeTryingAgain", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return ex.AddMetadata<ConfigurationClientUserException>();

@@ -53,7 +53,7 @@ public partial class ConfigurationSharedUserException : UserException
         if (!ConfigurationShared.Culture.IsInvariantUICulture())
         {
             // GetString here uses the current UI culture, not ConfigurationShared.Culture.
-            ex.InvariantMessage = ConfigurationShared.ResourceManager.GetString("ServerCouldBeContactedButPelneRexInteractionIsEitherNotInstalledOrConfiguredCorrectlyAsUnexpectedDataIsBeingReturnedPleaseCheckWhetherTheSQLServerInstanceRunningTheOperationalDatabasesIsRunningAndContactable");
+            ex.InvariantMessage = ConfigurationShared.ResourceManager.GetString("ServerCouldBeContactedButPelneRexInteractionIsEitherNotInstalledOrConfiguredCorrectlyAsUnexpectedDataIsBeingReturnedPleaseCheckWhetherTheSQLServerInstanceRunningTheOperationalDatabasesIsRunningAndContactable", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return ex.AddMetadata<ConfigurationSharedUserException>();
@@ -77,7 +77,7 @@ public partial class ConfigurationSharedUserException : UserException
         };
         if (!ConfigurationShared.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = ConfigurationShared.ResourceManager.GetString("UnableToAuthenticateTheUser");
+            ex.InvariantMessage = ConfigurationShared.ResourceManager.GetString("UnableToAuthenticateTheUser", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return ex.AddMetadata<ConfigurationSharedUserException>();
@@ -105,7 +105,7 @@ public partial class ConfigurationSharedUserException : UserException
         };
         if (!ConfigurationShared.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = ConfigurationShared.ResourceManager.GetString("UsernameOrPasswordIsIncorrectOrYouHaveLoggedInToThisServerUsingTheSameUsernameOnAnotherInstanceOfTheServerWorkbenchApplication");
+            ex.InvariantMessage = ConfigurationShared.ResourceManager.GetString("UsernameOrPasswordIsIncorrectOrYouHaveLoggedInToThisServerUsingTheSameUsernameOnAnotherInstanceOfTheServerWorkbenchApplication", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return ex.AddMetadata<ConfigurationSharedUserException>();
@@ -129,7 +129,7 @@ public partial class ConfigurationSharedUserException : UserException
         };
         if (!ConfigurationShared.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = ConfigurationShared.ResourceManager.GetString("YourAccountHasNotBeenApprovedToLoginPleaseContactYourSystemAdministratorToGainAccess");
+            ex.InvariantMessage = ConfigurationShared.ResourceManager.GetString("YourAccountHasNotBeenApprovedToLoginPleaseContactYourSystemAdministratorToGainAccess", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return ex.AddMetadata<ConfigurationSharedUserException>();
@@ -156,7 +156,7 @@ public partial class ConfigurationSharedUserException : UserException
         };
         if (!ConfigurationShared.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = ConfigurationShared.ResourceManager.GetString("YourAccountIsCurrentlyLockedOutPleaseWaitBeforeTryingAgain");
+            ex.InvariantMessage = ConfigurationShared.ResourceManager.GetString("YourAccountIsCurrentlyLockedOutPleaseWaitBeforeTryingAgain", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         // Metadata is added last, after the code, key and invariant copy are in place.

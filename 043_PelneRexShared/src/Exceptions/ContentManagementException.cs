@@ -72,7 +72,7 @@ namespace PelneRex.Shared.Exceptions
             // unset.
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.ContentManagement.Culture))
             {
-                ret.InvariantMessage = PelneRexExceptions.ContentManagement.ResourceManager.GetString("NoWorkflowCommandHandlerHasBeenRegistered");
+                ret.InvariantMessage = PelneRexExceptions.ContentManagement.ResourceManager.GetString("NoWorkflowCommandHandlerHasBeenRegistered", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata();
         }

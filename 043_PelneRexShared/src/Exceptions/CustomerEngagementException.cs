@@ -75,7 +75,7 @@ namespace PelneRex.Shared.Exceptions
             // without updating this key leaves InvariantMessage null.
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.CustomerEngagement.Culture))
             {
-                ret.InvariantMessage = PelneRexExceptions.CustomerEngagement.ResourceManager.GetString("OfferHistoryFieldIsNotSet");
+                ret.InvariantMessage = PelneRexExceptions.CustomerEngagement.ResourceManager.GetString("OfferHistoryFieldIsNotSet", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata();
         }
@@ -95,7 +95,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.CustomerEngagement.Culture))
             {
-                ret.InvariantMessage = PelneRexExceptions.CustomerEngagement.ResourceManager.GetString("OfferHistoryTableIsNotSet");
+                ret.InvariantMessage = PelneRexExceptions.CustomerEngagement.ResourceManager.GetString("OfferHistoryTableIsNotSet", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata();
         }

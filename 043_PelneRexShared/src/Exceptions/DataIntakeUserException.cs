@@ -73,7 +73,7 @@ namespace PelneRex.Shared.Exceptions
             // localized, so the invariant-culture text is stored apart for support logs; otherwise
             // InvariantMessage is left unset.
             if(!ExceptionExtensions.IsInvariantUICulture(UserExceptions.DataIntake.Culture))
-                exception.InvariantMessage = UserExceptions.DataIntake.ResourceManager.GetString("CannotAddDivisionsUnlessFileIsFixedWidth");
+                exception.InvariantMessage = UserExceptions.DataIntake.ResourceManager.GetString("CannotAddDivisionsUnlessFileIsFixedWidth", System.Globalization.CultureInfo.InvariantCulture);
             return exception.AddMetadata<DataIntakeUserException>();
         }
         [ExceptionDisplay("Shared-DataIntake-4A114C55", "4A114C55", "Shared", "DataIntake", "CannotAnalyzeACompressedFileContainingMoreThanOneFile", "DataIntakeUserException")]
@@ -82,7 +82,7 @@ namespace PelneRex.Shared.Exceptions
         {
             DataIntakeUserException exception = new DataIntakeUserException(UserExceptions.DataIntake.CannotAnalyzeACompressedFileContainingMoreThanOneFile){ExceptionCode = "Shared-DataIntake-4A114C55", ResourceKey = "CannotAnalyzeACompressedFileContainingMoreThanOneFile", ResourceFileName = "DataIntake", ResourceGroupName = "Shared"};
             if(!ExceptionExtensions.IsInvariantUICulture(UserExceptions.DataIntake.Culture))
-                exception.InvariantMessage = UserExceptions.DataIntake.ResourceManager.GetString("CannotAnalyzeACompressedFileContainingMoreThanOneFile");
+                exception.InvariantMessage = UserExceptions.DataIntake.ResourceManager.GetString("CannotAnalyzeACompressedFileContainingMoreThanOneFile", System.Globalization.CultureInfo.InvariantCulture);
             return exception.AddMetadata<DataIntakeUserException>();
         }
         [ExceptionDisplay("Shared-DataIntake-67D61A87", "67D61A87", "Shared", "DataIntake", "CannotRemoveFirstColumn", "DataIntakeUserException")]
@@ -91,7 +91,7 @@ namespace PelneRex.Shared.Exceptions
         {
             DataIntakeUserException exception = new DataIntakeUserException(UserExceptions.DataIntake.CannotRemoveFirstColumn){ExceptionCode = "Shared-DataIntake-67D61A87", ResourceKey = "CannotRemoveFirstColumn", ResourceFileName = "DataIntake", ResourceGroupName = "Shared"};
             if(!ExceptionExtensions.IsInvariantUICulture(UserExceptions.DataIntake.Culture))
-                exception.InvariantMessage = UserExceptions.DataIntake.ResourceManager.GetString("CannotRemoveFirstColumn");
+                exception.InvariantMessage = UserExceptions.DataIntake.ResourceManager.GetString("CannotRemoveFirstColumn", System.Globalization.CultureInfo.InvariantCulture);
             return exception.AddMetadata<DataIntakeUserException>();
         }
         [ExceptionDisplay("Shared-DataIntake-F8C2F71F", "F8C2F71F", "Shared", "DataIntake", "ErrorsWereFoundAfterAnalyzingRecords", "DataIntakeUserException")]
@@ -114,7 +114,7 @@ namespace PelneRex.Shared.Exceptions
             // the message, so the inner detail never reaches the user-facing text.
             DataIntakeUserException exception1 = new DataIntakeUserException(UserExceptions.DataIntake.FailedToCreateSimpleJoin, exception){ExceptionCode = "Shared-DataIntake-C4753FA0", ResourceKey = "FailedToCreateSimpleJoin", ResourceFileName = "DataIntake", ResourceGroupName = "Shared"};
             if(!ExceptionExtensions.IsInvariantUICulture(UserExceptions.DataIntake.Culture))
-                exception1.InvariantMessage = UserExceptions.DataIntake.ResourceManager.GetString("FailedToCreateSimpleJoin");
+                exception1.InvariantMessage = UserExceptions.DataIntake.ResourceManager.GetString("FailedToCreateSimpleJoin", System.Globalization.CultureInfo.InvariantCulture);
             return exception1.AddMetadata<DataIntakeUserException>();
         }
         [ExceptionDisplay("Shared-DataIntake-40632071", "40632071", "Shared", "DataIntake", "File0DoesNotExist", "DataIntakeUserException")]
@@ -134,7 +134,7 @@ namespace PelneRex.Shared.Exceptions
         {
             DataIntakeUserException exception = new DataIntakeUserException(UserExceptions.DataIntake.FileIsNotParseableWithOptionsSelected){ExceptionCode = "Shared-DataIntake-E2E0DA59", ResourceKey = "FileIsNotParseableWithOptionsSelected", ResourceFileName = "DataIntake", ResourceGroupName = "Shared"};
             if(!ExceptionExtensions.IsInvariantUICulture(UserExceptions.DataIntake.Culture))
-                exception.InvariantMessage = UserExceptions.DataIntake.ResourceManager.GetString("FileIsNotParseableWithOptionsSelected");
+                exception.InvariantMessage = UserExceptions.DataIntake.ResourceManager.GetString("FileIsNotParseableWithOptionsSelected", System.Globalization.CultureInfo.InvariantCulture);
             return exception.AddMetadata<DataIntakeUserException>();
         }
         [ExceptionDisplay("Shared-DataIntake-F10E76FC", "F10E76FC", "Shared", "DataIntake", "FirstLineOfThisFileIsNotParseableWithOptionsSelected", "DataIntakeUserException")]
@@ -143,7 +143,7 @@ namespace PelneRex.Shared.Exceptions
         {
             DataIntakeUserException exception = new DataIntakeUserException(UserExceptions.DataIntake.FirstLineOfThisFileIsNotParseableWithOptionsSelected){ExceptionCode = "Shared-DataIntake-F10E76FC", ResourceKey = "FirstLineOfThisFileIsNotParseableWithOptionsSelected", ResourceFileName = "DataIntake", ResourceGroupName = "Shared"};
             if(!ExceptionExtensions.IsInvariantUICulture(UserExceptions.DataIntake.Culture))
-                exception.InvariantMessage = UserExceptions.DataIntake.ResourceManager.GetString("FirstLineOfThisFileIsNotParseableWithOptionsSelected");
+                exception.InvariantMessage = UserExceptions.DataIntake.ResourceManager.GetString("FirstLineOfThisFileIsNotParseableWithOptionsSelected", System.Globalization.CultureInfo.InvariantCulture);
             return exception.AddMetadata<DataIntakeUserException>();
         }
         [ExceptionDisplay("Shared-DataIntake-A3E83820", "A3E83820", "Shared", "DataIntake", "NoColumnToRemoveAtThisPosition", "DataIntakeUserException")]
@@ -152,7 +152,7 @@ namespace PelneRex.Shared.Exceptions
         {
             DataIntakeUserException exception = new DataIntakeUserException(UserExceptions.DataIntake.NoColumnToRemoveAtThisPosition){ExceptionCode = "Shared-DataIntake-A3E83820", ResourceKey = "NoColumnToRemoveAtThisPosition", ResourceFileName = "DataIntake", ResourceGroupName = "Shared"};
             if(!ExceptionExtensions.IsInvariantUICulture(UserExceptions.DataIntake.Culture))
-                exception.InvariantMessage = UserExceptions.DataIntake.ResourceManager.GetString("NoColumnToRemoveAtThisPosition");
+                exception.InvariantMessage = UserExceptions.DataIntake.ResourceManager.GetString("NoColumnToRemoveAtThisPosition", System.Globalization.CultureInfo.InvariantCulture);
             return exception.AddMetadata<DataIntakeUserException>();
         }
         [ExceptionDisplay("Shared-DataIntake-F9F62854", "F9F62854", "Shared", "DataIntake", "NoColumnToSplitAtThisPosition", "DataIntakeUserException")]
@@ -161,7 +161,7 @@ namespace PelneRex.Shared.Exceptions
         {
             DataIntakeUserException exception = new DataIntakeUserException(UserExceptions.DataIntake.NoColumnToSplitAtThisPosition){ExceptionCode = "Shared-DataIntake-F9F62854", ResourceKey = "NoColumnToSplitAtThisPosition", ResourceFileName = "DataIntake", ResourceGroupName = "Shared"};
             if(!ExceptionExtensions.IsInvariantUICulture(UserExceptions.DataIntake.Culture))
-                exception.InvariantMessage = UserExceptions.DataIntake.ResourceManager.GetString("NoColumnToSplitAtThisPosition");
+                exception.InvariantMessage = UserExceptions.DataIntake.ResourceManager.GetString("NoColumnToSplitAtThisPosition", System.Globalization.CultureInfo.InvariantCulture);
             return exception.AddMetadata<DataIntakeUserException>();
         }
         [ExceptionDisplay("Shared-DataIntake-BEA75FF3", "BEA75FF3", "Shared", "DataIntake", "NoDelimiterHasBeenProvided", "DataIntakeUserException")]
@@ -170,7 +170,7 @@ namespace PelneRex.Shared.Exceptions
         {
             DataIntakeUserException exception = new DataIntakeUserException(UserExceptions.DataIntake.NoDelimiterHasBeenProvided){ExceptionCode = "Shared-DataIntake-BEA75FF3", ResourceKey = "NoDelimiterHasBeenProvided", ResourceFileName = "DataIntake", ResourceGroupName = "Shared"};
             if(!ExceptionExtensions.IsInvariantUICulture(UserExceptions.DataIntake.Culture))
-                exception.InvariantMessage = UserExceptions.DataIntake.ResourceManager.GetString("NoDelimiterHasBeenProvided");
+                exception.InvariantMessage = UserExceptions.DataIntake.ResourceManager.GetString("NoDelimiterHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             return exception.AddMetadata<DataIntakeUserException>();
         }
         /// <summary>
@@ -183,7 +183,7 @@ namespace PelneRex.Shared.Exceptions
         {
             DataIntakeUserException exception = new DataIntakeUserException(UserExceptions.DataIntake.YouMayNotRemoveLastColumnFromFile){ExceptionCode = "Shared-DataIntake-6BD586D", ResourceKey = "YouMayNotRemoveLastColumnFromFile", ResourceFileName = "DataIntake", ResourceGroupName = "Shared"};
             if(!ExceptionExtensions.IsInvariantUICulture(UserExceptions.DataIntake.Culture))
-                exception.InvariantMessage = UserExceptions.DataIntake.ResourceManager.GetString("YouMayNotRemoveLastColumnFromFile");
+                exception.InvariantMessage = UserExceptions.DataIntake.ResourceManager.GetString("YouMayNotRemoveLastColumnFromFile", System.Globalization.CultureInfo.InvariantCulture);
             return exception.AddMetadata<DataIntakeUserException>();
         }
         #endregion

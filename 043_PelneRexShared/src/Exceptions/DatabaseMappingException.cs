@@ -71,7 +71,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.DatabaseMapping.Culture))
             {
-                ret.InvariantMessage = PelneRexExceptions.DatabaseMapping.ResourceManager.GetString("DecisionRuleDefinitionDoesNotSupportContactRules");
+                ret.InvariantMessage = PelneRexExceptions.DatabaseMapping.ResourceManager.GetString("DecisionRuleDefinitionDoesNotSupportContactRules", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata();
         }
@@ -88,7 +88,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.DatabaseMapping.Culture))
             {
-                ret.InvariantMessage = PelneRexExceptions.DatabaseMapping.ResourceManager.GetString("InvalidDataAdapterType");
+                ret.InvariantMessage = PelneRexExceptions.DatabaseMapping.ResourceManager.GetString("InvalidDataAdapterType", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata();
         }
@@ -137,7 +137,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.DatabaseMapping.Culture))
             {
-                ret.InvariantMessage = PelneRexExceptions.DatabaseMapping.ResourceManager.GetString("UnknownDatabaseAdapterType");
+                ret.InvariantMessage = PelneRexExceptions.DatabaseMapping.ResourceManager.GetString("UnknownDatabaseAdapterType", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata();
         }

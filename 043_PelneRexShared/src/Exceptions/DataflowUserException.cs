@@ -91,7 +91,7 @@ public static DataflowUserException AttributeAlreadyExists()
     {
         // The lookup uses the same key string as ResourceKey. Renaming the resource entry means
         // changing the property name, ResourceKey, this string and the attribute together.
-        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AttributeAlreadyExists");
+        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AttributeAlreadyExists", System.Globalization.CultureInfo.InvariantCulture);
     }
     // Every factory returns the result of AddMetadata rather than ex itself, so callers receive
     // whatever that call hands back.
@@ -111,7 +111,7 @@ public static DataflowUserException AttributesUsedPartChannelActivityConfigurati
     };
     if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Dataflow.Culture))
     {
-        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AttributesUsedPartChannelActivityConfigurationResultedZeroRowsBeingExported");
+        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AttributesUsedPartChannelActivityConfigurationResultedZeroRowsBeingExported", System.Globalization.CultureInfo.InvariantCulture);
     }
     return ex.AddMetadata<DataflowUserException>();
 }
@@ -135,7 +135,7 @@ public static DataflowUserException AudienceDefinitionChannelTableFoundMakeSureS
     };
     if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Dataflow.Culture))
     {
-        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AudienceDefinitionChannelTableFoundMakeSureServicesRunningWithSufficientPermissionCreateTablesDataWarehouse");
+        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AudienceDefinitionChannelTableFoundMakeSureServicesRunningWithSufficientPermissionCreateTablesDataWarehouse", System.Globalization.CultureInfo.InvariantCulture);
     }
     return ex.AddMetadata<DataflowUserException>();
 }
@@ -153,7 +153,7 @@ public static DataflowUserException AudienceDefinitionEventTableFoundMakeSureSer
     };
     if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Dataflow.Culture))
     {
-        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AudienceDefinitionEventTableFoundMakeSureServicesRunningWithSufficientPermissionCreateTablesDataWarehouse");
+        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AudienceDefinitionEventTableFoundMakeSureServicesRunningWithSufficientPermissionCreateTablesDataWarehouse", System.Globalization.CultureInfo.InvariantCulture);
     }
     return ex.AddMetadata<DataflowUserException>();
 }
@@ -175,7 +175,7 @@ public static DataflowUserException AudienceDefinitionIsMissingMetaTableReferenc
     };
     if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Dataflow.Culture))
     {
-        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AudienceDefinitionIsMissingMetaTableReference");
+        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AudienceDefinitionIsMissingMetaTableReference", System.Globalization.CultureInfo.InvariantCulture);
     }
     return ex.AddMetadata<DataflowUserException>();
 }
@@ -193,7 +193,7 @@ public static DataflowUserException AudienceDefinitionIsMissingOfferHistoryTable
     };
     if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Dataflow.Culture))
     {
-        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AudienceDefinitionIsMissingOfferHistoryTableReference");
+        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AudienceDefinitionIsMissingOfferHistoryTableReference", System.Globalization.CultureInfo.InvariantCulture);
     }
     return ex.AddMetadata<DataflowUserException>();
 }
@@ -211,7 +211,7 @@ public static DataflowUserException AudienceDefinitionIsMissingResolutionKeyRefe
     };
     if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Dataflow.Culture))
     {
-        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AudienceDefinitionIsMissingResolutionKeyReference");
+        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AudienceDefinitionIsMissingResolutionKeyReference", System.Globalization.CultureInfo.InvariantCulture);
     }
     return ex.AddMetadata<DataflowUserException>();
 }
@@ -229,7 +229,7 @@ public static DataflowUserException AudienceDefinitionIsMissingResolutionLevelRe
     };
     if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Dataflow.Culture))
     {
-        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AudienceDefinitionIsMissingResolutionLevelReference");
+        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AudienceDefinitionIsMissingResolutionLevelReference", System.Globalization.CultureInfo.InvariantCulture);
     }
     return ex.AddMetadata<DataflowUserException>();
 }
@@ -247,7 +247,7 @@ public static DataflowUserException AudienceDefinitionIsNotValid()
     };
     if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Dataflow.Culture))
     {
-        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AudienceDefinitionIsNotValid");
+        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AudienceDefinitionIsNotValid", System.Globalization.CultureInfo.InvariantCulture);
     }
     return ex.AddMetadata<DataflowUserException>();
 }
@@ -265,7 +265,7 @@ public static DataflowUserException AudienceDefinitionOfferHistoryMetaTableFound
     };
     if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Dataflow.Culture))
     {
-        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AudienceDefinitionOfferHistoryMetaTableFoundMakeSureServicesRunningWithSufficientPermissionCreateTablesDataWarehouse");
+        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AudienceDefinitionOfferHistoryMetaTableFoundMakeSureServicesRunningWithSufficientPermissionCreateTablesDataWarehouse", System.Globalization.CultureInfo.InvariantCulture);
     }
     return ex.AddMetadata<DataflowUserException>();
 }
@@ -283,7 +283,7 @@ public static DataflowUserException AudienceDefinitionOfferHistoryTableFoundMake
     };
     if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Dataflow.Culture))
     {
-        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AudienceDefinitionOfferHistoryTableFoundMakeSureServicesRunningWithSufficientPermissionCreateTablesDataWarehouse");
+        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AudienceDefinitionOfferHistoryTableFoundMakeSureServicesRunningWithSufficientPermissionCreateTablesDataWarehouse", System.Globalization.CultureInfo.InvariantCulture);
     }
     return ex.AddMetadata<DataflowUserException>();
 }
@@ -301,7 +301,7 @@ public static DataflowUserException AudienceMustSavedBeforeExecuting()
     };
     if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Dataflow.Culture))
     {
-        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AudienceMustSavedBeforeExecuting");
+        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AudienceMustSavedBeforeExecuting", System.Globalization.CultureInfo.InvariantCulture);
     }
     return ex.AddMetadata<DataflowUserException>();
 }
@@ -319,7 +319,7 @@ public static DataflowUserException AudienceSegmentDimensionAlreadyExists()
     };
     if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Dataflow.Culture))
     {
-        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AudienceSegmentDimensionAlreadyExists");
+        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AudienceSegmentDimensionAlreadyExists", System.Globalization.CultureInfo.InvariantCulture);
     }
     return ex.AddMetadata<DataflowUserException>();
 }
@@ -337,7 +337,7 @@ public static DataflowUserException AudienceSnapshotCannotBeFound()
     };
     if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Dataflow.Culture))
     {
-        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AudienceSnapshotCannotBeFound");
+        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AudienceSnapshotCannotBeFound", System.Globalization.CultureInfo.InvariantCulture);
     }
     return ex.AddMetadata<DataflowUserException>();
 }
@@ -355,7 +355,7 @@ public static DataflowUserException ChannelAvailabilityTestDetectedAnIssuePlease
     };
     if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Dataflow.Culture))
     {
-        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("ChannelAvailabilityTestDetectedAnIssuePleaseResolveBeforeReExecuting");
+        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("ChannelAvailabilityTestDetectedAnIssuePleaseResolveBeforeReExecuting", System.Globalization.CultureInfo.InvariantCulture);
     }
     return ex.AddMetadata<DataflowUserException>();
 }
@@ -377,7 +377,7 @@ public static DataflowUserException EmbeddingThisAudienceWillCauseCircularRefere
     };
     if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Dataflow.Culture))
     {
-        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("EmbeddingThisAudienceWillCauseCircularReference");
+        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("EmbeddingThisAudienceWillCauseCircularReference", System.Globalization.CultureInfo.InvariantCulture);
     }
     return ex.AddMetadata<DataflowUserException>();
 }
@@ -395,7 +395,7 @@ public static DataflowUserException EmbeddingThisCellListWillCauseCircularRefere
     };
     if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Dataflow.Culture))
     {
-        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("EmbeddingThisCellListWillCauseCircularReference");
+        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("EmbeddingThisCellListWillCauseCircularReference", System.Globalization.CultureInfo.InvariantCulture);
     }
     return ex.AddMetadata<DataflowUserException>();
 }
@@ -413,7 +413,7 @@ public static DataflowUserException FTPSettingsHaveNotBeenSet()
     };
     if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Dataflow.Culture))
     {
-        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("FTPSettingsHaveNotBeenSet");
+        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("FTPSettingsHaveNotBeenSet", System.Globalization.CultureInfo.InvariantCulture);
     }
     return ex.AddMetadata<DataflowUserException>();
 }
@@ -431,7 +431,7 @@ public static DataflowUserException InputSampleNotFound()
     };
     if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Dataflow.Culture))
     {
-        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("InputSampleNotFound");
+        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("InputSampleNotFound", System.Globalization.CultureInfo.InvariantCulture);
     }
     return ex.AddMetadata<DataflowUserException>();
 }
@@ -449,7 +449,7 @@ public static DataflowUserException JoinCardinalityAttributesUsedPartThisChannel
     };
     if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Dataflow.Culture))
     {
-        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("JoinCardinalityAttributesUsedPartThisChannelActivityResultedMoreRowsBeingExportedThanExpected");
+        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("JoinCardinalityAttributesUsedPartThisChannelActivityResultedMoreRowsBeingExportedThanExpected", System.Globalization.CultureInfo.InvariantCulture);
     }
     return ex.AddMetadata<DataflowUserException>();
 }
@@ -540,7 +540,7 @@ public static DataflowUserException LandingPageReferencedInLinkHasNotBeenPublish
     };
     if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Dataflow.Culture))
     {
-        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("LandingPageReferencedInLinkHasNotBeenPublished");
+        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("LandingPageReferencedInLinkHasNotBeenPublished", System.Globalization.CultureInfo.InvariantCulture);
     }
     return ex.AddMetadata<DataflowUserException>();
 }
@@ -561,7 +561,7 @@ public static DataflowUserException MessageListDetailsAreMissing()
     };
     if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Dataflow.Culture))
     {
-        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("MessageListDetailsAreMissing");
+        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("MessageListDetailsAreMissing", System.Globalization.CultureInfo.InvariantCulture);
     }
     return ex.AddMetadata<DataflowUserException>();
 }
@@ -579,7 +579,7 @@ public static DataflowUserException MessageListHasBeenDisabledToUseLatestVersion
     };
     if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Dataflow.Culture))
     {
-        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("MessageListHasBeenDisabledToUseLatestVersionMustBeReActivatedInMessageListTracker");
+        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("MessageListHasBeenDisabledToUseLatestVersionMustBeReActivatedInMessageListTracker", System.Globalization.CultureInfo.InvariantCulture);
     }
     return ex.AddMetadata<DataflowUserException>();
 }
@@ -597,7 +597,7 @@ public static DataflowUserException MessageListHasNotBeenEnabled()
     };
     if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Dataflow.Culture))
     {
-        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("MessageListHasNotBeenEnabled");
+        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("MessageListHasNotBeenEnabled", System.Globalization.CultureInfo.InvariantCulture);
     }
     return ex.AddMetadata<DataflowUserException>();
 }
@@ -615,7 +615,7 @@ public static DataflowUserException NoApprovedVersionOfMessageListCouldBeFound()
     };
     if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Dataflow.Culture))
     {
-        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("NoApprovedVersionOfMessageListCouldBeFound");
+        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("NoApprovedVersionOfMessageListCouldBeFound", System.Globalization.CultureInfo.InvariantCulture);
     }
     return ex.AddMetadata<DataflowUserException>();
 }
@@ -633,7 +633,7 @@ public static DataflowUserException NoApprovedVersionOfOfferHasBeenFound()
     };
     if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Dataflow.Culture))
     {
-        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("NoApprovedVersionOfOfferHasBeenFound");
+        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("NoApprovedVersionOfOfferHasBeenFound", System.Globalization.CultureInfo.InvariantCulture);
     }
     return ex.AddMetadata<DataflowUserException>();
 }
@@ -672,7 +672,7 @@ public static DataflowUserException NoDefaultContentLocationHasBeenConfigured()
     };
     if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Dataflow.Culture))
     {
-        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("NoDefaultContentLocationHasBeenConfigured");
+        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("NoDefaultContentLocationHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
     }
     return ex.AddMetadata<DataflowUserException>();
 }
@@ -712,7 +712,7 @@ public static DataflowUserException NoSeedsExistInSelectedSeedGroup()
     };
     if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Dataflow.Culture))
     {
-        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("NoSeedsExistInSelectedSeedGroup");
+        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("NoSeedsExistInSelectedSeedGroup", System.Globalization.CultureInfo.InvariantCulture);
     }
     return ex.AddMetadata<DataflowUserException>();
 }
@@ -734,7 +734,7 @@ public static DataflowUserException NoSFTPHostHasBeenConfigured()
     };
     if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Dataflow.Culture))
     {
-        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("NoSFTPHostHasBeenConfigured");
+        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("NoSFTPHostHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
     }
     return ex.AddMetadata<DataflowUserException>();
 }
@@ -752,7 +752,7 @@ public static DataflowUserException NoSFTPPasswordHasBeenConfigured()
     };
     if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Dataflow.Culture))
     {
-        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("NoSFTPPasswordHasBeenConfigured");
+        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("NoSFTPPasswordHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
     }
     return ex.AddMetadata<DataflowUserException>();
 }
@@ -770,7 +770,7 @@ public static DataflowUserException NoSFTPUserNameHasBeenConfigured()
     };
     if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Dataflow.Culture))
     {
-        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("NoSFTPUserNameHasBeenConfigured");
+        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("NoSFTPUserNameHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
     }
     return ex.AddMetadata<DataflowUserException>();
 }
@@ -788,7 +788,7 @@ public static DataflowUserException OutboundMessageListsAreOnlySupportedOnRelati
     };
     if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Dataflow.Culture))
     {
-        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("OutboundMessageListsAreOnlySupportedOnRelationDatabaseAudiences");
+        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("OutboundMessageListsAreOnlySupportedOnRelationDatabaseAudiences", System.Globalization.CultureInfo.InvariantCulture);
     }
     return ex.AddMetadata<DataflowUserException>();
 }
@@ -809,7 +809,7 @@ public static DataflowUserException ResolutionCannotBeFoundInCampaignTable()
     };
     if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Dataflow.Culture))
     {
-        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("ResolutionCannotBeFoundInCampaignTable");
+        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("ResolutionCannotBeFoundInCampaignTable", System.Globalization.CultureInfo.InvariantCulture);
     }
     return ex.AddMetadata<DataflowUserException>();
 }
@@ -848,7 +848,7 @@ public static DataflowUserException ResolutionTableDatabaseKeyIsMissingFromAudie
     };
     if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Dataflow.Culture))
     {
-        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("ResolutionTableDatabaseKeyIsMissingFromAudienceDefinition");
+        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("ResolutionTableDatabaseKeyIsMissingFromAudienceDefinition", System.Globalization.CultureInfo.InvariantCulture);
     }
     return ex.AddMetadata<DataflowUserException>();
 }
@@ -887,7 +887,7 @@ public static DataflowUserException ResolutionTablePrimaryKeyIsMissingFromAudien
     };
     if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Dataflow.Culture))
     {
-        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("ResolutionTablePrimaryKeyIsMissingFromAudienceDefinition");
+        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("ResolutionTablePrimaryKeyIsMissingFromAudienceDefinition", System.Globalization.CultureInfo.InvariantCulture);
     }
     return ex.AddMetadata<DataflowUserException>();
 }
@@ -909,7 +909,7 @@ public static DataflowUserException ThisInputAudienceWillCauseCircularReference(
     };
     if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Dataflow.Culture))
     {
-        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("ThisInputAudienceWillCauseCircularReference");
+        ex.InvariantMessage = Globalization.UserExceptions.Dataflow.ResourceManager.GetString("ThisInputAudienceWillCauseCircularReference", System.Globalization.CultureInfo.InvariantCulture);
     }
     return ex.AddMetadata<DataflowUserException>();
 }

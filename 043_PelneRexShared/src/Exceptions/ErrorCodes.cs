@@ -532,7 +532,7 @@ namespace PelneRex.Shared.Exceptions {
       if (!PelneRex.Shared.Exceptions.Globalization.UserExceptions.FSINotFound.Culture.IsInvariantUICulture()) {
         // Without a format step, InvariantMessage is the looked-up string itself. The key must
         // match ResourceKey above.
-        e.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.FSINotFound.ResourceManager.GetString("DetailsNoLongerAvailableFileMayHaveBeenDeleted");
+        e.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.FSINotFound.ResourceManager.GetString("DetailsNoLongerAvailableFileMayHaveBeenDeleted", System.Globalization.CultureInfo.InvariantCulture);
       }
       return e.AddMetadata();
     }
@@ -551,7 +551,7 @@ namespace PelneRex.Shared.Exceptions {
         ResourceGroupName = "Shared",
       };
       if (!PelneRex.Shared.Exceptions.Globalization.UserExceptions.FSINotFound.Culture.IsInvariantUICulture()) {
-        e.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.FSINotFound.ResourceManager.GetString("FileNoLongerExists");
+        e.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.FSINotFound.ResourceManager.GetString("FileNoLongerExists", System.Globalization.CultureInfo.InvariantCulture);
       }
       return e.AddMetadata();
     }

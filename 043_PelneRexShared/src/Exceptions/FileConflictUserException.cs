@@ -362,7 +362,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileConflict.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileConflict.ResourceManager.GetString("FileOfThisTypeWithSameNameAlreadyExistsInThisFolder");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileConflict.ResourceManager.GetString("FileOfThisTypeWithSameNameAlreadyExistsInThisFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -384,7 +384,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileConflict.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileConflict.ResourceManager.GetString("YouHaveAlreadyMadeChangesToAnotherVersionOfThisFile");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileConflict.ResourceManager.GetString("YouHaveAlreadyMadeChangesToAnotherVersionOfThisFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }

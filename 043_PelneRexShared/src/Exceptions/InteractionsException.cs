@@ -135,7 +135,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // GetString returns null if the key is absent. InvariantMessage is then left null,
                 // and nothing fails, unlike the formatted variants.
-                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("ChannelIsNotSubscriptionGroupChannel");
+                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("ChannelIsNotSubscriptionGroupChannel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -173,7 +173,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("DataManagementFileImportIsNotSupportedByThisEmailChannel");
+                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("DataManagementFileImportIsNotSupportedByThisEmailChannel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -236,7 +236,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("ErrorInteractionRealtimeCacheGettingTokenNoTokenReceived");
+                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("ErrorInteractionRealtimeCacheGettingTokenNoTokenReceived", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -299,7 +299,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("ExternalContentProviderNotFound");
+                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("ExternalContentProviderNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -324,7 +324,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("FailedToBuildUpAssetSpecificDetailsForCampaign");
+                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("FailedToBuildUpAssetSpecificDetailsForCampaign", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -364,7 +364,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("FTPLocationNotFound");
+                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("FTPLocationNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -402,7 +402,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("InvalidDynamicContentLevel");
+                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("InvalidDynamicContentLevel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -421,7 +421,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("MessageListInstanceNotFound");
+                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("MessageListInstanceNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -440,7 +440,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("NoCommandExecutorAvailable");
+                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("NoCommandExecutorAvailable", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -459,7 +459,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("NoCommandListenerHasBeenRegistered");
+                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("NoCommandListenerHasBeenRegistered", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -478,7 +478,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("NoDefaultDynamicContentFolderHasBeenConfigured");
+                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("NoDefaultDynamicContentFolderHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -497,7 +497,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("NoOfferContentReviewFolderHasBeenConfigured");
+                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("NoOfferContentReviewFolderHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -516,7 +516,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("NoPublishingWebSiteHasBeenSpecified");
+                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("NoPublishingWebSiteHasBeenSpecified", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -535,7 +535,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("NoWebSiteFolderHasBeenSpecifiedToPublishTo");
+                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("NoWebSiteFolderHasBeenSpecifiedToPublishTo", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -554,7 +554,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("NoWorkflowCommandHandlerHasBeenRegistered");
+                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("NoWorkflowCommandHandlerHasBeenRegistered", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -615,7 +615,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("OnlyWebPagesRealtimeContentInboundMessageListsAndOffersContainingWebChannelsCanBePublished");
+                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("OnlyWebPagesRealtimeContentInboundMessageListsAndOffersContainingWebChannelsCanBePublished", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -676,7 +676,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("PublishingWebSiteDoesNotHaveExternalContentProviderConfigured");
+                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("PublishingWebSiteDoesNotHaveExternalContentProviderConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -695,7 +695,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("PublishingWebSiteDoesNotHaveFTPLocationConfigured");
+                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("PublishingWebSiteDoesNotHaveFTPLocationConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -714,7 +714,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("PublishingWebSiteNotFound");
+                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("PublishingWebSiteNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -733,7 +733,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("PublishLocationTypeNotSupported");
+                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("PublishLocationTypeNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -752,7 +752,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("UnexpectedAudienceDefinitionType");
+                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("UnexpectedAudienceDefinitionType", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -771,7 +771,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("UnexpectedAudienceType");
+                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("UnexpectedAudienceType", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -790,7 +790,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("UnexpectedProcessType");
+                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("UnexpectedProcessType", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<InteractionsException>();
         }

@@ -86,7 +86,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The key string must match ResourceKey exactly. A mismatch would store a
                 // different or null text beside a correct code.
-                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.Messages.ResourceManager.GetString("CurrentVersionOfMessageListHasNotBeenApproved");
+                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.Messages.ResourceManager.GetString("CurrentVersionOfMessageListHasNotBeenApproved", System.Globalization.CultureInfo.InvariantCulture);
             }
             // The instance returned is the one AddMetadata gives back, so callers must throw the
             // return value.
@@ -107,7 +107,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRex.Shared.Exceptions.Globalization.UserExceptions.Messages.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.Messages.ResourceManager.GetString("NoDefaultDynamicContentFolderHasBeenConfigured");
+                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.Messages.ResourceManager.GetString("NoDefaultDynamicContentFolderHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }

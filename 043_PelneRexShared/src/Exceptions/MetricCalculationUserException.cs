@@ -91,7 +91,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The lookup key repeats ResourceKey. Renaming one without the other separates the
                 // code from its neutral text.
-                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.MetricCalculation.ResourceManager.GetString("ChoiceTypeNotRecognized");
+                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.MetricCalculation.ResourceManager.GetString("ChoiceTypeNotRecognized", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -110,7 +110,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRex.Shared.Exceptions.Globalization.UserExceptions.MetricCalculation.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.MetricCalculation.ResourceManager.GetString("DivideByZeroError");
+                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.MetricCalculation.ResourceManager.GetString("DivideByZeroError", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -129,7 +129,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRex.Shared.Exceptions.Globalization.UserExceptions.MetricCalculation.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.MetricCalculation.ResourceManager.GetString("FailedToCalculateIRRForCashFlowSeriesProvided");
+                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.MetricCalculation.ResourceManager.GetString("FailedToCalculateIRRForCashFlowSeriesProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -147,7 +147,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRex.Shared.Exceptions.Globalization.UserExceptions.MetricCalculation.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.MetricCalculation.ResourceManager.GetString("IllegalOperatorUsedWithModeChoiceMetric");
+                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.MetricCalculation.ResourceManager.GetString("IllegalOperatorUsedWithModeChoiceMetric", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -166,7 +166,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRex.Shared.Exceptions.Globalization.UserExceptions.MetricCalculation.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.MetricCalculation.ResourceManager.GetString("InputValueToLogarithmMustBeGreaterThanZero");
+                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.MetricCalculation.ResourceManager.GetString("InputValueToLogarithmMustBeGreaterThanZero", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -185,7 +185,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRex.Shared.Exceptions.Globalization.UserExceptions.MetricCalculation.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.MetricCalculation.ResourceManager.GetString("IRRCalculationRequiresAtLeast2PlanInteractionsToServeAsInputCashFlows");
+                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.MetricCalculation.ResourceManager.GetString("IRRCalculationRequiresAtLeast2PlanInteractionsToServeAsInputCashFlows", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -205,7 +205,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRex.Shared.Exceptions.Globalization.UserExceptions.MetricCalculation.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.MetricCalculation.ResourceManager.GetString("IRRCalculationRequiresCashflowSummaryGroup");
+                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.MetricCalculation.ResourceManager.GetString("IRRCalculationRequiresCashflowSummaryGroup", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -224,7 +224,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRex.Shared.Exceptions.Globalization.UserExceptions.MetricCalculation.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.MetricCalculation.ResourceManager.GetString("IRRCalculationRequiresFirstCashFlowToBeLessThanZero");
+                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.MetricCalculation.ResourceManager.GetString("IRRCalculationRequiresFirstCashFlowToBeLessThanZero", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -243,7 +243,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRex.Shared.Exceptions.Globalization.UserExceptions.MetricCalculation.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.MetricCalculation.ResourceManager.GetString("MetricFunctionIsMissingItsMetricTemplate");
+                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.MetricCalculation.ResourceManager.GetString("MetricFunctionIsMissingItsMetricTemplate", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -262,7 +262,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRex.Shared.Exceptions.Globalization.UserExceptions.MetricCalculation.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.MetricCalculation.ResourceManager.GetString("MetricUsedByThisMetricCannotBeFound");
+                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.MetricCalculation.ResourceManager.GetString("MetricUsedByThisMetricCannotBeFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -281,7 +281,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRex.Shared.Exceptions.Globalization.UserExceptions.MetricCalculation.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.MetricCalculation.ResourceManager.GetString("MetricUsedByThisMetricHasReturnedAnError");
+                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.MetricCalculation.ResourceManager.GetString("MetricUsedByThisMetricHasReturnedAnError", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -299,7 +299,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRex.Shared.Exceptions.Globalization.UserExceptions.MetricCalculation.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.MetricCalculation.ResourceManager.GetString("MoreThanOneSubPlanInteractionEndOnSameDay");
+                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.MetricCalculation.ResourceManager.GetString("MoreThanOneSubPlanInteractionEndOnSameDay", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -318,7 +318,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRex.Shared.Exceptions.Globalization.UserExceptions.MetricCalculation.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.MetricCalculation.ResourceManager.GetString("NoDiscountRateHasBeenConfigured");
+                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.MetricCalculation.ResourceManager.GetString("NoDiscountRateHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -337,7 +337,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRex.Shared.Exceptions.Globalization.UserExceptions.MetricCalculation.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.MetricCalculation.ResourceManager.GetString("NoInputNumberHasBeenConfigured");
+                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.MetricCalculation.ResourceManager.GetString("NoInputNumberHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -356,7 +356,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRex.Shared.Exceptions.Globalization.UserExceptions.MetricCalculation.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.MetricCalculation.ResourceManager.GetString("NoNetCashFlowHasBeenConfigured");
+                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.MetricCalculation.ResourceManager.GetString("NoNetCashFlowHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -375,7 +375,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRex.Shared.Exceptions.Globalization.UserExceptions.MetricCalculation.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.MetricCalculation.ResourceManager.GetString("NoRightHandSideExpressionHasBeenProvided");
+                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.MetricCalculation.ResourceManager.GetString("NoRightHandSideExpressionHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -394,7 +394,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRex.Shared.Exceptions.Globalization.UserExceptions.MetricCalculation.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.MetricCalculation.ResourceManager.GetString("NoTimePeriodHasBeenConfigured");
+                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.MetricCalculation.ResourceManager.GetString("NoTimePeriodHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -415,7 +415,7 @@ namespace PelneRex.Shared.Exceptions
             // already invariant.
             if (!PelneRex.Shared.Exceptions.Globalization.UserExceptions.MetricCalculation.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.MetricCalculation.ResourceManager.GetString("UnableToCalculateSquareRootOfANegativeNumber");
+                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.MetricCalculation.ResourceManager.GetString("UnableToCalculateSquareRootOfANegativeNumber", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Return the result of AddMetadata rather than the local variable, so that whatever it
             // attaches is kept.

@@ -77,7 +77,7 @@ public class NodeManagerException : PelneRexException
             // GetString is called with no culture, so it resolves through the resource manager's
             // own lookup and not through the accessor's Culture property. That gives the
             // untranslated text used for matching across languages.
-            result.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("ClientToInstallNotFound");
+            result.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("ClientToInstallNotFound", System.Globalization.CultureInfo.InvariantCulture);
         }
         // AddMetadata runs last, after the code, key and invariant message are all set, so
         // whatever it records reflects the final values.
@@ -149,7 +149,7 @@ public class NodeManagerException : PelneRexException
             .WithResourceGroupName("Shared");
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.NodeManager.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("DeploymentFileShareHasNotBeenConfigured");
+            result.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("DeploymentFileShareHasNotBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -164,7 +164,7 @@ public class NodeManagerException : PelneRexException
             .WithResourceGroupName("Shared");
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.NodeManager.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("DeploymentInstanceIsNotCurrentlyPaused");
+            result.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("DeploymentInstanceIsNotCurrentlyPaused", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -179,7 +179,7 @@ public class NodeManagerException : PelneRexException
             .WithResourceGroupName("Shared");
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.NodeManager.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("DeploymentInstanceIsNotFound");
+            result.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("DeploymentInstanceIsNotFound", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -194,7 +194,7 @@ public class NodeManagerException : PelneRexException
             .WithResourceGroupName("Shared");
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.NodeManager.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("DeploymentWorkerIsCurrentlyBusy");
+            result.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("DeploymentWorkerIsCurrentlyBusy", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -259,7 +259,7 @@ public class NodeManagerException : PelneRexException
             .WithResourceGroupName("Shared");
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.NodeManager.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("InstallerIsCurrentlyBusy");
+            result.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("InstallerIsCurrentlyBusy", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -274,7 +274,7 @@ public class NodeManagerException : PelneRexException
             .WithResourceGroupName("Shared");
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.NodeManager.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("NodeEntryNotFound");
+            result.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("NodeEntryNotFound", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -289,7 +289,7 @@ public class NodeManagerException : PelneRexException
             .WithResourceGroupName("Shared");
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.NodeManager.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("NodeManagerInstanceIsNull");
+            result.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("NodeManagerInstanceIsNull", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -321,7 +321,7 @@ public class NodeManagerException : PelneRexException
             .WithResourceGroupName("Shared");
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.NodeManager.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("OperationalDatabaseTypeHasNotBeenConfigured");
+            result.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("OperationalDatabaseTypeHasNotBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -336,7 +336,7 @@ public class NodeManagerException : PelneRexException
             .WithResourceGroupName("Shared");
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.NodeManager.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("UnableToInstallTheClientAsTheStatusIsNotNotInstalled");
+            result.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("UnableToInstallTheClientAsTheStatusIsNotNotInstalled", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -351,7 +351,7 @@ public class NodeManagerException : PelneRexException
             .WithResourceGroupName("Shared");
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.NodeManager.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("UnableToParseTheClusterVersion");
+            result.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("UnableToParseTheClusterVersion", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -366,7 +366,7 @@ public class NodeManagerException : PelneRexException
             .WithResourceGroupName("Shared");
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.NodeManager.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("UnknownDeploymentOperation");
+            result.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("UnknownDeploymentOperation", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }

@@ -95,7 +95,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The key string must match the resource name exactly. A mismatch makes GetString
                 // return null, which leaves InvariantMessage null rather than throwing.
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("BlockFilterResolutionKeyIsNull");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("BlockFilterResolutionKeyIsNull", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             // The metadata is attached after InvariantMessage is set, so anything it records sees
@@ -113,7 +113,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.CannotAddSampleWithSameNameToSampleList) { ExceptionCode = "Shared-Dataflow-8FA4CD3C", ResourceKey = "CannotAddSampleWithSameNameToSampleList", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("CannotAddSampleWithSameNameToSampleList");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("CannotAddSampleWithSameNameToSampleList", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -204,7 +204,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.CompletedResultsNotFoundForWaterfallInstance) { ExceptionCode = "Shared-Dataflow-F767E980", ResourceKey = "CompletedResultsNotFoundForWaterfallInstance", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("CompletedResultsNotFoundForWaterfallInstance");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("CompletedResultsNotFoundForWaterfallInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -238,7 +238,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.DocumentAudienceMustSetToEmbeddedOnly) { ExceptionCode = "Shared-Dataflow-750C74C7", ResourceKey = "DocumentAudienceMustSetToEmbeddedOnly", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("DocumentAudienceMustSetToEmbeddedOnly");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("DocumentAudienceMustSetToEmbeddedOnly", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -254,7 +254,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.DocumentDefinitionIsMissingAudienceOutputParameter) { ExceptionCode = "Shared-Dataflow-35A9F934", ResourceKey = "DocumentDefinitionIsMissingAudienceOutputParameter", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("DocumentDefinitionIsMissingAudienceOutputParameter");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("DocumentDefinitionIsMissingAudienceOutputParameter", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -287,7 +287,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ExcelWorksheetNotFoundForWaterfallInstance) { ExceptionCode = "Shared-Dataflow-DF43D878", ResourceKey = "ExcelWorksheetNotFoundForWaterfallInstance", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("ExcelWorksheetNotFoundForWaterfallInstance");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("ExcelWorksheetNotFoundForWaterfallInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -326,7 +326,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // Only the fixed resource text is stored here; the inner exception's message is
                 // not folded into either the localized or the neutral text.
-                exception_.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("FailedToBuildUpAssetSpecificDetailsForProcessBatchCampaign");
+                exception_.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("FailedToBuildUpAssetSpecificDetailsForProcessBatchCampaign", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception_.AddMetadata<DataflowException>();
@@ -342,7 +342,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.FailedToImportKeysForAuxiliaryFilters) { ExceptionCode = "Shared-Dataflow-63A328B3", ResourceKey = "FailedToImportKeysForAuxiliaryFilters", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("FailedToImportKeysForAuxiliaryFilters");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("FailedToImportKeysForAuxiliaryFilters", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -358,7 +358,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.InvalidDataSamplerType) { ExceptionCode = "Shared-Dataflow-FCF1F82D", ResourceKey = "InvalidDataSamplerType", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("InvalidDataSamplerType");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("InvalidDataSamplerType", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -374,7 +374,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.MessageListIsMissing) { ExceptionCode = "Shared-Dataflow-7994B11F", ResourceKey = "MessageListIsMissing", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("MessageListIsMissing");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("MessageListIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -390,7 +390,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.NoAudienceIsConfigured) { ExceptionCode = "Shared-Dataflow-374B7B83", ResourceKey = "NoAudienceIsConfigured", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("NoAudienceIsConfigured");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("NoAudienceIsConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -406,7 +406,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.NoCommandInvokerFound) { ExceptionCode = "Shared-Dataflow-D2A54518", ResourceKey = "NoCommandInvokerFound", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("NoCommandInvokerFound");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("NoCommandInvokerFound", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -422,7 +422,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.NoExternalContentConnectorsHaveBeenConfigured) { ExceptionCode = "Shared-Dataflow-2B84424B", ResourceKey = "NoExternalContentConnectorsHaveBeenConfigured", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("NoExternalContentConnectorsHaveBeenConfigured");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("NoExternalContentConnectorsHaveBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -456,7 +456,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.OutputDimensionFieldNotFoundInAudienceInputTable) { ExceptionCode = "Shared-Dataflow-7F008471", ResourceKey = "OutputDimensionFieldNotFoundInAudienceInputTable", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("OutputDimensionFieldNotFoundInAudienceInputTable");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("OutputDimensionFieldNotFoundInAudienceInputTable", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -472,7 +472,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ParentAudienceIsMissing) { ExceptionCode = "Shared-Dataflow-4056C52C", ResourceKey = "ParentAudienceIsMissing", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("ParentAudienceIsMissing");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("ParentAudienceIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -522,7 +522,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.RollbackFailed) { ExceptionCode = "Shared-Dataflow-A6128AE9", ResourceKey = "RollbackFailed", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("RollbackFailed");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("RollbackFailed", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -538,7 +538,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.SuppressionRuleIsAnUnexpectedType) { ExceptionCode = "Shared-Dataflow-FF75AB93", ResourceKey = "SuppressionRuleIsAnUnexpectedType", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("SuppressionRuleIsAnUnexpectedType");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("SuppressionRuleIsAnUnexpectedType", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -554,7 +554,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.TestingExceptionHandling) { ExceptionCode = "Shared-Dataflow-551EB56E", ResourceKey = "TestingExceptionHandling", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("TestingExceptionHandling");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("TestingExceptionHandling", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -570,7 +570,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.TimedOutWaitingForRealtimeCacheImportBatchesToComplete) { ExceptionCode = "Shared-Dataflow-5A0C1E11", ResourceKey = "TimedOutWaitingForRealtimeCacheImportBatchesToComplete", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("TimedOutWaitingForRealtimeCacheImportBatchesToComplete");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("TimedOutWaitingForRealtimeCacheImportBatchesToComplete", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -586,7 +586,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.TransactionKeyColumnIsNull) { ExceptionCode = "Shared-Dataflow-81577376", ResourceKey = "TransactionKeyColumnIsNull", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("TransactionKeyColumnIsNull");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("TransactionKeyColumnIsNull", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -604,7 +604,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception_ = new DataflowException(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.UnableToCreateActionExportDirectory, exception) { ExceptionCode = "Shared-Dataflow-A3F6781D", ResourceKey = "UnableToCreateActionExportDirectory", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception_.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("UnableToCreateActionExportDirectory");
+                exception_.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("UnableToCreateActionExportDirectory", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception_.AddMetadata<DataflowException>();
@@ -620,7 +620,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.UnableToCreateExternalRootExportPath) { ExceptionCode = "Shared-Dataflow-BE9940EE", ResourceKey = "UnableToCreateExternalRootExportPath", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("UnableToCreateExternalRootExportPath");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("UnableToCreateExternalRootExportPath", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -674,7 +674,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.UnexpectedAudienceDefinitionType) { ExceptionCode = "Shared-Dataflow-43E83D5E", ResourceKey = "UnexpectedAudienceDefinitionType", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("UnexpectedAudienceDefinitionType");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("UnexpectedAudienceDefinitionType", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -692,7 +692,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.UnexpectedAudienceDefintionType) { ExceptionCode = "Shared-Dataflow-673D5241", ResourceKey = "UnexpectedAudienceDefintionType", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("UnexpectedAudienceDefintionType");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("UnexpectedAudienceDefintionType", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -708,7 +708,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.UnexpectedAudienceInstanceType) { ExceptionCode = "Shared-Dataflow-F42CEC68", ResourceKey = "UnexpectedAudienceInstanceType", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("UnexpectedAudienceInstanceType");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("UnexpectedAudienceInstanceType", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -724,7 +724,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.UnexpectedAudienceType) { ExceptionCode = "Shared-Dataflow-7A9C3405", ResourceKey = "UnexpectedAudienceType", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("UnexpectedAudienceType");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("UnexpectedAudienceType", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -740,7 +740,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.UnexpectedInputFilterRuleType) { ExceptionCode = "Shared-Dataflow-2F314FF5", ResourceKey = "UnexpectedInputFilterRuleType", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("UnexpectedInputFilterRuleType");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("UnexpectedInputFilterRuleType", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -756,7 +756,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.WaterfallFailedUnexpectedlyNoErrorReported) { ExceptionCode = "Shared-Dataflow-C9497D0F", ResourceKey = "WaterfallFailedUnexpectedlyNoErrorReported", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("WaterfallFailedUnexpectedlyNoErrorReported");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("WaterfallFailedUnexpectedlyNoErrorReported", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<DataflowException>();

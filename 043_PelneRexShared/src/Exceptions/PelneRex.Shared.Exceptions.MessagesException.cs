@@ -66,7 +66,7 @@ public class MessagesException : PelneRexException
         {
             // GetString with no culture argument resolves through the current UI culture, not
             // through Messages.Culture.
-            e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Messages.ResourceManager.GetString("CurrentListIsNull");
+            e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Messages.ResourceManager.GetString("CurrentListIsNull", System.Globalization.CultureInfo.InvariantCulture);
         }
         // Metadata is added last so that it sees the final code, key and InvariantMessage.
         return e.AddMetadata();
@@ -84,7 +84,7 @@ public class MessagesException : PelneRexException
         };
         if(!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Messages.Culture.IsInvariantUICulture())
         {
-            e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Messages.ResourceManager.GetString("ListStorageItemIsMissing");
+            e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Messages.ResourceManager.GetString("ListStorageItemIsMissing", System.Globalization.CultureInfo.InvariantCulture);
         }
         return e.AddMetadata();
     }
@@ -101,7 +101,7 @@ public class MessagesException : PelneRexException
         };
         if(!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Messages.Culture.IsInvariantUICulture())
         {
-            e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Messages.ResourceManager.GetString("MessageListIsNull");
+            e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Messages.ResourceManager.GetString("MessageListIsNull", System.Globalization.CultureInfo.InvariantCulture);
         }
         return e.AddMetadata();
     }
@@ -118,7 +118,7 @@ public class MessagesException : PelneRexException
         };
         if(!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Messages.Culture.IsInvariantUICulture())
         {
-            e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Messages.ResourceManager.GetString("NoCommandListenerHasBeenRegistered");
+            e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Messages.ResourceManager.GetString("NoCommandListenerHasBeenRegistered", System.Globalization.CultureInfo.InvariantCulture);
         }
         return e.AddMetadata();
     }

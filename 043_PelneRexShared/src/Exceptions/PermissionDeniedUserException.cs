@@ -220,7 +220,7 @@ public class PermissionDeniedUserException : UserException
         };
         if (!PermissionDenied.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = PermissionDenied.ResourceManager.GetString("UserIsNotClusterAdmin");
+            ex.InvariantMessage = PermissionDenied.ResourceManager.GetString("UserIsNotClusterAdmin", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -241,7 +241,7 @@ public class PermissionDeniedUserException : UserException
         };
         if (!PermissionDenied.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = PermissionDenied.ResourceManager.GetString("UserPermissions");
+            ex.InvariantMessage = PermissionDenied.ResourceManager.GetString("UserPermissions", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -258,7 +258,7 @@ public class PermissionDeniedUserException : UserException
         };
         if (!PermissionDenied.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = PermissionDenied.ResourceManager.GetString("YouDoNotHavePermissionToApproveFiles");
+            ex.InvariantMessage = PermissionDenied.ResourceManager.GetString("YouDoNotHavePermissionToApproveFiles", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -275,7 +275,7 @@ public class PermissionDeniedUserException : UserException
         };
         if (!PermissionDenied.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = PermissionDenied.ResourceManager.GetString("YouDoNotHavePermissionToEditCustomSQLExpressions");
+            ex.InvariantMessage = PermissionDenied.ResourceManager.GetString("YouDoNotHavePermissionToEditCustomSQLExpressions", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -297,7 +297,7 @@ public class PermissionDeniedUserException : UserException
         };
         if (!PermissionDenied.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = PermissionDenied.ResourceManager.GetString("YouDoNotHavePermissionToWorkWithDynamicAssets");
+            ex.InvariantMessage = PermissionDenied.ResourceManager.GetString("YouDoNotHavePermissionToWorkWithDynamicAssets", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -314,7 +314,7 @@ public class PermissionDeniedUserException : UserException
         };
         if (!PermissionDenied.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = PermissionDenied.ResourceManager.GetString("YouDoNotHavePermissionToWorkWithFileAssets");
+            ex.InvariantMessage = PermissionDenied.ResourceManager.GetString("YouDoNotHavePermissionToWorkWithFileAssets", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -331,7 +331,7 @@ public class PermissionDeniedUserException : UserException
         };
         if (!PermissionDenied.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = PermissionDenied.ResourceManager.GetString("YouDoNotHavePermissionToWorkWithGoalDrivenAssets");
+            ex.InvariantMessage = PermissionDenied.ResourceManager.GetString("YouDoNotHavePermissionToWorkWithGoalDrivenAssets", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -348,7 +348,7 @@ public class PermissionDeniedUserException : UserException
         };
         if (!PermissionDenied.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = PermissionDenied.ResourceManager.GetString("YouDoNotHavePermissionToWorkWithHTMLAssets");
+            ex.InvariantMessage = PermissionDenied.ResourceManager.GetString("YouDoNotHavePermissionToWorkWithHTMLAssets", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -365,7 +365,7 @@ public class PermissionDeniedUserException : UserException
         };
         if (!PermissionDenied.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = PermissionDenied.ResourceManager.GetString("YouDoNotHavePermissionToWorkWithImageAssets");
+            ex.InvariantMessage = PermissionDenied.ResourceManager.GetString("YouDoNotHavePermissionToWorkWithImageAssets", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -382,7 +382,7 @@ public class PermissionDeniedUserException : UserException
         };
         if (!PermissionDenied.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = PermissionDenied.ResourceManager.GetString("YouDoNotHavePermissionToWorkWithTableAssets");
+            ex.InvariantMessage = PermissionDenied.ResourceManager.GetString("YouDoNotHavePermissionToWorkWithTableAssets", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -399,7 +399,7 @@ public class PermissionDeniedUserException : UserException
         };
         if (!PermissionDenied.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = PermissionDenied.ResourceManager.GetString("YouDoNotHavePermissionToWorkWithTextAssets");
+            ex.InvariantMessage = PermissionDenied.ResourceManager.GetString("YouDoNotHavePermissionToWorkWithTextAssets", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -416,7 +416,7 @@ public class PermissionDeniedUserException : UserException
         };
         if (!PermissionDenied.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = PermissionDenied.ResourceManager.GetString("YouDoNotHavePermissionToWorkWithWebFormAssets");
+            ex.InvariantMessage = PermissionDenied.ResourceManager.GetString("YouDoNotHavePermissionToWorkWithWebFormAssets", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }

@@ -81,7 +81,7 @@ public class PlanningException : PelneRexException
             .WithResourceGroupName("Shared");
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Planning.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Planning.ResourceManager.GetString("GetLinkedEndNodesDoesNotFilterFromWithinSameDefinition");
+            result.InvariantMessage = PelneRexExceptions.Planning.ResourceManager.GetString("GetLinkedEndNodesDoesNotFilterFromWithinSameDefinition", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }

@@ -84,7 +84,7 @@ public class PluginHelperException : PelneRexException
         // whether to keep an invariant copy.
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PluginHelper.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.PluginHelper.ResourceManager.GetString("PluginRequestedDoesNotExistInAssemblyProvided");
+            result.InvariantMessage = PelneRexExceptions.PluginHelper.ResourceManager.GetString("PluginRequestedDoesNotExistInAssemblyProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -99,7 +99,7 @@ public class PluginHelperException : PelneRexException
             .WithResourceGroupName("Shared");
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PluginHelper.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.PluginHelper.ResourceManager.GetString("PluginRequestedDoesNotMatchTypeProvided");
+            result.InvariantMessage = PelneRexExceptions.PluginHelper.ResourceManager.GetString("PluginRequestedDoesNotMatchTypeProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }

@@ -72,7 +72,7 @@ public class ProcessException : PelneRexException
     // Message presumably already holds the invariant text.
     if (!PelneRexExceptions.Process.Culture.IsInvariantUICulture())
     {
-      exception.InvariantMessage = PelneRexExceptions.Process.ResourceManager.GetString("DataConnectorCannotCurrentlyBeDeleted");
+      exception.InvariantMessage = PelneRexExceptions.Process.ResourceManager.GetString("DataConnectorCannotCurrentlyBeDeleted", System.Globalization.CultureInfo.InvariantCulture);
     }
     return exception.AddMetadata<ProcessException>();
   }
@@ -110,7 +110,7 @@ public class ProcessException : PelneRexException
     };
     if (!PelneRexExceptions.Process.Culture.IsInvariantUICulture())
     {
-      exception.InvariantMessage = PelneRexExceptions.Process.ResourceManager.GetString("ListSyncDetailsNotFound");
+      exception.InvariantMessage = PelneRexExceptions.Process.ResourceManager.GetString("ListSyncDetailsNotFound", System.Globalization.CultureInfo.InvariantCulture);
     }
     return exception.AddMetadata<ProcessException>();
   }
@@ -127,7 +127,7 @@ public class ProcessException : PelneRexException
     };
     if (!PelneRexExceptions.Process.Culture.IsInvariantUICulture())
     {
-      exception.InvariantMessage = PelneRexExceptions.Process.ResourceManager.GetString("NoWorkflowCommandHandlerHasBeenRegistered");
+      exception.InvariantMessage = PelneRexExceptions.Process.ResourceManager.GetString("NoWorkflowCommandHandlerHasBeenRegistered", System.Globalization.CultureInfo.InvariantCulture);
     }
     return exception.AddMetadata<ProcessException>();
   }

@@ -103,7 +103,7 @@ namespace PelneRex.Shared.Exceptions
                 // The lookup is by key string through ResourceManager directly, not through the
                 // typed property. It therefore depends on the key spelling, and it returns null if
                 // the key is absent from the resource file.
-                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("CurrentLoggedInUserAccountDetailsNoLongerExist");
+                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("CurrentLoggedInUserAccountDetailsNoLongerExist", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -163,7 +163,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("FileIsCheckedOutByAnotherUser");
+                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("FileIsCheckedOutByAnotherUser", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -180,7 +180,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("FileNotFound");
+                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("FileNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -218,7 +218,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("FileOfThisTypeWithTheSameNameAlreadyExistsInThisFolder");
+                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("FileOfThisTypeWithTheSameNameAlreadyExistsInThisFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -314,7 +314,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("FolderNameContainsAnIllegalCharacter");
+                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("FolderNameContainsAnIllegalCharacter", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -352,7 +352,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("InteractionIsATemplateAndCannotBeExecutedInProduction");
+                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("InteractionIsATemplateAndCannotBeExecutedInProduction", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -371,7 +371,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("InvalidAction");
+                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("InvalidAction", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -408,7 +408,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("ItemNotFound");
+                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("ItemNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -425,7 +425,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("NoCheckedOutFileFound");
+                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("NoCheckedOutFileFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -442,7 +442,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("ParentFolderIsNotAvailableInSystem");
+                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("ParentFolderIsNotAvailableInSystem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -461,7 +461,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("SavingTheFileWillResultInCircularFileDependencySaveWasCancelled");
+                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("SavingTheFileWillResultInCircularFileDependencySaveWasCancelled", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -611,7 +611,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("YouCannotMoveFileToRootFolder");
+                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("YouCannotMoveFileToRootFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -664,7 +664,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("YouCannotMoveFolderToTheFolderInWhichItCurrentlyExists");
+                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("YouCannotMoveFolderToTheFolderInWhichItCurrentlyExists", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -736,7 +736,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("YouDoNotHavePermissionToPerformThisTask");
+                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("YouDoNotHavePermissionToPerformThisTask", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }

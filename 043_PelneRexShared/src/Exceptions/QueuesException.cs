@@ -84,7 +84,7 @@ namespace PelneRex.Shared.Exceptions
             // culture; otherwise InvariantMessage is left unset.
             if (!PelneRexExceptions.Queues.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Queues.ResourceManager.GetString("UnableToReadFromQueuePleaseCheckQueuePathIsCorrect");
+                ex.InvariantMessage = PelneRexExceptions.Queues.ResourceManager.GetString("UnableToReadFromQueuePleaseCheckQueuePathIsCorrect", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<QueuesException>();
         }

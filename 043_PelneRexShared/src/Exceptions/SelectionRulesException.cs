@@ -94,7 +94,7 @@ namespace PelneRex.Shared.Exceptions
             // invariant culture this method leaves it unset.
             if (!PelneRexExceptions.SelectionRules.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.SelectionRules.ResourceManager.GetString("DatabaseRuleIsNotCompatibleWithDatabaseObjects");
+                exception.InvariantMessage = PelneRexExceptions.SelectionRules.ResourceManager.GetString("DatabaseRuleIsNotCompatibleWithDatabaseObjects", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             // AddMetadata runs last, so it sees the final code and resource keys rather than the
@@ -124,7 +124,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!PelneRexExceptions.SelectionRules.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.SelectionRules.ResourceManager.GetString("ImporterHasNotBeenInitialized");
+                exception.InvariantMessage = PelneRexExceptions.SelectionRules.ResourceManager.GetString("ImporterHasNotBeenInitialized", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -152,7 +152,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!PelneRexExceptions.SelectionRules.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.SelectionRules.ResourceManager.GetString("NoAuxiliaryJoinKeysFound");
+                exception.InvariantMessage = PelneRexExceptions.SelectionRules.ResourceManager.GetString("NoAuxiliaryJoinKeysFound", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();

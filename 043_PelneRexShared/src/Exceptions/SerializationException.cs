@@ -148,7 +148,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!PelneRexExceptions.Serialization.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.Serialization.ResourceManager.GetString("TypeMismatchWithDeserializedObject");
+                exception.InvariantMessage = PelneRexExceptions.Serialization.ResourceManager.GetString("TypeMismatchWithDeserializedObject", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();

@@ -97,7 +97,7 @@ namespace PelneRex.Shared.Exceptions
             // stays unset.
             if (!PelneRexExceptions.SingleCustomerView.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.SingleCustomerView.ResourceManager.GetString("CustomerViewDoesNotContainAnAudienceDefinition");
+                exception.InvariantMessage = PelneRexExceptions.SingleCustomerView.ResourceManager.GetString("CustomerViewDoesNotContainAnAudienceDefinition", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             // AddMetadata is called after all fields are final.
@@ -126,7 +126,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!PelneRexExceptions.SingleCustomerView.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.SingleCustomerView.ResourceManager.GetString("CustomerViewNotFound");
+                exception.InvariantMessage = PelneRexExceptions.SingleCustomerView.ResourceManager.GetString("CustomerViewNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -154,7 +154,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!PelneRexExceptions.SingleCustomerView.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.SingleCustomerView.ResourceManager.GetString("DatabaseConnectionDetailsNotLoaded");
+                exception.InvariantMessage = PelneRexExceptions.SingleCustomerView.ResourceManager.GetString("DatabaseConnectionDetailsNotLoaded", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -182,7 +182,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!PelneRexExceptions.SingleCustomerView.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.SingleCustomerView.ResourceManager.GetString("NoAudienceDefinitionHasBeenConfigured");
+                exception.InvariantMessage = PelneRexExceptions.SingleCustomerView.ResourceManager.GetString("NoAudienceDefinitionHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -210,7 +210,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!PelneRexExceptions.SingleCustomerView.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.SingleCustomerView.ResourceManager.GetString("NoNoSQLOfferHistoryDefinitionHasBeenConfigured");
+                exception.InvariantMessage = PelneRexExceptions.SingleCustomerView.ResourceManager.GetString("NoNoSQLOfferHistoryDefinitionHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -238,7 +238,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!PelneRexExceptions.SingleCustomerView.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.SingleCustomerView.ResourceManager.GetString("NoSearchArgumentsProvided");
+                exception.InvariantMessage = PelneRexExceptions.SingleCustomerView.ResourceManager.GetString("NoSearchArgumentsProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -300,7 +300,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The lookup key is repeated as a literal string, so it is not checked by the
                 // compiler against the property used above.
-                exception.InvariantMessage = PelneRexExceptions.SingleCustomerView.ResourceManager.GetString("RealtimeMasterkeyOverrideShouldBeAParameterAttributeCreatedFromTheDocumentDefinitionAssociatedWithTheViewSOfferHistoryDBDefinition");
+                exception.InvariantMessage = PelneRexExceptions.SingleCustomerView.ResourceManager.GetString("RealtimeMasterkeyOverrideShouldBeAParameterAttributeCreatedFromTheDocumentDefinitionAssociatedWithTheViewSOfferHistoryDBDefinition", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -328,7 +328,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!PelneRexExceptions.SingleCustomerView.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.SingleCustomerView.ResourceManager.GetString("SearchableAttributeGroupNotFound");
+                exception.InvariantMessage = PelneRexExceptions.SingleCustomerView.ResourceManager.GetString("SearchableAttributeGroupNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -386,7 +386,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!PelneRexExceptions.SingleCustomerView.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.SingleCustomerView.ResourceManager.GetString("UnableToParseValueToBoolean");
+                exception.InvariantMessage = PelneRexExceptions.SingleCustomerView.ResourceManager.GetString("UnableToParseValueToBoolean", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -413,7 +413,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!PelneRexExceptions.SingleCustomerView.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.SingleCustomerView.ResourceManager.GetString("UnableToParseValueToDatetime");
+                exception.InvariantMessage = PelneRexExceptions.SingleCustomerView.ResourceManager.GetString("UnableToParseValueToDatetime", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();

@@ -85,7 +85,7 @@ namespace PelneRex.Shared.Exceptions
             // InvariantMessage is set only when the resource culture is not invariant.
             if (!PelneRexExceptions.TaskManager.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.TaskManager.ResourceManager.GetString("NoWorkflowCommandHandlerHasBeenRegistered");
+                exception.InvariantMessage = PelneRexExceptions.TaskManager.ResourceManager.GetString("NoWorkflowCommandHandlerHasBeenRegistered", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             // AddMetadata is called last, after the code and keys are final.

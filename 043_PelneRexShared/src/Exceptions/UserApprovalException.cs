@@ -122,7 +122,7 @@ namespace PelneRex.Shared.Exceptions
                 // GetString is called with no culture argument, so it resolves against the
                 // ResourceManager's default lookup rather than the localized Culture; the key must
                 // match ResourceKey above or the two texts describe different errors.
-                result.InvariantMessage = PelneRexExceptions.UserApproval.ResourceManager.GetString("FailedToCreateNewFileApproverUserGroupObject");
+                result.InvariantMessage = PelneRexExceptions.UserApproval.ResourceManager.GetString("FailedToCreateNewFileApproverUserGroupObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Metadata is added last, after the code, resource fields and invariant text are
             // final, so whatever AddMetadata records reflects this specific error rather than the
@@ -157,7 +157,7 @@ namespace PelneRex.Shared.Exceptions
             // culture.
             if (!PelneRexExceptions.UserApproval.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.UserApproval.ResourceManager.GetString("FailedToHandleChangeInCurrentFileApprover");
+                result.InvariantMessage = PelneRexExceptions.UserApproval.ResourceManager.GetString("FailedToHandleChangeInCurrentFileApprover", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<UserApprovalException>();
         }
@@ -189,7 +189,7 @@ namespace PelneRex.Shared.Exceptions
             // invariant one.
             if (!PelneRexExceptions.UserApproval.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.UserApproval.ResourceManager.GetString("FailedToLoadListOfSystemUserGroupsAfterUserApprovalAdminDesignerLoaded");
+                result.InvariantMessage = PelneRexExceptions.UserApproval.ResourceManager.GetString("FailedToLoadListOfSystemUserGroupsAfterUserApprovalAdminDesignerLoaded", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<UserApprovalException>();
         }
@@ -220,7 +220,7 @@ namespace PelneRex.Shared.Exceptions
             // InvariantMessage stays unset when the current resource culture is invariant.
             if (!PelneRexExceptions.UserApproval.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.UserApproval.ResourceManager.GetString("FailedToRefreshDetailsOfUserApprovalPanel");
+                result.InvariantMessage = PelneRexExceptions.UserApproval.ResourceManager.GetString("FailedToRefreshDetailsOfUserApprovalPanel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<UserApprovalException>();
         }
@@ -251,7 +251,7 @@ namespace PelneRex.Shared.Exceptions
             // As above, only a non-invariant culture triggers the second resource lookup.
             if (!PelneRexExceptions.UserApproval.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.UserApproval.ResourceManager.GetString("FailedToUpdateListOfUserGroupsUsingCurrentFileApprover");
+                result.InvariantMessage = PelneRexExceptions.UserApproval.ResourceManager.GetString("FailedToUpdateListOfUserGroupsUsingCurrentFileApprover", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is generic on this type so the returned instance keeps its
             // UserApprovalException static type.

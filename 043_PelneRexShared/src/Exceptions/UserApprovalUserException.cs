@@ -63,7 +63,7 @@ namespace PelneRex.Shared.Exceptions
             // invariant; otherwise the message is already that text and InvariantMessage stays
             // unset.
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.UserExceptions.UserApproval.Culture))
-                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.UserApproval.ResourceManager.GetString("InsufficientUsersToMeetTheMinimumRequiredApproversConfiguredForThisApprovalType");
+                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.UserApproval.ResourceManager.GetString("InsufficientUsersToMeetTheMinimumRequiredApproversConfiguredForThisApprovalType", System.Globalization.CultureInfo.InvariantCulture);
             // AddMetadata runs last, after code, key and invariant text are all set.
             return exception.AddMetadata<UserApprovalUserException>();
         }
@@ -74,7 +74,7 @@ namespace PelneRex.Shared.Exceptions
             // must match the attribute as written.
             var exception = new UserApprovalUserException(PelneRex.Shared.Exceptions.Globalization.UserExceptions.UserApproval.InsufficientUsersWithApprovalPermissionToMeetMinimumRequiredApprovers) { ExceptionCode = "Shared-UserApproval-E8F0EB8", ResourceKey = "InsufficientUsersWithApprovalPermissionToMeetMinimumRequiredApprovers", ResourceFileName = "UserApproval", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.UserExceptions.UserApproval.Culture))
-                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.UserApproval.ResourceManager.GetString("InsufficientUsersWithApprovalPermissionToMeetMinimumRequiredApprovers");
+                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.UserApproval.ResourceManager.GetString("InsufficientUsersWithApprovalPermissionToMeetMinimumRequiredApprovers", System.Globalization.CultureInfo.InvariantCulture);
             return exception.AddMetadata<UserApprovalUserException>();
         }
         [ExceptionDisplay("Shared-UserApproval-F6800F7A", "F6800F7A", "Shared", "UserApproval", "NotAllApprovalUsersAssociatedWithThisApproval", "UserApprovalUserException")]
@@ -82,7 +82,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exception = new UserApprovalUserException(PelneRex.Shared.Exceptions.Globalization.UserExceptions.UserApproval.NotAllApprovalUsersAssociatedWithThisApproval) { ExceptionCode = "Shared-UserApproval-F6800F7A", ResourceKey = "NotAllApprovalUsersAssociatedWithThisApproval", ResourceFileName = "UserApproval", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.UserExceptions.UserApproval.Culture))
-                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.UserApproval.ResourceManager.GetString("NotAllApprovalUsersAssociatedWithThisApproval");
+                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.UserApproval.ResourceManager.GetString("NotAllApprovalUsersAssociatedWithThisApproval", System.Globalization.CultureInfo.InvariantCulture);
             return exception.AddMetadata<UserApprovalUserException>();
         }
         [ExceptionDisplay("Shared-UserApproval-6A06278D", "6A06278D", "Shared", "UserApproval", "NoUsersHaveBeenAssociatedWithApprovalUserGroups", "UserApprovalUserException")]
@@ -90,7 +90,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exception = new UserApprovalUserException(PelneRex.Shared.Exceptions.Globalization.UserExceptions.UserApproval.NoUsersHaveBeenAssociatedWithApprovalUserGroups) { ExceptionCode = "Shared-UserApproval-6A06278D", ResourceKey = "NoUsersHaveBeenAssociatedWithApprovalUserGroups", ResourceFileName = "UserApproval", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.UserExceptions.UserApproval.Culture))
-                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.UserApproval.ResourceManager.GetString("NoUsersHaveBeenAssociatedWithApprovalUserGroups");
+                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.UserApproval.ResourceManager.GetString("NoUsersHaveBeenAssociatedWithApprovalUserGroups", System.Globalization.CultureInfo.InvariantCulture);
             return exception.AddMetadata<UserApprovalUserException>();
         }
     }

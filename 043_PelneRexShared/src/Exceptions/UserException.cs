@@ -162,7 +162,7 @@ public class UserException : PelneRexException
 		{
 			// If the key is missing, InvariantMessage becomes null rather than empty, because
 			// there is no string.Format to throw.
-			ex.InvariantMessage = UserExceptions.User.ResourceManager.GetString("NewMessageCannotHaveAnExpiryDateInThePast");
+			ex.InvariantMessage = UserExceptions.User.ResourceManager.GetString("NewMessageCannotHaveAnExpiryDateInThePast", System.Globalization.CultureInfo.InvariantCulture);
 		}
 		return ex.AddMetadata();
 	}
@@ -183,7 +183,7 @@ public class UserException : PelneRexException
 		};
 		if (!UserExceptions.User.Culture.IsInvariantUICulture())
 		{
-			ex.InvariantMessage = UserExceptions.User.ResourceManager.GetString("ParentFolderIsNotAvailable");
+			ex.InvariantMessage = UserExceptions.User.ResourceManager.GetString("ParentFolderIsNotAvailable", System.Globalization.CultureInfo.InvariantCulture);
 		}
 		return ex.AddMetadata();
 	}

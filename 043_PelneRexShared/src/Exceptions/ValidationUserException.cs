@@ -58,7 +58,7 @@ namespace PelneRex.Shared.Exceptions
             // Invariant text is stored only outside the invariant culture, so the localized
             // message and its invariant form are both available.
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.UserExceptions.Validation.Culture))
-                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.Validation.ResourceManager.GetString("DataProjectConfigurationIsNotValid");
+                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.Validation.ResourceManager.GetString("DataProjectConfigurationIsNotValid", System.Globalization.CultureInfo.InvariantCulture);
             // AddMetadata must follow the code and key assignments.
             return exception.AddMetadata<ValidationUserException>();
         }

@@ -71,7 +71,7 @@ public class WorkflowInteractionException : PelneRexException
         // Otherwise it is left unset, and Message holds the only text.
         if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WorkflowInteraction.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WorkflowInteraction.ResourceManager.GetString("DataWorkflowNotFoundInTable");
+            result.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WorkflowInteraction.ResourceManager.GetString("DataWorkflowNotFoundInTable", System.Globalization.CultureInfo.InvariantCulture);
         }
         // AddMetadata is called last, after the code and resource fields are final, and each
         // factory returns what it returns.
@@ -113,7 +113,7 @@ public class WorkflowInteractionException : PelneRexException
         };
         if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WorkflowInteraction.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WorkflowInteraction.ResourceManager.GetString("InterimResultsReturnedAsNull");
+            result.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WorkflowInteraction.ResourceManager.GetString("InterimResultsReturnedAsNull", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -134,7 +134,7 @@ public class WorkflowInteractionException : PelneRexException
         };
         if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WorkflowInteraction.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WorkflowInteraction.ResourceManager.GetString("NoReportingMetricsProvided");
+            result.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WorkflowInteraction.ResourceManager.GetString("NoReportingMetricsProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }

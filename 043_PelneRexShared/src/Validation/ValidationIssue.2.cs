@@ -27,7 +27,7 @@ namespace PelneRex.Shared.Validation
                 // This looks the text up by key string instead of through the typed property used
                 // for Message. If the key string is renamed without the property, or the reverse,
                 // the two lookups drift apart.
-                built.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AttributeConfiguredAsTheRealtimeMasterKeyCannotBeSourcedFromAnAuxiliaryDatabase");
+                built.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AttributeConfiguredAsTheRealtimeMasterKeyCannotBeSourcedFromAnAuxiliaryDatabase", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Every call returns a new instance, so callers can change the returned issue without
             // affecting later calls.
@@ -41,7 +41,7 @@ namespace PelneRex.Shared.Validation
             var built = new ValidationIssue() { Message = msg, ValidationCode = "Shared-ValidationIssue-9498A05A", ResourceKey = "AttributeConfiguredAsTheRealtimeMasterKeyIsNotSupportedInThisContext", ResourceFileName = "ValidationIssue", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                built.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AttributeConfiguredAsTheRealtimeMasterKeyIsNotSupportedInThisContext");
+                built.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AttributeConfiguredAsTheRealtimeMasterKeyIsNotSupportedInThisContext", System.Globalization.CultureInfo.InvariantCulture);
             }
             return built;
         }
@@ -140,7 +140,7 @@ namespace PelneRex.Shared.Validation
             var built = new ValidationIssue() { Message = msg, ValidationCode = "Shared-ValidationIssue-D60F8824", ResourceKey = "AttributeHasConstantValueAndIsNotSupportedByAnalyze", ResourceFileName = "ValidationIssue", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                built.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AttributeHasConstantValueAndIsNotSupportedByAnalyze");
+                built.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AttributeHasConstantValueAndIsNotSupportedByAnalyze", System.Globalization.CultureInfo.InvariantCulture);
             }
             return built;
         }
@@ -281,7 +281,7 @@ namespace PelneRex.Shared.Validation
             var built = new ValidationIssue() { Message = msg, ValidationCode = "Shared-ValidationIssue-4141EC00", ResourceKey = "AttributeMustBelongToSameDatabaseAsSpecifiedResolutionLevel", ResourceFileName = "ValidationIssue", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                built.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AttributeMustBelongToSameDatabaseAsSpecifiedResolutionLevel");
+                built.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AttributeMustBelongToSameDatabaseAsSpecifiedResolutionLevel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return built;
         }
@@ -293,7 +293,7 @@ namespace PelneRex.Shared.Validation
             var built = new ValidationIssue() { Message = msg, ValidationCode = "Shared-ValidationIssue-158DD05B", ResourceKey = "AttributeMustBelongToSameDatabaseAsTheSpecifiedResolutionLevel", ResourceFileName = "ValidationIssue", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                built.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AttributeMustBelongToSameDatabaseAsTheSpecifiedResolutionLevel");
+                built.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AttributeMustBelongToSameDatabaseAsTheSpecifiedResolutionLevel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return built;
         }
@@ -309,7 +309,7 @@ namespace PelneRex.Shared.Validation
             var built = new ValidationIssue() { Message = msg, ValidationCode = "Shared-ValidationIssue-F9FCA161", ResourceKey = "AttributeMustBelongToTheSameDatabaseAsTheSpecifiedDocumentDatabaseDefinition", ResourceFileName = "ValidationIssue", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                built.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AttributeMustBelongToTheSameDatabaseAsTheSpecifiedDocumentDatabaseDefinition");
+                built.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AttributeMustBelongToTheSameDatabaseAsTheSpecifiedDocumentDatabaseDefinition", System.Globalization.CultureInfo.InvariantCulture);
             }
             return built;
         }
@@ -321,7 +321,7 @@ namespace PelneRex.Shared.Validation
             var built = new ValidationIssue() { Message = msg, ValidationCode = "Shared-ValidationIssue-2953A674", ResourceKey = "AttributeMustBelongToTheSameDatabaseAsTheSpecifiedDocumentDefinition", ResourceFileName = "ValidationIssue", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                built.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AttributeMustBelongToTheSameDatabaseAsTheSpecifiedDocumentDefinition");
+                built.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AttributeMustBelongToTheSameDatabaseAsTheSpecifiedDocumentDefinition", System.Globalization.CultureInfo.InvariantCulture);
             }
             return built;
         }
@@ -353,7 +353,7 @@ namespace PelneRex.Shared.Validation
             var built = new ValidationIssue() { Message = msg, ValidationCode = "Shared-ValidationIssue-EC565B43", ResourceKey = "AttributesCannotBeSourcedFromAnAuxiliaryDatabaseIssue", ResourceFileName = "ValidationIssue", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                built.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AttributesCannotBeSourcedFromAnAuxiliaryDatabaseIssue");
+                built.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AttributesCannotBeSourcedFromAnAuxiliaryDatabaseIssue", System.Globalization.CultureInfo.InvariantCulture);
             }
             return built;
         }

@@ -27,7 +27,7 @@ namespace PelneRex.Shared.Validation
             // Otherwise it is left unassigned here, so readers must not assume it is always
             // populated.
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AuxiliaryDatabaseTableIsNotAllowed");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AuxiliaryDatabaseTableIsNotAllowed", System.Globalization.CultureInfo.InvariantCulture);
             return issue;
         }
 
@@ -55,7 +55,7 @@ namespace PelneRex.Shared.Validation
             // text are never substituted.
             var issue = new ValidationIssue { Message = Globalization.ValidationIssue.AverageFunctionCannotBeUsedWithADateOrTimeAttribute, ValidationCode = "Shared-ValidationIssue-BD9148F7", ResourceKey = "AverageFunctionCannotBeUsedWithADateOrTimeAttribute", ResourceFileName = "ValidationIssue", ResourceGroupName = "Shared" };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AverageFunctionCannotBeUsedWithADateOrTimeAttribute");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AverageFunctionCannotBeUsedWithADateOrTimeAttribute", System.Globalization.CultureInfo.InvariantCulture);
             return issue;
         }
 
@@ -66,7 +66,7 @@ namespace PelneRex.Shared.Validation
             // property, ResourceKey and GetString. All four must be renamed together.
             var issue = new ValidationIssue { Message = Globalization.ValidationIssue.AzureRedisCacheProviderSettingsIsMissingAValueForConnectionString, ValidationCode = "Shared-ValidationIssue-D4211960", ResourceKey = "AzureRedisCacheProviderSettingsIsMissingAValueForConnectionString", ResourceFileName = "ValidationIssue", ResourceGroupName = "Shared" };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AzureRedisCacheProviderSettingsIsMissingAValueForConnectionString");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AzureRedisCacheProviderSettingsIsMissingAValueForConnectionString", System.Globalization.CultureInfo.InvariantCulture);
             return issue;
         }
 
@@ -77,7 +77,7 @@ namespace PelneRex.Shared.Validation
             // with distinct codes. Merging them would change the code callers see.
             var issue = new ValidationIssue { Message = Globalization.ValidationIssue.AzureSQLAuthenticationUsernameIsEmptyForClusterOperationalDatabase, ValidationCode = "Shared-ValidationIssue-A5735BC0", ResourceKey = "AzureSQLAuthenticationUsernameIsEmptyForClusterOperationalDatabase", ResourceFileName = "ValidationIssue", ResourceGroupName = "Shared" };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AzureSQLAuthenticationUsernameIsEmptyForClusterOperationalDatabase");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AzureSQLAuthenticationUsernameIsEmptyForClusterOperationalDatabase", System.Globalization.CultureInfo.InvariantCulture);
             return issue;
         }
 
@@ -86,7 +86,7 @@ namespace PelneRex.Shared.Validation
         {
             var issue = new ValidationIssue { Message = Globalization.ValidationIssue.AzureSQLAuthenticationUsernameIsEmptyForOperationalDatabase, ValidationCode = "Shared-ValidationIssue-1C93AD60", ResourceKey = "AzureSQLAuthenticationUsernameIsEmptyForOperationalDatabase", ResourceFileName = "ValidationIssue", ResourceGroupName = "Shared" };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AzureSQLAuthenticationUsernameIsEmptyForOperationalDatabase");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AzureSQLAuthenticationUsernameIsEmptyForOperationalDatabase", System.Globalization.CultureInfo.InvariantCulture);
             return issue;
         }
 
@@ -95,7 +95,7 @@ namespace PelneRex.Shared.Validation
         {
             var issue = new ValidationIssue { Message = Globalization.ValidationIssue.AzureSQLCredentialsWereNotProvidedForClusterOperationalDatabase, ValidationCode = "Shared-ValidationIssue-BCF694D0", ResourceKey = "AzureSQLCredentialsWereNotProvidedForClusterOperationalDatabase", ResourceFileName = "ValidationIssue", ResourceGroupName = "Shared" };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AzureSQLCredentialsWereNotProvidedForClusterOperationalDatabase");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AzureSQLCredentialsWereNotProvidedForClusterOperationalDatabase", System.Globalization.CultureInfo.InvariantCulture);
             return issue;
         }
 
@@ -104,7 +104,7 @@ namespace PelneRex.Shared.Validation
         {
             var issue = new ValidationIssue { Message = Globalization.ValidationIssue.AzureSQLCredentialsWereNotProvidedForOperationalDatabase, ValidationCode = "Shared-ValidationIssue-B2F3898C", ResourceKey = "AzureSQLCredentialsWereNotProvidedForOperationalDatabase", ResourceFileName = "ValidationIssue", ResourceGroupName = "Shared" };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AzureSQLCredentialsWereNotProvidedForOperationalDatabase");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AzureSQLCredentialsWereNotProvidedForOperationalDatabase", System.Globalization.CultureInfo.InvariantCulture);
             return issue;
         }
 
@@ -113,7 +113,7 @@ namespace PelneRex.Shared.Validation
         {
             var issue = new ValidationIssue { Message = Globalization.ValidationIssue.BackfillFileNetworkPathContainsOneOrMoreIllegalCharacters, ValidationCode = "Shared-ValidationIssue-896163A8", ResourceKey = "BackfillFileNetworkPathContainsOneOrMoreIllegalCharacters", ResourceFileName = "ValidationIssue", ResourceGroupName = "Shared" };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("BackfillFileNetworkPathContainsOneOrMoreIllegalCharacters");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("BackfillFileNetworkPathContainsOneOrMoreIllegalCharacters", System.Globalization.CultureInfo.InvariantCulture);
             return issue;
         }
 
@@ -122,7 +122,7 @@ namespace PelneRex.Shared.Validation
         {
             var issue = new ValidationIssue { Message = Globalization.ValidationIssue.BCCIsNotSupportedByTheSelectedEmailChannel, ValidationCode = "Shared-ValidationIssue-1A139C47", ResourceKey = "BCCIsNotSupportedByTheSelectedEmailChannel", ResourceFileName = "ValidationIssue", ResourceGroupName = "Shared" };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("BCCIsNotSupportedByTheSelectedEmailChannel");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("BCCIsNotSupportedByTheSelectedEmailChannel", System.Globalization.CultureInfo.InvariantCulture);
             return issue;
         }
 
@@ -132,7 +132,7 @@ namespace PelneRex.Shared.Validation
             // No value is passed, so the message cannot report which border value was rejected.
             var issue = new ValidationIssue { Message = Globalization.ValidationIssue.BorderShouldBeGreaterThanOrEqualToZero, ValidationCode = "Shared-ValidationIssue-3D1790A7", ResourceKey = "BorderShouldBeGreaterThanOrEqualToZero", ResourceFileName = "ValidationIssue", ResourceGroupName = "Shared" };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("BorderShouldBeGreaterThanOrEqualToZero");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("BorderShouldBeGreaterThanOrEqualToZero", System.Globalization.CultureInfo.InvariantCulture);
             return issue;
         }
 
@@ -143,7 +143,7 @@ namespace PelneRex.Shared.Validation
             // in this class. They identify where ResourceKey is looked up.
             var issue = new ValidationIssue { Message = Globalization.ValidationIssue.CannotExcludeFieldFromSingleColumnFile, ValidationCode = "Shared-ValidationIssue-30BB0F3D", ResourceKey = "CannotExcludeFieldFromSingleColumnFile", ResourceFileName = "ValidationIssue", ResourceGroupName = "Shared" };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("CannotExcludeFieldFromSingleColumnFile");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("CannotExcludeFieldFromSingleColumnFile", System.Globalization.CultureInfo.InvariantCulture);
             return issue;
         }
 
@@ -197,7 +197,7 @@ namespace PelneRex.Shared.Validation
             // with separate codes, even though their wording overlaps.
             var issue = new ValidationIssue { Message = Globalization.ValidationIssue.CascadeDefinitionHistoryTableCannotStartWithANumericCharacter, ValidationCode = "Shared-ValidationIssue-D66C0C27", ResourceKey = "CascadeDefinitionHistoryTableCannotStartWithANumericCharacter", ResourceFileName = "ValidationIssue", ResourceGroupName = "Shared" };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("CascadeDefinitionHistoryTableCannotStartWithANumericCharacter");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("CascadeDefinitionHistoryTableCannotStartWithANumericCharacter", System.Globalization.CultureInfo.InvariantCulture);
             return issue;
         }
 
@@ -206,7 +206,7 @@ namespace PelneRex.Shared.Validation
         {
             var issue = new ValidationIssue { Message = Globalization.ValidationIssue.CascadeDefinitionHistoryTableContainsIllegalCharacters, ValidationCode = "Shared-ValidationIssue-5C217376", ResourceKey = "CascadeDefinitionHistoryTableContainsIllegalCharacters", ResourceFileName = "ValidationIssue", ResourceGroupName = "Shared" };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("CascadeDefinitionHistoryTableContainsIllegalCharacters");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("CascadeDefinitionHistoryTableContainsIllegalCharacters", System.Globalization.CultureInfo.InvariantCulture);
             return issue;
         }
 
@@ -219,7 +219,7 @@ namespace PelneRex.Shared.Validation
         {
             var issue = new ValidationIssue { Message = Globalization.ValidationIssue.CascadeDefinitionHistoryTableNameMustBeAMaximumOf50Characters, ValidationCode = "Shared-ValidationIssue-C8775F8B", ResourceKey = "CascadeDefinitionHistoryTableNameMustBeAMaximumOf50Characters", ResourceFileName = "ValidationIssue", ResourceGroupName = "Shared" };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("CascadeDefinitionHistoryTableNameMustBeAMaximumOf50Characters");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("CascadeDefinitionHistoryTableNameMustBeAMaximumOf50Characters", System.Globalization.CultureInfo.InvariantCulture);
             return issue;
         }
 
@@ -228,7 +228,7 @@ namespace PelneRex.Shared.Validation
         {
             var issue = new ValidationIssue { Message = Globalization.ValidationIssue.CascadeDefinitionHistoryTableStartsWithANumericValue, ValidationCode = "Shared-ValidationIssue-E81F8E8B", ResourceKey = "CascadeDefinitionHistoryTableStartsWithANumericValue", ResourceFileName = "ValidationIssue", ResourceGroupName = "Shared" };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("CascadeDefinitionHistoryTableStartsWithANumericValue");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("CascadeDefinitionHistoryTableStartsWithANumericValue", System.Globalization.CultureInfo.InvariantCulture);
             return issue;
         }
 
@@ -237,7 +237,7 @@ namespace PelneRex.Shared.Validation
         {
             var issue = new ValidationIssue { Message = Globalization.ValidationIssue.CascadeDefinitionKeyCannotStartWithANumericCharacter, ValidationCode = "Shared-ValidationIssue-1C6DDBD6", ResourceKey = "CascadeDefinitionKeyCannotStartWithANumericCharacter", ResourceFileName = "ValidationIssue", ResourceGroupName = "Shared" };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("CascadeDefinitionKeyCannotStartWithANumericCharacter");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("CascadeDefinitionKeyCannotStartWithANumericCharacter", System.Globalization.CultureInfo.InvariantCulture);
             return issue;
         }
 
@@ -248,7 +248,7 @@ namespace PelneRex.Shared.Validation
             // Message and InvariantMessage.
             var issue = new ValidationIssue { Message = Globalization.ValidationIssue.CascadeDefinitionKeyContainsIllegalCharacters, ValidationCode = "Shared-ValidationIssue-CED52E07", ResourceKey = "CascadeDefinitionKeyContainsIllegalCharacters", ResourceFileName = "ValidationIssue", ResourceGroupName = "Shared" };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("CascadeDefinitionKeyContainsIllegalCharacters");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("CascadeDefinitionKeyContainsIllegalCharacters", System.Globalization.CultureInfo.InvariantCulture);
             return issue;
         }
 
@@ -260,7 +260,7 @@ namespace PelneRex.Shared.Validation
         {
             var issue = new ValidationIssue { Message = Globalization.ValidationIssue.CascadeDefinitionKeyMustBeAMaximumOf100Characters, ValidationCode = "Shared-ValidationIssue-851E318B", ResourceKey = "CascadeDefinitionKeyMustBeAMaximumOf100Characters", ResourceFileName = "ValidationIssue", ResourceGroupName = "Shared" };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("CascadeDefinitionKeyMustBeAMaximumOf100Characters");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("CascadeDefinitionKeyMustBeAMaximumOf100Characters", System.Globalization.CultureInfo.InvariantCulture);
             return issue;
         }
 
@@ -269,7 +269,7 @@ namespace PelneRex.Shared.Validation
         {
             var issue = new ValidationIssue { Message = Globalization.ValidationIssue.CascadeDefinitionKeyStartsWithANumericValue, ValidationCode = "Shared-ValidationIssue-D77CE178", ResourceKey = "CascadeDefinitionKeyStartsWithANumericValue", ResourceFileName = "ValidationIssue", ResourceGroupName = "Shared" };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("CascadeDefinitionKeyStartsWithANumericValue");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("CascadeDefinitionKeyStartsWithANumericValue", System.Globalization.CultureInfo.InvariantCulture);
             return issue;
         }
 
@@ -306,7 +306,7 @@ namespace PelneRex.Shared.Validation
             // pass. Braces in the resource text therefore appear literally.
             var issue = new ValidationIssue { Message = Globalization.ValidationIssue.CellCodeFormatExceeds100CharactersInLength, ValidationCode = "Shared-ValidationIssue-A20B0D11", ResourceKey = "CellCodeFormatExceeds100CharactersInLength", ResourceFileName = "ValidationIssue", ResourceGroupName = "Shared" };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("CellCodeFormatExceeds100CharactersInLength");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("CellCodeFormatExceeds100CharactersInLength", System.Globalization.CultureInfo.InvariantCulture);
             return issue;
         }
 

@@ -134,7 +134,7 @@ namespace PelneRex.Shared.Validation
 				// GetString is used directly here with no formatting. If the key is missing,
 				// InvariantMessage becomes null rather than throwing, unlike the formatting
 				// factories.
-				returnedItem.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ChannelMustBeConfiguredWithAnExternalContentProviderInOrderToUseImageAssetsWithinTheEmailContent");
+				returnedItem.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ChannelMustBeConfiguredWithAnExternalContentProviderInOrderToUseImageAssetsWithinTheEmailContent", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return returnedItem;
 		}
@@ -153,7 +153,7 @@ namespace PelneRex.Shared.Validation
 			};
 			if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				returnedItem.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ChannelMustBeConfiguredWithAnExternalContentProviderInOrderToUseImageAssetsWithinTheMMSContent");
+				returnedItem.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ChannelMustBeConfiguredWithAnExternalContentProviderInOrderToUseImageAssetsWithinTheMMSContent", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return returnedItem;
 		}
@@ -264,7 +264,7 @@ namespace PelneRex.Shared.Validation
 			};
 			if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				returnedItem.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ChosenModelProjectIsCurrentlyInvalid");
+				returnedItem.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ChosenModelProjectIsCurrentlyInvalid", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return returnedItem;
 		}
@@ -283,7 +283,7 @@ namespace PelneRex.Shared.Validation
 			};
 			if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				returnedItem.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ChosenRuleIsNotOfAValidType");
+				returnedItem.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ChosenRuleIsNotOfAValidType", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return returnedItem;
 		}
@@ -306,7 +306,7 @@ namespace PelneRex.Shared.Validation
 			};
 			if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				returnedItem.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ClassNameCannotExceed100CharactersInLength");
+				returnedItem.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ClassNameCannotExceed100CharactersInLength", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return returnedItem;
 		}
@@ -325,7 +325,7 @@ namespace PelneRex.Shared.Validation
 			};
 			if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				returnedItem.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ClientIDHasNotBeenSet");
+				returnedItem.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ClientIDHasNotBeenSet", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return returnedItem;
 		}
@@ -348,7 +348,7 @@ namespace PelneRex.Shared.Validation
 			};
 			if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				returnedItem.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ClusterAdminUsernameIsEmpty");
+				returnedItem.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ClusterAdminUsernameIsEmpty", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return returnedItem;
 		}
@@ -367,7 +367,7 @@ namespace PelneRex.Shared.Validation
 			};
 			if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				returnedItem.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ClusterOperationalDatabaseMustResideOnTheLocalMachine");
+				returnedItem.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ClusterOperationalDatabaseMustResideOnTheLocalMachine", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return returnedItem;
 		}
@@ -386,7 +386,7 @@ namespace PelneRex.Shared.Validation
 			};
 			if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				returnedItem.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ClusterOperationalDatabaseServerNameIsEmpty");
+				returnedItem.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ClusterOperationalDatabaseServerNameIsEmpty", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return returnedItem;
 		}
@@ -405,7 +405,7 @@ namespace PelneRex.Shared.Validation
 			};
 			if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				returnedItem.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ColumnAttributeCannotBeSameAsTheRowAttribute");
+				returnedItem.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ColumnAttributeCannotBeSameAsTheRowAttribute", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return returnedItem;
 		}
@@ -424,7 +424,7 @@ namespace PelneRex.Shared.Validation
 			};
 			if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				returnedItem.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ColumnAttributeHasAConstantValueAndIsNotSupported");
+				returnedItem.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ColumnAttributeHasAConstantValueAndIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return returnedItem;
 		}
@@ -443,7 +443,7 @@ namespace PelneRex.Shared.Validation
 			};
 			if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				returnedItem.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ColumnAttributeMustBelongToSameDatabaseAsTheSpecifiedResolutionLevel");
+				returnedItem.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ColumnAttributeMustBelongToSameDatabaseAsTheSpecifiedResolutionLevel", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return returnedItem;
 		}
@@ -462,7 +462,7 @@ namespace PelneRex.Shared.Validation
 			};
 			if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				returnedItem.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ColumnAttributeMustBelongToTheSameDatabaseAsTheSpecifiedDocumentDatabaseDefinition");
+				returnedItem.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ColumnAttributeMustBelongToTheSameDatabaseAsTheSpecifiedDocumentDatabaseDefinition", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return returnedItem;
 		}
@@ -481,7 +481,7 @@ namespace PelneRex.Shared.Validation
 			};
 			if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				returnedItem.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ColumnAttributeTypeIsNotSupported");
+				returnedItem.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ColumnAttributeTypeIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return returnedItem;
 		}
@@ -500,7 +500,7 @@ namespace PelneRex.Shared.Validation
 			};
 			if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				returnedItem.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ColumnMustHaveADataTypeOfMap");
+				returnedItem.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ColumnMustHaveADataTypeOfMap", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return returnedItem;
 		}
@@ -519,7 +519,7 @@ namespace PelneRex.Shared.Validation
 			};
 			if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				returnedItem.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ColumnMustHaveADataTypeOfString");
+				returnedItem.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ColumnMustHaveADataTypeOfString", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return returnedItem;
 		}
@@ -538,7 +538,7 @@ namespace PelneRex.Shared.Validation
 			};
 			if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				returnedItem.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ColumnMustHaveADataTypeOfStringOrMap");
+				returnedItem.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ColumnMustHaveADataTypeOfStringOrMap", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return returnedItem;
 		}
@@ -561,7 +561,7 @@ namespace PelneRex.Shared.Validation
 			};
 			if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				returnedItem.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ConfiguredOfferDoesNotSupportTheSelectedChannel");
+				returnedItem.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ConfiguredOfferDoesNotSupportTheSelectedChannel", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return returnedItem;
 		}
@@ -580,7 +580,7 @@ namespace PelneRex.Shared.Validation
 			};
 			if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				returnedItem.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ConfiguredOfferHasValidationIssues");
+				returnedItem.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ConfiguredOfferHasValidationIssues", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return returnedItem;
 		}
@@ -603,7 +603,7 @@ namespace PelneRex.Shared.Validation
 			};
 			if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				returnedItem.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ConfigValueIsNotInValidTimeFormat");
+				returnedItem.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ConfigValueIsNotInValidTimeFormat", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			// Every factory returns a non-null issue. Only the InvariantMessage property may be
 			// left unset.

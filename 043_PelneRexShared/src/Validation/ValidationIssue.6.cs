@@ -61,7 +61,7 @@ namespace PelneRex.Shared.Validation
             };
             if (!PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("OtherDelimiterHasNotBeenConfigured");
+                validationIssue.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("OtherDelimiterHasNotBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -80,7 +80,7 @@ namespace PelneRex.Shared.Validation
             };
             if (!PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("OtherDelimiterMustBeAMaximumOfOneCharacter");
+                validationIssue.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("OtherDelimiterMustBeAMaximumOfOneCharacter", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -139,7 +139,7 @@ namespace PelneRex.Shared.Validation
             };
             if (!PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PageTitleIsRequired");
+                validationIssue.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PageTitleIsRequired", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -158,7 +158,7 @@ namespace PelneRex.Shared.Validation
             };
             if (!PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ParameterAttributesCannotBeUsedAsRowColumnOrHiddenAttributes");
+                validationIssue.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ParameterAttributesCannotBeUsedAsRowColumnOrHiddenAttributes", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -177,7 +177,7 @@ namespace PelneRex.Shared.Validation
             };
             if (!PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ParameterAttributesCannotBeUsedWithBandingAttributes");
+                validationIssue.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ParameterAttributesCannotBeUsedWithBandingAttributes", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -337,7 +337,7 @@ namespace PelneRex.Shared.Validation
             };
             if (!PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ParameterParenthesesDoNotContainAParameterIdAndName");
+                validationIssue.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ParameterParenthesesDoNotContainAParameterIdAndName", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -356,7 +356,7 @@ namespace PelneRex.Shared.Validation
             };
             if (!PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ParameterToCALMappingEntriesParameterNamesAreNotUnique");
+                validationIssue.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ParameterToCALMappingEntriesParameterNamesAreNotUnique", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -415,7 +415,7 @@ namespace PelneRex.Shared.Validation
             };
             if (!PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PercentageSamplingExceeds100ForSomeCells");
+                validationIssue.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PercentageSamplingExceeds100ForSomeCells", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -434,7 +434,7 @@ namespace PelneRex.Shared.Validation
             };
             if (!PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PersonalizationIsNotSupportedInLandingPage");
+                validationIssue.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PersonalizationIsNotSupportedInLandingPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -453,7 +453,7 @@ namespace PelneRex.Shared.Validation
             };
             if (!PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PivotTableContainsAtLeastOneAttributeTypeThatIsNotSupported");
+                validationIssue.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PivotTableContainsAtLeastOneAttributeTypeThatIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -472,7 +472,7 @@ namespace PelneRex.Shared.Validation
             };
             if (!PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PlanEndDateIsAfterTheTopParentPlanEndDate");
+                validationIssue.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PlanEndDateIsAfterTheTopParentPlanEndDate", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -491,7 +491,7 @@ namespace PelneRex.Shared.Validation
             };
             if (!PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PlanNameMustBeAMaximumOf100Characters");
+                validationIssue.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PlanNameMustBeAMaximumOf100Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -510,7 +510,7 @@ namespace PelneRex.Shared.Validation
             };
             if (!PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PlanRequiresAName");
+                validationIssue.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PlanRequiresAName", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -529,7 +529,7 @@ namespace PelneRex.Shared.Validation
             };
             if (!PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PlanSStartDateIsBeforeTheTopParentPlanStartDate");
+                validationIssue.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PlanSStartDateIsBeforeTheTopParentPlanStartDate", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -568,7 +568,7 @@ namespace PelneRex.Shared.Validation
             };
             if (!PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseAddAtLeastOneAttributeGroup");
+                validationIssue.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseAddAtLeastOneAttributeGroup", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -587,7 +587,7 @@ namespace PelneRex.Shared.Validation
             };
             if (!PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseAddAtLeastOneAttributeToTheTableContent");
+                validationIssue.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseAddAtLeastOneAttributeToTheTableContent", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }

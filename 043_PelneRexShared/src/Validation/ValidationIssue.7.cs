@@ -41,7 +41,7 @@ public partial class ValidationIssue : IValidationIssue, IResource, IInvariantMe
         // culture. Otherwise it stays unset, because Message already holds the text that would go
         // there.
         if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseEnsureTheFunctionAttributeIsFromTheSameDatabaseFromTheChosenAttribute");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseEnsureTheFunctionAttributeIsFromTheSameDatabaseFromTheChosenAttribute", System.Globalization.CultureInfo.InvariantCulture);
         // Each call returns a new instance, so a caller may change the returned issue without
         // affecting later calls.
         return issue;
@@ -68,7 +68,7 @@ public partial class ValidationIssue : IValidationIssue, IResource, IInvariantMe
         // Culture. A key missing from the resources leaves InvariantMessage null instead of
         // throwing.
         if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseEnsureTheHeatmapAttributeDiffersFromTheChosenAttribute");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseEnsureTheHeatmapAttributeDiffersFromTheChosenAttribute", System.Globalization.CultureInfo.InvariantCulture);
         return issue;
     }
 
@@ -90,7 +90,7 @@ public partial class ValidationIssue : IValidationIssue, IResource, IInvariantMe
         // If the key string here drifts from the property name used for Message, the two texts can
         // come from different entries.
         if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseEnsureTheHeatmapAttributeDiffersFromTheChosenFunctionAttribute");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseEnsureTheHeatmapAttributeDiffersFromTheChosenFunctionAttribute", System.Globalization.CultureInfo.InvariantCulture);
         return issue;
     }
 
@@ -112,7 +112,7 @@ public partial class ValidationIssue : IValidationIssue, IResource, IInvariantMe
         // The condition checks the resource class's Culture, not the thread's. Setting Culture on
         // the resource class changes whether this branch runs.
         if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseEnsureTheHeatmapAttributeIsFromTheSameDatabaseFromTheChosenAttribute");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseEnsureTheHeatmapAttributeIsFromTheSameDatabaseFromTheChosenAttribute", System.Globalization.CultureInfo.InvariantCulture);
         return issue;
     }
 
@@ -134,7 +134,7 @@ public partial class ValidationIssue : IValidationIssue, IResource, IInvariantMe
         // When both texts are present, Message and InvariantMessage may differ. A consumer should
         // not treat them as the same string.
         if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseEnsureTheHeatmapAttributeIsFromTheSameDatabaseFromTheChosenFunctionAttribute");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseEnsureTheHeatmapAttributeIsFromTheSameDatabaseFromTheChosenFunctionAttribute", System.Globalization.CultureInfo.InvariantCulture);
         return issue;
     }
 
@@ -156,7 +156,7 @@ public partial class ValidationIssue : IValidationIssue, IResource, IInvariantMe
         // The key is passed as a literal rather than through nameof, so a rename of the resource
         // entry is not caught at compile time.
         if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseEnsureWeightIsAssociatedWithEveryDecision");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseEnsureWeightIsAssociatedWithEveryDecision", System.Globalization.CultureInfo.InvariantCulture);
         return issue;
     }
 
@@ -178,7 +178,7 @@ public partial class ValidationIssue : IValidationIssue, IResource, IInvariantMe
         // This entry takes no argument, so the looked-up text is stored as is, with any braces
         // left untouched.
         if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseMakeSureEveryRuleToChartHasBeenAssignedASelectionRule");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseMakeSureEveryRuleToChartHasBeenAssignedASelectionRule", System.Globalization.CultureInfo.InvariantCulture);
         return issue;
     }
 
@@ -228,7 +228,7 @@ public partial class ValidationIssue : IValidationIssue, IResource, IInvariantMe
             ResourceGroupName = "Shared",
         };
         if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideADeliveryMethodForThisChannel");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideADeliveryMethodForThisChannel", System.Globalization.CultureInfo.InvariantCulture);
         return issue;
     }
 
@@ -248,7 +248,7 @@ public partial class ValidationIssue : IValidationIssue, IResource, IInvariantMe
             ResourceGroupName = "Shared",
         };
         if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAFileName");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAFileName", System.Globalization.CultureInfo.InvariantCulture);
         return issue;
     }
 
@@ -268,7 +268,7 @@ public partial class ValidationIssue : IValidationIssue, IResource, IInvariantMe
             ResourceGroupName = "Shared",
         };
         if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAFileNameForUploadedAsset");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAFileNameForUploadedAsset", System.Globalization.CultureInfo.InvariantCulture);
         return issue;
     }
 
@@ -288,7 +288,7 @@ public partial class ValidationIssue : IValidationIssue, IResource, IInvariantMe
             ResourceGroupName = "Shared",
         };
         if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAFolderToStoreThePlaceholderAttributes");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAFolderToStoreThePlaceholderAttributes", System.Globalization.CultureInfo.InvariantCulture);
         return issue;
     }
 
@@ -332,7 +332,7 @@ public partial class ValidationIssue : IValidationIssue, IResource, IInvariantMe
             ResourceGroupName = "Shared",
         };
         if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAGoalName");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAGoalName", System.Globalization.CultureInfo.InvariantCulture);
         return issue;
     }
 
@@ -352,7 +352,7 @@ public partial class ValidationIssue : IValidationIssue, IResource, IInvariantMe
             ResourceGroupName = "Shared",
         };
         if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAKeyValue");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAKeyValue", System.Globalization.CultureInfo.InvariantCulture);
         return issue;
     }
 
@@ -372,7 +372,7 @@ public partial class ValidationIssue : IValidationIssue, IResource, IInvariantMe
             ResourceGroupName = "Shared",
         };
         if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAListenerCollectionName");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAListenerCollectionName", System.Globalization.CultureInfo.InvariantCulture);
         return issue;
     }
 
@@ -394,7 +394,7 @@ public partial class ValidationIssue : IValidationIssue, IResource, IInvariantMe
             ResourceGroupName = "Shared",
         };
         if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideANameForTheAudienceSnapshot");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideANameForTheAudienceSnapshot", System.Globalization.CultureInfo.InvariantCulture);
         return issue;
     }
 
@@ -414,7 +414,7 @@ public partial class ValidationIssue : IValidationIssue, IResource, IInvariantMe
             ResourceGroupName = "Shared",
         };
         if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideANameForTheCellList");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideANameForTheCellList", System.Globalization.CultureInfo.InvariantCulture);
         return issue;
     }
 
@@ -434,7 +434,7 @@ public partial class ValidationIssue : IValidationIssue, IResource, IInvariantMe
             ResourceGroupName = "Shared",
         };
         if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideANameForTheGoalForTrackingPurposes");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideANameForTheGoalForTrackingPurposes", System.Globalization.CultureInfo.InvariantCulture);
         return issue;
     }
 
@@ -478,7 +478,7 @@ public partial class ValidationIssue : IValidationIssue, IResource, IInvariantMe
             ResourceGroupName = "Shared",
         };
         if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideANameForTheSubscriptionGroup");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideANameForTheSubscriptionGroup", System.Globalization.CultureInfo.InvariantCulture);
         return issue;
     }
 
@@ -498,7 +498,7 @@ public partial class ValidationIssue : IValidationIssue, IResource, IInvariantMe
             ResourceGroupName = "Shared",
         };
         if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAnExportTemplateForAuditing");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAnExportTemplateForAuditing", System.Globalization.CultureInfo.InvariantCulture);
         return issue;
     }
 
@@ -518,7 +518,7 @@ public partial class ValidationIssue : IValidationIssue, IResource, IInvariantMe
             ResourceGroupName = "Shared",
         };
         if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAnExportTemplateForBackfillFiles");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAnExportTemplateForBackfillFiles", System.Globalization.CultureInfo.InvariantCulture);
         return issue;
     }
 
@@ -538,7 +538,7 @@ public partial class ValidationIssue : IValidationIssue, IResource, IInvariantMe
             ResourceGroupName = "Shared",
         };
         if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAnExportTemplateForValidation");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAnExportTemplateForValidation", System.Globalization.CultureInfo.InvariantCulture);
         return issue;
     }
 
@@ -558,7 +558,7 @@ public partial class ValidationIssue : IValidationIssue, IResource, IInvariantMe
             ResourceGroupName = "Shared",
         };
         if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAnOfferHistoryCollectionName");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAnOfferHistoryCollectionName", System.Globalization.CultureInfo.InvariantCulture);
         return issue;
     }
 
@@ -578,7 +578,7 @@ public partial class ValidationIssue : IValidationIssue, IResource, IInvariantMe
             ResourceGroupName = "Shared",
         };
         if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideANoSQLDBCollectionDefinition");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideANoSQLDBCollectionDefinition", System.Globalization.CultureInfo.InvariantCulture);
         return issue;
     }
 
@@ -645,7 +645,7 @@ public partial class ValidationIssue : IValidationIssue, IResource, IInvariantMe
             ResourceGroupName = "Shared",
         };
         if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAtLeastTwoListAssets");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAtLeastTwoListAssets", System.Globalization.CultureInfo.InvariantCulture);
         return issue;
     }
 
@@ -667,7 +667,7 @@ public partial class ValidationIssue : IValidationIssue, IResource, IInvariantMe
             ResourceGroupName = "Shared",
         };
         if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAUniqueFileNameForTheDownloadedFile");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAUniqueFileNameForTheDownloadedFile", System.Globalization.CultureInfo.InvariantCulture);
         return issue;
     }
 

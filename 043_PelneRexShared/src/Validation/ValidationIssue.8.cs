@@ -119,7 +119,7 @@ public partial class ValidationIssue : IValidationIssue
         {
             // A null return from GetString is stored as null here, because no string.Format call
             // wraps it.
-            message.InvariantMessage = GlobalizationResources.ResourceManager.GetString("TheChannelFilterCannotUseAnAuxiliaryDatabaseResolutionLevel");
+            message.InvariantMessage = GlobalizationResources.ResourceManager.GetString("TheChannelFilterCannotUseAnAuxiliaryDatabaseResolutionLevel", System.Globalization.CultureInfo.InvariantCulture);
         }
         return message;
     }
@@ -199,7 +199,7 @@ public partial class ValidationIssue : IValidationIssue
         {
             // This stores the lookup result directly, so a missing key leaves null rather than
             // throwing.
-            message.InvariantMessage = GlobalizationResources.ResourceManager.GetString("TheChosenAttributeIsNotOfAValidType");
+            message.InvariantMessage = GlobalizationResources.ResourceManager.GetString("TheChosenAttributeIsNotOfAValidType", System.Globalization.CultureInfo.InvariantCulture);
         }
         return message;
     }
@@ -326,7 +326,7 @@ public partial class ValidationIssue : IValidationIssue
 
         if (!GlobalizationResources.Culture.IsInvariantUICulture())
         {
-            message.InvariantMessage = GlobalizationResources.ResourceManager.GetString("TheCustomDateFormatIsInvalidIssue");
+            message.InvariantMessage = GlobalizationResources.ResourceManager.GetString("TheCustomDateFormatIsInvalidIssue", System.Globalization.CultureInfo.InvariantCulture);
         }
         return message;
     }
@@ -380,7 +380,7 @@ public partial class ValidationIssue : IValidationIssue
 
         if (!GlobalizationResources.Culture.IsInvariantUICulture())
         {
-            message.InvariantMessage = GlobalizationResources.ResourceManager.GetString("TheCustomDateFormatIsMissingIssue");
+            message.InvariantMessage = GlobalizationResources.ResourceManager.GetString("TheCustomDateFormatIsMissingIssue", System.Globalization.CultureInfo.InvariantCulture);
         }
         return message;
     }
@@ -406,7 +406,7 @@ public partial class ValidationIssue : IValidationIssue
 
         if (!GlobalizationResources.Culture.IsInvariantUICulture())
         {
-            message.InvariantMessage = GlobalizationResources.ResourceManager.GetString("TheCustomEncodingShouldBeNoMoreThan100CharactersInLength");
+            message.InvariantMessage = GlobalizationResources.ResourceManager.GetString("TheCustomEncodingShouldBeNoMoreThan100CharactersInLength", System.Globalization.CultureInfo.InvariantCulture);
         }
         return message;
     }
@@ -431,7 +431,7 @@ public partial class ValidationIssue : IValidationIssue
 
         if (!GlobalizationResources.Culture.IsInvariantUICulture())
         {
-            message.InvariantMessage = GlobalizationResources.ResourceManager.GetString("TheCustomTimeFormatIsInvalid");
+            message.InvariantMessage = GlobalizationResources.ResourceManager.GetString("TheCustomTimeFormatIsInvalid", System.Globalization.CultureInfo.InvariantCulture);
         }
         return message;
     }
@@ -456,7 +456,7 @@ public partial class ValidationIssue : IValidationIssue
 
         if (!GlobalizationResources.Culture.IsInvariantUICulture())
         {
-            message.InvariantMessage = GlobalizationResources.ResourceManager.GetString("TheCustomTimeFormatIsMissing");
+            message.InvariantMessage = GlobalizationResources.ResourceManager.GetString("TheCustomTimeFormatIsMissing", System.Globalization.CultureInfo.InvariantCulture);
         }
         return message;
     }
@@ -530,7 +530,7 @@ public partial class ValidationIssue : IValidationIssue
 
         if (!GlobalizationResources.Culture.IsInvariantUICulture())
         {
-            message.InvariantMessage = GlobalizationResources.ResourceManager.GetString("TheDataManagementResourceMapIsMissing");
+            message.InvariantMessage = GlobalizationResources.ResourceManager.GetString("TheDataManagementResourceMapIsMissing", System.Globalization.CultureInfo.InvariantCulture);
         }
         return message;
     }
@@ -555,7 +555,7 @@ public partial class ValidationIssue : IValidationIssue
 
         if (!GlobalizationResources.Culture.IsInvariantUICulture())
         {
-            message.InvariantMessage = GlobalizationResources.ResourceManager.GetString("TheDataManagementResourceMapMustBe50CharactersOrLess");
+            message.InvariantMessage = GlobalizationResources.ResourceManager.GetString("TheDataManagementResourceMapMustBe50CharactersOrLess", System.Globalization.CultureInfo.InvariantCulture);
         }
         return message;
     }
@@ -580,7 +580,7 @@ public partial class ValidationIssue : IValidationIssue
 
         if (!GlobalizationResources.Culture.IsInvariantUICulture())
         {
-            message.InvariantMessage = GlobalizationResources.ResourceManager.GetString("TheDataManagementResourceMapMustBeUnique");
+            message.InvariantMessage = GlobalizationResources.ResourceManager.GetString("TheDataManagementResourceMapMustBeUnique", System.Globalization.CultureInfo.InvariantCulture);
         }
         return message;
     }
@@ -605,7 +605,7 @@ public partial class ValidationIssue : IValidationIssue
 
         if (!GlobalizationResources.Culture.IsInvariantUICulture())
         {
-            message.InvariantMessage = GlobalizationResources.ResourceManager.GetString("TheDateFormatProvidedCanHaveAMaximumOf100Characters");
+            message.InvariantMessage = GlobalizationResources.ResourceManager.GetString("TheDateFormatProvidedCanHaveAMaximumOf100Characters", System.Globalization.CultureInfo.InvariantCulture);
         }
         return message;
     }
@@ -655,7 +655,7 @@ public partial class ValidationIssue : IValidationIssue
 
         if (!GlobalizationResources.Culture.IsInvariantUICulture())
         {
-            message.InvariantMessage = GlobalizationResources.ResourceManager.GetString("TheDeduplicationAttributeIsOfAnInvalidType");
+            message.InvariantMessage = GlobalizationResources.ResourceManager.GetString("TheDeduplicationAttributeIsOfAnInvalidType", System.Globalization.CultureInfo.InvariantCulture);
         }
         return message;
     }

@@ -37,7 +37,7 @@ namespace PelneRex.Shared.Validation {
                 // the Culture property tested just above. The two lookups can therefore use
                 // different cultures. Returns null if the key is absent from every resource set on
                 // the fallback chain.
-                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheLengthOfTheFacebookPageNameExceeds100Characters");
+                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheLengthOfTheFacebookPageNameExceeds100Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
             // The caller receives Message in the selected language for display. InvariantMessage,
             // when set, gives a culture-neutral copy for logs or matching, and ValidationCode
@@ -65,7 +65,7 @@ namespace PelneRex.Shared.Validation {
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheLicenseActivationCodeIsMissing");
+                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheLicenseActivationCodeIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -119,7 +119,7 @@ namespace PelneRex.Shared.Validation {
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheListenerResolutionTableContainsIllegalCharacters");
+                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheListenerResolutionTableContainsIllegalCharacters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -167,7 +167,7 @@ namespace PelneRex.Shared.Validation {
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheListenerResolutionTableStartsWithANumericValue");
+                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheListenerResolutionTableStartsWithANumericValue", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -191,7 +191,7 @@ namespace PelneRex.Shared.Validation {
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheLowerValueOfARangeMustNotBeGreaterThanTheHigherValue");
+                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheLowerValueOfARangeMustNotBeGreaterThanTheHigherValue", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -213,7 +213,7 @@ namespace PelneRex.Shared.Validation {
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMaximumLengthOfTheOutputKeyFieldIs50Characters");
+                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMaximumLengthOfTheOutputKeyFieldIs50Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -235,7 +235,7 @@ namespace PelneRex.Shared.Validation {
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMaximumLengthOfTheOutputResultFieldIs50Characters");
+                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMaximumLengthOfTheOutputResultFieldIs50Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -257,7 +257,7 @@ namespace PelneRex.Shared.Validation {
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMaximumLengthOfThePostExecutionServiceNameIs1000Characters");
+                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMaximumLengthOfThePostExecutionServiceNameIs1000Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -279,7 +279,7 @@ namespace PelneRex.Shared.Validation {
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMaximumLengthOfTheRepositoryPathIs1000Characters");
+                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMaximumLengthOfTheRepositoryPathIs1000Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -301,7 +301,7 @@ namespace PelneRex.Shared.Validation {
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMaximumLengthPermittedForAColumnCSSStyleOverrideIs1000Characters");
+                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMaximumLengthPermittedForAColumnCSSStyleOverrideIs1000Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -323,7 +323,7 @@ namespace PelneRex.Shared.Validation {
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMaximumLengthPermittedForAHeaderCSSStyleOverrideIs1000Characters");
+                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMaximumLengthPermittedForAHeaderCSSStyleOverrideIs1000Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -345,7 +345,7 @@ namespace PelneRex.Shared.Validation {
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMaximumLengthPermittedForARowCSSStyleOverrideIs1000Characters");
+                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMaximumLengthPermittedForARowCSSStyleOverrideIs1000Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -367,7 +367,7 @@ namespace PelneRex.Shared.Validation {
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMaximumLengthPermittedForATableCSSStyleOverrideIs1000Characters");
+                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMaximumLengthPermittedForATableCSSStyleOverrideIs1000Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -391,7 +391,7 @@ namespace PelneRex.Shared.Validation {
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMaxSampleShouldBeAValueGreaterThanTheFinalSample");
+                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMaxSampleShouldBeAValueGreaterThanTheFinalSample", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -415,7 +415,7 @@ namespace PelneRex.Shared.Validation {
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMaxSampleShouldBeAValueGreaterThanZeroAndLessThanOrEqualTo100");
+                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMaxSampleShouldBeAValueGreaterThanZeroAndLessThanOrEqualTo100", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -594,7 +594,7 @@ namespace PelneRex.Shared.Validation {
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMessageListNameCannotExceed100CharactersInLength");
+                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMessageListNameCannotExceed100CharactersInLength", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }

@@ -94,7 +94,7 @@ public string InvariantMessage { get; set; } = string.Empty;
         {
             // A missing key makes GetString return null, so InvariantMessage becomes null rather
             // than empty, unlike its property default.
-            failure.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ACascadeDefinitionHistoryTableNameIsRequired");
+            failure.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ACascadeDefinitionHistoryTableNameIsRequired", System.Globalization.CultureInfo.InvariantCulture);
         }
         return failure;
     }
@@ -116,7 +116,7 @@ public string InvariantMessage { get; set; } = string.Empty;
         };
         if (!(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()))
         {
-            failure.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ACascadeDefinitionKeyIsRequired");
+            failure.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ACascadeDefinitionKeyIsRequired", System.Globalization.CultureInfo.InvariantCulture);
         }
         return failure;
     }
@@ -216,7 +216,7 @@ public string InvariantMessage { get; set; } = string.Empty;
         };
         if (!(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()))
         {
-            failure.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AdditionalCachesAdditionalCacheNamesAreNotUnique");
+            failure.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AdditionalCachesAdditionalCacheNamesAreNotUnique", System.Globalization.CultureInfo.InvariantCulture);
         }
         return failure;
     }
@@ -238,7 +238,7 @@ public string InvariantMessage { get; set; } = string.Empty;
         };
         if (!(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()))
         {
-            failure.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AdditionalKeysKeysAreNotUnique");
+            failure.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AdditionalKeysKeysAreNotUnique", System.Globalization.CultureInfo.InvariantCulture);
         }
         return failure;
     }
@@ -260,7 +260,7 @@ public string InvariantMessage { get; set; } = string.Empty;
         };
         if (!(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()))
         {
-            failure.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AdditionalKeywordsCanBeNoMoreThan20CharactersInLength");
+            failure.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AdditionalKeywordsCanBeNoMoreThan20CharactersInLength", System.Globalization.CultureInfo.InvariantCulture);
         }
         return failure;
     }
@@ -282,7 +282,7 @@ public string InvariantMessage { get; set; } = string.Empty;
         };
         if (!(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()))
         {
-            failure.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AdditionalKeywordsCannotBeBlank");
+            failure.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AdditionalKeywordsCannotBeBlank", System.Globalization.CultureInfo.InvariantCulture);
         }
         return failure;
     }
@@ -304,7 +304,7 @@ public string InvariantMessage { get; set; } = string.Empty;
         };
         if (!(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()))
         {
-            failure.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ADeduplicationAttributeIsRequired");
+            failure.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ADeduplicationAttributeIsRequired", System.Globalization.CultureInfo.InvariantCulture);
         }
         return failure;
     }
@@ -326,7 +326,7 @@ public string InvariantMessage { get; set; } = string.Empty;
         };
         if (!(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()))
         {
-            failure.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ADimensionContainsDuplicateSelectedValues");
+            failure.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ADimensionContainsDuplicateSelectedValues", System.Globalization.CultureInfo.InvariantCulture);
         }
         return failure;
     }
@@ -348,7 +348,7 @@ public string InvariantMessage { get; set; } = string.Empty;
         };
         if (!(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()))
         {
-            failure.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AFilenameFormatHasNotBeenDefined");
+            failure.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AFilenameFormatHasNotBeenDefined", System.Globalization.CultureInfo.InvariantCulture);
         }
         return failure;
     }
@@ -370,7 +370,7 @@ public string InvariantMessage { get; set; } = string.Empty;
         };
         if (!(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()))
         {
-            failure.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AFilenameFormatOverrideHasNotBeenProvided");
+            failure.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AFilenameFormatOverrideHasNotBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return failure;
     }
@@ -392,7 +392,7 @@ public string InvariantMessage { get; set; } = string.Empty;
         };
         if (!(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()))
         {
-            failure.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AggregateAttributesCannotBeUsedAsRowColumnOrHiddenAttribute");
+            failure.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AggregateAttributesCannotBeUsedAsRowColumnOrHiddenAttribute", System.Globalization.CultureInfo.InvariantCulture);
         }
         return failure;
     }
@@ -414,7 +414,7 @@ public string InvariantMessage { get; set; } = string.Empty;
         };
         if (!(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()))
         {
-            failure.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AKeyHasBeenSelectedWithAnAlwaysInsertLoadStrategy");
+            failure.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AKeyHasBeenSelectedWithAnAlwaysInsertLoadStrategy", System.Globalization.CultureInfo.InvariantCulture);
         }
         return failure;
     }
@@ -436,7 +436,7 @@ public string InvariantMessage { get; set; } = string.Empty;
         };
         if (!(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()))
         {
-            failure.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AllAttributesMustBelongToTheSameDatabaseAsTheSpecifiedResolutionLevel");
+            failure.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AllAttributesMustBelongToTheSameDatabaseAsTheSpecifiedResolutionLevel", System.Globalization.CultureInfo.InvariantCulture);
         }
         return failure;
     }
@@ -458,7 +458,7 @@ public string InvariantMessage { get; set; } = string.Empty;
         };
         if (!(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()))
         {
-            failure.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AllAttributesShouldHaveAPaddingCharacterDefined");
+            failure.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AllAttributesShouldHaveAPaddingCharacterDefined", System.Globalization.CultureInfo.InvariantCulture);
         }
         return failure;
     }
@@ -480,7 +480,7 @@ public string InvariantMessage { get; set; } = string.Empty;
         };
         if (!(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()))
         {
-            failure.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AllAudienceDefinitionMetadataMustHaveADefaultValueIfTheValueIsRequired");
+            failure.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AllAudienceDefinitionMetadataMustHaveADefaultValueIfTheValueIsRequired", System.Globalization.CultureInfo.InvariantCulture);
         }
         return failure;
     }
@@ -502,7 +502,7 @@ public string InvariantMessage { get; set; } = string.Empty;
         };
         if (!(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()))
         {
-            failure.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AllBandsRequireAName");
+            failure.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AllBandsRequireAName", System.Globalization.CultureInfo.InvariantCulture);
         }
         return failure;
     }
@@ -546,7 +546,7 @@ public string InvariantMessage { get; set; } = string.Empty;
         };
         if (!(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()))
         {
-            failure.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AllColumnNamesMustBeUnique");
+            failure.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AllColumnNamesMustBeUnique", System.Globalization.CultureInfo.InvariantCulture);
         }
         return failure;
     }
@@ -568,7 +568,7 @@ public string InvariantMessage { get; set; } = string.Empty;
         };
         if (!(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()))
         {
-            failure.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AllColumnsMustBeConfiguredWithAnAttribute");
+            failure.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AllColumnsMustBeConfiguredWithAnAttribute", System.Globalization.CultureInfo.InvariantCulture);
         }
         return failure;
     }
@@ -590,7 +590,7 @@ public string InvariantMessage { get; set; } = string.Empty;
         };
         if (!(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()))
         {
-            failure.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AllDiscreteBandsRequireAtLeastOneValue");
+            failure.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AllDiscreteBandsRequireAtLeastOneValue", System.Globalization.CultureInfo.InvariantCulture);
         }
         return failure;
     }
@@ -612,7 +612,7 @@ public string InvariantMessage { get; set; } = string.Empty;
         };
         if (!(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()))
         {
-            failure.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AllFieldTypesMustBeDefined");
+            failure.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AllFieldTypesMustBeDefined", System.Globalization.CultureInfo.InvariantCulture);
         }
         return failure;
     }
@@ -656,7 +656,7 @@ public string InvariantMessage { get; set; } = string.Empty;
         };
         if (!(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()))
         {
-            failure.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AllQueryAttributesMustHaveSameTargetTable");
+            failure.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AllQueryAttributesMustHaveSameTargetTable", System.Globalization.CultureInfo.InvariantCulture);
         }
         return failure;
     }
@@ -678,7 +678,7 @@ public string InvariantMessage { get; set; } = string.Empty;
         };
         if (!(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()))
         {
-            failure.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AllRangeBandsMustHaveALowerLimitOrAHigherLimitOrBoth");
+            failure.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AllRangeBandsMustHaveALowerLimitOrAHigherLimitOrBoth", System.Globalization.CultureInfo.InvariantCulture);
         }
         return failure;
     }
@@ -700,7 +700,7 @@ public string InvariantMessage { get; set; } = string.Empty;
         };
         if (!(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()))
         {
-            failure.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AllRelativeDateBandsMustHaveALowerLimitOrAHigherLimitOrBoth");
+            failure.InvariantMessage = global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AllRelativeDateBandsMustHaveALowerLimitOrAHigherLimitOrBoth", System.Globalization.CultureInfo.InvariantCulture);
         }
         return failure;
     }

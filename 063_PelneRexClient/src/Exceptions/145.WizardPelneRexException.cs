@@ -148,7 +148,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Wizard.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRexExceptions.Wizard.ResourceManager.GetString("FailedToAddWizardActivityProvided");
+                exception2.InvariantMessage = PelneRexExceptions.Wizard.ResourceManager.GetString("FailedToAddWizardActivityProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<WizardPelneRexException>();
         }
@@ -177,7 +177,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Wizard.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRexExceptions.Wizard.ResourceManager.GetString("FailedToContinueToNextActivityInWizard");
+                exception2.InvariantMessage = PelneRexExceptions.Wizard.ResourceManager.GetString("FailedToContinueToNextActivityInWizard", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<WizardPelneRexException>();
         }
@@ -206,7 +206,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Wizard.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRexExceptions.Wizard.ResourceManager.GetString("FailedToDetermineIfWizardChooserActivityCanComplete");
+                exception2.InvariantMessage = PelneRexExceptions.Wizard.ResourceManager.GetString("FailedToDetermineIfWizardChooserActivityCanComplete", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<WizardPelneRexException>();
         }
@@ -235,7 +235,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Wizard.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRexExceptions.Wizard.ResourceManager.GetString("FailedToGoBackToPreviousActivityInWorkflow");
+                exception2.InvariantMessage = PelneRexExceptions.Wizard.ResourceManager.GetString("FailedToGoBackToPreviousActivityInWorkflow", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<WizardPelneRexException>();
         }
@@ -264,7 +264,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Wizard.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRexExceptions.Wizard.ResourceManager.GetString("FailedToInitializeWorkflowPanel");
+                exception2.InvariantMessage = PelneRexExceptions.Wizard.ResourceManager.GetString("FailedToInitializeWorkflowPanel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<WizardPelneRexException>();
         }

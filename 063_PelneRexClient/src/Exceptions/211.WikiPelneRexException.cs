@@ -119,7 +119,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // GetString with no culture argument reads the invariant resource here, giving an
                 // English copy for logs alongside the translated Message.
-                exception2.InvariantMessage = PelneRexExceptions.Wiki.ResourceManager.GetString("FailedToClearLinkedFiles");
+                exception2.InvariantMessage = PelneRexExceptions.Wiki.ResourceManager.GetString("FailedToClearLinkedFiles", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Every factory ends with AddMetadata after all properties are set, so the metadata
             // reflects the final code and key.
@@ -150,7 +150,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Wiki.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRexExceptions.Wiki.ResourceManager.GetString("FailedToClearWikiBrowser");
+                exception2.InvariantMessage = PelneRexExceptions.Wiki.ResourceManager.GetString("FailedToClearWikiBrowser", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<WikiPelneRexException>();
         }
@@ -179,7 +179,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Wiki.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRexExceptions.Wiki.ResourceManager.GetString("FailedToNavigateToPageProvided");
+                exception2.InvariantMessage = PelneRexExceptions.Wiki.ResourceManager.GetString("FailedToNavigateToPageProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<WikiPelneRexException>();
         }
@@ -208,7 +208,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Wiki.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRexExceptions.Wiki.ResourceManager.GetString("FailedToRefreshWikiBrowser");
+                exception2.InvariantMessage = PelneRexExceptions.Wiki.ResourceManager.GetString("FailedToRefreshWikiBrowser", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<WikiPelneRexException>();
         }
@@ -237,7 +237,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Wiki.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRexExceptions.Wiki.ResourceManager.GetString("FailedToUpdateIsViewingDefaultWikiPage");
+                exception2.InvariantMessage = PelneRexExceptions.Wiki.ResourceManager.GetString("FailedToUpdateIsViewingDefaultWikiPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<WikiPelneRexException>();
         }
@@ -266,7 +266,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Wiki.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRexExceptions.Wiki.ResourceManager.GetString("FailedToUpdateLinkedFilesForCurrentWikiPageBeingViewedInBrowser");
+                exception2.InvariantMessage = PelneRexExceptions.Wiki.ResourceManager.GetString("FailedToUpdateLinkedFilesForCurrentWikiPageBeingViewedInBrowser", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<WikiPelneRexException>();
         }

@@ -147,7 +147,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The key passed here must match the property name, including its lower-case
                 // letters after the first.
-                exception.InvariantMessage = PelneRexExceptions.XamlToHtmlParser.ResourceManager.GetString("GetnextcharacterMethodCalledAtEndOfStream");
+                exception.InvariantMessage = PelneRexExceptions.XamlToHtmlParser.ResourceManager.GetString("GetnextcharacterMethodCalledAtEndOfStream", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<XamlToHtmlParserPelneRexException>();
         }

@@ -103,7 +103,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The string passed to GetString must match the ResourceKey set above exactly. A
                 // different string returns null, and InvariantMessage is then null.
-                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("CannotModifySystemDefinedGroups");
+                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("CannotModifySystemDefinedGroups", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is called last, after every property has been set, so it sees the final
             // code and key rather than the constructor defaults.
@@ -125,7 +125,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("CouldNotUnlockThisUserAccount");
+                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("CouldNotUnlockThisUserAccount", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -149,7 +149,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.Culture))
             {
-                exception_.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("FailedToChangeUsersProfilePicture");
+                exception_.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("FailedToChangeUsersProfilePicture", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata();
         }
@@ -173,7 +173,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.Culture))
             {
-                exception_.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("FailedToClearManagedList");
+                exception_.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("FailedToClearManagedList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata();
         }
@@ -193,7 +193,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.Culture))
             {
-                exception_.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("FailedToClearManagedListDefaultValue");
+                exception_.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("FailedToClearManagedListDefaultValue", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata();
         }
@@ -213,7 +213,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.Culture))
             {
-                exception_.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("FailedToClearTheValueList");
+                exception_.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("FailedToClearTheValueList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata();
         }
@@ -233,7 +233,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.Culture))
             {
-                exception_.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("FailedToClearTheValueListDefaultValue");
+                exception_.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("FailedToClearTheValueListDefaultValue", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata();
         }
@@ -253,7 +253,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.Culture))
             {
-                exception_.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("FailedToInitializeTagsConfigurationPageAfterItHasBeenShown");
+                exception_.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("FailedToInitializeTagsConfigurationPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata();
         }
@@ -278,7 +278,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.Culture))
             {
-                exception_.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("FailedToIntiailseUserGroupsConfigurationPage");
+                exception_.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("FailedToIntiailseUserGroupsConfigurationPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata();
         }
@@ -298,7 +298,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.Culture))
             {
-                exception_.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("FailedToRetrieveUsersAndGroupsFromServer");
+                exception_.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("FailedToRetrieveUsersAndGroupsFromServer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata();
         }
@@ -322,7 +322,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.Culture))
             {
-                exception_.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("FailedToStartLoadingUserRolesAndGroupsFromServer");
+                exception_.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("FailedToStartLoadingUserRolesAndGroupsFromServer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata();
         }
@@ -342,7 +342,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.Culture))
             {
-                exception_.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("FailedToStartLoadingUsersAndGroupsFromServer");
+                exception_.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("FailedToStartLoadingUsersAndGroupsFromServer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata();
         }
@@ -362,7 +362,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.Culture))
             {
-                exception_.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("FailedToUpdateListOfPermissionsBasedOnSelectedGroups");
+                exception_.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("FailedToUpdateListOfPermissionsBasedOnSelectedGroups", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata();
         }
@@ -382,7 +382,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.Culture))
             {
-                exception_.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("FailedToUpdateSelectedDetails");
+                exception_.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("FailedToUpdateSelectedDetails", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata();
         }
@@ -406,7 +406,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("NewTagsCannotBeAddedToDeletedTags");
+                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("NewTagsCannotBeAddedToDeletedTags", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -426,7 +426,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("PleaseChooseFolderForUser");
+                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("PleaseChooseFolderForUser", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -446,7 +446,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("PleaseEnterEmailForUser");
+                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("PleaseEnterEmailForUser", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -466,7 +466,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("PleaseEnterFullNameForUser");
+                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("PleaseEnterFullNameForUser", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -486,7 +486,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("PleaseEnterNameForUserGroup");
+                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("PleaseEnterNameForUserGroup", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -510,7 +510,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.Culture))
             {
-                exception_.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("PleaseEnterPassword");
+                exception_.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("PleaseEnterPassword", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata();
         }
@@ -530,7 +530,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("PleaseEnterUsername");
+                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("PleaseEnterUsername", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -550,7 +550,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("PleaseEnterValidEmailAddress");
+                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("PleaseEnterValidEmailAddress", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -574,7 +574,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.Culture))
             {
-                exception_.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("PleaseMakeSureTwoPasswordsAreSame");
+                exception_.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("PleaseMakeSureTwoPasswordsAreSame", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata();
         }
@@ -594,7 +594,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.Culture))
             {
-                exception_.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("PleaseSelectAtLeastOnePermissionForUserGroup");
+                exception_.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("PleaseSelectAtLeastOnePermissionForUserGroup", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata();
         }
@@ -614,7 +614,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("ThisTagHasAlreadyBeenMarkedForDeletion");
+                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("ThisTagHasAlreadyBeenMarkedForDeletion", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -634,7 +634,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("UserDoesNotHaveAccessToThisFolder");
+                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("UserDoesNotHaveAccessToThisFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -658,7 +658,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("UsersCannotBeCreatedAsSystemConfigurationSettingUsersfolderidHasNotBeenSet");
+                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("UsersCannotBeCreatedAsSystemConfigurationSettingUsersfolderidHasNotBeenSet", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -712,7 +712,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("YouCannotSortOnValueColumn");
+                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("YouCannotSortOnValueColumn", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }

@@ -100,7 +100,7 @@ namespace PelneRex.Client.Exceptions
                 // The lookup uses the plain resource name with no culture argument. The string
                 // must match ResourceKey and the property name exactly, or GetString finds
                 // nothing.
-                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("AttributebuilderbandsAttributeBuilderIsBeingInitializedUsingSomethingOtherThanAttributebandsInstance");
+                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("AttributebuilderbandsAttributeBuilderIsBeingInitializedUsingSomethingOtherThanAttributebandsInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
             // InvariantMessage is set before AddMetadata, so that step sees the finished object.
             return ex.AddMetadata();
@@ -121,7 +121,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("ComparisonAttributeTryingToBeUsedToViewConstantCriterionBuilderIsNotAttributeconstant");
+                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("ComparisonAttributeTryingToBeUsedToViewConstantCriterionBuilderIsNotAttributeconstant", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -141,7 +141,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("CriterionbuilderlistBuilderOnlyWorksWithCriterionattributeinlist");
+                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("CriterionbuilderlistBuilderOnlyWorksWithCriterionattributeinlist", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -161,7 +161,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("CriterionReturnedFromGetUpdatedCriterionIsNullAndCannotBeUsed");
+                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("CriterionReturnedFromGetUpdatedCriterionIsNullAndCannotBeUsed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -182,7 +182,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToBuildAttributeaggregateAttribute");
+                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToBuildAttributeaggregateAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -199,7 +199,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToBuildAttributecolumn");
+                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToBuildAttributecolumn", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -216,7 +216,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToBuildAttributeexistsAttribute");
+                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToBuildAttributeexistsAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -237,7 +237,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToBuildAttributeflagAttribute");
+                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToBuildAttributeflagAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -254,7 +254,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToBuildAttributemapitem");
+                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToBuildAttributemapitem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -271,7 +271,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToBuildAttributeparameterAttribute");
+                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToBuildAttributeparameterAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -288,7 +288,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToBuildFunctionAttribute");
+                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToBuildFunctionAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -310,7 +310,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToCreateAttributebuilderwindow");
+                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToCreateAttributebuilderwindow", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -327,7 +327,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToFinishAttributeBuilder");
+                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToFinishAttributeBuilder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -344,7 +344,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToHandOnbackbuttonclickedEvent");
+                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToHandOnbackbuttonclickedEvent", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -361,7 +361,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToInitializeAttributeBuilder");
+                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToInitializeAttributeBuilder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -378,7 +378,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToInitializeCriterionBuilder");
+                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToInitializeCriterionBuilder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -395,7 +395,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToInitializeStartPage");
+                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToInitializeStartPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -412,7 +412,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToRetrieveValuesForAttribute");
+                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToRetrieveValuesForAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -429,7 +429,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToSetUpBuilderToAddCustomSqlQueryToCriteria");
+                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToSetUpBuilderToAddCustomSqlQueryToCriteria", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -446,7 +446,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToSetUpBuilderToAddSelectionRuleToCriteriaList");
+                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToSetUpBuilderToAddSelectionRuleToCriteriaList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -463,7 +463,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToUpdateControlsOnDataComparisonBuilder");
+                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToUpdateControlsOnDataComparisonBuilder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -480,7 +480,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToUpdateCriterionToCreate");
+                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToUpdateCriterionToCreate", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -497,7 +497,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToUpdateListOfQueryFunctionsFromCurrentDatabase");
+                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToUpdateListOfQueryFunctionsFromCurrentDatabase", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -514,7 +514,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToUpdateOrCreateNewStringSearchCriterion");
+                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToUpdateOrCreateNewStringSearchCriterion", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -531,7 +531,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToUpdateSummaryText");
+                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToUpdateSummaryText", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -548,7 +548,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToUpdateViewOfSelectedValuesToShowhideRawValue");
+                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToUpdateViewOfSelectedValuesToShowhideRawValue", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -565,7 +565,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToValidateAggregateAttribute");
+                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToValidateAggregateAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -582,7 +582,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToValidateRawSqlAttribute");
+                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToValidateRawSqlAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -625,7 +625,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToViewChosenFunction");
+                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToViewChosenFunction", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -646,7 +646,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("RawSqlAttributeBuilderIsBeingInitializedUsingSomethingOtherThanAttributerawsqlInstance");
+                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("RawSqlAttributeBuilderIsBeingInitializedUsingSomethingOtherThanAttributerawsqlInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -667,7 +667,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("UnknownErrorOccurredWhileCreatingNewAttribute");
+                ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("UnknownErrorOccurredWhileCreatingNewAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }

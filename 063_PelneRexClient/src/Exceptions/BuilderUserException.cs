@@ -151,7 +151,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // Without string.Format, the invariant copy is the raw resource text for the same
                 // key.
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("CannotEditSelectionRuleCriterionThroughBuilder");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("CannotEditSelectionRuleCriterionThroughBuilder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BuilderUserException>();
         }
@@ -169,7 +169,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("ConfigurationOfThisAttributeIsNotCurrentlySupported");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("ConfigurationOfThisAttributeIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BuilderUserException>();
         }
@@ -187,7 +187,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("ExistsCriterionCannotBeEdited");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("ExistsCriterionCannotBeEdited", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BuilderUserException>();
         }
@@ -212,7 +212,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FailedToAddNewCustomValueToListOfSelectedValues");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FailedToAddNewCustomValueToListOfSelectedValues", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BuilderUserException>();
         }
@@ -230,7 +230,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FailedToAddSelectedValuesToList");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FailedToAddSelectedValuesToList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BuilderUserException>();
         }
@@ -248,7 +248,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FailedToCopySelectedValuesToClipboard");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FailedToCopySelectedValuesToClipboard", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BuilderUserException>();
         }
@@ -266,7 +266,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FailedToDisplayPopupToAddCustomValueToListOfSelectedValues");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FailedToDisplayPopupToAddCustomValueToListOfSelectedValues", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BuilderUserException>();
         }
@@ -284,7 +284,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FailedToPasteClipboardAsSelectedValues");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FailedToPasteClipboardAsSelectedValues", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BuilderUserException>();
         }
@@ -302,7 +302,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FailedToRemoveSelectedBands");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FailedToRemoveSelectedBands", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BuilderUserException>();
         }
@@ -320,7 +320,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FailedToRemoveSelectedValuesFromList");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FailedToRemoveSelectedValuesFromList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BuilderUserException>();
         }
@@ -338,7 +338,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FailedToRetrieveValuesForAttribute");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FailedToRetrieveValuesForAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BuilderUserException>();
         }
@@ -356,7 +356,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FailedToStartCreatingAttributes");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FailedToStartCreatingAttributes", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BuilderUserException>();
         }
@@ -374,7 +374,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FolderSpecifiedDoesNotExist");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FolderSpecifiedDoesNotExist", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BuilderUserException>();
         }
@@ -392,7 +392,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FunctionColumnCannotHaveStringDataType");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FunctionColumnCannotHaveStringDataType", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BuilderUserException>();
         }
@@ -410,7 +410,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("ModeIsInvalidForThisDateComparison");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("ModeIsInvalidForThisDateComparison", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BuilderUserException>();
         }
@@ -453,7 +453,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("OneOfValuesCouldNotBeConvertedToCorrectDataType");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("OneOfValuesCouldNotBeConvertedToCorrectDataType", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BuilderUserException>();
         }
@@ -471,7 +471,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("OnlyRulesTargettingSQLDatabaseCanBeUsedInThisContext");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("OnlyRulesTargettingSQLDatabaseCanBeUsedInThisContext", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BuilderUserException>();
         }
@@ -489,7 +489,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseChooseAtLeastOneColumnToCreateNewAttributes");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseChooseAtLeastOneColumnToCreateNewAttributes", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BuilderUserException>();
         }
@@ -507,7 +507,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseChooseColumnForAttribute");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseChooseColumnForAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BuilderUserException>();
         }
@@ -525,7 +525,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseChooseFolderToSaveNewAttributes");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseChooseFolderToSaveNewAttributes", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BuilderUserException>();
         }
@@ -543,7 +543,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseChooseLengthGreaterThan0ForStringAttributes");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseChooseLengthGreaterThan0ForStringAttributes", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BuilderUserException>();
         }
@@ -561,7 +561,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseChooseSelectionRule");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseChooseSelectionRule", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BuilderUserException>();
         }
@@ -579,7 +579,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseLoadTranslationValuesBeforeMakingChangesToThisCriterion");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseLoadTranslationValuesBeforeMakingChangesToThisCriterion", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BuilderUserException>();
         }
@@ -597,7 +597,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseLoadValuesBeforeMakingChangesToThisCriterion");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseLoadValuesBeforeMakingChangesToThisCriterion", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BuilderUserException>();
         }
@@ -637,7 +637,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseProvideAttributeToCompareTo");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseProvideAttributeToCompareTo", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BuilderUserException>();
         }
@@ -655,7 +655,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseProvideConstantValueForComparison");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseProvideConstantValueForComparison", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BuilderUserException>();
         }
@@ -673,7 +673,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseProvideEndValue");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseProvideEndValue", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BuilderUserException>();
         }
@@ -691,7 +691,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseProvideIntervalAmount");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseProvideIntervalAmount", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BuilderUserException>();
         }
@@ -709,7 +709,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseProvideNameForAttribute");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseProvideNameForAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BuilderUserException>();
         }
@@ -727,7 +727,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseProvideSqlExpressionForAttribute");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseProvideSqlExpressionForAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BuilderUserException>();
         }
@@ -745,7 +745,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseProvideStartValue");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseProvideStartValue", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BuilderUserException>();
         }
@@ -767,7 +767,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseProvideTranslationForComparison");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseProvideTranslationForComparison", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BuilderUserException>();
         }
@@ -785,7 +785,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseSelectAggregateFunctionColumn");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseSelectAggregateFunctionColumn", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BuilderUserException>();
         }
@@ -803,7 +803,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseSelectAtLeastOneValueFromList");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseSelectAtLeastOneValueFromList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BuilderUserException>();
         }
@@ -821,7 +821,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseSelectFunctionToUse");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseSelectFunctionToUse", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BuilderUserException>();
         }
@@ -839,7 +839,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseSelectKeyToAggregateBy");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseSelectKeyToAggregateBy", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BuilderUserException>();
         }
@@ -857,7 +857,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseSelectLinkedTableForAttribute");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseSelectLinkedTableForAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BuilderUserException>();
         }
@@ -875,7 +875,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseSelectTableFromWhichToAggregateInformation");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseSelectTableFromWhichToAggregateInformation", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BuilderUserException>();
         }
@@ -897,7 +897,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseSelectTargetTableForAttribute");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseSelectTargetTableForAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BuilderUserException>();
         }
@@ -915,7 +915,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseValidateCustomFunctionBeforeFinishing");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseValidateCustomFunctionBeforeFinishing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BuilderUserException>();
         }
@@ -933,7 +933,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseValidateSql");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseValidateSql", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BuilderUserException>();
         }
@@ -951,7 +951,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("SpecifiedAttributeIsSourcedFromDifferentDatabase");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("SpecifiedAttributeIsSourcedFromDifferentDatabase", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BuilderUserException>();
         }
@@ -969,7 +969,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("TargetTableAndLinkedTableMustBelongToSameDatabase");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("TargetTableAndLinkedTableMustBelongToSameDatabase", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BuilderUserException>();
         }
@@ -987,7 +987,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("ThisAttributeBelongsToDifferentSourceDatabase");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("ThisAttributeBelongsToDifferentSourceDatabase", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BuilderUserException>();
         }
@@ -1009,7 +1009,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("YouDoNotHaveSufficientPermissionsToCreateOrConfigureAggregateAttributes");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("YouDoNotHaveSufficientPermissionsToCreateOrConfigureAggregateAttributes", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BuilderUserException>();
         }
@@ -1027,7 +1027,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("YouDoNotHaveSufficientPermissionsToCreateOrConfigureBandingAttributes");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("YouDoNotHaveSufficientPermissionsToCreateOrConfigureBandingAttributes", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BuilderUserException>();
         }
@@ -1045,7 +1045,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("YouDoNotHaveSufficientPermissionsToCreateOrConfigureDatabaseColumnAttributes");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("YouDoNotHaveSufficientPermissionsToCreateOrConfigureDatabaseColumnAttributes", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BuilderUserException>();
         }
@@ -1063,7 +1063,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("YouDoNotHaveSufficientPermissionsToCreateOrConfigureDatabaseMapItemAttributes");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("YouDoNotHaveSufficientPermissionsToCreateOrConfigureDatabaseMapItemAttributes", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BuilderUserException>();
         }
@@ -1081,7 +1081,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("YouDoNotHaveSufficientPermissionsToCreateOrConfigureExistsInTableAttributes");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("YouDoNotHaveSufficientPermissionsToCreateOrConfigureExistsInTableAttributes", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BuilderUserException>();
         }
@@ -1099,7 +1099,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("YouDoNotHaveSufficientPermissionsToCreateOrConfigureFlagAttributes");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("YouDoNotHaveSufficientPermissionsToCreateOrConfigureFlagAttributes", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BuilderUserException>();
         }
@@ -1117,7 +1117,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("YouDoNotHaveSufficientPermissionsToCreateOrConfigureFunctionAttributes");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("YouDoNotHaveSufficientPermissionsToCreateOrConfigureFunctionAttributes", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BuilderUserException>();
         }
@@ -1135,7 +1135,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("YouDoNotHaveSufficientPermissionsToCreateOrConfigureParameterAttributes");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("YouDoNotHaveSufficientPermissionsToCreateOrConfigureParameterAttributes", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BuilderUserException>();
         }
@@ -1153,7 +1153,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("YouDoNotHaveSufficientPermissionsToCreateOrConfigureSqlAttributes");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("YouDoNotHaveSufficientPermissionsToCreateOrConfigureSqlAttributes", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BuilderUserException>();
         }

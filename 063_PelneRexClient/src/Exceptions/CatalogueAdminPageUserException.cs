@@ -95,7 +95,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // GetString with no culture argument reads the invariant resources only if
                 // ResourceManager falls back there; the key must match ResourceKey above.
-                userException.InvariantMessage = UserExceptions.CatalogueAdminPage.ResourceManager.GetString("FailedToChooseSelectedDatabaseColumnAsNewPrimaryKey");
+                userException.InvariantMessage = UserExceptions.CatalogueAdminPage.ResourceManager.GetString("FailedToChooseSelectedDatabaseColumnAsNewPrimaryKey", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Metadata is added last so it reflects the code, key and invariant message set above.
             return userException.AddMetadata();
@@ -121,7 +121,7 @@ namespace PelneRex.Client.Exceptions
             // invariant UI culture.
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.CatalogueAdminPage.Culture))
             {
-                userException.InvariantMessage = UserExceptions.CatalogueAdminPage.ResourceManager.GetString("FailedToClearSelectedPrimaryKey");
+                userException.InvariantMessage = UserExceptions.CatalogueAdminPage.ResourceManager.GetString("FailedToClearSelectedPrimaryKey", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }
@@ -144,7 +144,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.CatalogueAdminPage.Culture))
             {
-                userException.InvariantMessage = UserExceptions.CatalogueAdminPage.ResourceManager.GetString("PleaseWaitUntilCurrentOperationHasCompletedAndTryAgain");
+                userException.InvariantMessage = UserExceptions.CatalogueAdminPage.ResourceManager.GetString("PleaseWaitUntilCurrentOperationHasCompletedAndTryAgain", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }

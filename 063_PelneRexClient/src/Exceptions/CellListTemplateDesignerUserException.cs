@@ -95,7 +95,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The key string is repeated by hand and must stay identical to ResourceKey, or
                 // the stored invariant text will not match the shown message.
-                userException.InvariantMessage = UserExceptions.CellListTemplateDesigner.ResourceManager.GetString("FailedToAcceptChangesMadeToSelectedDimension");
+                userException.InvariantMessage = UserExceptions.CellListTemplateDesigner.ResourceManager.GetString("FailedToAcceptChangesMadeToSelectedDimension", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Called last so the metadata sees the final code, key and invariant message.
             return userException.AddMetadata();
@@ -120,7 +120,7 @@ namespace PelneRex.Client.Exceptions
             // InvariantMessage is left unset.
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.CellListTemplateDesigner.Culture))
             {
-                userException.InvariantMessage = UserExceptions.CellListTemplateDesigner.ResourceManager.GetString("FailedToAddAllValuesToSelectedDimension");
+                userException.InvariantMessage = UserExceptions.CellListTemplateDesigner.ResourceManager.GetString("FailedToAddAllValuesToSelectedDimension", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }
@@ -145,7 +145,7 @@ namespace PelneRex.Client.Exceptions
             // untranslated one.
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.CellListTemplateDesigner.Culture))
             {
-                userException.InvariantMessage = UserExceptions.CellListTemplateDesigner.ResourceManager.GetString("FailedToAddCustomSelectedValueToSelectedDimension");
+                userException.InvariantMessage = UserExceptions.CellListTemplateDesigner.ResourceManager.GetString("FailedToAddCustomSelectedValueToSelectedDimension", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }
@@ -169,7 +169,7 @@ namespace PelneRex.Client.Exceptions
             // A second resource lookup happens only for a non-invariant culture.
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.CellListTemplateDesigner.Culture))
             {
-                userException.InvariantMessage = UserExceptions.CellListTemplateDesigner.ResourceManager.GetString("FailedToAddSelectedValueToSelectedDimension");
+                userException.InvariantMessage = UserExceptions.CellListTemplateDesigner.ResourceManager.GetString("FailedToAddSelectedValueToSelectedDimension", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }
@@ -193,7 +193,7 @@ namespace PelneRex.Client.Exceptions
             // Same culture check; in the invariant culture only the default message is kept.
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.CellListTemplateDesigner.Culture))
             {
-                userException.InvariantMessage = UserExceptions.CellListTemplateDesigner.ResourceManager.GetString("FailedToCancelEditLoadingValuesForSelectedDimension");
+                userException.InvariantMessage = UserExceptions.CellListTemplateDesigner.ResourceManager.GetString("FailedToCancelEditLoadingValuesForSelectedDimension", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }
@@ -216,7 +216,7 @@ namespace PelneRex.Client.Exceptions
             // Only outside the invariant culture is the untranslated message stored for tracking.
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.CellListTemplateDesigner.Culture))
             {
-                userException.InvariantMessage = UserExceptions.CellListTemplateDesigner.ResourceManager.GetString("FailedToCopySelectedValuesToClipboard");
+                userException.InvariantMessage = UserExceptions.CellListTemplateDesigner.ResourceManager.GetString("FailedToCopySelectedValuesToClipboard", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }
@@ -240,7 +240,7 @@ namespace PelneRex.Client.Exceptions
             // culture.
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.CellListTemplateDesigner.Culture))
             {
-                userException.InvariantMessage = UserExceptions.CellListTemplateDesigner.ResourceManager.GetString("FailedToPasteClipboardAsSelectedValues");
+                userException.InvariantMessage = UserExceptions.CellListTemplateDesigner.ResourceManager.GetString("FailedToPasteClipboardAsSelectedValues", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }
@@ -264,7 +264,7 @@ namespace PelneRex.Client.Exceptions
             // Invariant text is recorded only when the resource culture is not the invariant one.
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.CellListTemplateDesigner.Culture))
             {
-                userException.InvariantMessage = UserExceptions.CellListTemplateDesigner.ResourceManager.GetString("FailedToRemoveTheeCustomSelectedValueFromSelectedDimension");
+                userException.InvariantMessage = UserExceptions.CellListTemplateDesigner.ResourceManager.GetString("FailedToRemoveTheeCustomSelectedValueFromSelectedDimension", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }
@@ -287,7 +287,7 @@ namespace PelneRex.Client.Exceptions
             // Same culture rule as above; the invariant lookup uses the identical key.
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.CellListTemplateDesigner.Culture))
             {
-                userException.InvariantMessage = UserExceptions.CellListTemplateDesigner.ResourceManager.GetString("FailedToRetrieveValuesForDimensionAttribute");
+                userException.InvariantMessage = UserExceptions.CellListTemplateDesigner.ResourceManager.GetString("FailedToRetrieveValuesForDimensionAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }
@@ -310,7 +310,7 @@ namespace PelneRex.Client.Exceptions
             // Only outside the invariant culture is the untranslated copy looked up.
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.CellListTemplateDesigner.Culture))
             {
-                userException.InvariantMessage = UserExceptions.CellListTemplateDesigner.ResourceManager.GetString("FailedToStartLoadingValuesForSelectedDimension");
+                userException.InvariantMessage = UserExceptions.CellListTemplateDesigner.ResourceManager.GetString("FailedToStartLoadingValuesForSelectedDimension", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }
@@ -334,7 +334,7 @@ namespace PelneRex.Client.Exceptions
             // correspond.
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.CellListTemplateDesigner.Culture))
             {
-                userException.InvariantMessage = UserExceptions.CellListTemplateDesigner.ResourceManager.GetString("OneOfValuesCouldNotBeConvertedToCorrectDataType");
+                userException.InvariantMessage = UserExceptions.CellListTemplateDesigner.ResourceManager.GetString("OneOfValuesCouldNotBeConvertedToCorrectDataType", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }

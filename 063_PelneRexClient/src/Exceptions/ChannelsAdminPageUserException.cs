@@ -92,7 +92,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The lookup key must match ResourceKey and the property name used for the
                 // message. Otherwise the two texts describe different errors.
-                result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("ChannelDoesNotSupportReSubscriptions");
+                result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("ChannelDoesNotSupportReSubscriptions", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is called last in every factory, after code, key and invariant text are
             // set. Anything it records sees the final values.
@@ -111,7 +111,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.ChannelsAdminPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("ChannelDoesNotSupportTestingConnectivity");
+                result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("ChannelDoesNotSupportTestingConnectivity", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -128,7 +128,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.ChannelsAdminPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("ChannelTypeIsNotCurrentlySupported");
+                result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("ChannelTypeIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -149,7 +149,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.ChannelsAdminPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("ChooseChannelToTestConnectivity");
+                result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("ChooseChannelToTestConnectivity", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -166,7 +166,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.ChannelsAdminPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("ExternalFolderMustBeSelected");
+                result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("ExternalFolderMustBeSelected", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -187,7 +187,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The invariant copy takes no arguments here, since this message has no
                 // placeholders.
-                result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("FailedToChooseAnIconForSelectedProject");
+                result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("FailedToChooseAnIconForSelectedProject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -206,7 +206,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.ChannelsAdminPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("FailedToCloneSelectedChannel");
+                result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("FailedToCloneSelectedChannel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -224,7 +224,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.ChannelsAdminPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("FailedToCopyContactsToClipboard");
+                result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("FailedToCopyContactsToClipboard", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -269,7 +269,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.ChannelsAdminPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("FailedToCreateTheJobToReSubscribeChosenContactKeys");
+                result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("FailedToCreateTheJobToReSubscribeChosenContactKeys", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -287,7 +287,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.ChannelsAdminPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("FailedToPasteClipboardAsSelectedValues");
+                result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("FailedToPasteClipboardAsSelectedValues", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -306,7 +306,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.ChannelsAdminPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("FailedToShowBrowserForAuthentication");
+                result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("FailedToShowBrowserForAuthentication", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -324,7 +324,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.ChannelsAdminPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("FailedToShowTheReSubscribeDialog");
+                result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("FailedToShowTheReSubscribeDialog", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -342,7 +342,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.ChannelsAdminPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("FailedToStartConnectivityTestForSelectedChannel");
+                result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("FailedToStartConnectivityTestForSelectedChannel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -359,7 +359,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.ChannelsAdminPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("NoChannelDesignerCouldBeFoundForChosenChannelTypeCreated");
+                result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("NoChannelDesignerCouldBeFoundForChosenChannelTypeCreated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -382,7 +382,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.ChannelsAdminPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("PleaseMakeSureContactKeysProvidedAreNotBlank");
+                result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("PleaseMakeSureContactKeysProvidedAreNotBlank", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -424,7 +424,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.ChannelsAdminPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("PleaseSelectAnExternalFolder");
+                result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("PleaseSelectAnExternalFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -443,7 +443,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.ChannelsAdminPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("SelectedChannelTypeCouldNotBeCreated");
+                result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("SelectedChannelTypeCouldNotBeCreated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }

@@ -75,7 +75,7 @@ namespace PelneRex.Client.Exceptions
             // culture; under the invariant culture the localized message already is the invariant
             // text, so the property is left unset.
             if (!UserExceptions.Charting.Culture.IsInvariantUICulture())
-                ex.InvariantMessage = UserExceptions.Charting.ResourceManager.GetString("CouldntDrilldownIntoSelectedResult");
+                ex.InvariantMessage = UserExceptions.Charting.ResourceManager.GetString("CouldntDrilldownIntoSelectedResult", System.Globalization.CultureInfo.InvariantCulture);
             // AddMetadata runs last so it sees the final code and resource fields.
             return ex.AddMetadata<ChartingUserException>();
         }
@@ -91,7 +91,7 @@ namespace PelneRex.Client.Exceptions
             ex.ResourceFileName = "Charting";
             ex.ResourceGroupName = "Client";
             if (!UserExceptions.Charting.Culture.IsInvariantUICulture())
-                ex.InvariantMessage = UserExceptions.Charting.ResourceManager.GetString("CouldntNavigateBackToTopLevelResults");
+                ex.InvariantMessage = UserExceptions.Charting.ResourceManager.GetString("CouldntNavigateBackToTopLevelResults", System.Globalization.CultureInfo.InvariantCulture);
             return ex.AddMetadata<ChartingUserException>();
         }
         
@@ -107,7 +107,7 @@ namespace PelneRex.Client.Exceptions
             ex.ResourceFileName = "Charting";
             ex.ResourceGroupName = "Client";
             if (!UserExceptions.Charting.Culture.IsInvariantUICulture())
-                ex.InvariantMessage = UserExceptions.Charting.ResourceManager.GetString("ThereAreNoResultsToViewForThisDay");
+                ex.InvariantMessage = UserExceptions.Charting.ResourceManager.GetString("ThereAreNoResultsToViewForThisDay", System.Globalization.CultureInfo.InvariantCulture);
             return ex.AddMetadata<ChartingUserException>();
         }
         
@@ -121,7 +121,7 @@ namespace PelneRex.Client.Exceptions
             ex.ResourceFileName = "Charting";
             ex.ResourceGroupName = "Client";
             if (!UserExceptions.Charting.Culture.IsInvariantUICulture())
-                ex.InvariantMessage = UserExceptions.Charting.ResourceManager.GetString("ThereAreNoResultsToViewForThisInteraction");
+                ex.InvariantMessage = UserExceptions.Charting.ResourceManager.GetString("ThereAreNoResultsToViewForThisInteraction", System.Globalization.CultureInfo.InvariantCulture);
             return ex.AddMetadata<ChartingUserException>();
         }
     }

@@ -79,7 +79,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // GetString looks up by the literal resource name, so renaming the resource
                 // property without changing this string breaks the lookup.
-                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.ContentConnectorsAdminPage.ResourceManager.GetString("FailedToStartConnectivityTestForSelectedProvider");
+                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.ContentConnectorsAdminPage.ResourceManager.GetString("FailedToStartConnectivityTestForSelectedProvider", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             // AddMetadata runs after InvariantMessage is set, so the returned exception includes
@@ -94,7 +94,7 @@ namespace PelneRex.Client.Exceptions
             var exception = new ContentConnectorsAdminPageUserException(localized) { ExceptionCode = "Client-ContentConnectorsAdminPage-104AFDA8", ResourceKey = "NoDesignerCouldBeFoundForChosenProviderTypeCreated", ResourceFileName = "ContentConnectorsAdminPage", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.ContentConnectorsAdminPage.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.ContentConnectorsAdminPage.ResourceManager.GetString("NoDesignerCouldBeFoundForChosenProviderTypeCreated");
+                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.ContentConnectorsAdminPage.ResourceManager.GetString("NoDesignerCouldBeFoundForChosenProviderTypeCreated", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<ContentConnectorsAdminPageUserException>();
@@ -107,7 +107,7 @@ namespace PelneRex.Client.Exceptions
             var exception = new ContentConnectorsAdminPageUserException(localized) { ExceptionCode = "Client-ContentConnectorsAdminPage-CF23E459", ResourceKey = "ProviderDoesNotSupportTestingConnectivity", ResourceFileName = "ContentConnectorsAdminPage", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.ContentConnectorsAdminPage.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.ContentConnectorsAdminPage.ResourceManager.GetString("ProviderDoesNotSupportTestingConnectivity");
+                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.ContentConnectorsAdminPage.ResourceManager.GetString("ProviderDoesNotSupportTestingConnectivity", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<ContentConnectorsAdminPageUserException>();
@@ -124,7 +124,7 @@ namespace PelneRex.Client.Exceptions
             var exception = new ContentConnectorsAdminPageUserException(localized) { ExceptionCode = "Client-ContentConnectorsAdminPage-97F7344", ResourceKey = "ProviderTypeIsNotCurrentlySupported", ResourceFileName = "ContentConnectorsAdminPage", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.ContentConnectorsAdminPage.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.ContentConnectorsAdminPage.ResourceManager.GetString("ProviderTypeIsNotCurrentlySupported");
+                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.ContentConnectorsAdminPage.ResourceManager.GetString("ProviderTypeIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<ContentConnectorsAdminPageUserException>();
@@ -137,7 +137,7 @@ namespace PelneRex.Client.Exceptions
             var exception = new ContentConnectorsAdminPageUserException(localized) { ExceptionCode = "Client-ContentConnectorsAdminPage-1526FB37", ResourceKey = "SelectedProviderTypeCouldNotBeCreated", ResourceFileName = "ContentConnectorsAdminPage", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.ContentConnectorsAdminPage.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.ContentConnectorsAdminPage.ResourceManager.GetString("SelectedProviderTypeCouldNotBeCreated");
+                exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.ContentConnectorsAdminPage.ResourceManager.GetString("SelectedProviderTypeCouldNotBeCreated", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<ContentConnectorsAdminPageUserException>();

@@ -90,7 +90,7 @@ namespace PelneRex.Client.Exceptions
                 // The literal key must match the resource property used above and the ResourceKey
                 // in the initializer. If it is renamed in one place only, GetString returns null
                 // and InvariantMessage ends up empty.
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedApplyHTMLLayout");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedApplyHTMLLayout", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is called last, after the code, key and invariant text are all set, so
             // whatever it records sees the final values. The caller throws the returned instance.
@@ -115,7 +115,7 @@ namespace PelneRex.Client.Exceptions
             // for non-invariant cultures.
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToAcceptTheInboundMessageAssetDialog");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToAcceptTheInboundMessageAssetDialog", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -135,7 +135,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToAcceptTheParameterAttributeAssetDialog");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToAcceptTheParameterAttributeAssetDialog", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -155,7 +155,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToAddANewMetaItem");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToAddANewMetaItem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -175,7 +175,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToApplyThePreBuiltLayoutProvided");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToApplyThePreBuiltLayoutProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -194,7 +194,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToCallUpChooserDialog");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToCallUpChooserDialog", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -214,7 +214,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToCancelTheDelayedSearch");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToCancelTheDelayedSearch", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -233,7 +233,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToChangeTheEditorToUseRichTextMode");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToChangeTheEditorToUseRichTextMode", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -252,7 +252,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToCheckIfTheCurrentFileIsDirty");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToCheckIfTheCurrentFileIsDirty", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -272,7 +272,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToCheckWhetherANewChildNodeCanBeAdded");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToCheckWhetherANewChildNodeCanBeAdded", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -291,7 +291,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToClearTheCurrentOrganisationHierarchyTreeviewSelection");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToClearTheCurrentOrganisationHierarchyTreeviewSelection", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -310,7 +310,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToClearTheRSSReader");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToClearTheRSSReader", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -329,7 +329,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToCloseThePopups");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToCloseThePopups", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -349,7 +349,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToDetermineIfTheEmbeddedItemProvidedCanBeEdited");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToDetermineIfTheEmbeddedItemProvidedCanBeEdited", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -368,7 +368,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToEditTheEmbeddedObject");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToEditTheEmbeddedObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -387,7 +387,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToExecuteTheRequestSearchEvent");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToExecuteTheRequestSearchEvent", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -406,7 +406,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToFindTheViewmodelForTheSpecifiedItem");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToFindTheViewmodelForTheSpecifiedItem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -426,7 +426,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToForceRefreshOfFileApprovalStatus");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToForceRefreshOfFileApprovalStatus", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -445,7 +445,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToGetAUniqueURLParameterName");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToGetAUniqueURLParameterName", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -464,7 +464,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToHandleChangeInCurrentDatabaseItem");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToHandleChangeInCurrentDatabaseItem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -483,7 +483,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToHandleChangeOfFileStorageItem");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToHandleChangeOfFileStorageItem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -503,7 +503,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToHandleChangeOfSerializorObject");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToHandleChangeOfSerializorObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -522,7 +522,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToHandleTheChangeInTheAttributeProperty");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToHandleTheChangeInTheAttributeProperty", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -541,7 +541,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToHandleTheChangeInTheCurrentFileProperty");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToHandleTheChangeInTheCurrentFileProperty", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -560,7 +560,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToInitializeAutomaticRefreshForFileApprovalPanel");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToInitializeAutomaticRefreshForFileApprovalPanel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -579,7 +579,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToInitializeTheContentInsertPlugins");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToInitializeTheContentInsertPlugins", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -598,7 +598,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToInitializeTheDatabaseExplorerTree");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToInitializeTheDatabaseExplorerTree", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -617,7 +617,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToInsertTheDroppedObjectProvided");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToInsertTheDroppedObjectProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -637,7 +637,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToInsertTheHyperlinkProvidedIntoTheTextbox");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToInsertTheHyperlinkProvidedIntoTheTextbox", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -656,7 +656,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToInsertTheTextProvidedIntoTheTextbox");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToInsertTheTextProvidedIntoTheTextbox", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -676,7 +676,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToLoadTheNewsFeed");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToLoadTheNewsFeed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -695,7 +695,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToLoadTheSerializorObjectFromTheFile");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToLoadTheSerializorObjectFromTheFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -715,7 +715,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToLoadTheStorageItemFromTheID");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToLoadTheStorageItemFromTheID", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -757,7 +757,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToRefreshTheHTMLTemplateCells");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToRefreshTheHTMLTemplateCells", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -776,7 +776,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToRefreshTheListOfHTMLTemplates");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToRefreshTheListOfHTMLTemplates", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -795,7 +795,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToReloadTheSearchResultGroups");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToReloadTheSearchResultGroups", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -814,7 +814,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToRemoveTheSelectedMetaItems");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToRemoveTheSelectedMetaItems", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -834,7 +834,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToRetrieveTheChosenSerializorObjectFromTheChosenStorageItem");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToRetrieveTheChosenSerializorObjectFromTheChosenStorageItem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -853,7 +853,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToRetrieveTheValuesForTheAttribute");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToRetrieveTheValuesForTheAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -872,7 +872,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToScrollTheNewsFeedToTheTop");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToScrollTheNewsFeedToTheTop", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -891,7 +891,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToSelectTheTextProvided");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToSelectTheTextProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -910,7 +910,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToSetChosenAttributeOnAttributeChooser");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToSetChosenAttributeOnAttributeChooser", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -929,7 +929,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToSetTheCheckedNodesToSyncWithTheSelectedNodes");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToSetTheCheckedNodesToSyncWithTheSelectedNodes", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -949,7 +949,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToSetThePreviewParameterValuesOnThePreviewParametersEditor");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToSetThePreviewParameterValuesOnThePreviewParametersEditor", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -969,7 +969,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToSetWhetherOverridesAreToBeShownInThisOrgTreeViewControl");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToSetWhetherOverridesAreToBeShownInThisOrgTreeViewControl", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -1013,7 +1013,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToShowPreApprovalPopup");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToShowPreApprovalPopup", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -1032,7 +1032,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToStartLoadingValuesUsingTheNewSearchText");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToStartLoadingValuesUsingTheNewSearchText", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -1051,7 +1051,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToStartTheDelayedPreview");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToStartTheDelayedPreview", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -1070,7 +1070,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToStartTheDelayedSearchUsingTheWaitTimer");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToStartTheDelayedSearchUsingTheWaitTimer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -1089,7 +1089,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToStartTheValueListAsynchronousOperation");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToStartTheValueListAsynchronousOperation", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -1108,7 +1108,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToUpdateTheChartForTheAttribute");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToUpdateTheChartForTheAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -1127,7 +1127,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToUpdateTheContentPreview");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToUpdateTheContentPreview", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -1146,7 +1146,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToUpdateTheHistoryTab");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToUpdateTheHistoryTab", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -1166,7 +1166,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToUpdateTheListOfCheckedNodes");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToUpdateTheListOfCheckedNodes", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -1185,7 +1185,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToUpdateTheListOfOptionsUnderTheCreateNewButton");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToUpdateTheListOfOptionsUnderTheCreateNewButton", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -1204,7 +1204,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToUpdateTheListOfVisibleTables");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToUpdateTheListOfVisibleTables", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -1224,7 +1224,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToUpdateThePreview");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToUpdateThePreview", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -1243,7 +1243,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToUpdateThePreviewForTheCurrentFile");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToUpdateThePreviewForTheCurrentFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -1265,7 +1265,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("NoParentEmbeddedObjectsCollectionWasReturnedFromTheBeforeCopyTextContentEventToAttemptToCopyContentToTheClipboard");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("NoParentEmbeddedObjectsCollectionWasReturnedFromTheBeforeCopyTextContentEventToAttemptToCopyContentToTheClipboard", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -1285,7 +1285,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("NoTextContentWasReturnedFromBeforePasteTextContentEventToPasteContentIntoTheRichTextEditor");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("NoTextContentWasReturnedFromBeforePasteTextContentEventToPasteContentIntoTheRichTextEditor", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -1305,7 +1305,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("OfferOrTemplateIDNotFound");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("OfferOrTemplateIDNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -1325,7 +1325,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("OnlyDatabaseTableAndDatabaseColumnDatabaseItemsCanHaveTheirUsageListRefreshed");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("OnlyDatabaseTableAndDatabaseColumnDatabaseItemsCanHaveTheirUsageListRefreshed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -1416,7 +1416,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("TheDependentFilesWorkerCompletedButNoErrorInformationWasProvided");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("TheDependentFilesWorkerCompletedButNoErrorInformationWasProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -1435,7 +1435,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("TheLoadContentWorkerCompletedButNoStringOrErrorWasReturned");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("TheLoadContentWorkerCompletedButNoStringOrErrorWasReturned", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -1454,7 +1454,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("TheSearchWorkerCompletedButNoPagedSearchResultOrErrorWasReturned");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("TheSearchWorkerCompletedButNoPagedSearchResultOrErrorWasReturned", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }

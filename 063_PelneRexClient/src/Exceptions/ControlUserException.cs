@@ -102,7 +102,7 @@ namespace PelneRex.Client.Exceptions
                 // The lookup uses the key string with no culture argument, so the key must match
                 // the resource entry name exactly. If the key is missing, GetString yields null
                 // and InvariantMessage is null.
-                exception.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("AddressProvidedIsNotValid");
+                exception.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("AddressProvidedIsNotValid", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is called only after the code, key, file, group and optional invariant
             // text are all set.
@@ -155,7 +155,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("AssetChosenCannotBeUsedAsHtmlTemplate");
+                exception.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("AssetChosenCannotBeUsedAsHtmlTemplate", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ControlUserException>();
         }
@@ -177,7 +177,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("ChosenFileCouldNotBeLoaded");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("ChosenFileCouldNotBeLoaded", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -198,7 +198,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("ContentCanOnlyBeSharedWhenCreatingContentInRichTextMode");
+                exception.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("ContentCanOnlyBeSharedWhenCreatingContentInRichTextMode", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ControlUserException>();
         }
@@ -220,7 +220,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("DataSampleIsEmptyOrCouldNotBeFound");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("DataSampleIsEmptyOrCouldNotBeFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -242,7 +242,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("DependentFilesWorkerCompletedButNoErrorInformationWasProvided");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("DependentFilesWorkerCompletedButNoErrorInformationWasProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -263,7 +263,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("EmbeddingThisLinkWillCauseCircularReference");
+                exception.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("EmbeddingThisLinkWillCauseCircularReference", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ControlUserException>();
         }
@@ -285,7 +285,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("ErrorOccurredWhileSearchingForItems");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("ErrorOccurredWhileSearchingForItems", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -306,7 +306,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("ErrorOccurredWhileUpdatingListOfValidationIssues");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("ErrorOccurredWhileUpdatingListOfValidationIssues", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -328,7 +328,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToAddANewAttribute");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToAddANewAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -346,7 +346,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToAddANewMetaItem");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToAddANewMetaItem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -368,7 +368,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToAddNewExternalMetadataItemToFile");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToAddNewExternalMetadataItemToFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -386,7 +386,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToAddNewToolbarButtonToControl");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToAddNewToolbarButtonToControl", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -407,7 +407,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToApplySelectedHtmlTemplateToPageLayout");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToApplySelectedHtmlTemplateToPageLayout", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -429,7 +429,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToChangeEditorToUseHtmlMode");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToChangeEditorToUseHtmlMode", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -447,7 +447,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToChangeEditorToUseRichTextMode");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToChangeEditorToUseRichTextMode", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -469,7 +469,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToCopyContentFromTheRichTextEditorToTheClipboard");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToCopyContentFromTheRichTextEditorToTheClipboard", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -491,7 +491,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToDownloadAndExportTheUsageList");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToDownloadAndExportTheUsageList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -509,7 +509,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToEditContentFormatForEmbeddedObject");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToEditContentFormatForEmbeddedObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -530,7 +530,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToEditInboundMessageListAsset");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToEditInboundMessageListAsset", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -548,7 +548,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToEditSelectedEmbeddedObject");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToEditSelectedEmbeddedObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -570,7 +570,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToEditShareContentButton");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToEditShareContentButton", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -591,7 +591,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToEditSocialButton");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToEditSocialButton", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -609,7 +609,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToExportTheUsageList");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToExportTheUsageList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -630,7 +630,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToHandleChangeInAttributeProperty");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToHandleChangeInAttributeProperty", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -652,7 +652,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToHandleChangeInCurrentfileProperty");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToHandleChangeInCurrentfileProperty", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -673,7 +673,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToInitializeDatabaseExplorerTree");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToInitializeDatabaseExplorerTree", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -694,7 +694,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToInitiateSendingTestEmailMessages");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToInitiateSendingTestEmailMessages", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -716,7 +716,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToInsertCurrentPersonalizedLink");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToInsertCurrentPersonalizedLink", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -734,7 +734,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToInsertForwardToFriendButton");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToInsertForwardToFriendButton", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -752,7 +752,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToInsertHyperlinkProvidedIntoTextbox");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToInsertHyperlinkProvidedIntoTextbox", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -770,7 +770,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToInsertShareContentButton");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToInsertShareContentButton", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -788,7 +788,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToInsertSocialButton");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToInsertSocialButton", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -809,7 +809,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToInsertTextProvidedIntoTextbox");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToInsertTextProvidedIntoTextbox", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -827,7 +827,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToInsertTextProvidedIntoTextboxAtProvidedInsertPosition");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToInsertTextProvidedIntoTextboxAtProvidedInsertPosition", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -849,7 +849,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToLoadListOfDependentFiles");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToLoadListOfDependentFiles", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -871,7 +871,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToLoadNewsFeed");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToLoadNewsFeed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -889,7 +889,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToLoadSampleData");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToLoadSampleData", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -911,7 +911,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToLoadSerializorObjectFromFile");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToLoadSerializorObjectFromFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -932,7 +932,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToLoadStorageItemFromId");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToLoadStorageItemFromId", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -953,7 +953,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToOpenLastApprovedFile");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToOpenLastApprovedFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -971,7 +971,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToOpenLatestFile");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToOpenLatestFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -1017,7 +1017,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToPasateSpecialContentFromTheClipboardToTheRichTextEditor");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToPasateSpecialContentFromTheClipboardToTheRichTextEditor", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -1035,7 +1035,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToRefreshTheDatabaseItemUsage");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToRefreshTheDatabaseItemUsage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -1056,7 +1056,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToRemoveSelectedExternalMetadataItemFromFile");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToRemoveSelectedExternalMetadataItemFromFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -1074,7 +1074,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToRemoveSelectedMetaItems");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToRemoveSelectedMetaItems", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -1092,7 +1092,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToRemoveSelectedTextPart");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToRemoveSelectedTextPart", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -1113,7 +1113,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToRetrieveChosenSerializorObjectFromChosenStorageItem");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToRetrieveChosenSerializorObjectFromChosenStorageItem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -1135,7 +1135,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToRetrieveValues");
+                exception.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToRetrieveValues", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ControlUserException>();
         }
@@ -1153,7 +1153,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToRetrieveValuesForAttribute");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToRetrieveValuesForAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -1171,7 +1171,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToSelectTextProvided");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToSelectTextProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -1210,7 +1210,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToShowListOfModifiedDependentFiles");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToShowListOfModifiedDependentFiles", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -1228,7 +1228,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToShowListOfPreBuiltLayoutsToChooseFrom");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToShowListOfPreBuiltLayoutsToChooseFrom", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -1246,7 +1246,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToShowListOfTextPartsThatCanBeAdded");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToShowListOfTextPartsThatCanBeAdded", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -1268,7 +1268,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToStartLoadingValuesForAttributeProvided");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToStartLoadingValuesForAttributeProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -1289,7 +1289,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToStartLoadingValuesUsingNewSearchText");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToStartLoadingValuesUsingNewSearchText", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -1307,7 +1307,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToStartSearch");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToStartSearch", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -1325,7 +1325,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToStartValueListAsynchronousOperation");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToStartValueListAsynchronousOperation", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -1343,7 +1343,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToUpdateChartForAttribute");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToUpdateChartForAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -1361,7 +1361,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToUpdateCurrentFileApprovalStatus");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToUpdateCurrentFileApprovalStatus", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -1379,7 +1379,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToUpdateListOfVisibleTables");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToUpdateListOfVisibleTables", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -1397,7 +1397,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToUploadSpecifiedFile");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToUploadSpecifiedFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -1415,7 +1415,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToViewFileInformation");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToViewFileInformation", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -1433,7 +1433,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToViewFulfillmentStateChooser");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToViewFulfillmentStateChooser", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -1454,7 +1454,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FormatOfThisFeedIsNotCurrentlySupported");
+                exception.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FormatOfThisFeedIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ControlUserException>();
         }
@@ -1497,7 +1497,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("HyperlinkDoesNotStartWithHttpOrHttpsSoCannotBeOpenedInAWebBrowser");
+                exception.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("HyperlinkDoesNotStartWithHttpOrHttpsSoCannotBeOpenedInAWebBrowser", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ControlUserException>();
         }
@@ -1518,7 +1518,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("MessageListContainsNoMessageSlotsToDisplayContent");
+                exception.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("MessageListContainsNoMessageSlotsToDisplayContent", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ControlUserException>();
         }
@@ -1536,7 +1536,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("NoTextPartsHaveBeenConfiguredToBeAdded");
+                exception.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("NoTextPartsHaveBeenConfiguredToBeAdded", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ControlUserException>();
         }
@@ -1557,7 +1557,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("OneOrMoreItemsAboveAreInvalid");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("OneOrMoreItemsAboveAreInvalid", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -1578,7 +1578,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("PleaseChangeEditorToUseHtmlBeforeAttemptingToLoadContentFromExistingFile");
+                exception.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("PleaseChangeEditorToUseHtmlBeforeAttemptingToLoadContentFromExistingFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ControlUserException>();
         }
@@ -1599,7 +1599,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("PleaseWaitUntilCurrentSearchHasCompleted");
+                exception.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("PleaseWaitUntilCurrentSearchHasCompleted", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ControlUserException>();
         }
@@ -1665,7 +1665,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("SelectedAttributeCannotBeUsedAsItCantBeUsedInDatabaseQueries");
+                exception.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("SelectedAttributeCannotBeUsedAsItCantBeUsedInDatabaseQueries", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ControlUserException>();
         }
@@ -1683,7 +1683,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("SelectedAttributeCannotBeUsedAsItDoesNotExposeAnyValues");
+                exception.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("SelectedAttributeCannotBeUsedAsItDoesNotExposeAnyValues", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ControlUserException>();
         }
@@ -1704,7 +1704,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("SelectedAttributeCannotBeUsedAsItIsNotAParameterAttribute");
+                exception.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("SelectedAttributeCannotBeUsedAsItIsNotAParameterAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ControlUserException>();
         }
@@ -1722,7 +1722,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("SelectedAttributeCannotBeUsedAsItIsNotNumeric");
+                exception.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("SelectedAttributeCannotBeUsedAsItIsNotNumeric", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ControlUserException>();
         }
@@ -1740,7 +1740,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("SelectedAttributeCannotBeUsedInThisContext");
+                exception.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("SelectedAttributeCannotBeUsedInThisContext", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ControlUserException>();
         }
@@ -1784,7 +1784,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("ThereIsNoContentInChosenFile");
+                exception.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("ThereIsNoContentInChosenFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ControlUserException>();
         }
@@ -1806,7 +1806,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("ThisShareContentButtonTypeIsNotCurrentlySupported");
+                exception.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("ThisShareContentButtonTypeIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ControlUserException>();
         }
@@ -1827,7 +1827,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("ThisSocialButtonTypeIsNotCurrentlySupported");
+                exception1.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("ThisSocialButtonTypeIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -1848,7 +1848,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("WebFormContainsNoParameters");
+                exception.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("WebFormContainsNoParameters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ControlUserException>();
         }

@@ -67,7 +67,7 @@ namespace PelneRex.Client.Exceptions
             // otherwise InvariantMessage is left unset.
             if (!Client.Exceptions.Globalization.UserExceptions.DataflowDesignerPage.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = Globalization.UserExceptions.DataflowDesignerPage.ResourceManager.GetString("AudienceBlockYouAreTryingToConnectToAlreadyHasParent");
+                e.InvariantMessage = Globalization.UserExceptions.DataflowDesignerPage.ResourceManager.GetString("AudienceBlockYouAreTryingToConnectToAlreadyHasParent", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata<DataflowDesignerPageUserException>();
@@ -86,7 +86,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Client.Exceptions.Globalization.UserExceptions.DataflowDesignerPage.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = Globalization.UserExceptions.DataflowDesignerPage.ResourceManager.GetString("NoMetaItemHasBeenSelectedToOpenAssociatedWikiPage");
+                e.InvariantMessage = Globalization.UserExceptions.DataflowDesignerPage.ResourceManager.GetString("NoMetaItemHasBeenSelectedToOpenAssociatedWikiPage", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata<DataflowDesignerPageUserException>();
@@ -109,7 +109,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Client.Exceptions.Globalization.UserExceptions.DataflowDesignerPage.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = Globalization.UserExceptions.DataflowDesignerPage.ResourceManager.GetString("OnlyDocumentDatabaseDecisionRulesCanBeAddedToFilterBlocks");
+                e.InvariantMessage = Globalization.UserExceptions.DataflowDesignerPage.ResourceManager.GetString("OnlyDocumentDatabaseDecisionRulesCanBeAddedToFilterBlocks", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata<DataflowDesignerPageUserException>();
@@ -128,7 +128,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Client.Exceptions.Globalization.UserExceptions.DataflowDesignerPage.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = Globalization.UserExceptions.DataflowDesignerPage.ResourceManager.GetString("SelectedMetaItemDoesNotHaveAssociatedWikiPageToOpen");
+                e.InvariantMessage = Globalization.UserExceptions.DataflowDesignerPage.ResourceManager.GetString("SelectedMetaItemDoesNotHaveAssociatedWikiPageToOpen", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata<DataflowDesignerPageUserException>();
@@ -151,7 +151,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Client.Exceptions.Globalization.UserExceptions.DataflowDesignerPage.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = Globalization.UserExceptions.DataflowDesignerPage.ResourceManager.GetString("ThisBlockTypeIsNotSupported");
+                e.InvariantMessage = Globalization.UserExceptions.DataflowDesignerPage.ResourceManager.GetString("ThisBlockTypeIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata<DataflowDesignerPageUserException>();

@@ -71,7 +71,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // GetString with no culture argument uses the current UI culture, not the
                 // invariant one, so this copy may match the displayed text.
-                e.InvariantMessage = Globalization.UserExceptions.DataflowDesigner.ResourceManager.GetString("AudienceBlockYouAreTryingToConnectToAlreadyHasParent");
+                e.InvariantMessage = Globalization.UserExceptions.DataflowDesigner.ResourceManager.GetString("AudienceBlockYouAreTryingToConnectToAlreadyHasParent", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             // Metadata is added last so it sees the final code and key, not the constructor
@@ -96,7 +96,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Client.Exceptions.Globalization.UserExceptions.DataflowDesigner.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = Globalization.UserExceptions.DataflowDesigner.ResourceManager.GetString("FailedToShowMetadataEditorToConfigureParametersForAudienceActivity");
+                e.InvariantMessage = Globalization.UserExceptions.DataflowDesigner.ResourceManager.GetString("FailedToShowMetadataEditorToConfigureParametersForAudienceActivity", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata<DataflowDesignerUserException>();
@@ -115,7 +115,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Client.Exceptions.Globalization.UserExceptions.DataflowDesigner.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = Globalization.UserExceptions.DataflowDesigner.ResourceManager.GetString("FailedToShowMetadataEditorToConfigureTestParametersForSelectionRule");
+                e.InvariantMessage = Globalization.UserExceptions.DataflowDesigner.ResourceManager.GetString("FailedToShowMetadataEditorToConfigureTestParametersForSelectionRule", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata<DataflowDesignerUserException>();
@@ -134,7 +134,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Client.Exceptions.Globalization.UserExceptions.DataflowDesigner.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = Globalization.UserExceptions.DataflowDesigner.ResourceManager.GetString("FailedToShowTheMetadataEditorToConfigureTestPlaceholdersForTheSelectionRulePanelProvided");
+                e.InvariantMessage = Globalization.UserExceptions.DataflowDesigner.ResourceManager.GetString("FailedToShowTheMetadataEditorToConfigureTestPlaceholdersForTheSelectionRulePanelProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata<DataflowDesignerUserException>();
@@ -153,7 +153,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Client.Exceptions.Globalization.UserExceptions.DataflowDesigner.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = Globalization.UserExceptions.DataflowDesigner.ResourceManager.GetString("NoMetaItemHasBeenSelectedToOpenAssociatedWikiPage");
+                e.InvariantMessage = Globalization.UserExceptions.DataflowDesigner.ResourceManager.GetString("NoMetaItemHasBeenSelectedToOpenAssociatedWikiPage", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata<DataflowDesignerUserException>();
@@ -176,7 +176,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Client.Exceptions.Globalization.UserExceptions.DataflowDesigner.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = Globalization.UserExceptions.DataflowDesigner.ResourceManager.GetString("OnlyDocumentDatabaseDecisionRulesCanBeAddedToFilterBlocks");
+                e.InvariantMessage = Globalization.UserExceptions.DataflowDesigner.ResourceManager.GetString("OnlyDocumentDatabaseDecisionRulesCanBeAddedToFilterBlocks", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata<DataflowDesignerUserException>();
@@ -195,7 +195,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Client.Exceptions.Globalization.UserExceptions.DataflowDesigner.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = Globalization.UserExceptions.DataflowDesigner.ResourceManager.GetString("SelectedMetaItemDoesNotHaveAssociatedWikiPageToOpen");
+                e.InvariantMessage = Globalization.UserExceptions.DataflowDesigner.ResourceManager.GetString("SelectedMetaItemDoesNotHaveAssociatedWikiPageToOpen", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata<DataflowDesignerUserException>();
@@ -218,7 +218,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Client.Exceptions.Globalization.UserExceptions.DataflowDesigner.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = Globalization.UserExceptions.DataflowDesigner.ResourceManager.GetString("ThisBlockTypeIsNotSupported");
+                e.InvariantMessage = Globalization.UserExceptions.DataflowDesigner.ResourceManager.GetString("ThisBlockTypeIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata<DataflowDesignerUserException>();

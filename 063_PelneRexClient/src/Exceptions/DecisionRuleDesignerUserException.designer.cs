@@ -52,7 +52,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.DecisionRuleDesigner.Culture))
             {
-                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DecisionRuleDesigner.ResourceManager.GetString("FailedToAddANewCriteriaGroupToTheCurrentRule");
+                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DecisionRuleDesigner.ResourceManager.GetString("FailedToAddANewCriteriaGroupToTheCurrentRule", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<DecisionRuleDesignerUserException>(exception2);
         }
@@ -70,7 +70,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.DecisionRuleDesigner.Culture))
             {
-                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DecisionRuleDesigner.ResourceManager.GetString("FailedToConvertTheBasicSelectionRuleToAStandardSelectionRule");
+                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DecisionRuleDesigner.ResourceManager.GetString("FailedToConvertTheBasicSelectionRuleToAStandardSelectionRule", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<DecisionRuleDesignerUserException>(exception2);
         }
@@ -88,7 +88,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.DecisionRuleDesigner.Culture))
             {
-                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DecisionRuleDesigner.ResourceManager.GetString("FailedToRemoveSelectedItem");
+                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DecisionRuleDesigner.ResourceManager.GetString("FailedToRemoveSelectedItem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<DecisionRuleDesignerUserException>(exception2);
         }
@@ -106,7 +106,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.DecisionRuleDesigner.Culture))
             {
-                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DecisionRuleDesigner.ResourceManager.GetString("FailedToRemoveSelectedWeight");
+                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DecisionRuleDesigner.ResourceManager.GetString("FailedToRemoveSelectedWeight", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<DecisionRuleDesignerUserException>(exception2);
         }
@@ -124,7 +124,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.DecisionRuleDesigner.Culture))
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DecisionRuleDesigner.ResourceManager.GetString("SelectedItemCannotBeAdded");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DecisionRuleDesigner.ResourceManager.GetString("SelectedItemCannotBeAdded", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<DecisionRuleDesignerUserException>(exception);
         }
@@ -160,7 +160,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.DecisionRuleDesigner.Culture))
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DecisionRuleDesigner.ResourceManager.GetString("ThisBasicSelectionRuleCannotBeConvertedToAStandardSelectionRule");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DecisionRuleDesigner.ResourceManager.GetString("ThisBasicSelectionRuleCannotBeConvertedToAStandardSelectionRule", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<DecisionRuleDesignerUserException>(exception);
         }

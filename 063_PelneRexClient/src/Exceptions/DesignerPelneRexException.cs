@@ -134,7 +134,7 @@ namespace PelneRex.Client.Exceptions
                 // The lookup key must stay identical to the ResourceKey set above and to the
                 // property name read on the message line. If one is renamed without the others,
                 // the neutral text and the stored key point at different entries.
-                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToAddTheDesignedElementUsingTheContentProvided");
+                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToAddTheDesignedElementUsingTheContentProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata runs last, after the code, key, file, group and neutral text are all
             // set. Whatever it records therefore sees the final values rather than those from the
@@ -161,7 +161,7 @@ namespace PelneRex.Client.Exceptions
             pelnerexException.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToBringTheSelectedDesignerElementsForward");
+                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToBringTheSelectedDesignerElementsForward", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pelnerexException.AddMetadata();
         }
@@ -182,7 +182,7 @@ namespace PelneRex.Client.Exceptions
             pelnerexException.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToBuildUpTheDesignerDiagramObjectFromTheCanvas");
+                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToBuildUpTheDesignerDiagramObjectFromTheCanvas", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pelnerexException.AddMetadata();
         }
@@ -203,7 +203,7 @@ namespace PelneRex.Client.Exceptions
             pelnerexException.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToClearTheCanvas");
+                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToClearTheCanvas", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pelnerexException.AddMetadata();
         }
@@ -224,7 +224,7 @@ namespace PelneRex.Client.Exceptions
             pelnerexException.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToClearTheSelectedElementsOnTheCanvas");
+                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToClearTheSelectedElementsOnTheCanvas", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pelnerexException.AddMetadata();
         }
@@ -245,7 +245,7 @@ namespace PelneRex.Client.Exceptions
             pelnerexException.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToConstructTheDesignerConnection");
+                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToConstructTheDesignerConnection", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pelnerexException.AddMetadata();
         }
@@ -268,7 +268,7 @@ namespace PelneRex.Client.Exceptions
             pelnerexException.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToConstructTheDesignerConnectionWithTheParentAndChildProvided");
+                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToConstructTheDesignerConnectionWithTheParentAndChildProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pelnerexException.AddMetadata();
         }
@@ -289,7 +289,7 @@ namespace PelneRex.Client.Exceptions
             pelnerexException.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToDetermineIfTheObjectIsOnTheDesignerCanvasProvided");
+                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToDetermineIfTheObjectIsOnTheDesignerCanvasProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pelnerexException.AddMetadata();
         }
@@ -310,7 +310,7 @@ namespace PelneRex.Client.Exceptions
             pelnerexException.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToDetermineWhetherTheConnectionIsValid");
+                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToDetermineWhetherTheConnectionIsValid", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pelnerexException.AddMetadata();
         }
@@ -331,7 +331,7 @@ namespace PelneRex.Client.Exceptions
             pelnerexException.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToDetermineWhetherThisElementIsConnectedToTheSinkElementProvided");
+                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToDetermineWhetherThisElementIsConnectedToTheSinkElementProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pelnerexException.AddMetadata();
         }
@@ -352,7 +352,7 @@ namespace PelneRex.Client.Exceptions
             pelnerexException.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToFindAnElementThatIsWithinTheDistanceProvided");
+                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToFindAnElementThatIsWithinTheDistanceProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pelnerexException.AddMetadata();
         }
@@ -373,7 +373,7 @@ namespace PelneRex.Client.Exceptions
             pelnerexException.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToFindTheDesignerCanvasForThisConnector");
+                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToFindTheDesignerCanvasForThisConnector", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pelnerexException.AddMetadata();
         }
@@ -396,7 +396,7 @@ namespace PelneRex.Client.Exceptions
             pelnerexException.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToFireTheAfterElementChangedEventEventOnTheElementProvided");
+                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToFireTheAfterElementChangedEventEventOnTheElementProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pelnerexException.AddMetadata();
         }
@@ -417,7 +417,7 @@ namespace PelneRex.Client.Exceptions
             pelnerexException.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToForceAConnectionBetweenTheTwoConnectors");
+                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToForceAConnectionBetweenTheTwoConnectors", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pelnerexException.AddMetadata();
         }
@@ -438,7 +438,7 @@ namespace PelneRex.Client.Exceptions
             pelnerexException.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToGetExtendedInformationAboutThisConnector");
+                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToGetExtendedInformationAboutThisConnector", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pelnerexException.AddMetadata();
         }
@@ -459,7 +459,7 @@ namespace PelneRex.Client.Exceptions
             pelnerexException.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToGetTheElementFromTheObjectProvided");
+                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToGetTheElementFromTheObjectProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pelnerexException.AddMetadata();
         }
@@ -480,7 +480,7 @@ namespace PelneRex.Client.Exceptions
             pelnerexException.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToGetTheNearestElementToTheLocationProvided");
+                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToGetTheNearestElementToTheLocationProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pelnerexException.AddMetadata();
         }
@@ -501,7 +501,7 @@ namespace PelneRex.Client.Exceptions
             pelnerexException.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToHandleOnAfterConnectionAddedForTheSinkProvided");
+                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToHandleOnAfterConnectionAddedForTheSinkProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pelnerexException.AddMetadata();
         }
@@ -522,7 +522,7 @@ namespace PelneRex.Client.Exceptions
             pelnerexException.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToHandleOnBeforeConnectionAddedForTheSinkProvided");
+                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToHandleOnBeforeConnectionAddedForTheSinkProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pelnerexException.AddMetadata();
         }
@@ -543,7 +543,7 @@ namespace PelneRex.Client.Exceptions
             pelnerexException.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToHandleTheOnVisualDragOverEventOnTheDesignerCanvas");
+                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToHandleTheOnVisualDragOverEventOnTheDesignerCanvas", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pelnerexException.AddMetadata();
         }
@@ -564,7 +564,7 @@ namespace PelneRex.Client.Exceptions
             pelnerexException.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToHandleTheOnVisualDropEventOnTheDesignerCanvas");
+                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToHandleTheOnVisualDropEventOnTheDesignerCanvas", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pelnerexException.AddMetadata();
         }
@@ -585,7 +585,7 @@ namespace PelneRex.Client.Exceptions
             pelnerexException.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToLinkTheParentAndChildElements");
+                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToLinkTheParentAndChildElements", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pelnerexException.AddMetadata();
         }
@@ -606,7 +606,7 @@ namespace PelneRex.Client.Exceptions
             pelnerexException.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToRemoveTheDesignerConnection");
+                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToRemoveTheDesignerConnection", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pelnerexException.AddMetadata();
         }
@@ -627,7 +627,7 @@ namespace PelneRex.Client.Exceptions
             pelnerexException.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToRemoveTheDesignerElementFromTheCanvas");
+                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToRemoveTheDesignerElementFromTheCanvas", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pelnerexException.AddMetadata();
         }
@@ -652,7 +652,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The neutral text is looked up by the same key as ResourceKey, and only when the
                 // culture check says the culture is not invariant.
-                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToRetrieveOrientation");
+                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToRetrieveOrientation", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pelnerexException.AddMetadata();
         }
@@ -673,7 +673,7 @@ namespace PelneRex.Client.Exceptions
             pelnerexException.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToRetrieveThePanelFromTheDesignerUsingTheObjectProvided");
+                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToRetrieveThePanelFromTheDesignerUsingTheObjectProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pelnerexException.AddMetadata();
         }
@@ -696,7 +696,7 @@ namespace PelneRex.Client.Exceptions
             pelnerexException.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToRetrieveThePanelFromTheDesignerUsingTheVersionControlIDProvided");
+                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToRetrieveThePanelFromTheDesignerUsingTheVersionControlIDProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pelnerexException.AddMetadata();
         }
@@ -746,7 +746,7 @@ namespace PelneRex.Client.Exceptions
             pelnerexException.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToSelectAllElements");
+                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToSelectAllElements", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pelnerexException.AddMetadata();
         }
@@ -794,7 +794,7 @@ namespace PelneRex.Client.Exceptions
             pelnerexException.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToSelectTheElementProvidedOnTheCanvas");
+                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToSelectTheElementProvidedOnTheCanvas", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pelnerexException.AddMetadata();
         }
@@ -815,7 +815,7 @@ namespace PelneRex.Client.Exceptions
             pelnerexException.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToUpdateTheAnchorPositionsForTheDesignerConnection");
+                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToUpdateTheAnchorPositionsForTheDesignerConnection", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pelnerexException.AddMetadata();
         }
@@ -836,7 +836,7 @@ namespace PelneRex.Client.Exceptions
             pelnerexException.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToUpdateTheCanvasUsingTheDesignerDiagramObjectProvided");
+                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToUpdateTheCanvasUsingTheDesignerDiagramObjectProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pelnerexException.AddMetadata();
         }
@@ -859,7 +859,7 @@ namespace PelneRex.Client.Exceptions
             pelnerexException.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToUpdateTheSelectionBasedOnTheRubberbandSBounds");
+                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("FailedToUpdateTheSelectionBasedOnTheRubberbandSBounds", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pelnerexException.AddMetadata();
         }
@@ -881,7 +881,7 @@ namespace PelneRex.Client.Exceptions
             pelnerexException.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("NoContentWasProvidedToCreateANewDesignerElementOutOf");
+                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("NoContentWasProvidedToCreateANewDesignerElementOutOf", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pelnerexException.AddMetadata();
         }
@@ -903,7 +903,7 @@ namespace PelneRex.Client.Exceptions
             pelnerexException.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("NoNeighourCornersFound");
+                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("NoNeighourCornersFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pelnerexException.AddMetadata();
         }
@@ -924,7 +924,7 @@ namespace PelneRex.Client.Exceptions
             pelnerexException.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("NoOppositeCornersFound");
+                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("NoOppositeCornersFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pelnerexException.AddMetadata();
         }
@@ -946,7 +946,7 @@ namespace PelneRex.Client.Exceptions
             pelnerexException.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("OnlyDesignerElementsWithContentThatSupportsIDesignerConentCanHaveAnAttachedObject");
+                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("OnlyDesignerElementsWithContentThatSupportsIDesignerConentCanHaveAnAttachedObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pelnerexException.AddMetadata();
         }
@@ -970,7 +970,7 @@ namespace PelneRex.Client.Exceptions
             pelnerexException.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("UnknownConnectorOrientation");
+                pelnerexException.InvariantMessage = PelneRexExceptions.Designer.ResourceManager.GetString("UnknownConnectorOrientation", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pelnerexException.AddMetadata();
         }

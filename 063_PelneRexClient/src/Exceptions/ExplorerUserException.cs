@@ -95,7 +95,7 @@ namespace PelneRex.Client.Exceptions
                 // The key is passed as a string literal, so renaming the resource entry would not
                 // cause a compile error here. GetString would return null, and InvariantMessage
                 // would be null.
-                exceptionToReturn.InvariantMessage = Globalization.UserExceptions.Explorer.ResourceManager.GetString("FailedToAcceptValuesChosenAndCloseDialog");
+                exceptionToReturn.InvariantMessage = Globalization.UserExceptions.Explorer.ResourceManager.GetString("FailedToAcceptValuesChosenAndCloseDialog", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionToReturn.AddMetadata<ExplorerUserException>();
         }
@@ -108,7 +108,7 @@ namespace PelneRex.Client.Exceptions
             {ExceptionCode = "Client-Explorer-F3661ACC",ResourceKey = "FailedToAddNewCustomValueToListOfSelectedValues",ResourceFileName = "Explorer",ResourceGroupName = "Client"};
             if (!Globalization.UserExceptions.Explorer.Culture.IsInvariantUICulture())
             {
-                exceptionToReturn.InvariantMessage = Globalization.UserExceptions.Explorer.ResourceManager.GetString("FailedToAddNewCustomValueToListOfSelectedValues");
+                exceptionToReturn.InvariantMessage = Globalization.UserExceptions.Explorer.ResourceManager.GetString("FailedToAddNewCustomValueToListOfSelectedValues", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionToReturn.AddMetadata<ExplorerUserException>();
         }
@@ -121,7 +121,7 @@ namespace PelneRex.Client.Exceptions
             {ExceptionCode = "Client-Explorer-8D48FC6E",ResourceKey = "FailedToAddSelectedValues",ResourceFileName = "Explorer",ResourceGroupName = "Client"};
             if (!Globalization.UserExceptions.Explorer.Culture.IsInvariantUICulture())
             {
-                exceptionToReturn.InvariantMessage = Globalization.UserExceptions.Explorer.ResourceManager.GetString("FailedToAddSelectedValues");
+                exceptionToReturn.InvariantMessage = Globalization.UserExceptions.Explorer.ResourceManager.GetString("FailedToAddSelectedValues", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionToReturn.AddMetadata<ExplorerUserException>();
         }
@@ -134,7 +134,7 @@ namespace PelneRex.Client.Exceptions
             {ExceptionCode = "Client-Explorer-621BCD52",ResourceKey = "FailedToCopyDataViewerResultsToClipboard",ResourceFileName = "Explorer",ResourceGroupName = "Client"};
             if (!Globalization.UserExceptions.Explorer.Culture.IsInvariantUICulture())
             {
-                exceptionToReturn.InvariantMessage = Globalization.UserExceptions.Explorer.ResourceManager.GetString("FailedToCopyDataViewerResultsToClipboard");
+                exceptionToReturn.InvariantMessage = Globalization.UserExceptions.Explorer.ResourceManager.GetString("FailedToCopyDataViewerResultsToClipboard", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionToReturn.AddMetadata<ExplorerUserException>();
         }
@@ -147,7 +147,7 @@ namespace PelneRex.Client.Exceptions
             {ExceptionCode = "Client-Explorer-C5A263B3",ResourceKey = "FailedToCopySelectedValuesToClipboard",ResourceFileName = "Explorer",ResourceGroupName = "Client"};
             if (!Globalization.UserExceptions.Explorer.Culture.IsInvariantUICulture())
             {
-                exceptionToReturn.InvariantMessage = Globalization.UserExceptions.Explorer.ResourceManager.GetString("FailedToCopySelectedValuesToClipboard");
+                exceptionToReturn.InvariantMessage = Globalization.UserExceptions.Explorer.ResourceManager.GetString("FailedToCopySelectedValuesToClipboard", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionToReturn.AddMetadata<ExplorerUserException>();
         }
@@ -160,7 +160,7 @@ namespace PelneRex.Client.Exceptions
             {ExceptionCode = "Client-Explorer-3C71B497",ResourceKey = "FailedToDisplayPopupToAddCustomValueToListOfSelectedValues",ResourceFileName = "Explorer",ResourceGroupName = "Client"};
             if (!Globalization.UserExceptions.Explorer.Culture.IsInvariantUICulture())
             {
-                exceptionToReturn.InvariantMessage = Globalization.UserExceptions.Explorer.ResourceManager.GetString("FailedToDisplayPopupToAddCustomValueToListOfSelectedValues");
+                exceptionToReturn.InvariantMessage = Globalization.UserExceptions.Explorer.ResourceManager.GetString("FailedToDisplayPopupToAddCustomValueToListOfSelectedValues", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionToReturn.AddMetadata<ExplorerUserException>();
         }
@@ -173,7 +173,7 @@ namespace PelneRex.Client.Exceptions
             {ExceptionCode = "Client-Explorer-7778CE48",ResourceKey = "FailedToInitialize",ResourceFileName = "Explorer",ResourceGroupName = "Client"};
             if (!Globalization.UserExceptions.Explorer.Culture.IsInvariantUICulture())
             {
-                exceptionToReturn.InvariantMessage = Globalization.UserExceptions.Explorer.ResourceManager.GetString("FailedToInitialize");
+                exceptionToReturn.InvariantMessage = Globalization.UserExceptions.Explorer.ResourceManager.GetString("FailedToInitialize", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionToReturn.AddMetadata<ExplorerUserException>();
         }
@@ -186,7 +186,7 @@ namespace PelneRex.Client.Exceptions
             {ExceptionCode = "Client-Explorer-811673F5",ResourceKey = "FailedToInitiateSendingTestEmailMessages",ResourceFileName = "Explorer",ResourceGroupName = "Client"};
             if (!Globalization.UserExceptions.Explorer.Culture.IsInvariantUICulture())
             {
-                exceptionToReturn.InvariantMessage = Globalization.UserExceptions.Explorer.ResourceManager.GetString("FailedToInitiateSendingTestEmailMessages");
+                exceptionToReturn.InvariantMessage = Globalization.UserExceptions.Explorer.ResourceManager.GetString("FailedToInitiateSendingTestEmailMessages", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionToReturn.AddMetadata<ExplorerUserException>();
         }
@@ -199,7 +199,7 @@ namespace PelneRex.Client.Exceptions
             {ExceptionCode = "Client-Explorer-AC047D16",ResourceKey = "FailedToPasteClipboardAsSelectedValues",ResourceFileName = "Explorer",ResourceGroupName = "Client"};
             if (!Globalization.UserExceptions.Explorer.Culture.IsInvariantUICulture())
             {
-                exceptionToReturn.InvariantMessage = Globalization.UserExceptions.Explorer.ResourceManager.GetString("FailedToPasteClipboardAsSelectedValues");
+                exceptionToReturn.InvariantMessage = Globalization.UserExceptions.Explorer.ResourceManager.GetString("FailedToPasteClipboardAsSelectedValues", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionToReturn.AddMetadata<ExplorerUserException>();
         }
@@ -212,7 +212,7 @@ namespace PelneRex.Client.Exceptions
             {ExceptionCode = "Client-Explorer-D233B5BB",ResourceKey = "FailedToRemoveSelectedValues",ResourceFileName = "Explorer",ResourceGroupName = "Client"};
             if (!Globalization.UserExceptions.Explorer.Culture.IsInvariantUICulture())
             {
-                exceptionToReturn.InvariantMessage = Globalization.UserExceptions.Explorer.ResourceManager.GetString("FailedToRemoveSelectedValues");
+                exceptionToReturn.InvariantMessage = Globalization.UserExceptions.Explorer.ResourceManager.GetString("FailedToRemoveSelectedValues", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionToReturn.AddMetadata<ExplorerUserException>();
         }
@@ -225,7 +225,7 @@ namespace PelneRex.Client.Exceptions
             {ExceptionCode = "Client-Explorer-27A3AFD3",ResourceKey = "FailedToRetrieveResultsFromServer",ResourceFileName = "Explorer",ResourceGroupName = "Client"};
             if (!Globalization.UserExceptions.Explorer.Culture.IsInvariantUICulture())
             {
-                exceptionToReturn.InvariantMessage = Globalization.UserExceptions.Explorer.ResourceManager.GetString("FailedToRetrieveResultsFromServer");
+                exceptionToReturn.InvariantMessage = Globalization.UserExceptions.Explorer.ResourceManager.GetString("FailedToRetrieveResultsFromServer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionToReturn.AddMetadata<ExplorerUserException>();
         }
@@ -238,7 +238,7 @@ namespace PelneRex.Client.Exceptions
             {ExceptionCode = "Client-Explorer-8AF1B626",ResourceKey = "FailedToStartSearch",ResourceFileName = "Explorer",ResourceGroupName = "Client"};
             if (!Globalization.UserExceptions.Explorer.Culture.IsInvariantUICulture())
             {
-                exceptionToReturn.InvariantMessage = Globalization.UserExceptions.Explorer.ResourceManager.GetString("FailedToStartSearch");
+                exceptionToReturn.InvariantMessage = Globalization.UserExceptions.Explorer.ResourceManager.GetString("FailedToStartSearch", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionToReturn.AddMetadata<ExplorerUserException>();
         }
@@ -251,7 +251,7 @@ namespace PelneRex.Client.Exceptions
             {ExceptionCode = "Client-Explorer-BF36EE10",ResourceKey = "FailedToUpdateContentPreview",ResourceFileName = "Explorer",ResourceGroupName = "Client"};
             if (!Globalization.UserExceptions.Explorer.Culture.IsInvariantUICulture())
             {
-                exceptionToReturn.InvariantMessage = Globalization.UserExceptions.Explorer.ResourceManager.GetString("FailedToUpdateContentPreview");
+                exceptionToReturn.InvariantMessage = Globalization.UserExceptions.Explorer.ResourceManager.GetString("FailedToUpdateContentPreview", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionToReturn.AddMetadata<ExplorerUserException>();
         }
@@ -268,7 +268,7 @@ namespace PelneRex.Client.Exceptions
             {ExceptionCode = "Client-Explorer-C5AF14C",ResourceKey = "FailedToViewPreviewSelected",ResourceFileName = "Explorer",ResourceGroupName = "Client"};
             if (!Globalization.UserExceptions.Explorer.Culture.IsInvariantUICulture())
             {
-                exceptionToReturn.InvariantMessage = Globalization.UserExceptions.Explorer.ResourceManager.GetString("FailedToViewPreviewSelected");
+                exceptionToReturn.InvariantMessage = Globalization.UserExceptions.Explorer.ResourceManager.GetString("FailedToViewPreviewSelected", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionToReturn.AddMetadata<ExplorerUserException>();
         }
@@ -285,7 +285,7 @@ namespace PelneRex.Client.Exceptions
             {ExceptionCode = "Client-Explorer-510C9592",ResourceKey = "LoadcontentworkerCompletedButNoStringOrErrorWasReturned",ResourceFileName = "Explorer",ResourceGroupName = "Client"};
             if (!Globalization.UserExceptions.Explorer.Culture.IsInvariantUICulture())
             {
-                exceptionToReturn.InvariantMessage = Globalization.UserExceptions.Explorer.ResourceManager.GetString("LoadcontentworkerCompletedButNoStringOrErrorWasReturned");
+                exceptionToReturn.InvariantMessage = Globalization.UserExceptions.Explorer.ResourceManager.GetString("LoadcontentworkerCompletedButNoStringOrErrorWasReturned", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionToReturn.AddMetadata<ExplorerUserException>();
         }
@@ -325,7 +325,7 @@ namespace PelneRex.Client.Exceptions
             {ExceptionCode = "Client-Explorer-3A19D911",ResourceKey = "OneOfValuesCouldNotBeConvertedToCorrectDataType",ResourceFileName = "Explorer",ResourceGroupName = "Client"};
             if (!Globalization.UserExceptions.Explorer.Culture.IsInvariantUICulture())
             {
-                exceptionToReturn.InvariantMessage = Globalization.UserExceptions.Explorer.ResourceManager.GetString("OneOfValuesCouldNotBeConvertedToCorrectDataType");
+                exceptionToReturn.InvariantMessage = Globalization.UserExceptions.Explorer.ResourceManager.GetString("OneOfValuesCouldNotBeConvertedToCorrectDataType", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionToReturn.AddMetadata<ExplorerUserException>();
         }
@@ -342,7 +342,7 @@ namespace PelneRex.Client.Exceptions
             {ExceptionCode = "Client-Explorer-26F8C2EB",ResourceKey = "PleaseWaitUntilCurrentSearchHasCompleted",ResourceFileName = "Explorer",ResourceGroupName = "Client"};
             if (!Globalization.UserExceptions.Explorer.Culture.IsInvariantUICulture())
             {
-                exceptionToReturn.InvariantMessage = Globalization.UserExceptions.Explorer.ResourceManager.GetString("PleaseWaitUntilCurrentSearchHasCompleted");
+                exceptionToReturn.InvariantMessage = Globalization.UserExceptions.Explorer.ResourceManager.GetString("PleaseWaitUntilCurrentSearchHasCompleted", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionToReturn.AddMetadata<ExplorerUserException>();
         }
@@ -359,7 +359,7 @@ namespace PelneRex.Client.Exceptions
             {ExceptionCode = "Client-Explorer-9614B1E7",ResourceKey = "ResultsRequestedCouldNotBeFound",ResourceFileName = "Explorer",ResourceGroupName = "Client"};
             if (!Globalization.UserExceptions.Explorer.Culture.IsInvariantUICulture())
             {
-                exceptionToReturn.InvariantMessage = Globalization.UserExceptions.Explorer.ResourceManager.GetString("ResultsRequestedCouldNotBeFound");
+                exceptionToReturn.InvariantMessage = Globalization.UserExceptions.Explorer.ResourceManager.GetString("ResultsRequestedCouldNotBeFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionToReturn.AddMetadata<ExplorerUserException>();
         }
@@ -376,7 +376,7 @@ namespace PelneRex.Client.Exceptions
             {ExceptionCode = "Client-Explorer-86AC78C",ResourceKey = "SearchworkerCompletedButNoPagedsearchresultOrErrorWasReturned",ResourceFileName = "Explorer",ResourceGroupName = "Client"};
             if (!Globalization.UserExceptions.Explorer.Culture.IsInvariantUICulture())
             {
-                exceptionToReturn.InvariantMessage = Globalization.UserExceptions.Explorer.ResourceManager.GetString("SearchworkerCompletedButNoPagedsearchresultOrErrorWasReturned");
+                exceptionToReturn.InvariantMessage = Globalization.UserExceptions.Explorer.ResourceManager.GetString("SearchworkerCompletedButNoPagedsearchresultOrErrorWasReturned", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionToReturn.AddMetadata<ExplorerUserException>();
         }
@@ -415,7 +415,7 @@ namespace PelneRex.Client.Exceptions
             {ExceptionCode = "Client-Explorer-9903FA61",ResourceKey = "WorkerCompletedButNoResultsWereReturned",ResourceFileName = "Explorer",ResourceGroupName = "Client"};
             if (!Globalization.UserExceptions.Explorer.Culture.IsInvariantUICulture())
             {
-                exceptionToReturn.InvariantMessage = Globalization.UserExceptions.Explorer.ResourceManager.GetString("WorkerCompletedButNoResultsWereReturned");
+                exceptionToReturn.InvariantMessage = Globalization.UserExceptions.Explorer.ResourceManager.GetString("WorkerCompletedButNoResultsWereReturned", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionToReturn.AddMetadata<ExplorerUserException>();
         }

@@ -128,7 +128,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // With no formatting, a missing key simply leaves InvariantMessage as whatever
                 // GetString returns, with no exception thrown.
-                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("ExcelFileNotFound");
+                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("ExcelFileNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -146,7 +146,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("ExpressionDidNotProvidePropertyName");
+                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("ExpressionDidNotProvidePropertyName", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -170,7 +170,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToApplySortingToTheSourceObjectProvided");
+                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToApplySortingToTheSourceObjectProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -188,7 +188,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToBindTheDatatableToTheResultsGridview");
+                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToBindTheDatatableToTheResultsGridview", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -206,7 +206,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToBindTheSearchResultsToResultsGridview");
+                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToBindTheSearchResultsToResultsGridview", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -224,7 +224,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToBuildTheProcessBlockCollection");
+                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToBuildTheProcessBlockCollection", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -242,7 +242,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToBuildTheSearchStringUsingTheParameters");
+                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToBuildTheSearchStringUsingTheParameters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -260,7 +260,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToCheckForAvailablePlugInUpdates");
+                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToCheckForAvailablePlugInUpdates", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -278,7 +278,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToClearTheSelectionFromTheTree");
+                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToClearTheSelectionFromTheTree", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -296,7 +296,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToClearTheSessionWorkspaceSettings");
+                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToClearTheSessionWorkspaceSettings", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -314,7 +314,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToConvertTheBitmapSourceProvidedToAnImage");
+                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToConvertTheBitmapSourceProvidedToAnImage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -336,7 +336,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToCopyTheProvidedUIElementToTheClipboard");
+                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToCopyTheProvidedUIElementToTheClipboard", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -358,7 +358,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToCreateFileToStoreListOfFilesToRemoveDuringClientUpgrade");
+                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToCreateFileToStoreListOfFilesToRemoveDuringClientUpgrade", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -376,7 +376,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToCreateTheThumbnailFromTheImageProvided");
+                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToCreateTheThumbnailFromTheImageProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -394,7 +394,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToDownloadPlugInUpdates");
+                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToDownloadPlugInUpdates", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -412,7 +412,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToExportTheAuditLogItems");
+                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToExportTheAuditLogItems", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -430,7 +430,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToExportTheDataflowStatusSummaryItems");
+                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToExportTheDataflowStatusSummaryItems", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -448,7 +448,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToExportTheHealthMonitorDetails");
+                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToExportTheHealthMonitorDetails", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -466,7 +466,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToExportTheHouseKeepingLogItemItems");
+                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToExportTheHouseKeepingLogItemItems", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -484,7 +484,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToExportTheLogItemItems");
+                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToExportTheLogItemItems", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -502,7 +502,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToExportTheSQLTraceLogItems");
+                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToExportTheSQLTraceLogItems", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -520,7 +520,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToExportTheWorkflowInfoItems");
+                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToExportTheWorkflowInfoItems", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -538,7 +538,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToFindTheListboxItemFromTheFrameworkElementSourceProvided");
+                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToFindTheListboxItemFromTheFrameworkElementSourceProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -556,7 +556,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToGetTheAssetDetailsForTheStorageItemProvided");
+                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToGetTheAssetDetailsForTheStorageItemProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -574,7 +574,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToGetTheDetailsForTheFolderViewModelProvided");
+                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToGetTheDetailsForTheFolderViewModelProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -596,7 +596,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToGetTheDetailsForTheSerailizorObjectProvided");
+                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToGetTheDetailsForTheSerailizorObjectProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -640,7 +640,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToGetTheImageFromTheMemoryStreamProvided");
+                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToGetTheImageFromTheMemoryStreamProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -658,7 +658,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToGetTheListOfStringValuesAsLines");
+                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToGetTheListOfStringValuesAsLines", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -698,7 +698,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToLoadAnAttachAndImageToTheImageContentFile");
+                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToLoadAnAttachAndImageToTheImageContentFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -716,7 +716,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToLoadAndAttachAFileToTheDigitalContentFile");
+                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToLoadAndAttachAFileToTheDigitalContentFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -738,7 +738,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToLoadTheComboboxUsingTheSearchFieldSConstrainedValueList");
+                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToLoadTheComboboxUsingTheSearchFieldSConstrainedValueList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -799,7 +799,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToRecursivelyExportTheHealthMonitorDetails");
+                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToRecursivelyExportTheHealthMonitorDetails", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -817,7 +817,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToRepositionTheDesignerElementsOnTheCanvas");
+                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToRepositionTheDesignerElementsOnTheCanvas", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -835,7 +835,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToRetrieveTheActivityInputMetaForTheActivityProvided");
+                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToRetrieveTheActivityInputMetaForTheActivityProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -857,7 +857,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToRetrieveTheAssociationSActivitiesAsAFlatList");
+                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToRetrieveTheAssociationSActivitiesAsAFlatList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -875,7 +875,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToRetrieveTheCollectionOfObjectsFromTheInteraction");
+                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToRetrieveTheCollectionOfObjectsFromTheInteraction", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -893,7 +893,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToRetrieveTheMemoryStreamFromTheImageProvided");
+                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToRetrieveTheMemoryStreamFromTheImageProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -911,7 +911,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToRetrieveTheObjectFromTheElement");
+                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToRetrieveTheObjectFromTheElement", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -929,7 +929,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToReverseTheContentsOfTheString");
+                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToReverseTheContentsOfTheString", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -947,7 +947,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToSelectTheFirstItemWithinTheSourceObjectProvided");
+                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToSelectTheFirstItemWithinTheSourceObjectProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -965,7 +965,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToSelectTheFirstVisibleTabInTheTabControlProvided");
+                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToSelectTheFirstVisibleTabInTheTabControlProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -983,7 +983,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToSelectTheItemWithinTheSourceObjectProvided");
+                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToSelectTheItemWithinTheSourceObjectProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -1001,7 +1001,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToSelectTheLastItemWithinTheSourceObjectProvided");
+                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToSelectTheLastItemWithinTheSourceObjectProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -1019,7 +1019,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToSelectTheRowWhereTheSourceProvidedIsAnItem");
+                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToSelectTheRowWhereTheSourceProvidedIsAnItem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -1037,7 +1037,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToUpdateTheDetailsForTheLoadedAttribute");
+                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToUpdateTheDetailsForTheLoadedAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -1055,7 +1055,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToUpdateTheDetailsForTheSearchResultItemTooltip");
+                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToUpdateTheDetailsForTheSearchResultItemTooltip", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -1073,7 +1073,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToUpdateTheSearchOptionsFromTheSearchText");
+                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToUpdateTheSearchOptionsFromTheSearchText", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -1095,7 +1095,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("InstallerDownloadWasNotSuccessful");
+                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("InstallerDownloadWasNotSuccessful", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -1113,7 +1113,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("InstallerNotFoundInInstalledList");
+                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("InstallerNotFoundInInstalledList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -1131,7 +1131,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("NoAssembliesWereFoundToUpdate");
+                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("NoAssembliesWereFoundToUpdate", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -1149,7 +1149,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("PluginRequestedDoesNotMatchTheTypeProvided");
+                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("PluginRequestedDoesNotMatchTheTypeProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -1194,7 +1194,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("TheClientPageHostCouldNotBeFound");
+                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("TheClientPageHostCouldNotBeFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -1212,7 +1212,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("TheCurrentApplicationDoesNotSupportIClientPageHost");
+                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("TheCurrentApplicationDoesNotSupportIClientPageHost", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -1257,7 +1257,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("UnableToTranslateMessageCodeWasNullOrEmpty");
+                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("UnableToTranslateMessageCodeWasNullOrEmpty", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -1279,7 +1279,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("WindowMustBeShownBeforeExtendingGlass");
+                ex.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("WindowMustBeShownBeforeExtendingGlass", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }

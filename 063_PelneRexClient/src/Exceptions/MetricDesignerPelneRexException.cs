@@ -92,7 +92,7 @@ namespace PelneRex.Client.Exceptions // Namespace must NOT vary by locale.
                 // GetString with no culture argument reads this entry in the current UI culture,
                 // which the branch guard has shown is not invariant; the invariant copy depends on
                 // what ResourceManager resolves here.
-                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("ErrorOccurredWhileCopyingCurrentResultsToStringBuilderProvided");
+                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("ErrorOccurredWhileCopyingCurrentResultsToStringBuilderProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<MetricDesignerPelneRexException>();
         }
@@ -114,7 +114,7 @@ namespace PelneRex.Client.Exceptions // Namespace must NOT vary by locale.
             };
             if(!PelneRexExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("ExcelWorkerProcessHasCompletedWithoutErrorButNoFilenameWasReturned");
+                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("ExcelWorkerProcessHasCompletedWithoutErrorButNoFilenameWasReturned", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<MetricDesignerPelneRexException>();
         }
@@ -131,7 +131,7 @@ namespace PelneRex.Client.Exceptions // Namespace must NOT vary by locale.
             };
             if(!PelneRexExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToAddFulfillmentItemToToolboxAndInteraction");
+                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToAddFulfillmentItemToToolboxAndInteraction", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<MetricDesignerPelneRexException>();
         }
@@ -148,7 +148,7 @@ namespace PelneRex.Client.Exceptions // Namespace must NOT vary by locale.
             };
             if(!PelneRexExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToApplyExpandedNodeList");
+                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToApplyExpandedNodeList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<MetricDesignerPelneRexException>();
         }
@@ -165,7 +165,7 @@ namespace PelneRex.Client.Exceptions // Namespace must NOT vary by locale.
             };
             if(!PelneRexExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToCheckFirstSwitch");
+                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToCheckFirstSwitch", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<MetricDesignerPelneRexException>();
         }
@@ -236,7 +236,7 @@ namespace PelneRex.Client.Exceptions // Namespace must NOT vary by locale.
             };
             if(!PelneRexExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToRemoveFulfillmentItemFromToolboxAndInteraction");
+                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToRemoveFulfillmentItemFromToolboxAndInteraction", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<MetricDesignerPelneRexException>();
         }
@@ -253,7 +253,7 @@ namespace PelneRex.Client.Exceptions // Namespace must NOT vary by locale.
             };
             if(!PelneRexExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToReturnListOfExpandedNodes");
+                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToReturnListOfExpandedNodes", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<MetricDesignerPelneRexException>();
         }
@@ -270,7 +270,7 @@ namespace PelneRex.Client.Exceptions // Namespace must NOT vary by locale.
             };
             if(!PelneRexExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToStartUpdatingMetricTreeView");
+                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToStartUpdatingMetricTreeView", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<MetricDesignerPelneRexException>();
         }
@@ -287,7 +287,7 @@ namespace PelneRex.Client.Exceptions // Namespace must NOT vary by locale.
             };
             if(!PelneRexExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToUpdateChangerTextOnMetricchoicepanel");
+                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToUpdateChangerTextOnMetricchoicepanel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<MetricDesignerPelneRexException>();
         }
@@ -304,7 +304,7 @@ namespace PelneRex.Client.Exceptions // Namespace must NOT vary by locale.
             };
             if(!PelneRexExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToUpdateMetaeditboxControlUsingCurrentModeAndRestrictions");
+                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToUpdateMetaeditboxControlUsingCurrentModeAndRestrictions", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<MetricDesignerPelneRexException>();
         }
@@ -321,7 +321,7 @@ namespace PelneRex.Client.Exceptions // Namespace must NOT vary by locale.
             };
             if(!PelneRexExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToUpdateMetricgenericpanelAfterAttachedmetricChanged");
+                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToUpdateMetricgenericpanelAfterAttachedmetricChanged", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<MetricDesignerPelneRexException>();
         }
@@ -338,7 +338,7 @@ namespace PelneRex.Client.Exceptions // Namespace must NOT vary by locale.
             };
             if(!PelneRexExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToUpdateMetricResultsUsingCurrentSwitch");
+                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToUpdateMetricResultsUsingCurrentSwitch", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<MetricDesignerPelneRexException>();
         }
@@ -355,7 +355,7 @@ namespace PelneRex.Client.Exceptions // Namespace must NOT vary by locale.
             };
             if(!PelneRexExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToUpdateNavigationToolbox");
+                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToUpdateNavigationToolbox", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<MetricDesignerPelneRexException>();
         }
@@ -376,7 +376,7 @@ namespace PelneRex.Client.Exceptions // Namespace must NOT vary by locale.
             };
             if(!PelneRexExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToUpdatePlanResultsButNoErrorInformationWasProvided");
+                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToUpdatePlanResultsButNoErrorInformationWasProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<MetricDesignerPelneRexException>();
         }
@@ -397,7 +397,7 @@ namespace PelneRex.Client.Exceptions // Namespace must NOT vary by locale.
             };
             if(!PelneRexExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToUpdateSummaryGroupComboboxBasedOnAttachedMetric");
+                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToUpdateSummaryGroupComboboxBasedOnAttachedMetric", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<MetricDesignerPelneRexException>();
         }

@@ -88,7 +88,7 @@ namespace PelneRex.Client.Exceptions
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Operation.Culture))
             {
                 // The string key must match the resource property name used above.
-                exceptionInst.InvariantMessage = PelneRexExceptions.Operation.ResourceManager.GetString("FailedToApplySortingToWorkflowSummaryTreeView");
+                exceptionInst.InvariantMessage = PelneRexExceptions.Operation.ResourceManager.GetString("FailedToApplySortingToWorkflowSummaryTreeView", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Metadata is added after all fields are final, and the instance is returned for the
             // caller to throw.
@@ -112,7 +112,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Operation.Culture))
             {
-                exceptionInst.InvariantMessage = PelneRexExceptions.Operation.ResourceManager.GetString("FailedToFindOperationsPageHost");
+                exceptionInst.InvariantMessage = PelneRexExceptions.Operation.ResourceManager.GetString("FailedToFindOperationsPageHost", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInst.AddMetadata();
         }
@@ -134,7 +134,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Operation.Culture))
             {
-                exceptionInst.InvariantMessage = PelneRexExceptions.Operation.ResourceManager.GetString("FailedToGetFileSummaryUsingCurrentlySelectedTreeviewItem");
+                exceptionInst.InvariantMessage = PelneRexExceptions.Operation.ResourceManager.GetString("FailedToGetFileSummaryUsingCurrentlySelectedTreeviewItem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInst.AddMetadata();
         }
@@ -156,7 +156,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Operation.Culture))
             {
-                exceptionInst.InvariantMessage = PelneRexExceptions.Operation.ResourceManager.GetString("FailedToRetrieveLatestWorkflowManagersStatus");
+                exceptionInst.InvariantMessage = PelneRexExceptions.Operation.ResourceManager.GetString("FailedToRetrieveLatestWorkflowManagersStatus", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInst.AddMetadata();
         }
@@ -179,7 +179,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Operation.Culture))
             {
-                exceptionInst.InvariantMessage = PelneRexExceptions.Operation.ResourceManager.GetString("ForceWorkflowStatusCompletedButNoUpdatedWorkflowInfoWasProvided");
+                exceptionInst.InvariantMessage = PelneRexExceptions.Operation.ResourceManager.GetString("ForceWorkflowStatusCompletedButNoUpdatedWorkflowInfoWasProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInst.AddMetadata();
         }
@@ -202,7 +202,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Operation.Culture))
             {
-                exceptionInst.InvariantMessage = PelneRexExceptions.Operation.ResourceManager.GetString("LogRefreshCompletedButNoResultOrErrorWasReturned");
+                exceptionInst.InvariantMessage = PelneRexExceptions.Operation.ResourceManager.GetString("LogRefreshCompletedButNoResultOrErrorWasReturned", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInst.AddMetadata();
         }

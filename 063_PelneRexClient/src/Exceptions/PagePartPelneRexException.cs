@@ -116,7 +116,7 @@ namespace PelneRex.Client.Exceptions
                 // The key is passed as a literal string. ResourceManager.GetString returns null
                 // when no entry has that name, so a renamed resource entry leaves InvariantMessage
                 // null without any compile error.
-                exception.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("ArgumentMustBeRefreshworkersearchargs");
+                exception.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("ArgumentMustBeRefreshworkersearchargs", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata runs after InvariantMessage is decided, so it sees the exception in its
             // final state.
@@ -143,7 +143,7 @@ namespace PelneRex.Client.Exceptions
             // extra untranslated text.
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToAddWidgetProvidedToTheList");
+                ex.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToAddWidgetProvidedToTheList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePartPelneRexException>();
         }
@@ -161,7 +161,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToConfigureWidgetProvided");
+                ex.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToConfigureWidgetProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePartPelneRexException>();
         }
@@ -179,7 +179,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToCreateAndConfigureNewWidgetFromViewModelProvided");
+                ex.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToCreateAndConfigureNewWidgetFromViewModelProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePartPelneRexException>();
         }
@@ -197,7 +197,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToGetCurrentFeedUrlTextboxValue");
+                ex.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToGetCurrentFeedUrlTextboxValue", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePartPelneRexException>();
         }
@@ -215,7 +215,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToHandleBroadcastOfParametersToWidgetsPagePart");
+                ex.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToHandleBroadcastOfParametersToWidgetsPagePart", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePartPelneRexException>();
         }
@@ -233,7 +233,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToHandleChangeInTaskcontrolitemProperty");
+                ex.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToHandleChangeInTaskcontrolitemProperty", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePartPelneRexException>();
         }
@@ -283,7 +283,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToHandleTheDashboardContextChangeForNewContext");
+                ex.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToHandleTheDashboardContextChangeForNewContext", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePartPelneRexException>();
         }
@@ -301,7 +301,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToInitializePageNavigationPart");
+                ex.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToInitializePageNavigationPart", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePartPelneRexException>();
         }
@@ -319,7 +319,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToInitializeTheFileApprovalPagePartAfterPageHostHasLoaded");
+                ex.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToInitializeTheFileApprovalPagePartAfterPageHostHasLoaded", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePartPelneRexException>();
         }
@@ -341,7 +341,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToLoadAndApplyMetricresultsrefreshfrequencyToMetricResultsPagePart");
+                ex.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToLoadAndApplyMetricresultsrefreshfrequencyToMetricResultsPagePart", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePartPelneRexException>();
         }
@@ -359,7 +359,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToLoadAndApplyPlansummaryrefreshfrequencyToMetricResultsPagePart");
+                ex.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToLoadAndApplyPlansummaryrefreshfrequencyToMetricResultsPagePart", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePartPelneRexException>();
         }
@@ -377,7 +377,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToLoadAndApplyStateresultsrefreshfrequencyToMetricResultsPagePart");
+                ex.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToLoadAndApplyStateresultsrefreshfrequencyToMetricResultsPagePart", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePartPelneRexException>();
         }
@@ -395,7 +395,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToLoadChartPointsFromServer");
+                ex.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToLoadChartPointsFromServer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePartPelneRexException>();
         }
@@ -413,7 +413,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToRefreshAllWidgetsDisplayed");
+                ex.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToRefreshAllWidgetsDisplayed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePartPelneRexException>();
         }
@@ -431,7 +431,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToRefreshChartAfterConfigurationHasChanged");
+                ex.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToRefreshChartAfterConfigurationHasChanged", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePartPelneRexException>();
         }
@@ -449,7 +449,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToRefreshLayoutOfWidgetsPanel");
+                ex.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToRefreshLayoutOfWidgetsPanel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePartPelneRexException>();
         }
@@ -467,7 +467,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToRefreshMetricResultsChart");
+                ex.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToRefreshMetricResultsChart", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePartPelneRexException>();
         }
@@ -485,7 +485,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToSetCurrentFeedUrlTextboxValue");
+                ex.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToSetCurrentFeedUrlTextboxValue", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePartPelneRexException>();
         }
@@ -503,7 +503,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToShowAddNewWidgetDialog");
+                ex.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToShowAddNewWidgetDialog", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePartPelneRexException>();
         }
@@ -521,7 +521,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToStopRefreshingPulses");
+                ex.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToStopRefreshingPulses", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePartPelneRexException>();
         }
@@ -539,7 +539,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToViewThePulsesProvided");
+                ex.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToViewThePulsesProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePartPelneRexException>();
         }
@@ -562,7 +562,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("OneOrMoreWidgetsCouldNotHandleBroadcastOfParameters");
+                exception.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("OneOrMoreWidgetsCouldNotHandleBroadcastOfParameters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<PagePartPelneRexException>();
         }
@@ -584,7 +584,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("PagehostCurrentsessionHasntBeenSetSoResultsCannotBeLoaded");
+                exception.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("PagehostCurrentsessionHasntBeenSetSoResultsCannotBeLoaded", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<PagePartPelneRexException>();
         }
@@ -606,7 +606,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("RefreshCompletedButNoResultWasProduced");
+                exception.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("RefreshCompletedButNoResultWasProduced", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<PagePartPelneRexException>();
         }
@@ -628,7 +628,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("RefreshworkerRequiresStringArgumentThatDenotesFileType");
+                exception.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("RefreshworkerRequiresStringArgumentThatDenotesFileType", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<PagePartPelneRexException>();
         }
@@ -650,7 +650,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("SelectedViewModelHasAnEmptyFileStorageItem");
+                exception.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("SelectedViewModelHasAnEmptyFileStorageItem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<PagePartPelneRexException>();
         }

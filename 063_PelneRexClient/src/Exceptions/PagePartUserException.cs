@@ -95,7 +95,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The key passed here must match the resource property read for the message above.
                 // If they drift apart, the two texts describe different errors.
-                exception.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("ChosenFileCannotBeUsed");
+                exception.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("ChosenFileCannotBeUsed", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is called last so it sees the final code, key and resource names set
             // above. The generic argument keeps the return typed as PagePartUserException for
@@ -114,7 +114,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.PagePart.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("ChosenReportDoesNotHaveValidUrlToView");
+                exception.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("ChosenReportDoesNotHaveValidUrlToView", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<PagePartUserException>( );
         }
@@ -134,7 +134,7 @@ namespace PelneRex.Client.Exceptions
             // InvariantMessage must handle it not being filled for that culture.
             if (!UserExceptions.PagePart.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToApplyConfiguration");
+                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToApplyConfiguration", System.Globalization.CultureInfo.InvariantCulture);
             }
             // The wrapped cause, the code and the key are all in place before metadata is added.
             return e.AddMetadata<PagePartUserException>( );
@@ -151,7 +151,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.PagePart.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToApplyReportPagepartConfiguration");
+                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToApplyReportPagepartConfiguration", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PagePartUserException>( );
         }
@@ -167,7 +167,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.PagePart.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToCallUpAddFileAttachmentsDialog");
+                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToCallUpAddFileAttachmentsDialog", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PagePartUserException>( );
         }
@@ -183,7 +183,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.PagePart.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToClearRecipientForThisPulse");
+                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToClearRecipientForThisPulse", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PagePartUserException>( );
         }
@@ -199,7 +199,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.PagePart.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToCloneTheSelectedWidget");
+                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToCloneTheSelectedWidget", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PagePartUserException>( );
         }
@@ -215,7 +215,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.PagePart.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToDeleteSelectedPulseFromServer");
+                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToDeleteSelectedPulseFromServer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PagePartUserException>( );
         }
@@ -231,7 +231,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.PagePart.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToGetCurrentFeedUrlTextboxValue");
+                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToGetCurrentFeedUrlTextboxValue", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PagePartUserException>( );
         }
@@ -274,7 +274,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.PagePart.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToHandleDashboardContextChangeForNewContext");
+                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToHandleDashboardContextChangeForNewContext", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PagePartUserException>( );
         }
@@ -290,7 +290,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.PagePart.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToInitialize");
+                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToInitialize", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PagePartUserException>( );
         }
@@ -306,7 +306,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.PagePart.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToInitializeConfigurationPanel");
+                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToInitializeConfigurationPanel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PagePartUserException>( );
         }
@@ -322,7 +322,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.PagePart.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToInitializeFileApprovalPagePartAfterPageHostHasLoaded");
+                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToInitializeFileApprovalPagePartAfterPageHostHasLoaded", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PagePartUserException>( );
         }
@@ -338,7 +338,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.PagePart.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToLoadTheChosenWidgetAndAddItToTheDashboard");
+                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToLoadTheChosenWidgetAndAddItToTheDashboard", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PagePartUserException>( );
         }
@@ -354,7 +354,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.PagePart.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToLoadUpListOfPossibleRecipients");
+                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToLoadUpListOfPossibleRecipients", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PagePartUserException>( );
         }
@@ -374,7 +374,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.PagePart.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToOpenAttachment");
+                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToOpenAttachment", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PagePartUserException>( );
         }
@@ -390,7 +390,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.PagePart.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToOpenConfiguration");
+                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToOpenConfiguration", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PagePartUserException>( );
         }
@@ -406,7 +406,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.PagePart.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToOpenLatestVersionOfSelectedFile");
+                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToOpenLatestVersionOfSelectedFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PagePartUserException>( );
         }
@@ -422,7 +422,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.PagePart.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToOpenSelectedInteraction");
+                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToOpenSelectedInteraction", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PagePartUserException>( );
         }
@@ -438,7 +438,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.PagePart.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToPostNewPulseToServer");
+                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToPostNewPulseToServer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PagePartUserException>( );
         }
@@ -454,7 +454,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.PagePart.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToRefreshChartAfterConfigurationHasChanged");
+                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToRefreshChartAfterConfigurationHasChanged", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PagePartUserException>( );
         }
@@ -470,7 +470,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.PagePart.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToRefreshFeedForCategoryItem");
+                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToRefreshFeedForCategoryItem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PagePartUserException>( );
         }
@@ -490,7 +490,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.PagePart.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToRefreshFeedForTaskPane");
+                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToRefreshFeedForTaskPane", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PagePartUserException>( );
         }
@@ -506,7 +506,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.PagePart.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToRefreshListOfFilesInFileApprovalDashboardPart");
+                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToRefreshListOfFilesInFileApprovalDashboardPart", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PagePartUserException>( );
         }
@@ -522,7 +522,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.PagePart.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToRefreshMessages");
+                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToRefreshMessages", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PagePartUserException>( );
         }
@@ -538,7 +538,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.PagePart.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToRefreshSummaryDetails");
+                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToRefreshSummaryDetails", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PagePartUserException>( );
         }
@@ -554,7 +554,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.PagePart.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToRefreshWidget");
+                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToRefreshWidget", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PagePartUserException>( );
         }
@@ -570,7 +570,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.PagePart.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToRemoveWidget");
+                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToRemoveWidget", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PagePartUserException>( );
         }
@@ -586,7 +586,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.PagePart.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToReplyToSelectedPulse");
+                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToReplyToSelectedPulse", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PagePartUserException>( );
         }
@@ -602,7 +602,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.PagePart.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToRetrieveLatestPulses");
+                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToRetrieveLatestPulses", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PagePartUserException>( );
         }
@@ -618,7 +618,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.PagePart.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToRetrieveMoreMessages");
+                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToRetrieveMoreMessages", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PagePartUserException>( );
         }
@@ -634,7 +634,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.PagePart.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToSaveTheWidget");
+                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToSaveTheWidget", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PagePartUserException>( );
         }
@@ -650,7 +650,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.PagePart.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToSearchForRecentlyCreatedItems");
+                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToSearchForRecentlyCreatedItems", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PagePartUserException>( );
         }
@@ -666,7 +666,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.PagePart.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToSetCurrentFeedUrlTextboxValue");
+                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToSetCurrentFeedUrlTextboxValue", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PagePartUserException>( );
         }
@@ -682,7 +682,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.PagePart.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToShareTheSelectedWidget");
+                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToShareTheSelectedWidget", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PagePartUserException>( );
         }
@@ -698,7 +698,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.PagePart.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToStopRefreshingPulses");
+                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToStopRefreshingPulses", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PagePartUserException>( );
         }
@@ -714,7 +714,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.PagePart.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToViewPulsesProvided");
+                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("FailedToViewPulsesProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PagePartUserException>( );
         }
@@ -734,7 +734,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.PagePart.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("MaximumOf10ItemsCanBeViewedAtOneTime");
+                exception.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("MaximumOf10ItemsCanBeViewedAtOneTime", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<PagePartUserException>( );
         }
@@ -754,7 +754,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.PagePart.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("MaximumOf5TasksCanBeViewedAsKeyTasks");
+                exception.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("MaximumOf5TasksCanBeViewedAsKeyTasks", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<PagePartUserException>( );
         }
@@ -774,7 +774,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.PagePart.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("NoOrganizationDefinitionWasFound");
+                exception.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("NoOrganizationDefinitionWasFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<PagePartUserException>( );
         }
@@ -794,7 +794,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.PagePart.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("RefreshFailed");
+                exception.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("RefreshFailed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<PagePartUserException>( );
         }
@@ -810,7 +810,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.PagePart.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("SelectedArticleDoesntHaveLinkToNavigateTo");
+                exception.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("SelectedArticleDoesntHaveLinkToNavigateTo", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<PagePartUserException>( );
         }
@@ -830,7 +830,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.PagePart.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("SelectedViewModelHasEmptyFilestorageitem");
+                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("SelectedViewModelHasEmptyFilestorageitem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PagePartUserException>( );
         }
@@ -850,7 +850,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.PagePart.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("UrlSpecifiedIsNotValid");
+                e.InvariantMessage = UserExceptions.PagePart.ResourceManager.GetString("UrlSpecifiedIsNotValid", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PagePartUserException>( );
         }

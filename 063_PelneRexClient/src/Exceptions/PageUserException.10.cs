@@ -34,7 +34,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The lookup uses the bare key string. It must match the ResourceKey above letter
                 // for letter, or the second message belongs to a different resource entry.
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToStartLoadingEngagementGroupInBackground");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToStartLoadingEngagementGroupInBackground", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata runs last so that the code, the resource fields and InvariantMessage are
             // all set before it runs. The caller receives the object it returns.
@@ -63,7 +63,7 @@ namespace PelneRex.Client.Exceptions
             // When the invariant culture is active, the untranslated copy is skipped.
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToStartLoadingInteractionInBackground");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToStartLoadingInteractionInBackground", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Metadata is added only after every field is filled in.
             return ex.AddMetadata();
@@ -89,7 +89,7 @@ namespace PelneRex.Client.Exceptions
             // The untranslated text is only wanted when a different language is active.
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToStartLoadingValuesForSelectedDimension");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToStartLoadingValuesForSelectedDimension", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata comes last for the same reason as in the other factories.
             return ex.AddMetadata();
@@ -117,7 +117,7 @@ namespace PelneRex.Client.Exceptions
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
                 // The key literal must match ResourceKey.
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToStartSavingAudienceSnapshots");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToStartSavingAudienceSnapshots", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -142,7 +142,7 @@ namespace PelneRex.Client.Exceptions
             // This is skipped under the invariant UI culture.
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToStartSavingSystemTasks");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToStartSavingSystemTasks", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Metadata is added once all fields are set.
             return ex.AddMetadata();
@@ -167,7 +167,7 @@ namespace PelneRex.Client.Exceptions
             // The untranslated copy is only added for a non-invariant culture.
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToStartSearching");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToStartSearching", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -192,7 +192,7 @@ namespace PelneRex.Client.Exceptions
             // This is skipped under the invariant UI culture.
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToStartServerLogSearch");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToStartServerLogSearch", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -217,7 +217,7 @@ namespace PelneRex.Client.Exceptions
             // The untranslated lookup happens only for a non-invariant culture.
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToStartSqlTraceLogSearch");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToStartSqlTraceLogSearch", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -241,7 +241,7 @@ namespace PelneRex.Client.Exceptions
             // This is skipped under the invariant UI culture.
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToStartValidationOfCurrentDataProject");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToStartValidationOfCurrentDataProject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -265,7 +265,7 @@ namespace PelneRex.Client.Exceptions
             // The untranslated copy is only added when another language is active.
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToStartWorkflowInstancesSearch");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToStartWorkflowInstancesSearch", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -289,7 +289,7 @@ namespace PelneRex.Client.Exceptions
             // This is skipped under the invariant UI culture.
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToStopAudienceInstance");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToStopAudienceInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -313,7 +313,7 @@ namespace PelneRex.Client.Exceptions
             // The untranslated lookup happens only for a non-invariant culture.
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToStopBackgroundStatusUpdatesForThisInteraction");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToStopBackgroundStatusUpdatesForThisInteraction", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -337,7 +337,7 @@ namespace PelneRex.Client.Exceptions
             // This is skipped under the invariant UI culture.
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToStopWorkflow");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToStopWorkflow", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -361,7 +361,7 @@ namespace PelneRex.Client.Exceptions
             // The untranslated copy is only added when another language is active.
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToStopWorkflowInstance");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToStopWorkflowInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -385,7 +385,7 @@ namespace PelneRex.Client.Exceptions
             // This is skipped under the invariant UI culture.
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToTestCurrentAudience");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToTestCurrentAudience", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -409,7 +409,7 @@ namespace PelneRex.Client.Exceptions
             // The untranslated lookup happens only for a non-invariant culture.
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToTriggerSelectedAudienceSnapshotToRunNow");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToTriggerSelectedAudienceSnapshotToRunNow", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -433,7 +433,7 @@ namespace PelneRex.Client.Exceptions
             // This is skipped under the invariant UI culture.
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToUpdateListOfValidationFailures");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToUpdateListOfValidationFailures", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -457,7 +457,7 @@ namespace PelneRex.Client.Exceptions
             // The untranslated copy is only added when another language is active.
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToUpdateStatusesOfAllWorkflows");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToUpdateStatusesOfAllWorkflows", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -481,7 +481,7 @@ namespace PelneRex.Client.Exceptions
             // This is skipped under the invariant UI culture.
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToUpdateStatusOfAllEngagementActivitiesForCurrentEngagementGroup");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToUpdateStatusOfAllEngagementActivitiesForCurrentEngagementGroup", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -506,7 +506,7 @@ namespace PelneRex.Client.Exceptions
             // The untranslated lookup happens only for a non-invariant culture.
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToUpdateStatusOfAllWorkflowsForCurrentInteraction");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToUpdateStatusOfAllWorkflowsForCurrentInteraction", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -530,7 +530,7 @@ namespace PelneRex.Client.Exceptions
             // This is skipped under the invariant UI culture.
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToUpdateStatusOfAllWorkflowsWithinCurrentInteraction");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToUpdateStatusOfAllWorkflowsWithinCurrentInteraction", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -554,7 +554,7 @@ namespace PelneRex.Client.Exceptions
             // The untranslated copy is only added when another language is active.
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToUpdateTheListOfModels");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToUpdateTheListOfModels", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -578,7 +578,7 @@ namespace PelneRex.Client.Exceptions
             // This is skipped under the invariant UI culture.
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToUpdateTitleUsingCurrentDashboard");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToUpdateTitleUsingCurrentDashboard", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -602,7 +602,7 @@ namespace PelneRex.Client.Exceptions
             // The untranslated lookup happens only for a non-invariant culture.
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToUpdateToolbarButtons");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToUpdateToolbarButtons", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -626,7 +626,7 @@ namespace PelneRex.Client.Exceptions
             // This is skipped under the invariant UI culture.
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToValidateCurrentAudience");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToValidateCurrentAudience", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -650,7 +650,7 @@ namespace PelneRex.Client.Exceptions
             // The untranslated copy is only added when another language is active.
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToValidatePageBeforeItIsClosed");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToValidatePageBeforeItIsClosed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -674,7 +674,7 @@ namespace PelneRex.Client.Exceptions
             // This is skipped under the invariant UI culture.
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToViewAudienceSnapshotOptions");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToViewAudienceSnapshotOptions", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -698,7 +698,7 @@ namespace PelneRex.Client.Exceptions
             // The untranslated lookup happens only for a non-invariant culture.
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToViewBlockInstanceDetailsForBlock");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToViewBlockInstanceDetailsForBlock", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Metadata is added last, after every field is set.
             return ex.AddMetadata();

@@ -35,7 +35,7 @@ namespace PelneRex.Client.Exceptions
             // to be set. The same check is repeated in every factory below, and each copy has to
             // stay in step with this one.
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("NoDashboardWasProvidedToView");
+                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("NoDashboardWasProvidedToView", System.Globalization.CultureInfo.InvariantCulture);
             // AddMetadata runs last so it sees every property set above, including
             // InvariantMessage. The generic argument keeps the return type as PageUserException
             // for callers.
@@ -60,7 +60,7 @@ namespace PelneRex.Client.Exceptions
                 ResourceGroupName = "Client"
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("NoDefaultPageHasBeenConfigured");
+                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("NoDefaultPageHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             // This has the same ordering as the other factories: the metadata is attached only
             // after the optional InvariantMessage is set.
             return ExceptionExtensions.AddMetadata<PageUserException>(result);
@@ -77,7 +77,7 @@ namespace PelneRex.Client.Exceptions
                 ResourceGroupName = "Client"
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("NoOrganizationDefinitionHasBeenCreated");
+                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("NoOrganizationDefinitionHasBeenCreated", System.Globalization.CultureInfo.InvariantCulture);
             return ExceptionExtensions.AddMetadata<PageUserException>(result);
         }
         [ExceptionDisplay("Client-Page-F46BC491", "F46BC491", "Client", "Page", "NoURLHasBeenSpecifiedForThisReport", nameof(PageUserException))]
@@ -94,7 +94,7 @@ namespace PelneRex.Client.Exceptions
                 ResourceGroupName = "Client"
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("NoURLHasBeenSpecifiedForThisReport");
+                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("NoURLHasBeenSpecifiedForThisReport", System.Globalization.CultureInfo.InvariantCulture);
             return ExceptionExtensions.AddMetadata<PageUserException>(result);
         }
         /// <summary>
@@ -113,7 +113,7 @@ namespace PelneRex.Client.Exceptions
                 ResourceGroupName = "Client"
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("NoUrlreportHasBeenSpecifiedForThisReport");
+                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("NoUrlreportHasBeenSpecifiedForThisReport", System.Globalization.CultureInfo.InvariantCulture);
             return ExceptionExtensions.AddMetadata<PageUserException>(result);
         }
         [ExceptionDisplay("Client-Page-F8662FC7", "F8662FC7", "Client", "Page", "OfferCouldntBeOpenedInDesigner", nameof(PageUserException))]
@@ -128,7 +128,7 @@ namespace PelneRex.Client.Exceptions
                 ResourceGroupName = "Client"
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("OfferCouldntBeOpenedInDesigner");
+                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("OfferCouldntBeOpenedInDesigner", System.Globalization.CultureInfo.InvariantCulture);
             return ExceptionExtensions.AddMetadata<PageUserException>(result);
         }
         /// <summary>
@@ -147,7 +147,7 @@ namespace PelneRex.Client.Exceptions
                 ResourceGroupName = "Client"
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("OnlyAttributesAndSelectionRulesCanBeAddedAsDimensions");
+                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("OnlyAttributesAndSelectionRulesCanBeAddedAsDimensions", System.Globalization.CultureInfo.InvariantCulture);
             return ExceptionExtensions.AddMetadata<PageUserException>(result);
         }
         /// <summary>
@@ -166,7 +166,7 @@ namespace PelneRex.Client.Exceptions
                 ResourceGroupName = "Client"
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("OnlyDynamicDigitalAssetsBasedOnRealtimeDecisionsCanBeOpenedInThisPage");
+                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("OnlyDynamicDigitalAssetsBasedOnRealtimeDecisionsCanBeOpenedInThisPage", System.Globalization.CultureInfo.InvariantCulture);
             return ExceptionExtensions.AddMetadata<PageUserException>(result);
         }
         [ExceptionDisplay("Client-Page-9B4CFB48", "9B4CFB48", "Client", "Page", "OnlyImageDigitalAssetsCanBeAddedToEngagementWhiteboard", nameof(PageUserException))]
@@ -181,7 +181,7 @@ namespace PelneRex.Client.Exceptions
                 ResourceGroupName = "Client"
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("OnlyImageDigitalAssetsCanBeAddedToEngagementWhiteboard");
+                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("OnlyImageDigitalAssetsCanBeAddedToEngagementWhiteboard", System.Globalization.CultureInfo.InvariantCulture);
             return ExceptionExtensions.AddMetadata<PageUserException>(result);
         }
         [ExceptionDisplay("Client-Page-3646FAA7", "3646FAA7", "Client", "Page", "OnlyLandingPagesDynamicDigitalAssetsAndInboundMessageListsCanBeOpenedInThisPage", nameof(PageUserException))]
@@ -196,7 +196,7 @@ namespace PelneRex.Client.Exceptions
                 ResourceGroupName = "Client"
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("OnlyLandingPagesDynamicDigitalAssetsAndInboundMessageListsCanBeOpenedInThisPage");
+                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("OnlyLandingPagesDynamicDigitalAssetsAndInboundMessageListsCanBeOpenedInThisPage", System.Globalization.CultureInfo.InvariantCulture);
             return ExceptionExtensions.AddMetadata<PageUserException>(result);
         }
         /// <summary>
@@ -215,7 +215,7 @@ namespace PelneRex.Client.Exceptions
                 ResourceGroupName = "Client"
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("OnlyLatestVersionOfSelectionRulesCanBeOpened");
+                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("OnlyLatestVersionOfSelectionRulesCanBeOpened", System.Globalization.CultureInfo.InvariantCulture);
             return ExceptionExtensions.AddMetadata<PageUserException>(result);
         }
         [ExceptionDisplay("Client-Page-87004E89", "87004E89", "Client", "Page", "OnlyModelProjectsAreSupportedByThisDesigner", nameof(PageUserException))]
@@ -230,7 +230,7 @@ namespace PelneRex.Client.Exceptions
                 ResourceGroupName = "Client"
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("OnlyModelProjectsAreSupportedByThisDesigner");
+                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("OnlyModelProjectsAreSupportedByThisDesigner", System.Globalization.CultureInfo.InvariantCulture);
             return ExceptionExtensions.AddMetadata<PageUserException>(result);
         }
         /// <summary>
@@ -249,7 +249,7 @@ namespace PelneRex.Client.Exceptions
                 ResourceGroupName = "Client"
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("OnlySqlBasedAudiencesCurrentlySupportSnapshots");
+                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("OnlySqlBasedAudiencesCurrentlySupportSnapshots", System.Globalization.CultureInfo.InvariantCulture);
             return ExceptionExtensions.AddMetadata<PageUserException>(result);
         }
         /// <summary>
@@ -268,7 +268,7 @@ namespace PelneRex.Client.Exceptions
                 ResourceGroupName = "Client"
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("Over100PagesOfResultsWereFoundThatMatchYourCurrentFiltersearchCriteria");
+                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("Over100PagesOfResultsWereFoundThatMatchYourCurrentFiltersearchCriteria", System.Globalization.CultureInfo.InvariantCulture);
             return ExceptionExtensions.AddMetadata<PageUserException>(result);
         }
         [ExceptionDisplay("Client-Page-F55B0266", "F55B0266", "Client", "Page", "PanelIsNotValidAndCannotBeRefreshed", nameof(PageUserException))]
@@ -306,7 +306,7 @@ namespace PelneRex.Client.Exceptions
                 ResourceGroupName = "Client"
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("PleaseAssignInputAudienceToAddMetadataDimensions");
+                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("PleaseAssignInputAudienceToAddMetadataDimensions", System.Globalization.CultureInfo.InvariantCulture);
             return ExceptionExtensions.AddMetadata<PageUserException>(result);
         }
         [ExceptionDisplay("Client-Page-83D1401F", "83D1401F", "Client", "Page", "PleaseChooseAttributeToPrioritizeSample", nameof(PageUserException))]
@@ -321,7 +321,7 @@ namespace PelneRex.Client.Exceptions
                 ResourceGroupName = "Client"
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("PleaseChooseAttributeToPrioritizeSample");
+                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("PleaseChooseAttributeToPrioritizeSample", System.Globalization.CultureInfo.InvariantCulture);
             return ExceptionExtensions.AddMetadata<PageUserException>(result);
         }
         [ExceptionDisplay("Client-Page-BB22858B", "BB22858B", "Client", "Page", "PleaseChooseExportTemplate", nameof(PageUserException))]
@@ -336,7 +336,7 @@ namespace PelneRex.Client.Exceptions
                 ResourceGroupName = "Client"
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("PleaseChooseExportTemplate");
+                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("PleaseChooseExportTemplate", System.Globalization.CultureInfo.InvariantCulture);
             return ExceptionExtensions.AddMetadata<PageUserException>(result);
         }
         [ExceptionDisplay("Client-Page-7766691C", "7766691C", "Client", "Page", "PleaseChooseMetadataItemToCreateNewDimension", nameof(PageUserException))]
@@ -351,7 +351,7 @@ namespace PelneRex.Client.Exceptions
                 ResourceGroupName = "Client"
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("PleaseChooseMetadataItemToCreateNewDimension");
+                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("PleaseChooseMetadataItemToCreateNewDimension", System.Globalization.CultureInfo.InvariantCulture);
             return ExceptionExtensions.AddMetadata<PageUserException>(result);
         }
         [ExceptionDisplay("Client-Page-D4BFE8C8", "D4BFE8C8", "Client", "Page", "PleaseEnterAnswerToYourSecurityQuestion", nameof(PageUserException))]
@@ -366,7 +366,7 @@ namespace PelneRex.Client.Exceptions
                 ResourceGroupName = "Client"
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("PleaseEnterAnswerToYourSecurityQuestion");
+                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("PleaseEnterAnswerToYourSecurityQuestion", System.Globalization.CultureInfo.InvariantCulture);
             return ExceptionExtensions.AddMetadata<PageUserException>(result);
         }
         [ExceptionDisplay("Client-Page-6CD46948", "6CD46948", "Client", "Page", "PleaseEnterFullName", nameof(PageUserException))]
@@ -381,7 +381,7 @@ namespace PelneRex.Client.Exceptions
                 ResourceGroupName = "Client"
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("PleaseEnterFullName");
+                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("PleaseEnterFullName", System.Globalization.CultureInfo.InvariantCulture);
             return ExceptionExtensions.AddMetadata<PageUserException>(result);
         }
         [ExceptionDisplay("Client-Page-BDA96E61", "BDA96E61", "Client", "Page", "PleaseEnterNewPassword", nameof(PageUserException))]
@@ -396,7 +396,7 @@ namespace PelneRex.Client.Exceptions
                 ResourceGroupName = "Client"
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("PleaseEnterNewPassword");
+                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("PleaseEnterNewPassword", System.Globalization.CultureInfo.InvariantCulture);
             return ExceptionExtensions.AddMetadata<PageUserException>(result);
         }
         /// <summary>
@@ -415,7 +415,7 @@ namespace PelneRex.Client.Exceptions
                 ResourceGroupName = "Client"
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("PleaseEnterSecurityQuestion");
+                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("PleaseEnterSecurityQuestion", System.Globalization.CultureInfo.InvariantCulture);
             return ExceptionExtensions.AddMetadata<PageUserException>(result);
         }
         [ExceptionDisplay("Client-Page-F8936643", "F8936643", "Client", "Page", "PleaseEnterValidDateRange", nameof(PageUserException))]
@@ -430,7 +430,7 @@ namespace PelneRex.Client.Exceptions
                 ResourceGroupName = "Client"
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("PleaseEnterValidDateRange");
+                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("PleaseEnterValidDateRange", System.Globalization.CultureInfo.InvariantCulture);
             return ExceptionExtensions.AddMetadata<PageUserException>(result);
         }
         [ExceptionDisplay("Client-Page-99C037EC", "99C037EC", "Client", "Page", "PleaseEnterValidEmail", nameof(PageUserException))]
@@ -445,7 +445,7 @@ namespace PelneRex.Client.Exceptions
                 ResourceGroupName = "Client"
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("PleaseEnterValidEmail");
+                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("PleaseEnterValidEmail", System.Globalization.CultureInfo.InvariantCulture);
             return ExceptionExtensions.AddMetadata<PageUserException>(result);
         }
         [ExceptionDisplay("Client-Page-ADCDCC13", "ADCDCC13", "Client", "Page", "PleaseEnterYourPasswordToChangeYourUserDetails", nameof(PageUserException))]
@@ -460,7 +460,7 @@ namespace PelneRex.Client.Exceptions
                 ResourceGroupName = "Client"
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("PleaseEnterYourPasswordToChangeYourUserDetails");
+                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("PleaseEnterYourPasswordToChangeYourUserDetails", System.Globalization.CultureInfo.InvariantCulture);
             return ExceptionExtensions.AddMetadata<PageUserException>(result);
         }
         [ExceptionDisplay("Client-Page-2E5BA889", "2E5BA889", "Client", "Page", "PleaseSelectContentCellAndTryAgain", nameof(PageUserException))]
@@ -475,7 +475,7 @@ namespace PelneRex.Client.Exceptions
                 ResourceGroupName = "Client"
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("PleaseSelectContentCellAndTryAgain");
+                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("PleaseSelectContentCellAndTryAgain", System.Globalization.CultureInfo.InvariantCulture);
             return ExceptionExtensions.AddMetadata<PageUserException>(result);
         }
         [ExceptionDisplay("Client-Page-6E8441AF", "6E8441AF", "Client", "Page", "PleaseWaitUntilCurrentDownloadFinishesAndTryAgain", nameof(PageUserException))]
@@ -490,7 +490,7 @@ namespace PelneRex.Client.Exceptions
                 ResourceGroupName = "Client"
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("PleaseWaitUntilCurrentDownloadFinishesAndTryAgain");
+                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("PleaseWaitUntilCurrentDownloadFinishesAndTryAgain", System.Globalization.CultureInfo.InvariantCulture);
             return ExceptionExtensions.AddMetadata<PageUserException>(result);
         }
     }

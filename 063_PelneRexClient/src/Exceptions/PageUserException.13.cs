@@ -41,7 +41,7 @@ namespace PelneRex.Client.Exceptions
                 // This key string must stay identical to ResourceKey above and to the property
                 // read for the message. The lookup goes by name, so a renamed resource entry that
                 // is updated in only one place leaves InvariantMessage null without any error.
-                exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("PleaseWaitUntilCurrentUploadCompletesOrCancelThisUploadBeforeUploadingNewFile");
+                exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("PleaseWaitUntilCurrentUploadCompletesOrCancelThisUploadBeforeUploadingNewFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata runs last so that it sees every property set above, including
             // InvariantMessage. Its return value is what callers receive, so any new property must
@@ -67,7 +67,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("PleaseWaitUntilPageCompletesRefreshSoResultsCannotBeDisplayed");
+                exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("PleaseWaitUntilPageCompletesRefreshSoResultsCannotBeDisplayed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -90,7 +90,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("RealtimeDecisionCouldntBeOpenedInDesigner");
+                exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("RealtimeDecisionCouldntBeOpenedInDesigner", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -113,7 +113,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("RemovingItemFromParentThatHasntBeenLoadedIsNotCurrentlySupported");
+                exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("RemovingItemFromParentThatHasntBeenLoadedIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -136,7 +136,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("RepeatOfNewPasswordMustMatchNewPasswordToApplyChanges");
+                exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("RepeatOfNewPasswordMustMatchNewPasswordToApplyChanges", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -158,7 +158,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ReportCouldNotBeOpened");
+                exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ReportCouldNotBeOpened", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -180,7 +180,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ReportToBeEditedIsNotSupported");
+                exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ReportToBeEditedIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -202,7 +202,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SelectedAttributeCannotBeUsedAsItCantBeUsedInDatabaseQueries");
+                exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SelectedAttributeCannotBeUsedAsItCantBeUsedInDatabaseQueries", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -224,7 +224,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SelectedAttributeCannotBeUsedAsItDoesNotExposeAnyValues");
+                exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SelectedAttributeCannotBeUsedAsItDoesNotExposeAnyValues", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -246,7 +246,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SelectedAttributeCannotBeUsedInThisContext");
+                exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SelectedAttributeCannotBeUsedInThisContext", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -268,7 +268,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SelectedAudienceCannotBeUsedAsItMakesUseOfThisCellList");
+                exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SelectedAudienceCannotBeUsedAsItMakesUseOfThisCellList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -291,7 +291,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SelectedBlockCouldNotBeRemoved");
+                exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SelectedBlockCouldNotBeRemoved", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -313,7 +313,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SelectedConnectionCouldNotBeRemoved");
+                exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SelectedConnectionCouldNotBeRemoved", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -335,7 +335,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SelectedConnectionWasNotRemoved");
+                exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SelectedConnectionWasNotRemoved", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -357,7 +357,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SelectedEngagementGroupHasAlreadyBeenAddedToEngagementWhiteboard");
+                exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SelectedEngagementGroupHasAlreadyBeenAddedToEngagementWhiteboard", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -379,7 +379,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SelectedItemWasNotRemoved");
+                exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SelectedItemWasNotRemoved", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -401,7 +401,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SelectedNoteCouldNotBeRemoved");
+                exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SelectedNoteCouldNotBeRemoved", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -423,7 +423,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SelectedPlanCouldNotBeFoundOnThisPage");
+                exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SelectedPlanCouldNotBeFoundOnThisPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -445,7 +445,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SelectedWorkflowInstanceHasNotYetBeenCreated");
+                exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SelectedWorkflowInstanceHasNotYetBeenCreated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -552,7 +552,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SpecificVersionOfLandingPageCouldntBeOpenedInDesigner");
+                exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SpecificVersionOfLandingPageCouldntBeOpenedInDesigner", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -574,7 +574,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SpecificVersionOfThisDigitalAssetCouldntBeOpenedInDesigner");
+                exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SpecificVersionOfThisDigitalAssetCouldntBeOpenedInDesigner", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -596,7 +596,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SpecificVersionOfThisOfferCouldntBeOpenedInDesigner");
+                exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SpecificVersionOfThisOfferCouldntBeOpenedInDesigner", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -618,7 +618,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SubscriptionGroupCouldntBeOpened");
+                exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SubscriptionGroupCouldntBeOpened", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }

@@ -35,7 +35,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The key passed to GetString must match ResourceKey and the property read above.
                 // A mismatched or missing key gives no invariant copy for this code.
-                exc.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SubscriptionGroupDesignerPluginCouldNotBeLoaded");
+                exc.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SubscriptionGroupDesignerPluginCouldNotBeLoaded", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata runs last so it sees the code, resource key, file and group names, and
             // any invariant message already assigned. Moving assignments after this call would
@@ -56,7 +56,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThePublishedURLDoesNotStartWithHttpOrHttpsSoCannotBeOpenedInAWebBrowser");
+                exc.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThePublishedURLDoesNotStartWithHttpOrHttpsSoCannotBeOpenedInAWebBrowser", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata<PageUserException>();
         }
@@ -74,7 +74,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThereAreNoErrorDetailsToCopyToClipboard");
+                exc.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThereAreNoErrorDetailsToCopyToClipboard", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata<PageUserException>();
         }
@@ -95,7 +95,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThereIsNoPageToBeSaved");
+                exc.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThereIsNoPageToBeSaved", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata<PageUserException>();
         }
@@ -113,7 +113,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisActivityBlockDoesNotHaveAnyConfiguration");
+                exc.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisActivityBlockDoesNotHaveAnyConfiguration", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata<PageUserException>();
         }
@@ -131,7 +131,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisActivityIsSupportedButFailedToBeCreated");
+                exc.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisActivityIsSupportedButFailedToBeCreated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata<PageUserException>();
         }
@@ -149,7 +149,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisBlockDoesNotSupportResults");
+                exc.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisBlockDoesNotSupportResults", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata<PageUserException>();
         }
@@ -167,7 +167,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisBlockTypeIsNotCurrentlySupported");
+                exc.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisBlockTypeIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata<PageUserException>();
         }
@@ -185,7 +185,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisBlockTypeIsSupportedButFailedToBeCreated");
+                exc.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisBlockTypeIsSupportedButFailedToBeCreated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata<PageUserException>();
         }
@@ -203,7 +203,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisConnectionCannotBeRemoved");
+                exc.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisConnectionCannotBeRemoved", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata<PageUserException>();
         }
@@ -221,7 +221,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisEngagementActivityCannotBeActivatedDueToItsParentEngagementGroupBeingInvalid");
+                exc.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisEngagementActivityCannotBeActivatedDueToItsParentEngagementGroupBeingInvalid", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata<PageUserException>();
         }
@@ -239,7 +239,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisEngagementActivityIsCurrentlyInvalidAndCannotBeActivated");
+                exc.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisEngagementActivityIsCurrentlyInvalidAndCannotBeActivated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata<PageUserException>();
         }
@@ -261,7 +261,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisInteractionIsLinkedToPartOfOrganizationToWhichYouDoNotHaveAccess");
+                exc.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisInteractionIsLinkedToPartOfOrganizationToWhichYouDoNotHaveAccess", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata<PageUserException>();
         }
@@ -279,7 +279,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisIsTemplateInteractionAndCannotBeUsedInProduction");
+                exc.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisIsTemplateInteractionAndCannotBeUsedInProduction", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata<PageUserException>();
         }
@@ -297,7 +297,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisMetricTypeIsNotSupported");
+                exc.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisMetricTypeIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata<PageUserException>();
         }
@@ -315,7 +315,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisObjectTypeIsNotSupported");
+                exc.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisObjectTypeIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata<PageUserException>();
         }
@@ -333,7 +333,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisPanelDoesNotSupportRefreshingResults");
+                exc.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisPanelDoesNotSupportRefreshingResults", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata<PageUserException>();
         }
@@ -351,7 +351,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisPlanIsLinkedToPartOfOrganizationToWhichYouDoNotHaveAccess");
+                exc.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisPlanIsLinkedToPartOfOrganizationToWhichYouDoNotHaveAccess", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata<PageUserException>();
         }
@@ -369,7 +369,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisRealtimeDecisionTypeIsNotSupported");
+                exc.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisRealtimeDecisionTypeIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata<PageUserException>();
         }
@@ -387,7 +387,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisWorkflowIsCurrentlyInvalidAndCannotBeActivated");
+                exc.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisWorkflowIsCurrentlyInvalidAndCannotBeActivated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata<PageUserException>();
         }
@@ -405,7 +405,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("TooManyAuditLogEntriesMatchDateRangePleaseLimitDateRangeAndTryAgain");
+                exc.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("TooManyAuditLogEntriesMatchDateRangePleaseLimitDateRangeAndTryAgain", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata<PageUserException>();
         }
@@ -423,7 +423,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("TooManyServerLogEntriesMatchDateRangePleaseLimitDateRangeAndTryAgain");
+                exc.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("TooManyServerLogEntriesMatchDateRangePleaseLimitDateRangeAndTryAgain", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata<PageUserException>();
         }
@@ -441,7 +441,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("TooManySqlTraceLogEntriesPleaseLimitDateRangeAndTryAgain");
+                exc.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("TooManySqlTraceLogEntriesPleaseLimitDateRangeAndTryAgain", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata<PageUserException>();
         }
@@ -459,7 +459,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("TypeOfAnalysisPanelIsNotSupported");
+                exc.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("TypeOfAnalysisPanelIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata<PageUserException>();
         }
@@ -477,7 +477,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("TypeOfDigitalAssetIsNotSupported");
+                exc.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("TypeOfDigitalAssetIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata<PageUserException>();
         }
@@ -499,7 +499,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("TypeOfItemIsNotSupported");
+                exc.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("TypeOfItemIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata<PageUserException>();
         }

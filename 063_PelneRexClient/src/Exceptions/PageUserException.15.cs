@@ -37,7 +37,7 @@ namespace PelneRex.Client.Exceptions
                 // The key passed to GetString is the literal ResourceKey string, not the generated
                 // property. Renaming the resource entry without also changing this literal makes
                 // the lookup miss, even though the property access above would still compile.
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("WikiPageCouldntBeOpened");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("WikiPageCouldntBeOpened", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is called last so it runs after the code, resource names and invariant
             // text are all set. Moving it before the culture check would leave InvariantMessage
@@ -63,7 +63,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("WikiPageNoLongerExists");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("WikiPageNoLongerExists", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }
@@ -87,7 +87,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("WikiSearchCompletedButNoErrorInformationWasProvided");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("WikiSearchCompletedButNoErrorInformationWasProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }
@@ -109,7 +109,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("ViewingAudienceSnapshotInstanceResultsIsNotCurrentlySupported");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("ViewingAudienceSnapshotInstanceResultsIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }
@@ -127,7 +127,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("WorkspaceChosenDoesntContainSelectionRulesOrAnalysisPanels");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("WorkspaceChosenDoesntContainSelectionRulesOrAnalysisPanels", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }
@@ -147,7 +147,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("YourDetailsHaveBeenUpdatedButProfileImageCouldNotBeSaved");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("YourDetailsHaveBeenUpdatedButProfileImageCouldNotBeSaved", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }
@@ -165,7 +165,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("YouDoNotHavePermissionToOpenDecisionRules");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("YouDoNotHavePermissionToOpenDecisionRules", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }
@@ -185,7 +185,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("YouDoNotHavePermissionToCreateNewWikiPage");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("YouDoNotHavePermissionToCreateNewWikiPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }
@@ -203,7 +203,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("YouDoNotHavePermissionToCopyInteractionActivitiesToClipboard");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("YouDoNotHavePermissionToCopyInteractionActivitiesToClipboard", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }
@@ -221,7 +221,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("YouDoNotHavePermissionToOpenScorecards");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("YouDoNotHavePermissionToOpenScorecards", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }
@@ -239,7 +239,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("YouDoNotHavePermissionToOpenRealtimeDecisions");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("YouDoNotHavePermissionToOpenRealtimeDecisions", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }
@@ -264,7 +264,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("YouDoNotHavePermissionToOpenSelectionRules");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("YouDoNotHavePermissionToOpenSelectionRules", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }
@@ -282,7 +282,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("YouDoNotHavePermissionToOpenAnalysisPanels");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("YouDoNotHavePermissionToOpenAnalysisPanels", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }
@@ -304,7 +304,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("URLDoesNotStartWithHttpOrHttpsSoCannotBeOpenedInAWebBrowser");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("URLDoesNotStartWithHttpOrHttpsSoCannotBeOpenedInAWebBrowser", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }

@@ -31,7 +31,7 @@ namespace PelneRex.Client.Exceptions
                 // The key string must stay spelled exactly like the property read into message and
                 // like ResourceKey. A mismatch here would not fail at compile time. It would only
                 // show up as a different or missing lookup at run time.
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedStartAnAudienceSnapshotsRefresh");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedStartAnAudienceSnapshotsRefresh", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata runs last so it sees every property set above, including
             // InvariantMessage. The generic argument keeps the return type as PageUserException,
@@ -50,7 +50,7 @@ namespace PelneRex.Client.Exceptions
             // directly. Whatever that property holds decides whether the invariant copy is added.
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAcceptSystemTaskChanges");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAcceptSystemTaskChanges", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -64,7 +64,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(message, exception) { ExceptionCode = "Client-Page-8C2C90F0", ResourceKey = "FailedToAcceptTheChosenModel", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAcceptTheChosenModel");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAcceptTheChosenModel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -79,7 +79,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(message, exception) { ExceptionCode = "Client-Page-ABD1A73B", ResourceKey = "FailedToActivateAllWorkflowTriggersInThisInteraction", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToActivateAllWorkflowTriggersInThisInteraction");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToActivateAllWorkflowTriggersInThisInteraction", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -95,7 +95,7 @@ namespace PelneRex.Client.Exceptions
             // same fields as the ones that wrap an exception.
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToActivateAudienceForTesting");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToActivateAudienceForTesting", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -111,7 +111,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(message, exception) { ExceptionCode = "Client-Page-FB07628D", ResourceKey = "FailedToActivateDataProjectAfterItHasBeenCreatedThisDataProjectCannotBeUsed", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToActivateDataProjectAfterItHasBeenCreatedThisDataProjectCannotBeUsed");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToActivateDataProjectAfterItHasBeenCreatedThisDataProjectCannotBeUsed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -125,7 +125,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(message, exception) { ExceptionCode = "Client-Page-249562B2", ResourceKey = "FailedToActivateWorkflowTrigger", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToActivateWorkflowTrigger");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToActivateWorkflowTrigger", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -139,7 +139,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(message, exception) { ExceptionCode = "Client-Page-FA285041", ResourceKey = "FailedToAddCellsUsingCurrentDimensionAndSelectedValues", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAddCellsUsingCurrentDimensionAndSelectedValues");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAddCellsUsingCurrentDimensionAndSelectedValues", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -153,7 +153,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(message, exception) { ExceptionCode = "Client-Page-51AD8147", ResourceKey = "FailedToAddChosenEngagementGroup", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAddChosenEngagementGroup");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAddChosenEngagementGroup", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -165,7 +165,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(message, exception) { ExceptionCode = "Client-Page-3F3DC2F1", ResourceKey = "FailedToAddFiller", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAddFiller");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAddFiller", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -177,7 +177,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(message, exception) { ExceptionCode = "Client-Page-4D062923", ResourceKey = "FailedToAddMetricToDesigner", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAddMetricToDesigner");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAddMetricToDesigner", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -191,7 +191,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(message, exception) { ExceptionCode = "Client-Page-DC9906B6", ResourceKey = "FailedToAddNewActivityToCurrentInteraction", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAddNewActivityToCurrentInteraction");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAddNewActivityToCurrentInteraction", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -203,7 +203,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(message, exception) { ExceptionCode = "Client-Page-59F43942", ResourceKey = "FailedToAddNewAdditionalGoalToThisLandingPage", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAddNewAdditionalGoalToThisLandingPage");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAddNewAdditionalGoalToThisLandingPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -215,7 +215,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(message, exception) { ExceptionCode = "Client-Page-85CCC4C3", ResourceKey = "FailedToAddNewBlockToAudience", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAddNewBlockToAudience");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAddNewBlockToAudience", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -227,7 +227,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(message, exception) { ExceptionCode = "Client-Page-63631DAB", ResourceKey = "FailedToAddNewBlockToEngagementWhiteboard", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAddNewBlockToEngagementWhiteboard");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAddNewBlockToEngagementWhiteboard", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -241,7 +241,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(message, exception) { ExceptionCode = "Client-Page-F84F6D47", ResourceKey = "FailedToAddNewCell", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAddNewCell");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAddNewCell", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -259,7 +259,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(message, exception) { ExceptionCode = "Client-Page-36B88C1", ResourceKey = "FailedToAddNewDimension", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAddNewDimension");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAddNewDimension", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -271,7 +271,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(message, exception) { ExceptionCode = "Client-Page-16A75B5D", ResourceKey = "FailedToAddNewPanelToDesigner", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAddNewPanelToDesigner");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAddNewPanelToDesigner", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -285,7 +285,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(message, exception) { ExceptionCode = "Client-Page-2F8A0366", ResourceKey = "FailedToAddSelectedFilesToListOfFilesToImport", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAddSelectedFilesToListOfFilesToImport");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAddSelectedFilesToListOfFilesToImport", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -297,7 +297,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(message, exception) { ExceptionCode = "Client-Page-F38BADC4", ResourceKey = "FailedToAddSelectedOrganizationNodeAsFilterToCurrentView", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAddSelectedOrganizationNodeAsFilterToCurrentView");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAddSelectedOrganizationNodeAsFilterToCurrentView", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -309,7 +309,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(message, exception) { ExceptionCode = "Client-Page-8C6FED83", ResourceKey = "FailedToApplyChangesToUserOptions", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToApplyChangesToUserOptions");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToApplyChangesToUserOptions", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -323,7 +323,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(message, exception) { ExceptionCode = "Client-Page-151EFCC2", ResourceKey = "FailedToApplyConfigurationFromPagepartToContainer", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToApplyConfigurationFromPagepartToContainer");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToApplyConfigurationFromPagepartToContainer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -337,7 +337,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(message, exception) { ExceptionCode = "Client-Page-8AB0EBD7", ResourceKey = "FailedToAttachSelectedPlaninteractionToChosenParentPlan", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAttachSelectedPlaninteractionToChosenParentPlan");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAttachSelectedPlaninteractionToChosenParentPlan", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -349,7 +349,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(message, exception) { ExceptionCode = "Client-Page-F1BF63DA", ResourceKey = "FailedToBrowseToSpecifiedWikiPage", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToBrowseToSpecifiedWikiPage");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToBrowseToSpecifiedWikiPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -361,7 +361,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(message, exception) { ExceptionCode = "Client-Page-CE0F86D2", ResourceKey = "FailedToCallUpImportDialog", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCallUpImportDialog");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCallUpImportDialog", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -376,7 +376,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(message, exception) { ExceptionCode = "Client-Page-27F1CE83", ResourceKey = "FailedToCallUpMetadataEditor", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCallUpMetadataEditor");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCallUpMetadataEditor", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -390,7 +390,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(message, exception) { ExceptionCode = "Client-Page-A4F7D589", ResourceKey = "FailedToCallUpMetadataEditorForDefaultCell", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCallUpMetadataEditorForDefaultCell");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCallUpMetadataEditorForDefaultCell", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -407,7 +407,7 @@ namespace PelneRex.Client.Exceptions
                 // If the key were missing from the resource file, this lookup is where the
                 // invariant text would come out empty or absent. The localized message above uses
                 // the same key.
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCallUpPopupToEditSelectedAudienceSnapshot");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCallUpPopupToEditSelectedAudienceSnapshot", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Returning through AddMetadata rather than returning ex directly is what every
             // factory here does. Keep the call so all Page errors carry the same metadata.

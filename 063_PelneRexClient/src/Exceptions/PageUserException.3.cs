@@ -37,7 +37,7 @@ namespace PelneRex.Client.Exceptions
                 // The key is a string literal, not nameof. If the resource entry is renamed and
                 // this literal is not, ResourceManager.GetString returns null and InvariantMessage
                 // ends up null even though Message resolved.
-                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCallUpPopupToEditSelectedSystemTask");
+                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCallUpPopupToEditSelectedSystemTask", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is called last so it works on the object with every code, key and
             // message property already assigned. Its return value, not the local, is what callers
@@ -64,7 +64,7 @@ namespace PelneRex.Client.Exceptions
             // culture the message at 33 was resolved with, so both values describe one decision.
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Page.Culture))
             {
-                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCancelCreatingNewDimension");
+                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCancelCreatingNewDimension", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pageUserException.AddMetadata();
         }
@@ -88,7 +88,7 @@ namespace PelneRex.Client.Exceptions
             // unset for invariant-culture users.
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Page.Culture))
             {
-                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCancelCurrentFileUpload");
+                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCancelCurrentFileUpload", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pageUserException.AddMetadata();
         }
@@ -111,7 +111,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Page.Culture))
             {
-                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCascadeAllPanels");
+                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCascadeAllPanels", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pageUserException.AddMetadata();
         }
@@ -135,7 +135,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Page.Culture))
             {
-                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToChangeCurrentCalendarViewToMakeCurrentPlanOrInteractionVisible");
+                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToChangeCurrentCalendarViewToMakeCurrentPlanOrInteractionVisible", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pageUserException.AddMetadata();
         }
@@ -158,7 +158,7 @@ namespace PelneRex.Client.Exceptions
             // Negated check: the block runs for every culture except the invariant one.
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Page.Culture))
             {
-                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCheckColumnForAnyOutstandingPagePartContainersToSaveBeforeRemoval");
+                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCheckColumnForAnyOutstandingPagePartContainersToSaveBeforeRemoval", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pageUserException.AddMetadata();
         }
@@ -180,7 +180,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Page.Culture))
             {
-                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCheckIfCellNeedsToBeSavedBeforeItIsOverwritten");
+                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCheckIfCellNeedsToBeSavedBeforeItIsOverwritten", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pageUserException.AddMetadata();
         }
@@ -202,7 +202,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Page.Culture))
             {
-                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCheckIfCurrentInteractionIsDirty");
+                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCheckIfCurrentInteractionIsDirty", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pageUserException.AddMetadata();
         }
@@ -224,7 +224,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Page.Culture))
             {
-                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCheckIfCurrentUserCanStillAccessConfiguration");
+                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCheckIfCurrentUserCanStillAccessConfiguration", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pageUserException.AddMetadata();
         }
@@ -246,7 +246,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Page.Culture))
             {
-                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCheckRowForAnyOutstandingPagePartContainersToSaveBeforeRemoval");
+                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCheckRowForAnyOutstandingPagePartContainersToSaveBeforeRemoval", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pageUserException.AddMetadata();
         }
@@ -268,7 +268,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Page.Culture))
             {
-                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCheckWhetherInteractionDesignerPageContainsStorageItem");
+                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCheckWhetherInteractionDesignerPageContainsStorageItem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pageUserException.AddMetadata();
         }
@@ -290,7 +290,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Page.Culture))
             {
-                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToChooseAndAssignNewItemToBlock");
+                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToChooseAndAssignNewItemToBlock", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pageUserException.AddMetadata();
         }
@@ -312,7 +312,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Page.Culture))
             {
-                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToChooseFileToUseAsYourProfileImage");
+                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToChooseFileToUseAsYourProfileImage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pageUserException.AddMetadata();
         }
@@ -339,7 +339,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The literal must equal the property name used at 249. A mismatch here would
                 // still compile.
-                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToClearCellCodeValue");
+                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToClearCellCodeValue", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pageUserException.AddMetadata();
         }
@@ -361,7 +361,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Page.Culture))
             {
-                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToClearSearchCriteria");
+                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToClearSearchCriteria", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pageUserException.AddMetadata();
         }
@@ -383,7 +383,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Page.Culture))
             {
-                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCloneSelectedCell");
+                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCloneSelectedCell", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pageUserException.AddMetadata();
         }
@@ -404,7 +404,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Page.Culture))
             {
-                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCloseCurrentConfigurationPanel");
+                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCloseCurrentConfigurationPanel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pageUserException.AddMetadata();
         }
@@ -426,7 +426,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Page.Culture))
             {
-                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToConfigureBlock");
+                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToConfigureBlock", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pageUserException.AddMetadata();
         }
@@ -448,7 +448,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Page.Culture))
             {
-                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCopyLatestResultsToClipboard");
+                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCopyLatestResultsToClipboard", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pageUserException.AddMetadata();
         }
@@ -470,7 +470,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Page.Culture))
             {
-                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCopySelectedBlockToClipboard");
+                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCopySelectedBlockToClipboard", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pageUserException.AddMetadata();
         }
@@ -491,7 +491,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Page.Culture))
             {
-                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateJobToPublishEngagementGroupInboundRulesToWebCache");
+                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateJobToPublishEngagementGroupInboundRulesToWebCache", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pageUserException.AddMetadata();
         }
@@ -513,7 +513,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Page.Culture))
             {
-                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateJobToPublishLandingPage");
+                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateJobToPublishLandingPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pageUserException.AddMetadata();
         }
@@ -535,7 +535,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Page.Culture))
             {
-                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewAudience");
+                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewAudience", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pageUserException.AddMetadata();
         }
@@ -553,7 +553,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Page.Culture))
             {
-                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewAudienceFromCurrentTemplate");
+                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewAudienceFromCurrentTemplate", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pageUserException.AddMetadata();
         }
@@ -574,7 +574,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Page.Culture))
             {
-                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewAudienceSnapshot");
+                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewAudienceSnapshot", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pageUserException.AddMetadata();
         }
@@ -595,7 +595,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Page.Culture))
             {
-                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewControlCells");
+                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewControlCells", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pageUserException.AddMetadata();
         }
@@ -617,7 +617,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Page.Culture))
             {
-                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewDataProject");
+                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewDataProject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pageUserException.AddMetadata();
         }
@@ -639,7 +639,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Page.Culture))
             {
-                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewDimension");
+                pageUserException.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewDimension", System.Globalization.CultureInfo.InvariantCulture);
             }
             // As everywhere else, the caller gets AddMetadata's result, so callers should use the
             // returned value.

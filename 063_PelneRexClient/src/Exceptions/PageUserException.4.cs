@@ -35,7 +35,7 @@ namespace PelneRex.Client.Exceptions
                 // ResourceManager.GetString with only a name resolves against the current thread's
                 // UI culture rather than the Culture property. The resulting text depends on how
                 // those two are set at the time of the call.
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewEngagementGroup");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewEngagementGroup", System.Globalization.CultureInfo.InvariantCulture);
             }
             // The caller must use the object that AddMetadata returns, not the local result. This
             // method returns that value directly, so any metadata is attached before the exception
@@ -63,7 +63,7 @@ namespace PelneRex.Client.Exceptions
             // culture.
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewExportTemplate");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewExportTemplate", System.Globalization.CultureInfo.InvariantCulture);
             }
             // The returned instance is the one passed through AddMetadata.
             return PelneRex.Shared.ExceptionExtensions.AddMetadata(result);
@@ -89,7 +89,7 @@ namespace PelneRex.Client.Exceptions
             // InvariantMessage is set only for a non-invariant resource culture.
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewInteraction");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewInteraction", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata(result);
         }
@@ -112,7 +112,7 @@ namespace PelneRex.Client.Exceptions
             // Outside the invariant culture, a second lookup by key fills InvariantMessage.
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewItem");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewItem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata(result);
         }
@@ -134,7 +134,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewLandingPage");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewLandingPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata(result);
         }
@@ -156,7 +156,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewModelProject");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewModelProject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata(result);
         }
@@ -177,7 +177,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewOffer");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewOffer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata(result);
         }
@@ -199,7 +199,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewPlan");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewPlan", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata(result);
         }
@@ -221,7 +221,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewSubscriptionGroup");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewSubscriptionGroup", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata(result);
         }
@@ -243,7 +243,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewWikiPage");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewWikiPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata(result);
         }
@@ -267,7 +267,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // A misspelled key here would leave InvariantMessage empty or null, without
                 // affecting Message.
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewWikiPageAndInsertThisLinkIntoCurrentWikiPage");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewWikiPageAndInsertThisLinkIntoCurrentWikiPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata(result);
         }
@@ -289,7 +289,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToDeactivateAllWorkflowTriggersInThisInteraction");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToDeactivateAllWorkflowTriggersInThisInteraction", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata(result);
         }
@@ -310,7 +310,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToDeactivateWorkflow");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToDeactivateWorkflow", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata(result);
         }
@@ -332,7 +332,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToDeleteCurrentPlaninteraction");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToDeleteCurrentPlaninteraction", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata(result);
         }
@@ -354,7 +354,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToDeleteCurrentWikiPage");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToDeleteCurrentWikiPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata(result);
         }
@@ -375,7 +375,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToDeleteSpecifiedFile");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToDeleteSpecifiedFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata(result);
         }
@@ -397,7 +397,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToDetachSelectedPlaninteractionFromItsParentPlan");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToDetachSelectedPlaninteractionFromItsParentPlan", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata(result);
         }
@@ -419,7 +419,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToDetermineIfAnyOfOpenConfigurationPagesNeedsToBeSaved");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToDetermineIfAnyOfOpenConfigurationPagesNeedsToBeSaved", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata(result);
         }
@@ -440,7 +440,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToDetermineIfStorageItemProvidedIsContainedWithinThisPage");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToDetermineIfStorageItemProvidedIsContainedWithinThisPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata(result);
         }
@@ -462,7 +462,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToDownloadErrorLogFile");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToDownloadErrorLogFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata(result);
         }
@@ -483,7 +483,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToEditCurrentReport");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToEditCurrentReport", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata(result);
         }
@@ -505,7 +505,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToEditCurrentWikiPage");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToEditCurrentWikiPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata(result);
         }
@@ -527,7 +527,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToEditLayoutColumn");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToEditLayoutColumn", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata(result);
         }
@@ -548,7 +548,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToEditLayoutRow");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToEditLayoutRow", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata(result);
         }
@@ -569,7 +569,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToEditSelectedDimension");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToEditSelectedDimension", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata(result);
         }
@@ -590,7 +590,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToEditSelectedPlan");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToEditSelectedPlan", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata(result);
         }
@@ -611,7 +611,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToExportAuditLog");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToExportAuditLog", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata(result);
         }
@@ -632,7 +632,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToExportHousekeepingDetails");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToExportHousekeepingDetails", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata(result);
         }
@@ -654,7 +654,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToExportServerLog");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToExportServerLog", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata(result);
         }

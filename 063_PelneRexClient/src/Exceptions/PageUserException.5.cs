@@ -30,7 +30,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // This lookup calls GetString with no culture argument. The key must be spelled
                 // exactly like ResourceKey, or InvariantMessage can come back null.
-                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToFindCurrentFileContextWithinReportViewer");
+                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToFindCurrentFileContextWithinReportViewer", System.Globalization.CultureInfo.InvariantCulture);
             } return e.AddMetadata<PageUserException>();
         }
 
@@ -50,7 +50,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // As in every factory here, the key string duplicates the property name used
                 // above. Renaming one side alone makes the two messages drift apart.
-                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToGetDetailsForSelectedAudienceSnapshotInstance");
+                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToGetDetailsForSelectedAudienceSnapshotInstance", System.Globalization.CultureInfo.InvariantCulture);
             } return e.AddMetadata<PageUserException>();
         }
 
@@ -66,7 +66,7 @@ namespace PelneRex.Client.Exceptions
             var e = new PageUserException(text, exception) { ExceptionCode = "Client-Page-3BC392A4", ResourceKey = "FailedToGetUniquePartNameFromCurrentDashboard", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToGetUniquePartNameFromCurrentDashboard");
+                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToGetUniquePartNameFromCurrentDashboard", System.Globalization.CultureInfo.InvariantCulture);
             } return e.AddMetadata<PageUserException>();
         }
 
@@ -82,7 +82,7 @@ namespace PelneRex.Client.Exceptions
             var e = new PageUserException(text, exception) { ExceptionCode = "Client-Page-4E89FE1", ResourceKey = "FailedToHandleCurrentItemChanging", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToHandleCurrentItemChanging");
+                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToHandleCurrentItemChanging", System.Globalization.CultureInfo.InvariantCulture);
             } return e.AddMetadata<PageUserException>();
         }
 
@@ -98,7 +98,7 @@ namespace PelneRex.Client.Exceptions
             var e = new PageUserException(text, exception) { ExceptionCode = "Client-Page-1A3044C2", ResourceKey = "FailedToInitializeBrowserPageBeforeItHasBeenShown", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeBrowserPageBeforeItHasBeenShown");
+                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeBrowserPageBeforeItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             } return e.AddMetadata<PageUserException>();
         }
 
@@ -114,7 +114,7 @@ namespace PelneRex.Client.Exceptions
             var e = new PageUserException(text, exception) { ExceptionCode = "Client-Page-E516A206", ResourceKey = "FailedToInitializeDashboardViewer", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeDashboardViewer");
+                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeDashboardViewer", System.Globalization.CultureInfo.InvariantCulture);
             } return e.AddMetadata<PageUserException>();
         }
 
@@ -128,7 +128,7 @@ namespace PelneRex.Client.Exceptions
             var e = new PageUserException(text, exception) { ExceptionCode = "Client-Page-103ABF01", ResourceKey = "FailedToInitializeDashboardViewerPage", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeDashboardViewerPage");
+                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeDashboardViewerPage", System.Globalization.CultureInfo.InvariantCulture);
             } return e.AddMetadata<PageUserException>();
         }
 
@@ -144,7 +144,7 @@ namespace PelneRex.Client.Exceptions
             var e = new PageUserException(text, exception) { ExceptionCode = "Client-Page-72BB30F8", ResourceKey = "FailedToInitializeDesignerToolbox", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeDesignerToolbox");
+                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeDesignerToolbox", System.Globalization.CultureInfo.InvariantCulture);
             } return e.AddMetadata<PageUserException>();
         }
 
@@ -158,7 +158,7 @@ namespace PelneRex.Client.Exceptions
             var e = new PageUserException(text, exception) { ExceptionCode = "Client-Page-A4F5AB3B", ResourceKey = "FailedToInitializeEngagementGroupDesigner", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeEngagementGroupDesigner");
+                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeEngagementGroupDesigner", System.Globalization.CultureInfo.InvariantCulture);
             } return e.AddMetadata<PageUserException>();
         }
 
@@ -172,7 +172,7 @@ namespace PelneRex.Client.Exceptions
             var e = new PageUserException(text, exception) { ExceptionCode = "Client-Page-281D5ACF", ResourceKey = "FailedToInitializeInteractionDesigner", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeInteractionDesigner");
+                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeInteractionDesigner", System.Globalization.CultureInfo.InvariantCulture);
             } return e.AddMetadata<PageUserException>();
         }
 
@@ -186,7 +186,7 @@ namespace PelneRex.Client.Exceptions
             var e = new PageUserException(text, exception) { ExceptionCode = "Client-Page-965A529E", ResourceKey = "FailedToInitializeMessageListDesigner", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeMessageListDesigner");
+                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeMessageListDesigner", System.Globalization.CultureInfo.InvariantCulture);
             } return e.AddMetadata<PageUserException>();
         }
 
@@ -200,7 +200,7 @@ namespace PelneRex.Client.Exceptions
             var e = new PageUserException(text, exception) { ExceptionCode = "Client-Page-3E9F9EA5", ResourceKey = "FailedToInitializeMessageListTracker", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeMessageListTracker");
+                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeMessageListTracker", System.Globalization.CultureInfo.InvariantCulture);
             } return e.AddMetadata<PageUserException>();
         }
 
@@ -215,7 +215,7 @@ namespace PelneRex.Client.Exceptions
             var e = new PageUserException(text, exception) { ExceptionCode = "Client-Page-162B9F1", ResourceKey = "FailedToInitializeMetricDesigner", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeMetricDesigner");
+                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeMetricDesigner", System.Globalization.CultureInfo.InvariantCulture);
             } return e.AddMetadata<PageUserException>();
         }
 
@@ -229,7 +229,7 @@ namespace PelneRex.Client.Exceptions
             var e = new PageUserException(text, exception) { ExceptionCode = "Client-Page-19F57AD9", ResourceKey = "FailedToInitializeOfferDesigner", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeOfferDesigner");
+                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeOfferDesigner", System.Globalization.CultureInfo.InvariantCulture);
             } return e.AddMetadata<PageUserException>();
         }
 
@@ -245,7 +245,7 @@ namespace PelneRex.Client.Exceptions
             var e = new PageUserException(text, exception) { ExceptionCode = "Client-Page-B6445C03", ResourceKey = "FailedToInitializePage", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializePage");
+                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializePage", System.Globalization.CultureInfo.InvariantCulture);
             } return e.AddMetadata<PageUserException>();
         }
 
@@ -261,7 +261,7 @@ namespace PelneRex.Client.Exceptions
             var e = new PageUserException(text, exception) { ExceptionCode = "Client-Page-B254FE7E", ResourceKey = "FailedToInitializePageBeforeItHasBeenShown", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializePageBeforeItHasBeenShown");
+                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializePageBeforeItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             } return e.AddMetadata<PageUserException>();
         }
 
@@ -275,7 +275,7 @@ namespace PelneRex.Client.Exceptions
             var e = new PageUserException(text, exception) { ExceptionCode = "Client-Page-C018A7A5", ResourceKey = "FailedToInitializePlanSchedulePage", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializePlanSchedulePage");
+                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializePlanSchedulePage", System.Globalization.CultureInfo.InvariantCulture);
             } return e.AddMetadata<PageUserException>();
         }
 
@@ -290,7 +290,7 @@ namespace PelneRex.Client.Exceptions
             var e = new PageUserException(text, exception) { ExceptionCode = "Client-Page-DF23169", ResourceKey = "FailedToInitializePublishedContentTracker", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializePublishedContentTracker");
+                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializePublishedContentTracker", System.Globalization.CultureInfo.InvariantCulture);
             } return e.AddMetadata<PageUserException>();
         }
 
@@ -304,7 +304,7 @@ namespace PelneRex.Client.Exceptions
             var e = new PageUserException(text, exception) { ExceptionCode = "Client-Page-A40D84D2", ResourceKey = "FailedToInitializeRealtimeDecisionDesigner", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeRealtimeDecisionDesigner");
+                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeRealtimeDecisionDesigner", System.Globalization.CultureInfo.InvariantCulture);
             } return e.AddMetadata<PageUserException>();
         }
 
@@ -323,7 +323,7 @@ namespace PelneRex.Client.Exceptions
             var e = new PageUserException(text) { ExceptionCode = "Client-Page-6625A95F", ResourceKey = "FailedToInitializeReportingPageAfterItHasBeenShown", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeReportingPageAfterItHasBeenShown");
+                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeReportingPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             } return e.AddMetadata<PageUserException>();
         }
 
@@ -337,7 +337,7 @@ namespace PelneRex.Client.Exceptions
             var e = new PageUserException(text, exception) { ExceptionCode = "Client-Page-EF8241F3", ResourceKey = "FailedToInitializeRuleDesigner", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeRuleDesigner");
+                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeRuleDesigner", System.Globalization.CultureInfo.InvariantCulture);
             } return e.AddMetadata<PageUserException>();
         }
 
@@ -351,7 +351,7 @@ namespace PelneRex.Client.Exceptions
             var e = new PageUserException(text, exception) { ExceptionCode = "Client-Page-1F0EE072", ResourceKey = "FailedToInitializeSingleCustomerViewPage", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeSingleCustomerViewPage");
+                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeSingleCustomerViewPage", System.Globalization.CultureInfo.InvariantCulture);
             } return e.AddMetadata<PageUserException>();
         }
 
@@ -367,7 +367,7 @@ namespace PelneRex.Client.Exceptions
             var e = new PageUserException(text, exception) { ExceptionCode = "Client-Page-F5663B88", ResourceKey = "FailedToInitializeThePage", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeThePage");
+                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeThePage", System.Globalization.CultureInfo.InvariantCulture);
             } return e.AddMetadata<PageUserException>();
         }
 
@@ -381,7 +381,7 @@ namespace PelneRex.Client.Exceptions
             var e = new PageUserException(text, exception) { ExceptionCode = "Client-Page-6BDAA520", ResourceKey = "FailedToInitializeTriggerTracker", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeTriggerTracker");
+                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeTriggerTracker", System.Globalization.CultureInfo.InvariantCulture);
             } return e.AddMetadata<PageUserException>();
         }
 
@@ -397,7 +397,7 @@ namespace PelneRex.Client.Exceptions
             var e = new PageUserException(text, exception) { ExceptionCode = "Client-Page-ED901F97", ResourceKey = "FailedToInitializeUserProfilePageAfterItHasBeenShown", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeUserProfilePageAfterItHasBeenShown");
+                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeUserProfilePageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             } return e.AddMetadata<PageUserException>();
         }
 
@@ -413,7 +413,7 @@ namespace PelneRex.Client.Exceptions
             var e = new PageUserException(text, exception) { ExceptionCode = "Client-Page-9BD67DF3", ResourceKey = "FailedToInitiateviewTestOnThisAudience", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitiateviewTestOnThisAudience");
+                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitiateviewTestOnThisAudience", System.Globalization.CultureInfo.InvariantCulture);
             } return e.AddMetadata<PageUserException>();
         }
 
@@ -429,7 +429,7 @@ namespace PelneRex.Client.Exceptions
             var e = new PageUserException(text, exception) { ExceptionCode = "Client-Page-58571565", ResourceKey = "FailedToInsertHyperlink", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInsertHyperlink");
+                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInsertHyperlink", System.Globalization.CultureInfo.InvariantCulture);
             } return e.AddMetadata<PageUserException>();
         }
 
@@ -445,7 +445,7 @@ namespace PelneRex.Client.Exceptions
             var e = new PageUserException(text, exception) { ExceptionCode = "Client-Page-A8D46919", ResourceKey = "FailedToInsertLinkIntoCurrentWikiPage", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInsertLinkIntoCurrentWikiPage");
+                e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInsertLinkIntoCurrentWikiPage", System.Globalization.CultureInfo.InvariantCulture);
             } return e.AddMetadata<PageUserException>();
         }
     }

@@ -28,7 +28,7 @@ namespace PelneRex.Client.Exceptions
             // Culture is the culture set on the generated Page resource class, not the thread's UI
             // culture. When it is invariant, InvariantMessage is not assigned here, because the
             // displayed message is already the invariant text.
-            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToLinkThisInteractionToOrganizationNode"); }
+            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToLinkThisInteractionToOrganizationNode", System.Globalization.CultureInfo.InvariantCulture); }
             // AddMetadata runs after ExceptionCode, the resource names and InvariantMessage are
             // all assigned. Anything it reads from them is therefore already in place.
             return wrapped.AddMetadata();
@@ -44,7 +44,7 @@ namespace PelneRex.Client.Exceptions
             // The inner exception is kept as the cause. Only the user-facing text comes from
             // resources.
             var wrapped = ((PageUserException)new PageUserException(message, exception) { ExceptionCode = "Client-Page-5727B6BC", ResourceKey = "FailedToLinkThisWikiPageToSpecifiedFile", ResourceFileName = "Page", ResourceGroupName = "Client" });
-            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToLinkThisWikiPageToSpecifiedFile"); }
+            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToLinkThisWikiPageToSpecifiedFile", System.Globalization.CultureInfo.InvariantCulture); }
             return wrapped.AddMetadata();
         }
 
@@ -57,7 +57,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = Globalization.UserExceptions.Page.FailedToLoadAndViewFileProvided;
             var wrapped = ((PageUserException)new PageUserException(message, exception) { ExceptionCode = "Client-Page-7CE3EEA1", ResourceKey = "FailedToLoadAndViewFileProvided", ResourceFileName = "Page", ResourceGroupName = "Client" });
-            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToLoadAndViewFileProvided"); }
+            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToLoadAndViewFileProvided", System.Globalization.CultureInfo.InvariantCulture); }
             return wrapped.AddMetadata();
         }
 
@@ -69,7 +69,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = Globalization.UserExceptions.Page.FailedToLoadAudienceIntoDesigner;
             var wrapped = ((PageUserException)new PageUserException(message, exception) { ExceptionCode = "Client-Page-1ECF1B03", ResourceKey = "FailedToLoadAudienceIntoDesigner", ResourceFileName = "Page", ResourceGroupName = "Client" });
-            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToLoadAudienceIntoDesigner"); }
+            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToLoadAudienceIntoDesigner", System.Globalization.CultureInfo.InvariantCulture); }
             return wrapped.AddMetadata();
         }
 
@@ -84,7 +84,7 @@ namespace PelneRex.Client.Exceptions
             // This factory takes no inner exception, so callers use it where a load fails without
             // a caught exception to wrap.
             var wrapped = ((PageUserException)new PageUserException(message) { ExceptionCode = "Client-Page-2C799B4B", ResourceKey = "FailedToLoadAudienceToViewThisInstance", ResourceFileName = "Page", ResourceGroupName = "Client" });
-            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToLoadAudienceToViewThisInstance"); }
+            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToLoadAudienceToViewThisInstance", System.Globalization.CultureInfo.InvariantCulture); }
             return wrapped.AddMetadata();
         }
 
@@ -98,7 +98,7 @@ namespace PelneRex.Client.Exceptions
             // The constructor without an exception is used. InnerException is whatever that
             // constructor leaves.
             var wrapped = ((PageUserException)new PageUserException(message) { ExceptionCode = "Client-Page-410DD684", ResourceKey = "FailedToLoadChosenExportTemplate", ResourceFileName = "Page", ResourceGroupName = "Client" });
-            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToLoadChosenExportTemplate"); }
+            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToLoadChosenExportTemplate", System.Globalization.CultureInfo.InvariantCulture); }
             return wrapped.AddMetadata();
         }
 
@@ -110,7 +110,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = Globalization.UserExceptions.Page.FailedToLoadChosenParentPlanToAddSelectedPlanAsChild;
             var wrapped = ((PageUserException)new PageUserException(message) { ExceptionCode = "Client-Page-13E31605", ResourceKey = "FailedToLoadChosenParentPlanToAddSelectedPlanAsChild", ResourceFileName = "Page", ResourceGroupName = "Client" });
-            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToLoadChosenParentPlanToAddSelectedPlanAsChild"); }
+            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToLoadChosenParentPlanToAddSelectedPlanAsChild", System.Globalization.CultureInfo.InvariantCulture); }
             return wrapped.AddMetadata();
         }
 
@@ -142,7 +142,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = Globalization.UserExceptions.Page.FailedToLoadCurrentPlanOrInteraction;
             var wrapped = ((PageUserException)new PageUserException(message, exception) { ExceptionCode = "Client-Page-C99BA49B", ResourceKey = "FailedToLoadCurrentPlanOrInteraction", ResourceFileName = "Page", ResourceGroupName = "Client" });
-            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToLoadCurrentPlanOrInteraction"); }
+            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToLoadCurrentPlanOrInteraction", System.Globalization.CultureInfo.InvariantCulture); }
             return wrapped.AddMetadata();
         }
 
@@ -154,7 +154,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = Globalization.UserExceptions.Page.FailedToLoadDashboardPartIntoThisCell;
             var wrapped = ((PageUserException)new PageUserException(message, exception) { ExceptionCode = "Client-Page-7210A2F5", ResourceKey = "FailedToLoadDashboardPartIntoThisCell", ResourceFileName = "Page", ResourceGroupName = "Client" });
-            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToLoadDashboardPartIntoThisCell"); }
+            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToLoadDashboardPartIntoThisCell", System.Globalization.CultureInfo.InvariantCulture); }
             return wrapped.AddMetadata();
         }
 
@@ -166,7 +166,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = Globalization.UserExceptions.Page.FailedToLoadDesignerForSubscriptionGroup;
             var wrapped = ((PageUserException)new PageUserException(message) { ExceptionCode = "Client-Page-F7684AFE", ResourceKey = "FailedToLoadDesignerForSubscriptionGroup", ResourceFileName = "Page", ResourceGroupName = "Client" });
-            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToLoadDesignerForSubscriptionGroup"); }
+            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToLoadDesignerForSubscriptionGroup", System.Globalization.CultureInfo.InvariantCulture); }
             return wrapped.AddMetadata();
         }
 
@@ -178,7 +178,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = Globalization.UserExceptions.Page.FailedToLoadDroppedDashboardPart;
             var wrapped = ((PageUserException)new PageUserException(message) { ExceptionCode = "Client-Page-88A1FBB1", ResourceKey = "FailedToLoadDroppedDashboardPart", ResourceFileName = "Page", ResourceGroupName = "Client" });
-            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToLoadDroppedDashboardPart"); }
+            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToLoadDroppedDashboardPart", System.Globalization.CultureInfo.InvariantCulture); }
             return wrapped.AddMetadata();
         }
 
@@ -191,7 +191,7 @@ namespace PelneRex.Client.Exceptions
             var message = Globalization.UserExceptions.Page.FailedToLoadEngagementActivityToViewThisEngagementActivityInstance;
             // The same long key appears three times in this method. All copies must agree.
             var wrapped = ((PageUserException)new PageUserException(message) { ExceptionCode = "Client-Page-E04E12F3", ResourceKey = "FailedToLoadEngagementActivityToViewThisEngagementActivityInstance", ResourceFileName = "Page", ResourceGroupName = "Client" });
-            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToLoadEngagementActivityToViewThisEngagementActivityInstance"); }
+            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToLoadEngagementActivityToViewThisEngagementActivityInstance", System.Globalization.CultureInfo.InvariantCulture); }
             return wrapped.AddMetadata();
         }
 
@@ -203,7 +203,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = Globalization.UserExceptions.Page.FailedToLoadEngagementGroup;
             var wrapped = ((PageUserException)new PageUserException(message, exception) { ExceptionCode = "Client-Page-BF06312C", ResourceKey = "FailedToLoadEngagementGroup", ResourceFileName = "Page", ResourceGroupName = "Client" });
-            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToLoadEngagementGroup"); }
+            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToLoadEngagementGroup", System.Globalization.CultureInfo.InvariantCulture); }
             return wrapped.AddMetadata();
         }
 
@@ -215,7 +215,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = Globalization.UserExceptions.Page.FailedToLoadInteraction;
             var wrapped = ((PageUserException)new PageUserException(message, exception) { ExceptionCode = "Client-Page-9BEE451A", ResourceKey = "FailedToLoadInteraction", ResourceFileName = "Page", ResourceGroupName = "Client" });
-            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToLoadInteraction"); }
+            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToLoadInteraction", System.Globalization.CultureInfo.InvariantCulture); }
             return wrapped.AddMetadata();
         }
 
@@ -227,7 +227,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = Globalization.UserExceptions.Page.FailedToLoadLatestAudienceUsedToGenerateThisAudienceInstance;
             var wrapped = ((PageUserException)new PageUserException(message) { ExceptionCode = "Client-Page-22517399", ResourceKey = "FailedToLoadLatestAudienceUsedToGenerateThisAudienceInstance", ResourceFileName = "Page", ResourceGroupName = "Client" });
-            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToLoadLatestAudienceUsedToGenerateThisAudienceInstance"); }
+            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToLoadLatestAudienceUsedToGenerateThisAudienceInstance", System.Globalization.CultureInfo.InvariantCulture); }
             return wrapped.AddMetadata();
         }
 
@@ -240,7 +240,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = Globalization.UserExceptions.Page.FailedToLoadThisItemsParent;
             var wrapped = ((PageUserException)new PageUserException(message) { ExceptionCode = "Client-Page-4D120CC2", ResourceKey = "FailedToLoadThisItemsParent", ResourceFileName = "Page", ResourceGroupName = "Client" });
-            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToLoadThisItemsParent"); }
+            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToLoadThisItemsParent", System.Globalization.CultureInfo.InvariantCulture); }
             return wrapped.AddMetadata();
         }
 
@@ -252,7 +252,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = Globalization.UserExceptions.Page.FailedToLoadWikiPageBeingViewed;
             var wrapped = ((PageUserException)new PageUserException(message) { ExceptionCode = "Client-Page-82EB0060", ResourceKey = "FailedToLoadWikiPageBeingViewed", ResourceFileName = "Page", ResourceGroupName = "Client" });
-            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToLoadWikiPageBeingViewed"); }
+            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToLoadWikiPageBeingViewed", System.Globalization.CultureInfo.InvariantCulture); }
             return wrapped.AddMetadata();
         }
 
@@ -264,7 +264,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = Globalization.UserExceptions.Page.FailedToLoadWorkflowToViewThisWorkflowInstance;
             var wrapped = ((PageUserException)new PageUserException(message) { ExceptionCode = "Client-Page-F9F57F53", ResourceKey = "FailedToLoadWorkflowToViewThisWorkflowInstance", ResourceFileName = "Page", ResourceGroupName = "Client" });
-            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToLoadWorkflowToViewThisWorkflowInstance"); }
+            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToLoadWorkflowToViewThisWorkflowInstance", System.Globalization.CultureInfo.InvariantCulture); }
             return wrapped.AddMetadata();
         }
 
@@ -277,7 +277,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = Globalization.UserExceptions.Page.FailedToMoveToNextSearchResultsPage;
             var wrapped = ((PageUserException)new PageUserException(message, exception) { ExceptionCode = "Client-Page-CD9DBFD0", ResourceKey = "FailedToMoveToNextSearchResultsPage", ResourceFileName = "Page", ResourceGroupName = "Client" });
-            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToMoveToNextSearchResultsPage"); }
+            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToMoveToNextSearchResultsPage", System.Globalization.CultureInfo.InvariantCulture); }
             return wrapped.AddMetadata();
         }
 
@@ -289,7 +289,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = Globalization.UserExceptions.Page.FailedToMoveToPreviousSearchResultsPage;
             var wrapped = ((PageUserException)new PageUserException(message, exception) { ExceptionCode = "Client-Page-C6463710", ResourceKey = "FailedToMoveToPreviousSearchResultsPage", ResourceFileName = "Page", ResourceGroupName = "Client" });
-            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToMoveToPreviousSearchResultsPage"); }
+            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToMoveToPreviousSearchResultsPage", System.Globalization.CultureInfo.InvariantCulture); }
             return wrapped.AddMetadata();
         }
 
@@ -301,7 +301,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = Globalization.UserExceptions.Page.FailedToNavigateToSpecifiedAdministrationNode;
             var wrapped = ((PageUserException)new PageUserException(message, exception) { ExceptionCode = "Client-Page-166765F4", ResourceKey = "FailedToNavigateToSpecifiedAdministrationNode", ResourceFileName = "Page", ResourceGroupName = "Client" });
-            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToNavigateToSpecifiedAdministrationNode"); }
+            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToNavigateToSpecifiedAdministrationNode", System.Globalization.CultureInfo.InvariantCulture); }
             return wrapped.AddMetadata();
         }
 
@@ -313,7 +313,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = Globalization.UserExceptions.Page.FailedToNavigateToWikiPage;
             var wrapped = ((PageUserException)new PageUserException(message, exception) { ExceptionCode = "Client-Page-A6502B83", ResourceKey = "FailedToNavigateToWikiPage", ResourceFileName = "Page", ResourceGroupName = "Client" });
-            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToNavigateToWikiPage"); }
+            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToNavigateToWikiPage", System.Globalization.CultureInfo.InvariantCulture); }
             return wrapped.AddMetadata();
         }
 
@@ -325,7 +325,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = Globalization.UserExceptions.Page.FailedToOpenAudienceInstance;
             var wrapped = ((PageUserException)new PageUserException(message, exception) { ExceptionCode = "Client-Page-D0836951", ResourceKey = "FailedToOpenAudienceInstance", ResourceFileName = "Page", ResourceGroupName = "Client" });
-            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToOpenAudienceInstance"); }
+            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToOpenAudienceInstance", System.Globalization.CultureInfo.InvariantCulture); }
             return wrapped.AddMetadata();
         }
 
@@ -337,7 +337,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = Globalization.UserExceptions.Page.FailedToOpenChosenMetric;
             var wrapped = ((PageUserException)new PageUserException(message, exception) { ExceptionCode = "Client-Page-802F1D94", ResourceKey = "FailedToOpenChosenMetric", ResourceFileName = "Page", ResourceGroupName = "Client" });
-            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToOpenChosenMetric"); }
+            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToOpenChosenMetric", System.Globalization.CultureInfo.InvariantCulture); }
             return wrapped.AddMetadata();
         }
 
@@ -349,7 +349,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = Globalization.UserExceptions.Page.FailedToOpenChosenRealtimeDecision;
             var wrapped = ((PageUserException)new PageUserException(message, exception) { ExceptionCode = "Client-Page-6041D967", ResourceKey = "FailedToOpenChosenRealtimeDecision", ResourceFileName = "Page", ResourceGroupName = "Client" });
-            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToOpenChosenRealtimeDecision"); }
+            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToOpenChosenRealtimeDecision", System.Globalization.CultureInfo.InvariantCulture); }
             return wrapped.AddMetadata();
         }
 
@@ -361,7 +361,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = Globalization.UserExceptions.Page.FailedToOpenExistingPlan;
             var wrapped = ((PageUserException)new PageUserException(message, exception) { ExceptionCode = "Client-Page-B8E07B58", ResourceKey = "FailedToOpenExistingPlan", ResourceFileName = "Page", ResourceGroupName = "Client" });
-            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToOpenExistingPlan"); }
+            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToOpenExistingPlan", System.Globalization.CultureInfo.InvariantCulture); }
             return wrapped.AddMetadata();
         }
 
@@ -375,7 +375,7 @@ namespace PelneRex.Client.Exceptions
             // The inner exception is chained, and the untranslated copy below is added only
             // outside the invariant culture.
             var wrapped = ((PageUserException)new PageUserException(message, exception) { ExceptionCode = "Client-Page-8FA3325C", ResourceKey = "FailedToOpenLatestAudienceSnapshotInstance", ResourceFileName = "Page", ResourceGroupName = "Client" });
-            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToOpenLatestAudienceSnapshotInstance"); }
+            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToOpenLatestAudienceSnapshotInstance", System.Globalization.CultureInfo.InvariantCulture); }
             return wrapped.AddMetadata();
         }
     }

@@ -37,7 +37,7 @@ namespace PelneRex.Client.Exceptions
                 // ResourceManager.GetString without a culture argument looks the key up for the
                 // current UI culture, not for Page.Culture. The key string must match the resource
                 // property read above character for character, or the lookup returns null.
-                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToOpenSelectedScheduleView");
+                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToOpenSelectedScheduleView", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Metadata is added last so that it runs after the code, the resource coordinates and
             // any invariant text are set. The generic argument keeps the return type as
@@ -63,7 +63,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The key must stay in step with the FailedToOpenSpecifiedDashboard property and
                 // the attribute's fifth argument.
-                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToOpenSpecifiedDashboard");
+                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToOpenSpecifiedDashboard", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -84,7 +84,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToOpenSpecifiedReport");
+                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToOpenSpecifiedReport", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -104,7 +104,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToOpenSpecifiedWikiPage");
+                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToOpenSpecifiedWikiPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -125,7 +125,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToOpenWorkflowInstance");
+                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToOpenWorkflowInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -146,7 +146,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToPasteBlockFromClipboardIntoAudience");
+                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToPasteBlockFromClipboardIntoAudience", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -167,7 +167,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToPauseWorkflow");
+                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToPauseWorkflow", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -190,7 +190,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToPerformAudienceInstanceSearch");
+                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToPerformAudienceInstanceSearch", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -211,7 +211,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToPerformChecksBeforeNewItemIsCreated");
+                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToPerformChecksBeforeNewItemIsCreated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -232,7 +232,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToPerformFindWithinContent");
+                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToPerformFindWithinContent", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -249,7 +249,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToPerformSearch");
+                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToPerformSearch", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -271,7 +271,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToPerformSearchOnWorkflowInstances");
+                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToPerformSearchOnWorkflowInstances", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -292,7 +292,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToPlayWorkflow");
+                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToPlayWorkflow", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -313,7 +313,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToReActivateWorkflow");
+                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToReActivateWorkflow", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -334,7 +334,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToReAnalyzeFile");
+                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToReAnalyzeFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -351,7 +351,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshAllEngagementGroupPanels");
+                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshAllEngagementGroupPanels", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -368,7 +368,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshCalendar");
+                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshCalendar", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -390,7 +390,7 @@ namespace PelneRex.Client.Exceptions
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
                 // The trailing "S" is part of the key. Dropping it would make this lookup miss.
-                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshChartUsingCurrentDateRangeAndNodeFilterS");
+                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshChartUsingCurrentDateRangeAndNodeFilterS", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -407,7 +407,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshCurrentStatus");
+                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshCurrentStatus", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -424,7 +424,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshCurrentSystemHealthAndTasks");
+                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshCurrentSystemHealthAndTasks", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -441,7 +441,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshCustomerView");
+                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshCustomerView", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -463,7 +463,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshHousekeepingLog");
+                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshHousekeepingLog", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -484,7 +484,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshListOfInteractions");
+                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshListOfInteractions", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -501,7 +501,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshListOfPublishedInstances");
+                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshListOfPublishedInstances", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -518,7 +518,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshListOfWikiPages");
+                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshListOfWikiPages", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -535,7 +535,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshMessageLists");
+                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshMessageLists", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -552,7 +552,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshPublishedContentTracker");
+                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshPublishedContentTracker", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -569,7 +569,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshTriggerTracker");
+                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshTriggerTracker", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -590,7 +590,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshWikiBrowser");
+                ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshWikiBrowser", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }

@@ -35,7 +35,7 @@ namespace PelneRex.Client.Exceptions
                 // The lookup key must be spelled exactly like the property read above. A misspelt
                 // key does not fail to compile; GetString then returns null and InvariantMessage
                 // ends up null.
-                exceptionInstance.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRemoveBlockFromAudience");
+                exceptionInstance.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRemoveBlockFromAudience", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata runs last, after the culture branch, so whatever it records includes
             // InvariantMessage when that was set. Its return value is what the caller gets, and
@@ -54,7 +54,7 @@ namespace PelneRex.Client.Exceptions
             var exceptionInstance = new PageUserException(exceptionMessage, exception) { ExceptionCode = "Client-Page-84417256", ResourceKey = "FailedToRemoveBlockFromDesigner", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRemoveBlockFromDesigner");
+                exceptionInstance.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRemoveBlockFromDesigner", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -66,7 +66,7 @@ namespace PelneRex.Client.Exceptions
             var exceptionInstance = new PageUserException(exceptionMessage, exception) { ExceptionCode = "Client-Page-5381E95F", ResourceKey = "FailedToRemoveEngagementGroupFromDesigner", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRemoveEngagementGroupFromDesigner");
+                exceptionInstance.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRemoveEngagementGroupFromDesigner", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -78,7 +78,7 @@ namespace PelneRex.Client.Exceptions
             var exceptionInstance = new PageUserException(exceptionMessage, exception) { ExceptionCode = "Client-Page-1590BC77", ResourceKey = "FailedToRemoveGroupFromListOfExcludedEngagementGroups", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRemoveGroupFromListOfExcludedEngagementGroups");
+                exceptionInstance.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRemoveGroupFromListOfExcludedEngagementGroups", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -90,7 +90,7 @@ namespace PelneRex.Client.Exceptions
             var exceptionInstance = new PageUserException(exceptionMessage, exception) { ExceptionCode = "Client-Page-A13DFC84", ResourceKey = "FailedToRemoveLinkedOrganizationNode", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRemoveLinkedOrganizationNode");
+                exceptionInstance.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRemoveLinkedOrganizationNode", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -102,7 +102,7 @@ namespace PelneRex.Client.Exceptions
             var exceptionInstance = new PageUserException(exceptionMessage, exception) { ExceptionCode = "Client-Page-C54A8073", ResourceKey = "FailedToRemoveSelectedAdditionalGoalFromThisLandingPage", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRemoveSelectedAdditionalGoalFromThisLandingPage");
+                exceptionInstance.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRemoveSelectedAdditionalGoalFromThisLandingPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -114,7 +114,7 @@ namespace PelneRex.Client.Exceptions
             var exceptionInstance = new PageUserException(exceptionMessage, exception) { ExceptionCode = "Client-Page-CF0D1613", ResourceKey = "FailedToRemoveSelectedBlocksAndConnections", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRemoveSelectedBlocksAndConnections");
+                exceptionInstance.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRemoveSelectedBlocksAndConnections", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -130,7 +130,7 @@ namespace PelneRex.Client.Exceptions
             var exceptionInstance = new PageUserException(exceptionMessage, exception) { ExceptionCode = "Client-Page-F68C5C8D", ResourceKey = "FailedToRemoveSelectedCell", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRemoveSelectedCell");
+                exceptionInstance.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRemoveSelectedCell", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -142,7 +142,7 @@ namespace PelneRex.Client.Exceptions
             var exceptionInstance = new PageUserException(exceptionMessage, exception) { ExceptionCode = "Client-Page-D13B8535", ResourceKey = "FailedToRemoveSelectedConnection", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRemoveSelectedConnection");
+                exceptionInstance.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRemoveSelectedConnection", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -154,7 +154,7 @@ namespace PelneRex.Client.Exceptions
             var exceptionInstance = new PageUserException(exceptionMessage, exception) { ExceptionCode = "Client-Page-FA038C87", ResourceKey = "FailedToRemoveSelectedDimension", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRemoveSelectedDimension");
+                exceptionInstance.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRemoveSelectedDimension", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -166,7 +166,7 @@ namespace PelneRex.Client.Exceptions
             var exceptionInstance = new PageUserException(exceptionMessage, exception) { ExceptionCode = "Client-Page-84349B5E", ResourceKey = "FailedToRemoveSelectedItemsFromCurrentEngagementWhiteboard", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRemoveSelectedItemsFromCurrentEngagementWhiteboard");
+                exceptionInstance.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRemoveSelectedItemsFromCurrentEngagementWhiteboard", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -178,7 +178,7 @@ namespace PelneRex.Client.Exceptions
             var exceptionInstance = new PageUserException(exceptionMessage, exception) { ExceptionCode = "Client-Page-B875337A", ResourceKey = "FailedToRemoveSelectedItemsFromCurrentInteraction", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRemoveSelectedItemsFromCurrentInteraction");
+                exceptionInstance.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRemoveSelectedItemsFromCurrentInteraction", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -195,7 +195,7 @@ namespace PelneRex.Client.Exceptions
             var exceptionInstance = new PageUserException(exceptionMessage, exception) { ExceptionCode = "Client-Page-7357DAC5", ResourceKey = "FailedToRetrieveAnyCompanyDetailsButNoErrorWasReturned", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRetrieveAnyCompanyDetailsButNoErrorWasReturned");
+                exceptionInstance.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRetrieveAnyCompanyDetailsButNoErrorWasReturned", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -211,7 +211,7 @@ namespace PelneRex.Client.Exceptions
             var exceptionInstance = new PageUserException(exceptionMessage, exception) { ExceptionCode = "Client-Page-B707FAF", ResourceKey = "FailedToRetrieveLatestHealthAndWorkflowServicesInformation", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRetrieveLatestHealthAndWorkflowServicesInformation");
+                exceptionInstance.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRetrieveLatestHealthAndWorkflowServicesInformation", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -223,7 +223,7 @@ namespace PelneRex.Client.Exceptions
             var exceptionInstance = new PageUserException(exceptionMessage, exception) { ExceptionCode = "Client-Page-5039A304", ResourceKey = "FailedToRetrieveLatestSystemHealthInformation", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRetrieveLatestSystemHealthInformation");
+                exceptionInstance.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRetrieveLatestSystemHealthInformation", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -235,7 +235,7 @@ namespace PelneRex.Client.Exceptions
             var exceptionInstance = new PageUserException(exceptionMessage, exception) { ExceptionCode = "Client-Page-B36ED82C", ResourceKey = "FailedToRetrieveLatestSystemHealthSystemTasksPerformanceMonitorsAndAudienceSnapshots", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRetrieveLatestSystemHealthSystemTasksPerformanceMonitorsAndAudienceSnapshots");
+                exceptionInstance.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRetrieveLatestSystemHealthSystemTasksPerformanceMonitorsAndAudienceSnapshots", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -276,7 +276,7 @@ namespace PelneRex.Client.Exceptions
             var exceptionInstance = new PageUserException(exceptionMessage) { ExceptionCode = "Client-Page-58B956F1", ResourceKey = "FailedToRetrieveValuesForDimensionAttribute", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRetrieveValuesForDimensionAttribute");
+                exceptionInstance.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRetrieveValuesForDimensionAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -291,7 +291,7 @@ namespace PelneRex.Client.Exceptions
             var exceptionInstance = new PageUserException(exceptionMessage, exception) { ExceptionCode = "Client-Page-CBD89611", ResourceKey = "FailedToRollbackWorkflow", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRollbackWorkflow");
+                exceptionInstance.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRollbackWorkflow", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -307,7 +307,7 @@ namespace PelneRex.Client.Exceptions
             var exceptionInstance = new PageUserException(exceptionMessage, exception) { ExceptionCode = "Client-Page-5E7FC25C", ResourceKey = "FailedToSaveAllDashboardParts", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToSaveAllDashboardParts");
+                exceptionInstance.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToSaveAllDashboardParts", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -319,7 +319,7 @@ namespace PelneRex.Client.Exceptions
             var exceptionInstance = new PageUserException(exceptionMessage, exception) { ExceptionCode = "Client-Page-FF172B4E", ResourceKey = "FailedToSaveAllDashboardPartsBeforeClosingThisDashboard", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToSaveAllDashboardPartsBeforeClosingThisDashboard");
+                exceptionInstance.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToSaveAllDashboardPartsBeforeClosingThisDashboard", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -331,7 +331,7 @@ namespace PelneRex.Client.Exceptions
             var exceptionInstance = new PageUserException(exceptionMessage, exception) { ExceptionCode = "Client-Page-A0CE1D90", ResourceKey = "FailedToSaveAllDashboardPartsBeforeOpeningExistingDashboard", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToSaveAllDashboardPartsBeforeOpeningExistingDashboard");
+                exceptionInstance.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToSaveAllDashboardPartsBeforeOpeningExistingDashboard", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -343,7 +343,7 @@ namespace PelneRex.Client.Exceptions
             var exceptionInstance = new PageUserException(exceptionMessage, exception) { ExceptionCode = "Client-Page-E5F21FEF", ResourceKey = "FailedToSaveAllDashboardPartsBeforeSavingThisDashboard", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToSaveAllDashboardPartsBeforeSavingThisDashboard");
+                exceptionInstance.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToSaveAllDashboardPartsBeforeSavingThisDashboard", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -355,7 +355,7 @@ namespace PelneRex.Client.Exceptions
             var exceptionInstance = new PageUserException(exceptionMessage, exception) { ExceptionCode = "Client-Page-629ECE43", ResourceKey = "FailedToSaveAllWorkingItems", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToSaveAllWorkingItems");
+                exceptionInstance.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToSaveAllWorkingItems", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -372,7 +372,7 @@ namespace PelneRex.Client.Exceptions
             var exceptionInstance = new PageUserException(exceptionMessage) { ExceptionCode = "Client-Page-25231857", ResourceKey = "FailedToSaveAudienceSnapshotsChanges", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToSaveAudienceSnapshotsChanges");
+                exceptionInstance.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToSaveAudienceSnapshotsChanges", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -387,7 +387,7 @@ namespace PelneRex.Client.Exceptions
             var exceptionInstance = new PageUserException(exceptionMessage) { ExceptionCode = "Client-Page-51F60251", ResourceKey = "FailedToSaveChangesMadeToSystemTasks", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToSaveChangesMadeToSystemTasks");
+                exceptionInstance.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToSaveChangesMadeToSystemTasks", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -403,7 +403,7 @@ namespace PelneRex.Client.Exceptions
             var exceptionInstance = new PageUserException(exceptionMessage, exception) { ExceptionCode = "Client-Page-86CF89AA", ResourceKey = "FailedToSaveCurrentScheduleViewInformation", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToSaveCurrentScheduleViewInformation");
+                exceptionInstance.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToSaveCurrentScheduleViewInformation", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInstance.AddMetadata();
         }

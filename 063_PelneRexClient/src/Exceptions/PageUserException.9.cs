@@ -37,7 +37,7 @@ namespace PelneRex.Client.Exceptions
 				// The key is passed as a string literal, so it is not checked at compile time
 				// against the generated property. A typo or a removed resource would surface here
 				// at run time rather than in the build.
-				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToSaveThisDashboardPart");
+				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToSaveThisDashboardPart", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			
 			// AddMetadata is the last step and its result is what callers receive. Anything it
@@ -57,7 +57,7 @@ namespace PelneRex.Client.Exceptions
 			var ex = new PageUserException(finalMessageSource, exception) {ExceptionCode = "Client-Page-A2D9690B", ResourceKey = "FailedToSelectEmbeddedItem", ResourceFileName = "Page", ResourceGroupName = "Client"};
 			if (!UserExceptions.Page.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToSelectEmbeddedItem");
+				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToSelectEmbeddedItem", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			
 			return ex.AddMetadata();
@@ -75,7 +75,7 @@ namespace PelneRex.Client.Exceptions
 			var ex = new PageUserException(finalMessageSource, exception) {ExceptionCode = "Client-Page-99D6EEE3", ResourceKey = "FailedToSelectEmbeddedObject", ResourceFileName = "Page", ResourceGroupName = "Client"};
 			if (!UserExceptions.Page.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToSelectEmbeddedObject");
+				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToSelectEmbeddedObject", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			
 			return ex.AddMetadata();
@@ -88,7 +88,7 @@ namespace PelneRex.Client.Exceptions
 			var ex = new PageUserException(finalMessageSource, exception) {ExceptionCode = "Client-Page-4166B6FE", ResourceKey = "FailedToSetSelectedPageAsDefaultWikiPage", ResourceFileName = "Page", ResourceGroupName = "Client"};
 			if (!UserExceptions.Page.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToSetSelectedPageAsDefaultWikiPage");
+				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToSetSelectedPageAsDefaultWikiPage", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			
 			return ex.AddMetadata();
@@ -106,7 +106,7 @@ namespace PelneRex.Client.Exceptions
 			var ex = new PageUserException(finalMessageSource, exception) {ExceptionCode = "Client-Page-8E9E51C2", ResourceKey = "FailedToSetSelectedSystemTasksToRunNow", ResourceFileName = "Page", ResourceGroupName = "Client"};
 			if (!UserExceptions.Page.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToSetSelectedSystemTasksToRunNow");
+				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToSetSelectedSystemTasksToRunNow", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			
 			return ex.AddMetadata();
@@ -119,7 +119,7 @@ namespace PelneRex.Client.Exceptions
 			var ex = new PageUserException(finalMessageSource, exception) {ExceptionCode = "Client-Page-83BBA4E7", ResourceKey = "FailedToSetSelectedSystemTaskToRunNow", ResourceFileName = "Page", ResourceGroupName = "Client"};
 			if (!UserExceptions.Page.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToSetSelectedSystemTaskToRunNow");
+				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToSetSelectedSystemTaskToRunNow", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			
 			return ex.AddMetadata();
@@ -132,7 +132,7 @@ namespace PelneRex.Client.Exceptions
 			var ex = new PageUserException(finalMessageSource, exception) {ExceptionCode = "Client-Page-1942C6EE", ResourceKey = "FailedToSetSystemHealthMonitorTaskToRunNow", ResourceFileName = "Page", ResourceGroupName = "Client"};
 			if (!UserExceptions.Page.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToSetSystemHealthMonitorTaskToRunNow");
+				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToSetSystemHealthMonitorTaskToRunNow", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			
 			return ex.AddMetadata();
@@ -145,7 +145,7 @@ namespace PelneRex.Client.Exceptions
 			var ex = new PageUserException(finalMessageSource, exception) {ExceptionCode = "Client-Page-9FE843B8", ResourceKey = "FailedToShowAudienceMetadata", ResourceFileName = "Page", ResourceGroupName = "Client"};
 			if (!UserExceptions.Page.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToShowAudienceMetadata");
+				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToShowAudienceMetadata", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			
 			return ex.AddMetadata();
@@ -158,7 +158,7 @@ namespace PelneRex.Client.Exceptions
 			var ex = new PageUserException(finalMessageSource, exception) {ExceptionCode = "Client-Page-2DDB7C17", ResourceKey = "FailedToShowCreateControlCellsPopup", ResourceFileName = "Page", ResourceGroupName = "Client"};
 			if (!UserExceptions.Page.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToShowCreateControlCellsPopup");
+				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToShowCreateControlCellsPopup", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			
 			return ex.AddMetadata();
@@ -171,7 +171,7 @@ namespace PelneRex.Client.Exceptions
 			var ex = new PageUserException(finalMessageSource, exception) {ExceptionCode = "Client-Page-1D6210EF", ResourceKey = "FailedToShowFieldAnalysis", ResourceFileName = "Page", ResourceGroupName = "Client"};
 			if (!UserExceptions.Page.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToShowFieldAnalysis");
+				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToShowFieldAnalysis", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			
 			return ex.AddMetadata();
@@ -188,7 +188,7 @@ namespace PelneRex.Client.Exceptions
 			var ex = new PageUserException(finalMessageSource, exception) {ExceptionCode = "Client-Page-43CF9D62", ResourceKey = "FailedToShowValidationIssuesForCurrentEngagementGroup", ResourceFileName = "Page", ResourceGroupName = "Client"};
 			if (!UserExceptions.Page.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToShowValidationIssuesForCurrentEngagementGroup");
+				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToShowValidationIssuesForCurrentEngagementGroup", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			
 			return ex.AddMetadata();
@@ -201,7 +201,7 @@ namespace PelneRex.Client.Exceptions
 			var ex = new PageUserException(finalMessageSource, exception) {ExceptionCode = "Client-Page-F64AA595", ResourceKey = "FailedToShowWarningsForCurrentItem", ResourceFileName = "Page", ResourceGroupName = "Client"};
 			if (!UserExceptions.Page.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToShowWarningsForCurrentItem");
+				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToShowWarningsForCurrentItem", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			
 			return ex.AddMetadata();
@@ -214,7 +214,7 @@ namespace PelneRex.Client.Exceptions
 			var ex = new PageUserException(finalMessageSource, exception) {ExceptionCode = "Client-Page-35D34DAA", ResourceKey = "FailedToShowWarningsForCurrentMetric", ResourceFileName = "Page", ResourceGroupName = "Client"};
 			if (!UserExceptions.Page.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToShowWarningsForCurrentMetric");
+				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToShowWarningsForCurrentMetric", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			
 			return ex.AddMetadata();
@@ -227,7 +227,7 @@ namespace PelneRex.Client.Exceptions
 			var ex = new PageUserException(finalMessageSource, exception) {ExceptionCode = "Client-Page-2E1EA58B", ResourceKey = "FailedToShowWarningsForCurrentRealtimeDecision", ResourceFileName = "Page", ResourceGroupName = "Client"};
 			if (!UserExceptions.Page.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToShowWarningsForCurrentRealtimeDecision");
+				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToShowWarningsForCurrentRealtimeDecision", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			
 			return ex.AddMetadata();
@@ -240,7 +240,7 @@ namespace PelneRex.Client.Exceptions
 			var ex = new PageUserException(finalMessageSource, exception) {ExceptionCode = "Client-Page-4E6C3B51", ResourceKey = "FailedToShowWorkflowBuilder", ResourceFileName = "Page", ResourceGroupName = "Client"};
 			if (!UserExceptions.Page.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToShowWorkflowBuilder");
+				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToShowWorkflowBuilder", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			
 			return ex.AddMetadata();
@@ -253,7 +253,7 @@ namespace PelneRex.Client.Exceptions
 			var ex = new PageUserException(finalMessageSource, exception) {ExceptionCode = "Client-Page-EE205081", ResourceKey = "FailedToStartASystemHealthRefresh", ResourceFileName = "Page", ResourceGroupName = "Client"};
 			if (!UserExceptions.Page.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToStartASystemHealthRefresh");
+				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToStartASystemHealthRefresh", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			
 			return ex.AddMetadata();
@@ -266,7 +266,7 @@ namespace PelneRex.Client.Exceptions
 			var ex = new PageUserException(finalMessageSource, exception) {ExceptionCode = "Client-Page-400A5458", ResourceKey = "FailedToStartASystemTaskRefresh", ResourceFileName = "Page", ResourceGroupName = "Client"};
 			if (!UserExceptions.Page.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToStartASystemTaskRefresh");
+				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToStartASystemTaskRefresh", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			
 			return ex.AddMetadata();
@@ -279,7 +279,7 @@ namespace PelneRex.Client.Exceptions
 			var ex = new PageUserException(finalMessageSource, exception) {ExceptionCode = "Client-Page-2EC68BA4", ResourceKey = "FailedToStartAudienceInstancesSearch", ResourceFileName = "Page", ResourceGroupName = "Client"};
 			if (!UserExceptions.Page.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToStartAudienceInstancesSearch");
+				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToStartAudienceInstancesSearch", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			
 			return ex.AddMetadata();
@@ -292,7 +292,7 @@ namespace PelneRex.Client.Exceptions
 			var ex = new PageUserException(finalMessageSource, exception) {ExceptionCode = "Client-Page-55AF41A7", ResourceKey = "FailedToStartAuditLogSearch", ResourceFileName = "Page", ResourceGroupName = "Client"};
 			if (!UserExceptions.Page.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToStartAuditLogSearch");
+				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToStartAuditLogSearch", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			
 			return ex.AddMetadata();
@@ -310,7 +310,7 @@ namespace PelneRex.Client.Exceptions
 			var ex = new PageUserException(finalMessageSource, exception) {ExceptionCode = "Client-Page-DA81D128", ResourceKey = "FailedToStartBackgroundInitializationOfDashboardViewerPage", ResourceFileName = "Page", ResourceGroupName = "Client"};
 			if (!UserExceptions.Page.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToStartBackgroundInitializationOfDashboardViewerPage");
+				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToStartBackgroundInitializationOfDashboardViewerPage", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			
 			return ex.AddMetadata();
@@ -323,7 +323,7 @@ namespace PelneRex.Client.Exceptions
 			var ex = new PageUserException(finalMessageSource, exception) {ExceptionCode = "Client-Page-4BD4DDF3", ResourceKey = "FailedToStartBackgroundStatusUpdate", ResourceFileName = "Page", ResourceGroupName = "Client"};
 			if (!UserExceptions.Page.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToStartBackgroundStatusUpdate");
+				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToStartBackgroundStatusUpdate", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			
 			return ex.AddMetadata();
@@ -341,7 +341,7 @@ namespace PelneRex.Client.Exceptions
 			var ex = new PageUserException(finalMessageSource, exception) {ExceptionCode = "Client-Page-9DA01DF", ResourceKey = "FailedToStartBackgroundStatusUpdatesForThisInteraction", ResourceFileName = "Page", ResourceGroupName = "Client"};
 			if (!UserExceptions.Page.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToStartBackgroundStatusUpdatesForThisInteraction");
+				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToStartBackgroundStatusUpdatesForThisInteraction", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			
 			return ex.AddMetadata();
@@ -354,7 +354,7 @@ namespace PelneRex.Client.Exceptions
 			var ex = new PageUserException(finalMessageSource, exception) {ExceptionCode = "Client-Page-BAA3C295", ResourceKey = "FailedToStartBulkImport", ResourceFileName = "Page", ResourceGroupName = "Client"};
 			if (!UserExceptions.Page.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToStartBulkImport");
+				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToStartBulkImport", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			
 			return ex.AddMetadata();
@@ -371,7 +371,7 @@ namespace PelneRex.Client.Exceptions
 			var ex = new PageUserException(finalMessageSource, exception) {ExceptionCode = "Client-Page-1AE2C632", ResourceKey = "FailedToStartDelayedSearchUsingWaitTimer", ResourceFileName = "Page", ResourceGroupName = "Client"};
 			if (!UserExceptions.Page.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToStartDelayedSearchUsingWaitTimer");
+				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToStartDelayedSearchUsingWaitTimer", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			
 			return ex.AddMetadata();
@@ -384,7 +384,7 @@ namespace PelneRex.Client.Exceptions
 			var ex = new PageUserException(finalMessageSource, exception) {ExceptionCode = "Client-Page-EC01ABCF", ResourceKey = "FailedToStartDownloadAndExport", ResourceFileName = "Page", ResourceGroupName = "Client"};
 			if (!UserExceptions.Page.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToStartDownloadAndExport");
+				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToStartDownloadAndExport", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			
 			return ex.AddMetadata();
@@ -397,7 +397,7 @@ namespace PelneRex.Client.Exceptions
 			var ex = new PageUserException(finalMessageSource, exception) {ExceptionCode = "Client-Page-F1B858DE", ResourceKey = "FailedToStartFileUploadProcess", ResourceFileName = "Page", ResourceGroupName = "Client"};
 			if (!UserExceptions.Page.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToStartFileUploadProcess");
+				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToStartFileUploadProcess", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			
 			return ex.AddMetadata();
@@ -410,7 +410,7 @@ namespace PelneRex.Client.Exceptions
 			var ex = new PageUserException(finalMessageSource, exception) {ExceptionCode = "Client-Page-EBE36FA4", ResourceKey = "FailedToStartHousekeepingLogRefresh", ResourceFileName = "Page", ResourceGroupName = "Client"};
 			if (!UserExceptions.Page.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToStartHousekeepingLogRefresh");
+				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToStartHousekeepingLogRefresh", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			
 			return ex.AddMetadata();
@@ -427,7 +427,7 @@ namespace PelneRex.Client.Exceptions
 			var ex = new PageUserException(finalMessageSource, exception) {ExceptionCode = "Client-Page-6149B0F5", ResourceKey = "FailedToStartLoadingCompanyInformation", ResourceFileName = "Page", ResourceGroupName = "Client"};
 			if (!UserExceptions.Page.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToStartLoadingCompanyInformation");
+				ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToStartLoadingCompanyInformation", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			
 			return ex.AddMetadata();

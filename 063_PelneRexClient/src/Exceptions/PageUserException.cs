@@ -87,7 +87,7 @@ namespace PelneRex.Client.Exceptions
             // ResourceManager.GetString with no culture argument uses the current UI culture, not
             // the invariant one, so whatever this returns rests on the resource lookup at the
             // call; the flag set just above only decides whether the property is filled at all.
-            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture)) exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ActivityThatCreatedThisInstanceLogIsNotAudienceActivity");
+            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture)) exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ActivityThatCreatedThisInstanceLogIsNotAudienceActivity", System.Globalization.CultureInfo.InvariantCulture);
             // AddMetadata runs last so that it sees the final code, keys and InvariantMessage;
             // moving it above the initializer or the culture check would record the constructor's
             // defaults instead.
@@ -103,7 +103,7 @@ namespace PelneRex.Client.Exceptions
         {
             var actual = UserExceptions.Page.AnotherEngagementGroupIsBeingLoadedPleaseWaitUntilThisHasCompletedAndTriedAgain;
             var exception = new PageUserException(actual) { ExceptionCode = "Client-Page-CE56A308", ResourceKey = "AnotherEngagementGroupIsBeingLoadedPleaseWaitUntilThisHasCompletedAndTriedAgain", ResourceFileName = "Page", ResourceGroupName = "Client" };
-            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture)) exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("AnotherEngagementGroupIsBeingLoadedPleaseWaitUntilThisHasCompletedAndTriedAgain");
+            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture)) exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("AnotherEngagementGroupIsBeingLoadedPleaseWaitUntilThisHasCompletedAndTriedAgain", System.Globalization.CultureInfo.InvariantCulture);
             return exception.AddMetadata<PageUserException>();
         }
 
@@ -112,7 +112,7 @@ namespace PelneRex.Client.Exceptions
         {
             var actual = UserExceptions.Page.AnotherInteractionIsBeingLoadedPleaseWaitUntilThisHasCompletedAndTriedAgain;
             var exception = new PageUserException(actual) { ExceptionCode = "Client-Page-1654232E", ResourceKey = "AnotherInteractionIsBeingLoadedPleaseWaitUntilThisHasCompletedAndTriedAgain", ResourceFileName = "Page", ResourceGroupName = "Client" };
-            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture)) exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("AnotherInteractionIsBeingLoadedPleaseWaitUntilThisHasCompletedAndTriedAgain");
+            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture)) exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("AnotherInteractionIsBeingLoadedPleaseWaitUntilThisHasCompletedAndTriedAgain", System.Globalization.CultureInfo.InvariantCulture);
             return exception.AddMetadata<PageUserException>();
         }
 
@@ -121,7 +121,7 @@ namespace PelneRex.Client.Exceptions
         {
             var actual = UserExceptions.Page.AudienceCouldntBeOpenedInDesigner;
             var exception = new PageUserException(actual) { ExceptionCode = "Client-Page-B31BCCC7", ResourceKey = "AudienceCouldntBeOpenedInDesigner", ResourceFileName = "Page", ResourceGroupName = "Client" };
-            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture)) exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("AudienceCouldntBeOpenedInDesigner");
+            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture)) exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("AudienceCouldntBeOpenedInDesigner", System.Globalization.CultureInfo.InvariantCulture);
             return exception.AddMetadata<PageUserException>();
         }
 
@@ -130,7 +130,7 @@ namespace PelneRex.Client.Exceptions
         {
             var actual = UserExceptions.Page.AudienceIsAlreadyBeingViewed;
             var exception = new PageUserException(actual) { ExceptionCode = "Client-Page-4A365DFB", ResourceKey = "AudienceIsAlreadyBeingViewed", ResourceFileName = "Page", ResourceGroupName = "Client" };
-            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture)) exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("AudienceIsAlreadyBeingViewed");
+            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture)) exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("AudienceIsAlreadyBeingViewed", System.Globalization.CultureInfo.InvariantCulture);
             return exception.AddMetadata<PageUserException>();
         }
 
@@ -139,7 +139,7 @@ namespace PelneRex.Client.Exceptions
         {
             var actual = UserExceptions.Page.AudienceUsedToGenerateThisInstanceNoLongerExistsInFileSystem;
             var exception = new PageUserException(actual) { ExceptionCode = "Client-Page-B1D50FB6", ResourceKey = "AudienceUsedToGenerateThisInstanceNoLongerExistsInFileSystem", ResourceFileName = "Page", ResourceGroupName = "Client" };
-            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture)) exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("AudienceUsedToGenerateThisInstanceNoLongerExistsInFileSystem");
+            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture)) exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("AudienceUsedToGenerateThisInstanceNoLongerExistsInFileSystem", System.Globalization.CultureInfo.InvariantCulture);
             return exception.AddMetadata<PageUserException>();
         }
 
@@ -148,7 +148,7 @@ namespace PelneRex.Client.Exceptions
         {
             var actual = UserExceptions.Page.BlockCopiedToClipboardCannotBePastedOntoCanvasAsItIsNotSupported;
             var exception = new PageUserException(actual) { ExceptionCode = "Client-Page-A0F6F5FF", ResourceKey = "BlockCopiedToClipboardCannotBePastedOntoCanvasAsItIsNotSupported", ResourceFileName = "Page", ResourceGroupName = "Client" };
-            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture)) exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("BlockCopiedToClipboardCannotBePastedOntoCanvasAsItIsNotSupported");
+            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture)) exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("BlockCopiedToClipboardCannotBePastedOntoCanvasAsItIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             return exception.AddMetadata<PageUserException>();
         }
 
@@ -175,7 +175,7 @@ namespace PelneRex.Client.Exceptions
         {
             var actual = UserExceptions.Page.CellListCouldntBeOpened;
             var exception = new PageUserException(actual) { ExceptionCode = "Client-Page-96EF7B21", ResourceKey = "CellListCouldntBeOpened", ResourceFileName = "Page", ResourceGroupName = "Client" };
-            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture)) exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("CellListCouldntBeOpened");
+            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture)) exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("CellListCouldntBeOpened", System.Globalization.CultureInfo.InvariantCulture);
             return exception.AddMetadata<PageUserException>();
         }
 
@@ -184,7 +184,7 @@ namespace PelneRex.Client.Exceptions
         {
             var actual = UserExceptions.Page.CellListCouldntBeOpenedInDesigner;
             var exception = new PageUserException(actual) { ExceptionCode = "Client-Page-4D8729F3", ResourceKey = "CellListCouldntBeOpenedInDesigner", ResourceFileName = "Page", ResourceGroupName = "Client" };
-            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture)) exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("CellListCouldntBeOpenedInDesigner");
+            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture)) exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("CellListCouldntBeOpenedInDesigner", System.Globalization.CultureInfo.InvariantCulture);
             return exception.AddMetadata<PageUserException>();
         }
 
@@ -196,7 +196,7 @@ namespace PelneRex.Client.Exceptions
             // is passed through unchanged and may be null, in which case no inner exception is
             // recorded.
             var wrapper = new PageUserException(actual, exception) { ExceptionCode = "Client-Page-F71F83E2", ResourceKey = "CompanyDetailsCouldNotBeRetrieved", ResourceFileName = "Page", ResourceGroupName = "Client" };
-            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture)) wrapper.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("CompanyDetailsCouldNotBeRetrieved");
+            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture)) wrapper.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("CompanyDetailsCouldNotBeRetrieved", System.Globalization.CultureInfo.InvariantCulture);
             return wrapper.AddMetadata<PageUserException>();
         }
 
@@ -205,7 +205,7 @@ namespace PelneRex.Client.Exceptions
         {
             var actual = UserExceptions.Page.CouldNotCreateReportingHubWidgetsOnLoad;
             var wrapper = new PageUserException(actual, exception) { ExceptionCode = "Client-Page-22522109", ResourceKey = "CouldNotCreateReportingHubWidgetsOnLoad", ResourceFileName = "Page", ResourceGroupName = "Client" };
-            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture)) wrapper.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("CouldNotCreateReportingHubWidgetsOnLoad");
+            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture)) wrapper.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("CouldNotCreateReportingHubWidgetsOnLoad", System.Globalization.CultureInfo.InvariantCulture);
             return wrapper.AddMetadata<PageUserException>();
         }
 
@@ -214,7 +214,7 @@ namespace PelneRex.Client.Exceptions
         {
             var actual = UserExceptions.Page.CouldNotFindSystemHealthMonitorTasksToRun;
             var exception = new PageUserException(actual) { ExceptionCode = "Client-Page-60C3B882", ResourceKey = "CouldNotFindSystemHealthMonitorTasksToRun", ResourceFileName = "Page", ResourceGroupName = "Client" };
-            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture)) exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("CouldNotFindSystemHealthMonitorTasksToRun");
+            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture)) exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("CouldNotFindSystemHealthMonitorTasksToRun", System.Globalization.CultureInfo.InvariantCulture);
             return exception.AddMetadata<PageUserException>();
         }
 
@@ -230,7 +230,7 @@ namespace PelneRex.Client.Exceptions
             // Keep this code identical to the attribute's first argument; the two are not tied
             // together by the compiler.
             var exception = new PageUserException(actual) { ExceptionCode = "Client-Page-78DFA4C", ResourceKey = "CouldntLoadLatestStatusForAudienceTestExecutionSelected", ResourceFileName = "Page", ResourceGroupName = "Client" };
-            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture)) exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("CouldntLoadLatestStatusForAudienceTestExecutionSelected");
+            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture)) exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("CouldntLoadLatestStatusForAudienceTestExecutionSelected", System.Globalization.CultureInfo.InvariantCulture);
             return exception.AddMetadata<PageUserException>();
         }
 
@@ -239,7 +239,7 @@ namespace PelneRex.Client.Exceptions
         {
             var actual = UserExceptions.Page.CurrentLogTypeCannotBeDownloadedAndExported;
             var exception = new PageUserException(actual) { ExceptionCode = "Client-Page-3EC8CB7A", ResourceKey = "CurrentLogTypeCannotBeDownloadedAndExported", ResourceFileName = "Page", ResourceGroupName = "Client" };
-            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture)) exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("CurrentLogTypeCannotBeDownloadedAndExported");
+            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture)) exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("CurrentLogTypeCannotBeDownloadedAndExported", System.Globalization.CultureInfo.InvariantCulture);
             return exception.AddMetadata<PageUserException>();
         }
 
@@ -248,7 +248,7 @@ namespace PelneRex.Client.Exceptions
         {
             var actual = UserExceptions.Page.DashboardCouldntBeOpened;
             var exception = new PageUserException(actual) { ExceptionCode = "Client-Page-C8C9B59D", ResourceKey = "DashboardCouldntBeOpened", ResourceFileName = "Page", ResourceGroupName = "Client" };
-            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture)) exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("DashboardCouldntBeOpened");
+            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture)) exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("DashboardCouldntBeOpened", System.Globalization.CultureInfo.InvariantCulture);
             return exception.AddMetadata<PageUserException>();
         }
 
@@ -257,7 +257,7 @@ namespace PelneRex.Client.Exceptions
         {
             var actual = UserExceptions.Page.DataProjectCouldntBeOpenedInDesigner;
             var exception = new PageUserException(actual) { ExceptionCode = "Client-Page-875DFE24", ResourceKey = "DataProjectCouldntBeOpenedInDesigner", ResourceFileName = "Page", ResourceGroupName = "Client" };
-            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture)) exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("DataProjectCouldntBeOpenedInDesigner");
+            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture)) exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("DataProjectCouldntBeOpenedInDesigner", System.Globalization.CultureInfo.InvariantCulture);
             return exception.AddMetadata<PageUserException>();
         }
 
@@ -266,7 +266,7 @@ namespace PelneRex.Client.Exceptions
         {
             var actual = UserExceptions.Page.DefaultPageCouldNotBeSetAsCurrentWikiPageCouldNotBeFoundInFileSystem;
             var exception = new PageUserException(actual) { ExceptionCode = "Client-Page-6CD7CE02", ResourceKey = "DefaultPageCouldNotBeSetAsCurrentWikiPageCouldNotBeFoundInFileSystem", ResourceFileName = "Page", ResourceGroupName = "Client" };
-            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture)) exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("DefaultPageCouldNotBeSetAsCurrentWikiPageCouldNotBeFoundInFileSystem");
+            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture)) exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("DefaultPageCouldNotBeSetAsCurrentWikiPageCouldNotBeFoundInFileSystem", System.Globalization.CultureInfo.InvariantCulture);
             return exception.AddMetadata<PageUserException>();
         }
 
@@ -275,7 +275,7 @@ namespace PelneRex.Client.Exceptions
         {
             var actual = UserExceptions.Page.DigitalAssetCouldntBeOpened;
             var exception = new PageUserException(actual) { ExceptionCode = "Client-Page-34B4837B", ResourceKey = "DigitalAssetCouldntBeOpened", ResourceFileName = "Page", ResourceGroupName = "Client" };
-            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture)) exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("DigitalAssetCouldntBeOpened");
+            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture)) exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("DigitalAssetCouldntBeOpened", System.Globalization.CultureInfo.InvariantCulture);
             return exception.AddMetadata<PageUserException>();
         }
 
@@ -299,7 +299,7 @@ namespace PelneRex.Client.Exceptions
         {
             var actual = UserExceptions.Page.EndDateMustBeGreaterThanStartDate;
             var exception = new PageUserException(actual) { ExceptionCode = "Client-Page-A0BFD764", ResourceKey = "EndDateMustBeGreaterThanStartDate", ResourceFileName = "Page", ResourceGroupName = "Client" };
-            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture)) exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("EndDateMustBeGreaterThanStartDate");
+            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture)) exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("EndDateMustBeGreaterThanStartDate", System.Globalization.CultureInfo.InvariantCulture);
             return exception.AddMetadata<PageUserException>();
         }
 
@@ -308,7 +308,7 @@ namespace PelneRex.Client.Exceptions
         {
             var actual = UserExceptions.Page.EngagementGroupCouldntBeOpenedInDesigner;
             var exception = new PageUserException(actual) { ExceptionCode = "Client-Page-5C83229D", ResourceKey = "EngagementGroupCouldntBeOpenedInDesigner", ResourceFileName = "Page", ResourceGroupName = "Client" };
-            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture)) exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("EngagementGroupCouldntBeOpenedInDesigner");
+            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture)) exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("EngagementGroupCouldntBeOpenedInDesigner", System.Globalization.CultureInfo.InvariantCulture);
             return exception.AddMetadata<PageUserException>();
         }
 
@@ -317,7 +317,7 @@ namespace PelneRex.Client.Exceptions
         {
             var actual = UserExceptions.Page.EngagementWhiteboardCouldntBeOpened;
             var exception = new PageUserException(actual) { ExceptionCode = "Client-Page-A84D3BD5", ResourceKey = "EngagementWhiteboardCouldntBeOpened", ResourceFileName = "Page", ResourceGroupName = "Client" };
-            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture)) exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("EngagementWhiteboardCouldntBeOpened");
+            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture)) exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("EngagementWhiteboardCouldntBeOpened", System.Globalization.CultureInfo.InvariantCulture);
             return exception.AddMetadata<PageUserException>();
         }
 
@@ -326,7 +326,7 @@ namespace PelneRex.Client.Exceptions
         {
             var actual = UserExceptions.Page.ErrorOccurredWhileSearchingForPlans;
             var wrapper = new PageUserException(actual, exception) { ExceptionCode = "Client-Page-1A6FF4F1", ResourceKey = "ErrorOccurredWhileSearchingForPlans", ResourceFileName = "Page", ResourceGroupName = "Client" };
-            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture)) wrapper.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ErrorOccurredWhileSearchingForPlans");
+            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture)) wrapper.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ErrorOccurredWhileSearchingForPlans", System.Globalization.CultureInfo.InvariantCulture);
             return wrapper.AddMetadata<PageUserException>();
         }
 
@@ -335,7 +335,7 @@ namespace PelneRex.Client.Exceptions
         {
             var actual = UserExceptions.Page.ExportTemplateCouldntBeOpened;
             var exception = new PageUserException(actual) { ExceptionCode = "Client-Page-5EAA18CD", ResourceKey = "ExportTemplateCouldntBeOpened", ResourceFileName = "Page", ResourceGroupName = "Client" };
-            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture)) exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ExportTemplateCouldntBeOpened");
+            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture)) exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ExportTemplateCouldntBeOpened", System.Globalization.CultureInfo.InvariantCulture);
             return exception.AddMetadata<PageUserException>();
         }
 
@@ -344,7 +344,7 @@ namespace PelneRex.Client.Exceptions
         {
             var actual = UserExceptions.Page.FailedFindWorkflowAssociationForThisInstance;
             var exception = new PageUserException(actual) { ExceptionCode = "Client-Page-FD7A953C", ResourceKey = "FailedFindWorkflowAssociationForThisInstance", ResourceFileName = "Page", ResourceGroupName = "Client" };
-            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture)) exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedFindWorkflowAssociationForThisInstance");
+            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture)) exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedFindWorkflowAssociationForThisInstance", System.Globalization.CultureInfo.InvariantCulture);
             return exception.AddMetadata<PageUserException>();
         }
     }

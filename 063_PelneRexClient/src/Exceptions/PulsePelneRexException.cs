@@ -96,7 +96,7 @@ namespace PelneRex.Client.Exceptions
                 // The string passed to GetString must match ResourceKey above and the accessor
                 // name on the line that builds the message. If they differ, InvariantMessage
                 // describes a different failure than Message.
-                exception2.InvariantMessage = PelneRexExceptions.Pulse.ResourceManager.GetString("AnErrorOccurredWhileApplyingThePulseMessagePagepartConfiguration");
+                exception2.InvariantMessage = PelneRexExceptions.Pulse.ResourceManager.GetString("AnErrorOccurredWhileApplyingThePulseMessagePagepartConfiguration", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is called last, after every field is set, so it sees the final code, key
             // and messages.
@@ -116,7 +116,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Pulse.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.Pulse.ResourceManager.GetString("AnErrorOccurredWhileOpeningThePulseMessagePagepartConfiguration");
+                exception2.InvariantMessage = PelneRexExceptions.Pulse.ResourceManager.GetString("AnErrorOccurredWhileOpeningThePulseMessagePagepartConfiguration", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata();
         }
@@ -134,7 +134,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Pulse.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.Pulse.ResourceManager.GetString("FailedToApplyTheConfigurationProvidedToThePulseMessagePagepart");
+                exception2.InvariantMessage = PelneRexExceptions.Pulse.ResourceManager.GetString("FailedToApplyTheConfigurationProvidedToThePulseMessagePagepart", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata();
         }
@@ -152,7 +152,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Pulse.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.Pulse.ResourceManager.GetString("FailedToApplyTheCurrentConfigurationToThePulseMessagePagepartModel");
+                exception2.InvariantMessage = PelneRexExceptions.Pulse.ResourceManager.GetString("FailedToApplyTheCurrentConfigurationToThePulseMessagePagepartModel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata();
         }
@@ -170,7 +170,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Pulse.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.Pulse.ResourceManager.GetString("FailedToDetermineIfTheCurrentUserCanDeleteTheSpecifiedPulse");
+                exception2.InvariantMessage = PelneRexExceptions.Pulse.ResourceManager.GetString("FailedToDetermineIfTheCurrentUserCanDeleteTheSpecifiedPulse", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata();
         }
@@ -188,7 +188,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Pulse.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.Pulse.ResourceManager.GetString("FailedToRegisterEventsForThePulseMessagePagePartModel");
+                exception2.InvariantMessage = PelneRexExceptions.Pulse.ResourceManager.GetString("FailedToRegisterEventsForThePulseMessagePagePartModel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata();
         }
@@ -206,7 +206,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Pulse.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.Pulse.ResourceManager.GetString("FailedToShowThePulseMessageProvided");
+                exception2.InvariantMessage = PelneRexExceptions.Pulse.ResourceManager.GetString("FailedToShowThePulseMessageProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata();
         }
@@ -224,7 +224,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Pulse.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.Pulse.ResourceManager.GetString("FailedToStartOrQueueTheNewRequestToLoadPulses");
+                exception2.InvariantMessage = PelneRexExceptions.Pulse.ResourceManager.GetString("FailedToStartOrQueueTheNewRequestToLoadPulses", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata();
         }
@@ -242,7 +242,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Pulse.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.Pulse.ResourceManager.GetString("FailedToUnregisterEventsForThePulseMessagePagePartModel");
+                exception2.InvariantMessage = PelneRexExceptions.Pulse.ResourceManager.GetString("FailedToUnregisterEventsForThePulseMessagePagePartModel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata();
         }
@@ -260,7 +260,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Pulse.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.Pulse.ResourceManager.GetString("FailedToUpdateTheProfileImagesForThePulseMessageViewModelsProvided");
+                exception2.InvariantMessage = PelneRexExceptions.Pulse.ResourceManager.GetString("FailedToUpdateTheProfileImagesForThePulseMessageViewModelsProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata();
         }
@@ -278,7 +278,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Pulse.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.Pulse.ResourceManager.GetString("FailedToUpdateThePulseProfileImagesForTheCurrentListOfMessages");
+                exception2.InvariantMessage = PelneRexExceptions.Pulse.ResourceManager.GetString("FailedToUpdateThePulseProfileImagesForTheCurrentListOfMessages", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata();
         }
@@ -301,7 +301,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Pulse.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.Pulse.ResourceManager.GetString("PulsesCanOnlyBeLoadedUsingALoadMessagesRequestObject");
+                exception2.InvariantMessage = PelneRexExceptions.Pulse.ResourceManager.GetString("PulsesCanOnlyBeLoadedUsingALoadMessagesRequestObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata();
         }

@@ -123,7 +123,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // No string.Format here, so a missing key leaves InvariantMessage null instead of
                 // throwing.
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("ApprovalsCanOnlyBeRequestedForValidFiles");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("ApprovalsCanOnlyBeRequestedForValidFiles", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -140,7 +140,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("ChosenFileCannotBeTemplateFile");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("ChosenFileCannotBeTemplateFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -221,7 +221,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("CouldNotCreateNewFolder");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("CouldNotCreateNewFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -238,7 +238,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("CouldNotLoadFileRequired");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("CouldNotLoadFileRequired", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -255,7 +255,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("CouldNotLoadFileToViewRelatedPulses");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("CouldNotLoadFileToViewRelatedPulses", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -272,7 +272,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("CouldNotLoadVersionOfTheFileRequired");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("CouldNotLoadVersionOfTheFileRequired", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -296,7 +296,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exceptionObj.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToApproveTheFile");
+                exceptionObj.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToApproveTheFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -313,7 +313,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exceptionObj.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToChooseAnAttribute");
+                exceptionObj.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToChooseAnAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -334,7 +334,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exceptionObj.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToCopySelectedFilesToSelectedClient");
+                exceptionObj.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToCopySelectedFilesToSelectedClient", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -351,7 +351,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exceptionObj.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToCreateAndScheduleJobToExportAndDownloadSelectedFilesFolders");
+                exceptionObj.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToCreateAndScheduleJobToExportAndDownloadSelectedFilesFolders", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -368,7 +368,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exceptionObj.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToCreateJobToDownloadSelectedFileFromExternalContentProvider");
+                exceptionObj.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToCreateJobToDownloadSelectedFileFromExternalContentProvider", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -385,7 +385,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exceptionObj.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToCreateJobToUploadSelectedFileToExternalContentProvider");
+                exceptionObj.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToCreateJobToUploadSelectedFileToExternalContentProvider", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -405,7 +405,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToDeleteSpecifiedFolderFoldersCannotBeDeletedIfTheyContainFiles");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToDeleteSpecifiedFolderFoldersCannotBeDeletedIfTheyContainFiles", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -422,7 +422,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exceptionObj.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToDenyApprovalOfThisFile");
+                exceptionObj.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToDenyApprovalOfThisFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -439,7 +439,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exceptionObj.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToDetermineIfRecentItemExists");
+                exceptionObj.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToDetermineIfRecentItemExists", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -477,7 +477,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exceptionObj.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToHideMyJobsWindow");
+                exceptionObj.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToHideMyJobsWindow", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -494,7 +494,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exceptionObj.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToImportSelectedFilesIntoFileSystem");
+                exceptionObj.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToImportSelectedFilesIntoFileSystem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -511,7 +511,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exceptionObj.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToManageApprovalOfThisFile");
+                exceptionObj.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToManageApprovalOfThisFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -532,7 +532,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToPerformSearch");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToPerformSearch", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -552,7 +552,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exceptionObj.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToPerformTheSearchWithError");
+                exceptionObj.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToPerformTheSearchWithError", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -569,7 +569,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exceptionObj.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToRequestFileApproval");
+                exceptionObj.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToRequestFileApproval", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -586,7 +586,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exceptionObj.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToResendFileApprovalRequests");
+                exceptionObj.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToResendFileApprovalRequests", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -603,7 +603,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exceptionObj.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToRevokeFileApprovalRequest");
+                exceptionObj.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToRevokeFileApprovalRequest", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -620,7 +620,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exceptionObj.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToSaveSelectedDigitalAssetAsFileOnSelectedExternalContentProvider");
+                exceptionObj.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToSaveSelectedDigitalAssetAsFileOnSelectedExternalContentProvider", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -637,7 +637,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exceptionObj.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToSaveSelectedFileAsADigitalAsset");
+                exceptionObj.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToSaveSelectedFileAsADigitalAsset", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -654,7 +654,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exceptionObj.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToShowMyJobsWindow");
+                exceptionObj.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToShowMyJobsWindow", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -671,7 +671,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exceptionObj.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToShowTheMetadataEditor");
+                exceptionObj.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToShowTheMetadataEditor", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -688,7 +688,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exceptionObj.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToShowTheParameterEditor");
+                exceptionObj.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToShowTheParameterEditor", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -705,7 +705,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exceptionObj.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToViewConfigurationForSpecifiedAudienceBlock");
+                exceptionObj.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToViewConfigurationForSpecifiedAudienceBlock", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -722,7 +722,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exceptionObj.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToViewSampleOfDataLoadedForTheSelectedItem");
+                exceptionObj.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToViewSampleOfDataLoadedForTheSelectedItem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -739,7 +739,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FileNameCannotBeBlank");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FileNameCannotBeBlank", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -756,7 +756,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FileWasSavedSuccessfullyButCouldNotBeOpened");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FileWasSavedSuccessfullyButCouldNotBeOpened", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -773,7 +773,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FolderNameCannotBeBlank");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FolderNameCannotBeBlank", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -790,7 +790,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("HelpHomePageHasNotBeenConfigured");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("HelpHomePageHasNotBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -827,7 +827,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("SelectedFileCouldNotBeFound");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("SelectedFileCouldNotBeFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -844,7 +844,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("SelectedFileCouldNotBeLoaded");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("SelectedFileCouldNotBeLoaded", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -861,7 +861,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("SelectedFileCouldNotBeLoadedToShowInformation");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("SelectedFileCouldNotBeLoadedToShowInformation", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -878,7 +878,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("SpecifiedFileCouldNotBeFound");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("SpecifiedFileCouldNotBeFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -895,7 +895,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("TheConfiguredURLForTheOnlineHelpConfigurationSettingHelpStartPageURLIsNotValid");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("TheConfiguredURLForTheOnlineHelpConfigurationSettingHelpStartPageURLIsNotValid", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -912,7 +912,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("TheLocationOfThisFileCannotBeOpenedAsItIsStoredWithinTheHiddenSystemFolder");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("TheLocationOfThisFileCannotBeOpenedAsItIsStoredWithinTheHiddenSystemFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -929,7 +929,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("TheObjectLoadedToManageValuesIsNotAnAttribute");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("TheObjectLoadedToManageValuesIsNotAnAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -946,7 +946,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("ValuesCannotBeManagedForAnExistsAttribute");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("ValuesCannotBeManagedForAnExistsAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -963,7 +963,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("ValuesCannotBeManagedForAParameterAttribute");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("ValuesCannotBeManagedForAParameterAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -980,7 +980,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("ValuesCannotBeManagedForDateAttributes");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("ValuesCannotBeManagedForDateAttributes", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -997,7 +997,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("ValuesCannotBeManagedForDecimalAttributes");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("ValuesCannotBeManagedForDecimalAttributes", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -1014,7 +1014,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("ValuesCannotBeManagedForMoneyAttributes");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("ValuesCannotBeManagedForMoneyAttributes", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -1031,7 +1031,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("ValuesCannotBeManagedForThisAttribute");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("ValuesCannotBeManagedForThisAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -1048,7 +1048,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("ValuesCanOnlyBeManagedForAttributes");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("ValuesCanOnlyBeManagedForAttributes", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -1065,7 +1065,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("YouCannotCurrentlyApproveThisFile");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("YouCannotCurrentlyApproveThisFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -1082,7 +1082,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("YouCannotCurrentlyCancelFileApprovalRequestOnThisFile");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("YouCannotCurrentlyCancelFileApprovalRequestOnThisFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -1099,7 +1099,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("YouCannotCurrentlyDenyApprovalOfThisFile");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("YouCannotCurrentlyDenyApprovalOfThisFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -1116,7 +1116,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("YouCannotCurrentlyRequestApprovalOnThisFile");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("YouCannotCurrentlyRequestApprovalOnThisFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -1133,7 +1133,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("YouCannotCurrentlyResendFileApprovalRequestsForThisFile");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("YouCannotCurrentlyResendFileApprovalRequestsForThisFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -1150,7 +1150,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("YouCannotNavigateDirectlyToThisFile");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("YouCannotNavigateDirectlyToThisFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -1167,7 +1167,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("YouDoNotHavePermissionToViewThisFile");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("YouDoNotHavePermissionToViewThisFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -1184,7 +1184,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("YouDoNotHaveSufficientPermissionToCreateRootFolder");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("YouDoNotHaveSufficientPermissionToCreateRootFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -1205,7 +1205,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("YouVeReachedTheMaximumAmountOfVisualizeWindowsThatCanBeOpenedAtOneTime");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("YouVeReachedTheMaximumAmountOfVisualizeWindowsThatCanBeOpenedAtOneTime", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -1226,7 +1226,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("YouVeReachedTheMaximumAmountOfVisualizeWindowsThatCanBeOpenedAtOneTimeNoParam");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("YouVeReachedTheMaximumAmountOfVisualizeWindowsThatCanBeOpenedAtOneTimeNoParam", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ResonanceCommandHandlerUserException>();
         }

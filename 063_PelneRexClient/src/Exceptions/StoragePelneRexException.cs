@@ -98,7 +98,7 @@ namespace PelneRex.Client.Exceptions
                 // The lookup is by key name with no culture argument passed. If the key is renamed
                 // in the resources, this string must change with it, because the compiler does not
                 // check it.
-                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("CurrentSessionHasNotBeenInitialisedOnTheDetailsPaneControl");
+                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("CurrentSessionHasNotBeenInitialisedOnTheDetailsPaneControl", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is applied after InvariantMessage, so the copy is present when the
             // metadata is attached.
@@ -118,7 +118,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("CurrentSessionMustBeInitialisedBeforeInitialisingTheTagList");
+                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("CurrentSessionMustBeInitialisedBeforeInitialisingTheTagList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -141,7 +141,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("ExternalFolderNotCreated");
+                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("ExternalFolderNotCreated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -159,7 +159,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToAddANewGroupToTheFolderPermissions");
+                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToAddANewGroupToTheFolderPermissions", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -177,7 +177,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToAddNewMenuItemsToTheFileContextMenu");
+                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToAddNewMenuItemsToTheFileContextMenu", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -195,7 +195,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToAddNewMenuItemsToTheSerializorObjectContextMenu");
+                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToAddNewMenuItemsToTheSerializorObjectContextMenu", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -213,7 +213,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToAddTheFolderPathToTheListOfRecentPaths");
+                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToAddTheFolderPathToTheListOfRecentPaths", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -231,7 +231,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToApplySortingToTheSourceObjectProvided");
+                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToApplySortingToTheSourceObjectProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -249,7 +249,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToApplyTheChangesToTheCurrentFile");
+                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToApplyTheChangesToTheCurrentFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -267,7 +267,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToApplyTheNewNameToTheStorageItem");
+                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToApplyTheNewNameToTheStorageItem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -285,7 +285,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToCancelTheDelayedSearch");
+                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToCancelTheDelayedSearch", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -303,7 +303,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToCheckAndUpdateTheEditedObjectAndReturnIt");
+                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToCheckAndUpdateTheEditedObjectAndReturnIt", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -321,7 +321,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToCloseTheFolderPermissionsWindow");
+                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToCloseTheFolderPermissionsWindow", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -339,7 +339,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToDeleteTheSelectedItems");
+                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToDeleteTheSelectedItems", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -357,7 +357,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToEmptyTheRecycleBin");
+                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToEmptyTheRecycleBin", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -375,7 +375,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToExecuteTheRequestSearchEvent");
+                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToExecuteTheRequestSearchEvent", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -393,7 +393,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToFinishTheStorageItemDialog");
+                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToFinishTheStorageItemDialog", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -411,7 +411,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToHideTheRefreshingAnimationPanel");
+                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToHideTheRefreshingAnimationPanel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -429,7 +429,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToInitializeTheUserFolderDetails");
+                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToInitializeTheUserFolderDetails", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -447,7 +447,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToIntialiseTheTagList");
+                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToIntialiseTheTagList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -465,7 +465,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToLoadTheContentsOfTheSelectedFolder");
+                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToLoadTheContentsOfTheSelectedFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -483,7 +483,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToLoadTheObjectFromTheServer");
+                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToLoadTheObjectFromTheServer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -501,7 +501,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToLoadTheRootFolders");
+                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToLoadTheRootFolders", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -523,7 +523,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToLoadTheRootFoldersWithoutException");
+                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToLoadTheRootFoldersWithoutException", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -541,7 +541,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToPutTheItemIntoEditMode");
+                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToPutTheItemIntoEditMode", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -559,7 +559,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToRaiseTheAfterViewModelChangedEventEventFromTheStorageTreeView");
+                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToRaiseTheAfterViewModelChangedEventEventFromTheStorageTreeView", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -577,7 +577,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToRefreshTheFileList");
+                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToRefreshTheFileList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -599,7 +599,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToRefreshTheFolderContents");
+                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToRefreshTheFolderContents", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -617,7 +617,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToReloadTheSearchResultGroups");
+                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToReloadTheSearchResultGroups", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -635,7 +635,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToRemoveTheGroupFromTheFolderPermissions");
+                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToRemoveTheGroupFromTheFolderPermissions", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -653,7 +653,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToRestoreTheChosenItem");
+                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToRestoreTheChosenItem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -671,7 +671,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToRetrieveAndShowTheVersionHistoryForTheCurrentFile");
+                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToRetrieveAndShowTheVersionHistoryForTheCurrentFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -689,7 +689,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToRetrieveTheUserGroupsFromTheSystem");
+                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToRetrieveTheUserGroupsFromTheSystem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -707,7 +707,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToSelectTheFolderByIDInTheStorageItemTreeView");
+                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToSelectTheFolderByIDInTheStorageItemTreeView", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -725,7 +725,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToShowHideTheTagsInformationInThePane");
+                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToShowHideTheTagsInformationInThePane", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -743,7 +743,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToShowTheFileConflictDialog");
+                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToShowTheFileConflictDialog", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -761,7 +761,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToShowTheHistoryDialog");
+                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToShowTheHistoryDialog", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -779,7 +779,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToShowTheRefreshingAnimationPanel");
+                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToShowTheRefreshingAnimationPanel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -797,7 +797,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToStartRetrievingTheSerializorObjectForTheStorageItemProvided");
+                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToStartRetrievingTheSerializorObjectForTheStorageItemProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -815,7 +815,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToStartTheDelayedSearchUsingTheWaitTimer");
+                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToStartTheDelayedSearchUsingTheWaitTimer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -833,7 +833,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToUpdatedTheDetailsPaneBasedOnTheFolderTreeSelection");
+                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToUpdatedTheDetailsPaneBasedOnTheFolderTreeSelection", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -851,7 +851,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToUpdateTheDatabasesFilterCombobox");
+                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToUpdateTheDatabasesFilterCombobox", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -869,7 +869,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToUpdateTheFileTypeFiltersInTheFolderSearchToolboxControl");
+                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToUpdateTheFileTypeFiltersInTheFolderSearchToolboxControl", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -887,7 +887,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToUpdateTheFiltersComboboxWithTheNewSetOfFileTypeFilters");
+                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToUpdateTheFiltersComboboxWithTheNewSetOfFileTypeFilters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -905,7 +905,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToUpdateTheListOfRecentFolderPaths");
+                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToUpdateTheListOfRecentFolderPaths", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -923,7 +923,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToUpdateThePaneBasedOnANameChange");
+                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToUpdateThePaneBasedOnANameChange", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -941,7 +941,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToUpdateTheRootViewModelWithTheRecentItemsAndOrRecycleBin");
+                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToUpdateTheRootViewModelWithTheRecentItemsAndOrRecycleBin", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -959,7 +959,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToUpdateTheWikiPageEditingAreaUsingTheCurrentFile");
+                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToUpdateTheWikiPageEditingAreaUsingTheCurrentFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -980,7 +980,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("ModeIsNotSupported");
+                ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("ModeIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }

@@ -55,7 +55,7 @@ ExceptionCode = "Client-Pulse-0000000";
 
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.ResourceManager.GetString("AttachmentCouldNotBeLoaded");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.ResourceManager.GetString("AttachmentCouldNotBeLoaded", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<PulseUserException>();
@@ -75,7 +75,7 @@ ExceptionCode = "Client-Pulse-0000000";
 
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.ResourceManager.GetString("FailedToAddAnAttachmentToThisMessage");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.ResourceManager.GetString("FailedToAddAnAttachmentToThisMessage", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<PulseUserException>();
@@ -95,7 +95,7 @@ ExceptionCode = "Client-Pulse-0000000";
 
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.ResourceManager.GetString("FailedToAddFileAsAttachmentToCurrentMessage");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.ResourceManager.GetString("FailedToAddFileAsAttachmentToCurrentMessage", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<PulseUserException>();
@@ -115,7 +115,7 @@ ExceptionCode = "Client-Pulse-0000000";
 
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.ResourceManager.GetString("FailedToCancelCurrentPendingPost");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.ResourceManager.GetString("FailedToCancelCurrentPendingPost", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<PulseUserException>();
@@ -135,7 +135,7 @@ ExceptionCode = "Client-Pulse-0000000";
 
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.ResourceManager.GetString("FailedToClearAttachmentsFromCurrentMessage");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.ResourceManager.GetString("FailedToClearAttachmentsFromCurrentMessage", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<PulseUserException>();
@@ -155,7 +155,7 @@ ExceptionCode = "Client-Pulse-0000000";
 
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.ResourceManager.GetString("FailedToCreateANewPulseUsingTheContentProvided");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.ResourceManager.GetString("FailedToCreateANewPulseUsingTheContentProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<PulseUserException>();
@@ -175,7 +175,7 @@ ExceptionCode = "Client-Pulse-0000000";
 
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.ResourceManager.GetString("FailedToDeleteSelectedMessage");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.ResourceManager.GetString("FailedToDeleteSelectedMessage", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<PulseUserException>();
@@ -195,7 +195,7 @@ ExceptionCode = "Client-Pulse-0000000";
 
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.ResourceManager.GetString("FailedToLoadMoreMessagesFromServer");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.ResourceManager.GetString("FailedToLoadMoreMessagesFromServer", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<PulseUserException>();
@@ -215,7 +215,7 @@ ExceptionCode = "Client-Pulse-0000000";
 
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.ResourceManager.GetString("FailedToLoadNewMessagesFromServer");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.ResourceManager.GetString("FailedToLoadNewMessagesFromServer", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<PulseUserException>();
@@ -235,7 +235,7 @@ ExceptionCode = "Client-Pulse-0000000";
 
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.ResourceManager.GetString("FailedToPostNewMessage");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.ResourceManager.GetString("FailedToPostNewMessage", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<PulseUserException>();
@@ -255,7 +255,7 @@ ExceptionCode = "Client-Pulse-0000000";
 
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.ResourceManager.GetString("FailedToRefreshMessages");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.ResourceManager.GetString("FailedToRefreshMessages", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<PulseUserException>();
@@ -275,7 +275,7 @@ ExceptionCode = "Client-Pulse-0000000";
 
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.ResourceManager.GetString("FailedToRemoveSelectedAttachmentFromCurrentMessage");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.ResourceManager.GetString("FailedToRemoveSelectedAttachmentFromCurrentMessage", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<PulseUserException>();
@@ -295,7 +295,7 @@ ExceptionCode = "Client-Pulse-0000000";
 
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.ResourceManager.GetString("FailedToRemoveTheSelectedAttachmentFromThisMessage");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.ResourceManager.GetString("FailedToRemoveTheSelectedAttachmentFromThisMessage", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<PulseUserException>();
@@ -315,7 +315,7 @@ ExceptionCode = "Client-Pulse-0000000";
 
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.ResourceManager.GetString("FailedToShowPulseBrowserUsingConversationProvided");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.ResourceManager.GetString("FailedToShowPulseBrowserUsingConversationProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<PulseUserException>();
@@ -335,7 +335,7 @@ ExceptionCode = "Client-Pulse-0000000";
 
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.ResourceManager.GetString("FailedToShowPulseBrowserWithLatestMessages");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.ResourceManager.GetString("FailedToShowPulseBrowserWithLatestMessages", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<PulseUserException>();
@@ -355,7 +355,7 @@ ExceptionCode = "Client-Pulse-0000000";
 
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.ResourceManager.GetString("FailedToShowPulseBrowserWithLatestMessagesRelatedToFileProvided");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.ResourceManager.GetString("FailedToShowPulseBrowserWithLatestMessagesRelatedToFileProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<PulseUserException>();
@@ -375,7 +375,7 @@ ExceptionCode = "Client-Pulse-0000000";
 
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.ResourceManager.GetString("FailedToStartOrQueueNewRequestToLoadPulses");
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Pulse.ResourceManager.GetString("FailedToStartOrQueueNewRequestToLoadPulses", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<PulseUserException>();

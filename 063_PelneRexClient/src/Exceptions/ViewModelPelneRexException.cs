@@ -104,7 +104,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The lookup key is the same literal as ResourceKey above. Renaming one without
                 // the other leaves the invariant text pointing at a different or missing entry.
-                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedBuildListRecentNavigations");
+                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedBuildListRecentNavigations", System.Globalization.CultureInfo.InvariantCulture);
             }
             return localized.AddMetadata();
         }
@@ -122,7 +122,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.ViewModel.Culture.IsInvariantUICulture())
             {
-                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedLoadRecentNavigationsFrom");
+                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedLoadRecentNavigationsFrom", System.Globalization.CultureInfo.InvariantCulture);
             }
             return localized.AddMetadata();
         }
@@ -140,7 +140,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.ViewModel.Culture.IsInvariantUICulture())
             {
-                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedRecentNavigation");
+                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedRecentNavigation", System.Globalization.CultureInfo.InvariantCulture);
             }
             return localized.AddMetadata();
         }
@@ -160,7 +160,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.ViewModel.Culture.IsInvariantUICulture())
             {
-                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedReSyncChildrenDecisionItemViewModelWithCurrentDecisionItems");
+                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedReSyncChildrenDecisionItemViewModelWithCurrentDecisionItems", System.Globalization.CultureInfo.InvariantCulture);
             }
             return localized.AddMetadata();
         }
@@ -178,7 +178,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.ViewModel.Culture.IsInvariantUICulture())
             {
-                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToAddNewColumnToGridViewSettings");
+                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToAddNewColumnToGridViewSettings", System.Globalization.CultureInfo.InvariantCulture);
             }
             return localized.AddMetadata();
         }
@@ -196,7 +196,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.ViewModel.Culture.IsInvariantUICulture())
             {
-                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToAddNewRecentItemToCollection");
+                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToAddNewRecentItemToCollection", System.Globalization.CultureInfo.InvariantCulture);
             }
             return localized.AddMetadata();
         }
@@ -214,7 +214,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.ViewModel.Culture.IsInvariantUICulture())
             {
-                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToApplyTheChangesMadeToOutboundEvents");
+                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToApplyTheChangesMadeToOutboundEvents", System.Globalization.CultureInfo.InvariantCulture);
             }
             return localized.AddMetadata();
         }
@@ -232,7 +232,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.ViewModel.Culture.IsInvariantUICulture())
             {
-                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToCheckAllVisibleColumns");
+                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToCheckAllVisibleColumns", System.Globalization.CultureInfo.InvariantCulture);
             }
             return localized.AddMetadata();
         }
@@ -250,7 +250,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.ViewModel.Culture.IsInvariantUICulture())
             {
-                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToCheckIfSpecifiedColumnIsChecked");
+                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToCheckIfSpecifiedColumnIsChecked", System.Globalization.CultureInfo.InvariantCulture);
             }
             return localized.AddMetadata();
         }
@@ -268,7 +268,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.ViewModel.Culture.IsInvariantUICulture())
             {
-                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToConvertRowInfoListIntoListOfCategoryViewModels");
+                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToConvertRowInfoListIntoListOfCategoryViewModels", System.Globalization.CultureInfo.InvariantCulture);
             }
             return localized.AddMetadata();
         }
@@ -286,7 +286,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.ViewModel.Culture.IsInvariantUICulture())
             {
-                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToCreateTheFolderViewModel");
+                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToCreateTheFolderViewModel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return localized.AddMetadata();
         }
@@ -304,7 +304,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.ViewModel.Culture.IsInvariantUICulture())
             {
-                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToCreateUserFolderViewModel");
+                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToCreateUserFolderViewModel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return localized.AddMetadata();
         }
@@ -322,7 +322,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.ViewModel.Culture.IsInvariantUICulture())
             {
-                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToDetermineIfItemIsAllowedIntoTheRecentItemsList");
+                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToDetermineIfItemIsAllowedIntoTheRecentItemsList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return localized.AddMetadata();
         }
@@ -344,7 +344,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.ViewModel.Culture.IsInvariantUICulture())
             {
-                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToFindColumnSettingsForBoundColumnNameProvided");
+                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToFindColumnSettingsForBoundColumnNameProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return localized.AddMetadata();
         }
@@ -365,7 +365,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.ViewModel.Culture.IsInvariantUICulture())
             {
-                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToHideAllColumns");
+                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToHideAllColumns", System.Globalization.CultureInfo.InvariantCulture);
             }
             return localized.AddMetadata();
         }
@@ -383,7 +383,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.ViewModel.Culture.IsInvariantUICulture())
             {
-                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToLoadChildrenFoldersAndFilesForCurrentFolder");
+                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToLoadChildrenFoldersAndFilesForCurrentFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return localized.AddMetadata();
         }
@@ -403,7 +403,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.ViewModel.Culture.IsInvariantUICulture())
             {
-                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToLoadRecentItemsFromXML");
+                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToLoadRecentItemsFromXML", System.Globalization.CultureInfo.InvariantCulture);
             }
             return localized.AddMetadata();
         }
@@ -423,7 +423,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.ViewModel.Culture.IsInvariantUICulture())
             {
-                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToLoadTheGridViewSettingsFromXML");
+                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToLoadTheGridViewSettingsFromXML", System.Globalization.CultureInfo.InvariantCulture);
             }
             return localized.AddMetadata();
         }
@@ -441,7 +441,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.ViewModel.Culture.IsInvariantUICulture())
             {
-                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToRetrieveFileIDsFrom");
+                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToRetrieveFileIDsFrom", System.Globalization.CultureInfo.InvariantCulture);
             }
             return localized.AddMetadata();
         }
@@ -462,7 +462,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.ViewModel.Culture.IsInvariantUICulture())
             {
-                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToRetrieveFolderViewModelFromChildrenOfThisFolderViewModel");
+                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToRetrieveFolderViewModelFromChildrenOfThisFolderViewModel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return localized.AddMetadata();
         }
@@ -507,7 +507,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.ViewModel.Culture.IsInvariantUICulture())
             {
-                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToRetrieveTheXMLForTheDatabaseRecentItem");
+                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToRetrieveTheXMLForTheDatabaseRecentItem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return localized.AddMetadata();
         }
@@ -525,7 +525,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.ViewModel.Culture.IsInvariantUICulture())
             {
-                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToRetrieveTheXMLForTheRecentItem");
+                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToRetrieveTheXMLForTheRecentItem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return localized.AddMetadata();
         }
@@ -543,7 +543,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.ViewModel.Culture.IsInvariantUICulture())
             {
-                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToRetrieveXMLForTheGridViewSettings");
+                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToRetrieveXMLForTheGridViewSettings", System.Globalization.CultureInfo.InvariantCulture);
             }
             return localized.AddMetadata();
         }
@@ -564,7 +564,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.ViewModel.Culture.IsInvariantUICulture())
             {
-                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToRetrieveXMLForTheRecentItems");
+                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToRetrieveXMLForTheRecentItems", System.Globalization.CultureInfo.InvariantCulture);
             }
             return localized.AddMetadata();
         }
@@ -582,7 +582,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.ViewModel.Culture.IsInvariantUICulture())
             {
-                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToShowSpecifiedColumns");
+                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToShowSpecifiedColumns", System.Globalization.CultureInfo.InvariantCulture);
             }
             return localized.AddMetadata();
         }
@@ -603,7 +603,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.ViewModel.Culture.IsInvariantUICulture())
             {
-                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToTrimAnyExcessRecentItemsFromTheCollection");
+                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToTrimAnyExcessRecentItemsFromTheCollection", System.Globalization.CultureInfo.InvariantCulture);
             }
             return localized.AddMetadata();
         }
@@ -621,7 +621,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.ViewModel.Culture.IsInvariantUICulture())
             {
-                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToUncheckAllVisibleColumns");
+                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToUncheckAllVisibleColumns", System.Globalization.CultureInfo.InvariantCulture);
             }
             return localized.AddMetadata();
         }
@@ -639,7 +639,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.ViewModel.Culture.IsInvariantUICulture())
             {
-                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedTrimExcessItemsFromRecentNavigations");
+                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedTrimExcessItemsFromRecentNavigations", System.Globalization.CultureInfo.InvariantCulture);
             }
             return localized.AddMetadata();
         }
@@ -662,7 +662,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.ViewModel.Culture.IsInvariantUICulture())
             {
-                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("TheXMLElementMustBeRecentItemToLoadAFileRecentItem");
+                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("TheXMLElementMustBeRecentItemToLoadAFileRecentItem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return localized.AddMetadata();
         }
@@ -685,7 +685,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.ViewModel.Culture.IsInvariantUICulture())
             {
-                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("XMLElementMustBeDatabaseRecentItemToLoadADatabaseRecentItem");
+                localized.InvariantMessage = PelneRexExceptions.ViewModel.ResourceManager.GetString("XMLElementMustBeDatabaseRecentItemToLoadADatabaseRecentItem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return localized.AddMetadata();
         }

@@ -100,7 +100,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The key is passed by literal name. It must match the property read above, or the
                 // two texts can come from different entries.
-                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("AnErrorOccurredWhileRetrievingCountResults");
+                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("AnErrorOccurredWhileRetrievingCountResults", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Called only after every property has been assigned, so AddMetadata runs on the fully
             // populated instance.
@@ -150,7 +150,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("CredentialsToAccessAccuweatherHaveNotBeenConfigured");
+                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("CredentialsToAccessAccuweatherHaveNotBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -167,7 +167,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("FailedToAddANewTask");
+                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("FailedToAddANewTask", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -184,7 +184,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("FailedToChooseANewItem");
+                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("FailedToChooseANewItem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -201,7 +201,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("FailedToCopyCurrentInsightResultsToClipboardAsImage");
+                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("FailedToCopyCurrentInsightResultsToClipboardAsImage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -268,7 +268,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("FailedToPerformLocationSearch");
+                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("FailedToPerformLocationSearch", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -289,7 +289,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("FailedToPerformPtheLocationSearchDueToNetworkIssue");
+                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("FailedToPerformPtheLocationSearchDueToNetworkIssue", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -306,7 +306,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("FailedToPerformStockSymbolSearch");
+                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("FailedToPerformStockSymbolSearch", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -343,7 +343,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("FailedToRefreshAudienceOverviewWidget");
+                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("FailedToRefreshAudienceOverviewWidget", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -360,7 +360,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("FailedToRefreshCountResultsWidget");
+                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("FailedToRefreshCountResultsWidget", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -377,7 +377,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("FailedToRefreshNewsReaderWidget");
+                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("FailedToRefreshNewsReaderWidget", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -394,7 +394,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("FailedToRefreshPulsesWidget");
+                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("FailedToRefreshPulsesWidget", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -411,7 +411,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("FailedToRefreshStockMarketPrices");
+                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("FailedToRefreshStockMarketPrices", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -428,7 +428,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("FailedToRefreshTheWebBrowserWidget");
+                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("FailedToRefreshTheWebBrowserWidget", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -445,7 +445,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("FailedToRefreshWeatherWidget");
+                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("FailedToRefreshWeatherWidget", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -465,7 +465,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("FailedToRemoveStockSymbol");
+                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("FailedToRemoveStockSymbol", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -543,7 +543,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("FailedToSelectStockSymbol");
+                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("FailedToSelectStockSymbol", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -560,7 +560,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("FailedToSetTheNewInstanceIDOnTheCurrentAudienceInsights");
+                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("FailedToSetTheNewInstanceIDOnTheCurrentAudienceInsights", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -577,7 +577,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("FailedToStartRefreshOfAudienceResults");
+                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("FailedToStartRefreshOfAudienceResults", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -594,7 +594,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("FailedToUpdateChartUsingLatestResults");
+                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("FailedToUpdateChartUsingLatestResults", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -611,7 +611,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("FailedToUpdateListOfAvailableWorkflowAssociationsUsingSelectedInteraction");
+                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("FailedToUpdateListOfAvailableWorkflowAssociationsUsingSelectedInteraction", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -628,7 +628,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("FailedToUpdateTheAudienceOverviewChartUsingTheLatestResults");
+                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("FailedToUpdateTheAudienceOverviewChartUsingTheLatestResults", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -645,7 +645,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("FailedToUpdateTheAudienceResultsChartUsingTheLatestResults");
+                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("FailedToUpdateTheAudienceResultsChartUsingTheLatestResults", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -666,7 +666,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("NoFileHasBeenAssignedToThisTask");
+                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("NoFileHasBeenAssignedToThisTask", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -683,7 +683,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("NoResultsWereRetrievedDuringRefresh");
+                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("NoResultsWereRetrievedDuringRefresh", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -700,7 +700,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("SelectedArticleDoesntHaveLinkToNavigateTo");
+                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("SelectedArticleDoesntHaveLinkToNavigateTo", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -721,7 +721,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("ThisActionCannotBeExecutedAsItNoLongerExists");
+                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("ThisActionCannotBeExecutedAsItNoLongerExists", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -738,7 +738,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("YouDoNotHaveAnyPermissionsToAddNewTask");
+                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("YouDoNotHaveAnyPermissionsToAddNewTask", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -758,7 +758,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("YouDoNotHavePermissionToAccessAnyOfAvailableFileTypes");
+                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("YouDoNotHavePermissionToAccessAnyOfAvailableFileTypes", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -779,7 +779,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("YouDoNotHavePermissionToExecuteTask");
+                exceptionInstance.InvariantMessage = UserExceptions.Widget.ResourceManager.GetString("YouDoNotHavePermissionToExecuteTask", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionInstance.AddMetadata();
         }

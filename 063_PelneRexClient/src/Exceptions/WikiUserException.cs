@@ -95,7 +95,7 @@ public class WikiUserException : UserException
         {
             // GetString without a culture argument resolves against the thread's current UI
             // culture, not against Culture, so this copy can differ from the message taken above.
-            ex.InvariantMessage = UserExceptions.Wiki.ResourceManager.GetString("FailedToLinkFileToThisWikiPage");
+            ex.InvariantMessage = UserExceptions.Wiki.ResourceManager.GetString("FailedToLinkFileToThisWikiPage", System.Globalization.CultureInfo.InvariantCulture);
         }
         // Metadata is attached last, after code and key are final, so it sees the specific values
         // rather than the constructor defaults.
@@ -113,7 +113,7 @@ public class WikiUserException : UserException
         ex.ResourceGroupName = "Client";
         if (!UserExceptions.Wiki.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = UserExceptions.Wiki.ResourceManager.GetString("FailedToNavigateToWikiPage");
+            ex.InvariantMessage = UserExceptions.Wiki.ResourceManager.GetString("FailedToNavigateToWikiPage", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata<WikiUserException>();
     }
@@ -129,7 +129,7 @@ public class WikiUserException : UserException
         ex.ResourceGroupName = "Client";
         if (!UserExceptions.Wiki.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = UserExceptions.Wiki.ResourceManager.GetString("FailedToRemoveLinkBetweenSelectedFileAndThisWikiPage");
+            ex.InvariantMessage = UserExceptions.Wiki.ResourceManager.GetString("FailedToRemoveLinkBetweenSelectedFileAndThisWikiPage", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata<WikiUserException>();
     }
@@ -145,7 +145,7 @@ public class WikiUserException : UserException
         ex.ResourceGroupName = "Client";
         if (!UserExceptions.Wiki.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = UserExceptions.Wiki.ResourceManager.GetString("FailedToRetrieveFilesForWikiPage");
+            ex.InvariantMessage = UserExceptions.Wiki.ResourceManager.GetString("FailedToRetrieveFilesForWikiPage", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata<WikiUserException>();
     }
@@ -161,7 +161,7 @@ public class WikiUserException : UserException
         ex.ResourceGroupName = "Client";
         if (!UserExceptions.Wiki.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = UserExceptions.Wiki.ResourceManager.GetString("FailedToRetrieveLinkedFilesForThisWikiPage");
+            ex.InvariantMessage = UserExceptions.Wiki.ResourceManager.GetString("FailedToRetrieveLinkedFilesForThisWikiPage", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata<WikiUserException>();
     }

@@ -89,7 +89,7 @@ public class WizardUserException : UserException
         {
             // This lookup uses the thread's UI culture, while the message above used Culture; the
             // two can differ.
-            ex.InvariantMessage = UserExceptions.Wizard.ResourceManager.GetString("ErrorOccurredWhileSavingAudienceRequiredToExecuteThisInteraction");
+            ex.InvariantMessage = UserExceptions.Wizard.ResourceManager.GetString("ErrorOccurredWhileSavingAudienceRequiredToExecuteThisInteraction", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata<WizardUserException>();
     }
@@ -105,7 +105,7 @@ public class WizardUserException : UserException
         ex.ResourceGroupName = "Client";
         if (!UserExceptions.Wizard.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = UserExceptions.Wizard.ResourceManager.GetString("SelectionRuleChosenResolvesToAuxiliaryDatabaseAndCannotBeUsed");
+            ex.InvariantMessage = UserExceptions.Wizard.ResourceManager.GetString("SelectionRuleChosenResolvesToAuxiliaryDatabaseAndCannotBeUsed", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata<WizardUserException>();
     }

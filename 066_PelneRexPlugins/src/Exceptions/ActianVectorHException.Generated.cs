@@ -105,7 +105,7 @@ namespace PelneRex.Plugins.Exceptions
             // invariant one.
             if (!UserExceptions.ActianVectorH.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.ActianVectorH.ResourceManager.GetString("CannotOutputDataSampleToSameTableAsTheResolutionTable");
+                exception.InvariantMessage = UserExceptions.ActianVectorH.ResourceManager.GetString("CannotOutputDataSampleToSameTableAsTheResolutionTable", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ActianVectorHUserException>();
         }

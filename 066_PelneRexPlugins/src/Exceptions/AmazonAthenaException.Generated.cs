@@ -74,7 +74,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.AmazonAthena.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.AmazonAthena.ResourceManager.GetString("AttributeAggregateJoinNotFound");
+                exception.InvariantMessage = UserExceptions.AmazonAthena.ResourceManager.GetString("AttributeAggregateJoinNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<AmazonAthenaUserException>();
         }

@@ -86,7 +86,7 @@ namespace PelneRex.Plugins.Exceptions
             // culture, where the message would already be invariant.
             if (!PelneRexExceptions.AmazonAthena.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.AmazonAthena.ResourceManager.GetString("AmazonAthenaDatabaseAccessIsNull");
+                ex.InvariantMessage = PelneRexExceptions.AmazonAthena.ResourceManager.GetString("AmazonAthenaDatabaseAccessIsNull", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata runs after every field has been assigned, so it sees the specific code.
             return ex.AddMetadata();

@@ -74,7 +74,7 @@ namespace PelneRex.Plugins.Exceptions
             // is not stored twice.
             if (!UserExceptions.AmazonAurora.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.AmazonAurora.ResourceManager.GetString("ForAmazonAuroraMapAttributesMustBeBasedOnStringColumnsContainingValidJSON");
+                exception.InvariantMessage = UserExceptions.AmazonAurora.ResourceManager.GetString("ForAmazonAuroraMapAttributesMustBeBasedOnStringColumnsContainingValidJSON", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<AmazonAuroraUserException>();
         }

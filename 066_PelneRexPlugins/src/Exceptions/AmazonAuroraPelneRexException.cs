@@ -87,7 +87,7 @@ namespace PelneRex.Plugins.Exceptions
             // Invariant text is stored only when the resource culture is not the invariant one.
             if (!PelneRexExceptions.AmazonAurora.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.AmazonAurora.ResourceManager.GetString("NoAttributeKeyValueIsSpecified");
+                ex.InvariantMessage = PelneRexExceptions.AmazonAurora.ResourceManager.GetString("NoAttributeKeyValueIsSpecified", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Metadata is attached last, after the specific code has replaced the generic one.
             return ex.AddMetadata();
@@ -107,7 +107,7 @@ namespace PelneRex.Plugins.Exceptions
             ex.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.AmazonAurora.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.AmazonAurora.ResourceManager.GetString("NoMapColumnIsSpecified");
+                ex.InvariantMessage = PelneRexExceptions.AmazonAurora.ResourceManager.GetString("NoMapColumnIsSpecified", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }

@@ -99,7 +99,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The resource key passed to GetString must equal the property name used above; a
                 // mismatch returns null and leaves InvariantMessage empty.
-                ex.InvariantMessage = PelneRexExceptions.AmazonSes.ResourceManager.GetString("FailedToCreateEmailTemplate");
+                ex.InvariantMessage = PelneRexExceptions.AmazonSes.ResourceManager.GetString("FailedToCreateEmailTemplate", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -115,7 +115,7 @@ namespace PelneRex.Plugins.Exceptions
             ex.ResourceGroupName = "Plugins";
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AmazonSes.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.AmazonSes.ResourceManager.GetString("FailedToCreateNewAmazonSESChannelObject");
+                ex.InvariantMessage = PelneRexExceptions.AmazonSes.ResourceManager.GetString("FailedToCreateNewAmazonSESChannelObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -131,7 +131,7 @@ namespace PelneRex.Plugins.Exceptions
             ex.ResourceGroupName = "Plugins";
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AmazonSes.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.AmazonSes.ResourceManager.GetString("FailedToLoadEventsExternalProviderRootFolders");
+                ex.InvariantMessage = PelneRexExceptions.AmazonSes.ResourceManager.GetString("FailedToLoadEventsExternalProviderRootFolders", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -169,7 +169,7 @@ namespace PelneRex.Plugins.Exceptions
             ex.ResourceGroupName = "Plugins";
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AmazonSes.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.AmazonSes.ResourceManager.GetString("FolderPathIsNotValid");
+                ex.InvariantMessage = PelneRexExceptions.AmazonSes.ResourceManager.GetString("FolderPathIsNotValid", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -185,7 +185,7 @@ namespace PelneRex.Plugins.Exceptions
             ex.ResourceGroupName = "Plugins";
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AmazonSes.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.AmazonSes.ResourceManager.GetString("InvalidEmailResultFolderPathFormat");
+                ex.InvariantMessage = PelneRexExceptions.AmazonSes.ResourceManager.GetString("InvalidEmailResultFolderPathFormat", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -205,7 +205,7 @@ namespace PelneRex.Plugins.Exceptions
             ex.ResourceGroupName = "Plugins";
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AmazonSes.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.AmazonSes.ResourceManager.GetString("MissingEmailTags");
+                ex.InvariantMessage = PelneRexExceptions.AmazonSes.ResourceManager.GetString("MissingEmailTags", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -221,7 +221,7 @@ namespace PelneRex.Plugins.Exceptions
             ex.ResourceGroupName = "Plugins";
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AmazonSes.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.AmazonSes.ResourceManager.GetString("OfferContentIDIsMissing");
+                ex.InvariantMessage = PelneRexExceptions.AmazonSes.ResourceManager.GetString("OfferContentIDIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -237,7 +237,7 @@ namespace PelneRex.Plugins.Exceptions
             ex.ResourceGroupName = "Plugins";
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AmazonSes.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.AmazonSes.ResourceManager.GetString("OperationalActivityConfigFileIsMissing");
+                ex.InvariantMessage = PelneRexExceptions.AmazonSes.ResourceManager.GetString("OperationalActivityConfigFileIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -257,7 +257,7 @@ namespace PelneRex.Plugins.Exceptions
             ex.ResourceGroupName = "Plugins";
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AmazonSes.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.AmazonSes.ResourceManager.GetString("TheSelectedEventsExternalContentProviderDoesnTHaveAnyValidJSONConfiguration");
+                ex.InvariantMessage = PelneRexExceptions.AmazonSes.ResourceManager.GetString("TheSelectedEventsExternalContentProviderDoesnTHaveAnyValidJSONConfiguration", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -277,7 +277,7 @@ namespace PelneRex.Plugins.Exceptions
             ex.ResourceGroupName = "Plugins";
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AmazonSes.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.AmazonSes.ResourceManager.GetString("UnableToGenerateAmazonSESEventsQueryTemplate");
+                ex.InvariantMessage = PelneRexExceptions.AmazonSes.ResourceManager.GetString("UnableToGenerateAmazonSESEventsQueryTemplate", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }

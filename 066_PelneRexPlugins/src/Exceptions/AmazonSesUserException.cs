@@ -85,7 +85,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The resource key passed here must match ResourceKey set above, or the two
                 // messages would describe different errors.
-                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AmazonSes.ResourceManager.GetString("EventsExternalFolderMustBeSelected");
+                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AmazonSes.ResourceManager.GetString("EventsExternalFolderMustBeSelected", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Returned rather than thrown, so the caller decides where to throw it.
             return exception.AddMetadata();
@@ -107,7 +107,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AmazonSes.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AmazonSes.ResourceManager.GetString("PleaseChooseAConfigurationSet");
+                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AmazonSes.ResourceManager.GetString("PleaseChooseAConfigurationSet", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -128,7 +128,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AmazonSes.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AmazonSes.ResourceManager.GetString("PleaseChooseATopic");
+                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AmazonSes.ResourceManager.GetString("PleaseChooseATopic", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -149,7 +149,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AmazonSes.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AmazonSes.ResourceManager.GetString("PleaseSelectEventsExternalFolder");
+                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AmazonSes.ResourceManager.GetString("PleaseSelectEventsExternalFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }

@@ -106,7 +106,7 @@ namespace PelneRex.Plugins.Exceptions
                 // GetString with no culture argument uses the current UI culture, not the Culture
                 // property tested above. The result can therefore be localized text, or null when
                 // the key is missing.
-                result.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToGenerateSelectionRuleFromCell");
+                result.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToGenerateSelectionRuleFromCell", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is called last so that it sees the final code, key and invariant
             // message.
@@ -136,7 +136,7 @@ namespace PelneRex.Plugins.Exceptions
                 // The key string must match the resource property name used above. If the key is
                 // renamed in only one of the two places, the message and the invariant text will
                 // no longer describe the same error.
-                result.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToRenderCircleChart");
+                result.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToRenderCircleChart", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AnalysisPelneRexException>();
         }
@@ -157,7 +157,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Analysis.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToReturnListOfDefaultMapProfiles");
+                result.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToReturnListOfDefaultMapProfiles", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AnalysisPelneRexException>();
         }
@@ -181,7 +181,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Analysis.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToSetMapProfileOnThePanel");
+                result.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToSetMapProfileOnThePanel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AnalysisPelneRexException>();
         }
@@ -204,7 +204,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Analysis.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToUpdateChartUsingCurrentViewModelResults");
+                result.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToUpdateChartUsingCurrentViewModelResults", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AnalysisPelneRexException>();
         }
@@ -225,7 +225,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Analysis.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToUpdateCrosstabTableUsingLatestResults");
+                result.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToUpdateCrosstabTableUsingLatestResults", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AnalysisPelneRexException>();
         }
@@ -246,7 +246,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Analysis.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToUpdateDesignerBasedOnAttachedObjectChanging");
+                result.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToUpdateDesignerBasedOnAttachedObjectChanging", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AnalysisPelneRexException>();
         }
@@ -267,7 +267,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Analysis.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToUpdateListOfAggregations");
+                result.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToUpdateListOfAggregations", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AnalysisPelneRexException>();
         }
@@ -288,7 +288,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Analysis.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToUpdateListOfQueryFieldOverrides");
+                result.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToUpdateListOfQueryFieldOverrides", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AnalysisPelneRexException>();
         }
@@ -311,7 +311,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Analysis.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToUpdateMapFeatureLayerUsingProvidedFeatureSetResults");
+                result.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToUpdateMapFeatureLayerUsingProvidedFeatureSetResults", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AnalysisPelneRexException>();
         }
@@ -332,7 +332,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Analysis.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToUpdateMapProfileBeingEditedToBeReadyForSavingOrTesting");
+                result.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToUpdateMapProfileBeingEditedToBeReadyForSavingOrTesting", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AnalysisPelneRexException>();
         }

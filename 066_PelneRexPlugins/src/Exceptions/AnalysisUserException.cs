@@ -90,7 +90,7 @@ namespace PelneRex.Plugins.Exceptions
                 // GetString with no culture argument resolves against the thread's current UI
                 // culture rather than UserExceptions.Analysis.Culture. The key string must match
                 // the property name read above.
-                ex.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("AddNewQueryFieldFail");
+                ex.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("AddNewQueryFieldFail", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Every factory returns the result of AddMetadata instead of the local variable, so
             // whatever that call hands back is what gets thrown.
@@ -110,7 +110,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Analysis.Culture))
             {
-                ex.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("ApplyRowColumnChangesToPivotTableFailure");
+                ex.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("ApplyRowColumnChangesToPivotTableFailure", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AnalysisUserException>();
         }
@@ -128,7 +128,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Analysis.Culture))
             {
-                ex.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("BuildSelectionRuleFromMapSelectionFail");
+                ex.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("BuildSelectionRuleFromMapSelectionFail", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AnalysisUserException>();
         }
@@ -146,7 +146,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Analysis.Culture))
             {
-                ex.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("CancelLoadingMoreResultsFailure");
+                ex.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("CancelLoadingMoreResultsFailure", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AnalysisUserException>();
         }
@@ -168,7 +168,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Analysis.Culture))
             {
-                ex.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("ExecuteMapQueryFailedWithoutErrorDetail");
+                ex.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("ExecuteMapQueryFailedWithoutErrorDetail", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AnalysisUserException>();
         }
@@ -214,7 +214,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Analysis.Culture))
             {
-                ex.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("FailedToClearResultsFromMap");
+                ex.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("FailedToClearResultsFromMap", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AnalysisUserException>();
         }
@@ -232,7 +232,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Analysis.Culture))
             {
-                ex.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("FailedToCreateNewMapProfileForEditing");
+                ex.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("FailedToCreateNewMapProfileForEditing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AnalysisUserException>();
         }
@@ -250,7 +250,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Analysis.Culture))
             {
-                ex.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("FailedToCreateNewSelectionRuleFromSelectedItemsInTheChart");
+                ex.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("FailedToCreateNewSelectionRuleFromSelectedItemsInTheChart", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AnalysisUserException>();
         }
@@ -268,7 +268,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Analysis.Culture))
             {
-                ex.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("FailedToEditSelectedMapProfile");
+                ex.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("FailedToEditSelectedMapProfile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AnalysisUserException>();
         }
@@ -286,7 +286,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Analysis.Culture))
             {
-                ex.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("GenerateSelectionRuleFromSelectedCellFailure");
+                ex.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("GenerateSelectionRuleFromSelectedCellFailure", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AnalysisUserException>();
         }
@@ -304,7 +304,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Analysis.Culture))
             {
-                ex.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("HideSelectedAttributeFailure");
+                ex.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("HideSelectedAttributeFailure", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AnalysisUserException>();
         }
@@ -322,7 +322,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Analysis.Culture))
             {
-                ex.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("LoadMoreResultsFailure");
+                ex.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("LoadMoreResultsFailure", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AnalysisUserException>();
         }
@@ -344,7 +344,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Analysis.Culture))
             {
-                ex.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("MapLayerServiceFailedToInitializeNoMapInformationWillBeDisplayed");
+                ex.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("MapLayerServiceFailedToInitializeNoMapInformationWillBeDisplayed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AnalysisUserException>();
         }
@@ -362,7 +362,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Analysis.Culture))
             {
-                ex.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("MapLayerServiceUnreachableNoMapDisplayed");
+                ex.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("MapLayerServiceUnreachableNoMapDisplayed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AnalysisUserException>();
         }
@@ -384,7 +384,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Analysis.Culture))
             {
-                ex.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("NoResultsToBuildSelectionRule");
+                ex.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("NoResultsToBuildSelectionRule", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AnalysisUserException>();
         }
@@ -402,7 +402,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Analysis.Culture))
             {
-                ex.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("PleaseSelectAtLeastOneBarInTheChartToCreateNewSelectionRule");
+                ex.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("PleaseSelectAtLeastOneBarInTheChartToCreateNewSelectionRule", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AnalysisUserException>();
         }
@@ -420,7 +420,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Analysis.Culture))
             {
-                ex.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("RemoveSelectedAttributeFailure");
+                ex.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("RemoveSelectedAttributeFailure", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AnalysisUserException>();
         }
@@ -438,7 +438,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Analysis.Culture))
             {
-                ex.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("RemoveSelectedQueryFieldFail");
+                ex.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("RemoveSelectedQueryFieldFail", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AnalysisUserException>();
         }
@@ -456,7 +456,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Analysis.Culture))
             {
-                ex.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("SaveCurrentMapProfileFail");
+                ex.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("SaveCurrentMapProfileFail", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AnalysisUserException>();
         }
@@ -474,7 +474,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Analysis.Culture))
             {
-                ex.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("SelectionRuleCannotBeGeneratedFromSelectedCell");
+                ex.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("SelectionRuleCannotBeGeneratedFromSelectedCell", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AnalysisUserException>();
         }

@@ -93,7 +93,7 @@ namespace PelneRex.Plugins.Exceptions
             // matching ResourceFileName.
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.ApacheActiveMQ.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.ApacheActiveMQ.ResourceManager.GetString("FailedToCreateANewApacheActiveMQConnectorObject");
+                result.InvariantMessage = PelneRexExceptions.ApacheActiveMQ.ResourceManager.GetString("FailedToCreateANewApacheActiveMQConnectorObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<ApacheActiveMQPelneRexException>();
         }

@@ -92,7 +92,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // GetString is not formatted here, so any braces in this resource text stay as
                 // literal characters.
-                result.InvariantMessage = PelneRexExceptions.ApacheDrill.ResourceManager.GetString("ThereAreNoResultsHaveBeenReturned");
+                result.InvariantMessage = PelneRexExceptions.ApacheDrill.ResourceManager.GetString("ThereAreNoResultsHaveBeenReturned", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<ApacheDrillPelneRexException>();
         }

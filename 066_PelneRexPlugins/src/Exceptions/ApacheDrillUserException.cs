@@ -88,7 +88,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // If this key is missing from the resources, GetString returns null and
                 // InvariantMessage stays null without an error.
-                exception.InvariantMessage = Globalization.UserExceptions.ApacheDrill.ResourceManager.GetString("AggregateAttributeTableRequiresPrimaryConfigured");
+                exception.InvariantMessage = Globalization.UserExceptions.ApacheDrill.ResourceManager.GetString("AggregateAttributeTableRequiresPrimaryConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ApacheDrillUserException>();
         }
@@ -109,7 +109,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.UserExceptions.ApacheDrill.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Globalization.UserExceptions.ApacheDrill.ResourceManager.GetString("AttributeAggregateJoinFound");
+                exception.InvariantMessage = Globalization.UserExceptions.ApacheDrill.ResourceManager.GetString("AttributeAggregateJoinFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ApacheDrillUserException>();
         }

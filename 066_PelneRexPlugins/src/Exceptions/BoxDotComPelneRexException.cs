@@ -91,7 +91,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.BoxDotCom.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.BoxDotCom.ResourceManager.GetString("AuthorizationFailed");
+                ex.InvariantMessage = PelneRexExceptions.BoxDotCom.ResourceManager.GetString("AuthorizationFailed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BoxDotComPelneRexException>();
         }
@@ -114,7 +114,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.BoxDotCom.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.BoxDotCom.ResourceManager.GetString("FailedToCreateANewBoxComConnectorObject");
+                ex.InvariantMessage = PelneRexExceptions.BoxDotCom.ResourceManager.GetString("FailedToCreateANewBoxComConnectorObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BoxDotComPelneRexException>();
         }

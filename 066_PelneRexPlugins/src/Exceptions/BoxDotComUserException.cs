@@ -56,7 +56,7 @@ namespace PelneRex.Plugins.Exceptions
 			var exception2 = new BoxDotComUserException(messageInvariant) {ExceptionCode = @"Plugins-BoxDotCom-F6326B01", ResourceKey = "AccessTokenCouldNotBeGeneratedPleaseReAuthorizeCredentials", ResourceFileName = "BoxDotCom", ResourceGroupName = "Plugins"} ;
 			if (!PelneRex.Plugins.Exceptions.Globalization.UserExceptions.BoxDotCom.Culture.IsInvariantUICulture())
 			{
-				exception2.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.BoxDotCom.ResourceManager.GetString("AccessTokenCouldNotBeGeneratedPleaseReAuthorizeCredentials");
+				exception2.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.BoxDotCom.ResourceManager.GetString("AccessTokenCouldNotBeGeneratedPleaseReAuthorizeCredentials", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return exception2.AddMetadata<BoxDotComUserException>();
 		}
@@ -72,7 +72,7 @@ namespace PelneRex.Plugins.Exceptions
 			var exception2 = new BoxDotComUserException(messageInvariant, @exception) {ExceptionCode = @"Plugins-BoxDotCom-D463AD30", ResourceKey = "AuthorizingCodeHasFailed", ResourceFileName = "BoxDotCom", ResourceGroupName = "Plugins"} ;
 			if (!PelneRex.Plugins.Exceptions.Globalization.UserExceptions.BoxDotCom.Culture.IsInvariantUICulture())
 			{
-				exception2.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.BoxDotCom.ResourceManager.GetString("AuthorizingCodeHasFailed");
+				exception2.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.BoxDotCom.ResourceManager.GetString("AuthorizingCodeHasFailed", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return exception2.AddMetadata<BoxDotComUserException>();
 		}
@@ -84,7 +84,7 @@ namespace PelneRex.Plugins.Exceptions
 			var exception2 = new BoxDotComUserException(messageInvariant) {ExceptionCode = @"Plugins-BoxDotCom-69417DD3", ResourceKey = "DuplicateKeyIsNotAllowed", ResourceFileName = "BoxDotCom", ResourceGroupName = "Plugins"} ;
 			if (!PelneRex.Plugins.Exceptions.Globalization.UserExceptions.BoxDotCom.Culture.IsInvariantUICulture())
 			{
-				exception2.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.BoxDotCom.ResourceManager.GetString("DuplicateKeyIsNotAllowed");
+				exception2.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.BoxDotCom.ResourceManager.GetString("DuplicateKeyIsNotAllowed", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return exception2.AddMetadata<BoxDotComUserException>();
 		}
@@ -96,7 +96,7 @@ namespace PelneRex.Plugins.Exceptions
 			var exception2 = new BoxDotComUserException(messageInvariant) {ExceptionCode = @"Plugins-BoxDotCom-CEC8C482", ResourceKey = "FailedToCreateFolder", ResourceFileName = "BoxDotCom", ResourceGroupName = "Plugins"} ;
 			if (!PelneRex.Plugins.Exceptions.Globalization.UserExceptions.BoxDotCom.Culture.IsInvariantUICulture())
 			{
-				exception2.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.BoxDotCom.ResourceManager.GetString("FailedToCreateFolder");
+				exception2.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.BoxDotCom.ResourceManager.GetString("FailedToCreateFolder", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return exception2.AddMetadata<BoxDotComUserException>();
 		}
@@ -108,7 +108,7 @@ namespace PelneRex.Plugins.Exceptions
 			var exception2 = new BoxDotComUserException(messageInvariant) {ExceptionCode = @"Plugins-BoxDotCom-BDFC916C", ResourceKey = "FolderCannotBeDeletedBecauseItHasContents", ResourceFileName = "BoxDotCom", ResourceGroupName = "Plugins"} ;
 			if (!PelneRex.Plugins.Exceptions.Globalization.UserExceptions.BoxDotCom.Culture.IsInvariantUICulture())
 			{
-				exception2.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.BoxDotCom.ResourceManager.GetString("FolderCannotBeDeletedBecauseItHasContents");
+				exception2.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.BoxDotCom.ResourceManager.GetString("FolderCannotBeDeletedBecauseItHasContents", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return exception2.AddMetadata<BoxDotComUserException>();
 		}
@@ -145,7 +145,7 @@ namespace PelneRex.Plugins.Exceptions
 			var exception2 = new BoxDotComUserException(messageInvariant) {ExceptionCode = @"Plugins-BoxDotCom-6E9473A", ResourceKey = "RefreshTokenIsMissingPleaseReAuthorizeCredentials", ResourceFileName = "BoxDotCom", ResourceGroupName = "Plugins"} ;
 			if (!PelneRex.Plugins.Exceptions.Globalization.UserExceptions.BoxDotCom.Culture.IsInvariantUICulture())
 			{
-				exception2.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.BoxDotCom.ResourceManager.GetString("RefreshTokenIsMissingPleaseReAuthorizeCredentials");
+				exception2.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.BoxDotCom.ResourceManager.GetString("RefreshTokenIsMissingPleaseReAuthorizeCredentials", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return exception2.AddMetadata<BoxDotComUserException>();
 		}
@@ -157,7 +157,7 @@ namespace PelneRex.Plugins.Exceptions
 			var exception2 = new BoxDotComUserException(messageInvariant) {ExceptionCode = @"Plugins-BoxDotCom-5DEF3947", ResourceKey = "RootFolderNotFound", ResourceFileName = "BoxDotCom", ResourceGroupName = "Plugins"} ;
 			if (!PelneRex.Plugins.Exceptions.Globalization.UserExceptions.BoxDotCom.Culture.IsInvariantUICulture())
 			{
-				exception2.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.BoxDotCom.ResourceManager.GetString("RootFolderNotFound");
+				exception2.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.BoxDotCom.ResourceManager.GetString("RootFolderNotFound", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return exception2.AddMetadata<BoxDotComUserException>();
 		}
@@ -172,7 +172,7 @@ namespace PelneRex.Plugins.Exceptions
 			var exception2 = new BoxDotComUserException(messageInvariant) {ExceptionCode = @"Plugins-BoxDotCom-D7F6F544", ResourceKey = "TenantIdNotSet", ResourceFileName = "BoxDotCom", ResourceGroupName = "Plugins"} ;
 			if (!PelneRex.Plugins.Exceptions.Globalization.UserExceptions.BoxDotCom.Culture.IsInvariantUICulture())
 			{
-				exception2.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.BoxDotCom.ResourceManager.GetString("TenantIdNotSet");
+				exception2.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.BoxDotCom.ResourceManager.GetString("TenantIdNotSet", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return exception2.AddMetadata<BoxDotComUserException>();
 		}

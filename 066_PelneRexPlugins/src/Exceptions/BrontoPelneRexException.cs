@@ -184,7 +184,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Bronto.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.Bronto.ResourceManager.GetString("FailedToCreateANewBrontoChannelObject");
+                ex.InvariantMessage = PelneRexExceptions.Bronto.ResourceManager.GetString("FailedToCreateANewBrontoChannelObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BrontoPelneRexException>();
         }
@@ -236,7 +236,7 @@ namespace PelneRex.Plugins.Exceptions
             // culture of its own resource set.
             if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Bronto.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.Bronto.ResourceManager.GetString("OfferContentMissing");
+                ex.InvariantMessage = PelneRexExceptions.Bronto.ResourceManager.GetString("OfferContentMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BrontoPelneRexException>();
         }

@@ -124,7 +124,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // A key that does not exist yields null here rather than an exception, because
                 // there is no string.Format call.
-                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("AtLeastOneCampaingnEmailMessageBodyIsRequired");
+                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("AtLeastOneCampaingnEmailMessageBodyIsRequired", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -142,7 +142,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("AtLeastOneDataFieldOfEmailTypeMustBeConfigured");
+                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("AtLeastOneDataFieldOfEmailTypeMustBeConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -206,7 +206,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("AudienceFilterNotFound");
+                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("AudienceFilterNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -224,7 +224,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("BatchImportResultNotFound");
+                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("BatchImportResultNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -242,7 +242,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("CampaignNotFound");
+                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("CampaignNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -260,7 +260,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("CampaignStatDoesNotExists");
+                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("CampaignStatDoesNotExists", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -286,7 +286,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // Only the message is localized here. The inner exception is the same object in
                 // both cases.
-                exception_temp.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("CouldNotEstablishSFTPFTPConnection");
+                exception_temp.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("CouldNotEstablishSFTPFTPConnection", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_temp.AddMetadata();
         }
@@ -304,7 +304,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("CouldNotResolveSelectedFtpLocaltion");
+                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("CouldNotResolveSelectedFtpLocaltion", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -380,7 +380,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("DynamicAssetsRequireUnmappedDataFieldsOfTypeLongStringForPersonalizedContent");
+                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("DynamicAssetsRequireUnmappedDataFieldsOfTypeLongStringForPersonalizedContent", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -398,7 +398,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("EmailOrPhoneDataFieldIsMissing");
+                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("EmailOrPhoneDataFieldIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -416,7 +416,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("EmailSubjectIsRequired");
+                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("EmailSubjectIsRequired", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -437,7 +437,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("EmailTemplateImageNotFound");
+                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("EmailTemplateImageNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -455,7 +455,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("ExportFileNotFound");
+                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("ExportFileNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -551,7 +551,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("FailedToCreateFilter");
+                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("FailedToCreateFilter", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -591,7 +591,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("FailedToUploadImageAsset");
+                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("FailedToUploadImageAsset", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -630,7 +630,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("MaximumDurationForFileImportReached");
+                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("MaximumDurationForFileImportReached", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -648,7 +648,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("NoEmailBodyHasBeenGenerated");
+                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("NoEmailBodyHasBeenGenerated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -666,7 +666,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("NoLookupTableHasBeenSelected");
+                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("NoLookupTableHasBeenSelected", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -684,7 +684,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("NoRecordsWereImportedSuccessfully");
+                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("NoRecordsWereImportedSuccessfully", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -702,7 +702,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("NoTriggeredCampaignsHaveBeenGenerated");
+                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("NoTriggeredCampaignsHaveBeenGenerated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -724,7 +724,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception_temp.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("SFTPFTPErrorFailedToDownloadFile");
+                exception_temp.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("SFTPFTPErrorFailedToDownloadFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_temp.AddMetadata();
         }
@@ -745,7 +745,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception_temp.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("SFTPFTPErrorFailedToListFiles");
+                exception_temp.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("SFTPFTPErrorFailedToListFiles", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_temp.AddMetadata();
         }
@@ -763,7 +763,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("SMSCampaignMessageBodyIsRequired");
+                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("SMSCampaignMessageBodyIsRequired", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }

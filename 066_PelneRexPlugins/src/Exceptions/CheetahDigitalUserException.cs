@@ -129,7 +129,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // No formatting happens here, so a missing key leaves InvariantMessage null rather
                 // than throwing.
-                result.InvariantMessage = Globalization.UserExceptions.CheetahDigital.ResourceManager.GetString("OnlyAttributeValuesAreSupportedForDynamicAssetContentSelection");
+                result.InvariantMessage = Globalization.UserExceptions.CheetahDigital.ResourceManager.GetString("OnlyAttributeValuesAreSupportedForDynamicAssetContentSelection", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -147,7 +147,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.UserExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Globalization.UserExceptions.CheetahDigital.ResourceManager.GetString("PleaseSelectDatabaseEntity");
+                result.InvariantMessage = Globalization.UserExceptions.CheetahDigital.ResourceManager.GetString("PleaseSelectDatabaseEntity", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -165,7 +165,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.UserExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Globalization.UserExceptions.CheetahDigital.ResourceManager.GetString("PleaseSpecifyValidJSONContent");
+                result.InvariantMessage = Globalization.UserExceptions.CheetahDigital.ResourceManager.GetString("PleaseSpecifyValidJSONContent", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -183,7 +183,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.UserExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Globalization.UserExceptions.CheetahDigital.ResourceManager.GetString("PropertyMapIsNotProvided");
+                result.InvariantMessage = Globalization.UserExceptions.CheetahDigital.ResourceManager.GetString("PropertyMapIsNotProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }

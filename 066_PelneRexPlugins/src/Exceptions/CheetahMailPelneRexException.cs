@@ -95,7 +95,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // This is looked up by key string, not through the property. A renamed resource
                 // entry would not break the build here, but the lookup would then return null.
-                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("AssetAttributeFileIsNull");
+                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("AssetAttributeFileIsNull", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<CheetahMailPelneRexException>();
         }
@@ -113,7 +113,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.Culture).IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("BuildingCampaignFilesHasFailed");
+                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("BuildingCampaignFilesHasFailed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<CheetahMailPelneRexException>();
         }
@@ -164,7 +164,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.Culture).IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("DynamicViewCompilationToGenerateMailMergeTemplatesHasFailed");
+                exception2.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("DynamicViewCompilationToGenerateMailMergeTemplatesHasFailed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<CheetahMailPelneRexException>();
         }
@@ -231,7 +231,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.Culture).IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("FailedToBuildMailMerge");
+                exception2.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("FailedToBuildMailMerge", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<CheetahMailPelneRexException>();
         }
@@ -253,7 +253,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.Culture).IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("FailedToBuildTestMailMerge");
+                exception2.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("FailedToBuildTestMailMerge", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<CheetahMailPelneRexException>();
         }
@@ -271,7 +271,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.Culture).IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("FailedToCalculateMailMergeContentHashcode");
+                exception2.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("FailedToCalculateMailMergeContentHashcode", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<CheetahMailPelneRexException>();
         }
@@ -289,7 +289,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.Culture).IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("FailedToConvertRowToMailMergeRowFormat");
+                exception2.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("FailedToConvertRowToMailMergeRowFormat", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<CheetahMailPelneRexException>();
         }
@@ -307,7 +307,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.Culture).IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("FailedToCreateMailingList");
+                exception2.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("FailedToCreateMailingList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<CheetahMailPelneRexException>();
         }
@@ -325,7 +325,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.Culture).IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("FailedToCreateNewCheetahMailChannelObject");
+                exception2.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("FailedToCreateNewCheetahMailChannelObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<CheetahMailPelneRexException>();
         }
@@ -365,7 +365,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.Culture).IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("FailedToInitializeCustomFields");
+                exception2.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("FailedToInitializeCustomFields", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<CheetahMailPelneRexException>();
         }
@@ -405,7 +405,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.Culture).IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("FailedToParseAssetContentOnGivenRow");
+                exception2.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("FailedToParseAssetContentOnGivenRow", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<CheetahMailPelneRexException>();
         }
@@ -423,7 +423,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.Culture).IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("FailedToReConstructAssetContentOnGivenRow");
+                exception2.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("FailedToReConstructAssetContentOnGivenRow", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<CheetahMailPelneRexException>();
         }
@@ -441,7 +441,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.Culture).IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("FailedToReTagAllCustomFormattingFunctions");
+                exception2.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("FailedToReTagAllCustomFormattingFunctions", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<CheetahMailPelneRexException>();
         }
@@ -459,7 +459,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.Culture).IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("FailedToSearchCustomFormattingFunctions");
+                exception2.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("FailedToSearchCustomFormattingFunctions", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<CheetahMailPelneRexException>();
         }
@@ -586,7 +586,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.Culture).IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("FastHashIsFullAndCanAddMoreKeys");
+                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("FastHashIsFullAndCanAddMoreKeys", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<CheetahMailPelneRexException>();
         }
@@ -702,7 +702,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.Culture).IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("NoMailMergeHasBeenGeneratedAndSendingWillBeTerminated");
+                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("NoMailMergeHasBeenGeneratedAndSendingWillBeTerminated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<CheetahMailPelneRexException>();
         }
@@ -720,7 +720,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.Culture).IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("NoMailMergeHasBeenGeneratedSendingWillBeTerminated");
+                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("NoMailMergeHasBeenGeneratedSendingWillBeTerminated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<CheetahMailPelneRexException>();
         }
@@ -738,7 +738,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.Culture).IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("NoTemplateHasBeenGeneratedForMailMerge");
+                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("NoTemplateHasBeenGeneratedForMailMerge", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<CheetahMailPelneRexException>();
         }
@@ -760,7 +760,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.Culture).IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("NullAssetAttributeFile");
+                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("NullAssetAttributeFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<CheetahMailPelneRexException>();
         }
@@ -778,7 +778,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.Culture).IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("NumberOfBytesReadIsLessThanExpected");
+                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("NumberOfBytesReadIsLessThanExpected", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<CheetahMailPelneRexException>();
         }
@@ -796,7 +796,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.Culture).IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("PersistingMailMergeContentHasFailed");
+                exception2.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("PersistingMailMergeContentHasFailed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<CheetahMailPelneRexException>();
         }
@@ -814,7 +814,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.Culture).IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("RecipientFileIsNull");
+                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("RecipientFileIsNull", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<CheetahMailPelneRexException>();
         }
@@ -832,7 +832,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.Culture).IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("TemplateForMailMergeCouldNotBeFound");
+                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("TemplateForMailMergeCouldNotBeFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<CheetahMailPelneRexException>();
         }
@@ -920,7 +920,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.Culture).IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("UnableToResubscribeToCurrentChannelTokenExpired");
+                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("UnableToResubscribeToCurrentChannelTokenExpired", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<CheetahMailPelneRexException>();
         }

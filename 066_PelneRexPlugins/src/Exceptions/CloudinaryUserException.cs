@@ -85,7 +85,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!Globalization.UserExceptions.Cloudinary.Culture.IsInvariantUICulture())
             {
                 // A missing key leaves InvariantMessage null here, since nothing formats it.
-                result.InvariantMessage = Globalization.UserExceptions.Cloudinary.ResourceManager.GetString("DuplicateKeyIsNotAllowed");
+                result.InvariantMessage = Globalization.UserExceptions.Cloudinary.ResourceManager.GetString("DuplicateKeyIsNotAllowed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -103,7 +103,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.UserExceptions.Cloudinary.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Globalization.UserExceptions.Cloudinary.ResourceManager.GetString("FailedToCreateFolder");
+                result.InvariantMessage = Globalization.UserExceptions.Cloudinary.ResourceManager.GetString("FailedToCreateFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -121,7 +121,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.UserExceptions.Cloudinary.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Globalization.UserExceptions.Cloudinary.ResourceManager.GetString("FolderCannotBeDeletedBecauseItHasContents");
+                result.InvariantMessage = Globalization.UserExceptions.Cloudinary.ResourceManager.GetString("FolderCannotBeDeletedBecauseItHasContents", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -160,7 +160,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.UserExceptions.Cloudinary.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Globalization.UserExceptions.Cloudinary.ResourceManager.GetString("RootFolderNotFound");
+                result.InvariantMessage = Globalization.UserExceptions.Cloudinary.ResourceManager.GetString("RootFolderNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }

@@ -72,7 +72,7 @@ namespace PelneRex.Plugins.Exceptions
 			{
 				// GetString with no culture uses the current UI culture, not the Culture property
 				// checked above.
-				pelneRexException.InvariantMessage = PelneRexExceptions.Concrete5.ResourceManager.GetString("FailedToCreateANewConcrete5ConnectorObject");
+				pelneRexException.InvariantMessage = PelneRexExceptions.Concrete5.ResourceManager.GetString("FailedToCreateANewConcrete5ConnectorObject", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			// AddMetadata is called last so it sees the final code, key and invariant message.
 			return pelneRexException.AddMetadata<Concrete5PelneRexException>();
@@ -90,7 +90,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.Concrete5.Culture.IsInvariantUICulture())
 			{
-				exception.InvariantMessage = PelneRexExceptions.Concrete5.ResourceManager.GetString("FailedToReadConcrete5CustomException");
+				exception.InvariantMessage = PelneRexExceptions.Concrete5.ResourceManager.GetString("FailedToReadConcrete5CustomException", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return exception.AddMetadata<Concrete5PelneRexException>();
 		}
@@ -111,7 +111,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.Concrete5.Culture.IsInvariantUICulture())
 			{
-				exception.InvariantMessage = PelneRexExceptions.Concrete5.ResourceManager.GetString("RootFolderNotFound");
+				exception.InvariantMessage = PelneRexExceptions.Concrete5.ResourceManager.GetString("RootFolderNotFound", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return exception.AddMetadata<Concrete5PelneRexException>();
 		}

@@ -96,7 +96,7 @@ namespace PelneRex.Plugins.Exceptions
 			{
 				// This looks up the text by key string rather than through the property. The
 				// string must match the resource name exactly, otherwise GetString returns null.
-				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("AccessTokenAlreadyExpired");
+				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("AccessTokenAlreadyExpired", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			// AddMetadata is called last so that it sees the final code, key and InvariantMessage.
 			return ex.AddMetadata<ConstantContactPelneRexException>();
@@ -146,7 +146,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("DeliveryScheduleDateCannotBeMoreThan3Days");
+				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("DeliveryScheduleDateCannotBeMoreThan3Days", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -196,7 +196,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("DynamicViewCompilationToGenerateMailMergeTemplatesHasFailed");
+				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("DynamicViewCompilationToGenerateMailMergeTemplatesHasFailed", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -217,7 +217,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("EmailBodyIsMissing");
+				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("EmailBodyIsMissing", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -238,7 +238,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("EmailSubjectLineIsMissing");
+				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("EmailSubjectLineIsMissing", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -260,7 +260,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedSendingEmailCampaigns");
+				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedSendingEmailCampaigns", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -281,7 +281,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToBuildDataConnectorContacts");
+				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToBuildDataConnectorContacts", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -302,7 +302,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToBuildMailMerge");
+				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToBuildMailMerge", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -323,7 +323,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToBuildPrimaryContentForEmailMessage");
+				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToBuildPrimaryContentForEmailMessage", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -345,7 +345,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToBuildTestMailMerge");
+				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToBuildTestMailMerge", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -366,7 +366,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToCalculateMailMergeContentHashcode");
+				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToCalculateMailMergeContentHashcode", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -387,7 +387,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToConvertRowToAMailMergeRowFormat");
+				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToConvertRowToAMailMergeRowFormat", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -408,7 +408,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToCreateANewConstantContactChannelObject");
+				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToCreateANewConstantContactChannelObject", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -429,7 +429,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToCreateEmailMessage");
+				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToCreateEmailMessage", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -450,7 +450,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToCreateMailingList");
+				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToCreateMailingList", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -492,7 +492,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToExtractAccountEmailSendersResponse");
+				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToExtractAccountEmailSendersResponse", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -513,7 +513,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToExtractAccountSummaryInformationResponse");
+				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToExtractAccountSummaryInformationResponse", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -534,7 +534,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToExtractActivityStatusResponse");
+				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToExtractActivityStatusResponse", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -555,7 +555,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToExtractCreateEmailCampaignResponse");
+				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToExtractCreateEmailCampaignResponse", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -576,7 +576,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToExtractCreateNewContactListResponse");
+				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToExtractCreateNewContactListResponse", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -597,7 +597,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToExtractFileCollectionResponse");
+				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToExtractFileCollectionResponse", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -618,7 +618,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToExtractGetCampaignByIDResponse");
+				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToExtractGetCampaignByIDResponse", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -660,7 +660,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToExtractGetCampaignSendReportsNextLinkResponse");
+				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToExtractGetCampaignSendReportsNextLinkResponse", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -681,7 +681,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToExtractGetContactDetailsByEmailResponse");
+				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToExtractGetContactDetailsByEmailResponse", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -702,7 +702,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToExtractGetFileCollectionNextLinkResponse");
+				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToExtractGetFileCollectionNextLinkResponse", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -723,7 +723,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToExtractImagesStatusResponse");
+				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToExtractImagesStatusResponse", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -744,7 +744,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToExtractImageUploadResponse");
+				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToExtractImageUploadResponse", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -765,7 +765,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToExtractImportContactToListResponse");
+				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToExtractImportContactToListResponse", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -829,7 +829,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToExtractResubscribeContactResponse");
+				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToExtractResubscribeContactResponse", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -850,7 +850,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToExtractSendEmailCampaignResponse");
+				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToExtractSendEmailCampaignResponse", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -871,7 +871,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToExtractSendTestEmailCampaignResponse");
+				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToExtractSendTestEmailCampaignResponse", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -892,7 +892,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToGetAccessToken");
+				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToGetAccessToken", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -913,7 +913,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToGetContactList");
+				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToGetContactList", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -934,7 +934,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToGetListOfCustomField");
+				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToGetListOfCustomField", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -955,7 +955,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToImportContacts");
+				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToImportContacts", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -976,7 +976,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToParseAssetContentOnAGivenRow");
+				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToParseAssetContentOnAGivenRow", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -997,7 +997,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToReConstructAssetContentOnAGivenRow");
+				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToReConstructAssetContentOnAGivenRow", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -1018,7 +1018,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToRefreshAccessToken");
+				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToRefreshAccessToken", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -1039,7 +1039,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToReTagAllCustomFormattingFunctions");
+				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToReTagAllCustomFormattingFunctions", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -1060,7 +1060,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToRetrieveTheAuthenticationURLForConstantContactChannel");
+				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToRetrieveTheAuthenticationURLForConstantContactChannel", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -1081,7 +1081,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToSearchCustomFormattingFunctions");
+				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToSearchCustomFormattingFunctions", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -1102,7 +1102,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToUploadImages");
+				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToUploadImages", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -1208,7 +1208,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("InvalidTemplate");
+				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("InvalidTemplate", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -1229,7 +1229,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("MailMergeIdIsMissingSendingWillBeTerminated");
+				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("MailMergeIdIsMissingSendingWillBeTerminated", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -1271,7 +1271,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("NoContactsFoundImportingContactsToAListWillBeTerminated");
+				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("NoContactsFoundImportingContactsToAListWillBeTerminated", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -1313,7 +1313,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("NoTemplateHasBeenGeneratedForMailMerge");
+				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("NoTemplateHasBeenGeneratedForMailMerge", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -1334,7 +1334,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("OneOrMoreImagesDonTHaveAnActiveStatus");
+				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("OneOrMoreImagesDonTHaveAnActiveStatus", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -1355,7 +1355,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("PersistingMailMergeContentHasFailed");
+				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("PersistingMailMergeContentHasFailed", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -1376,7 +1376,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("RecipientsListIDIsMissing");
+				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("RecipientsListIDIsMissing", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -1397,7 +1397,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("ReplacingHtmlHyperlinksFailed");
+				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("ReplacingHtmlHyperlinksFailed", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -1418,7 +1418,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("RequestIsNotAHttpRequest");
+				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("RequestIsNotAHttpRequest", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -1439,7 +1439,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("SenderEmailAddressIsMissing");
+				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("SenderEmailAddressIsMissing", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -1481,7 +1481,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("SenderNameIsMissing");
+				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("SenderNameIsMissing", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -1544,7 +1544,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("TemplateForMailMergeCouldNotBeFound");
+				ex.InvariantMessage = PelneRexExceptions.ConstantContact.ResourceManager.GetString("TemplateForMailMergeCouldNotBeFound", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}

@@ -84,7 +84,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // A missing key leaves InvariantMessage null instead of throwing, since nothing
                 // formats it.
-                result.InvariantMessage = Globalization.UserExceptions.ConstantContact.ResourceManager.GetString("MissingAccessTokenDetailsURLMustContainAccessTokenAndExpiresInParameters");
+                result.InvariantMessage = Globalization.UserExceptions.ConstantContact.ResourceManager.GetString("MissingAccessTokenDetailsURLMustContainAccessTokenAndExpiresInParameters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }

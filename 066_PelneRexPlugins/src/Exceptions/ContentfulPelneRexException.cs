@@ -108,7 +108,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The resource key passed here must equal ResourceKey above, or the invariant text
                 // will come from a different entry.
-                newException.InvariantMessage = PelneRexExceptions.Contentful.ResourceManager.GetString("OneOrMoreAssetsHaveNoLocaleAssignedToThem");
+                newException.InvariantMessage = PelneRexExceptions.Contentful.ResourceManager.GetString("OneOrMoreAssetsHaveNoLocaleAssignedToThem", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Metadata is attached last, after InvariantMessage, so it sees every field already
             // set.
@@ -138,7 +138,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // Looks up the same key through the ResourceManager to get the untranslated
                 // counterpart of the localized message.
-                newException.InvariantMessage = PelneRexExceptions.Contentful.ResourceManager.GetString("PleaseCheckTheProvidedContentfulCredentials");
+                newException.InvariantMessage = PelneRexExceptions.Contentful.ResourceManager.GetString("PleaseCheckTheProvidedContentfulCredentials", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Returns the configured exception; callers throw it themselves.
             return newException.AddMetadata();

@@ -70,7 +70,7 @@ namespace PelneRex.Plugins.Exceptions
               // culture. Otherwise Message already holds it and InvariantMessage stays unset.
               if (!Globalization.UserExceptions.Contentful.Culture.IsInvariantUICulture())
               {
-                  ex.InvariantMessage = Globalization.UserExceptions.Contentful.ResourceManager.GetString("OnlyEmptyFoldersCanBeDeleted");
+                  ex.InvariantMessage = Globalization.UserExceptions.Contentful.ResourceManager.GetString("OnlyEmptyFoldersCanBeDeleted", System.Globalization.CultureInfo.InvariantCulture);
               }
                   
               // Metadata is added last, after the code and resource key are final.

@@ -106,7 +106,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The key string must stay in step with ResourceKey and the attribute, or the
                 // untranslated text will not match.
-                newException.InvariantMessage = PelneRexExceptions.ControlWithDedupe.ResourceManager.GetString("FailedToCreateANewControlWithDedupeChannelObject");
+                newException.InvariantMessage = PelneRexExceptions.ControlWithDedupe.ResourceManager.GetString("FailedToCreateANewControlWithDedupeChannelObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Metadata is added after all fields are final.
             return newException.AddMetadata();

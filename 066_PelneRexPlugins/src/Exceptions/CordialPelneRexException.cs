@@ -100,7 +100,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!PelneRexExceptions.Cordial.Culture.IsInvariantUICulture())
             {
                 // Uses the same key as ResourceKey so both messages describe one entry.
-                newException.InvariantMessage = PelneRexExceptions.Cordial.ResourceManager.GetString("NoMailMergeHasBeenGeneratedSendingWillBeTerminated");
+                newException.InvariantMessage = PelneRexExceptions.Cordial.ResourceManager.GetString("NoMailMergeHasBeenGeneratedSendingWillBeTerminated", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Metadata is attached last.
             return newException.AddMetadata();

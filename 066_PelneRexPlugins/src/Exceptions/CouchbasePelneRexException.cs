@@ -244,7 +244,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!PelneRexExceptions.Couchbase.Culture.IsInvariantUICulture())
             {
                 // The raw resource string is used as-is, matching the unformatted localized path.
-                newException.InvariantMessage = PelneRexExceptions.Couchbase.ResourceManager.GetString("DefinitionObjectIsNotSet");
+                newException.InvariantMessage = PelneRexExceptions.Couchbase.ResourceManager.GetString("DefinitionObjectIsNotSet", System.Globalization.CultureInfo.InvariantCulture);
             }
             return newException.AddMetadata();
         }
@@ -324,7 +324,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!PelneRexExceptions.Couchbase.Culture.IsInvariantUICulture())
             {
                 // Untranslated copy for non-invariant cultures only.
-                newException.InvariantMessage = PelneRexExceptions.Couchbase.ResourceManager.GetString("InvalidContextType");
+                newException.InvariantMessage = PelneRexExceptions.Couchbase.ResourceManager.GetString("InvalidContextType", System.Globalization.CultureInfo.InvariantCulture);
             }
             return newException.AddMetadata();
         }
@@ -350,7 +350,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!PelneRexExceptions.Couchbase.Culture.IsInvariantUICulture())
             {
                 // Same key as ResourceKey, unformatted.
-                newException.InvariantMessage = PelneRexExceptions.Couchbase.ResourceManager.GetString("NoDocDefinitionFound");
+                newException.InvariantMessage = PelneRexExceptions.Couchbase.ResourceManager.GetString("NoDocDefinitionFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return newException.AddMetadata();
         }
@@ -404,7 +404,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!PelneRexExceptions.Couchbase.Culture.IsInvariantUICulture())
             {
                 // Untranslated copy only when the culture is not invariant.
-                newException.InvariantMessage = PelneRexExceptions.Couchbase.ResourceManager.GetString("UnexpectedDecisionRuleType");
+                newException.InvariantMessage = PelneRexExceptions.Couchbase.ResourceManager.GetString("UnexpectedDecisionRuleType", System.Globalization.CultureInfo.InvariantCulture);
             }
             return newException.AddMetadata();
         }
@@ -430,7 +430,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!PelneRexExceptions.Couchbase.Culture.IsInvariantUICulture())
             {
                 // Untranslated copy, unformatted, keyed the same as ResourceKey.
-                newException.InvariantMessage = PelneRexExceptions.Couchbase.ResourceManager.GetString("UnexpectedErrorRunningCouchbaseQuery");
+                newException.InvariantMessage = PelneRexExceptions.Couchbase.ResourceManager.GetString("UnexpectedErrorRunningCouchbaseQuery", System.Globalization.CultureInfo.InvariantCulture);
             }
             return newException.AddMetadata();
         }

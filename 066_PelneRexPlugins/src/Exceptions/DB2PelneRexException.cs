@@ -82,7 +82,7 @@ namespace PelneRex.Plugins.Exceptions
                 // GetString with no culture argument is given here, so the lookup relies on the
                 // resource manager's own default culture rather than the Culture property read
                 // above.
-                exception.InvariantMessage = PelneRexExceptions.DB2.ResourceManager.GetString("AggregateAttributeTableRequiresAPrimaryKey");
+                exception.InvariantMessage = PelneRexExceptions.DB2.ResourceManager.GetString("AggregateAttributeTableRequiresAPrimaryKey", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata runs last, so it sees the final code and key rather than the constructor
             // defaults.
@@ -101,7 +101,7 @@ namespace PelneRex.Plugins.Exceptions
             }
             if (!PelneRexExceptions.DB2.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.DB2.ResourceManager.GetString("NoAttributeKeyValueIsSpecified");
+                exception.InvariantMessage = PelneRexExceptions.DB2.ResourceManager.GetString("NoAttributeKeyValueIsSpecified", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<DB2PelneRexException>();
         }
@@ -118,7 +118,7 @@ namespace PelneRex.Plugins.Exceptions
             }
             if (!PelneRexExceptions.DB2.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.DB2.ResourceManager.GetString("NoMapColumnIsSpecified");
+                exception.InvariantMessage = PelneRexExceptions.DB2.ResourceManager.GetString("NoMapColumnIsSpecified", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<DB2PelneRexException>();
         }        

@@ -70,7 +70,7 @@ namespace PelneRex.Plugins.Exceptions
               // is never a duplicate of Message.
               if (!Globalization.UserExceptions.DB2.Culture.IsInvariantUICulture())
               {
-                  ex.InvariantMessage = Globalization.UserExceptions.DB2.ResourceManager.GetString("AttributeAggregateJoinNotFound");
+                  ex.InvariantMessage = Globalization.UserExceptions.DB2.ResourceManager.GetString("AttributeAggregateJoinNotFound", System.Globalization.CultureInfo.InvariantCulture);
               }
                   
               return ex.AddMetadata<DB2UserException>();
@@ -94,7 +94,7 @@ namespace PelneRex.Plugins.Exceptions
                 
               if (!Globalization.UserExceptions.DB2.Culture.IsInvariantUICulture())
               {
-                  ex.InvariantMessage = Globalization.UserExceptions.DB2.ResourceManager.GetString("AttributeTypeDoesNotSupportGetingValues");
+                  ex.InvariantMessage = Globalization.UserExceptions.DB2.ResourceManager.GetString("AttributeTypeDoesNotSupportGetingValues", System.Globalization.CultureInfo.InvariantCulture);
               }
                   
               return ex.AddMetadata<DB2UserException>();
@@ -118,7 +118,7 @@ namespace PelneRex.Plugins.Exceptions
                 
               if (!Globalization.UserExceptions.DB2.Culture.IsInvariantUICulture())
               {
-                  ex.InvariantMessage = Globalization.UserExceptions.DB2.ResourceManager.GetString("CannotOutputDataSampleToSameTable");
+                  ex.InvariantMessage = Globalization.UserExceptions.DB2.ResourceManager.GetString("CannotOutputDataSampleToSameTable", System.Globalization.CultureInfo.InvariantCulture);
               }
                   
               return ex.AddMetadata<DB2UserException>();
@@ -138,7 +138,7 @@ namespace PelneRex.Plugins.Exceptions
                 
               if (!Globalization.UserExceptions.DB2.Culture.IsInvariantUICulture())
               {
-                  ex.InvariantMessage = Globalization.UserExceptions.DB2.ResourceManager.GetString("MapAttributesMustBeBasedOnStringColumnsContainingValidJSON");
+                  ex.InvariantMessage = Globalization.UserExceptions.DB2.ResourceManager.GetString("MapAttributesMustBeBasedOnStringColumnsContainingValidJSON", System.Globalization.CultureInfo.InvariantCulture);
               }
                   
               return ex.AddMetadata<DB2UserException>();
@@ -162,7 +162,7 @@ namespace PelneRex.Plugins.Exceptions
                 
               if (!Globalization.UserExceptions.DB2.Culture.IsInvariantUICulture())
               {
-                  ex.InvariantMessage = Globalization.UserExceptions.DB2.ResourceManager.GetString("UnknownDatePart");
+                  ex.InvariantMessage = Globalization.UserExceptions.DB2.ResourceManager.GetString("UnknownDatePart", System.Globalization.CultureInfo.InvariantCulture);
               }
                   
               return ex.AddMetadata<DB2UserException>();

@@ -153,7 +153,7 @@ namespace PelneRex.Plugins.Exceptions
             }
             if (!PelneRexExceptions.DotMailer.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.DotMailer.ResourceManager.GetString("EmailTemplateImageNotFound");
+                exception.InvariantMessage = PelneRexExceptions.DotMailer.ResourceManager.GetString("EmailTemplateImageNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<DotMailerPelneRexException>();
         }
@@ -190,7 +190,7 @@ namespace PelneRex.Plugins.Exceptions
             }
             if (!PelneRexExceptions.DotMailer.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.DotMailer.ResourceManager.GetString("FileImportHasFailedTimeoutHasExpired");
+                exception.InvariantMessage = PelneRexExceptions.DotMailer.ResourceManager.GetString("FileImportHasFailedTimeoutHasExpired", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<DotMailerPelneRexException>();
         }
@@ -226,7 +226,7 @@ namespace PelneRex.Plugins.Exceptions
             }
             if (!PelneRexExceptions.DotMailer.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.DotMailer.ResourceManager.GetString("NoMailMergeHasBeenGeneratedSendingWillBeTerminated");
+                exception.InvariantMessage = PelneRexExceptions.DotMailer.ResourceManager.GetString("NoMailMergeHasBeenGeneratedSendingWillBeTerminated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<DotMailerPelneRexException>();
         }
@@ -271,7 +271,7 @@ namespace PelneRex.Plugins.Exceptions
             // the culture is not invariant.
             if (!PelneRexExceptions.DotMailer.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.DotMailer.ResourceManager.GetString("UploadingContactsToDotMailerHasFailed");
+                exception.InvariantMessage = PelneRexExceptions.DotMailer.ResourceManager.GetString("UploadingContactsToDotMailerHasFailed", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is called last so that it sees the final code and key set above.
             return exception.AddMetadata<DotMailerPelneRexException>();

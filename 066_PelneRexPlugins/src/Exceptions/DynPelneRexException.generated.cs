@@ -89,7 +89,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The key literal has to match the ResourceKey just above. If it doesn't,
                 // GetString returns null and InvariantMessage ends up empty.
-                exc.InvariantMessage = PelneRexExceptions.Dyn.ResourceManager.GetString("ActionFailed");
+                exc.InvariantMessage = PelneRexExceptions.Dyn.ResourceManager.GetString("ActionFailed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata<DynPelneRexException>();
         }
@@ -110,7 +110,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Dyn.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = PelneRexExceptions.Dyn.ResourceManager.GetString("ClientIdNotFound");
+                exc.InvariantMessage = PelneRexExceptions.Dyn.ResourceManager.GetString("ClientIdNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata<DynPelneRexException>();
         }
@@ -133,7 +133,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Dyn.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = PelneRexExceptions.Dyn.ResourceManager.GetString("DynamicViewCompilationToGenerateMailMergeTemplatesHasFailed");
+                exc.InvariantMessage = PelneRexExceptions.Dyn.ResourceManager.GetString("DynamicViewCompilationToGenerateMailMergeTemplatesHasFailed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata<DynPelneRexException>();
         }
@@ -156,7 +156,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Dyn.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = PelneRexExceptions.Dyn.ResourceManager.GetString("FailedSendingEmailCampaigns");
+                exc.InvariantMessage = PelneRexExceptions.Dyn.ResourceManager.GetString("FailedSendingEmailCampaigns", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata<DynPelneRexException>();
         }
@@ -177,7 +177,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Dyn.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = PelneRexExceptions.Dyn.ResourceManager.GetString("FailedToBuildMailMerge");
+                exc.InvariantMessage = PelneRexExceptions.Dyn.ResourceManager.GetString("FailedToBuildMailMerge", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata<DynPelneRexException>();
         }
@@ -198,7 +198,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Dyn.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = PelneRexExceptions.Dyn.ResourceManager.GetString("FailedToBuildPrimaryContentForEmailMessage");
+                exc.InvariantMessage = PelneRexExceptions.Dyn.ResourceManager.GetString("FailedToBuildPrimaryContentForEmailMessage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata<DynPelneRexException>();
         }
@@ -219,7 +219,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Dyn.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = PelneRexExceptions.Dyn.ResourceManager.GetString("FailedToCreateEmailMessage");
+                exc.InvariantMessage = PelneRexExceptions.Dyn.ResourceManager.GetString("FailedToCreateEmailMessage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata<DynPelneRexException>();
         }
@@ -240,7 +240,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Dyn.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = PelneRexExceptions.Dyn.ResourceManager.GetString("FailedToCreateFooterForEmailMessage");
+                exc.InvariantMessage = PelneRexExceptions.Dyn.ResourceManager.GetString("FailedToCreateFooterForEmailMessage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata<DynPelneRexException>();
         }
@@ -261,7 +261,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Dyn.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = PelneRexExceptions.Dyn.ResourceManager.GetString("FailedToCreateSMTPClient");
+                exc.InvariantMessage = PelneRexExceptions.Dyn.ResourceManager.GetString("FailedToCreateSMTPClient", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata<DynPelneRexException>();
         }
@@ -282,7 +282,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Dyn.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = PelneRexExceptions.Dyn.ResourceManager.GetString("FailedToGenerateUnsubscribeURL");
+                exc.InvariantMessage = PelneRexExceptions.Dyn.ResourceManager.GetString("FailedToGenerateUnsubscribeURL", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata<DynPelneRexException>();
         }
@@ -330,7 +330,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Dyn.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = PelneRexExceptions.Dyn.ResourceManager.GetString("MailMergeIdIsMissingSendingWillBeTerminated");
+                exc.InvariantMessage = PelneRexExceptions.Dyn.ResourceManager.GetString("MailMergeIdIsMissingSendingWillBeTerminated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata<DynPelneRexException>();
         }
@@ -351,7 +351,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Dyn.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = PelneRexExceptions.Dyn.ResourceManager.GetString("NoValidSendersFound");
+                exc.InvariantMessage = PelneRexExceptions.Dyn.ResourceManager.GetString("NoValidSendersFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata<DynPelneRexException>();
         }
@@ -372,7 +372,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Dyn.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = PelneRexExceptions.Dyn.ResourceManager.GetString("ProcessFailed");
+                exc.InvariantMessage = PelneRexExceptions.Dyn.ResourceManager.GetString("ProcessFailed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata<DynPelneRexException>();
         }
@@ -416,7 +416,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Dyn.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = PelneRexExceptions.Dyn.ResourceManager.GetString("SendingEmailCampaignsWereNotSuccessfullyCompleted");
+                exc.InvariantMessage = PelneRexExceptions.Dyn.ResourceManager.GetString("SendingEmailCampaignsWereNotSuccessfullyCompleted", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata<DynPelneRexException>();
         }
@@ -439,7 +439,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Dyn.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = PelneRexExceptions.Dyn.ResourceManager.GetString("SendQueueRootFolderCanBeRetrieved");
+                exc.InvariantMessage = PelneRexExceptions.Dyn.ResourceManager.GetString("SendQueueRootFolderCanBeRetrieved", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata<DynPelneRexException>();
         }
@@ -462,7 +462,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Dyn.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = PelneRexExceptions.Dyn.ResourceManager.GetString("UnsubscribeXHeader1ParameterIsMissing");
+                exc.InvariantMessage = PelneRexExceptions.Dyn.ResourceManager.GetString("UnsubscribeXHeader1ParameterIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata<DynPelneRexException>();
         }
@@ -483,7 +483,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Dyn.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = PelneRexExceptions.Dyn.ResourceManager.GetString("UnsubscribeXHeader2ParameterIsMissing");
+                exc.InvariantMessage = PelneRexExceptions.Dyn.ResourceManager.GetString("UnsubscribeXHeader2ParameterIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata<DynPelneRexException>();
         }
@@ -504,7 +504,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Dyn.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = PelneRexExceptions.Dyn.ResourceManager.GetString("UnsubscribeXHeader3ParameterIsMissing");
+                exc.InvariantMessage = PelneRexExceptions.Dyn.ResourceManager.GetString("UnsubscribeXHeader3ParameterIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata<DynPelneRexException>();
         }

@@ -66,7 +66,7 @@ namespace PelneRex.Plugins.Exceptions
               // must allow it to be null.
               if (!Globalization.UserExceptions.EDialog.Culture.IsInvariantUICulture())
               {
-                  ex.InvariantMessage = Globalization.UserExceptions.EDialog.ResourceManager.GetString("ColumnEVENTINFONotFoundInTheAccountConfiguration");
+                  ex.InvariantMessage = Globalization.UserExceptions.EDialog.ResourceManager.GetString("ColumnEVENTINFONotFoundInTheAccountConfiguration", System.Globalization.CultureInfo.InvariantCulture);
               }
                   
               return ex.AddMetadata<EDialogUserException>();
@@ -90,7 +90,7 @@ namespace PelneRex.Plugins.Exceptions
                 
               if (!Globalization.UserExceptions.EDialog.Culture.IsInvariantUICulture())
               {
-                  ex.InvariantMessage = Globalization.UserExceptions.EDialog.ResourceManager.GetString("FailedToExportTheSendDataSeeEDialogAccountForDetails");
+                  ex.InvariantMessage = Globalization.UserExceptions.EDialog.ResourceManager.GetString("FailedToExportTheSendDataSeeEDialogAccountForDetails", System.Globalization.CultureInfo.InvariantCulture);
               }
                   
               return ex.AddMetadata<EDialogUserException>();
@@ -114,7 +114,7 @@ namespace PelneRex.Plugins.Exceptions
                 
               if (!Globalization.UserExceptions.EDialog.Culture.IsInvariantUICulture())
               {
-                  ex.InvariantMessage = Globalization.UserExceptions.EDialog.ResourceManager.GetString("FailedToUploadTheFileSeeEDialogAccountForDetails");
+                  ex.InvariantMessage = Globalization.UserExceptions.EDialog.ResourceManager.GetString("FailedToUploadTheFileSeeEDialogAccountForDetails", System.Globalization.CultureInfo.InvariantCulture);
               }
                   
               return ex.AddMetadata<EDialogUserException>();

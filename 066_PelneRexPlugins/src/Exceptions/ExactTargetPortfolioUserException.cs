@@ -118,7 +118,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.ExactTargetPortfolio.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.ExactTargetPortfolio.ResourceManager.GetString("FileNotFound");
+                ex.InvariantMessage = UserExceptions.ExactTargetPortfolio.ResourceManager.GetString("FileNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<ExactTargetPortfolioUserException>();
         }
@@ -136,7 +136,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.ExactTargetPortfolio.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.ExactTargetPortfolio.ResourceManager.GetString("OnlyEmptyFoldersCanBeDeleted");
+                ex.InvariantMessage = UserExceptions.ExactTargetPortfolio.ResourceManager.GetString("OnlyEmptyFoldersCanBeDeleted", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<ExactTargetPortfolioUserException>();
         }

@@ -84,7 +84,7 @@ namespace PelneRex.Plugins.Exceptions
             // from it, so logs keep one common language.
             if (!PelneRexExceptions.GenericWebAdapter.Culture.IsInvariantUICulture())
             {
-                exceptionToReturn.InvariantMessage = PelneRexExceptions.GenericWebAdapter.ResourceManager.GetString("FailedToCreateANewGenericWebAdapterObject");
+                exceptionToReturn.InvariantMessage = PelneRexExceptions.GenericWebAdapter.ResourceManager.GetString("FailedToCreateANewGenericWebAdapterObject", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exceptionToReturn.AddMetadata();

@@ -84,7 +84,7 @@ namespace PelneRex.Plugins.Exceptions
             // message.
             if (!PelneRexExceptions.GoogleAds.Culture.IsInvariantUICulture())
             {
-                exceptionToReturn.InvariantMessage = PelneRexExceptions.GoogleAds.ResourceManager.GetString("FailedToCreateANewGoogleAdsCustomerMatchChannelObject");
+                exceptionToReturn.InvariantMessage = PelneRexExceptions.GoogleAds.ResourceManager.GetString("FailedToCreateANewGoogleAdsCustomerMatchChannelObject", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exceptionToReturn.AddMetadata();
@@ -109,7 +109,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.GoogleAds.Culture.IsInvariantUICulture())
             {
-                exceptionToReturn.InvariantMessage = PelneRexExceptions.GoogleAds.ResourceManager.GetString("FailedToCreateNewGoogleAdsAudienceList");
+                exceptionToReturn.InvariantMessage = PelneRexExceptions.GoogleAds.ResourceManager.GetString("FailedToCreateNewGoogleAdsAudienceList", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exceptionToReturn.AddMetadata();
@@ -137,7 +137,7 @@ namespace PelneRex.Plugins.Exceptions
             // invariant.
             if (!PelneRexExceptions.GoogleAds.Culture.IsInvariantUICulture())
             {
-                exceptionToReturn.InvariantMessage = PelneRexExceptions.GoogleAds.ResourceManager.GetString("ValueMustBeOfTypeCustomerMatchModeAndParameterIsString");
+                exceptionToReturn.InvariantMessage = PelneRexExceptions.GoogleAds.ResourceManager.GetString("ValueMustBeOfTypeCustomerMatchModeAndParameterIsString", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exceptionToReturn.AddMetadata();

@@ -70,7 +70,7 @@ namespace PelneRex.Plugins.Exceptions
             // can be compared across languages.
             if (!PelneRexExceptions.Greenplum.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Greenplum.ResourceManager.GetString("AggregateAttributeTableRequiresPrimaryKeyToBeConfigured");
+                result.InvariantMessage = PelneRexExceptions.Greenplum.ResourceManager.GetString("AggregateAttributeTableRequiresPrimaryKeyToBeConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<GreenplumPelneRexException>();    
         }

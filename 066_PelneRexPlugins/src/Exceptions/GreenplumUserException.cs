@@ -78,7 +78,7 @@ namespace PelneRex.Plugins.Exceptions
             // Otherwise InvariantMessage stays unset.
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Greenplum.Culture))
             {
-                userException.InvariantMessage = UserExceptions.Greenplum.ResourceManager.GetString("AttributeAggregateJoinNotFound");
+                userException.InvariantMessage = UserExceptions.Greenplum.ResourceManager.GetString("AttributeAggregateJoinNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }
@@ -96,7 +96,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Greenplum.Culture))
             {
-                userException.InvariantMessage = UserExceptions.Greenplum.ResourceManager.GetString("DatePartIsNotSupported");
+                userException.InvariantMessage = UserExceptions.Greenplum.ResourceManager.GetString("DatePartIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }
@@ -114,7 +114,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Greenplum.Culture))
             {
-                userException.InvariantMessage = UserExceptions.Greenplum.ResourceManager.GetString("ResolutionLevelNotFound");
+                userException.InvariantMessage = UserExceptions.Greenplum.ResourceManager.GetString("ResolutionLevelNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }

@@ -72,7 +72,7 @@ namespace PelneRex.Plugins.Exceptions
                         };
             if (!PelneRexExceptions.Hive.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Hive.ResourceManager.GetString("AggregateAttributeTableRequiresAPrimaryKeyToBeConfigured");
+                result.InvariantMessage = PelneRexExceptions.Hive.ResourceManager.GetString("AggregateAttributeTableRequiresAPrimaryKeyToBeConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<HivePelneRexException>();    
         }
@@ -97,7 +97,7 @@ namespace PelneRex.Plugins.Exceptions
             // resources when no culture is passed.
             if (!PelneRexExceptions.Hive.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Hive.ResourceManager.GetString("BulkInsertIsNotSupported");
+                result.InvariantMessage = PelneRexExceptions.Hive.ResourceManager.GetString("BulkInsertIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<HivePelneRexException>();    
         }
@@ -118,7 +118,7 @@ namespace PelneRex.Plugins.Exceptions
                         };
             if (!PelneRexExceptions.Hive.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Hive.ResourceManager.GetString("DatabaseTransactionIsNotSupported");
+                result.InvariantMessage = PelneRexExceptions.Hive.ResourceManager.GetString("DatabaseTransactionIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<HivePelneRexException>();    
         }
@@ -138,7 +138,7 @@ namespace PelneRex.Plugins.Exceptions
                         };
             if (!PelneRexExceptions.Hive.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Hive.ResourceManager.GetString("EitherIDENTITYOrSEQUENCEIsNotSupported");
+                result.InvariantMessage = PelneRexExceptions.Hive.ResourceManager.GetString("EitherIDENTITYOrSEQUENCEIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<HivePelneRexException>();    
         }
@@ -158,7 +158,7 @@ namespace PelneRex.Plugins.Exceptions
                         };
             if (!PelneRexExceptions.Hive.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Hive.ResourceManager.GetString("NoEndCommandMarkerFoundInTheQuery");
+                result.InvariantMessage = PelneRexExceptions.Hive.ResourceManager.GetString("NoEndCommandMarkerFoundInTheQuery", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<HivePelneRexException>();    
         }
@@ -203,7 +203,7 @@ namespace PelneRex.Plugins.Exceptions
             // The invariant copy is skipped when the culture is already invariant.
             if (!PelneRexExceptions.Hive.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Hive.ResourceManager.GetString("ODBCCommandIsRequired");
+                result.InvariantMessage = PelneRexExceptions.Hive.ResourceManager.GetString("ODBCCommandIsRequired", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<HivePelneRexException>();    
         }

@@ -67,7 +67,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Hive.Culture))
             {
-                userException.InvariantMessage = UserExceptions.Hive.ResourceManager.GetString("AttributeAggregateJoinNotFound");
+                userException.InvariantMessage = UserExceptions.Hive.ResourceManager.GetString("AttributeAggregateJoinNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }
@@ -92,7 +92,7 @@ namespace PelneRex.Plugins.Exceptions
             // attached.
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Hive.Culture))
             {
-                userException.InvariantMessage = UserExceptions.Hive.ResourceManager.GetString("CannotOutputDataSampleToSameTableAsTheResolutionTable");
+                userException.InvariantMessage = UserExceptions.Hive.ResourceManager.GetString("CannotOutputDataSampleToSameTableAsTheResolutionTable", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }
@@ -114,7 +114,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Hive.Culture))
             {
-                userException.InvariantMessage = UserExceptions.Hive.ResourceManager.GetString("QueryGeneratedInTheContextOfExcludeIsNotYetSupportedInHive");
+                userException.InvariantMessage = UserExceptions.Hive.ResourceManager.GetString("QueryGeneratedInTheContextOfExcludeIsNotYetSupportedInHive", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }
@@ -134,7 +134,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // GetString runs without an explicit culture here. The lookup goes through the
                 // ResourceManager's own culture fallback.
-                userException.InvariantMessage = UserExceptions.Hive.ResourceManager.GetString("ThisAttributeComparisonIsNotCurrentlySupported");
+                userException.InvariantMessage = UserExceptions.Hive.ResourceManager.GetString("ThisAttributeComparisonIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }

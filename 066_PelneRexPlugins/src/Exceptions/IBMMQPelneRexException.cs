@@ -73,7 +73,7 @@ namespace PelneRex.Plugins.Exceptions
             // invariant.
             if (!PelneRexExceptions.IBMMQ.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.IBMMQ.ResourceManager.GetString("FailedToCreateNewIBMMQConnectorObject");
+                result.InvariantMessage = PelneRexExceptions.IBMMQ.ResourceManager.GetString("FailedToCreateNewIBMMQConnectorObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<IBMMQPelneRexException>();    
         }

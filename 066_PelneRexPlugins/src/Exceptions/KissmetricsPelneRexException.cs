@@ -109,7 +109,7 @@ namespace PelneRex.Plugins.Exceptions
             // unset.
             if (!PelneRexExceptions.Kissmetrics.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = PelneRexExceptions.Kissmetrics.ResourceManager.GetString("FailedToCreateANewKissmetricsAdapterObject");
+                exc.InvariantMessage = PelneRexExceptions.Kissmetrics.ResourceManager.GetString("FailedToCreateANewKissmetricsAdapterObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             // AddMetadata runs last so that it sees the code and resource values assigned above.
@@ -135,7 +135,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!PelneRexExceptions.Kissmetrics.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = PelneRexExceptions.Kissmetrics.ResourceManager.GetString("FailedToExtractGetAccountsResponse");
+                exc.InvariantMessage = PelneRexExceptions.Kissmetrics.ResourceManager.GetString("FailedToExtractGetAccountsResponse", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return exc.AddMetadata<KissmetricsPelneRexException>();
@@ -162,7 +162,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!PelneRexExceptions.Kissmetrics.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = PelneRexExceptions.Kissmetrics.ResourceManager.GetString("FailedToExtractGetMetricsBySegmentResultResponse");
+                exc.InvariantMessage = PelneRexExceptions.Kissmetrics.ResourceManager.GetString("FailedToExtractGetMetricsBySegmentResultResponse", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return exc.AddMetadata<KissmetricsPelneRexException>();
@@ -187,7 +187,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!PelneRexExceptions.Kissmetrics.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = PelneRexExceptions.Kissmetrics.ResourceManager.GetString("FailedToExtractGetMetricsResponse");
+                exc.InvariantMessage = PelneRexExceptions.Kissmetrics.ResourceManager.GetString("FailedToExtractGetMetricsResponse", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return exc.AddMetadata<KissmetricsPelneRexException>();
@@ -212,7 +212,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!PelneRexExceptions.Kissmetrics.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = PelneRexExceptions.Kissmetrics.ResourceManager.GetString("FailedToExtractGetPropertiesResponse");
+                exc.InvariantMessage = PelneRexExceptions.Kissmetrics.ResourceManager.GetString("FailedToExtractGetPropertiesResponse", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return exc.AddMetadata<KissmetricsPelneRexException>();
@@ -237,7 +237,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!PelneRexExceptions.Kissmetrics.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = PelneRexExceptions.Kissmetrics.ResourceManager.GetString("FailedToExtractGetQueryStatusResponse");
+                exc.InvariantMessage = PelneRexExceptions.Kissmetrics.ResourceManager.GetString("FailedToExtractGetQueryStatusResponse", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return exc.AddMetadata<KissmetricsPelneRexException>();
@@ -262,7 +262,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!PelneRexExceptions.Kissmetrics.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = PelneRexExceptions.Kissmetrics.ResourceManager.GetString("FailedToExtractRunQueryMetricsBySegmentResponse");
+                exc.InvariantMessage = PelneRexExceptions.Kissmetrics.ResourceManager.GetString("FailedToExtractRunQueryMetricsBySegmentResponse", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return exc.AddMetadata<KissmetricsPelneRexException>();
@@ -287,7 +287,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!PelneRexExceptions.Kissmetrics.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = PelneRexExceptions.Kissmetrics.ResourceManager.GetString("FailedToGetProperties");
+                exc.InvariantMessage = PelneRexExceptions.Kissmetrics.ResourceManager.GetString("FailedToGetProperties", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return exc.AddMetadata<KissmetricsPelneRexException>();
@@ -312,7 +312,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!PelneRexExceptions.Kissmetrics.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = PelneRexExceptions.Kissmetrics.ResourceManager.GetString("QueryStatusUrlIsEmpty");
+                exc.InvariantMessage = PelneRexExceptions.Kissmetrics.ResourceManager.GetString("QueryStatusUrlIsEmpty", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return exc.AddMetadata<KissmetricsPelneRexException>();

@@ -101,7 +101,7 @@ namespace PelneRex.Plugins.Exceptions
             // Message would already hold that text.
             if (!PelneRexExceptions.Linkedin.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = PelneRexExceptions.Linkedin.ResourceManager.GetString("FailedToCreateANewLinkedInCallChannelObject");
+                exc.InvariantMessage = PelneRexExceptions.Linkedin.ResourceManager.GetString("FailedToCreateANewLinkedInCallChannelObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             // AddMetadata runs last so that it sees the resource identity assigned above.
@@ -127,7 +127,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!PelneRexExceptions.Linkedin.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = PelneRexExceptions.Linkedin.ResourceManager.GetString("FailedToRetrieveTheAuthenticationURLForTheLinkedInChannel");
+                exc.InvariantMessage = PelneRexExceptions.Linkedin.ResourceManager.GetString("FailedToRetrieveTheAuthenticationURLForTheLinkedInChannel", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return exc.AddMetadata<LinkedinPelneRexException>();
@@ -152,7 +152,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!PelneRexExceptions.Linkedin.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = PelneRexExceptions.Linkedin.ResourceManager.GetString("FailedToShareStatusInLinkedIn");
+                exc.InvariantMessage = PelneRexExceptions.Linkedin.ResourceManager.GetString("FailedToShareStatusInLinkedIn", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return exc.AddMetadata<LinkedinPelneRexException>();
@@ -177,7 +177,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!PelneRexExceptions.Linkedin.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = PelneRexExceptions.Linkedin.ResourceManager.GetString("LinkedInAuthenticationWasNotSuccessful");
+                exc.InvariantMessage = PelneRexExceptions.Linkedin.ResourceManager.GetString("LinkedInAuthenticationWasNotSuccessful", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return exc.AddMetadata<LinkedinPelneRexException>();
@@ -202,7 +202,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!PelneRexExceptions.Linkedin.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = PelneRexExceptions.Linkedin.ResourceManager.GetString("LinkedInTemplateIsNotOfTheCorrectType");
+                exc.InvariantMessage = PelneRexExceptions.Linkedin.ResourceManager.GetString("LinkedInTemplateIsNotOfTheCorrectType", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return exc.AddMetadata<LinkedinPelneRexException>();
@@ -229,7 +229,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!PelneRexExceptions.Linkedin.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = PelneRexExceptions.Linkedin.ResourceManager.GetString("PrivacyOfTheLinkedInPostIsInvalid");
+                exc.InvariantMessage = PelneRexExceptions.Linkedin.ResourceManager.GetString("PrivacyOfTheLinkedInPostIsInvalid", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return exc.AddMetadata<LinkedinPelneRexException>();

@@ -70,7 +70,7 @@ namespace PelneRex.Plugins.Exceptions
             // default.
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Linkedin.Culture))
             {
-                userException.InvariantMessage = UserExceptions.Linkedin.ResourceManager.GetString("FailedToRetrieveTheAuthenticationUrlForTheLinkedInChannel");
+                userException.InvariantMessage = UserExceptions.Linkedin.ResourceManager.GetString("FailedToRetrieveTheAuthenticationUrlForTheLinkedInChannel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }
@@ -91,7 +91,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Linkedin.Culture))
             {
-                userException.InvariantMessage = UserExceptions.Linkedin.ResourceManager.GetString("LinkedInTemplateIsNotProvided");
+                userException.InvariantMessage = UserExceptions.Linkedin.ResourceManager.GetString("LinkedInTemplateIsNotProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }
@@ -113,7 +113,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Linkedin.Culture))
             {
-                userException.InvariantMessage = UserExceptions.Linkedin.ResourceManager.GetString("PleaseEnterThePinProvidedByLinkedIn");
+                userException.InvariantMessage = UserExceptions.Linkedin.ResourceManager.GetString("PleaseEnterThePinProvidedByLinkedIn", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }

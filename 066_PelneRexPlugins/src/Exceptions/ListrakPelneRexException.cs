@@ -179,7 +179,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Listrak.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.Listrak.ResourceManager.GetString("ChannelIsNullOrInvalid");
+                ex.InvariantMessage = PelneRexExceptions.Listrak.ResourceManager.GetString("ChannelIsNullOrInvalid", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -232,7 +232,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Listrak.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.Listrak.ResourceManager.GetString("FieldMappingWasNotCreated");
+                ex.InvariantMessage = PelneRexExceptions.Listrak.ResourceManager.GetString("FieldMappingWasNotCreated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -313,7 +313,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Listrak.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.Listrak.ResourceManager.GetString("NoMailMergeHasBeenGeneratedSendingWillBeTerminated");
+                ex.InvariantMessage = PelneRexExceptions.Listrak.ResourceManager.GetString("NoMailMergeHasBeenGeneratedSendingWillBeTerminated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }

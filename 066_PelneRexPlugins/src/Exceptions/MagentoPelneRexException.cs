@@ -108,7 +108,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!PelneRexExceptions.Magento.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.Magento.ResourceManager.GetString("DisallowedFileType");
+                exception.InvariantMessage = PelneRexExceptions.Magento.ResourceManager.GetString("DisallowedFileType", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -139,7 +139,7 @@ namespace PelneRex.Plugins.Exceptions
             // affect which message is chosen.
             if (!PelneRexExceptions.Magento.Culture.IsInvariantUICulture())
             {
-                exDotNet.InvariantMessage = PelneRexExceptions.Magento.ResourceManager.GetString("FailedToCreateANewMagentoConnectorObject");
+                exDotNet.InvariantMessage = PelneRexExceptions.Magento.ResourceManager.GetString("FailedToCreateANewMagentoConnectorObject", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exDotNet.AddMetadata();
@@ -161,7 +161,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!PelneRexExceptions.Magento.Culture.IsInvariantUICulture())
             {
-                exDotNet.InvariantMessage = PelneRexExceptions.Magento.ResourceManager.GetString("FailedToLoadFolderContents");
+                exDotNet.InvariantMessage = PelneRexExceptions.Magento.ResourceManager.GetString("FailedToLoadFolderContents", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exDotNet.AddMetadata();
@@ -183,7 +183,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!PelneRexExceptions.Magento.Culture.IsInvariantUICulture())
             {
-                exDotNet.InvariantMessage = PelneRexExceptions.Magento.ResourceManager.GetString("FailedToLoadRootFolder");
+                exDotNet.InvariantMessage = PelneRexExceptions.Magento.ResourceManager.GetString("FailedToLoadRootFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exDotNet.AddMetadata();
@@ -209,7 +209,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!PelneRexExceptions.Magento.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.Magento.ResourceManager.GetString("FailedToSearchFile");
+                exception.InvariantMessage = PelneRexExceptions.Magento.ResourceManager.GetString("FailedToSearchFile", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -235,7 +235,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!PelneRexExceptions.Magento.Culture.IsInvariantUICulture())
             {
-                exDotNet.InvariantMessage = PelneRexExceptions.Magento.ResourceManager.GetString("FailedToUploadFile");
+                exDotNet.InvariantMessage = PelneRexExceptions.Magento.ResourceManager.GetString("FailedToUploadFile", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exDotNet.AddMetadata();
@@ -261,7 +261,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!PelneRexExceptions.Magento.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.Magento.ResourceManager.GetString("FailedUploadFileFolderLongerExists");
+                exception.InvariantMessage = PelneRexExceptions.Magento.ResourceManager.GetString("FailedUploadFileFolderLongerExists", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -283,7 +283,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!PelneRexExceptions.Magento.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.Magento.ResourceManager.GetString("NoFolderExist");
+                exception.InvariantMessage = PelneRexExceptions.Magento.ResourceManager.GetString("NoFolderExist", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();

@@ -67,7 +67,7 @@ namespace PelneRex.Plugins.Exceptions
             // be renamed together.
             if (!UserExceptions.Magento.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Magento.ResourceManager.GetString("AccessDenied");
+                ex.InvariantMessage = UserExceptions.Magento.ResourceManager.GetString("AccessDenied", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -89,7 +89,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!UserExceptions.Magento.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Magento.ResourceManager.GetString("AccessDeniedInvalidSessionId");
+                ex.InvariantMessage = UserExceptions.Magento.ResourceManager.GetString("AccessDeniedInvalidSessionId", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -111,7 +111,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!UserExceptions.Magento.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Magento.ResourceManager.GetString("FailedToDownloadFile");
+                ex.InvariantMessage = UserExceptions.Magento.ResourceManager.GetString("FailedToDownloadFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }

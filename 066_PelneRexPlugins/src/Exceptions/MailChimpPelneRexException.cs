@@ -113,7 +113,7 @@ namespace PelneRex.Plugins.Exceptions
 																// string must match the resource name exactly; if it
 																// does not, `ResourceManager.GetString` returns
 																// null.
-																exception.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("AtLeastOneCampaignEmailMessageBodyIsRequired");
+																exception.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("AtLeastOneCampaignEmailMessageBodyIsRequired", System.Globalization.CultureInfo.InvariantCulture);
 															}
 
 															// `AddMetadata` is called after all properties are
@@ -136,7 +136,7 @@ namespace PelneRex.Plugins.Exceptions
 
 															if (!PelneRexExceptions.MailChimp.Culture.IsInvariantUICulture())
 															{
-																exception.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("AtLeastOneDataFieldOfEmailTypeMustBeConfigured");
+																exception.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("AtLeastOneDataFieldOfEmailTypeMustBeConfigured", System.Globalization.CultureInfo.InvariantCulture);
 															}
 
 															return exception.AddMetadata();
@@ -190,7 +190,7 @@ namespace PelneRex.Plugins.Exceptions
 
 															if (!PelneRexExceptions.MailChimp.Culture.IsInvariantUICulture())
 															{
-																exception.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("AudienceFilterNotFound");
+																exception.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("AudienceFilterNotFound", System.Globalization.CultureInfo.InvariantCulture);
 															}
 
 															return exception.AddMetadata();
@@ -210,7 +210,7 @@ namespace PelneRex.Plugins.Exceptions
 
 															if (!PelneRexExceptions.MailChimp.Culture.IsInvariantUICulture())
 															{
-																exception.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("BatchImportResultNotFound");
+																exception.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("BatchImportResultNotFound", System.Globalization.CultureInfo.InvariantCulture);
 															}
 
 															return exception.AddMetadata();
@@ -230,7 +230,7 @@ namespace PelneRex.Plugins.Exceptions
 
 															if (!PelneRexExceptions.MailChimp.Culture.IsInvariantUICulture())
 															{
-																exception.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("CampaignIdDoesNotExists");
+																exception.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("CampaignIdDoesNotExists", System.Globalization.CultureInfo.InvariantCulture);
 															}
 
 															return exception.AddMetadata();
@@ -250,7 +250,7 @@ namespace PelneRex.Plugins.Exceptions
 
 															if (!PelneRexExceptions.MailChimp.Culture.IsInvariantUICulture())
 															{
-																exception.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("CampaignListNotFound");
+																exception.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("CampaignListNotFound", System.Globalization.CultureInfo.InvariantCulture);
 															}
 
 															return exception.AddMetadata();
@@ -270,7 +270,7 @@ namespace PelneRex.Plugins.Exceptions
 
 															if (!PelneRexExceptions.MailChimp.Culture.IsInvariantUICulture())
 															{
-																exception.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("CampaignNotFound");
+																exception.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("CampaignNotFound", System.Globalization.CultureInfo.InvariantCulture);
 															}
 
 															return exception.AddMetadata();
@@ -290,7 +290,7 @@ namespace PelneRex.Plugins.Exceptions
 
 															if (!PelneRexExceptions.MailChimp.Culture.IsInvariantUICulture())
 															{
-																exception.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("CampaignStatDoesNotExists");
+																exception.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("CampaignStatDoesNotExists", System.Globalization.CultureInfo.InvariantCulture);
 															}
 
 															return exception.AddMetadata();
@@ -310,7 +310,7 @@ namespace PelneRex.Plugins.Exceptions
 
 															if (!PelneRexExceptions.MailChimp.Culture.IsInvariantUICulture())
 															{
-																exception.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("ChannelExecutionMergeFieldIsMissing");
+																exception.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("ChannelExecutionMergeFieldIsMissing", System.Globalization.CultureInfo.InvariantCulture);
 															}
 
 															return exception.AddMetadata();
@@ -340,7 +340,7 @@ namespace PelneRex.Plugins.Exceptions
 
 															if (!PelneRexExceptions.MailChimp.Culture.IsInvariantUICulture())
 															{
-																exception_.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("CouldNotEstablishSFTPFTPConnection");
+																exception_.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("CouldNotEstablishSFTPFTPConnection", System.Globalization.CultureInfo.InvariantCulture);
 															}
 
 															return exception_.AddMetadata();
@@ -404,7 +404,7 @@ namespace PelneRex.Plugins.Exceptions
 
 															if (!PelneRexExceptions.MailChimp.Culture.IsInvariantUICulture())
 															{
-																exception.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("EmailContentWithTableAssetsIsNotSupported");
+																exception.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("EmailContentWithTableAssetsIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
 															}
 
 															return exception.AddMetadata();
@@ -424,7 +424,7 @@ namespace PelneRex.Plugins.Exceptions
 
 															if (!PelneRexExceptions.MailChimp.Culture.IsInvariantUICulture())
 															{
-																exception.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("EmailOrPhoneDataFieldIsMissing");
+																exception.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("EmailOrPhoneDataFieldIsMissing", System.Globalization.CultureInfo.InvariantCulture);
 															}
 
 															return exception.AddMetadata();
@@ -444,7 +444,7 @@ namespace PelneRex.Plugins.Exceptions
 
 															if (!PelneRexExceptions.MailChimp.Culture.IsInvariantUICulture())
 															{
-																exception.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("EmailSubjectIsRequired");
+																exception.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("EmailSubjectIsRequired", System.Globalization.CultureInfo.InvariantCulture);
 															}
 
 															return exception.AddMetadata();
@@ -464,7 +464,7 @@ namespace PelneRex.Plugins.Exceptions
 
 															if (!PelneRexExceptions.MailChimp.Culture.IsInvariantUICulture())
 															{
-																exception.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("EmailTemplateImageNotFound");
+																exception.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("EmailTemplateImageNotFound", System.Globalization.CultureInfo.InvariantCulture);
 															}
 
 															return exception.AddMetadata();
@@ -492,7 +492,7 @@ namespace PelneRex.Plugins.Exceptions
 
 															if (!PelneRexExceptions.MailChimp.Culture.IsInvariantUICulture())
 															{
-																exception_.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("ErrorUploadingContacts");
+																exception_.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("ErrorUploadingContacts", System.Globalization.CultureInfo.InvariantCulture);
 															}
 
 															return exception_.AddMetadata();
@@ -512,7 +512,7 @@ namespace PelneRex.Plugins.Exceptions
 
 															if (!PelneRexExceptions.MailChimp.Culture.IsInvariantUICulture())
 															{
-																exception.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("ExportFileNotFound");
+																exception.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("ExportFileNotFound", System.Globalization.CultureInfo.InvariantCulture);
 															}
 
 															return exception.AddMetadata();
@@ -532,7 +532,7 @@ namespace PelneRex.Plugins.Exceptions
 
 															if (!PelneRexExceptions.MailChimp.Culture.IsInvariantUICulture())
 															{
-																exception.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("FailedToCreateCampaign");
+																exception.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("FailedToCreateCampaign", System.Globalization.CultureInfo.InvariantCulture);
 															}
 
 															return exception.AddMetadata();
@@ -552,7 +552,7 @@ namespace PelneRex.Plugins.Exceptions
 
 															if (!PelneRexExceptions.MailChimp.Culture.IsInvariantUICulture())
 															{
-																exception.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("FailedToCreateCampaignContent");
+																exception.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("FailedToCreateCampaignContent", System.Globalization.CultureInfo.InvariantCulture);
 															}
 
 															return exception.AddMetadata();
@@ -576,7 +576,7 @@ namespace PelneRex.Plugins.Exceptions
 
 															if (!PelneRexExceptions.MailChimp.Culture.IsInvariantUICulture())
 															{
-																exception.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("FailedToUploadContacts");
+																exception.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("FailedToUploadContacts", System.Globalization.CultureInfo.InvariantCulture);
 															}
 
 															return exception.AddMetadata();
@@ -596,7 +596,7 @@ namespace PelneRex.Plugins.Exceptions
 
 															if (!PelneRexExceptions.MailChimp.Culture.IsInvariantUICulture())
 															{
-																exception.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("FailedToUploadImageAsset");
+																exception.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("FailedToUploadImageAsset", System.Globalization.CultureInfo.InvariantCulture);
 															}
 
 															return exception.AddMetadata();
@@ -636,7 +636,7 @@ namespace PelneRex.Plugins.Exceptions
 
 															if (!PelneRexExceptions.MailChimp.Culture.IsInvariantUICulture())
 															{
-																exception.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("ImageStreamIsNull");
+																exception.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("ImageStreamIsNull", System.Globalization.CultureInfo.InvariantCulture);
 															}
 
 															return exception.AddMetadata();
@@ -656,7 +656,7 @@ namespace PelneRex.Plugins.Exceptions
 
 															if (!PelneRexExceptions.MailChimp.Culture.IsInvariantUICulture())
 															{
-																exception.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("InvalidMailChimpCredentials");
+																exception.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("InvalidMailChimpCredentials", System.Globalization.CultureInfo.InvariantCulture);
 															}
 
 															return exception.AddMetadata();
@@ -716,7 +716,7 @@ namespace PelneRex.Plugins.Exceptions
 
 															if (!PelneRexExceptions.MailChimp.Culture.IsInvariantUICulture())
 															{
-																exception.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("ListMergeFieldsCouldNotBeRetrieved");
+																exception.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("ListMergeFieldsCouldNotBeRetrieved", System.Globalization.CultureInfo.InvariantCulture);
 															}
 
 															return exception.AddMetadata();
@@ -736,7 +736,7 @@ namespace PelneRex.Plugins.Exceptions
 
 															if (!PelneRexExceptions.MailChimp.Culture.IsInvariantUICulture())
 															{
-																exception.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("NoEmailBodyHasBeenGenerated");
+																exception.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("NoEmailBodyHasBeenGenerated", System.Globalization.CultureInfo.InvariantCulture);
 															}
 
 															return exception.AddMetadata();
@@ -756,7 +756,7 @@ namespace PelneRex.Plugins.Exceptions
 
 															if (!PelneRexExceptions.MailChimp.Culture.IsInvariantUICulture())
 															{
-																exception.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("NoRecordsWereImportedSuccessfully");
+																exception.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("NoRecordsWereImportedSuccessfully", System.Globalization.CultureInfo.InvariantCulture);
 															}
 
 															return exception.AddMetadata();
@@ -776,7 +776,7 @@ namespace PelneRex.Plugins.Exceptions
 
 															if (!PelneRexExceptions.MailChimp.Culture.IsInvariantUICulture())
 															{
-																exception.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("NoTriggeredCampaignsHaveBeenGenerated");
+																exception.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("NoTriggeredCampaignsHaveBeenGenerated", System.Globalization.CultureInfo.InvariantCulture);
 															}
 
 															return exception.AddMetadata();
@@ -874,7 +874,7 @@ namespace PelneRex.Plugins.Exceptions
 
 															if (!PelneRexExceptions.MailChimp.Culture.IsInvariantUICulture())
 															{
-																exception_.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("SFTPFTPErrorFailedToDownloadFile");
+																exception_.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("SFTPFTPErrorFailedToDownloadFile", System.Globalization.CultureInfo.InvariantCulture);
 															}
 
 															return exception_.AddMetadata();
@@ -924,7 +924,7 @@ namespace PelneRex.Plugins.Exceptions
 
 															if (!PelneRexExceptions.MailChimp.Culture.IsInvariantUICulture())
 															{
-																exception.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("ThereAreNoAvailableContactsExecutionWillBeCancelled");
+																exception.InvariantMessage = PelneRexExceptions.MailChimp.ResourceManager.GetString("ThereAreNoAvailableContactsExecutionWillBeCancelled", System.Globalization.CultureInfo.InvariantCulture);
 															}
 
 															return exception.AddMetadata();

@@ -66,7 +66,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!UserExceptions.MailChimp.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.MailChimp.ResourceManager.GetString("PropertyMapIsNotProvided");
+                ex.InvariantMessage = UserExceptions.MailChimp.ResourceManager.GetString("PropertyMapIsNotProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }

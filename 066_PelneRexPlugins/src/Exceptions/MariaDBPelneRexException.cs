@@ -84,7 +84,7 @@ public static MariaDBPelneRexException NoAttributeKeyValueIsSpecified()
     // holds it and InvariantMessage stays unset.
     if (!PelneRexExceptions.MariaDB.Culture.IsInvariantUICulture())
     {
-        result.InvariantMessage = PelneRexExceptions.MariaDB.ResourceManager.GetString("NoAttributeKeyValueIsSpecified");
+        result.InvariantMessage = PelneRexExceptions.MariaDB.ResourceManager.GetString("NoAttributeKeyValueIsSpecified", System.Globalization.CultureInfo.InvariantCulture);
     }
     return result.AddMetadata<MariaDBPelneRexException>();
 }
@@ -103,7 +103,7 @@ public static MariaDBPelneRexException NoMapColumnIsSpecified()
     };
     if (!PelneRexExceptions.MariaDB.Culture.IsInvariantUICulture())
     {
-        result.InvariantMessage = PelneRexExceptions.MariaDB.ResourceManager.GetString("NoMapColumnIsSpecified");
+        result.InvariantMessage = PelneRexExceptions.MariaDB.ResourceManager.GetString("NoMapColumnIsSpecified", System.Globalization.CultureInfo.InvariantCulture);
     }
     return result.AddMetadata<MariaDBPelneRexException>();
 }

@@ -91,7 +91,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!UserExceptions.MariaDB.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.MariaDB.ResourceManager.GetString("ForMariaDBMapAttributesMustBeBasedOnStringColumnsContainingValidJSON");
+                ex.InvariantMessage = UserExceptions.MariaDB.ResourceManager.GetString("ForMariaDBMapAttributesMustBeBasedOnStringColumnsContainingValidJSON", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -137,7 +137,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!UserExceptions.MariaDB.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.MariaDB.ResourceManager.GetString("UnknownDatePart");
+                ex.InvariantMessage = UserExceptions.MariaDB.ResourceManager.GetString("UnknownDatePart", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }

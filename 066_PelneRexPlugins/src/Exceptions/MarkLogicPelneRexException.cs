@@ -78,7 +78,7 @@ public static MarkLogicPelneRexException AlterColumnIsNotSupported()
     // get a single common language.
     if (!PelneRexExceptions.MarkLogic.Culture.IsInvariantUICulture())
     {
-        result.InvariantMessage = PelneRexExceptions.MarkLogic.ResourceManager.GetString("AlterColumnIsNotSupported");
+        result.InvariantMessage = PelneRexExceptions.MarkLogic.ResourceManager.GetString("AlterColumnIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
     }
     return result.AddMetadata<MarkLogicPelneRexException>();
 }
@@ -97,7 +97,7 @@ public static MarkLogicPelneRexException IdentityFunctionIsNotSupported()
     };
     if (!PelneRexExceptions.MarkLogic.Culture.IsInvariantUICulture())
     {
-        result.InvariantMessage = PelneRexExceptions.MarkLogic.ResourceManager.GetString("IdentityFunctionIsNotSupported");
+        result.InvariantMessage = PelneRexExceptions.MarkLogic.ResourceManager.GetString("IdentityFunctionIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
     }
     return result.AddMetadata<MarkLogicPelneRexException>();
 }

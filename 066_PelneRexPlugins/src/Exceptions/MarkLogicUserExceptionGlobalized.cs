@@ -28,7 +28,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // ResourceManager.GetString without a culture resolves against the current UI
                 // culture, so the invariant text depends on that culture differing from Culture.
-                e.InvariantMessage = Globalization.UserExceptions.MarkLogic.ResourceManager.GetString("AttributeComparisonIsNotCurrentlySupported");
+                e.InvariantMessage = Globalization.UserExceptions.MarkLogic.ResourceManager.GetString("AttributeComparisonIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<MarkLogicUserException>();
         }
@@ -64,7 +64,7 @@ namespace PelneRex.Plugins.Exceptions
             e.ResourceGroupName = "Plugins";
             if (!Globalization.UserExceptions.MarkLogic.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = Globalization.UserExceptions.MarkLogic.ResourceManager.GetString("ExportTemplateWithSortingAttributesIsNotYetSupported");
+                e.InvariantMessage = Globalization.UserExceptions.MarkLogic.ResourceManager.GetString("ExportTemplateWithSortingAttributesIsNotYetSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<MarkLogicUserException>();
         }

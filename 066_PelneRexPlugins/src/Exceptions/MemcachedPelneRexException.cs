@@ -75,7 +75,7 @@ public static MemcachedPelneRexException UnableToLocateNode()
     // already holds that text.
     if (!PelneRexExceptions.Memcached.Culture.IsInvariantUICulture())
     {
-        result.InvariantMessage = PelneRexExceptions.Memcached.ResourceManager.GetString("UnableToLocateNode");
+        result.InvariantMessage = PelneRexExceptions.Memcached.ResourceManager.GetString("UnableToLocateNode", System.Globalization.CultureInfo.InvariantCulture);
     }
     return result.AddMetadata<MemcachedPelneRexException>();
 }

@@ -76,7 +76,7 @@ public static MessentePelneRexException FailedToCreateANewMessenteChannelObject(
     // Only the message text gets an invariant copy; the inner exception is carried over unchanged.
     if (!PelneRexExceptions.Messente.Culture.IsInvariantUICulture())
     {
-        result.InvariantMessage = PelneRexExceptions.Messente.ResourceManager.GetString("FailedToCreateANewMessenteChannelObject");
+        result.InvariantMessage = PelneRexExceptions.Messente.ResourceManager.GetString("FailedToCreateANewMessenteChannelObject", System.Globalization.CultureInfo.InvariantCulture);
     }
     return result.AddMetadata<MessentePelneRexException>();
 }
@@ -95,7 +95,7 @@ public static MessentePelneRexException NoMailMergeHasBeenGeneratedSendingWillBe
     };
     if (!PelneRexExceptions.Messente.Culture.IsInvariantUICulture())
     {
-        result.InvariantMessage = PelneRexExceptions.Messente.ResourceManager.GetString("NoMailMergeHasBeenGeneratedSendingWillBeTerminated");
+        result.InvariantMessage = PelneRexExceptions.Messente.ResourceManager.GetString("NoMailMergeHasBeenGeneratedSendingWillBeTerminated", System.Globalization.CultureInfo.InvariantCulture);
     }
     return result.AddMetadata<MessentePelneRexException>();
 }
@@ -114,7 +114,7 @@ public static MessentePelneRexException OfferContentIDIsMissingUploadingWillBeTe
     };
     if (!PelneRexExceptions.Messente.Culture.IsInvariantUICulture())
     {
-        result.InvariantMessage = PelneRexExceptions.Messente.ResourceManager.GetString("OfferContentIDIsMissingUploadingWillBeTerminated");
+        result.InvariantMessage = PelneRexExceptions.Messente.ResourceManager.GetString("OfferContentIDIsMissingUploadingWillBeTerminated", System.Globalization.CultureInfo.InvariantCulture);
     }
     return result.AddMetadata<MessentePelneRexException>();
 }
@@ -163,7 +163,7 @@ public static MessentePelneRexException UploadQueueRootFolderCannotBeRetrieved(E
     };
     if (!PelneRexExceptions.Messente.Culture.IsInvariantUICulture())
     {
-        result.InvariantMessage = PelneRexExceptions.Messente.ResourceManager.GetString("UploadQueueRootFolderCannotBeRetrieved");
+        result.InvariantMessage = PelneRexExceptions.Messente.ResourceManager.GetString("UploadQueueRootFolderCannotBeRetrieved", System.Globalization.CultureInfo.InvariantCulture);
     }
     // AddMetadata is applied last, so it records the final code and key, and also the inner
     // exception set by the constructor.

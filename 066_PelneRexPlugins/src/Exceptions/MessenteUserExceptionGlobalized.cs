@@ -20,7 +20,7 @@ namespace PelneRex.Plugins.Exceptions
             // InvariantMessage unset.
             if (!Globalization.UserExceptions.Messente.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = Globalization.UserExceptions.Messente.ResourceManager.GetString("MessageLengthExceeded");
+                e.InvariantMessage = Globalization.UserExceptions.Messente.ResourceManager.GetString("MessageLengthExceeded", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<MessenteUserException>();
         }
@@ -40,7 +40,7 @@ namespace PelneRex.Plugins.Exceptions
             e.ResourceGroupName = "Plugins";
             if (!Globalization.UserExceptions.Messente.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = Globalization.UserExceptions.Messente.ResourceManager.GetString("SMSMessageFailedValidationCheck");
+                e.InvariantMessage = Globalization.UserExceptions.Messente.ResourceManager.GetString("SMSMessageFailedValidationCheck", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<MessenteUserException>();
         }

@@ -101,7 +101,7 @@ namespace PelneRex.Plugins.Exceptions
                 // GetString with no culture argument reads the current UI culture, not the Culture
                 // property of the resource class. The copy is only truly invariant when the
                 // current UI culture resolves to the invariant resources.
-                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("AccessIsDenied");
+                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("AccessIsDenied", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -117,7 +117,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("ActionFailed");
+                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("ActionFailed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -133,7 +133,7 @@ namespace PelneRex.Plugins.Exceptions
             exception0.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("AnErrorAsOccurredDuringDataSynchronizations");
+                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("AnErrorAsOccurredDuringDataSynchronizations", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception0.AddMetadata();
         }
@@ -149,7 +149,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("AreNoExportedBatchAvailable");
+                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("AreNoExportedBatchAvailable", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -165,7 +165,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("AuthenticationWasNotSuccessful");
+                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("AuthenticationWasNotSuccessful", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -186,7 +186,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("CampaignStatusNameWasNotProvided");
+                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("CampaignStatusNameWasNotProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -202,7 +202,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("CampaignWasNotFound");
+                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("CampaignWasNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -218,7 +218,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("ChannelIsNullOrInvalid");
+                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("ChannelIsNullOrInvalid", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -234,7 +234,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("ColumnNameNotFound");
+                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("ColumnNameNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -293,7 +293,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("EntityNameWasNotProvided");
+                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("EntityNameWasNotProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -309,7 +309,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("ExportedBatchResultWasNotProvided");
+                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("ExportedBatchResultWasNotProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -343,7 +343,7 @@ namespace PelneRex.Plugins.Exceptions
             exception0.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FailedToCreateDataFieldMappings");
+                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FailedToCreateDataFieldMappings", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception0.AddMetadata();
         }
@@ -359,7 +359,7 @@ namespace PelneRex.Plugins.Exceptions
             exception0.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FailedToCreateImportFile");
+                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FailedToCreateImportFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception0.AddMetadata();
         }
@@ -375,7 +375,7 @@ namespace PelneRex.Plugins.Exceptions
             exception0.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FailedToCreateImportMap");
+                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FailedToCreateImportMap", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception0.AddMetadata();
         }
@@ -391,7 +391,7 @@ namespace PelneRex.Plugins.Exceptions
             exception0.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FailedToExportCampaignMembers");
+                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FailedToExportCampaignMembers", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception0.AddMetadata();
         }
@@ -407,7 +407,7 @@ namespace PelneRex.Plugins.Exceptions
             exception0.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FailedToInitializeCSVExportBaseDirectory");
+                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FailedToInitializeCSVExportBaseDirectory", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception0.AddMetadata();
         }
@@ -423,7 +423,7 @@ namespace PelneRex.Plugins.Exceptions
             exception0.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FailedToRetrieveCampaign");
+                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FailedToRetrieveCampaign", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception0.AddMetadata();
         }
@@ -439,7 +439,7 @@ namespace PelneRex.Plugins.Exceptions
             exception0.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FailedToRetrieveCampaigns");
+                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FailedToRetrieveCampaigns", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception0.AddMetadata();
         }
@@ -455,7 +455,7 @@ namespace PelneRex.Plugins.Exceptions
             exception0.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FailedToRetrieveCampaignStatus");
+                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FailedToRetrieveCampaignStatus", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception0.AddMetadata();
         }
@@ -471,7 +471,7 @@ namespace PelneRex.Plugins.Exceptions
             exception0.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FailedToRetrieveDataFieldMappings");
+                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FailedToRetrieveDataFieldMappings", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception0.AddMetadata();
         }
@@ -491,7 +491,7 @@ namespace PelneRex.Plugins.Exceptions
             exception0.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FailedToRetrieveLeadStates");
+                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FailedToRetrieveLeadStates", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception0.AddMetadata();
         }
@@ -511,7 +511,7 @@ namespace PelneRex.Plugins.Exceptions
             exception0.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FailedToRetrieveLeadStatus");
+                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FailedToRetrieveLeadStatus", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception0.AddMetadata();
         }
@@ -527,7 +527,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FailedToUploadCampaign");
+                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FailedToUploadCampaign", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -543,7 +543,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FieldNameWasNotProvided");
+                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FieldNameWasNotProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -575,7 +575,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("LeadsourceNameWasNotProvided");
+                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("LeadsourceNameWasNotProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -591,7 +591,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("LeadStatusNameWasNotProvided");
+                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("LeadStatusNameWasNotProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -607,7 +607,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("LogicalFieldNameWasNotProvided");
+                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("LogicalFieldNameWasNotProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -639,7 +639,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("MissingCSVFile");
+                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("MissingCSVFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -655,7 +655,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("MissingExportedCSVHeaders");
+                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("MissingExportedCSVHeaders", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -671,7 +671,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("NeitherSourceNorDataWarehouseInstanceIsMissing");
+                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("NeitherSourceNorDataWarehouseInstanceIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -687,7 +687,7 @@ namespace PelneRex.Plugins.Exceptions
             exception0.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("NewPicklistItemWasNotSuccessfullyCreatedFailedToGenerateCSVExportFile");
+                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("NewPicklistItemWasNotSuccessfullyCreatedFailedToGenerateCSVExportFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception0.AddMetadata();
         }
@@ -703,7 +703,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("NoCampaignStatusHasBeenConfiguredForSelectedChannel");
+                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("NoCampaignStatusHasBeenConfiguredForSelectedChannel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -719,7 +719,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("NoFieldDisplayNameHasBeenProvided");
+                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("NoFieldDisplayNameHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -735,7 +735,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("NoFieldNameHasBeenProvided");
+                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("NoFieldNameHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -751,7 +751,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("NoHeadersFoundInCSVFile");
+                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("NoHeadersFoundInCSVFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -767,7 +767,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("NoOutputHasBeenGeneratedFurtherExecutionsCannotBePerformed");
+                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("NoOutputHasBeenGeneratedFurtherExecutionsCannotBePerformed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -783,7 +783,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("PicklistNameWasNotProvided");
+                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("PicklistNameWasNotProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -799,7 +799,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("ProcessFailed");
+                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("ProcessFailed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -815,7 +815,7 @@ namespace PelneRex.Plugins.Exceptions
             exception0.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("SomeHeadersInCSVAgainstSourceAreMissing");
+                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("SomeHeadersInCSVAgainstSourceAreMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception0.AddMetadata();
         }

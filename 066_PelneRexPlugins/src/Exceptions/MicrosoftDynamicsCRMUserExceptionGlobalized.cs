@@ -49,7 +49,7 @@ namespace PelneRex.Plugins.Exceptions
             e.ResourceGroupName = "Plugins";
             if (!Globalization.UserExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = Globalization.UserExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("CampaignStatusesWereNotRetrievedSuccessfullyPleaseSeeErrorLogForMoreDetailsOfError");
+                e.InvariantMessage = Globalization.UserExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("CampaignStatusesWereNotRetrievedSuccessfullyPleaseSeeErrorLogForMoreDetailsOfError", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<MicrosoftDynamicsCRMUserException>();
         }
@@ -84,7 +84,7 @@ namespace PelneRex.Plugins.Exceptions
             e.ResourceGroupName = "Plugins";
             if (!Globalization.UserExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = Globalization.UserExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("DataFieldsWereNotSuccessfullyRetrievedPleaseSeeErrorLogForMoreDetailsOfError");
+                e.InvariantMessage = Globalization.UserExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("DataFieldsWereNotSuccessfullyRetrievedPleaseSeeErrorLogForMoreDetailsOfError", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<MicrosoftDynamicsCRMUserException>();
         }
@@ -103,7 +103,7 @@ namespace PelneRex.Plugins.Exceptions
             e.ResourceGroupName = "Plugins";
             if (!Globalization.UserExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = Globalization.UserExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("NoSelectedCampaignStatus");
+                e.InvariantMessage = Globalization.UserExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("NoSelectedCampaignStatus", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<MicrosoftDynamicsCRMUserException>();
         }
@@ -119,7 +119,7 @@ namespace PelneRex.Plugins.Exceptions
             e.ResourceGroupName = "Plugins";
             if (!Globalization.UserExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = Globalization.UserExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("SelectedChannelForThisOfferIsEitherInvalidOrDeleted");
+                e.InvariantMessage = Globalization.UserExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("SelectedChannelForThisOfferIsEitherInvalidOrDeleted", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<MicrosoftDynamicsCRMUserException>();
         }
@@ -158,7 +158,7 @@ namespace PelneRex.Plugins.Exceptions
             e.ResourceGroupName = "Plugins";
             if (!Globalization.UserExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = Globalization.UserExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("TableAssetSAreNotSupportedForMicrosoftDynamicsCRMOffer");
+                e.InvariantMessage = Globalization.UserExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("TableAssetSAreNotSupportedForMicrosoftDynamicsCRMOffer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<MicrosoftDynamicsCRMUserException>();
         }

@@ -138,7 +138,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // With no string.Format here, a missing resource entry only leaves
                 // InvariantMessage null instead of throwing.
-                exceptionr.InvariantMessage = PelneRexExceptions.MobileConnect.ResourceManager.GetString("FailedToCreateANewSalesforceMarketingCloudMobileConnectChannelObject");
+                exceptionr.InvariantMessage = PelneRexExceptions.MobileConnect.ResourceManager.GetString("FailedToCreateANewSalesforceMarketingCloudMobileConnectChannelObject", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exceptionr.AddMetadata<MobileConnectPelneRexException>();
@@ -180,7 +180,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.MobileConnect.Culture.IsInvariantUICulture())
             {
-                exceptionr.InvariantMessage = PelneRexExceptions.MobileConnect.ResourceManager.GetString("FailedToSendSeedSMS");
+                exceptionr.InvariantMessage = PelneRexExceptions.MobileConnect.ResourceManager.GetString("FailedToSendSeedSMS", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exceptionr.AddMetadata<MobileConnectPelneRexException>();
@@ -201,7 +201,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.MobileConnect.Culture.IsInvariantUICulture())
             {
-                exceptionr.InvariantMessage = PelneRexExceptions.MobileConnect.ResourceManager.GetString("FailedToSendSMS");
+                exceptionr.InvariantMessage = PelneRexExceptions.MobileConnect.ResourceManager.GetString("FailedToSendSMS", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exceptionr.AddMetadata<MobileConnectPelneRexException>();
@@ -222,7 +222,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.MobileConnect.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.MobileConnect.ResourceManager.GetString("NoMailMergeHasBeenGeneratedSendingWillBeTerminated");
+                exception.InvariantMessage = PelneRexExceptions.MobileConnect.ResourceManager.GetString("NoMailMergeHasBeenGeneratedSendingWillBeTerminated", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MobileConnectPelneRexException>();
@@ -243,7 +243,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.MobileConnect.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.MobileConnect.ResourceManager.GetString("OfferContentIDIsMissingUploadingWillBeTerminated");
+                exception.InvariantMessage = PelneRexExceptions.MobileConnect.ResourceManager.GetString("OfferContentIDIsMissingUploadingWillBeTerminated", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MobileConnectPelneRexException>();
@@ -263,7 +263,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.MobileConnect.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.MobileConnect.ResourceManager.GetString("RequestIsNotAHttpRequest");
+                exception.InvariantMessage = PelneRexExceptions.MobileConnect.ResourceManager.GetString("RequestIsNotAHttpRequest", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MobileConnectPelneRexException>();
@@ -330,7 +330,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.MobileConnect.Culture.IsInvariantUICulture())
             {
-                exceptionr.InvariantMessage = PelneRexExceptions.MobileConnect.ResourceManager.GetString("TokenContextIsEmpty");
+                exceptionr.InvariantMessage = PelneRexExceptions.MobileConnect.ResourceManager.GetString("TokenContextIsEmpty", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exceptionr.AddMetadata<MobileConnectPelneRexException>();
@@ -351,7 +351,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.MobileConnect.Culture.IsInvariantUICulture())
             {
-                exceptionr.InvariantMessage = PelneRexExceptions.MobileConnect.ResourceManager.GetString("UploadQueueRootFolderCannotBeRetrieved");
+                exceptionr.InvariantMessage = PelneRexExceptions.MobileConnect.ResourceManager.GetString("UploadQueueRootFolderCannotBeRetrieved", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exceptionr.AddMetadata<MobileConnectPelneRexException>();

@@ -75,7 +75,7 @@ namespace PelneRex.Plugins.Exceptions
             // invariant UI culture.
             if(!PelneRexExceptions.Netezza.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Netezza.ResourceManager.GetString("DatabaseFieldTypeIsMisisng");
+                e.InvariantMessage = PelneRexExceptions.Netezza.ResourceManager.GetString("DatabaseFieldTypeIsMisisng", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Replaces the generic 0000000 code that the constructor assigned.
             e.ExceptionCode = "Plugins-Netezza-C9D40CF1";

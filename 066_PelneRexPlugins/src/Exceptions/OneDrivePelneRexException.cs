@@ -75,7 +75,7 @@ namespace PelneRex.Plugins.Exceptions
             // Message is already the untranslated text.
             if (!PelneRexExceptions.OneDrive.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.OneDrive.ResourceManager.GetString("FailedToCreateANewOneDriveConnectorObject");
+                ex.InvariantMessage = PelneRexExceptions.OneDrive.ResourceManager.GetString("FailedToCreateANewOneDriveConnectorObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -97,7 +97,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.OneDrive.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.OneDrive.ResourceManager.GetString("FailedToCreateNewFolder");
+                ex.InvariantMessage = PelneRexExceptions.OneDrive.ResourceManager.GetString("FailedToCreateNewFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -115,7 +115,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.OneDrive.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.OneDrive.ResourceManager.GetString("FailedToCreateSubfolder");
+                ex.InvariantMessage = PelneRexExceptions.OneDrive.ResourceManager.GetString("FailedToCreateSubfolder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -137,7 +137,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.OneDrive.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.OneDrive.ResourceManager.GetString("FailedToDownloadFile");
+                exception.InvariantMessage = PelneRexExceptions.OneDrive.ResourceManager.GetString("FailedToDownloadFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -155,7 +155,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.OneDrive.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.OneDrive.ResourceManager.GetString("FailedToGeneratePublicUrl");
+                ex.InvariantMessage = PelneRexExceptions.OneDrive.ResourceManager.GetString("FailedToGeneratePublicUrl", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -173,7 +173,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.OneDrive.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.OneDrive.ResourceManager.GetString("FailedToLoadCreateFolder");
+                ex.InvariantMessage = PelneRexExceptions.OneDrive.ResourceManager.GetString("FailedToLoadCreateFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -191,7 +191,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.OneDrive.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.OneDrive.ResourceManager.GetString("FailedToUploadFile");
+                ex.InvariantMessage = PelneRexExceptions.OneDrive.ResourceManager.GetString("FailedToUploadFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -261,7 +261,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.OneDrive.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.OneDrive.ResourceManager.GetString("InvalidFileUrlFailedToDownloadFile");
+                exception.InvariantMessage = PelneRexExceptions.OneDrive.ResourceManager.GetString("InvalidFileUrlFailedToDownloadFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -305,7 +305,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.OneDrive.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.OneDrive.ResourceManager.GetString("UnauthorizeToDownloadFile");
+                ex.InvariantMessage = PelneRexExceptions.OneDrive.ResourceManager.GetString("UnauthorizeToDownloadFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -323,7 +323,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.OneDrive.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.OneDrive.ResourceManager.GetString("UnauthorizeToUploadFile");
+                ex.InvariantMessage = PelneRexExceptions.OneDrive.ResourceManager.GetString("UnauthorizeToUploadFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -347,7 +347,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // A mismatch between this key and the resource name makes GetString return null,
                 // which leaves InvariantMessage empty.
-                exception.InvariantMessage = PelneRexExceptions.OneDrive.ResourceManager.GetString("UnexpectedResponseFromOneDriveAuthenticationNoAccessToken");
+                exception.InvariantMessage = PelneRexExceptions.OneDrive.ResourceManager.GetString("UnexpectedResponseFromOneDriveAuthenticationNoAccessToken", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }

@@ -89,7 +89,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // GetString(name) with no culture resolves through ResourceManager's current UI
                 // culture, not through the Culture property tested above.
-                ex.InvariantMessage = UserExceptions.OneDrive.ResourceManager.GetString("AuthorizingCodeHasFailed");
+                ex.InvariantMessage = UserExceptions.OneDrive.ResourceManager.GetString("AuthorizingCodeHasFailed", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is called last, so it sees the final code and resource values.
             return ex.AddMetadata();
@@ -108,7 +108,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.OneDrive.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.OneDrive.ResourceManager.GetString("FailedToCheckFolderContents");
+                ex.InvariantMessage = UserExceptions.OneDrive.ResourceManager.GetString("FailedToCheckFolderContents", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -126,7 +126,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.OneDrive.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.OneDrive.ResourceManager.GetString("FailedToDeleteFolder");
+                ex.InvariantMessage = UserExceptions.OneDrive.ResourceManager.GetString("FailedToDeleteFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -144,7 +144,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.OneDrive.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.OneDrive.ResourceManager.GetString("FailedToLoadContents");
+                ex.InvariantMessage = UserExceptions.OneDrive.ResourceManager.GetString("FailedToLoadContents", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -162,7 +162,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.OneDrive.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.OneDrive.ResourceManager.GetString("FailedToLoadContentsOrContentsNotFound");
+                ex.InvariantMessage = UserExceptions.OneDrive.ResourceManager.GetString("FailedToLoadContentsOrContentsNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -180,7 +180,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.OneDrive.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.OneDrive.ResourceManager.GetString("FailedToLoadRootFolders");
+                ex.InvariantMessage = UserExceptions.OneDrive.ResourceManager.GetString("FailedToLoadRootFolders", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -198,7 +198,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.OneDrive.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.OneDrive.ResourceManager.GetString("FailedToMakeFilePubliclyAvailable");
+                ex.InvariantMessage = UserExceptions.OneDrive.ResourceManager.GetString("FailedToMakeFilePubliclyAvailable", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -216,7 +216,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.OneDrive.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.OneDrive.ResourceManager.GetString("FailedToUploadFile");
+                ex.InvariantMessage = UserExceptions.OneDrive.ResourceManager.GetString("FailedToUploadFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -266,7 +266,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.OneDrive.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.OneDrive.ResourceManager.GetString("FolderHasContents");
+                ex.InvariantMessage = UserExceptions.OneDrive.ResourceManager.GetString("FolderHasContents", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }

@@ -85,7 +85,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The key passed to GetString must match both the ResourceKey above and the name
                 // of the resource property read at the start.
-                exception.InvariantMessage = PelneRexExceptions.Paubox.ResourceManager.GetString("FailedToCreateNewPauboxChannelObject");
+                exception.InvariantMessage = PelneRexExceptions.Paubox.ResourceManager.GetString("FailedToCreateNewPauboxChannelObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<PauboxPelneRexException>();
         }
@@ -108,7 +108,7 @@ namespace PelneRex.Plugins.Exceptions
             // already the invariant one.
             if (!PelneRexExceptions.Paubox.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.Paubox.ResourceManager.GetString("NoEmailsWereSent");
+                exception.InvariantMessage = PelneRexExceptions.Paubox.ResourceManager.GetString("NoEmailsWereSent", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<PauboxPelneRexException>();
         }
@@ -131,7 +131,7 @@ namespace PelneRex.Plugins.Exceptions
             // must allow for it being unset.
             if (!PelneRexExceptions.Paubox.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.Paubox.ResourceManager.GetString("NoMailMergeHasBeenGeneratedSendingWillBeTerminated");
+                exception.InvariantMessage = PelneRexExceptions.Paubox.ResourceManager.GetString("NoMailMergeHasBeenGeneratedSendingWillBeTerminated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<PauboxPelneRexException>();
         }
@@ -152,7 +152,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Paubox.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.Paubox.ResourceManager.GetString("OfferContentIDIsMissing");
+                exception.InvariantMessage = PelneRexExceptions.Paubox.ResourceManager.GetString("OfferContentIDIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<PauboxPelneRexException>();
         }
@@ -173,7 +173,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Paubox.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.Paubox.ResourceManager.GetString("OperationalActivityConfigFileIsMissing");
+                exception.InvariantMessage = PelneRexExceptions.Paubox.ResourceManager.GetString("OperationalActivityConfigFileIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<PauboxPelneRexException>();
         }

@@ -105,7 +105,7 @@ namespace PelneRex.Plugins.Exceptions
                 // GetString with no culture argument uses the current UI culture rather than the
                 // invariant one; the result is invariant only if the neutral resources are what
                 // resolves.
-                ex.InvariantMessage = PelneRexExceptions.UserApproval.ResourceManager.GetString("FailedToCreateNewFileApproverUserGroupObject");
+                ex.InvariantMessage = PelneRexExceptions.UserApproval.ResourceManager.GetString("FailedToCreateNewFileApproverUserGroupObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Metadata is added after InvariantMessage is set, so anything AddMetadata records can
             // include it.
@@ -130,7 +130,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The resource key here must stay identical to the ResourceKey above and to the
                 // ExceptionDisplay name, or the invariant lookup and the display lookup diverge.
-                ex.InvariantMessage = PelneRexExceptions.UserApproval.ResourceManager.GetString("FailedToHandleChangeInCurrentFileApprover");
+                ex.InvariantMessage = PelneRexExceptions.UserApproval.ResourceManager.GetString("FailedToHandleChangeInCurrentFileApprover", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<UserApprovalPelneRexException>();
         }
@@ -154,7 +154,7 @@ namespace PelneRex.Plugins.Exceptions
                 // The key string is repeated literally; renaming the resource property without
                 // changing this string leaves InvariantMessage null when a non-invariant culture
                 // is active.
-                ex.InvariantMessage = PelneRexExceptions.UserApproval.ResourceManager.GetString("FailedToLoadListOfSystemUserGroupsAfterUserApprovalAdminDesignerLoaded");
+                ex.InvariantMessage = PelneRexExceptions.UserApproval.ResourceManager.GetString("FailedToLoadListOfSystemUserGroupsAfterUserApprovalAdminDesignerLoaded", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<UserApprovalPelneRexException>();
         }
@@ -175,7 +175,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.UserApproval.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.UserApproval.ResourceManager.GetString("FailedToRefreshDetailsOfUserApprovalPanel");
+                ex.InvariantMessage = PelneRexExceptions.UserApproval.ResourceManager.GetString("FailedToRefreshDetailsOfUserApprovalPanel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<UserApprovalPelneRexException>();
         }
@@ -196,7 +196,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.UserApproval.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.UserApproval.ResourceManager.GetString("FailedToUpdateListOfUserGroupsUsingCurrentFileApprover");
+                ex.InvariantMessage = PelneRexExceptions.UserApproval.ResourceManager.GetString("FailedToUpdateListOfUserGroupsUsingCurrentFileApprover", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<UserApprovalPelneRexException>();
         }

@@ -90,7 +90,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!PelneRexExceptions.Vertica.Culture.IsInvariantUICulture())
             {
                 // The lookup key must match the ResourceKey exactly, or GetString returns null.
-                ex.InvariantMessage = PelneRexExceptions.Vertica.ResourceManager.GetString("AggregateAttributeTableRequiresAPrimaryKey");
+                ex.InvariantMessage = PelneRexExceptions.Vertica.ResourceManager.GetString("AggregateAttributeTableRequiresAPrimaryKey", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<VerticaPelneRexException>();
         }
@@ -113,7 +113,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // This factory takes no arguments and the text has no placeholders, so the message
                 // needs no formatting.
-                ex.InvariantMessage = PelneRexExceptions.Vertica.ResourceManager.GetString("NoAttributeKeyValueIsSpecified");
+                ex.InvariantMessage = PelneRexExceptions.Vertica.ResourceManager.GetString("NoAttributeKeyValueIsSpecified", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<VerticaPelneRexException>();
         }
@@ -134,7 +134,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Vertica.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Vertica.ResourceManager.GetString("NoMapColumnIsSpecified");
+                ex.InvariantMessage = PelneRexExceptions.Vertica.ResourceManager.GetString("NoMapColumnIsSpecified", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<VerticaPelneRexException>();
         }

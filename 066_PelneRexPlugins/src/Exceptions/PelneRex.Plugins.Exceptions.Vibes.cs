@@ -89,7 +89,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The inner exception is not included in the invariant text; it stays available
                 // only through InnerException.
-                ex.InvariantMessage = PelneRexExceptions.Vibes.ResourceManager.GetString("FailedToCreateANewVibesChannelObject");
+                ex.InvariantMessage = PelneRexExceptions.Vibes.ResourceManager.GetString("FailedToCreateANewVibesChannelObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<VibesPelneRexException>();
         }
@@ -110,7 +110,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Vibes.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Vibes.ResourceManager.GetString("NoMailMergeHasBeenGeneratedSendingWillBeTerminated");
+                ex.InvariantMessage = PelneRexExceptions.Vibes.ResourceManager.GetString("NoMailMergeHasBeenGeneratedSendingWillBeTerminated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<VibesPelneRexException>();
         }
@@ -131,7 +131,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Vibes.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Vibes.ResourceManager.GetString("NoMessagesWereSent");
+                ex.InvariantMessage = PelneRexExceptions.Vibes.ResourceManager.GetString("NoMessagesWereSent", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<VibesPelneRexException>();
         }
@@ -152,7 +152,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Vibes.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Vibes.ResourceManager.GetString("OfferContentIDIsMissingUploadingWillBeTerminated");
+                ex.InvariantMessage = PelneRexExceptions.Vibes.ResourceManager.GetString("OfferContentIDIsMissingUploadingWillBeTerminated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<VibesPelneRexException>();
         }
@@ -203,7 +203,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The placeholder in the invariant text stays unfilled, the same as in the
                 // localized message.
-                ex.InvariantMessage = PelneRexExceptions.Vibes.ResourceManager.GetString("UnableToCreateExportDirectory");
+                ex.InvariantMessage = PelneRexExceptions.Vibes.ResourceManager.GetString("UnableToCreateExportDirectory", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<VibesPelneRexException>();
         }
@@ -226,7 +226,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Vibes.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Vibes.ResourceManager.GetString("UnableToDetermineTheExportDirectory");
+                ex.InvariantMessage = PelneRexExceptions.Vibes.ResourceManager.GetString("UnableToDetermineTheExportDirectory", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<VibesPelneRexException>();
         }
@@ -247,7 +247,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Vibes.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Vibes.ResourceManager.GetString("UnableToGenerateVibesEventsQueryTemplate");
+                ex.InvariantMessage = PelneRexExceptions.Vibes.ResourceManager.GetString("UnableToGenerateVibesEventsQueryTemplate", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<VibesPelneRexException>();
         }
@@ -270,7 +270,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Vibes.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Vibes.ResourceManager.GetString("UploadQueueRootFolderCannotBeRetrieved");
+                ex.InvariantMessage = PelneRexExceptions.Vibes.ResourceManager.GetString("UploadQueueRootFolderCannotBeRetrieved", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<VibesPelneRexException>();
         }

@@ -79,7 +79,7 @@ namespace PelneRex.Plugins.Exceptions
             // one.
             if (!PelneRexExceptions.Piwik.Culture.IsInvariantUICulture())
             {
-                exceptionToReturn.InvariantMessage = PelneRexExceptions.Piwik.ResourceManager.GetString("FailedToCreateANewMatomoAdapterObject");
+                exceptionToReturn.InvariantMessage = PelneRexExceptions.Piwik.ResourceManager.GetString("FailedToCreateANewMatomoAdapterObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionToReturn.AddMetadata<PiwikPelneRexException>();
         }

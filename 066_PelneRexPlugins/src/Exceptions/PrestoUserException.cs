@@ -104,7 +104,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!UserExceptions.Presto.Culture.IsInvariantUICulture())
 			{
-				result.InvariantMessage = UserExceptions.Presto.ResourceManager.GetString("ThisAttributeComparisonIsNotCurrentlySupported");
+				result.InvariantMessage = UserExceptions.Presto.ResourceManager.GetString("ThisAttributeComparisonIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result.AddMetadata();
 		}

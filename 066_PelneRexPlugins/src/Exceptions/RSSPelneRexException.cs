@@ -91,7 +91,7 @@ namespace PelneRex.Plugins.Exceptions
                 // Looking up by key with no culture argument goes through the resource manager's
                 // default lookup, so the key string must match the resource property read above
                 // exactly.
-                exception.InvariantMessage = Globalization.PelneRexExceptions.RSS.ResourceManager.GetString("ChannelMustBeConfiguredWithAWebPublishSite");
+                exception.InvariantMessage = Globalization.PelneRexExceptions.RSS.ResourceManager.GetString("ChannelMustBeConfiguredWithAWebPublishSite", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is the last step so it sees the final code, key and neutral text.
             return exception.AddMetadata();
@@ -109,7 +109,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.PelneRexExceptions.RSS.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Globalization.PelneRexExceptions.RSS.ResourceManager.GetString("EmptyStream");
+                exception.InvariantMessage = Globalization.PelneRexExceptions.RSS.ResourceManager.GetString("EmptyStream", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -128,7 +128,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.PelneRexExceptions.RSS.Culture.IsInvariantUICulture())
             {
-                message.InvariantMessage = Globalization.PelneRexExceptions.RSS.ResourceManager.GetString("FailedToCreateANewRSSChannelObject");
+                message.InvariantMessage = Globalization.PelneRexExceptions.RSS.ResourceManager.GetString("FailedToCreateANewRSSChannelObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return message.AddMetadata();
         }
@@ -205,7 +205,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.PelneRexExceptions.RSS.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Globalization.PelneRexExceptions.RSS.ResourceManager.GetString("FailedToRetrieveTheAuthenticationURL");
+                exception.InvariantMessage = Globalization.PelneRexExceptions.RSS.ResourceManager.GetString("FailedToRetrieveTheAuthenticationURL", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -222,7 +222,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.PelneRexExceptions.RSS.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Globalization.PelneRexExceptions.RSS.ResourceManager.GetString("PublishLocationTypeNotSupported");
+                exception.InvariantMessage = Globalization.PelneRexExceptions.RSS.ResourceManager.GetString("PublishLocationTypeNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -239,7 +239,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.PelneRexExceptions.RSS.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Globalization.PelneRexExceptions.RSS.ResourceManager.GetString("RSSTemplateIsNotOfTheCorrectType");
+                exception.InvariantMessage = Globalization.PelneRexExceptions.RSS.ResourceManager.GetString("RSSTemplateIsNotOfTheCorrectType", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -256,7 +256,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.PelneRexExceptions.RSS.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Globalization.PelneRexExceptions.RSS.ResourceManager.GetString("XMLBecomesInvalidAfterRefactoring");
+                exception.InvariantMessage = Globalization.PelneRexExceptions.RSS.ResourceManager.GetString("XMLBecomesInvalidAfterRefactoring", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }

@@ -77,7 +77,7 @@ namespace PelneRex.Plugins.Exceptions
 			// text may differ.
 			if (!UserExceptions.RSS.Culture.IsInvariantUICulture())
 			{
-				result.InvariantMessage = UserExceptions.RSS.ResourceManager.GetString("RSSTemplateIsNotProvided");
+				result.InvariantMessage = UserExceptions.RSS.ResourceManager.GetString("RSSTemplateIsNotProvided", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			// AddMetadata is the last step, after the invariant copy has been set.
 			return result.AddMetadata();

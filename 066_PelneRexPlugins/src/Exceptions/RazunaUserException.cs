@@ -98,7 +98,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!UserExceptions.Razuna.Culture.IsInvariantUICulture())
 			{
-				result.InvariantMessage = UserExceptions.Razuna.ResourceManager.GetString("FailedToConnectToTheUploadAPI");
+				result.InvariantMessage = UserExceptions.Razuna.ResourceManager.GetString("FailedToConnectToTheUploadAPI", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result.AddMetadata();
 		}
@@ -117,7 +117,7 @@ namespace PelneRex.Plugins.Exceptions
 			if (!UserExceptions.Razuna.Culture.IsInvariantUICulture())
 			{
 				// Only the text is recorded as invariant; the inner exception is not part of it.
-				result.InvariantMessage = UserExceptions.Razuna.ResourceManager.GetString("FailedToLoadRootFolders");
+				result.InvariantMessage = UserExceptions.Razuna.ResourceManager.GetString("FailedToLoadRootFolders", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result.AddMetadata();
 		}
@@ -157,7 +157,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!UserExceptions.Razuna.Culture.IsInvariantUICulture())
 			{
-				result.InvariantMessage = UserExceptions.Razuna.ResourceManager.GetString("MetadataNameCannotBeEdited");
+				result.InvariantMessage = UserExceptions.Razuna.ResourceManager.GetString("MetadataNameCannotBeEdited", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result.AddMetadata();
 		}

@@ -77,7 +77,7 @@ namespace PelneRex.Plugins.Exceptions
 			// language-neutral copy.
 			if (!UserExceptions.Reddit.Culture.IsInvariantUICulture())
 			{
-				result.InvariantMessage = UserExceptions.Reddit.ResourceManager.GetString("InvalidUrl");
+				result.InvariantMessage = UserExceptions.Reddit.ResourceManager.GetString("InvalidUrl", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result.AddMetadata();
 		}
@@ -100,7 +100,7 @@ namespace PelneRex.Plugins.Exceptions
 			{
 				// The key passed to GetString must equal ResourceKey, or the invariant copy comes
 				// back null.
-				result.InvariantMessage = UserExceptions.Reddit.ResourceManager.GetString("ProvidedCredentialsAreNotValid");
+				result.InvariantMessage = UserExceptions.Reddit.ResourceManager.GetString("ProvidedCredentialsAreNotValid", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result.AddMetadata();
 		}

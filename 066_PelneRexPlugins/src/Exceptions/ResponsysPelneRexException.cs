@@ -103,7 +103,7 @@ namespace PelneRex.Plugins.Exceptions
                 // GetString here resolves through the resource manager without the Culture
                 // property, so it returns the neutral-language text rather than the localized one
                 // used for Message; support reads this text whatever language the user sees.
-                __exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("APICallWasNotAuthorized");
+                __exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("APICallWasNotAuthorized", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata runs only after every field is set, so the metadata it records reflects
             // this specific error rather than the constructor defaults.
@@ -123,7 +123,7 @@ namespace PelneRex.Plugins.Exceptions
             __exception.ResourceGroupName = "Plugins";
             if (!global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.Culture.IsInvariantUICulture())
             {
-                __exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("APIEndpointIsInvalidPleaseMakeSureYouHaveProvidedAValidCredentials");
+                __exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("APIEndpointIsInvalidPleaseMakeSureYouHaveProvidedAValidCredentials", System.Globalization.CultureInfo.InvariantCulture);
             }
             return __exception.AddMetadata();
         }
@@ -144,7 +144,7 @@ namespace PelneRex.Plugins.Exceptions
             __exception.ResourceGroupName = "Plugins";
             if (!global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.Culture.IsInvariantUICulture())
             {
-                __exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("CannotCreateProfileExtensionTableWithMoreThan30Attributes");
+                __exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("CannotCreateProfileExtensionTableWithMoreThan30Attributes", System.Globalization.CultureInfo.InvariantCulture);
             }
             return __exception.AddMetadata();
         }
@@ -162,7 +162,7 @@ namespace PelneRex.Plugins.Exceptions
             __exception.ResourceGroupName = "Plugins";
             if (!global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.Culture.IsInvariantUICulture())
             {
-                __exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("EmailTemplateImageNotFound");
+                __exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("EmailTemplateImageNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return __exception.AddMetadata();
         }
@@ -183,7 +183,7 @@ namespace PelneRex.Plugins.Exceptions
             __exception.ResourceGroupName = "Plugins";
             if (!global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.Culture.IsInvariantUICulture())
             {
-                __exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("FailedToCreateANewResponsysChannelObject");
+                __exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("FailedToCreateANewResponsysChannelObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return __exception.AddMetadata();
         }
@@ -201,7 +201,7 @@ namespace PelneRex.Plugins.Exceptions
             __exception.ResourceGroupName = "Plugins";
             if (!global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.Culture.IsInvariantUICulture())
             {
-                __exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("FailedToCreateFolderForEmailContent");
+                __exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("FailedToCreateFolderForEmailContent", System.Globalization.CultureInfo.InvariantCulture);
             }
             return __exception.AddMetadata();
         }
@@ -219,7 +219,7 @@ namespace PelneRex.Plugins.Exceptions
             __exception.ResourceGroupName = "Plugins";
             if (!global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.Culture.IsInvariantUICulture())
             {
-                __exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("FailedToCreateHtmlContent");
+                __exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("FailedToCreateHtmlContent", System.Globalization.CultureInfo.InvariantCulture);
             }
             return __exception.AddMetadata();
         }
@@ -237,7 +237,7 @@ namespace PelneRex.Plugins.Exceptions
             __exception.ResourceGroupName = "Plugins";
             if (!global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.Culture.IsInvariantUICulture())
             {
-                __exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("FailedToCreateTextContent");
+                __exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("FailedToCreateTextContent", System.Globalization.CultureInfo.InvariantCulture);
             }
             return __exception.AddMetadata();
         }

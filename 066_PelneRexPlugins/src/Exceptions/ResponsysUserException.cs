@@ -74,7 +74,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!UserExceptions.Responsys.Culture.IsInvariantUICulture())
 			{
-				result.InvariantMessage = UserExceptions.Responsys.ResourceManager.GetString("DocumentTooLarge");
+				result.InvariantMessage = UserExceptions.Responsys.ResourceManager.GetString("DocumentTooLarge", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result.AddMetadata();
 		}
@@ -118,7 +118,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!UserExceptions.Responsys.Culture.IsInvariantUICulture())
 			{
-				result.InvariantMessage = UserExceptions.Responsys.ResourceManager.GetString("FailedToLoadChoosenFile");
+				result.InvariantMessage = UserExceptions.Responsys.ResourceManager.GetString("FailedToLoadChoosenFile", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result.AddMetadata();
 		}
@@ -136,7 +136,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!UserExceptions.Responsys.Culture.IsInvariantUICulture())
 			{
-				result.InvariantMessage = UserExceptions.Responsys.ResourceManager.GetString("FileAlreadyOpen");
+				result.InvariantMessage = UserExceptions.Responsys.ResourceManager.GetString("FileAlreadyOpen", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result.AddMetadata();
 		}

@@ -72,7 +72,7 @@ namespace PelneRex.Plugins.Exceptions
             // message is captured.
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.SQLServerPDW.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.SQLServerPDW.ResourceManager.GetString("ResolutionKeyIsMissing");
+                ex.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.SQLServerPDW.ResourceManager.GetString("ResolutionKeyIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }

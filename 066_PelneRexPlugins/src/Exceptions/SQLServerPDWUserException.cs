@@ -69,7 +69,7 @@ namespace PelneRex.Plugins.Exceptions
             // English text is copied only when the localized text may be in another language.
             if (!PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SQLServerPDW.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SQLServerPDW.ResourceManager.GetString("CannotOutputDataSampleToSameTableAsTheResolutionTable");
+                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SQLServerPDW.ResourceManager.GetString("CannotOutputDataSampleToSameTableAsTheResolutionTable", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<SQLServerPDWUserException>();
         }

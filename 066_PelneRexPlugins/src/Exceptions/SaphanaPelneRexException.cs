@@ -78,7 +78,7 @@ namespace PelneRex.Plugins.Exceptions
             // localized text already is the neutral one.
             if (!Globalization.PelneRexExceptions.Saphana.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Globalization.PelneRexExceptions.Saphana.ResourceManager.GetString("AggregateAttributeTableRequiresAPrimaryKeyToBeConfigured");
+                exception.InvariantMessage = Globalization.PelneRexExceptions.Saphana.ResourceManager.GetString("AggregateAttributeTableRequiresAPrimaryKeyToBeConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }

@@ -54,7 +54,7 @@ namespace PelneRex.Plugins.Exceptions
             // stays unset when the UI already runs invariant.
             if (!PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Saphana.Culture.IsInvariantUICulture())
             {
-                user.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Saphana.ResourceManager.GetString("AttributeAggregateJoinNotFound");
+                user.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Saphana.ResourceManager.GetString("AttributeAggregateJoinNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             // Metadata is attached after every property is set, so reorder nothing after this
@@ -67,7 +67,7 @@ namespace PelneRex.Plugins.Exceptions
             var user = new SaphanaUserException(localized) { ExceptionCode = "Plugins-Saphana-D563C17A", ResourceKey = "DatePartIsNotSupported", ResourceFileName = "Saphana", ResourceGroupName = "Plugins" };
             if (!PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Saphana.Culture.IsInvariantUICulture())
             {
-                user.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Saphana.ResourceManager.GetString("DatePartIsNotSupported");
+                user.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Saphana.ResourceManager.GetString("DatePartIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return user.AddMetadata<SaphanaUserException>();

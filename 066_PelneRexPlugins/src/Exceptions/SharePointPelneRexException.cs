@@ -90,7 +90,7 @@ namespace PelneRex.Plugins.Exceptions
                 // The lookup uses the key with no culture argument, which reads the resource for
                 // the current UI culture. The key string must match the property read for the
                 // message.
-                exceptionObject.InvariantMessage = PelneRexExceptions.SharePoint.ResourceManager.GetString("FailedToCreateANewSharePointConnectorObject");
+                exceptionObject.InvariantMessage = PelneRexExceptions.SharePoint.ResourceManager.GetString("FailedToCreateANewSharePointConnectorObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Metadata is added last so it sees the final code and key rather than the constructor
             // defaults.
@@ -108,7 +108,7 @@ namespace PelneRex.Plugins.Exceptions
             exceptionObject.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.SharePoint.Culture.IsInvariantUICulture())
             {
-                exceptionObject.InvariantMessage = PelneRexExceptions.SharePoint.ResourceManager.GetString("FailedToCreateANewSharePointOnlineConnectorObject");
+                exceptionObject.InvariantMessage = PelneRexExceptions.SharePoint.ResourceManager.GetString("FailedToCreateANewSharePointOnlineConnectorObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return (SharePointPelneRexException)exceptionObject.AddMetadata();
         }
@@ -128,7 +128,7 @@ namespace PelneRex.Plugins.Exceptions
             exceptionObject.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.SharePoint.Culture.IsInvariantUICulture())
             {
-                exceptionObject.InvariantMessage = PelneRexExceptions.SharePoint.ResourceManager.GetString("ListNotFound");
+                exceptionObject.InvariantMessage = PelneRexExceptions.SharePoint.ResourceManager.GetString("ListNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return (SharePointPelneRexException)exceptionObject.AddMetadata();
         }
@@ -144,7 +144,7 @@ namespace PelneRex.Plugins.Exceptions
             exceptionObject.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.SharePoint.Culture.IsInvariantUICulture())
             {
-                exceptionObject.InvariantMessage = PelneRexExceptions.SharePoint.ResourceManager.GetString("RootFolderNotFound");
+                exceptionObject.InvariantMessage = PelneRexExceptions.SharePoint.ResourceManager.GetString("RootFolderNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return (SharePointPelneRexException)exceptionObject.AddMetadata();
         }

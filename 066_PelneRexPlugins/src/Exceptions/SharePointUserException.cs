@@ -66,7 +66,7 @@ namespace PelneRex.Plugins.Exceptions
             var user = new SharePointUserException(localized) { ExceptionCode = "Plugins-SharePoint-CD4167BA", ResourceKey = "OnlyEmptyFoldersCanBeDeleted", ResourceFileName = "SharePoint", ResourceGroupName = "Plugins" };
             if (!PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SharePoint.Culture.IsInvariantUICulture())
             {
-                user.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SharePoint.ResourceManager.GetString("OnlyEmptyFoldersCanBeDeleted");
+                user.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SharePoint.ResourceManager.GetString("OnlyEmptyFoldersCanBeDeleted", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return user.AddMetadata<SharePointUserException>();

@@ -91,7 +91,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The key passed to GetString must match the accessor property name used above. A
                 // misspelled key makes GetString return null for this field.
-                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("BufferSizeTooSmall");
+                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("BufferSizeTooSmall", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SilverpopPelneRexException>();
         }
@@ -135,7 +135,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Silverpop.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("DynamicViewCompilationToGenerateMailMergeTemplatesHasFailed");
+                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("DynamicViewCompilationToGenerateMailMergeTemplatesHasFailed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SilverpopPelneRexException>();
         }
@@ -154,7 +154,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Silverpop.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("EnumerationVersionCheckFailed");
+                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("EnumerationVersionCheckFailed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SilverpopPelneRexException>();
         }
@@ -212,7 +212,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Silverpop.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("ExportFtpLocationIsRequiredForUploadingCSVFiles");
+                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("ExportFtpLocationIsRequiredForUploadingCSVFiles", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SilverpopPelneRexException>();
         }
@@ -250,7 +250,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Silverpop.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("FailedToBuildMailMerge");
+                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("FailedToBuildMailMerge", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SilverpopPelneRexException>();
         }
@@ -269,7 +269,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Silverpop.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("FailedToBuildTestMailMerge");
+                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("FailedToBuildTestMailMerge", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SilverpopPelneRexException>();
         }
@@ -288,7 +288,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Silverpop.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("FailedToConvertRowToAMailMergeRowFormat");
+                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("FailedToConvertRowToAMailMergeRowFormat", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SilverpopPelneRexException>();
         }
@@ -307,7 +307,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Silverpop.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("FailedToCreateANewIBMMarketingCloudEmailChannelObject");
+                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("FailedToCreateANewIBMMarketingCloudEmailChannelObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SilverpopPelneRexException>();
         }
@@ -326,7 +326,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Silverpop.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("FailedToCreateEmailMessage");
+                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("FailedToCreateEmailMessage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SilverpopPelneRexException>();
         }
@@ -345,7 +345,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Silverpop.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("FailedToCreateMailingList");
+                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("FailedToCreateMailingList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SilverpopPelneRexException>();
         }
@@ -364,7 +364,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Silverpop.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("FailedToParseAssetContentOnAGivenRow");
+                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("FailedToParseAssetContentOnAGivenRow", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SilverpopPelneRexException>();
         }
@@ -383,7 +383,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Silverpop.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("FailedToReConstructAssetContentOnAGivenRow");
+                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("FailedToReConstructAssetContentOnAGivenRow", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SilverpopPelneRexException>();
         }
@@ -402,7 +402,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Silverpop.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("FailedToReTagAllCustomFormattingFunctions");
+                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("FailedToReTagAllCustomFormattingFunctions", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SilverpopPelneRexException>();
         }
@@ -421,7 +421,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Silverpop.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("FailedToSearchCustomFormattingFunctions");
+                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("FailedToSearchCustomFormattingFunctions", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SilverpopPelneRexException>();
         }
@@ -440,7 +440,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Silverpop.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("FailedToTransferFileIntoFTP");
+                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("FailedToTransferFileIntoFTP", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SilverpopPelneRexException>();
         }
@@ -459,7 +459,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Silverpop.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("FailedToTransferFTPFileIntoInbound");
+                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("FailedToTransferFTPFileIntoInbound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SilverpopPelneRexException>();
         }
@@ -497,7 +497,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Silverpop.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("FailedToUploadCSVFiles");
+                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("FailedToUploadCSVFiles", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SilverpopPelneRexException>();
         }
@@ -554,7 +554,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Silverpop.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("GenerationOfSilverpopTrackingUrlForHTMLBasedContentHasFailed");
+                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("GenerationOfSilverpopTrackingUrlForHTMLBasedContentHasFailed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SilverpopPelneRexException>();
         }
@@ -573,7 +573,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Silverpop.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("GenerationOfSilverpopTrackingURLSForTextBasedContentHasFailed");
+                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("GenerationOfSilverpopTrackingURLSForTextBasedContentHasFailed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SilverpopPelneRexException>();
         }
@@ -611,7 +611,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Silverpop.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("InvalidHttpRequest");
+                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("InvalidHttpRequest", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SilverpopPelneRexException>();
         }
@@ -630,7 +630,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Silverpop.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("MailMergeIdIsMissingSendingWillBeTerminated");
+                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("MailMergeIdIsMissingSendingWillBeTerminated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SilverpopPelneRexException>();
         }
@@ -687,7 +687,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Silverpop.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("NoCurrentRecord");
+                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("NoCurrentRecord", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SilverpopPelneRexException>();
         }
@@ -706,7 +706,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Silverpop.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("NoHeaders");
+                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("NoHeaders", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SilverpopPelneRexException>();
         }
@@ -725,7 +725,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Silverpop.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("NoMailMergeHasBeenGeneratedAndSendingWillBeTerminated");
+                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("NoMailMergeHasBeenGeneratedAndSendingWillBeTerminated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SilverpopPelneRexException>();
         }
@@ -744,7 +744,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Silverpop.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("NoMailMergeHasBeenGeneratedSendingWillBeTerminated");
+                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("NoMailMergeHasBeenGeneratedSendingWillBeTerminated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SilverpopPelneRexException>();
         }
@@ -763,7 +763,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Silverpop.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("NoTemplateHasBeenGeneratedForMailMerge");
+                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("NoTemplateHasBeenGeneratedForMailMerge", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SilverpopPelneRexException>();
         }
@@ -782,7 +782,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Silverpop.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("NotEnoughSpaceInArray");
+                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("NotEnoughSpaceInArray", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SilverpopPelneRexException>();
         }
@@ -801,7 +801,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Silverpop.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("NotExpectedHTTPResponseBody");
+                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("NotExpectedHTTPResponseBody", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SilverpopPelneRexException>();
         }
@@ -820,7 +820,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Silverpop.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("NoValidEmailAddressesHaveBeenFoundInSeeds");
+                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("NoValidEmailAddressesHaveBeenFoundInSeeds", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SilverpopPelneRexException>();
         }
@@ -877,7 +877,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Silverpop.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("ReaderClosed");
+                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("ReaderClosed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SilverpopPelneRexException>();
         }
@@ -915,7 +915,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Silverpop.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("SomeOfTheEmailAddressesFoundInSeedsAreInvalid");
+                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("SomeOfTheEmailAddressesFoundInSeedsAreInvalid", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SilverpopPelneRexException>();
         }
@@ -934,7 +934,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Silverpop.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("TheTemplateForMailMergeCouldNotBeFound");
+                result.InvariantMessage = PelneRexExceptions.Silverpop.ResourceManager.GetString("TheTemplateForMailMergeCouldNotBeFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SilverpopPelneRexException>();
         }

@@ -85,7 +85,7 @@ namespace PelneRex.Plugins.Exceptions
                 // GetString with no culture argument uses the thread's current UI culture rather
                 // than a fixed invariant culture, so this copy depends on how IsInvariantUICulture
                 // and Culture relate.
-                ex.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.SparkSQL.ResourceManager.GetString("AggregateAttributeTableRequiresPrimaryKeyToBeConfigured");
+                ex.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.SparkSQL.ResourceManager.GetString("AggregateAttributeTableRequiresPrimaryKeyToBeConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is the last step, so it sees the final code and key instead of the
             // defaults.
@@ -126,7 +126,7 @@ namespace PelneRex.Plugins.Exceptions
             var ex = new SparkSQLPelneRexException(message) { ExceptionCode = "Plugins-SparkSQL-474CB7BE", ResourceKey = "ThereAreNoResultsHaveBeenReturned", ResourceFileName = "SparkSQL", ResourceGroupName = "Plugins" };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.SparkSQL.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.SparkSQL.ResourceManager.GetString("ThereAreNoResultsHaveBeenReturned");
+                ex.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.SparkSQL.ResourceManager.GetString("ThereAreNoResultsHaveBeenReturned", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }

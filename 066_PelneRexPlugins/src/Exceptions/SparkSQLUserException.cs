@@ -84,7 +84,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // ResourceManager.GetString with no culture argument reads the neutral resources,
                 // which give the English copy of the same key.
-                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SparkSQL.ResourceManager.GetString("AttributeAggregateJoinNotFound");
+                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SparkSQL.ResourceManager.GetString("AttributeAggregateJoinNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<SparkSQLUserException>();
         }
@@ -126,7 +126,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SparkSQL.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SparkSQL.ResourceManager.GetString("HoursInDateComparisonIsNotSupported");
+                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SparkSQL.ResourceManager.GetString("HoursInDateComparisonIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<SparkSQLUserException>();
         }
@@ -144,7 +144,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SparkSQL.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SparkSQL.ResourceManager.GetString("MinutesInDateComparisonIsNotSupported");
+                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SparkSQL.ResourceManager.GetString("MinutesInDateComparisonIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<SparkSQLUserException>();
         }
@@ -162,7 +162,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SparkSQL.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SparkSQL.ResourceManager.GetString("SecondsInDateComparisonIsNotSupported");
+                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SparkSQL.ResourceManager.GetString("SecondsInDateComparisonIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<SparkSQLUserException>();
         }
@@ -199,7 +199,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SparkSQL.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SparkSQL.ResourceManager.GetString("ThisAggregationAttributeComparisonIsNotCurrentlySupported");
+                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SparkSQL.ResourceManager.GetString("ThisAggregationAttributeComparisonIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<SparkSQLUserException>();
         }
@@ -217,7 +217,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SparkSQL.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SparkSQL.ResourceManager.GetString("ThisAttributeComparisonIsNotCurrentlySupported");
+                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SparkSQL.ResourceManager.GetString("ThisAttributeComparisonIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<SparkSQLUserException>();
         }

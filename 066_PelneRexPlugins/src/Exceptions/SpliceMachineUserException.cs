@@ -69,7 +69,7 @@ namespace PelneRex.Plugins.Exceptions
             // agree on which language Message is in.
             if (!PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SpliceMachine.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SpliceMachine.ResourceManager.GetString("AttributeComparisonIsNotCurrentlySupported");
+                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SpliceMachine.ResourceManager.GetString("AttributeComparisonIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<SpliceMachineUserException>();
         }
@@ -107,7 +107,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SpliceMachine.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SpliceMachine.ResourceManager.GetString("CannotOutputDataSampleToSameTableAsTheResolutionTable");
+                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SpliceMachine.ResourceManager.GetString("CannotOutputDataSampleToSameTableAsTheResolutionTable", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<SpliceMachineUserException>();
         }

@@ -82,7 +82,7 @@ namespace PelneRex.Plugins.Exceptions
             // keep a language-neutral text; otherwise InvariantMessage is left unset.
             if (!PelneRexExceptions.SurveyMonkey.Culture.IsInvariantUICulture())
             {
-                e1.InvariantMessage = PelneRexExceptions.SurveyMonkey.ResourceManager.GetString("ConfiguredSurveyMonkeySubscriptionGroupChannelNotMatchToTheCurrentExecutingChannel");
+                e1.InvariantMessage = PelneRexExceptions.SurveyMonkey.ResourceManager.GetString("ConfiguredSurveyMonkeySubscriptionGroupChannelNotMatchToTheCurrentExecutingChannel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e1.AddMetadata();
         }
@@ -141,7 +141,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.SurveyMonkey.Culture.IsInvariantUICulture())
             {
-                e1.InvariantMessage = PelneRexExceptions.SurveyMonkey.ResourceManager.GetString("NoSurveyHasBeenConfigured");
+                e1.InvariantMessage = PelneRexExceptions.SurveyMonkey.ResourceManager.GetString("NoSurveyHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e1.AddMetadata();
         }
@@ -178,7 +178,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.SurveyMonkey.Culture.IsInvariantUICulture())
             {
-                e1.InvariantMessage = PelneRexExceptions.SurveyMonkey.ResourceManager.GetString("ThisChannelIsNotAuthorizeToUseSurveyMonkeyAPI");
+                e1.InvariantMessage = PelneRexExceptions.SurveyMonkey.ResourceManager.GetString("ThisChannelIsNotAuthorizeToUseSurveyMonkeyAPI", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e1.AddMetadata();
         }

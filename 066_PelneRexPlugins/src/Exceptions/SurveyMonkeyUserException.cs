@@ -63,7 +63,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SurveyMonkey.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SurveyMonkey.ResourceManager.GetString("InvalidUrl");
+                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SurveyMonkey.ResourceManager.GetString("InvalidUrl", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<SurveyMonkeyUserException>();
         }
@@ -88,7 +88,7 @@ namespace PelneRex.Plugins.Exceptions
             // An invariant UI culture leaves InvariantMessage unset.
             if (!PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SurveyMonkey.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SurveyMonkey.ResourceManager.GetString("ProvidedCredentialsAreNotValid");
+                result.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SurveyMonkey.ResourceManager.GetString("ProvidedCredentialsAreNotValid", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SurveyMonkeyUserException>();
         }

@@ -77,7 +77,7 @@ namespace PelneRex.Plugins.Exceptions
             // already holds the neutral text.
             if (!PelneRexExceptions.Terradata15.Culture.IsInvariantUICulture())
             {
-                e1.InvariantMessage = PelneRexExceptions.Terradata15.ResourceManager.GetString("NoAttributeKeyValueIsSpecified");
+                e1.InvariantMessage = PelneRexExceptions.Terradata15.ResourceManager.GetString("NoAttributeKeyValueIsSpecified", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e1.AddMetadata();
         }
@@ -98,7 +98,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Terradata15.Culture.IsInvariantUICulture())
             {
-                e1.InvariantMessage = PelneRexExceptions.Terradata15.ResourceManager.GetString("NoMapColumnIsSpecified");
+                e1.InvariantMessage = PelneRexExceptions.Terradata15.ResourceManager.GetString("NoMapColumnIsSpecified", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e1.AddMetadata();
         }

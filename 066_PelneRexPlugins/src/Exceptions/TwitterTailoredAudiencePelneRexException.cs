@@ -110,7 +110,7 @@ namespace PelneRex.Plugins.Exceptions
                 // GetString is called with no culture argument here, so ResourceManager resolves
                 // it against the current thread's UI culture, not the Culture property tested
                 // above.
-                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("AnAccountIdIsRequired");
+                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("AnAccountIdIsRequired", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is called last, so it sees the final code and key and not the
             // constructor defaults.
@@ -136,7 +136,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("APIConsumerKeyIsMissing");
+                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("APIConsumerKeyIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -160,7 +160,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("AudienceIdIsRequired");
+                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("AudienceIdIsRequired", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -184,7 +184,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("ChangesIdIsRequired");
+                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("ChangesIdIsRequired", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -245,7 +245,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("EffectiveAtWasNotProvided");
+                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("EffectiveAtWasNotProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -374,7 +374,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("ExpiresAtWasNotProvided");
+                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("ExpiresAtWasNotProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -403,7 +403,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                pelnerexException.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("FailedToComputeHash");
+                pelnerexException.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("FailedToComputeHash", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pelnerexException.AddMetadata();
         }
@@ -430,7 +430,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                pelnerexException.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("FailedToCreateANewChannelTwitterTailoredAudienceChannelObject");
+                pelnerexException.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("FailedToCreateANewChannelTwitterTailoredAudienceChannelObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pelnerexException.AddMetadata();
         }
@@ -457,7 +457,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                pelnerexException.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("FailedToGenerateSigningSignatureParameters");
+                pelnerexException.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("FailedToGenerateSigningSignatureParameters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pelnerexException.AddMetadata();
         }
@@ -481,7 +481,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("FailedToInitializeResumableUpload");
+                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("FailedToInitializeResumableUpload", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -508,7 +508,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                pelnerexException.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("FailedToSetAccessTokenInformation");
+                pelnerexException.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("FailedToSetAccessTokenInformation", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pelnerexException.AddMetadata();
         }
@@ -564,7 +564,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("NoContentToUpload");
+                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("NoContentToUpload", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -588,7 +588,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("ParameterNameIsNullOrEmpty");
+                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("ParameterNameIsNullOrEmpty", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -643,7 +643,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("ProvideAtLeastOneExportAttributeMapping");
+                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("ProvideAtLeastOneExportAttributeMapping", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -698,7 +698,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("SourceFileIsRequired");
+                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("SourceFileIsRequired", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -722,7 +722,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("SourceTONFilePathIsRequired");
+                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("SourceTONFilePathIsRequired", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -777,7 +777,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("TailoredAudienceDataSourceFileIsRequiredToCompleteThisRequest");
+                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("TailoredAudienceDataSourceFileIsRequiredToCompleteThisRequest", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -801,7 +801,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("TailoredAudienceDataSourceFileMustBeExistingToCompleteThisRequest");
+                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("TailoredAudienceDataSourceFileMustBeExistingToCompleteThisRequest", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -825,7 +825,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("TailoredAudienceDoesNotExists");
+                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("TailoredAudienceDoesNotExists", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -881,7 +881,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("TailoredAudienceNameIsRequiredToCompleteThisRequest");
+                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("TailoredAudienceNameIsRequiredToCompleteThisRequest", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -937,7 +937,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("TheSelectedChannelInOfferActivityWorkflowMustBeTheSameChannelProvidedInTwitterTailoredAudienceOffer");
+                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("TheSelectedChannelInOfferActivityWorkflowMustBeTheSameChannelProvidedInTwitterTailoredAudienceOffer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -961,7 +961,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("TheTypeEnumMustNotBeNull");
+                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("TheTypeEnumMustNotBeNull", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -985,7 +985,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("TheTypeMustBeForAnEnum");
+                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("TheTypeMustBeForAnEnum", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -1044,7 +1044,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("UploadingCouldNotBeExecutedNoTailoredAudienceUsersHaveBeenProcessed");
+                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("UploadingCouldNotBeExecutedNoTailoredAudienceUsersHaveBeenProcessed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }

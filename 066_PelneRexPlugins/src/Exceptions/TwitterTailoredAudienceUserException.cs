@@ -87,7 +87,7 @@ ResourceGroupName = "Plugins"
             {
                 // GetString with no culture argument reads the neutral resources. The key string
                 // must stay identical to the ResourceKey above, or the lookup returns null.
-                ret.InvariantMessage = UserExceptions.TwitterTailoredAudience.ResourceManager.GetString("AccessTokenIsMissing");
+                ret.InvariantMessage = UserExceptions.TwitterTailoredAudience.ResourceManager.GetString("AccessTokenIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<TwitterTailoredAudienceUserException>();
         }
@@ -105,7 +105,7 @@ ResourceGroupName = "Plugins"
             };
             if (!UserExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.TwitterTailoredAudience.ResourceManager.GetString("AccessTokenSecretIsMissing");
+                ret.InvariantMessage = UserExceptions.TwitterTailoredAudience.ResourceManager.GetString("AccessTokenSecretIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<TwitterTailoredAudienceUserException>();
         }
@@ -127,7 +127,7 @@ ResourceGroupName = "Plugins"
             };
             if (!UserExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.TwitterTailoredAudience.ResourceManager.GetString("APIConsumerKeyIsMissing");
+                ret.InvariantMessage = UserExceptions.TwitterTailoredAudience.ResourceManager.GetString("APIConsumerKeyIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<TwitterTailoredAudienceUserException>();
         }
@@ -145,7 +145,7 @@ ResourceGroupName = "Plugins"
             };
             if (!UserExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.TwitterTailoredAudience.ResourceManager.GetString("APIConsumerSecretIsMissing");
+                ret.InvariantMessage = UserExceptions.TwitterTailoredAudience.ResourceManager.GetString("APIConsumerSecretIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<TwitterTailoredAudienceUserException>();
         }
@@ -186,7 +186,7 @@ ResourceGroupName = "Plugins"
             };
             if (!UserExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.TwitterTailoredAudience.ResourceManager.GetString("AuthorizationCodeIsMissing");
+                ret.InvariantMessage = UserExceptions.TwitterTailoredAudience.ResourceManager.GetString("AuthorizationCodeIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<TwitterTailoredAudienceUserException>();
         }
@@ -204,7 +204,7 @@ ResourceGroupName = "Plugins"
             };
             if (!UserExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.TwitterTailoredAudience.ResourceManager.GetString("AuthorizationTokenIsMissing");
+                ret.InvariantMessage = UserExceptions.TwitterTailoredAudience.ResourceManager.GetString("AuthorizationTokenIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<TwitterTailoredAudienceUserException>();
         }
@@ -222,7 +222,7 @@ ResourceGroupName = "Plugins"
             };
             if (!UserExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.TwitterTailoredAudience.ResourceManager.GetString("FailedToSynchronizeWithTwitterAds");
+                ret.InvariantMessage = UserExceptions.TwitterTailoredAudience.ResourceManager.GetString("FailedToSynchronizeWithTwitterAds", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<TwitterTailoredAudienceUserException>();
         }
@@ -240,7 +240,7 @@ ResourceGroupName = "Plugins"
             };
             if (!UserExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.TwitterTailoredAudience.ResourceManager.GetString("PleaseSelectValidAdvertisingAccount");
+                ret.InvariantMessage = UserExceptions.TwitterTailoredAudience.ResourceManager.GetString("PleaseSelectValidAdvertisingAccount", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<TwitterTailoredAudienceUserException>();
         }
@@ -258,7 +258,7 @@ ResourceGroupName = "Plugins"
             };
             if (!UserExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.TwitterTailoredAudience.ResourceManager.GetString("RequestForAccessTokenHasFailed");
+                ret.InvariantMessage = UserExceptions.TwitterTailoredAudience.ResourceManager.GetString("RequestForAccessTokenHasFailed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<TwitterTailoredAudienceUserException>();
         }
@@ -280,7 +280,7 @@ ResourceGroupName = "Plugins"
             };
             if (!UserExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.TwitterTailoredAudience.ResourceManager.GetString("SelectedChannelNotFound");
+                ret.InvariantMessage = UserExceptions.TwitterTailoredAudience.ResourceManager.GetString("SelectedChannelNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<TwitterTailoredAudienceUserException>();
         }
@@ -298,7 +298,7 @@ ResourceGroupName = "Plugins"
             };
             if (!UserExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.TwitterTailoredAudience.ResourceManager.GetString("UnableToGenerateAuthorizationURL");
+                ret.InvariantMessage = UserExceptions.TwitterTailoredAudience.ResourceManager.GetString("UnableToGenerateAuthorizationURL", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<TwitterTailoredAudienceUserException>();
         }

@@ -65,7 +65,7 @@ public class TwitterUserException : UserException
         // Invariant text is stored only when the UI runs in another language.
         if (!Globalization.UserExceptions.Twitter.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = Globalization.UserExceptions.Twitter.ResourceManager.GetString("FailedToShortenTheURLs");
+            ex.InvariantMessage = Globalization.UserExceptions.Twitter.ResourceManager.GetString("FailedToShortenTheURLs", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata<TwitterUserException>();
     }
@@ -89,7 +89,7 @@ public class TwitterUserException : UserException
         // Skipped under the invariant UI culture, where the message already is the invariant text.
         if (!Globalization.UserExceptions.Twitter.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = Globalization.UserExceptions.Twitter.ResourceManager.GetString("FailedToShortenURLInMessage");
+            ex.InvariantMessage = Globalization.UserExceptions.Twitter.ResourceManager.GetString("FailedToShortenURLInMessage", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata<TwitterUserException>();
     }
@@ -111,7 +111,7 @@ public class TwitterUserException : UserException
         // Invariant text is added only for a non-invariant UI culture.
         if (!Globalization.UserExceptions.Twitter.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = Globalization.UserExceptions.Twitter.ResourceManager.GetString("PleaseEnterThePin");
+            ex.InvariantMessage = Globalization.UserExceptions.Twitter.ResourceManager.GetString("PleaseEnterThePin", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata<TwitterUserException>();
     }
@@ -133,7 +133,7 @@ public class TwitterUserException : UserException
         // Stores the invariant text only outside the invariant UI culture.
         if (!Globalization.UserExceptions.Twitter.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = Globalization.UserExceptions.Twitter.ResourceManager.GetString("TwitterTemplateIsNotProvided");
+            ex.InvariantMessage = Globalization.UserExceptions.Twitter.ResourceManager.GetString("TwitterTemplateIsNotProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata<TwitterUserException>();
     }
@@ -156,7 +156,7 @@ public class TwitterUserException : UserException
         // The invariant copy is kept only when the UI culture differs from invariant.
         if (!Globalization.UserExceptions.Twitter.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = Globalization.UserExceptions.Twitter.ResourceManager.GetString("UIPolicy");
+            ex.InvariantMessage = Globalization.UserExceptions.Twitter.ResourceManager.GetString("UIPolicy", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata<TwitterUserException>();
     }

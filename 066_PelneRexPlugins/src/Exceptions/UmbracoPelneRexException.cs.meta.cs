@@ -90,7 +90,7 @@ public class UmbracoPelneRexException : PelneRexException
 			// GetString with no culture argument reads the current UI culture's resources and
 			// falls back to the neutral resources. The key string must match the property used
 			// above.
-			exception.InvariantMessage = PelneRexExceptions.Umbraco.ResourceManager.GetString("ContentTypeApplicationJsonWasNotDefineInTheRequestHeader");
+			exception.InvariantMessage = PelneRexExceptions.Umbraco.ResourceManager.GetString("ContentTypeApplicationJsonWasNotDefineInTheRequestHeader", System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		// Metadata is attached last, after the code, key and invariant text are set.
@@ -112,7 +112,7 @@ public class UmbracoPelneRexException : PelneRexException
 	
 		if (PelneRexExceptions.Umbraco.Culture.IsInvariantUICulture() == false)
 		{
-			exception.InvariantMessage = PelneRexExceptions.Umbraco.ResourceManager.GetString("ContentTypeMustBeApplicationJsonInTheRequestHeader");
+			exception.InvariantMessage = PelneRexExceptions.Umbraco.ResourceManager.GetString("ContentTypeMustBeApplicationJsonInTheRequestHeader", System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		return exception.AddMetadata();
@@ -137,7 +137,7 @@ public class UmbracoPelneRexException : PelneRexException
 	
 		if (PelneRexExceptions.Umbraco.Culture.IsInvariantUICulture() == false)
 		{
-			pelneRexException.InvariantMessage = PelneRexExceptions.Umbraco.ResourceManager.GetString("FailedToCreateNewUmbracoConnectorObject");
+			pelneRexException.InvariantMessage = PelneRexExceptions.Umbraco.ResourceManager.GetString("FailedToCreateNewUmbracoConnectorObject", System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		return pelneRexException.AddMetadata();
@@ -158,7 +158,7 @@ public class UmbracoPelneRexException : PelneRexException
 	
 		if (PelneRexExceptions.Umbraco.Culture.IsInvariantUICulture() == false)
 		{
-			exception.InvariantMessage = PelneRexExceptions.Umbraco.ResourceManager.GetString("FileIsEmpty");
+			exception.InvariantMessage = PelneRexExceptions.Umbraco.ResourceManager.GetString("FileIsEmpty", System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		return exception.AddMetadata();
@@ -179,7 +179,7 @@ public class UmbracoPelneRexException : PelneRexException
 	
 		if (PelneRexExceptions.Umbraco.Culture.IsInvariantUICulture() == false)
 		{
-			exception.InvariantMessage = PelneRexExceptions.Umbraco.ResourceManager.GetString("TheFileDoesNotExists");
+			exception.InvariantMessage = PelneRexExceptions.Umbraco.ResourceManager.GetString("TheFileDoesNotExists", System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		return exception.AddMetadata();
@@ -204,7 +204,7 @@ public class UmbracoPelneRexException : PelneRexException
 	
 		if (PelneRexExceptions.Umbraco.Culture.IsInvariantUICulture() == false)
 		{
-			exception.InvariantMessage = PelneRexExceptions.Umbraco.ResourceManager.GetString("ThePasswordIsNotProvidedInTheHeaderAsXRPIPassword");
+			exception.InvariantMessage = PelneRexExceptions.Umbraco.ResourceManager.GetString("ThePasswordIsNotProvidedInTheHeaderAsXRPIPassword", System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		return exception.AddMetadata();
@@ -225,7 +225,7 @@ public class UmbracoPelneRexException : PelneRexException
 	
 		if (PelneRexExceptions.Umbraco.Culture.IsInvariantUICulture() == false)
 		{
-			exception.InvariantMessage = PelneRexExceptions.Umbraco.ResourceManager.GetString("UnauthorizedAccess");
+			exception.InvariantMessage = PelneRexExceptions.Umbraco.ResourceManager.GetString("UnauthorizedAccess", System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		return exception.AddMetadata();
@@ -246,7 +246,7 @@ public class UmbracoPelneRexException : PelneRexException
 	
 		if (PelneRexExceptions.Umbraco.Culture.IsInvariantUICulture() == false)
 		{
-			exception.InvariantMessage = PelneRexExceptions.Umbraco.ResourceManager.GetString("UsersMembershipProviderEntryWasNotFound");
+			exception.InvariantMessage = PelneRexExceptions.Umbraco.ResourceManager.GetString("UsersMembershipProviderEntryWasNotFound", System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		return exception.AddMetadata();

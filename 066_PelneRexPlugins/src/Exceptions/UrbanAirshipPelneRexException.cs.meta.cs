@@ -80,7 +80,7 @@ public class UrbanAirshipPelneRexException : PelneRexException
 	
 		if (PelneRexExceptions.UrbanAirship.Culture.IsInvariantUICulture() == false)
 		{
-			pelneRexException.InvariantMessage = PelneRexExceptions.UrbanAirship.ResourceManager.GetString("AirshipRootFolderCannotBeRetrieved");
+			pelneRexException.InvariantMessage = PelneRexExceptions.UrbanAirship.ResourceManager.GetString("AirshipRootFolderCannotBeRetrieved", System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		return pelneRexException.AddMetadata();
@@ -105,7 +105,7 @@ public class UrbanAirshipPelneRexException : PelneRexException
 	
 		if (PelneRexExceptions.UrbanAirship.Culture.IsInvariantUICulture() == false)
 		{
-			pelneRexException.InvariantMessage = PelneRexExceptions.UrbanAirship.ResourceManager.GetString("ErrorBuildingAirshipNotificationUsers");
+			pelneRexException.InvariantMessage = PelneRexExceptions.UrbanAirship.ResourceManager.GetString("ErrorBuildingAirshipNotificationUsers", System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		return pelneRexException.AddMetadata();
@@ -164,7 +164,7 @@ public class UrbanAirshipPelneRexException : PelneRexException
 	
 		if (PelneRexExceptions.UrbanAirship.Culture.IsInvariantUICulture() == false)
 		{
-			exception.InvariantMessage = PelneRexExceptions.UrbanAirship.ResourceManager.GetString("FailedToDeserializeJSONPayload");
+			exception.InvariantMessage = PelneRexExceptions.UrbanAirship.ResourceManager.GetString("FailedToDeserializeJSONPayload", System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		return exception.AddMetadata();
@@ -188,7 +188,7 @@ public class UrbanAirshipPelneRexException : PelneRexException
 	
 		if (PelneRexExceptions.UrbanAirship.Culture.IsInvariantUICulture() == false)
 		{
-			pelneRexException.InvariantMessage = PelneRexExceptions.UrbanAirship.ResourceManager.GetString("FailedToGetTrackingTable");
+			pelneRexException.InvariantMessage = PelneRexExceptions.UrbanAirship.ResourceManager.GetString("FailedToGetTrackingTable", System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		return pelneRexException.AddMetadata();
@@ -209,7 +209,7 @@ public class UrbanAirshipPelneRexException : PelneRexException
 	
 		if (PelneRexExceptions.UrbanAirship.Culture.IsInvariantUICulture() == false)
 		{
-			exception.InvariantMessage = PelneRexExceptions.UrbanAirship.ResourceManager.GetString("JSONPayloadIsMissingTheNotificationObject");
+			exception.InvariantMessage = PelneRexExceptions.UrbanAirship.ResourceManager.GetString("JSONPayloadIsMissingTheNotificationObject", System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		return exception.AddMetadata();
@@ -230,7 +230,7 @@ public class UrbanAirshipPelneRexException : PelneRexException
 	
 		if (PelneRexExceptions.UrbanAirship.Culture.IsInvariantUICulture() == false)
 		{
-			exception.InvariantMessage = PelneRexExceptions.UrbanAirship.ResourceManager.GetString("NoMailMergeHasBeenGeneratedSendingWillBeTerminated");
+			exception.InvariantMessage = PelneRexExceptions.UrbanAirship.ResourceManager.GetString("NoMailMergeHasBeenGeneratedSendingWillBeTerminated", System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		return exception.AddMetadata();
@@ -251,7 +251,7 @@ public class UrbanAirshipPelneRexException : PelneRexException
 	
 		if (PelneRexExceptions.UrbanAirship.Culture.IsInvariantUICulture() == false)
 		{
-			exception.InvariantMessage = PelneRexExceptions.UrbanAirship.ResourceManager.GetString("NoPushNotificationHasBeenSent");
+			exception.InvariantMessage = PelneRexExceptions.UrbanAirship.ResourceManager.GetString("NoPushNotificationHasBeenSent", System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		return exception.AddMetadata();
@@ -272,7 +272,7 @@ public class UrbanAirshipPelneRexException : PelneRexException
 	
 		if (PelneRexExceptions.UrbanAirship.Culture.IsInvariantUICulture() == false)
 		{
-			exception.InvariantMessage = PelneRexExceptions.UrbanAirship.ResourceManager.GetString("OfferContentIDIsMissing");
+			exception.InvariantMessage = PelneRexExceptions.UrbanAirship.ResourceManager.GetString("OfferContentIDIsMissing", System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		return exception.AddMetadata();
@@ -297,7 +297,7 @@ public class UrbanAirshipPelneRexException : PelneRexException
 	
 		if (PelneRexExceptions.UrbanAirship.Culture.IsInvariantUICulture() == false)
 		{
-			pelneRexException.InvariantMessage = PelneRexExceptions.UrbanAirship.ResourceManager.GetString("UrbanAirshipRootFolderCannotBeRetrieved");
+			pelneRexException.InvariantMessage = PelneRexExceptions.UrbanAirship.ResourceManager.GetString("UrbanAirshipRootFolderCannotBeRetrieved", System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		// Metadata is added only after InvariantMessage may have been set, so it sees the final
@@ -322,7 +322,7 @@ public class UrbanAirshipPelneRexException : PelneRexException
             // culture is already invariant, InvariantMessage is never assigned here.
             if (!PelneRexExceptions.UrbanAirship.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.UrbanAirship.ResourceManager.GetString("FailedToCreateNewAirshipChannelObject");
+                result.InvariantMessage = PelneRexExceptions.UrbanAirship.ResourceManager.GetString("FailedToCreateNewAirshipChannelObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<UrbanAirshipPelneRexException>();
         }

@@ -71,7 +71,7 @@ ResourceGroupName = "Plugins"
             {
                 // GetString returns null for a key that is not in the neutral resources, which
                 // leaves InvariantMessage null without any error.
-                ret.InvariantMessage = UserExceptions.UserApproval.ResourceManager.GetString("InsufficientUsersToMeetTheMinimumRequiredApproversConfiguredForThisApprovalType");
+                ret.InvariantMessage = UserExceptions.UserApproval.ResourceManager.GetString("InsufficientUsersToMeetTheMinimumRequiredApproversConfiguredForThisApprovalType", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata runs after every field is final, so the metadata matches the code and
             // key set above.
@@ -95,7 +95,7 @@ ResourceGroupName = "Plugins"
             };
             if (!UserExceptions.UserApproval.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.UserApproval.ResourceManager.GetString("InsufficientUsersWithApprovalPermissionToMeetMinimumRequiredApprovers");
+                ret.InvariantMessage = UserExceptions.UserApproval.ResourceManager.GetString("InsufficientUsersWithApprovalPermissionToMeetMinimumRequiredApprovers", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<UserApprovalUserException>();
         }
@@ -113,7 +113,7 @@ ResourceGroupName = "Plugins"
             };
             if (!UserExceptions.UserApproval.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.UserApproval.ResourceManager.GetString("NotAllApprovalUsersAssociatedWithThisApproval");
+                ret.InvariantMessage = UserExceptions.UserApproval.ResourceManager.GetString("NotAllApprovalUsersAssociatedWithThisApproval", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<UserApprovalUserException>();
         }
@@ -131,7 +131,7 @@ ResourceGroupName = "Plugins"
             };
             if (!UserExceptions.UserApproval.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = UserExceptions.UserApproval.ResourceManager.GetString("NoUsersHaveBeenAssociatedWithApprovalUserGroups");
+                ret.InvariantMessage = UserExceptions.UserApproval.ResourceManager.GetString("NoUsersHaveBeenAssociatedWithApprovalUserGroups", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<UserApprovalUserException>();
         }

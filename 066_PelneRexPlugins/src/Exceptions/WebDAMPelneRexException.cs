@@ -97,7 +97,7 @@ namespace PelneRex.Plugins.Exceptions
                 // GetString without a culture argument uses the resource manager's current UI
                 // culture. This branch therefore depends on that resolving to the invariant
                 // resources.
-                exception.InvariantMessage = PelneRexExceptions.WebDAM.ResourceManager.GetString("AccessTokenCouldNotBeGenerated");
+                exception.InvariantMessage = PelneRexExceptions.WebDAM.ResourceManager.GetString("AccessTokenCouldNotBeGenerated", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             // Metadata is added only after code, key and invariant message are set, so it sees the
@@ -130,7 +130,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.WebDAM.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.WebDAM.ResourceManager.GetString("CannotAddBlankMetadata");
+                exception.InvariantMessage = PelneRexExceptions.WebDAM.ResourceManager.GetString("CannotAddBlankMetadata", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<WebDAMPelneRexException>();
@@ -160,7 +160,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.WebDAM.Culture))
             {
                 // This message has no placeholders, so the invariant copy needs no formatting.
-                exception2.InvariantMessage = PelneRexExceptions.WebDAM.ResourceManager.GetString("FailedToCreateANewWedamConnectorObject");
+                exception2.InvariantMessage = PelneRexExceptions.WebDAM.ResourceManager.GetString("FailedToCreateANewWedamConnectorObject", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception2.AddMetadata<WebDAMPelneRexException>();

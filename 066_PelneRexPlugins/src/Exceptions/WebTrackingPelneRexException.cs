@@ -81,7 +81,7 @@ namespace PelneRex.Plugins.Exceptions
             // allow InvariantMessage to be null.
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.WebTracking.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.WebTracking.ResourceManager.GetString("LinkDoesNotContainAExidQueryParameter");
+                exception.InvariantMessage = PelneRexExceptions.WebTracking.ResourceManager.GetString("LinkDoesNotContainAExidQueryParameter", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<WebTrackingPelneRexException>();
@@ -111,7 +111,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.WebTracking.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.WebTracking.ResourceManager.GetString("LinkDoesNotContainARpcidQueryParameter");
+                exception.InvariantMessage = PelneRexExceptions.WebTracking.ResourceManager.GetString("LinkDoesNotContainARpcidQueryParameter", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<WebTrackingPelneRexException>();
@@ -141,7 +141,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.WebTracking.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.WebTracking.ResourceManager.GetString("MetricValueShouldBeNumeric");
+                exception.InvariantMessage = PelneRexExceptions.WebTracking.ResourceManager.GetString("MetricValueShouldBeNumeric", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<WebTrackingPelneRexException>();
@@ -171,7 +171,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.WebTracking.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.WebTracking.ResourceManager.GetString("PleaseProvideValidLink");
+                exception.InvariantMessage = PelneRexExceptions.WebTracking.ResourceManager.GetString("PleaseProvideValidLink", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<WebTrackingPelneRexException>();
@@ -202,7 +202,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.WebTracking.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.WebTracking.ResourceManager.GetString("PleaseProvideValidStateMetricParameterName");
+                exception.InvariantMessage = PelneRexExceptions.WebTracking.ResourceManager.GetString("PleaseProvideValidStateMetricParameterName", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<WebTrackingPelneRexException>();

@@ -80,7 +80,7 @@ namespace PelneRex.Plugins.Exceptions
             // already the invariant UI culture, because both copies would match.
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Yellowbrick.Culture))
             {
-                e.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Yellowbrick.ResourceManager.GetString("AttributeAggregateJoinNotFound");
+                e.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Yellowbrick.ResourceManager.GetString("AttributeAggregateJoinNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -120,7 +120,7 @@ namespace PelneRex.Plugins.Exceptions
             var e = new YellowbrickUserException(message) { ExceptionCode = "Plugins-Yellowbrick-E64C8116", ResourceKey = "ResolutionLevelIsMissing", ResourceFileName = "Yellowbrick", ResourceGroupName = "Plugins" };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Yellowbrick.Culture))
             {
-                e.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Yellowbrick.ResourceManager.GetString("ResolutionLevelIsMissing");
+                e.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Yellowbrick.ResourceManager.GetString("ResolutionLevelIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -137,7 +137,7 @@ namespace PelneRex.Plugins.Exceptions
             var e = new YellowbrickUserException(message) { ExceptionCode = "Plugins-Yellowbrick-B7BE06B4", ResourceKey = "ThisAttributeComparisonIsNotCurrentlySupported", ResourceFileName = "Yellowbrick", ResourceGroupName = "Plugins" };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Yellowbrick.Culture))
             {
-                e.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Yellowbrick.ResourceManager.GetString("ThisAttributeComparisonIsNotCurrentlySupported");
+                e.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Yellowbrick.ResourceManager.GetString("ThisAttributeComparisonIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }

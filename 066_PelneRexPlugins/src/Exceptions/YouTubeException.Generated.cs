@@ -81,7 +81,7 @@ namespace PelneRex.Plugins.Exceptions
             // must fall back to Message in that case.
             if (!PelneRexExceptions.YouTube.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.YouTube.ResourceManager.GetString("ClientIDIsMissingOrWasNotProvided");
+                exception.InvariantMessage = PelneRexExceptions.YouTube.ResourceManager.GetString("ClientIDIsMissingOrWasNotProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<YouTubePelneRexException>();
         }
@@ -104,7 +104,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.YouTube.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.YouTube.ResourceManager.GetString("ClientSecretIsMissingOrWasNotProvided");
+                exception.InvariantMessage = PelneRexExceptions.YouTube.ResourceManager.GetString("ClientSecretIsMissingOrWasNotProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<YouTubePelneRexException>();
         }
@@ -135,7 +135,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // Only the message is duplicated in invariant form; the inner exception is shared,
                 // not rebuilt.
-                exception2.InvariantMessage = PelneRexExceptions.YouTube.ResourceManager.GetString("FailedToCreateNewYouTubeChannelObject");
+                exception2.InvariantMessage = PelneRexExceptions.YouTube.ResourceManager.GetString("FailedToCreateNewYouTubeChannelObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<YouTubePelneRexException>();
         }
@@ -158,7 +158,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.YouTube.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.YouTube.ResourceManager.GetString("FailedToRetrieveTheAuthenticationURLForTheYouTubeChannel");
+                exception.InvariantMessage = PelneRexExceptions.YouTube.ResourceManager.GetString("FailedToRetrieveTheAuthenticationURLForTheYouTubeChannel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<YouTubePelneRexException>();
         }
@@ -184,7 +184,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.YouTube.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.YouTube.ResourceManager.GetString("OfferContainsAlreadyUploadedVideos");
+                exception.InvariantMessage = PelneRexExceptions.YouTube.ResourceManager.GetString("OfferContainsAlreadyUploadedVideos", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<YouTubePelneRexException>();
         }
@@ -211,7 +211,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.YouTube.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.YouTube.ResourceManager.GetString("RequestIsNotAHttpRequest");
+                exception.InvariantMessage = PelneRexExceptions.YouTube.ResourceManager.GetString("RequestIsNotAHttpRequest", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<YouTubePelneRexException>();
         }
@@ -234,7 +234,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.YouTube.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.YouTube.ResourceManager.GetString("YouTubeTemplateIsNotOfTheCorrectType");
+                exception.InvariantMessage = PelneRexExceptions.YouTube.ResourceManager.GetString("YouTubeTemplateIsNotOfTheCorrectType", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<YouTubePelneRexException>();
         }

@@ -69,7 +69,7 @@ namespace PelneRex.Plugins.Exceptions
             // invariant UI culture, since otherwise both copies would be the same.
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.YouTube.Culture))
             {
-                e.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.YouTube.ResourceManager.GetString("YouTubeTemplateIsNotProvided");
+                e.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.YouTube.ResourceManager.GetString("YouTubeTemplateIsNotProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }

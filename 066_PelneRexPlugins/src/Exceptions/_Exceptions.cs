@@ -72,7 +72,7 @@ namespace PelneRex.Plugins.Exceptions
             // InvariantMessage is assigned only when the resource culture is not the invariant UI
             // culture. Otherwise it stays at whatever the base class leaves, and the localized
             // text already is the invariant text.
-            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Vertica.Culture)) exce.InvariantMessage = UserExceptions.Vertica.ResourceManager.GetString("AttributeAggregateJoinNotFound");
+            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Vertica.Culture)) exce.InvariantMessage = UserExceptions.Vertica.ResourceManager.GetString("AttributeAggregateJoinNotFound", System.Globalization.CultureInfo.InvariantCulture);
             // AddMetadata runs only after every property has been set. Moving it above the
             // initializer or the InvariantMessage step would hand it the constructor defaults
             // instead.
@@ -99,7 +99,7 @@ namespace PelneRex.Plugins.Exceptions
         {
             var message = UserExceptions.Vertica.VerticaMapAttributesMustBeBasedOnStringColumnsContainingValidJSON;
             var exce = new VerticaUserException(message) { ExceptionCode = "Plugins-Vertica-2138FCCF", ResourceKey = "VerticaMapAttributesMustBeBasedOnStringColumnsContainingValidJSON", ResourceFileName = "Vertica", ResourceGroupName = "Plugins" };
-            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Vertica.Culture)) exce.InvariantMessage = UserExceptions.Vertica.ResourceManager.GetString("VerticaMapAttributesMustBeBasedOnStringColumnsContainingValidJSON");
+            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Vertica.Culture)) exce.InvariantMessage = UserExceptions.Vertica.ResourceManager.GetString("VerticaMapAttributesMustBeBasedOnStringColumnsContainingValidJSON", System.Globalization.CultureInfo.InvariantCulture);
             return exce.AddMetadata<VerticaUserException>();
         }
 
@@ -155,7 +155,7 @@ namespace PelneRex.Plugins.Exceptions
             // The invariant text is filled only for a non-invariant culture. GetString looks the
             // key up by name, so renaming the resource without updating this string leaves the
             // invariant text null.
-            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Vibes.Culture)) exce.InvariantMessage = UserExceptions.Vibes.ResourceManager.GetString("MessageLengthExceeded");
+            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Vibes.Culture)) exce.InvariantMessage = UserExceptions.Vibes.ResourceManager.GetString("MessageLengthExceeded", System.Globalization.CultureInfo.InvariantCulture);
             return exce.AddMetadata<VibesUserException>();
         }
 
@@ -164,7 +164,7 @@ namespace PelneRex.Plugins.Exceptions
         {
             var message = UserExceptions.Vibes.SMSMessageFailedValidationCheck;
             var exce = new VibesUserException(message) { ExceptionCode = "Plugins-Vibes-D33EE62C", ResourceKey = "SMSMessageFailedValidationCheck", ResourceFileName = "Vibes", ResourceGroupName = "Plugins" };
-            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Vibes.Culture)) exce.InvariantMessage = UserExceptions.Vibes.ResourceManager.GetString("SMSMessageFailedValidationCheck");
+            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Vibes.Culture)) exce.InvariantMessage = UserExceptions.Vibes.ResourceManager.GetString("SMSMessageFailedValidationCheck", System.Globalization.CultureInfo.InvariantCulture);
             return exce.AddMetadata<VibesUserException>();
         }
 
@@ -217,7 +217,7 @@ namespace PelneRex.Plugins.Exceptions
             // The initializer replaces the constructor defaults with this error's code and key.
             // The ResourceKey must match the property read on the line above.
             var exce = new WebDAMUserException(message) { ExceptionCode = "Plugins-WebDAM-D7F6F544", ResourceKey = "TenantIdNotSet", ResourceFileName = "WebDAM", ResourceGroupName = "Plugins" };
-            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.WebDAM.Culture)) exce.InvariantMessage = UserExceptions.WebDAM.ResourceManager.GetString("TenantIdNotSet");
+            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.WebDAM.Culture)) exce.InvariantMessage = UserExceptions.WebDAM.ResourceManager.GetString("TenantIdNotSet", System.Globalization.CultureInfo.InvariantCulture);
             return exce.AddMetadata<WebDAMUserException>();
         }
 
@@ -268,7 +268,7 @@ namespace PelneRex.Plugins.Exceptions
         {
             var message = UserExceptions.WebDAV.FolderCannotBeDeletedAsItContainsOneOrMoreContents;
             var exce = new WebDAVUserException(message) { ExceptionCode = "Plugins-WebDAV-639D32B3", ResourceKey = "FolderCannotBeDeletedAsItContainsOneOrMoreContents", ResourceFileName = "WebDAV", ResourceGroupName = "Plugins" };
-            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.WebDAV.Culture)) exce.InvariantMessage = UserExceptions.WebDAV.ResourceManager.GetString("FolderCannotBeDeletedAsItContainsOneOrMoreContents");
+            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.WebDAV.Culture)) exce.InvariantMessage = UserExceptions.WebDAV.ResourceManager.GetString("FolderCannotBeDeletedAsItContainsOneOrMoreContents", System.Globalization.CultureInfo.InvariantCulture);
             return exce.AddMetadata<WebDAVUserException>();
         }
 
@@ -300,7 +300,7 @@ namespace PelneRex.Plugins.Exceptions
         {
             var message = UserExceptions.WebDAV.RootFolderNotFound;
             var exce = new WebDAVUserException(message) { ExceptionCode = "Plugins-WebDAV-5DEF3947", ResourceKey = "RootFolderNotFound", ResourceFileName = "WebDAV", ResourceGroupName = "Plugins" };
-            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.WebDAV.Culture)) exce.InvariantMessage = UserExceptions.WebDAV.ResourceManager.GetString("RootFolderNotFound");
+            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.WebDAV.Culture)) exce.InvariantMessage = UserExceptions.WebDAV.ResourceManager.GetString("RootFolderNotFound", System.Globalization.CultureInfo.InvariantCulture);
             return exce.AddMetadata<WebDAVUserException>();
         }
 
@@ -353,7 +353,7 @@ namespace PelneRex.Plugins.Exceptions
             // The inner exception goes through the two-argument constructor. The constructor's
             // defaults are then overridden by the initializer, as in the other factories.
             var exce = new WebEventsClientUserException(message, exception) { ExceptionCode = "Plugins-WebEventsClient-82E18917", ResourceKey = "FailedToAddNewChildStateToWebEventsAdapter", ResourceFileName = "WebEventsClient", ResourceGroupName = "Plugins" };
-            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.WebEventsClient.Culture)) exce.InvariantMessage = UserExceptions.WebEventsClient.ResourceManager.GetString("FailedToAddNewChildStateToWebEventsAdapter");
+            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.WebEventsClient.Culture)) exce.InvariantMessage = UserExceptions.WebEventsClient.ResourceManager.GetString("FailedToAddNewChildStateToWebEventsAdapter", System.Globalization.CultureInfo.InvariantCulture);
             return exce.AddMetadata<WebEventsClientUserException>();
         }
 
@@ -362,7 +362,7 @@ namespace PelneRex.Plugins.Exceptions
         {
             var message = UserExceptions.WebEventsClient.FailedToAddNewStateToWebEventsAdapter;
             var exce = new WebEventsClientUserException(message, exception) { ExceptionCode = "Plugins-WebEventsClient-70709EAD", ResourceKey = "FailedToAddNewStateToWebEventsAdapter", ResourceFileName = "WebEventsClient", ResourceGroupName = "Plugins" };
-            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.WebEventsClient.Culture)) exce.InvariantMessage = UserExceptions.WebEventsClient.ResourceManager.GetString("FailedToAddNewStateToWebEventsAdapter");
+            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.WebEventsClient.Culture)) exce.InvariantMessage = UserExceptions.WebEventsClient.ResourceManager.GetString("FailedToAddNewStateToWebEventsAdapter", System.Globalization.CultureInfo.InvariantCulture);
             return exce.AddMetadata<WebEventsClientUserException>();
         }
 
@@ -371,7 +371,7 @@ namespace PelneRex.Plugins.Exceptions
         {
             var message = UserExceptions.WebEventsClient.FailedToRemoveSelectedStateFromWebEventsAdapter;
             var exce = new WebEventsClientUserException(message, exception) { ExceptionCode = "Plugins-WebEventsClient-82706ED6", ResourceKey = "FailedToRemoveSelectedStateFromWebEventsAdapter", ResourceFileName = "WebEventsClient", ResourceGroupName = "Plugins" };
-            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.WebEventsClient.Culture)) exce.InvariantMessage = UserExceptions.WebEventsClient.ResourceManager.GetString("FailedToRemoveSelectedStateFromWebEventsAdapter");
+            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.WebEventsClient.Culture)) exce.InvariantMessage = UserExceptions.WebEventsClient.ResourceManager.GetString("FailedToRemoveSelectedStateFromWebEventsAdapter", System.Globalization.CultureInfo.InvariantCulture);
             return exce.AddMetadata<WebEventsClientUserException>();
         }
 
@@ -424,7 +424,7 @@ namespace PelneRex.Plugins.Exceptions
             // The caught exception is kept as InnerException. The message comes only from the
             // resource, and the invariant text is added only when the culture is not invariant.
             var exce = new WebTrackingUserException(message, exception) { ExceptionCode = "Plugins-WebTracking-FD1AB2CC", ResourceKey = "FailedToCreateANewWebEventsAdapterObject", ResourceFileName = "WebTracking", ResourceGroupName = "Plugins" };
-            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.WebTracking.Culture)) exce.InvariantMessage = UserExceptions.WebTracking.ResourceManager.GetString("FailedToCreateANewWebEventsAdapterObject");
+            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.WebTracking.Culture)) exce.InvariantMessage = UserExceptions.WebTracking.ResourceManager.GetString("FailedToCreateANewWebEventsAdapterObject", System.Globalization.CultureInfo.InvariantCulture);
             return exce.AddMetadata<WebTrackingUserException>();
         }
 

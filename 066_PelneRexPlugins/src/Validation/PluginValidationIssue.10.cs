@@ -40,7 +40,7 @@ namespace PelneRex.Plugins.Validation
                 // When the key is absent, GetString returns null without throwing, so a
                 // parameterless issue can come back with a null InvariantMessage. A formatted
                 // issue would throw instead.
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoConsumerSecretHasBeenProvided");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoConsumerSecretHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -67,7 +67,7 @@ namespace PelneRex.Plugins.Validation
             // gives InvariantMessage different rules for different issues.
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoContentHasBeenConfigured");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoContentHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -119,7 +119,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoCredentialsHasBeenProvided");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoCredentialsHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -166,7 +166,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoCustomAudienceIsSelected");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoCustomAudienceIsSelected", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -190,7 +190,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoCustomerIdHasBeenProvided");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoCustomerIdHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -316,7 +316,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoDeveloperTokenHasBeenProvided");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoDeveloperTokenHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -335,7 +335,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoDomainHasBeenProvided");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoDomainHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -354,7 +354,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoDoubleOptInConfirmationMessageHasBeenProvided");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoDoubleOptInConfirmationMessageHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -373,7 +373,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoDoubleOptInInitialMessageHasBeenProvided");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoDoubleOptInInitialMessageHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -392,7 +392,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoDoubleOptInInvalidResponsesHasBeenProvided");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoDoubleOptInInvalidResponsesHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -415,7 +415,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoDuplicateOptInMessageHasBeenProvided");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoDuplicateOptInMessageHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -510,7 +510,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoExportTemplateHasBeenConfigured");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoExportTemplateHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -529,7 +529,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoExternalFolderHasBeenProvided");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoExternalFolderHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }

@@ -98,7 +98,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // A plain GetString call is used, so a key that does not match the resource yields
                 // a null InvariantMessage instead of an exception.
-                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoOfflineEventIsSelected");
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoOfflineEventIsSelected", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -122,7 +122,7 @@ namespace PelneRex.Plugins.Validation
             // The invariant copy is skipped when the resource culture is invariant.
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoOptInErrorMessageHasBeenProvided");
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoOptInErrorMessageHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -146,7 +146,7 @@ namespace PelneRex.Plugins.Validation
             // The same invariant-culture guard as the other factories applies here.
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoOptInInvalidAgeMessageHasBeenProvided");
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoOptInInvalidAgeMessageHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -169,7 +169,7 @@ namespace PelneRex.Plugins.Validation
             // InvariantMessage stays unassigned when the culture is invariant.
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoOptInMinimumAgeHasBeenProvided");
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoOptInMinimumAgeHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -222,7 +222,7 @@ namespace PelneRex.Plugins.Validation
             // The invariant copy is added only for a non-invariant resource culture.
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoPasswordHasBeenProvided");
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoPasswordHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -246,7 +246,7 @@ namespace PelneRex.Plugins.Validation
             // The same invariant-culture guard applies here.
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoPasswordProvided");
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoPasswordProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -270,7 +270,7 @@ namespace PelneRex.Plugins.Validation
             // The invariant copy is taken only when the resource culture differs from invariant.
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoPermissionScopeHasBeenProvided");
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoPermissionScopeHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -344,7 +344,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // The key casing must match the resource exactly, "Url" here versus "URL" in the
                 // next factory.
-                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoPictureUrlHasBeenConfigured");
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoPictureUrlHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -392,7 +392,7 @@ namespace PelneRex.Plugins.Validation
             // InvariantMessage is only set outside the invariant culture.
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoPinSelected");
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoPinSelected", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -581,7 +581,7 @@ namespace PelneRex.Plugins.Validation
             // The invariant copy is added only for a non-invariant resource culture.
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoPushNotificationSubjectHasBeenProvided");
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoPushNotificationSubjectHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -605,7 +605,7 @@ namespace PelneRex.Plugins.Validation
             // The same invariant-culture guard applies here.
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoQueryAttributesHaveBeenConfigured");
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoQueryAttributesHaveBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -627,7 +627,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoQueryFieldsHaveBeenConfigured");
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoQueryFieldsHaveBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -650,7 +650,7 @@ namespace PelneRex.Plugins.Validation
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
                 // The key literal must match ResourceKey above, or InvariantMessage becomes null.
-                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoQueryLayerHasBeenConfigured");
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoQueryLayerHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }

@@ -43,7 +43,7 @@ public static partial class PluginValidationIssue
             // The key is passed as a plain string and must match the resource name exactly.
             // ResourceManager.GetString returns null for an unknown key, so a typo here leaves
             // InvariantMessage null without raising any error.
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoQueryWhereClauseHasBeenConfigured");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoQueryWhereClauseHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -61,7 +61,7 @@ public static partial class PluginValidationIssue
         };
         if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoRedditChannelHasBeenConfigured");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoRedditChannelHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -79,7 +79,7 @@ public static partial class PluginValidationIssue
         };
         if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoRedirectURIHasBeenProvided");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoRedirectURIHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -103,7 +103,7 @@ public static partial class PluginValidationIssue
         };
         if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoRedirectUrlHasBeenProvided");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoRedirectUrlHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -121,7 +121,7 @@ public static partial class PluginValidationIssue
         };
         if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoRespondentTableNameHasBeenProvided");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoRespondentTableNameHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -139,7 +139,7 @@ public static partial class PluginValidationIssue
         };
         if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoResponseMessageHasBeenProvided");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoResponseMessageHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -157,7 +157,7 @@ public static partial class PluginValidationIssue
         };
         if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoRowAttributeHasBeenConfigured");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoRowAttributeHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -201,7 +201,7 @@ public static partial class PluginValidationIssue
         };
         if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoScreenName");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoScreenName", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -237,7 +237,7 @@ public static partial class PluginValidationIssue
         };
         if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoServerURLHasBeenProvided");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoServerURLHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -260,7 +260,7 @@ public static partial class PluginValidationIssue
         };
         if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoServerURLProvided");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoServerURLProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -278,7 +278,7 @@ public static partial class PluginValidationIssue
         };
         if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoShortCodeHasBeenProvided");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoShortCodeHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -337,7 +337,7 @@ public static partial class PluginValidationIssue
         };
         if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoSocialPluginTypeHasBeenSelected");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoSocialPluginTypeHasBeenSelected", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -355,7 +355,7 @@ public static partial class PluginValidationIssue
         };
         if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoSpecificSurveyHasBeenConfigured");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoSpecificSurveyHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -373,7 +373,7 @@ public static partial class PluginValidationIssue
         };
         if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoSubredditHasBeenConfigured");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoSubredditHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -391,7 +391,7 @@ public static partial class PluginValidationIssue
         };
         if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoSubscriberAccountNameHasBeenProvided");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoSubscriberAccountNameHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -431,7 +431,7 @@ public static partial class PluginValidationIssue
         };
         if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoSurveyHasBeenProvided");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoSurveyHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -449,7 +449,7 @@ public static partial class PluginValidationIssue
         };
         if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoSurveyLinkHasBeenProvided");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoSurveyLinkHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -467,7 +467,7 @@ public static partial class PluginValidationIssue
         };
         if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoSurveyMonkeyChannelHasBeenConfigured");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoSurveyMonkeyChannelHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -485,7 +485,7 @@ public static partial class PluginValidationIssue
         };
         if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoSurveyTableNameHasBeenProvided");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoSurveyTableNameHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -503,7 +503,7 @@ public static partial class PluginValidationIssue
         };
         if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoTableNameHasBeenProvided");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoTableNameHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -521,7 +521,7 @@ public static partial class PluginValidationIssue
         };
         if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoTagHasBeenProvided");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoTagHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -543,7 +543,7 @@ public static partial class PluginValidationIssue
         };
         if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NotAllCustomWordExclusionsAreUnique");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NotAllCustomWordExclusionsAreUnique", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }

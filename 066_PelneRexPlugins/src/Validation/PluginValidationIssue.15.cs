@@ -34,7 +34,7 @@ namespace PelneRex.Plugins.Validation
                 // This is looked up by the literal key and not through the generated property. If
                 // the key string drifts from the resource name, GetString returns null and
                 // InvariantMessage stays null without any error.
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NumberOfApproversCannotBeZero");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NumberOfApproversCannotBeZero", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -54,7 +54,7 @@ namespace PelneRex.Plugins.Validation
             };
             if(!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NumberOfPostsIsMissing");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NumberOfPostsIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -72,7 +72,7 @@ namespace PelneRex.Plugins.Validation
             };
             if(!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NumberOfPostsOnlyAllowsNumbers");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NumberOfPostsOnlyAllowsNumbers", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -153,7 +153,7 @@ namespace PelneRex.Plugins.Validation
             };
             if(!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("OfferActivityContainsFacebookLikeButtonNotSupportedSettings");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("OfferActivityContainsFacebookLikeButtonNotSupportedSettings", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -171,7 +171,7 @@ namespace PelneRex.Plugins.Validation
             };
             if(!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("OfferActivityIsConfiguredWithAMismatchedChannel");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("OfferActivityIsConfiguredWithAMismatchedChannel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -230,7 +230,7 @@ namespace PelneRex.Plugins.Validation
             };
             if(!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("OfflineEventIsNotSupportedAsDataConnector");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("OfflineEventIsNotSupportedAsDataConnector", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -253,7 +253,7 @@ namespace PelneRex.Plugins.Validation
             };
             if(!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("OneOreMoreWordExclusionIsNotConfiguredWithValue");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("OneOreMoreWordExclusionIsNotConfiguredWithValue", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -275,7 +275,7 @@ namespace PelneRex.Plugins.Validation
             };
             if(!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("OneOrMoreOfAttributesSpecifiedIsFromDifferentDatabaseToResolutionLevel");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("OneOrMoreOfAttributesSpecifiedIsFromDifferentDatabaseToResolutionLevel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -293,7 +293,7 @@ namespace PelneRex.Plugins.Validation
             };
             if(!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("OneOrMoreOfQueryAttributesHasNoAttributeAssigned");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("OneOrMoreOfQueryAttributesHasNoAttributeAssigned", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -315,7 +315,7 @@ namespace PelneRex.Plugins.Validation
             };
             if(!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("OneOrMoreOfQueryAttributesSpecifiedDoesNotBelongToTheSpecifiedDocumentDatabaseDefinition");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("OneOrMoreOfQueryAttributesSpecifiedDoesNotBelongToTheSpecifiedDocumentDatabaseDefinition", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -333,7 +333,7 @@ namespace PelneRex.Plugins.Validation
             };
             if(!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("OneOrMoreOfQueryAttributesSpecifiedHasDataTypeThatIsNotSupportedOrDoesNotGenerateValues");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("OneOrMoreOfQueryAttributesSpecifiedHasDataTypeThatIsNotSupportedOrDoesNotGenerateValues", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -351,7 +351,7 @@ namespace PelneRex.Plugins.Validation
             };
             if(!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("OneOrMoreOfTheQueryAttributesSpecifiedIsFromDifferentDatabaseToResolutionLevel");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("OneOrMoreOfTheQueryAttributesSpecifiedIsFromDifferentDatabaseToResolutionLevel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -373,7 +373,7 @@ namespace PelneRex.Plugins.Validation
             };
             if(!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("OneOrMoreOfTheRowColumnOrHiddenAttributesSpecifiedDoesNotBelongToTheSpecifiedDocumentDatabaseDefinition");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("OneOrMoreOfTheRowColumnOrHiddenAttributesSpecifiedDoesNotBelongToTheSpecifiedDocumentDatabaseDefinition", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -391,7 +391,7 @@ namespace PelneRex.Plugins.Validation
             };
             if(!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("OneOrMoreQueryFieldsHaveEitherNoDisplayNameOrNoQueryFieldName");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("OneOrMoreQueryFieldsHaveEitherNoDisplayNameOrNoQueryFieldName", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -503,7 +503,7 @@ namespace PelneRex.Plugins.Validation
             };
             if(!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("OnlyDatabaseColumnAndSQLExpressionAttributesCanBeUsedInAWordCloud");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("OnlyDatabaseColumnAndSQLExpressionAttributesCanBeUsedInAWordCloud", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }

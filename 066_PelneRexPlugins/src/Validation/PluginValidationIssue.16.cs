@@ -39,7 +39,7 @@ namespace PelneRex.Plugins.Validation
                 // so renaming the property or the resource entry without also changing this
                 // literal breaks the lookup while the property access on the line that sets
                 // message still compiles.
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("OnlyDatabaseColumnAttributesAreAllowedForMapping");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("OnlyDatabaseColumnAttributesAreAllowedForMapping", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             // The issue is created fresh on every call, so callers may change its fields without
@@ -157,7 +157,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("OnlyOneOpenTrackPixelIsAllowedInHTMLContent");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("OnlyOneOpenTrackPixelIsAllowedInHTMLContent", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return issue;
@@ -178,7 +178,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("OnlyStringAttributesCanBeUsedInAWordCloud");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("OnlyStringAttributesCanBeUsedInAWordCloud", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return issue;
@@ -199,7 +199,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("OnlyURLShortenerAdaptersAreSupportedWithThisChannel");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("OnlyURLShortenerAdaptersAreSupportedWithThisChannel", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return issue;
@@ -220,7 +220,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("OpenTrackIsRequiredButNotPresentInTheHTMLContent");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("OpenTrackIsRequiredButNotPresentInTheHTMLContent", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return issue;
@@ -245,7 +245,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("OperationalSendProfileShouldBeNoMoreThan100InLength");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("OperationalSendProfileShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return issue;
@@ -297,7 +297,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("OptInMessageMustBeNoMoreThan64CharactersInLength");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("OptInMessageMustBeNoMoreThan64CharactersInLength", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return issue;
@@ -322,7 +322,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("OptOutMergeBlockIsMissingInHTMLContent");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("OptOutMergeBlockIsMissingInHTMLContent", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return issue;
@@ -343,7 +343,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("OptOutMergeBlockIsMissingInTextContent");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("OptOutMergeBlockIsMissingInTextContent", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return issue;
@@ -368,7 +368,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("OptOutURLIsNotWellFormed");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("OptOutURLIsNotWellFormed", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return issue;
@@ -389,7 +389,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("OptOutURLMustBeNoMoreThan1000Characters");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("OptOutURLMustBeNoMoreThan1000Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return issue;
@@ -410,7 +410,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("OrderByIsMissing");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("OrderByIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return issue;
@@ -431,7 +431,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("OrganizationNameShouldBeNoMoreThan100InLength");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("OrganizationNameShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return issue;
@@ -452,7 +452,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ParameterAttributesCannotBeUsedAsRowColumnOrHiddenAttributes");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ParameterAttributesCannotBeUsedAsRowColumnOrHiddenAttributes", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return issue;
@@ -504,7 +504,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PasswordIsMandatoryField");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PasswordIsMandatoryField", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return issue;
@@ -525,7 +525,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PasswordShouldBeNoMoreThan100Characters");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PasswordShouldBeNoMoreThan100Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return issue;
@@ -553,7 +553,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PasswordShouldNotBeMoreThan100Characters");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PasswordShouldNotBeMoreThan100Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return issue;
@@ -578,7 +578,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PasswordShouldNotBeMoreThan50Characters");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PasswordShouldNotBeMoreThan50Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return issue;
@@ -630,7 +630,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PermissionNameCanBeNoMoreThan100CharactersInLength");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PermissionNameCanBeNoMoreThan100CharactersInLength", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return issue;

@@ -51,7 +51,7 @@ namespace PelneRex.Plugins.Validation
 				// be empty while Message is filled. Renaming a resource entry means changing the
 				// property access, this literal, ResourceKey and the attribute's last argument
 				// together.
-				validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PhoneDataExtensionFieldNameShouldBeNoMoreThan100InLength");
+				validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PhoneDataExtensionFieldNameShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return validationIssue;
 		}
@@ -97,7 +97,7 @@ namespace PelneRex.Plugins.Validation
 			validationIssue.ResourceGroupName = "Plugins";
 			if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
 			{
-				validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PictureUrlIsNotWellFormed");
+				validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PictureUrlIsNotWellFormed", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return validationIssue;
 		}
@@ -118,7 +118,7 @@ namespace PelneRex.Plugins.Validation
 			validationIssue.ResourceGroupName = "Plugins";
 			if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
 			{
-				validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PivotTableContainsAtLeastOneAttributeTypeThatIsNotSupported");
+				validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PivotTableContainsAtLeastOneAttributeTypeThatIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return validationIssue;
 		}
@@ -139,7 +139,7 @@ namespace PelneRex.Plugins.Validation
 			validationIssue.ResourceGroupName = "Plugins";
 			if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
 			{
-				validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseAuthorizeToTwitterAdsBeforeSavingThisChannel");
+				validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseAuthorizeToTwitterAdsBeforeSavingThisChannel", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return validationIssue;
 		}
@@ -161,7 +161,7 @@ namespace PelneRex.Plugins.Validation
 			validationIssue.ResourceGroupName = "Plugins";
 			if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
 			{
-				validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseConfigureAccessKey");
+				validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseConfigureAccessKey", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return validationIssue;
 		}
@@ -178,7 +178,7 @@ namespace PelneRex.Plugins.Validation
 			validationIssue.ResourceGroupName = "Plugins";
 			if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
 			{
-				validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseConfigureADocumentDatabaseDefinition");
+				validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseConfigureADocumentDatabaseDefinition", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return validationIssue;
 		}
@@ -201,7 +201,7 @@ namespace PelneRex.Plugins.Validation
 			validationIssue.ResourceGroupName = "Plugins";
 			if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
 			{
-				validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseConfigureAResolutionLevel");
+				validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseConfigureAResolutionLevel", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return validationIssue;
 		}
@@ -218,7 +218,7 @@ namespace PelneRex.Plugins.Validation
 			validationIssue.ResourceGroupName = "Plugins";
 			if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
 			{
-				validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseConfigureAtLeastOneDeliveryState");
+				validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseConfigureAtLeastOneDeliveryState", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return validationIssue;
 		}
@@ -235,7 +235,7 @@ namespace PelneRex.Plugins.Validation
 			validationIssue.ResourceGroupName = "Plugins";
 			if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
 			{
-				validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseConfigureConnectionString");
+				validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseConfigureConnectionString", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return validationIssue;
 		}
@@ -252,7 +252,7 @@ namespace PelneRex.Plugins.Validation
 			validationIssue.ResourceGroupName = "Plugins";
 			if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
 			{
-				validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseConfigureDomain");
+				validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseConfigureDomain", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return validationIssue;
 		}
@@ -273,7 +273,7 @@ namespace PelneRex.Plugins.Validation
 			validationIssue.ResourceGroupName = "Plugins";
 			if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
 			{
-				validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseConfigureEachPictureWithAnImageAsset");
+				validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseConfigureEachPictureWithAnImageAsset", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return validationIssue;
 		}
@@ -290,7 +290,7 @@ namespace PelneRex.Plugins.Validation
 			validationIssue.ResourceGroupName = "Plugins";
 			if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
 			{
-				validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseConfigureHostName");
+				validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseConfigureHostName", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return validationIssue;
 		}
@@ -307,7 +307,7 @@ namespace PelneRex.Plugins.Validation
 			validationIssue.ResourceGroupName = "Plugins";
 			if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
 			{
-				validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseConfigureMatomoURL");
+				validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseConfigureMatomoURL", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return validationIssue;
 		}
@@ -324,7 +324,7 @@ namespace PelneRex.Plugins.Validation
 			validationIssue.ResourceGroupName = "Plugins";
 			if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
 			{
-				validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseConfigurePassword");
+				validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseConfigurePassword", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return validationIssue;
 		}
@@ -341,7 +341,7 @@ namespace PelneRex.Plugins.Validation
 			validationIssue.ResourceGroupName = "Plugins";
 			if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
 			{
-				validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseConfigureEVBEBEXRepositoryPath");
+				validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseConfigureEVBEBEXRepositoryPath", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return validationIssue;
 		}
@@ -358,7 +358,7 @@ namespace PelneRex.Plugins.Validation
 			validationIssue.ResourceGroupName = "Plugins";
 			if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
 			{
-				validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseConfigureSecretKey");
+				validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseConfigureSecretKey", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return validationIssue;
 		}
@@ -375,7 +375,7 @@ namespace PelneRex.Plugins.Validation
 			validationIssue.ResourceGroupName = "Plugins";
 			if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
 			{
-				validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseConfigureServerUrl");
+				validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseConfigureServerUrl", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return validationIssue;
 		}
@@ -392,7 +392,7 @@ namespace PelneRex.Plugins.Validation
 			validationIssue.ResourceGroupName = "Plugins";
 			if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
 			{
-				validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseConfigureSiteSuffix");
+				validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseConfigureSiteSuffix", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return validationIssue;
 		}
@@ -409,7 +409,7 @@ namespace PelneRex.Plugins.Validation
 			validationIssue.ResourceGroupName = "Plugins";
 			if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
 			{
-				validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseConfigureStatesResultsFolderPath");
+				validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseConfigureStatesResultsFolderPath", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return validationIssue;
 		}
@@ -426,7 +426,7 @@ namespace PelneRex.Plugins.Validation
 			validationIssue.ResourceGroupName = "Plugins";
 			if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
 			{
-				validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseConfigureStringAttributeToAnalyze");
+				validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseConfigureStringAttributeToAnalyze", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return validationIssue;
 		}
@@ -443,7 +443,7 @@ namespace PelneRex.Plugins.Validation
 			validationIssue.ResourceGroupName = "Plugins";
 			if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
 			{
-				validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseConfigureTheUserName");
+				validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseConfigureTheUserName", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return validationIssue;
 		}
@@ -460,7 +460,7 @@ namespace PelneRex.Plugins.Validation
 			validationIssue.ResourceGroupName = "Plugins";
 			if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
 			{
-				validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseConfigureVirtualHost");
+				validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseConfigureVirtualHost", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return validationIssue;
 		}
@@ -477,7 +477,7 @@ namespace PelneRex.Plugins.Validation
 			validationIssue.ResourceGroupName = "Plugins";
 			if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
 			{
-				validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseConfigureWebSiteURL");
+				validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseConfigureWebSiteURL", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return validationIssue;
 		}
@@ -494,7 +494,7 @@ namespace PelneRex.Plugins.Validation
 			validationIssue.ResourceGroupName = "Plugins";
 			if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
 			{
-				validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseGenerateAnImagePreview");
+				validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseGenerateAnImagePreview", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return validationIssue;
 		}
@@ -515,7 +515,7 @@ namespace PelneRex.Plugins.Validation
 			validationIssue.ResourceGroupName = "Plugins";
 			if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
 			{
-				validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideABooleanAttributeForLimitedDataUseField");
+				validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideABooleanAttributeForLimitedDataUseField", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return validationIssue;
 		}
@@ -536,7 +536,7 @@ namespace PelneRex.Plugins.Validation
 			validationIssue.ResourceGroupName = "Plugins";
 			if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
 			{
-				validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideAccessKey");
+				validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideAccessKey", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return validationIssue;
 		}

@@ -40,7 +40,7 @@ namespace PelneRex.Plugins.Validation
                 // nothing and ResourceManager.GetString returns null. Keep this literal,
                 // ResourceKey and the attribute's last argument identical, character for
                 // character.
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAccountAccessKey");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAccountAccessKey", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Only the returned object carries the result; the method keeps no state between
             // calls.
@@ -66,7 +66,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAccountAPIKey");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAccountAPIKey", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -89,7 +89,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAccountId");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAccountId", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -112,7 +112,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAccountName");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAccountName", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -135,7 +135,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAccountUsername");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAccountUsername", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -158,7 +158,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideADatabaseFieldNameForEachDeliveryState");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideADatabaseFieldNameForEachDeliveryState", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -181,7 +181,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideADatetimeAttributeToEventTimeField");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideADatetimeAttributeToEventTimeField", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -204,7 +204,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideANameForEachDeliveryState");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideANameForEachDeliveryState", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -227,7 +227,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideANameForTheRequiredField");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideANameForTheRequiredField", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -250,7 +250,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAnExistingCustomAudience");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAnExistingCustomAudience", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -273,7 +273,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAnImageAssetToTheThePictures");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAnImageAssetToTheThePictures", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -296,7 +296,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAPIIdentifier");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAPIIdentifier", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -319,7 +319,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAPIKey");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAPIKey", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -342,7 +342,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAPIServiceAddress");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAPIServiceAddress", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -365,7 +365,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAPIServiceURL");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAPIServiceURL", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -388,7 +388,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAPIToken");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAPIToken", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -411,7 +411,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideApplicationGroupId");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideApplicationGroupId", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -434,7 +434,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideASubscriberKeyIfExcludeEmailAddressIsEnabled");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideASubscriberKeyIfExcludeEmailAddressIsEnabled", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -458,7 +458,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAtleastOneAttribute");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAtleastOneAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -481,7 +481,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAtLeastOneAttributeWithSpace");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAtLeastOneAttributeWithSpace", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -504,7 +504,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAtLeastOneExportAttributeMapping");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAtLeastOneExportAttributeMapping", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -527,7 +527,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAtleastOneFileTypeToBeExported");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAtleastOneFileTypeToBeExported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -551,7 +551,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAtLeastOneMetric");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAtLeastOneMetric", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -574,7 +574,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAtLeastOneMetricOrGoal");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAtLeastOneMetricOrGoal", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -598,7 +598,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAtLeastOneOrMoreAudienceDefinitionMetadataCategoryNames");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAtLeastOneOrMoreAudienceDefinitionMetadataCategoryNames", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -621,7 +621,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAtLeastOneOrMoreCustomFormatCategoryNames");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAtLeastOneOrMoreCustomFormatCategoryNames", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }

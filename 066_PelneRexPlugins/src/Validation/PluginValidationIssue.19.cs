@@ -37,7 +37,7 @@ namespace PelneRex.Plugins.Validation {
                 // That null is stored as is, and nothing here throws. The key must match
                 // ResourceKey above character for character, because the lookup is case-sensitive
                 // by default.
-                localizable.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAudienceFTPLocation");
+                localizable.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAudienceFTPLocation", System.Globalization.CultureInfo.InvariantCulture);
             }
             // A fresh instance is returned on each call, so callers can change the returned issue
             // without affecting issues returned earlier.
@@ -55,7 +55,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins",
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) != true)) {
-                localizable.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAudienceListId");
+                localizable.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAudienceListId", System.Globalization.CultureInfo.InvariantCulture);
             }
             return localizable;
         }
@@ -71,7 +71,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins",
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) != true)) {
-                localizable.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAudienceTableName");
+                localizable.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAudienceTableName", System.Globalization.CultureInfo.InvariantCulture);
             }
             return localizable;
         }
@@ -87,7 +87,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins",
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) != true)) {
-                localizable.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAuthorizationToken");
+                localizable.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAuthorizationToken", System.Globalization.CultureInfo.InvariantCulture);
             }
             return localizable;
         }
@@ -108,7 +108,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins",
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) != true)) {
-                localizable.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAValidBaseURL");
+                localizable.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAValidBaseURL", System.Globalization.CultureInfo.InvariantCulture);
             }
             return localizable;
         }
@@ -128,7 +128,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins",
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) != true)) {
-                localizable.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAValidConnectionString");
+                localizable.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAValidConnectionString", System.Globalization.CultureInfo.InvariantCulture);
             }
             return localizable;
         }
@@ -144,7 +144,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins",
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) != true)) {
-                localizable.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAValidContentTemplatesSharedFolderPath");
+                localizable.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAValidContentTemplatesSharedFolderPath", System.Globalization.CultureInfo.InvariantCulture);
             }
             return localizable;
         }
@@ -160,7 +160,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins",
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) != true)) {
-                localizable.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAValidEmailAddress");
+                localizable.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAValidEmailAddress", System.Globalization.CultureInfo.InvariantCulture);
             }
             return localizable;
         }
@@ -176,7 +176,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins",
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) != true)) {
-                localizable.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAValidEmailUnsubscribeAddress");
+                localizable.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAValidEmailUnsubscribeAddress", System.Globalization.CultureInfo.InvariantCulture);
             }
             return localizable;
         }
@@ -192,7 +192,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins",
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) != true)) {
-                localizable.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAValidHostURL");
+                localizable.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAValidHostURL", System.Globalization.CultureInfo.InvariantCulture);
             }
             return localizable;
         }
@@ -208,7 +208,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins",
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) != true)) {
-                localizable.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAValidRedirectUri");
+                localizable.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAValidRedirectUri", System.Globalization.CultureInfo.InvariantCulture);
             }
             return localizable;
         }
@@ -224,7 +224,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins",
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) != true)) {
-                localizable.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAValidSOAPAPIURL");
+                localizable.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAValidSOAPAPIURL", System.Globalization.CultureInfo.InvariantCulture);
             }
             return localizable;
         }
@@ -240,7 +240,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins",
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) != true)) {
-                localizable.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAValidTwoLetterCountryCode");
+                localizable.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAValidTwoLetterCountryCode", System.Globalization.CultureInfo.InvariantCulture);
             }
             return localizable;
         }
@@ -256,7 +256,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins",
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) != true)) {
-                localizable.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAValidWebApiUrl");
+                localizable.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAValidWebApiUrl", System.Globalization.CultureInfo.InvariantCulture);
             }
             return localizable;
         }
@@ -276,7 +276,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins",
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) != true)) {
-                localizable.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAValidWebUnsubscribeURL");
+                localizable.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAValidWebUnsubscribeURL", System.Globalization.CultureInfo.InvariantCulture);
             }
             return localizable;
         }
@@ -292,7 +292,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins",
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) != true)) {
-                localizable.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideBaseURI");
+                localizable.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideBaseURI", System.Globalization.CultureInfo.InvariantCulture);
             }
             return localizable;
         }
@@ -308,7 +308,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins",
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) != true)) {
-                localizable.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideBlobServiceEndpoint");
+                localizable.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideBlobServiceEndpoint", System.Globalization.CultureInfo.InvariantCulture);
             }
             return localizable;
         }
@@ -324,7 +324,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins",
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) != true)) {
-                localizable.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideBMMarketingCloudHostServerURL");
+                localizable.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideBMMarketingCloudHostServerURL", System.Globalization.CultureInfo.InvariantCulture);
             }
             return localizable;
         }
@@ -398,7 +398,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins",
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) != true)) {
-                localizable.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideCategoryNamesNotMoreThan10");
+                localizable.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideCategoryNamesNotMoreThan10", System.Globalization.CultureInfo.InvariantCulture);
             }
             return localizable;
         }
@@ -414,7 +414,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins",
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) != true)) {
-                localizable.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideCDNEndpoint");
+                localizable.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideCDNEndpoint", System.Globalization.CultureInfo.InvariantCulture);
             }
             return localizable;
         }
@@ -430,7 +430,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins",
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) != true)) {
-                localizable.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideClickTrackingDomain");
+                localizable.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideClickTrackingDomain", System.Globalization.CultureInfo.InvariantCulture);
             }
             return localizable;
         }
@@ -446,7 +446,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins",
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) != true)) {
-                localizable.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideClientID");
+                localizable.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideClientID", System.Globalization.CultureInfo.InvariantCulture);
             }
             return localizable;
         }
@@ -467,7 +467,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins",
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) != true)) {
-                localizable.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideClientSecret");
+                localizable.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideClientSecret", System.Globalization.CultureInfo.InvariantCulture);
             }
             return localizable;
         }
@@ -487,7 +487,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins",
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) != true)) {
-                localizable.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideClientSecretKey");
+                localizable.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideClientSecretKey", System.Globalization.CultureInfo.InvariantCulture);
             }
             return localizable;
         }
@@ -508,7 +508,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins",
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) != true)) {
-                localizable.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideConnectionString");
+                localizable.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideConnectionString", System.Globalization.CultureInfo.InvariantCulture);
             }
             return localizable;
         }

@@ -45,7 +45,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) 
-                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookBroadcastOfferChannelDoesnTMatchWithTheOfferActivityChannel");
+                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookBroadcastOfferChannelDoesnTMatchWithTheOfferActivityChannel", System.Globalization.CultureInfo.InvariantCulture);
             return validationIssue;
         }
         
@@ -60,7 +60,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) 
-                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookChannelRequiresAuthorizationToAccessAFacebookAccount");
+                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookChannelRequiresAuthorizationToAccessAFacebookAccount", System.Globalization.CultureInfo.InvariantCulture);
             return validationIssue;
         }
         
@@ -75,7 +75,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) 
-                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookLikeButtonWhichIsNotSupportedWithTheSelectedChannel");
+                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookLikeButtonWhichIsNotSupportedWithTheSelectedChannel", System.Globalization.CultureInfo.InvariantCulture);
             return validationIssue;
         }
         
@@ -90,7 +90,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) 
-                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookMarketingChannelRequiresAuthorizationToAccessAFacebookAccount");
+                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookMarketingChannelRequiresAuthorizationToAccessAFacebookAccount", System.Globalization.CultureInfo.InvariantCulture);
             return validationIssue;
         }
         
@@ -105,7 +105,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) 
-                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookPagesForChannelAndOfferDontMatch");
+                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookPagesForChannelAndOfferDontMatch", System.Globalization.CultureInfo.InvariantCulture);
             return validationIssue;
         }
         
@@ -120,7 +120,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) 
-                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookPageUrlIsMissing");
+                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookPageUrlIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             return validationIssue;
         }
         
@@ -135,7 +135,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) 
-                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookPageURLIsNotWellFormed");
+                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookPageURLIsNotWellFormed", System.Globalization.CultureInfo.InvariantCulture);
             return validationIssue;
         }
         
@@ -150,7 +150,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) 
-                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookPostActionLinkMustBeNoMoreThan1000Characters");
+                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookPostActionLinkMustBeNoMoreThan1000Characters", System.Globalization.CultureInfo.InvariantCulture);
             return validationIssue;
         }
         
@@ -165,7 +165,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) 
-                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookPostActionNameMustBeNoMoreThan100Characters");
+                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookPostActionNameMustBeNoMoreThan100Characters", System.Globalization.CultureInfo.InvariantCulture);
             return validationIssue;
         }
         
@@ -180,7 +180,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) 
-                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookRequiresOnlyOneAndValidAppID");
+                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookRequiresOnlyOneAndValidAppID", System.Globalization.CultureInfo.InvariantCulture);
             return validationIssue;
         }
         
@@ -195,7 +195,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) 
-                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookRequiresOnlyOneAndValidPageID");
+                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookRequiresOnlyOneAndValidPageID", System.Globalization.CultureInfo.InvariantCulture);
             return validationIssue;
         }
         
@@ -255,7 +255,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) 
-                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FailedToAddNewChildStateToWebEventsAdapter");
+                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FailedToAddNewChildStateToWebEventsAdapter", System.Globalization.CultureInfo.InvariantCulture);
             return validationIssue;
         }
         
@@ -270,7 +270,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) 
-                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FailedToAddNewStateToWebEventsAdapter");
+                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FailedToAddNewStateToWebEventsAdapter", System.Globalization.CultureInfo.InvariantCulture);
             return validationIssue;
         }
         
@@ -285,7 +285,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) 
-                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FailedToCreateLink");
+                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FailedToCreateLink", System.Globalization.CultureInfo.InvariantCulture);
             return validationIssue;
         }
         
@@ -300,7 +300,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) 
-                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FailedToRemoveSelectedStateFromWebEventsAdapter");
+                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FailedToRemoveSelectedStateFromWebEventsAdapter", System.Globalization.CultureInfo.InvariantCulture);
             return validationIssue;
         }
         
@@ -315,7 +315,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) 
-                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FieldIsNull");
+                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FieldIsNull", System.Globalization.CultureInfo.InvariantCulture);
             return validationIssue;
         }
         
@@ -345,7 +345,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) 
-                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FieldNameAndAttributeIsMissingForACustomDataField");
+                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FieldNameAndAttributeIsMissingForACustomDataField", System.Globalization.CultureInfo.InvariantCulture);
             return validationIssue;
         }
         
@@ -375,7 +375,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) 
-                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FieldNameIsMissing");
+                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FieldNameIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             return validationIssue;
         }
         

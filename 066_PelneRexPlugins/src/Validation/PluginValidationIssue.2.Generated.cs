@@ -68,7 +68,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // Without string.Format, a key that matches no resource entry leaves
                 // InvariantMessage null here instead of throwing.
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UrbanAirshipNoPushNotificationHasBeenProvided");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UrbanAirshipNoPushNotificationHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -85,7 +85,7 @@ namespace PelneRex.Plugins.Validation
             result.ResourceGroupName = "Plugins";
             if ((!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()))
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UrbanAirshipNoTargetedDeviceHasBeenProvided");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UrbanAirshipNoTargetedDeviceHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -106,7 +106,7 @@ namespace PelneRex.Plugins.Validation
             result.ResourceGroupName = "Plugins";
             if ((!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()))
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UrbanAirshipNotificationExceedsMaxCharacters");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UrbanAirshipNotificationExceedsMaxCharacters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -123,7 +123,7 @@ namespace PelneRex.Plugins.Validation
             result.ResourceGroupName = "Plugins";
             if ((!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()))
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UrbanAirshipPlaceholderMissing");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UrbanAirshipPlaceholderMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -144,7 +144,7 @@ namespace PelneRex.Plugins.Validation
             result.ResourceGroupName = "Plugins";
             if ((!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()))
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UrbanAirshipPleaseProvideAppKey");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UrbanAirshipPleaseProvideAppKey", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -161,7 +161,7 @@ namespace PelneRex.Plugins.Validation
             result.ResourceGroupName = "Plugins";
             if ((!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()))
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UrbanAirshipPleaseProvideAppMasterSecret");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UrbanAirshipPleaseProvideAppMasterSecret", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -182,7 +182,7 @@ namespace PelneRex.Plugins.Validation
             result.ResourceGroupName = "Plugins";
             if ((!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()))
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UrbanAirshipPleaseProvideValidBaseURL");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UrbanAirshipPleaseProvideValidBaseURL", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -203,7 +203,7 @@ namespace PelneRex.Plugins.Validation
             result.ResourceGroupName = "Plugins";
             if ((!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()))
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UrbanAirshipWindowsDeviceNotSupportedUsingChannelID");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UrbanAirshipWindowsDeviceNotSupportedUsingChannelID", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -220,7 +220,7 @@ namespace PelneRex.Plugins.Validation
             result.ResourceGroupName = "Plugins";
             if ((!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()))
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UrbanAirshipWindowsDeviceNotSupportedUsingNamedUser");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UrbanAirshipWindowsDeviceNotSupportedUsingNamedUser", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -241,7 +241,7 @@ namespace PelneRex.Plugins.Validation
             result.ResourceGroupName = "Plugins";
             if ((!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()))
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("URLINotWellFormed");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("URLINotWellFormed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -258,7 +258,7 @@ namespace PelneRex.Plugins.Validation
             result.ResourceGroupName = "Plugins";
             if ((!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()))
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UrlOfPostToEmbedIsMissing");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UrlOfPostToEmbedIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -275,7 +275,7 @@ namespace PelneRex.Plugins.Validation
             result.ResourceGroupName = "Plugins";
             if ((!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()))
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("URLParameterAttributeCannotBelongToAnAuxiliaryDatabase");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("URLParameterAttributeCannotBelongToAnAuxiliaryDatabase", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -296,7 +296,7 @@ namespace PelneRex.Plugins.Validation
             result.ResourceGroupName = "Plugins";
             if ((!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()))
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("URLParameterAttributeIsUsedMoreThanOnce");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("URLParameterAttributeIsUsedMoreThanOnce", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -313,7 +313,7 @@ namespace PelneRex.Plugins.Validation
             result.ResourceGroupName = "Plugins";
             if ((!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()))
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("URLParameterIsConfiguredWithAnInvalidAttributeType");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("URLParameterIsConfiguredWithAnInvalidAttributeType", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -330,7 +330,7 @@ namespace PelneRex.Plugins.Validation
             result.ResourceGroupName = "Plugins";
             if ((!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()))
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("URLParameterIsMissingName");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("URLParameterIsMissingName", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -373,7 +373,7 @@ namespace PelneRex.Plugins.Validation
             result.ResourceGroupName = "Plugins";
             if ((!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()))
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("URLParameterNamesCanBeAMaximumOf100Characters");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("URLParameterNamesCanBeAMaximumOf100Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -394,7 +394,7 @@ namespace PelneRex.Plugins.Validation
             result.ResourceGroupName = "Plugins";
             if ((!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()))
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("URLParameterNamesCannotContainOrSpaces");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("URLParameterNamesCannotContainOrSpaces", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -415,7 +415,7 @@ namespace PelneRex.Plugins.Validation
             result.ResourceGroupName = "Plugins";
             if ((!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()))
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UrlToCommentOnIsMissing");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UrlToCommentOnIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -436,7 +436,7 @@ namespace PelneRex.Plugins.Validation
             result.ResourceGroupName = "Plugins";
             if ((!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()))
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("URLToLikeIsMissing");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("URLToLikeIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -453,7 +453,7 @@ namespace PelneRex.Plugins.Validation
             result.ResourceGroupName = "Plugins";
             if ((!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()))
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UrlToSendIsMissing");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UrlToSendIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -474,7 +474,7 @@ namespace PelneRex.Plugins.Validation
             result.ResourceGroupName = "Plugins";
             if ((!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()))
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UrlToShareIsMissing");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UrlToShareIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -495,7 +495,7 @@ namespace PelneRex.Plugins.Validation
             result.ResourceGroupName = "Plugins";
             if ((!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()))
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UsernameIsMandatoryField");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UsernameIsMandatoryField", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -512,7 +512,7 @@ namespace PelneRex.Plugins.Validation
             result.ResourceGroupName = "Plugins";
             if ((!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()))
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UserNameMustBeAValidEmailAddress");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UserNameMustBeAValidEmailAddress", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -533,7 +533,7 @@ namespace PelneRex.Plugins.Validation
             result.ResourceGroupName = "Plugins";
             if ((!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()))
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UsernameShouldBeNoMoreThan100Characters");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UsernameShouldBeNoMoreThan100Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }

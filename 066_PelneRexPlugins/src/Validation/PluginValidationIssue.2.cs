@@ -103,7 +103,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // There is no format call, so a missing resource leaves InvariantMessage null
                 // instead of throwing.
-                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("CustomDataFieldWithNameChannelExecutionIDNotSuccessfullyCreatedCampaign");
+                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("CustomDataFieldWithNameChannelExecutionIDNotSuccessfullyCreatedCampaign", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -132,7 +132,7 @@ namespace PelneRex.Plugins.Validation
                 };
             if (PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) == false)
             {
-                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("CustomDataFieldWithNameChannelIDNotSuccessfullyCreatedCampaign");
+                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("CustomDataFieldWithNameChannelIDNotSuccessfullyCreatedCampaign", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -190,7 +190,7 @@ namespace PelneRex.Plugins.Validation
                 };
             if (PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) == false)
             {
-                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("DataExtensionKeyShouldBeNoMoreThan100InLength");
+                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("DataExtensionKeyShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -254,7 +254,7 @@ namespace PelneRex.Plugins.Validation
                 };
             if (PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) == false)
             {
-                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("DataImportBatchSizeMustBeBetween500020000");
+                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("DataImportBatchSizeMustBeBetween500020000", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -283,7 +283,7 @@ namespace PelneRex.Plugins.Validation
                 };
             if (PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) == false)
             {
-                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("DeduplicationKeyFieldShouldBeSetToAnAttributeBasedOnADatabaseColumn");
+                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("DeduplicationKeyFieldShouldBeSetToAnAttributeBasedOnADatabaseColumn", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -457,7 +457,7 @@ namespace PelneRex.Plugins.Validation
                 };
             if (PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) == false)
             {
-                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("DisplayNameIsMissing");
+                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("DisplayNameIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -485,7 +485,7 @@ namespace PelneRex.Plugins.Validation
                 };
             if (PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) == false)
             {
-                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("DomainShouldBeNoMoreThan100Characters");
+                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("DomainShouldBeNoMoreThan100Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -573,7 +573,7 @@ namespace PelneRex.Plugins.Validation
                 };
             if (PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) == false)
             {
-                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("DynamicAssetsRequireUnmappedDataFieldsOfTypeLongStringForPersonalizedContent");
+                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("DynamicAssetsRequireUnmappedDataFieldsOfTypeLongStringForPersonalizedContent", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -602,7 +602,7 @@ namespace PelneRex.Plugins.Validation
                 };
             if (PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) == false)
             {
-                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("EffectiveAtCannotBeLessThanCurrentDate");
+                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("EffectiveAtCannotBeLessThanCurrentDate", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -687,7 +687,7 @@ namespace PelneRex.Plugins.Validation
                 };
             if (PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) == false)
             {
-                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("EmailAddressFieldShouldBeSetToAnAttributeBasedOnADatabaseColumn");
+                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("EmailAddressFieldShouldBeSetToAnAttributeBasedOnADatabaseColumn", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -716,7 +716,7 @@ namespace PelneRex.Plugins.Validation
                 };
             if (PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) == false)
             {
-                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("EmailAddressFieldShouldContainStringValues");
+                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("EmailAddressFieldShouldContainStringValues", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }

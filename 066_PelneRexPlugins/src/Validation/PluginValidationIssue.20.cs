@@ -30,7 +30,7 @@ namespace PelneRex.Plugins.Validation
                 // GetString with no culture argument resolves against the thread's
                 // CurrentUICulture and returns null when the name is absent. This literal must
                 // match the resource name exactly, or InvariantMessage silently ends up null.
-                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideConsumerKey");
+                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideConsumerKey", System.Globalization.CultureInfo.InvariantCulture);
                 // Both paths return the same new instance; the branch only decides whether
                 // InvariantMessage is set.
                 return result;
@@ -49,7 +49,7 @@ namespace PelneRex.Plugins.Validation
             ValidationIssue result = new ValidationIssue {Message=message, ValidationCode="Plugins-ValidationIssue-F2DDB6A9", ResourceKey="PleaseProvideConsumerSecret", ResourceFileName="ValidationIssue", ResourceGroupName="Plugins"};
             if ((ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) == false))
             {
-                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideConsumerSecret");
+                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideConsumerSecret", System.Globalization.CultureInfo.InvariantCulture);
                 return result;
             }
             return result;
@@ -66,7 +66,7 @@ namespace PelneRex.Plugins.Validation
             ValidationIssue result = new ValidationIssue {Message=message, ValidationCode="Plugins-ValidationIssue-99D9BA4E", ResourceKey="PleaseProvideContentAttribute", ResourceFileName="ValidationIssue", ResourceGroupName="Plugins"};
             if ((ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) == false))
             {
-                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideContentAttribute");
+                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideContentAttribute", System.Globalization.CultureInfo.InvariantCulture);
                 return result;
             }
             return result;
@@ -83,7 +83,7 @@ namespace PelneRex.Plugins.Validation
             ValidationIssue result = new ValidationIssue {Message=message, ValidationCode="Plugins-ValidationIssue-A8ED1597", ResourceKey="PleaseProvideDatabaseEntity", ResourceFileName="ValidationIssue", ResourceGroupName="Plugins"};
             if ((ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) == false))
             {
-                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideDatabaseEntity");
+                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideDatabaseEntity", System.Globalization.CultureInfo.InvariantCulture);
                 return result;
             }
             return result;
@@ -99,7 +99,7 @@ namespace PelneRex.Plugins.Validation
             ValidationIssue result = new ValidationIssue {Message=message, ValidationCode="Plugins-ValidationIssue-4700B8BF", ResourceKey="PleaseProvideDataFieldMapping", ResourceFileName="ValidationIssue", ResourceGroupName="Plugins"};
             if ((ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) == false))
             {
-                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideDataFieldMapping");
+                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideDataFieldMapping", System.Globalization.CultureInfo.InvariantCulture);
                 return result;
             }
             return result;
@@ -116,7 +116,7 @@ namespace PelneRex.Plugins.Validation
             ValidationIssue result = new ValidationIssue {Message=message, ValidationCode="Plugins-ValidationIssue-53AC67AD", ResourceKey="PleaseProvideDeepLink", ResourceFileName="ValidationIssue", ResourceGroupName="Plugins"};
             if ((ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) == false))
             {
-                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideDeepLink");
+                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideDeepLink", System.Globalization.CultureInfo.InvariantCulture);
                 return result;
             }
             return result;
@@ -133,7 +133,7 @@ namespace PelneRex.Plugins.Validation
             ValidationIssue result = new ValidationIssue {Message=message, ValidationCode="Plugins-ValidationIssue-994F0919", ResourceKey="PleaseProvideEffectiveAt", ResourceFileName="ValidationIssue", ResourceGroupName="Plugins"};
             if ((ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) == false))
             {
-                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideEffectiveAt");
+                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideEffectiveAt", System.Globalization.CultureInfo.InvariantCulture);
                 return result;
             }
             return result;
@@ -150,7 +150,7 @@ namespace PelneRex.Plugins.Validation
             ValidationIssue result = new ValidationIssue {Message=message, ValidationCode="Plugins-ValidationIssue-7A7436C", ResourceKey="PleaseProvideEitherAnIdentityOrTag", ResourceFileName="ValidationIssue", ResourceGroupName="Plugins"};
             if ((ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) == false))
             {
-                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideEitherAnIdentityOrTag");
+                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideEitherAnIdentityOrTag", System.Globalization.CultureInfo.InvariantCulture);
                 return result;
             }
             return result;
@@ -167,7 +167,7 @@ namespace PelneRex.Plugins.Validation
             ValidationIssue result = new ValidationIssue {Message=message, ValidationCode="Plugins-ValidationIssue-49E48B1D", ResourceKey="PleaseProvideEmailProfileIdentifier", ResourceFileName="ValidationIssue", ResourceGroupName="Plugins"};
             if ((ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) == false))
             {
-                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideEmailProfileIdentifier");
+                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideEmailProfileIdentifier", System.Globalization.CultureInfo.InvariantCulture);
                 return result;
             }
             return result;
@@ -184,7 +184,7 @@ namespace PelneRex.Plugins.Validation
             ValidationIssue result = new ValidationIssue {Message=message, ValidationCode="Plugins-ValidationIssue-6B50299", ResourceKey="PleaseProvideEmailProfileName", ResourceFileName="ValidationIssue", ResourceGroupName="Plugins"};
             if ((ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) == false))
             {
-                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideEmailProfileName");
+                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideEmailProfileName", System.Globalization.CultureInfo.InvariantCulture);
                 return result;
             }
             return result;
@@ -200,7 +200,7 @@ namespace PelneRex.Plugins.Validation
             ValidationIssue result = new ValidationIssue {Message=message, ValidationCode="Plugins-ValidationIssue-C5FEF1CE", ResourceKey="PleaseProvideEncryptionPrivateKey", ResourceFileName="ValidationIssue", ResourceGroupName="Plugins"};
             if ((ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) == false))
             {
-                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideEncryptionPrivateKey");
+                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideEncryptionPrivateKey", System.Globalization.CultureInfo.InvariantCulture);
                 return result;
             }
             return result;
@@ -241,7 +241,7 @@ namespace PelneRex.Plugins.Validation
             ValidationIssue result = new ValidationIssue {Message=message, ValidationCode="Plugins-ValidationIssue-F0AD09DC", ResourceKey="PleaseProvideEventName", ResourceFileName="ValidationIssue", ResourceGroupName="Plugins"};
             if ((ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) == false))
             {
-                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideEventName");
+                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideEventName", System.Globalization.CultureInfo.InvariantCulture);
                 return result;
             }
             return result;
@@ -257,7 +257,7 @@ namespace PelneRex.Plugins.Validation
             ValidationIssue result = new ValidationIssue {Message=message, ValidationCode="Plugins-ValidationIssue-5C696445", ResourceKey="PleaseProvideExportedEventPath", ResourceFileName="ValidationIssue", ResourceGroupName="Plugins"};
             if ((ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) == false))
             {
-                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideExportedEventPath");
+                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideExportedEventPath", System.Globalization.CultureInfo.InvariantCulture);
                 return result;
             }
             return result;
@@ -274,7 +274,7 @@ namespace PelneRex.Plugins.Validation
             ValidationIssue result = new ValidationIssue {Message=message, ValidationCode="Plugins-ValidationIssue-A27B51C", ResourceKey="PleaseProvideExportFTPLocation", ResourceFileName="ValidationIssue", ResourceGroupName="Plugins"};
             if ((ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) == false))
             {
-                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideExportFTPLocation");
+                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideExportFTPLocation", System.Globalization.CultureInfo.InvariantCulture);
                 return result;
             }
             return result;
@@ -290,7 +290,7 @@ namespace PelneRex.Plugins.Validation
             ValidationIssue result = new ValidationIssue {Message=message, ValidationCode="Plugins-ValidationIssue-54F4240F", ResourceKey="PleaseProvideFeedPressAPIKey", ResourceFileName="ValidationIssue", ResourceGroupName="Plugins"};
             if ((ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) == false))
             {
-                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideFeedPressAPIKey");
+                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideFeedPressAPIKey", System.Globalization.CultureInfo.InvariantCulture);
                 return result;
             }
             return result;
@@ -307,7 +307,7 @@ namespace PelneRex.Plugins.Validation
             ValidationIssue result = new ValidationIssue {Message=message, ValidationCode="Plugins-ValidationIssue-EB2F2BD3", ResourceKey="PleaseProvideFieldMapsIdentifier", ResourceFileName="ValidationIssue", ResourceGroupName="Plugins"};
             if ((ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) == false))
             {
-                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideFieldMapsIdentifier");
+                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideFieldMapsIdentifier", System.Globalization.CultureInfo.InvariantCulture);
                 return result;
             }
             return result;
@@ -323,7 +323,7 @@ namespace PelneRex.Plugins.Validation
             ValidationIssue result = new ValidationIssue {Message=message, ValidationCode="Plugins-ValidationIssue-E86312BA", ResourceKey="PleaseProvideFileTransferActivityName", ResourceFileName="ValidationIssue", ResourceGroupName="Plugins"};
             if ((ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) == false))
             {
-                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideFileTransferActivityName");
+                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideFileTransferActivityName", System.Globalization.CultureInfo.InvariantCulture);
                 return result;
             }
             return result;
@@ -339,7 +339,7 @@ namespace PelneRex.Plugins.Validation
             ValidationIssue result = new ValidationIssue {Message=message, ValidationCode="Plugins-ValidationIssue-2C7483E9", ResourceKey="PleaseProvideFolderForBatchImport", ResourceFileName="ValidationIssue", ResourceGroupName="Plugins"};
             if ((ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) == false))
             {
-                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideFolderForBatchImport");
+                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideFolderForBatchImport", System.Globalization.CultureInfo.InvariantCulture);
                 return result;
             }
             return result;
@@ -355,7 +355,7 @@ namespace PelneRex.Plugins.Validation
             ValidationIssue result = new ValidationIssue {Message=message, ValidationCode="Plugins-ValidationIssue-89E5C81C", ResourceKey="PleaseProvideFTPServerHostAddress", ResourceFileName="ValidationIssue", ResourceGroupName="Plugins"};
             if ((ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) == false))
             {
-                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideFTPServerHostAddress");
+                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideFTPServerHostAddress", System.Globalization.CultureInfo.InvariantCulture);
                 return result;
             }
             return result;
@@ -371,7 +371,7 @@ namespace PelneRex.Plugins.Validation
             ValidationIssue result = new ValidationIssue {Message=message, ValidationCode="Plugins-ValidationIssue-F2F44B77", ResourceKey="PleaseProvideGlobalID", ResourceFileName="ValidationIssue", ResourceGroupName="Plugins"};
             if ((ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) == false))
             {
-                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideGlobalID");
+                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideGlobalID", System.Globalization.CultureInfo.InvariantCulture);
                 return result;
             }
             return result;
@@ -387,7 +387,7 @@ namespace PelneRex.Plugins.Validation
             ValidationIssue result = new ValidationIssue {Message=message, ValidationCode="Plugins-ValidationIssue-90E2D9C4", ResourceKey="PleaseProvideGoogleAnalyticsClientID", ResourceFileName="ValidationIssue", ResourceGroupName="Plugins"};
             if ((ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) == false))
             {
-                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideGoogleAnalyticsClientID");
+                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideGoogleAnalyticsClientID", System.Globalization.CultureInfo.InvariantCulture);
                 return result;
             }
             return result;
@@ -403,7 +403,7 @@ namespace PelneRex.Plugins.Validation
             ValidationIssue result = new ValidationIssue {Message=message, ValidationCode="Plugins-ValidationIssue-6438E73D", ResourceKey="PleaseProvideGoogleAnalyticsClientSecret", ResourceFileName="ValidationIssue", ResourceGroupName="Plugins"};
             if ((ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) == false))
             {
-                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideGoogleAnalyticsClientSecret");
+                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideGoogleAnalyticsClientSecret", System.Globalization.CultureInfo.InvariantCulture);
                 return result;
             }
             return result;
@@ -420,7 +420,7 @@ namespace PelneRex.Plugins.Validation
             ValidationIssue result = new ValidationIssue {Message=message, ValidationCode="Plugins-ValidationIssue-DA8E1B58", ResourceKey="PleaseProvideHostname", ResourceFileName="ValidationIssue", ResourceGroupName="Plugins"};
             if ((ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) == false))
             {
-                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideHostname");
+                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideHostname", System.Globalization.CultureInfo.InvariantCulture);
                 return result;
             }
             return result;
@@ -436,7 +436,7 @@ namespace PelneRex.Plugins.Validation
             ValidationIssue result = new ValidationIssue {Message=message, ValidationCode="Plugins-ValidationIssue-53B2ADA8", ResourceKey="PleaseProvideHostNameOrIpAddress", ResourceFileName="ValidationIssue", ResourceGroupName="Plugins"};
             if ((ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) == false))
             {
-                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideHostNameOrIpAddress");
+                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideHostNameOrIpAddress", System.Globalization.CultureInfo.InvariantCulture);
                 return result;
             }
             return result;
@@ -452,7 +452,7 @@ namespace PelneRex.Plugins.Validation
             ValidationIssue result = new ValidationIssue {Message=message, ValidationCode="Plugins-ValidationIssue-DBF33E67", ResourceKey="PleaseProvideIBMMarketingCloudFTPServerAddress", ResourceFileName="ValidationIssue", ResourceGroupName="Plugins"};
             if ((ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) == false))
             {
-                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideIBMMarketingCloudFTPServerAddress");
+                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideIBMMarketingCloudFTPServerAddress", System.Globalization.CultureInfo.InvariantCulture);
                 return result;
             }
             return result;
@@ -468,7 +468,7 @@ namespace PelneRex.Plugins.Validation
             ValidationIssue result = new ValidationIssue {Message=message, ValidationCode="Plugins-ValidationIssue-A19F9975", ResourceKey="PleaseProvideIBMMarketingCloudWebServiceAddress", ResourceFileName="ValidationIssue", ResourceGroupName="Plugins"};
             if ((ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) == false))
             {
-                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideIBMMarketingCloudWebServiceAddress");
+                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideIBMMarketingCloudWebServiceAddress", System.Globalization.CultureInfo.InvariantCulture);
                 return result;
             }
             return result;

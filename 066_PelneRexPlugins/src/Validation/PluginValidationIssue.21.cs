@@ -37,7 +37,7 @@ namespace PelneRex.Plugins.Validation
                 // ResourceKey. ResourceManager.GetString returns null for a key it cannot find.
                 // This overload takes no culture argument and resolves against the thread's
                 // current UI culture, not the Culture passed to the check above.
-                __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideImageFolder");
+                __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideImageFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             // Callers get both texts on one object, plus the code and the key, group and file
@@ -64,7 +64,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
             {
-                __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideImageFolderName");
+                __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideImageFolderName", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return __result;
@@ -89,7 +89,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
             {
-                __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideImportFileTransferActivityName");
+                __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideImportFileTransferActivityName", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return __result;
@@ -110,7 +110,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
             {
-                __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideImportTrackingExtractActivityID");
+                __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideImportTrackingExtractActivityID", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return __result;
@@ -131,7 +131,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
             {
-                __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideKMSEncryptionKey");
+                __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideKMSEncryptionKey", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return __result;
@@ -152,7 +152,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
             {
-                __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideLineSpacing");
+                __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideLineSpacing", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return __result;
@@ -173,7 +173,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
             {
-                __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideLineSpacingVariance");
+                __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideLineSpacingVariance", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return __result;
@@ -194,7 +194,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
             {
-                __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideListName");
+                __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideListName", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return __result;
@@ -215,7 +215,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
             {
-                __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideLongCode");
+                __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideLongCode", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return __result;
@@ -236,7 +236,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
             {
-                __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideLookupTable");
+                __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideLookupTable", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return __result;
@@ -257,7 +257,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
             {
-                __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideMailChimpAudience");
+                __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideMailChimpAudience", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return __result;
@@ -340,7 +340,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
             {
-                __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideMetaTagName");
+                __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideMetaTagName", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return __result;
@@ -361,7 +361,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
             {
-                __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideMetaTagValue");
+                __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideMetaTagValue", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return __result;
@@ -382,7 +382,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
             {
-                __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideNotificationHubName");
+                __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideNotificationHubName", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return __result;
@@ -403,7 +403,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
             {
-                __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideOptOutConfirmationMessage");
+                __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideOptOutConfirmationMessage", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return __result;
@@ -424,7 +424,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
             {
-                __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideOptOutMessageID");
+                __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideOptOutMessageID", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return __result;
@@ -445,7 +445,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
             {
-                __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideOrganizationName");
+                __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideOrganizationName", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return __result;
@@ -466,7 +466,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
             {
-                __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvidePassword");
+                __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvidePassword", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return __result;
@@ -517,7 +517,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
             {
-                __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvidePrivateKey");
+                __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvidePrivateKey", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return __result;
@@ -538,7 +538,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
             {
-                __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideProfileListName");
+                __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideProfileListName", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return __result;
@@ -559,7 +559,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
             {
-                __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideProjectId");
+                __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideProjectId", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return __result;
@@ -585,7 +585,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
             {
-                __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvidePropertyMap");
+                __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvidePropertyMap", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return __result;
@@ -606,7 +606,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
             {
-                __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvidePublicKeyFile");
+                __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvidePublicKeyFile", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return __result;
@@ -631,7 +631,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
             {
-                __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideQueueManagerChannel");
+                __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideQueueManagerChannel", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return __result;
@@ -652,7 +652,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
             {
-                __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideQueueManagerName");
+                __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideQueueManagerName", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return __result;

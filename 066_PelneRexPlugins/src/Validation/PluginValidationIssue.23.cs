@@ -64,7 +64,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // For a key absent from the resource set, GetString returns null, and the issue
                 // then carries a null InvariantMessage without raising any error.
-                _ValidationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheMessageCode");
+                _ValidationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheMessageCode", System.Globalization.CultureInfo.InvariantCulture);
             }
             return _ValidationIssue;
         }
@@ -90,7 +90,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                _ValidationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheMessagingServiceID");
+                _ValidationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheMessagingServiceID", System.Globalization.CultureInfo.InvariantCulture);
             }
             return _ValidationIssue;
         }
@@ -114,7 +114,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                _ValidationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheMissingCustomHeaderName");
+                _ValidationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheMissingCustomHeaderName", System.Globalization.CultureInfo.InvariantCulture);
             }
             return _ValidationIssue;
         }
@@ -136,7 +136,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                _ValidationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheMissingCustomHeaderValue");
+                _ValidationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheMissingCustomHeaderValue", System.Globalization.CultureInfo.InvariantCulture);
             }
             return _ValidationIssue;
         }
@@ -160,7 +160,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                _ValidationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheMissingUSState");
+                _ValidationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheMissingUSState", System.Globalization.CultureInfo.InvariantCulture);
             }
             return _ValidationIssue;
         }
@@ -184,7 +184,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                _ValidationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheMobileDeviceId");
+                _ValidationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheMobileDeviceId", System.Globalization.CultureInfo.InvariantCulture);
             }
             return _ValidationIssue;
         }
@@ -209,7 +209,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                _ValidationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheMobileDeviceIdAttribute");
+                _ValidationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheMobileDeviceIdAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return _ValidationIssue;
         }
@@ -233,7 +233,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                _ValidationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheNameOfTheMarketingSendProfile");
+                _ValidationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheNameOfTheMarketingSendProfile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return _ValidationIssue;
         }
@@ -258,7 +258,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                _ValidationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheNameOfTheOperationalSendProfile");
+                _ValidationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheNameOfTheOperationalSendProfile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return _ValidationIssue;
         }
@@ -283,7 +283,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                _ValidationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheNotificationHubName");
+                _ValidationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheNotificationHubName", System.Globalization.CultureInfo.InvariantCulture);
             }
             return _ValidationIssue;
         }
@@ -305,7 +305,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                _ValidationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheOfflineEventName");
+                _ValidationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheOfflineEventName", System.Globalization.CultureInfo.InvariantCulture);
             }
             return _ValidationIssue;
         }
@@ -327,7 +327,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                _ValidationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideThePassword");
+                _ValidationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideThePassword", System.Globalization.CultureInfo.InvariantCulture);
             }
             return _ValidationIssue;
         }
@@ -351,7 +351,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                _ValidationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideThePhoneDataExtensionFieldName");
+                _ValidationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideThePhoneDataExtensionFieldName", System.Globalization.CultureInfo.InvariantCulture);
             }
             return _ValidationIssue;
         }
@@ -376,7 +376,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                _ValidationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideThePhoneNumber");
+                _ValidationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideThePhoneNumber", System.Globalization.CultureInfo.InvariantCulture);
             }
             return _ValidationIssue;
         }
@@ -400,7 +400,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                _ValidationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideThePhoneNumberAttribute");
+                _ValidationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideThePhoneNumberAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return _ValidationIssue;
         }
@@ -424,7 +424,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                _ValidationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheProcessedEventFilePath");
+                _ValidationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheProcessedEventFilePath", System.Globalization.CultureInfo.InvariantCulture);
             }
             return _ValidationIssue;
         }
@@ -446,7 +446,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                _ValidationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideThePublicFolder");
+                _ValidationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideThePublicFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return _ValidationIssue;
         }
@@ -468,7 +468,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                _ValidationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideThePushNotificationShareTextContent");
+                _ValidationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideThePushNotificationShareTextContent", System.Globalization.CultureInfo.InvariantCulture);
             }
             return _ValidationIssue;
         }
@@ -492,7 +492,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                _ValidationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheRedirectURI");
+                _ValidationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheRedirectURI", System.Globalization.CultureInfo.InvariantCulture);
             }
             return _ValidationIssue;
         }
@@ -515,7 +515,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                _ValidationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheRefreshToken");
+                _ValidationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheRefreshToken", System.Globalization.CultureInfo.InvariantCulture);
             }
             return _ValidationIssue;
         }
@@ -539,7 +539,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                _ValidationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheSalesforceMarketingCloudAPIServiceAddress");
+                _ValidationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheSalesforceMarketingCloudAPIServiceAddress", System.Globalization.CultureInfo.InvariantCulture);
             }
             return _ValidationIssue;
         }
@@ -563,7 +563,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                _ValidationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheSalesforceMarketingCloudFTPServerAddress");
+                _ValidationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheSalesforceMarketingCloudFTPServerAddress", System.Globalization.CultureInfo.InvariantCulture);
             }
             return _ValidationIssue;
         }
@@ -585,7 +585,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                _ValidationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheSecurityToken");
+                _ValidationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheSecurityToken", System.Globalization.CultureInfo.InvariantCulture);
             }
             return _ValidationIssue;
         }
@@ -609,7 +609,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                _ValidationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheSegmentID");
+                _ValidationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheSegmentID", System.Globalization.CultureInfo.InvariantCulture);
             }
             return _ValidationIssue;
         }
@@ -633,7 +633,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                _ValidationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheSegmentName");
+                _ValidationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheSegmentName", System.Globalization.CultureInfo.InvariantCulture);
             }
             return _ValidationIssue;
         }
@@ -658,7 +658,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                _ValidationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheSelectionRuleFolder");
+                _ValidationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheSelectionRuleFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
             // The returned issue always has Message, ValidationCode, ResourceKey, ResourceFileName
             // and ResourceGroupName set. InvariantMessage is set only in the non-invariant branch.

@@ -33,7 +33,7 @@ namespace PelneRex.Plugins.Validation
 				// GetString returns null rather than throwing when the key is absent, so a
 				// misspelled key here yields an issue with no InvariantMessage instead of an
 				// error. Keys are matched with case sensitivity.
-				result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheSenderID");
+				result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheSenderID", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			// A new object is returned on every call, so a caller can change the issue it gets
 			// without affecting later ones.
@@ -46,7 +46,7 @@ namespace PelneRex.Plugins.Validation
 			string primaryMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheSenderSPhoneNumber;
 			var result = new ValidationIssue { Message = primaryMessage, ValidationCode = "Plugins-ValidationIssue-C972AE23", ResourceKey = "PleaseProvideTheSenderSPhoneNumber", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if(!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()) {
-				result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheSenderSPhoneNumber");
+				result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheSenderSPhoneNumber", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result;
         }
@@ -57,7 +57,7 @@ namespace PelneRex.Plugins.Validation
 			string primaryMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheServiceName;
 			var result = new ValidationIssue { Message = primaryMessage, ValidationCode = "Plugins-ValidationIssue-1CBB27DC", ResourceKey = "PleaseProvideTheServiceName", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if(!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()) {
-				result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheServiceName");
+				result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheServiceName", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result;
         }
@@ -72,7 +72,7 @@ namespace PelneRex.Plugins.Validation
 			string primaryMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheServicePassword;
 			var result = new ValidationIssue { Message = primaryMessage, ValidationCode = "Plugins-ValidationIssue-4D877DE", ResourceKey = "PleaseProvideTheServicePassword", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if(!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()) {
-				result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheServicePassword");
+				result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheServicePassword", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result;
         }
@@ -83,7 +83,7 @@ namespace PelneRex.Plugins.Validation
 			string primaryMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheServiceUsername;
 			var result = new ValidationIssue { Message = primaryMessage, ValidationCode = "Plugins-ValidationIssue-79875BAB", ResourceKey = "PleaseProvideTheServiceUsername", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if(!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()) {
-				result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheServiceUsername");
+				result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheServiceUsername", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result;
         }
@@ -94,7 +94,7 @@ namespace PelneRex.Plugins.Validation
 			string primaryMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheSFTPFolderPath;
 			var result = new ValidationIssue { Message = primaryMessage, ValidationCode = "Plugins-ValidationIssue-207B2616", ResourceKey = "PleaseProvideTheSFTPFolderPath", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if(!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()) {
-				result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheSFTPFolderPath");
+				result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheSFTPFolderPath", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result;
         }
@@ -105,7 +105,7 @@ namespace PelneRex.Plugins.Validation
 			string primaryMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheSFTPHost;
 			var result = new ValidationIssue { Message = primaryMessage, ValidationCode = "Plugins-ValidationIssue-13DCCDB9", ResourceKey = "PleaseProvideTheSFTPHost", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if(!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()) {
-				result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheSFTPHost");
+				result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheSFTPHost", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result;
         }
@@ -116,7 +116,7 @@ namespace PelneRex.Plugins.Validation
 			string primaryMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheSFTPPassword;
 			var result = new ValidationIssue { Message = primaryMessage, ValidationCode = "Plugins-ValidationIssue-825B6398", ResourceKey = "PleaseProvideTheSFTPPassword", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if(!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()) {
-				result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheSFTPPassword");
+				result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheSFTPPassword", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result;
         }
@@ -127,7 +127,7 @@ namespace PelneRex.Plugins.Validation
 			string primaryMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheSFTPUsername;
 			var result = new ValidationIssue { Message = primaryMessage, ValidationCode = "Plugins-ValidationIssue-BFD41E77", ResourceKey = "PleaseProvideTheSFTPUsername", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if(!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()) {
-				result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheSFTPUsername");
+				result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheSFTPUsername", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result;
         }
@@ -138,7 +138,7 @@ namespace PelneRex.Plugins.Validation
 			string primaryMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheShortCode;
 			var result = new ValidationIssue { Message = primaryMessage, ValidationCode = "Plugins-ValidationIssue-2549D45F", ResourceKey = "PleaseProvideTheShortCode", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if(!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()) {
-				result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheShortCode");
+				result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheShortCode", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result;
         }
@@ -149,7 +149,7 @@ namespace PelneRex.Plugins.Validation
 			string primaryMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheSiteID;
 			var result = new ValidationIssue { Message = primaryMessage, ValidationCode = "Plugins-ValidationIssue-3CDEDA9A", ResourceKey = "PleaseProvideTheSiteID", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if(!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()) {
-				result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheSiteID");
+				result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheSiteID", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result;
         }
@@ -160,7 +160,7 @@ namespace PelneRex.Plugins.Validation
 			string primaryMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheSMTPPassword;
 			var result = new ValidationIssue { Message = primaryMessage, ValidationCode = "Plugins-ValidationIssue-4A706B71", ResourceKey = "PleaseProvideTheSMTPPassword", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if(!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()) {
-				result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheSMTPPassword");
+				result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheSMTPPassword", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result;
         }
@@ -176,7 +176,7 @@ namespace PelneRex.Plugins.Validation
 			string primaryMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheSmtpRelayPassword;
 			var result = new ValidationIssue { Message = primaryMessage, ValidationCode = "Plugins-ValidationIssue-E96F02B0", ResourceKey = "PleaseProvideTheSmtpRelayPassword", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if(!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()) {
-				result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheSmtpRelayPassword");
+				result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheSmtpRelayPassword", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result;
         }
@@ -191,7 +191,7 @@ namespace PelneRex.Plugins.Validation
 			string primaryMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheSMTPRelayUsername;
 			var result = new ValidationIssue { Message = primaryMessage, ValidationCode = "Plugins-ValidationIssue-21143F6B", ResourceKey = "PleaseProvideTheSMTPRelayUsername", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if(!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()) {
-				result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheSMTPRelayUsername");
+				result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheSMTPRelayUsername", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result;
         }
@@ -202,7 +202,7 @@ namespace PelneRex.Plugins.Validation
 			string primaryMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheSMTPServerAddress;
 			var result = new ValidationIssue { Message = primaryMessage, ValidationCode = "Plugins-ValidationIssue-80D5E501", ResourceKey = "PleaseProvideTheSMTPServerAddress", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if(!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()) {
-				result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheSMTPServerAddress");
+				result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheSMTPServerAddress", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result;
         }
@@ -213,7 +213,7 @@ namespace PelneRex.Plugins.Validation
 			string primaryMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheSMTPUsername;
 			var result = new ValidationIssue { Message = primaryMessage, ValidationCode = "Plugins-ValidationIssue-F7E00B80", ResourceKey = "PleaseProvideTheSMTPUsername", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if(!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()) {
-				result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheSMTPUsername");
+				result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheSMTPUsername", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result;
         }
@@ -224,7 +224,7 @@ namespace PelneRex.Plugins.Validation
 			string primaryMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheSpaceID;
 			var result = new ValidationIssue { Message = primaryMessage, ValidationCode = "Plugins-ValidationIssue-FBB69869", ResourceKey = "PleaseProvideTheSpaceID", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if(!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()) {
-				result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheSpaceID");
+				result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheSpaceID", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result;
         }
@@ -235,7 +235,7 @@ namespace PelneRex.Plugins.Validation
 			string primaryMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheStartTag;
 			var result = new ValidationIssue { Message = primaryMessage, ValidationCode = "Plugins-ValidationIssue-90D7A3AC", ResourceKey = "PleaseProvideTheStartTag", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if(!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()) {
-				result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheStartTag");
+				result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheStartTag", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result;
         }
@@ -246,7 +246,7 @@ namespace PelneRex.Plugins.Validation
 			string primaryMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheStateImportTableName;
 			var result = new ValidationIssue { Message = primaryMessage, ValidationCode = "Plugins-ValidationIssue-9A07E6F7", ResourceKey = "PleaseProvideTheStateImportTableName", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if(!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()) {
-				result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheStateImportTableName");
+				result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheStateImportTableName", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result;
         }
@@ -257,7 +257,7 @@ namespace PelneRex.Plugins.Validation
 			string primaryMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheSubscriberKeyDataExtensionFieldName;
 			var result = new ValidationIssue { Message = primaryMessage, ValidationCode = "Plugins-ValidationIssue-367EA835", ResourceKey = "PleaseProvideTheSubscriberKeyDataExtensionFieldName", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if(!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()) {
-				result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheSubscriberKeyDataExtensionFieldName");
+				result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheSubscriberKeyDataExtensionFieldName", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result;
         }
@@ -268,7 +268,7 @@ namespace PelneRex.Plugins.Validation
 			string primaryMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheTailoredAudienceCustomNameFormat;
 			var result = new ValidationIssue { Message = primaryMessage, ValidationCode = "Plugins-ValidationIssue-5FBA930B", ResourceKey = "PleaseProvideTheTailoredAudienceCustomNameFormat", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if(!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()) {
-				result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheTailoredAudienceCustomNameFormat");
+				result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheTailoredAudienceCustomNameFormat", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result;
         }
@@ -279,7 +279,7 @@ namespace PelneRex.Plugins.Validation
 			string primaryMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheTempStatesTableName;
 			var result = new ValidationIssue { Message = primaryMessage, ValidationCode = "Plugins-ValidationIssue-69D6B825", ResourceKey = "PleaseProvideTheTempStatesTableName", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if(!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()) {
-				result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheTempStatesTableName");
+				result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheTempStatesTableName", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result;
         }
@@ -290,7 +290,7 @@ namespace PelneRex.Plugins.Validation
 			string primaryMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheThirdPartyId;
 			var result = new ValidationIssue { Message = primaryMessage, ValidationCode = "Plugins-ValidationIssue-FA509BDA", ResourceKey = "PleaseProvideTheThirdPartyId", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if(!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()) {
-				result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheThirdPartyId");
+				result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheThirdPartyId", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result;
         }
@@ -301,7 +301,7 @@ namespace PelneRex.Plugins.Validation
 			string primaryMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheThirdPartyIdAttribute;
 			var result = new ValidationIssue { Message = primaryMessage, ValidationCode = "Plugins-ValidationIssue-68BC82BE", ResourceKey = "PleaseProvideTheThirdPartyIdAttribute", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if(!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()) {
-				result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheThirdPartyIdAttribute");
+				result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheThirdPartyIdAttribute", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result;
         }
@@ -312,7 +312,7 @@ namespace PelneRex.Plugins.Validation
 			string primaryMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheTopic;
 			var result = new ValidationIssue { Message = primaryMessage, ValidationCode = "Plugins-ValidationIssue-99419CA1", ResourceKey = "PleaseProvideTheTopic", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if(!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()) {
-				result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheTopic");
+				result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheTopic", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result;
         }
@@ -327,7 +327,7 @@ namespace PelneRex.Plugins.Validation
 			string primaryMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheTriggeredSendDefinitionKeyBatch;
 			var result = new ValidationIssue { Message = primaryMessage, ValidationCode = "Plugins-ValidationIssue-7EE8762B", ResourceKey = "PleaseProvideTheTriggeredSendDefinitionKeyBatch", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if(!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()) {
-				result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheTriggeredSendDefinitionKeyBatch");
+				result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheTriggeredSendDefinitionKeyBatch", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result;
         }
@@ -342,7 +342,7 @@ namespace PelneRex.Plugins.Validation
 			string primaryMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.PleaseProvideTheTriggeredSendDefinitionKeySingle;
 			var result = new ValidationIssue { Message = primaryMessage, ValidationCode = "Plugins-ValidationIssue-F5692A5", ResourceKey = "PleaseProvideTheTriggeredSendDefinitionKeySingle", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if(!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()) {
-				result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheTriggeredSendDefinitionKeySingle");
+				result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheTriggeredSendDefinitionKeySingle", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result;
         }

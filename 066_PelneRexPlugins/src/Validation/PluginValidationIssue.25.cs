@@ -47,7 +47,7 @@ namespace PelneRex.Plugins.Validation
                 // The name passed here is the same literal as ResourceKey and the resource
                 // property above. Renaming the resource entry means updating all three together,
                 // or this lookup silently yields null.
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheTwitterAccountName");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheTwitterAccountName", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Message is assigned before the culture check and without a condition. So the
             // returned issue always has Message set, whether or not the invariant copy was added.
@@ -68,7 +68,7 @@ namespace PelneRex.Plugins.Validation
             PelneRex.Shared.Validation.ValidationIssue result = issue;
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheUnsubscribeFileName");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheUnsubscribeFileName", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -87,7 +87,7 @@ namespace PelneRex.Plugins.Validation
             PelneRex.Shared.Validation.ValidationIssue result = issue;
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheUnsubscribersProgramExtractKey");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheUnsubscribersProgramExtractKey", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -111,7 +111,7 @@ namespace PelneRex.Plugins.Validation
             PelneRex.Shared.Validation.ValidationIssue result = issue;
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheUnsubscribeURL");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheUnsubscribeURL", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -130,7 +130,7 @@ namespace PelneRex.Plugins.Validation
             PelneRex.Shared.Validation.ValidationIssue result = issue;
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheUploadReportEmail");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheUploadReportEmail", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -149,7 +149,7 @@ namespace PelneRex.Plugins.Validation
             PelneRex.Shared.Validation.ValidationIssue result = issue;
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheUploadTag");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheUploadTag", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -168,7 +168,7 @@ namespace PelneRex.Plugins.Validation
             PelneRex.Shared.Validation.ValidationIssue result = issue;
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheUserAPIToken");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheUserAPIToken", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -191,7 +191,7 @@ namespace PelneRex.Plugins.Validation
             PelneRex.Shared.Validation.ValidationIssue result = issue;
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheUsername");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheUsername", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -215,7 +215,7 @@ namespace PelneRex.Plugins.Validation
             PelneRex.Shared.Validation.ValidationIssue result = issue;
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheUserSecretKey");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheUserSecretKey", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -238,7 +238,7 @@ namespace PelneRex.Plugins.Validation
             PelneRex.Shared.Validation.ValidationIssue result = issue;
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheUSPIIExportTemplate");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheUSPIIExportTemplate", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -261,7 +261,7 @@ namespace PelneRex.Plugins.Validation
             PelneRex.Shared.Validation.ValidationIssue result = issue;
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheUSStateFieldWhenLimitedDataUseIsProvided");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheUSStateFieldWhenLimitedDataUseIsProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -284,7 +284,7 @@ namespace PelneRex.Plugins.Validation
             PelneRex.Shared.Validation.ValidationIssue result = issue;
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheUSStatesField");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheUSStatesField", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -308,7 +308,7 @@ namespace PelneRex.Plugins.Validation
             PelneRex.Shared.Validation.ValidationIssue result = issue;
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheWebApiKey");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheWebApiKey", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -331,7 +331,7 @@ namespace PelneRex.Plugins.Validation
             PelneRex.Shared.Validation.ValidationIssue result = issue;
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheWebAPIKeyID");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheWebAPIKeyID", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -350,7 +350,7 @@ namespace PelneRex.Plugins.Validation
             PelneRex.Shared.Validation.ValidationIssue result = issue;
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheWebAPIURL");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheWebAPIURL", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -369,7 +369,7 @@ namespace PelneRex.Plugins.Validation
             PelneRex.Shared.Validation.ValidationIssue result = issue;
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheWebsiteURL");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheWebsiteURL", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -392,7 +392,7 @@ namespace PelneRex.Plugins.Validation
             PelneRex.Shared.Validation.ValidationIssue result = issue;
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheYearOfBirthAttributeToUseTheAgeRangeFormat");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheYearOfBirthAttributeToUseTheAgeRangeFormat", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -416,7 +416,7 @@ namespace PelneRex.Plugins.Validation
             PelneRex.Shared.Validation.ValidationIssue result = issue;
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTopic");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTopic", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -435,7 +435,7 @@ namespace PelneRex.Plugins.Validation
             PelneRex.Shared.Validation.ValidationIssue result = issue;
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTrackingAPIKey");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTrackingAPIKey", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -454,7 +454,7 @@ namespace PelneRex.Plugins.Validation
             PelneRex.Shared.Validation.ValidationIssue result = issue;
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTrackingDomain");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTrackingDomain", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -473,7 +473,7 @@ namespace PelneRex.Plugins.Validation
             PelneRex.Shared.Validation.ValidationIssue result = issue;
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTwitterAdvertisingAccountName");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTwitterAdvertisingAccountName", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -496,7 +496,7 @@ namespace PelneRex.Plugins.Validation
             PelneRex.Shared.Validation.ValidationIssue result = issue;
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideUnsubscribeURL");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideUnsubscribeURL", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -519,7 +519,7 @@ namespace PelneRex.Plugins.Validation
             PelneRex.Shared.Validation.ValidationIssue result = issue;
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideUsername");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideUsername", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -542,7 +542,7 @@ namespace PelneRex.Plugins.Validation
             PelneRex.Shared.Validation.ValidationIssue result = issue;
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideValidAPIServiceAddress");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideValidAPIServiceAddress", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -565,7 +565,7 @@ namespace PelneRex.Plugins.Validation
             PelneRex.Shared.Validation.ValidationIssue result = issue;
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideValidApiServiceUrl");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideValidApiServiceUrl", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -589,7 +589,7 @@ namespace PelneRex.Plugins.Validation
             PelneRex.Shared.Validation.ValidationIssue result = issue;
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideValidaServiceURL");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideValidaServiceURL", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -613,7 +613,7 @@ namespace PelneRex.Plugins.Validation
             PelneRex.Shared.Validation.ValidationIssue result = issue;
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideValidConnectionString");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideValidConnectionString", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }

@@ -40,7 +40,7 @@ namespace PelneRex.Plugins.Validation
                 // This lookup goes by a literal key string rather than the typed property. The
                 // string must therefore match both ResourceKey and the property read above. A
                 // renamed resource still compiles but returns null here.
-                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("RequestTimeoutMustBeANumberLessThanOrEqualTo1000");
+                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("RequestTimeoutMustBeANumberLessThanOrEqualTo1000", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             // A new instance is built on every call, so a caller may change its fields without
@@ -68,7 +68,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("RespondentTableNameContainsIllegalCharacters");
+                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("RespondentTableNameContainsIllegalCharacters", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result;
@@ -94,7 +94,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("RespondentTableNameMustNotBeADatabaseReservedKeywords");
+                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("RespondentTableNameMustNotBeADatabaseReservedKeywords", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result;
@@ -120,7 +120,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("RespondentTableNameMustNotBeginWithNumbers");
+                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("RespondentTableNameMustNotBeginWithNumbers", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result;
@@ -146,7 +146,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ResponsysEmailContentSupportsOnlyUpTo30FieldsForPersonalization");
+                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ResponsysEmailContentSupportsOnlyUpTo30FieldsForPersonalization", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result;
@@ -172,7 +172,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("RetryOperationTimeoutMustBeGreaterThanOrEqualTo1SecondButCannotBeMoreThan1800Seconds");
+                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("RetryOperationTimeoutMustBeGreaterThanOrEqualTo1SecondButCannotBeMoreThan1800Seconds", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result;
@@ -198,7 +198,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("RowAttributeMustBelongToSameDatabase");
+                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("RowAttributeMustBelongToSameDatabase", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result;
@@ -224,7 +224,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("RSSChannelRequiresAuthorizationToAccessFeedPress");
+                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("RSSChannelRequiresAuthorizationToAccessFeedPress", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result;
@@ -250,7 +250,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SalesforceDataFieldMappingWasNotSet");
+                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SalesforceDataFieldMappingWasNotSet", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result;
@@ -276,7 +276,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ScreenNameAttributeIsDBColumn");
+                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ScreenNameAttributeIsDBColumn", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result;
@@ -302,7 +302,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ScreenNameAttributeIsNotAuxiliaryDatabase");
+                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ScreenNameAttributeIsNotAuxiliaryDatabase", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result;
@@ -327,7 +327,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ScreenNameStringOnly");
+                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ScreenNameStringOnly", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result;
@@ -353,7 +353,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SecondStringToBeConcatenated");
+                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SecondStringToBeConcatenated", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result;
@@ -413,7 +413,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SecretKeyShouldNotExceed100CharactersInLength");
+                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SecretKeyShouldNotExceed100CharactersInLength", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result;
@@ -467,7 +467,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SelectedAdAccountMustBeAddedToABusinessFirst");
+                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SelectedAdAccountMustBeAddedToABusinessFirst", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result;
@@ -493,7 +493,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SelectedChannelDoesNotSupportRealtimeDynamicContent");
+                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SelectedChannelDoesNotSupportRealtimeDynamicContent", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result;
@@ -546,7 +546,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SelectedEmailRecipientAttributeCannotBeSetAsAContactPropertyAttribute");
+                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SelectedEmailRecipientAttributeCannotBeSetAsAContactPropertyAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result;
@@ -572,7 +572,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SelectedEmailRecipientAttributeCannotBeSetAsARequiredFieldAttribute");
+                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SelectedEmailRecipientAttributeCannotBeSetAsARequiredFieldAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result;
@@ -598,7 +598,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SelectedFacebookAudienceChannelDoesnTSupportTheSelectedFacebookAction");
+                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SelectedFacebookAudienceChannelDoesnTSupportTheSelectedFacebookAction", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result;
@@ -651,7 +651,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SelectedIdentityAttributeIsNotSupportedInDatabaseQueries");
+                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SelectedIdentityAttributeIsNotSupportedInDatabaseQueries", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result;

@@ -37,7 +37,7 @@ namespace PelneRex.Plugins.Validation
                 // This literal must name the same resource as the property read for Message. A
                 // mismatch gives two texts that say different things, and a typo gives null with
                 // no error.
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("SubscriberKeyShouldBeAnAttributeColumnOrAttributeParameter");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("SubscriberKeyShouldBeAnAttributeColumnOrAttributeParameter", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return validationIssue;
@@ -115,7 +115,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("SurveyTableNameContainsIllegalCharacters");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("SurveyTableNameContainsIllegalCharacters", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return validationIssue;
@@ -135,7 +135,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("SurveyTableNameMustNotBeADatabaseReservedKeywords");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("SurveyTableNameMustNotBeADatabaseReservedKeywords", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return validationIssue;
@@ -155,7 +155,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("SurveyTableNameMustNotBeginWithNumbers");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("SurveyTableNameMustNotBeginWithNumbers", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return validationIssue;
@@ -228,7 +228,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("TagFieldShouldBeSetToAnAttributeBasedOnDatabaseColumn");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("TagFieldShouldBeSetToAnAttributeBasedOnDatabaseColumn", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return validationIssue;
@@ -248,7 +248,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("TagFieldShouldContainStringValues");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("TagFieldShouldContainStringValues", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return validationIssue;
@@ -268,7 +268,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("TailoredAudienceExportAttributeMappingIsMissing");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("TailoredAudienceExportAttributeMappingIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return validationIssue;
@@ -292,7 +292,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("TailoredAudienceListLimitMustBeBetween100And10000");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("TailoredAudienceListLimitMustBeBetween100And10000", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return validationIssue;
@@ -317,7 +317,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("TailoredAudienceListLimitMustBeBetween25And10000");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("TailoredAudienceListLimitMustBeBetween25And10000", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return validationIssue;
@@ -362,7 +362,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("TextMessageHasBeenProvided");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("TextMessageHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return validationIssue;
@@ -386,7 +386,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("TextMessageMustBeNoMoreThan160CharactersInLength");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("TextMessageMustBeNoMoreThan160CharactersInLength", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return validationIssue;
@@ -406,7 +406,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("TextOnlyContentIsNotApplicableForUseOpenTrackPixel");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("TextOnlyContentIsNotApplicableForUseOpenTrackPixel", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return validationIssue;
@@ -450,7 +450,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("TheAPIKeyLength");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("TheAPIKeyLength", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return validationIssue;
@@ -494,7 +494,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("TheAPIUrlLength");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("TheAPIUrlLength", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return validationIssue;
@@ -514,7 +514,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("TheChannelIsNotConfiguredToAllowKeywords");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("TheChannelIsNotConfiguredToAllowKeywords", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return validationIssue;
@@ -538,7 +538,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("TheClientIdShouldBeNoMoreThan100InLength");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("TheClientIdShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return validationIssue;
@@ -558,7 +558,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("TheConnectionToBitlyMustBeAuthorized");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("TheConnectionToBitlyMustBeAuthorized", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return validationIssue;
@@ -578,7 +578,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("TheConnectionToRebrandlyMustBeAuthorized");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("TheConnectionToRebrandlyMustBeAuthorized", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return validationIssue;

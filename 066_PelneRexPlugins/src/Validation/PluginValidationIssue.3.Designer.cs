@@ -273,7 +273,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!ExceptionExtensions.IsInvariantUICulture(IssueStrings.Culture)) {
-                issue.InvariantMessage = IssueStrings.ResourceManager.GetString("MultipleBccEmailAddressesAreNotSupportedUsingSmtpApi");
+                issue.InvariantMessage = IssueStrings.ResourceManager.GetString("MultipleBccEmailAddressesAreNotSupportedUsingSmtpApi", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -321,7 +321,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!ExceptionExtensions.IsInvariantUICulture(IssueStrings.Culture)) {
-                issue.InvariantMessage = IssueStrings.ResourceManager.GetString("NewAzurePushDirectNotificationTemplateNoPushNotificationMessageHasBeenProvided");
+                issue.InvariantMessage = IssueStrings.ResourceManager.GetString("NewAzurePushDirectNotificationTemplateNoPushNotificationMessageHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -337,7 +337,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!ExceptionExtensions.IsInvariantUICulture(IssueStrings.Culture)) {
-                issue.InvariantMessage = IssueStrings.ResourceManager.GetString("NewCheetahDigitalPushNotificationTemplateNoPushNotificationMessageHasBeenProvided");
+                issue.InvariantMessage = IssueStrings.ResourceManager.GetString("NewCheetahDigitalPushNotificationTemplateNoPushNotificationMessageHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -353,7 +353,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!ExceptionExtensions.IsInvariantUICulture(IssueStrings.Culture)) {
-                issue.InvariantMessage = IssueStrings.ResourceManager.GetString("NoAccountSIDHasBeenProvided");
+                issue.InvariantMessage = IssueStrings.ResourceManager.GetString("NoAccountSIDHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -369,7 +369,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!ExceptionExtensions.IsInvariantUICulture(IssueStrings.Culture)) {
-                issue.InvariantMessage = IssueStrings.ResourceManager.GetString("NoAdAccountHasBeenProvided");
+                issue.InvariantMessage = IssueStrings.ResourceManager.GetString("NoAdAccountHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }

@@ -37,7 +37,7 @@ namespace PelneRex.Plugins.Validation
                 // used for Message. So the literal must match the resource name exactly. If the
                 // key is absent from an available resource set, GetString returns null, and
                 // InvariantMessage is then null even though this branch ran.
-                issue1.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ThisChannelWasNotProperlySavedAndAuthorizedReauthorizeTheChannelAndTryAgain");
+                issue1.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ThisChannelWasNotProperlySavedAndAuthorizedReauthorizeTheChannelAndTryAgain", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue1;
         }
@@ -172,7 +172,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue1.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ToleranceShouldBeDecimalNumberGreaterThanZero");
+                issue1.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ToleranceShouldBeDecimalNumberGreaterThanZero", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue1;
         }
@@ -195,7 +195,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue1.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TotalNumberOfAttributesUsedInEmailOfferExceedsTheNumberOfDatabaseEntityFieldsConfigured");
+                issue1.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TotalNumberOfAttributesUsedInEmailOfferExceedsTheNumberOfDatabaseEntityFieldsConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue1;
         }
@@ -213,7 +213,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue1.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TotalNumberOfAttributesUsedInPushNotificationOfferExceedsTheNumberOfDatabaseEntityFieldsConfigured");
+                issue1.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TotalNumberOfAttributesUsedInPushNotificationOfferExceedsTheNumberOfDatabaseEntityFieldsConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue1;
         }
@@ -236,7 +236,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue1.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TrackingAPIKeyShouldBeNoMoreThan50InLength");
+                issue1.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TrackingAPIKeyShouldBeNoMoreThan50InLength", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue1;
         }
@@ -258,7 +258,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue1.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TriggeredSendDefinitionKeyBatchShouldBeNoMoreThan100InLength");
+                issue1.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TriggeredSendDefinitionKeyBatchShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue1;
         }
@@ -276,7 +276,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue1.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TriggeredSendDefinitionKeySingleShouldBeNoMoreThan100InLength");
+                issue1.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TriggeredSendDefinitionKeySingleShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue1;
         }
@@ -294,7 +294,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue1.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TweetURLIsNotWellFormed");
+                issue1.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TweetURLIsNotWellFormed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue1;
         }
@@ -312,7 +312,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue1.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TwilioNotificationExceedsMaxCharacters");
+                issue1.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TwilioNotificationExceedsMaxCharacters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue1;
         }
@@ -330,7 +330,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue1.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TwitterChannelIsWaitingForAuthorizationPin");
+                issue1.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TwitterChannelIsWaitingForAuthorizationPin", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue1;
         }
@@ -348,7 +348,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue1.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TwitterChannelRequiresAuthorizationToAccessTwitterAccount");
+                issue1.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TwitterChannelRequiresAuthorizationToAccessTwitterAccount", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue1;
         }
@@ -409,7 +409,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue1.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UnableToDetermineTheAgeRangeWhenUsingAPreHashedData");
+                issue1.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UnableToDetermineTheAgeRangeWhenUsingAPreHashedData", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue1;
         }
@@ -431,7 +431,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue1.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UnnamedGoal");
+                issue1.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UnnamedGoal", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue1;
         }
@@ -453,7 +453,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue1.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UnsubscribeFileNameShouldBeNoMoreThan1000InLength");
+                issue1.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UnsubscribeFileNameShouldBeNoMoreThan1000InLength", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue1;
         }
@@ -471,7 +471,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue1.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UnsubscribersProgramExtractKeyShouldBeNoMoreThan100InLength");
+                issue1.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UnsubscribersProgramExtractKeyShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue1;
         }
@@ -516,7 +516,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue1.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UploadReportEmailShouldBeNoMoreThan100InLength");
+                issue1.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UploadReportEmailShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue1;
         }

@@ -36,7 +36,7 @@ namespace PelneRex.Plugins.Validation
                 // the compile-time reference above but not this lookup. ResourceManager.GetString
                 // returns null for an unknown name, so a wrong key leaves InvariantMessage null
                 // here rather than failing.
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("UsernameShouldBeNoMoreThan50InLength");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("UsernameShouldBeNoMoreThan50InLength", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return validationIssue;
@@ -49,7 +49,7 @@ namespace PelneRex.Plugins.Validation
             var validationIssue = new ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-5F752BB0", ResourceKey = "UsernameShouldNotBeMoreThan100Characters", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("UsernameShouldNotBeMoreThan100Characters");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("UsernameShouldNotBeMoreThan100Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return validationIssue;
@@ -62,7 +62,7 @@ namespace PelneRex.Plugins.Validation
             var validationIssue = new ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-D26F5E30", ResourceKey = "UsernameShouldNotBeMoreThan50Characters", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("UsernameShouldNotBeMoreThan50Characters");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("UsernameShouldNotBeMoreThan50Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return validationIssue;
@@ -75,7 +75,7 @@ namespace PelneRex.Plugins.Validation
             var validationIssue = new ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-A81E2DBA", ResourceKey = "UsersTag", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("UsersTag");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("UsersTag", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return validationIssue;
@@ -187,7 +187,7 @@ namespace PelneRex.Plugins.Validation
             var validationIssue = new ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-73A7FCEF", ResourceKey = "WaitingAuthorizationPIN", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("WaitingAuthorizationPIN");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("WaitingAuthorizationPIN", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return validationIssue;
@@ -204,7 +204,7 @@ namespace PelneRex.Plugins.Validation
             var validationIssue = new ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-50E571", ResourceKey = "WebApiUrlFormatIsNotValid", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("WebApiUrlFormatIsNotValid");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("WebApiUrlFormatIsNotValid", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return validationIssue;
@@ -221,7 +221,7 @@ namespace PelneRex.Plugins.Validation
             var validationIssue = new ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-D12C33B6", ResourceKey = "WebApiUrlShouldBeNoMoreThan100InLength", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("WebApiUrlShouldBeNoMoreThan100InLength");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("WebApiUrlShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return validationIssue;
@@ -234,7 +234,7 @@ namespace PelneRex.Plugins.Validation
             var validationIssue = new ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-AB13EF28", ResourceKey = "WebPropertyIDValueMustBeNumericCharacters", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("WebPropertyIDValueMustBeNumericCharacters");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("WebPropertyIDValueMustBeNumericCharacters", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return validationIssue;
@@ -247,7 +247,7 @@ namespace PelneRex.Plugins.Validation
             var validationIssue = new ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-44F12B85", ResourceKey = "WebServiceAddressIsAMandatoryField", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("WebServiceAddressIsAMandatoryField");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("WebServiceAddressIsAMandatoryField", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return validationIssue;
@@ -260,7 +260,7 @@ namespace PelneRex.Plugins.Validation
             var validationIssue = new ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-F982C75E", ResourceKey = "WebServiceURLIsNotWellFormed", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("WebServiceURLIsNotWellFormed");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("WebServiceURLIsNotWellFormed", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return validationIssue;
@@ -277,7 +277,7 @@ namespace PelneRex.Plugins.Validation
             var validationIssue = new ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-9CB6A821", ResourceKey = "WebServiceURLMustBeNoMoreThan1000CharactersInLength", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("WebServiceURLMustBeNoMoreThan1000CharactersInLength");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("WebServiceURLMustBeNoMoreThan1000CharactersInLength", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return validationIssue;
@@ -290,7 +290,7 @@ namespace PelneRex.Plugins.Validation
             var validationIssue = new ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-C725B4A7", ResourceKey = "WebSiteURLCannotContainOrSpaces", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("WebSiteURLCannotContainOrSpaces");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("WebSiteURLCannotContainOrSpaces", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return validationIssue;
@@ -303,7 +303,7 @@ namespace PelneRex.Plugins.Validation
             var validationIssue = new ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-71281275", ResourceKey = "WebSiteURLShouldBeNoMoreThan1000CharactersInLength", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("WebSiteURLShouldBeNoMoreThan1000CharactersInLength");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("WebSiteURLShouldBeNoMoreThan1000CharactersInLength", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return validationIssue;
@@ -321,7 +321,7 @@ namespace PelneRex.Plugins.Validation
             var validationIssue = new ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-9B2FBD6", ResourceKey = "WidthMustBeBetween280To500Only", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("WidthMustBeBetween280To500Only");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("WidthMustBeBetween280To500Only", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return validationIssue;
@@ -338,7 +338,7 @@ namespace PelneRex.Plugins.Validation
             var validationIssue = new ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-4CBA443A", ResourceKey = "WidthMustBeBetween350To700Only", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("WidthMustBeBetween350To700Only");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("WidthMustBeBetween350To700Only", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return validationIssue;
@@ -351,7 +351,7 @@ namespace PelneRex.Plugins.Validation
             var validationIssue = new ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-6996EB40", ResourceKey = "WidthOnlyAllowsNumbers", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("WidthOnlyAllowsNumbers");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("WidthOnlyAllowsNumbers", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return validationIssue;
@@ -408,7 +408,7 @@ namespace PelneRex.Plugins.Validation
             var validationIssue = new ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-50821E38", ResourceKey = "YouTubeChannelRequiresAuthorizationToAccessYouTubeAccount", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("YouTubeChannelRequiresAuthorizationToAccessYouTubeAccount");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("YouTubeChannelRequiresAuthorizationToAccessYouTubeAccount", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return validationIssue;

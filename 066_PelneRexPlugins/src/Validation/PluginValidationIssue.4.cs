@@ -45,7 +45,7 @@ namespace PelneRex.Plugins.Validation
                 // The lookup is by the literal key rather than the strongly typed property, so
                 // renaming the resource entry breaks this line silently. ResourceManager.GetString
                 // returns null for an unknown key, which would leave InvariantMessage null.
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("FileImportMaximumDurationMustBeBetweenFiveAnd180MinutesOnly");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("FileImportMaximumDurationMustBeBetweenFiveAnd180MinutesOnly", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -66,7 +66,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("FilenameMustContainOnlyAlphanumericCharactersUnderscoresOrHyphens");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("FilenameMustContainOnlyAlphanumericCharactersUnderscoresOrHyphens", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -86,7 +86,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("FilterMustBelongToTheSameDatabaseAsTheSpecifiedDocumentDatabaseDefinition");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("FilterMustBelongToTheSameDatabaseAsTheSpecifiedDocumentDatabaseDefinition", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -106,7 +106,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("FilterMustResolveToSameDatabaseAsSpecifiedResolutionLevel");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("FilterMustResolveToSameDatabaseAsSpecifiedResolutionLevel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -126,7 +126,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("FilterResolutionLevelMustBelongToSameDatabase");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("FilterResolutionLevelMustBelongToSameDatabase", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -146,7 +146,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("FirstStringToBeConcatenated");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("FirstStringToBeConcatenated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -166,7 +166,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("FTPConfigurationIsMissing");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("FTPConfigurationIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -186,7 +186,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("FunctionAttributeCannotBeSameAsAnyOfRowColumnOrHiddenAttributes");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("FunctionAttributeCannotBeSameAsAnyOfRowColumnOrHiddenAttributes", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -205,7 +205,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("FunctionAttributeCannotBeSameAsColumnAttribute");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("FunctionAttributeCannotBeSameAsColumnAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -224,7 +224,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("FunctionAttributeCannotBeSameAsRowOrColumnAttribute");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("FunctionAttributeCannotBeSameAsRowOrColumnAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -243,7 +243,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("FunctionAttributeCannotBeTheSameAsOneOfQueryAttributes");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("FunctionAttributeCannotBeTheSameAsOneOfQueryAttributes", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -262,7 +262,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("FunctionAttributeCannotBeTheSameAsTheAttribute");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("FunctionAttributeCannotBeTheSameAsTheAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -281,7 +281,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("FunctionAttributeHasAConstantValueAndIsNotSupported");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("FunctionAttributeHasAConstantValueAndIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -300,7 +300,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("FunctionAttributeMustBelongToSameDatabaseAsSpecifiedResolutionLevel");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("FunctionAttributeMustBelongToSameDatabaseAsSpecifiedResolutionLevel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -319,7 +319,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("FunctionAttributeMustBelongToTheSameDatabaseAsTheSpecifiedDocumentDatabaseDefinition");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("FunctionAttributeMustBelongToTheSameDatabaseAsTheSpecifiedDocumentDatabaseDefinition", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -338,7 +338,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("FunctionAttributeTypeIsNotSupported");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("FunctionAttributeTypeIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -385,7 +385,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("GlobalIDShouldBeNoMoreThan100InLength");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("GlobalIDShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }

@@ -55,7 +55,7 @@ namespace PelneRex.Plugins.Validation {
             var entity = new ValidationIssue() { Message = message, ValidationCode = "Plugins-ValidationIssue-BBCE089D", ResourceKey = "NoKeywordHasBeenProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                entity.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoKeywordHasBeenProvided");
+                entity.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoKeywordHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return entity;
         }
@@ -66,7 +66,7 @@ namespace PelneRex.Plugins.Validation {
             var entity = new ValidationIssue() { Message = message, ValidationCode = "Plugins-ValidationIssue-6C346AE3", ResourceKey = "NoLeadSourceBeenProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                entity.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoLeadSourceBeenProvided");
+                entity.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoLeadSourceBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return entity;
         }
@@ -154,7 +154,7 @@ namespace PelneRex.Plugins.Validation {
             var entity = new ValidationIssue() { Message = message, ValidationCode = "Plugins-ValidationIssue-E039735C", ResourceKey = "NoLinkURLHasBeenConfigured", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                entity.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoLinkURLHasBeenConfigured");
+                entity.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoLinkURLHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return entity;
         }
@@ -176,7 +176,7 @@ namespace PelneRex.Plugins.Validation {
             var entity = new ValidationIssue() { Message = message, ValidationCode = "Plugins-ValidationIssue-45EE3CF0", ResourceKey = "NoLookupTableHasBeenSelected", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                entity.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoLookupTableHasBeenSelected");
+                entity.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoLookupTableHasBeenSelected", System.Globalization.CultureInfo.InvariantCulture);
             }
             return entity;
         }
@@ -187,7 +187,7 @@ namespace PelneRex.Plugins.Validation {
             var entity = new ValidationIssue() { Message = message, ValidationCode = "Plugins-ValidationIssue-D5BB5D0", ResourceKey = "NoMapLayerHasBeenConfigured", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                entity.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoMapLayerHasBeenConfigured");
+                entity.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoMapLayerHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return entity;
         }
@@ -209,7 +209,7 @@ namespace PelneRex.Plugins.Validation {
             var entity = new ValidationIssue() { Message = message, ValidationCode = "Plugins-ValidationIssue-5C1E3E9C", ResourceKey = "NoMessageNameHasBeenProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                entity.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoMessageNameHasBeenProvided");
+                entity.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoMessageNameHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return entity;
         }
@@ -220,7 +220,7 @@ namespace PelneRex.Plugins.Validation {
             var entity = new ValidationIssue() { Message = message, ValidationCode = "Plugins-ValidationIssue-C0276D1B", ResourceKey = "NoMessageOptInTypeHasBeenProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                entity.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoMessageOptInTypeHasBeenProvided");
+                entity.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoMessageOptInTypeHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return entity;
         }
@@ -242,7 +242,7 @@ namespace PelneRex.Plugins.Validation {
             var entity = new ValidationIssue() { Message = message, ValidationCode = "Plugins-ValidationIssue-932BCEC4", ResourceKey = "NoMessageTextHasBeenProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                entity.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoMessageTextHasBeenProvided");
+                entity.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoMessageTextHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return entity;
         }
@@ -264,7 +264,7 @@ namespace PelneRex.Plugins.Validation {
             var entity = new ValidationIssue() { Message = message, ValidationCode = "Plugins-ValidationIssue-9011A89C", ResourceKey = "NoNextKeywordHasBeenProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                entity.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoNextKeywordHasBeenProvided");
+                entity.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoNextKeywordHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return entity;
         }

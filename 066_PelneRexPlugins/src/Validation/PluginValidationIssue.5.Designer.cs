@@ -20,7 +20,7 @@ namespace PelneRex.Plugins.Validation {
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheDomain");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheDomain", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -38,7 +38,7 @@ namespace PelneRex.Plugins.Validation {
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheEmailAddress");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheEmailAddress", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -56,7 +56,7 @@ namespace PelneRex.Plugins.Validation {
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheEmailAddressAttribute");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheEmailAddressAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -74,7 +74,7 @@ namespace PelneRex.Plugins.Validation {
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheEmailEventsSharedFolder");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheEmailEventsSharedFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -110,7 +110,7 @@ namespace PelneRex.Plugins.Validation {
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheEmailUnsubscribe");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheEmailUnsubscribe", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -128,7 +128,7 @@ namespace PelneRex.Plugins.Validation {
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheEndTag");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheEndTag", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -146,7 +146,7 @@ namespace PelneRex.Plugins.Validation {
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheEUPIIExportTemplate");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheEUPIIExportTemplate", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -164,7 +164,7 @@ namespace PelneRex.Plugins.Validation {
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheEventNameAttribute");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheEventNameAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -182,7 +182,7 @@ namespace PelneRex.Plugins.Validation {
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheEventTimeAttribute");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheEventTimeAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -200,7 +200,7 @@ namespace PelneRex.Plugins.Validation {
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheExternalFolder");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheExternalFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -218,7 +218,7 @@ namespace PelneRex.Plugins.Validation {
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheFacebookAppID");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheFacebookAppID", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -236,7 +236,7 @@ namespace PelneRex.Plugins.Validation {
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheFacebookPageID");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheFacebookPageID", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -254,7 +254,7 @@ namespace PelneRex.Plugins.Validation {
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheFieldNameForCustomData");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheFieldNameForCustomData", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -272,7 +272,7 @@ namespace PelneRex.Plugins.Validation {
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheFirstName");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheFirstName", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -290,7 +290,7 @@ namespace PelneRex.Plugins.Validation {
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheFirstNameAttribute");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheFirstNameAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -308,7 +308,7 @@ namespace PelneRex.Plugins.Validation {
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheFTPServerAddress");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheFTPServerAddress", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -326,7 +326,7 @@ namespace PelneRex.Plugins.Validation {
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheGoogleAnalyticsAccountProfileID");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheGoogleAnalyticsAccountProfileID", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -344,7 +344,7 @@ namespace PelneRex.Plugins.Validation {
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheGoogleAnalyticsWebPropertyID");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheGoogleAnalyticsWebPropertyID", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -362,7 +362,7 @@ namespace PelneRex.Plugins.Validation {
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheGroupID");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheGroupID", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -380,7 +380,7 @@ namespace PelneRex.Plugins.Validation {
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheHostURL");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheHostURL", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -398,7 +398,7 @@ namespace PelneRex.Plugins.Validation {
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheKeyword");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheKeyword", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -416,7 +416,7 @@ namespace PelneRex.Plugins.Validation {
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheLastName");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheLastName", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -434,7 +434,7 @@ namespace PelneRex.Plugins.Validation {
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheLastNameAttribute");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheLastNameAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -452,7 +452,7 @@ namespace PelneRex.Plugins.Validation {
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheLimitedDataUseField");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheLimitedDataUseField", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -470,7 +470,7 @@ namespace PelneRex.Plugins.Validation {
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheLimitedDataUseFieldWhenUSStateIsProvided");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheLimitedDataUseFieldWhenUSStateIsProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -488,7 +488,7 @@ namespace PelneRex.Plugins.Validation {
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheLocale");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheLocale", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }

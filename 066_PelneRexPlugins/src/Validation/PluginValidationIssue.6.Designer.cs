@@ -41,7 +41,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseWaitWhilePreviewIsBeingRefreshed");
+                Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseWaitWhilePreviewIsBeingRefreshed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return Issue;
         }
@@ -61,7 +61,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PortIsInvalidPortRangeMustBeBetween165536");
+                Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PortIsInvalidPortRangeMustBeBetween165536", System.Globalization.CultureInfo.InvariantCulture);
             }
             return Issue;
         }
@@ -81,7 +81,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PortIsMandatoryField");
+                Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PortIsMandatoryField", System.Globalization.CultureInfo.InvariantCulture);
             }
             return Issue;
         }
@@ -101,7 +101,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ProcessedFileRetentionPeriodMustBeGreaterThan0");
+                Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ProcessedFileRetentionPeriodMustBeGreaterThan0", System.Globalization.CultureInfo.InvariantCulture);
             }
             return Issue;
         }
@@ -121,7 +121,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ProfileURLIsMissing");
+                Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ProfileURLIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return Issue;
         }
@@ -181,7 +181,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ProvideSecretKey");
+                Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ProvideSecretKey", System.Globalization.CultureInfo.InvariantCulture);
             }
             return Issue;
         }
@@ -201,7 +201,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PublicURLFolderPathIsMandatoryField");
+                Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PublicURLFolderPathIsMandatoryField", System.Globalization.CultureInfo.InvariantCulture);
             }
             return Issue;
         }
@@ -221,7 +221,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("QuoraProfileTopicDoesNotExist");
+                Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("QuoraProfileTopicDoesNotExist", System.Globalization.CultureInfo.InvariantCulture);
             }
             return Issue;
         }
@@ -241,7 +241,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("QuoraQuestionHasBeenRemoved");
+                Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("QuoraQuestionHasBeenRemoved", System.Globalization.CultureInfo.InvariantCulture);
             }
             return Issue;
         }
@@ -261,7 +261,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("QuoraUsernameIsNotValid");
+                Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("QuoraUsernameIsNotValid", System.Globalization.CultureInfo.InvariantCulture);
             }
             return Issue;
         }
@@ -341,7 +341,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ReceiveOperationTimeoutMustBeGreaterThanOrEqualTo1SecondButCannotBeMoreThan10Seconds");
+                Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ReceiveOperationTimeoutMustBeGreaterThanOrEqualTo1SecondButCannotBeMoreThan10Seconds", System.Globalization.CultureInfo.InvariantCulture);
             }
             return Issue;
         }
@@ -361,7 +361,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("RecipientEmailFieldCannotBelongToAnAuxiliaryDatabase");
+                Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("RecipientEmailFieldCannotBelongToAnAuxiliaryDatabase", System.Globalization.CultureInfo.InvariantCulture);
             }
             return Issue;
         }
@@ -381,7 +381,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("RecipientNumberFieldCannotBelongToAnAuxiliaryDatabase");
+                Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("RecipientNumberFieldCannotBelongToAnAuxiliaryDatabase", System.Globalization.CultureInfo.InvariantCulture);
             }
             return Issue;
         }
@@ -401,7 +401,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("RecipientNumberFieldShouldBeSetToAnAttributeBasedOnADatabaseColumn");
+                Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("RecipientNumberFieldShouldBeSetToAnAttributeBasedOnADatabaseColumn", System.Globalization.CultureInfo.InvariantCulture);
             }
             return Issue;
         }
@@ -421,7 +421,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("RecipientNumberShouldBeStringAttribute");
+                Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("RecipientNumberShouldBeStringAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return Issue;
         }
@@ -461,7 +461,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("RedirectURIShouldBeNoMoreThan1000InLength");
+                Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("RedirectURIShouldBeNoMoreThan1000InLength", System.Globalization.CultureInfo.InvariantCulture);
             }
             return Issue;
         }
@@ -481,7 +481,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("RefreshTokenShouldBeNoMoreThan256InLength");
+                Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("RefreshTokenShouldBeNoMoreThan256InLength", System.Globalization.CultureInfo.InvariantCulture);
             }
             return Issue;
         }
@@ -501,7 +501,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("RequestTimeoutMustBeANumberGreaterThanOrEqualToZero");
+                Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("RequestTimeoutMustBeANumberGreaterThanOrEqualToZero", System.Globalization.CultureInfo.InvariantCulture);
             }
             return Issue;
         }

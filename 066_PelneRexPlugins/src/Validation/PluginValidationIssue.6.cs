@@ -36,7 +36,7 @@ namespace PelneRex.Plugins.Validation
                 // This key string repeats ResourceKey and the resource property read above.
                 // Renaming the entry means changing all of them. A key that is no longer present
                 // makes GetString return null, and that null is stored without complaint.
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("KeywordContainsIllegalCharacters");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("KeywordContainsIllegalCharacters", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Every call builds a new instance, so a caller that changes the returned issue does
             // not affect issues returned by other calls.
@@ -56,7 +56,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("KeywordMustBeNoMoreThan20CharactersInLength");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("KeywordMustBeNoMoreThan20CharactersInLength", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -74,7 +74,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("KeywordShouldBeNoMoreThan100InLength");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("KeywordShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -148,7 +148,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("LayoutIsMissing");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("LayoutIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -166,7 +166,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("LeadStatusBeenProvided");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("LeadStatusBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -184,7 +184,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("LeastOneURLParameterAttributeIsMissing");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("LeastOneURLParameterAttributeIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -207,7 +207,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("LengthOfTheDescriptionExceeds1000Characters");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("LengthOfTheDescriptionExceeds1000Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -225,7 +225,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("LengthOfTheFacebookPageNameExceeds100Characters");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("LengthOfTheFacebookPageNameExceeds100Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -243,7 +243,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("LengthOfTheImageURLExceeds1000Characters");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("LengthOfTheImageURLExceeds1000Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -261,7 +261,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("LengthOfTheLinkURLExceeds1000Characters");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("LengthOfTheLinkURLExceeds1000Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -283,7 +283,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("LengthOfThePictureURLExceeds1000Characters");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("LengthOfThePictureURLExceeds1000Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -301,7 +301,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("LengthOfTheTitleExceeds1000Characters");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("LengthOfTheTitleExceeds1000Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -319,7 +319,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("LengthOfTheTooltipExceeds1000Characters");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("LengthOfTheTooltipExceeds1000Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -441,7 +441,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("LinkedInChannelIsWaitingForTheAuthorizationPin");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("LinkedInChannelIsWaitingForTheAuthorizationPin", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -459,7 +459,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("LinkedInChannelRequiresAuthorizationToAccessALinkedInAccount");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("LinkedInChannelRequiresAuthorizationToAccessALinkedInAccount", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -495,7 +495,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("LinkURLIsNotWellFormed");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("LinkURLIsNotWellFormed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -517,7 +517,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("LoginPermissionListContainsDuplicates");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("LoginPermissionListContainsDuplicates", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -539,7 +539,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("LongAccountName");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("LongAccountName", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }

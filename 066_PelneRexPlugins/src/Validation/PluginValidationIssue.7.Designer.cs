@@ -18,7 +18,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) {
-                issue84.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SFTPUsernameShouldBeNoMoreThan100InLength");
+                issue84.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SFTPUsernameShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue84;
         }
@@ -37,7 +37,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) {
-                issue248.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ShortCodeCannotBeANegativeInteger");
+                issue248.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ShortCodeCannotBeANegativeInteger", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue248;
         }
@@ -56,7 +56,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) {
-                issue230.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ShortCodeMustBeNoMoreThan6CharactersInLength");
+                issue230.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ShortCodeMustBeNoMoreThan6CharactersInLength", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue230;
         }
@@ -75,7 +75,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) {
-                issue216.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ShortCodeMustOnlyContainNumericDigits");
+                issue216.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ShortCodeMustOnlyContainNumericDigits", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue216;
         }
@@ -94,7 +94,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) {
-                issue21.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ShortCodeShouldBeNoMoreThan100InLength");
+                issue21.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ShortCodeShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue21;
         }
@@ -113,7 +113,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) {
-                issue246.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SiteIDShouldBeGreaterThanZero");
+                issue246.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SiteIDShouldBeGreaterThanZero", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue246;
         }
@@ -132,7 +132,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) {
-                issue297.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SiteSuffixShouldBeNoMoreThan100Characters");
+                issue297.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SiteSuffixShouldBeNoMoreThan100Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue297;
         }
@@ -170,7 +170,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) {
-                issue269.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SmtpPortNumberMustBeBetween165535Only");
+                issue269.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SmtpPortNumberMustBeBetween165535Only", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue269;
         }
@@ -189,7 +189,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) {
-                issue67.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SmtpServerShouldBeNoMoreThan100InLength");
+                issue67.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SmtpServerShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue67;
         }
@@ -246,7 +246,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) {
-                issue39.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("StartTagMustBe10CharactersOrLess");
+                issue39.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("StartTagMustBe10CharactersOrLess", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue39;
         }
@@ -284,7 +284,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) {
-                issue215.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("StateImportTableNameContainsIllegalCharacters");
+                issue215.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("StateImportTableNameContainsIllegalCharacters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue215;
         }
@@ -303,7 +303,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) {
-                issue176.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("StateImportTableNameMustBe30CharactersOrLess");
+                issue176.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("StateImportTableNameMustBe30CharactersOrLess", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue176;
         }
@@ -322,7 +322,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) {
-                issue213.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("StateImportTableNameStartsWithNumericValue");
+                issue213.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("StateImportTableNameStartsWithNumericValue", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue213;
         }
@@ -360,7 +360,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) {
-                issue289.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SubdomainShouldNotBeMoreThan100Characters");
+                issue289.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SubdomainShouldNotBeMoreThan100Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue289;
         }
@@ -398,7 +398,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) {
-                issue41.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SubjectContainsOneOrMoreInvalidEmbeddedObjectsOnlyAttributesDynamicContentAndTextContentAreAllowed");
+                issue41.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SubjectContainsOneOrMoreInvalidEmbeddedObjectsOnlyAttributesDynamicContentAndTextContentAreAllowed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue41;
         }
@@ -417,7 +417,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) {
-                issue94.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SubjectLineContainsMoreThanOneDynamicAssets");
+                issue94.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SubjectLineContainsMoreThanOneDynamicAssets", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue94;
         }
@@ -436,7 +436,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) {
-                issue226.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SubjectLineWithDynamicAssetIsNotSupportedInMailchimp");
+                issue226.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SubjectLineWithDynamicAssetIsNotSupportedInMailchimp", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue226;
         }
@@ -455,7 +455,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) {
-                issue188.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SubscriberAccountNameMustBeNoMoreThan100CharactersInLength");
+                issue188.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SubscriberAccountNameMustBeNoMoreThan100CharactersInLength", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue188;
         }
@@ -474,7 +474,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) {
-                issue297.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SubscriberKeyDataExtensionFieldNameShouldBeNoMoreThan100InLength");
+                issue297.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SubscriberKeyDataExtensionFieldNameShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue297;
         }

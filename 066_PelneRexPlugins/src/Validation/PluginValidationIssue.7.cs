@@ -37,7 +37,7 @@ namespace PelneRex.Plugins.Validation
                 // misspelling still compiles. ResourceManager.GetString returns null for an
                 // unknown key. In the parameterless factories that would leave InvariantMessage
                 // null with no error, just as if the culture were invariant.
-                __Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("LongCodeShouldBeNoMoreThan100InLength");
+                __Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("LongCodeShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
             }
             return __Issue;
         }
@@ -61,7 +61,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                __Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MarketingSendProfileShouldBeNoMoreThan100InLength");
+                __Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MarketingSendProfileShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
             }
             return __Issue;
         }
@@ -137,7 +137,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                __Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaxImportFileCountGreaterThanOrEqualTo10");
+                __Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaxImportFileCountGreaterThanOrEqualTo10", System.Globalization.CultureInfo.InvariantCulture);
             }
             return __Issue;
         }
@@ -156,7 +156,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                __Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaxImportFileCountMustBeGreaterThanZero");
+                __Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaxImportFileCountMustBeGreaterThanZero", System.Globalization.CultureInfo.InvariantCulture);
             }
             return __Issue;
         }
@@ -203,7 +203,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                __Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaximumLengthOfTheDeliveryStateNameIs100Characters");
+                __Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaximumLengthOfTheDeliveryStateNameIs100Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return __Issue;
         }
@@ -222,7 +222,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                __Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaximumLengthOfTheImportFolderPathIs1000Characters");
+                __Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaximumLengthOfTheImportFolderPathIs1000Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return __Issue;
         }
@@ -241,7 +241,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                __Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaximumLengthOfTheImportJobRepositoryPathIs1000Characters");
+                __Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaximumLengthOfTheImportJobRepositoryPathIs1000Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return __Issue;
         }
@@ -260,7 +260,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                __Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaximumLengthOfTheStateDatabaseFieldNameIs50Characters");
+                __Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaximumLengthOfTheStateDatabaseFieldNameIs50Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return __Issue;
         }
@@ -283,7 +283,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                __Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaximumNumberOfIterationsShouldBeNumberGreaterThanZero");
+                __Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaximumNumberOfIterationsShouldBeNumberGreaterThanZero", System.Globalization.CultureInfo.InvariantCulture);
             }
             return __Issue;
         }
@@ -302,7 +302,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                __Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaximumNumberOfIterationsShouldBeNumberLessThan1000000");
+                __Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaximumNumberOfIterationsShouldBeNumberLessThan1000000", System.Globalization.CultureInfo.InvariantCulture);
             }
             return __Issue;
         }
@@ -325,7 +325,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                __Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaximumNumberOfPhotoRowsShouldBeBetween1And10");
+                __Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaximumNumberOfPhotoRowsShouldBeBetween1And10", System.Globalization.CultureInfo.InvariantCulture);
             }
             return __Issue;
         }
@@ -348,7 +348,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                __Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaximumNumberOfSubscribersShouldBeANumberGreaterThanZero");
+                __Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaximumNumberOfSubscribersShouldBeANumberGreaterThanZero", System.Globalization.CultureInfo.InvariantCulture);
             }
             return __Issue;
         }
@@ -367,7 +367,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                __Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaximumRecipientsPerMessageMustBeBetween100010000Only");
+                __Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaximumRecipientsPerMessageMustBeBetween100010000Only", System.Globalization.CultureInfo.InvariantCulture);
             }
             return __Issue;
         }
@@ -386,7 +386,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                __Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaximumRecipientsPerMessageMustBeBetween105000Only");
+                __Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaximumRecipientsPerMessageMustBeBetween105000Only", System.Globalization.CultureInfo.InvariantCulture);
             }
             return __Issue;
         }
@@ -409,7 +409,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                __Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaxSendBatchSizePropertyIsRequiredForMarketingTypeEmailOffers");
+                __Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaxSendBatchSizePropertyIsRequiredForMarketingTypeEmailOffers", System.Globalization.CultureInfo.InvariantCulture);
             }
             return __Issue;
         }
@@ -432,7 +432,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                __Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MayNotBeAbleToDetermineTheAgeRangeIfYearOfBirthIsNotInCorrectFormat");
+                __Issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MayNotBeAbleToDetermineTheAgeRangeIfYearOfBirthIsNotInCorrectFormat", System.Globalization.CultureInfo.InvariantCulture);
             }
             return __Issue;
         }

@@ -167,7 +167,7 @@ public static partial class PluginValidationIssue
                 {
                     // With no string.Format here, a key that does not match any resource does not
                     // throw. InvariantMessage just becomes null.
-                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAggregationHasBeenConfiguredToOrderResultsBy");
+                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAggregationHasBeenConfiguredToOrderResultsBy", System.Globalization.CultureInfo.InvariantCulture);
                 }
         
         return result;
@@ -189,7 +189,7 @@ public static partial class PluginValidationIssue
         
                 if (!ValidationIssueResources.Culture.IsInvariantUICulture())
                 {
-                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAggregationsHaveBeenSelected");
+                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAggregationsHaveBeenSelected", System.Globalization.CultureInfo.InvariantCulture);
                 }
         
         return result;
@@ -320,7 +320,7 @@ public static partial class PluginValidationIssue
         
                 if (!ValidationIssueResources.Culture.IsInvariantUICulture())
                 {
-                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAPIAccessKeyHasBeenProvided");
+                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAPIAccessKeyHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
                 }
         
         return result;
@@ -342,7 +342,7 @@ public static partial class PluginValidationIssue
         
                 if (!ValidationIssueResources.Culture.IsInvariantUICulture())
                 {
-                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAPIAccountNameHasBeenProvided");
+                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAPIAccountNameHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
                 }
         
         return result;
@@ -364,7 +364,7 @@ public static partial class PluginValidationIssue
         
                 if (!ValidationIssueResources.Culture.IsInvariantUICulture())
                 {
-                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAPIKeyHasBeenProvided");
+                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAPIKeyHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
                 }
         
         return result;
@@ -390,7 +390,7 @@ public static partial class PluginValidationIssue
         
                 if (!ValidationIssueResources.Culture.IsInvariantUICulture())
                 {
-                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAPIKeyProvided");
+                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAPIKeyProvided", System.Globalization.CultureInfo.InvariantCulture);
                 }
         
         return result;
@@ -412,7 +412,7 @@ public static partial class PluginValidationIssue
         
                 if (!ValidationIssueResources.Culture.IsInvariantUICulture())
                 {
-                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAPISecretHasBeenProvided");
+                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAPISecretHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
                 }
         
         return result;
@@ -438,7 +438,7 @@ public static partial class PluginValidationIssue
         
                 if (!ValidationIssueResources.Culture.IsInvariantUICulture())
                 {
-                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAPISecretKeyHasBeenProvided");
+                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAPISecretKeyHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
                 }
         
         return result;
@@ -460,7 +460,7 @@ public static partial class PluginValidationIssue
         
                 if (!ValidationIssueResources.Culture.IsInvariantUICulture())
                 {
-                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAPIURLHasBeenProvided");
+                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAPIURLHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
                 }
         
         return result;
@@ -482,7 +482,7 @@ public static partial class PluginValidationIssue
         
                 if (!ValidationIssueResources.Culture.IsInvariantUICulture())
                 {
-                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAppIdHasBeenProvided");
+                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAppIdHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
                 }
         
         return result;
@@ -511,7 +511,7 @@ public static partial class PluginValidationIssue
                 {
                     // A key written as "NoAppIdHasBeenProvidedUpperA" would not find this
                     // resource, and InvariantMessage would end up null.
-                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAppIDHasBeenProvidedUpperA");
+                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAppIDHasBeenProvidedUpperA", System.Globalization.CultureInfo.InvariantCulture);
                 }
         
         return result;
@@ -585,7 +585,7 @@ public static partial class PluginValidationIssue
         
                 if (!ValidationIssueResources.Culture.IsInvariantUICulture())
                 {
-                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAppPermissionHasBeenProvided");
+                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAppPermissionHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
                 }
         
         return result;
@@ -611,7 +611,7 @@ public static partial class PluginValidationIssue
         
                 if (!ValidationIssueResources.Culture.IsInvariantUICulture())
                 {
-                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoApprovalUserGroupsConfigured");
+                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoApprovalUserGroupsConfigured", System.Globalization.CultureInfo.InvariantCulture);
                 }
         
         return result;
@@ -633,7 +633,7 @@ public static partial class PluginValidationIssue
         
                 if (!ValidationIssueResources.Culture.IsInvariantUICulture())
                 {
-                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAppSecretHasBeenProvided");
+                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAppSecretHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
                 }
         
         return result;
@@ -659,7 +659,7 @@ public static partial class PluginValidationIssue
         
                 if (!ValidationIssueResources.Culture.IsInvariantUICulture())
                 {
-                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAppSecretHasBeenProvidedUpperA");
+                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAppSecretHasBeenProvidedUpperA", System.Globalization.CultureInfo.InvariantCulture);
                 }
         
         return result;

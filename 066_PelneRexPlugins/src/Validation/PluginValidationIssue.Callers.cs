@@ -75,7 +75,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheStateResultFolderPath");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheStateResultFolderPath", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -93,7 +93,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheXMLFilesExternalFolder");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheXMLFilesExternalFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -111,7 +111,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMaximumBatchImportMustBeBetweenXY");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMaximumBatchImportMustBeBetweenXY", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -129,7 +129,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMaximumNumberOfImagesTwilioAllowsForMmsIs10");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMaximumNumberOfImagesTwilioAllowsForMmsIs10", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }

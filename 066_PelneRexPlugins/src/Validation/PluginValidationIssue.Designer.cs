@@ -19,7 +19,7 @@ public static partial class PluginValidationIssue
         };
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
         {
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AccessKeyShouldNotBeMoreThan4096Characters");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AccessKeyShouldNotBeMoreThan4096Characters", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -38,7 +38,7 @@ public static partial class PluginValidationIssue
         };
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
         {
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AccessKeyShouldNotExceed100CharactersInLength");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AccessKeyShouldNotExceed100CharactersInLength", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -76,7 +76,7 @@ public static partial class PluginValidationIssue
         };
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
         {
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AccountAPIKeyShouldBeNoMoreThan100InLength");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AccountAPIKeyShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -95,7 +95,7 @@ public static partial class PluginValidationIssue
         };
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
         {
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AccountHasBeenDeactivated");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AccountHasBeenDeactivated", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -114,7 +114,7 @@ public static partial class PluginValidationIssue
         };
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
         {
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AccountNameShouldBeNoMoreThan100InLength");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AccountNameShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -133,7 +133,7 @@ public static partial class PluginValidationIssue
         };
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
         {
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AccountUsernameShouldBeNoMoreThan100InLength");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AccountUsernameShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -152,7 +152,7 @@ public static partial class PluginValidationIssue
         };
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
         {
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ActionTypeIsMissing");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ActionTypeIsMissing", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -228,7 +228,7 @@ public static partial class PluginValidationIssue
         };
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
         {
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AggregateAttributesCannotBeUsedAsRowColumnOrHiddenAttribute");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AggregateAttributesCannotBeUsedAsRowColumnOrHiddenAttribute", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -247,7 +247,7 @@ public static partial class PluginValidationIssue
         };
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
         {
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AllQueryAttributesMustHaveSameTargetTable");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AllQueryAttributesMustHaveSameTargetTable", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -266,7 +266,7 @@ public static partial class PluginValidationIssue
         };
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
         {
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AMaximumOf120FieldsIsAllowed");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AMaximumOf120FieldsIsAllowed", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -304,7 +304,7 @@ public static partial class PluginValidationIssue
         };
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
         {
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AnOptInMessageIsRequiredForTheDoubleOptInType");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AnOptInMessageIsRequiredForTheDoubleOptInType", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -323,7 +323,7 @@ public static partial class PluginValidationIssue
         };
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
         {
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("APIAccessKeyMustBeNoMoreThan100CharactersInLength");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("APIAccessKeyMustBeNoMoreThan100CharactersInLength", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -342,7 +342,7 @@ public static partial class PluginValidationIssue
         };
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
         {
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("APIAccountNameMustBeNoMoreThan100CharactersInLength");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("APIAccountNameMustBeNoMoreThan100CharactersInLength", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -361,7 +361,7 @@ public static partial class PluginValidationIssue
         };
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
         {
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("APIAccountPasswordShouldBeNoMoreThan100InLength");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("APIAccountPasswordShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -380,7 +380,7 @@ public static partial class PluginValidationIssue
         };
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
         {
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("APIAccountUsernameShouldBeNoMoreThan100InLength");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("APIAccountUsernameShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -437,7 +437,7 @@ public static partial class PluginValidationIssue
         };
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
         {
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("APIResultPageSizeMustBeBetween100500");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("APIResultPageSizeMustBeBetween100500", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -456,7 +456,7 @@ public static partial class PluginValidationIssue
         };
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
         {
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ApiServiceUrlShouldMoreThan1000Length");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ApiServiceUrlShouldMoreThan1000Length", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -475,7 +475,7 @@ public static partial class PluginValidationIssue
         };
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
         {
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("APITokenShouldBeNoMoreThan100InLength");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("APITokenShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }

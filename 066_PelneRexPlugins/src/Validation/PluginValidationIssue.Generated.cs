@@ -41,7 +41,7 @@ namespace PelneRex.Plugins.Validation
                 // The key is a string literal, not the typed property. Renaming the resource entry
                 // still compiles but leaves this lookup returning null. The literal must match
                 // ResourceKey above and the last argument of the attribute.
-                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideRandomSeed");
+                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideRandomSeed", System.Globalization.CultureInfo.InvariantCulture);
             }
             // The issue always carries Message, ValidationCode and the three resource fields.
             // InvariantMessage is present only when the culture check above passed.
@@ -66,7 +66,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
             {
-                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideRedirectUri");
+                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideRedirectUri", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -90,7 +90,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
             {
-                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideRedirectUrl");
+                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideRedirectUrl", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -109,7 +109,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
             {
-                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideRootFolderName");
+                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideRootFolderName", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -128,7 +128,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
             {
-                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideSecondaryPassword");
+                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideSecondaryPassword", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -147,7 +147,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
             {
-                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideSendDataExtensionTemplateName");
+                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideSendDataExtensionTemplateName", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -166,7 +166,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
             {
-                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideSendingDomain");
+                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideSendingDomain", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -189,7 +189,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
             {
-                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideServerURL");
+                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideServerURL", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -208,7 +208,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
             {
-                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideServiceID");
+                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideServiceID", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -227,7 +227,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
             {
-                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideServiceURL");
+                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideServiceURL", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -246,7 +246,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
             {
-                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideSomeContent");
+                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideSomeContent", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -265,7 +265,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
             {
-                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideSSH2Key");
+                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideSSH2Key", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -316,7 +316,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
             {
-                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideStorageAccount");
+                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideStorageAccount", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -335,7 +335,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
             {
-                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideSubdomain");
+                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideSubdomain", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -358,7 +358,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
             {
-                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideSubscriberKeyAttributeColumnWhenRecipientEmailDeduplicationIsDisabled");
+                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideSubscriberKeyAttributeColumnWhenRecipientEmailDeduplicationIsDisabled", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -377,7 +377,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
             {
-                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideSubscriberListID");
+                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideSubscriberListID", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -396,7 +396,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
             {
-                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideSubscriptionId");
+                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideSubscriptionId", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -415,7 +415,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
             {
-                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTableNameToWhichSalesforceDataToBeImported");
+                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTableNameToWhichSalesforceDataToBeImported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -434,7 +434,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
             {
-                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTextContent");
+                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTextContent", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -457,7 +457,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
             {
-                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheAccessKey");
+                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheAccessKey", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -476,7 +476,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
             {
-                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheAccessToken");
+                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheAccessToken", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -500,7 +500,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
             {
-                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheAccountId");
+                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheAccountId", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -519,7 +519,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
             {
-                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheAccountSID");
+                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheAccountSID", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -543,7 +543,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
             {
-                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheAcousticFTPServerAddress");
+                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheAcousticFTPServerAddress", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -562,7 +562,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
             {
-                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheAcousticHostServerURL");
+                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheAcousticHostServerURL", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -581,7 +581,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
             {
-                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheAcousticWebServiceAddress");
+                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheAcousticWebServiceAddress", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }

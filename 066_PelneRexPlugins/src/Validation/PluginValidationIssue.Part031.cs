@@ -24,7 +24,7 @@ namespace PelneRex.Plugins.Validation
                 , ResourceFileName = "ValidationIssue"
                 , ResourceGroupName = "Plugins" };
             if ((PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture() == false)) {
-                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoLoginCustomerIdHasBeenProvided");
+                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoLoginCustomerIdHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -111,7 +111,7 @@ namespace PelneRex.Plugins.Validation
 			if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
                 // The literal key must equal the property name used for Message above.
-                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideSegmentRoleArn");
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideSegmentRoleArn", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			
 			return issue;
@@ -134,7 +134,7 @@ namespace PelneRex.Plugins.Validation
 
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AsyncReportRetryMustBeBetween1And100Only");
+            result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AsyncReportRetryMustBeBetween1And100Only", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result;
     }
@@ -159,7 +159,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheDataManagementResourceMap");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheDataManagementResourceMap", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return issue;
@@ -179,7 +179,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                message.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideValidRedirectURL");
+                message.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideValidRedirectURL", System.Globalization.CultureInfo.InvariantCulture);
             }
             return message;
         }
@@ -220,7 +220,7 @@ namespace PelneRex.Plugins.Validation
             };
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture()) {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("RequestTimeoutMustBeBetween30And1800");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("RequestTimeoutMustBeBetween30And1800", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return validationIssue;
@@ -244,7 +244,7 @@ namespace PelneRex.Plugins.Validation
             };
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture()) {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("RetrievalPeriodWindowMustBeBetween1And10000Only");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("RetrievalPeriodWindowMustBeBetween1And10000Only", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return validationIssue;
@@ -270,7 +270,7 @@ namespace PelneRex.Plugins.Validation
             };
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture()) {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("SecretKeyExceedsMaximumCharacters");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("SecretKeyExceedsMaximumCharacters", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return validationIssue;
@@ -333,7 +333,7 @@ namespace PelneRex.Plugins.Validation
 		    };
 			if (!ValidationIssueResources.Culture.IsInvariantUICulture())
 			{
-				issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("TimeToLiveMustBeBetween1And10000");
+				issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("TimeToLiveMustBeBetween1And10000", System.Globalization.CultureInfo.InvariantCulture);
 			}
 		    return issue;
 		}
@@ -356,7 +356,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("EmptyAccessKey");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("EmptyAccessKey", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -379,7 +379,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("EmptyBoostrapServers");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("EmptyBoostrapServers", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -401,7 +401,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("EmptySecretKey");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("EmptySecretKey", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -423,7 +423,7 @@ namespace PelneRex.Plugins.Validation
         };
         if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookApiVersion20NoLongerSupportsUseExisting");
+            issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookApiVersion20NoLongerSupportsUseExisting", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -467,7 +467,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaximumApiCallRetryAttemptsMustBeBetween1And100Only");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaximumApiCallRetryAttemptsMustBeBetween1And100Only", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -489,7 +489,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaximumApiCallRetryDelayMustBeBetween1And600Only");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaximumApiCallRetryDelayMustBeBetween1And600Only", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -513,7 +513,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                v.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MaximumNumberOfRecipientsPerFileMustBeSetBetween10000And200000");
+                v.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MaximumNumberOfRecipientsPerFileMustBeSetBetween10000And200000", System.Globalization.CultureInfo.InvariantCulture);
             }
             return v;
         }
@@ -536,7 +536,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                v.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MaxPriceMustBeBetween1And10000");
+                v.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MaxPriceMustBeBetween1And10000", System.Globalization.CultureInfo.InvariantCulture);
             }
             return v;
         }
@@ -609,7 +609,7 @@ namespace PelneRex.Plugins.Validation
         {
             // If the key is missing here, GetString returns null and InvariantMessage is simply
             // left null. This differs from the formatted factories, which throw in that case.
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MinimumApiCallRetryDelayMustBeBetween1And600Only");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MinimumApiCallRetryDelayMustBeBetween1And600Only", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -633,7 +633,7 @@ namespace PelneRex.Plugins.Validation
         };
         if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NewMarigoldPushNotificationTemplateNoPushNotificationMessageHasBeenProvided");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NewMarigoldPushNotificationTemplateNoPushNotificationMessageHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -668,7 +668,7 @@ namespace PelneRex.Plugins.Validation
                 // The lookup is by literal key name, so this string must match the resource entry
                 // and the property read above exactly. If the key is renamed only on the resource
                 // side, GetString returns null here, while the typed property read still compiles.
-                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AccessKeyExceedsMaximumCharacters");
+                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AccessKeyExceedsMaximumCharacters", System.Globalization.CultureInfo.InvariantCulture);
             }
             // A new instance is returned on every call, so callers may change it without affecting
             // other issues.
@@ -730,7 +730,7 @@ namespace PelneRex.Plugins.Validation
         };
         if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            validationIssue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("BoostrapServersExceedsMaximumCharacters");
+            validationIssue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("BoostrapServersExceedsMaximumCharacters", System.Globalization.CultureInfo.InvariantCulture);
         }
         return validationIssue;
     }

@@ -64,7 +64,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // No formatting on this path either, so a null from GetString for a missing key is
                 // stored as null here instead of throwing.
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("APIURLShouldBeNoMoreThan1000InLength");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("APIURLShouldBeNoMoreThan1000InLength", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -87,7 +87,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // A missing key yields null here rather than an exception, because no Format call
                 // wraps the lookup.
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AppIdCannotExceed100Characters");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AppIdCannotExceed100Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -190,7 +190,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeHasConstantValueAndIsNotSupported");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeHasConstantValueAndIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -405,7 +405,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeMustBelongToSameDatabaseAsSpecifiedResolutionLevel");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeMustBelongToSameDatabaseAsSpecifiedResolutionLevel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -427,7 +427,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeMustBelongToTheSameDatabaseAsTheSpecifiedDocumentDatabaseDefinition");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeMustBelongToTheSameDatabaseAsTheSpecifiedDocumentDatabaseDefinition", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -488,7 +488,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeParameterIsNotSupportedInDatabaseQueries");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeParameterIsNotSupportedInDatabaseQueries", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -511,7 +511,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // The lookup goes by key string, not by the typed property, so a typo here
                 // compiles but yields null at run time.
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeTypeIsNotSupported");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeTypeIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }

@@ -98,7 +98,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // Without string.Format, a missing key yields a null InvariantMessage here rather
                 // than an exception.
-                result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("ClientIDShouldBeNoMoreThan100InLength");
+                result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("ClientIDShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result;
@@ -122,7 +122,7 @@ namespace PelneRex.Plugins.Validation
             if (!(ValidationIssueResources.Culture.IsInvariantUICulture()))
             {
                 // A missing key leaves InvariantMessage null rather than throwing.
-                result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("ClientIDShouldNotBeMoreThan4096Characters");
+                result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("ClientIDShouldNotBeMoreThan4096Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result;
@@ -145,7 +145,7 @@ namespace PelneRex.Plugins.Validation
                 };
             if (!(ValidationIssueResources.Culture.IsInvariantUICulture()))
             {
-                result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("ClientSecretShouldBeNoMoreThan100InLength");
+                result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("ClientSecretShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result;
@@ -168,7 +168,7 @@ namespace PelneRex.Plugins.Validation
                 };
             if (!(ValidationIssueResources.Culture.IsInvariantUICulture()))
             {
-                result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("ClientSecretShouldNotBeMoreThan4096Characters");
+                result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("ClientSecretShouldNotBeMoreThan4096Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result;
@@ -190,7 +190,7 @@ namespace PelneRex.Plugins.Validation
                 };
             if (!(ValidationIssueResources.Culture.IsInvariantUICulture()))
             {
-                result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("ColorSchemeIsMissing");
+                result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("ColorSchemeIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result;
@@ -213,7 +213,7 @@ namespace PelneRex.Plugins.Validation
                 };
             if (!(ValidationIssueResources.Culture.IsInvariantUICulture()))
             {
-                result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("ColumnAttributeCannotBeSameAsTheRowAttribute");
+                result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("ColumnAttributeCannotBeSameAsTheRowAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result;
@@ -232,7 +232,7 @@ namespace PelneRex.Plugins.Validation
                 };
             if (!(ValidationIssueResources.Culture.IsInvariantUICulture()))
             {
-                result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("ColumnAttributeHasAConstantValueAndIsNotSupported");
+                result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("ColumnAttributeHasAConstantValueAndIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result;
@@ -255,7 +255,7 @@ namespace PelneRex.Plugins.Validation
                 };
             if (!(ValidationIssueResources.Culture.IsInvariantUICulture()))
             {
-                result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("ColumnAttributeMustBelongToSameDatabaseAsTheSpecifiedResolutionLevel");
+                result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("ColumnAttributeMustBelongToSameDatabaseAsTheSpecifiedResolutionLevel", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result;
@@ -278,7 +278,7 @@ namespace PelneRex.Plugins.Validation
                 };
             if (!(ValidationIssueResources.Culture.IsInvariantUICulture()))
             {
-                result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("ColumnAttributeMustBelongToTheSameDatabaseAsTheSpecifiedDocumentDatabaseDefinition");
+                result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("ColumnAttributeMustBelongToTheSameDatabaseAsTheSpecifiedDocumentDatabaseDefinition", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result;
@@ -297,7 +297,7 @@ namespace PelneRex.Plugins.Validation
                 };
             if (!(ValidationIssueResources.Culture.IsInvariantUICulture()))
             {
-                result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("ColumnAttributeTypeIsNotSupported");
+                result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("ColumnAttributeTypeIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result;
@@ -345,7 +345,7 @@ namespace PelneRex.Plugins.Validation
                 };
             if (!(ValidationIssueResources.Culture.IsInvariantUICulture()))
             {
-                result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("ConfirmationMessageMustBeNoMoreThan160CharactersInLength");
+                result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("ConfirmationMessageMustBeNoMoreThan160CharactersInLength", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result;
@@ -368,7 +368,7 @@ namespace PelneRex.Plugins.Validation
                 };
             if (!(ValidationIssueResources.Culture.IsInvariantUICulture()))
             {
-                result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("ConnectionStringShouldNotExceed1000CharactersInLength");
+                result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("ConnectionStringShouldNotExceed1000CharactersInLength", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result;
@@ -416,7 +416,7 @@ namespace PelneRex.Plugins.Validation
                 };
             if (!(ValidationIssueResources.Culture.IsInvariantUICulture()))
             {
-                result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("ConsumerKeyShouldMoreThan100Length");
+                result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("ConsumerKeyShouldMoreThan100Length", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result;
@@ -439,7 +439,7 @@ namespace PelneRex.Plugins.Validation
                 };
             if (!(ValidationIssueResources.Culture.IsInvariantUICulture()))
             {
-                result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("ConsumerSecretShouldMoreThan100Length");
+                result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("ConsumerSecretShouldMoreThan100Length", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result;
@@ -486,7 +486,7 @@ namespace PelneRex.Plugins.Validation
                 };
             if (!(ValidationIssueResources.Culture.IsInvariantUICulture()))
             {
-                result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("ContentProviderRequiresAuthorizationToAccessBoxAPI");
+                result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("ContentProviderRequiresAuthorizationToAccessBoxAPI", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result;
@@ -509,7 +509,7 @@ namespace PelneRex.Plugins.Validation
                 };
             if (!(ValidationIssueResources.Culture.IsInvariantUICulture()))
             {
-                result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("ContentProviderRequiresAuthorizationToAccessGoogleAPI");
+                result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("ContentProviderRequiresAuthorizationToAccessGoogleAPI", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result;
@@ -531,7 +531,7 @@ namespace PelneRex.Plugins.Validation
                 };
             if (!(ValidationIssueResources.Culture.IsInvariantUICulture()))
             {
-                result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("ContentProviderRequiresAuthorizationToAccessOneDriveAPI");
+                result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("ContentProviderRequiresAuthorizationToAccessOneDriveAPI", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result;
@@ -553,7 +553,7 @@ namespace PelneRex.Plugins.Validation
                 };
             if (!(ValidationIssueResources.Culture.IsInvariantUICulture()))
             {
-                result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("CookieDomainShouldBeNoMoreThan100Characters");
+                result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("CookieDomainShouldBeNoMoreThan100Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result;
@@ -576,7 +576,7 @@ namespace PelneRex.Plugins.Validation
                 };
             if (!(ValidationIssueResources.Culture.IsInvariantUICulture()))
             {
-                result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("CreatingExportDirectoryMayFailConsiderUsingShorterOfferActivityNames");
+                result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("CreatingExportDirectoryMayFailConsiderUsingShorterOfferActivityNames", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result;
@@ -599,7 +599,7 @@ namespace PelneRex.Plugins.Validation
                 };
             if (!(ValidationIssueResources.Culture.IsInvariantUICulture()))
             {
-                result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("CustomAudienceListLimitMustBeBetween25And10000");
+                result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("CustomAudienceListLimitMustBeBetween25And10000", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result;
