@@ -70,7 +70,7 @@ namespace PelneRex.Shared.Exceptions
             // The invariant copy is built only when the resource culture is not invariant.
             // Otherwise the localized text is already in the invariant language.
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Accelerator.Culture))
-                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Accelerator.ResourceManager.GetString("ClientWithDatabaseSuffixAlreadyExists"), arg0);
+                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Accelerator.ResourceManager.GetString("ClientWithDatabaseSuffixAlreadyExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return exception.AddMetadata();
         }
 
@@ -80,7 +80,7 @@ namespace PelneRex.Shared.Exceptions
             var EnglishMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Accelerator.DatabaseSuffixContainsIllegalCharacters, arg0);
             var exception = new AcceleratorException(EnglishMessage) { ExceptionCode = "Shared-Accelerator-4E1F53B9", ResourceKey = "DatabaseSuffixContainsIllegalCharacters", ResourceFileName = "Accelerator", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Accelerator.Culture))
-                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Accelerator.ResourceManager.GetString("DatabaseSuffixContainsIllegalCharacters"), arg0);
+                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Accelerator.ResourceManager.GetString("DatabaseSuffixContainsIllegalCharacters", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return exception.AddMetadata();
         }
 
@@ -91,7 +91,7 @@ namespace PelneRex.Shared.Exceptions
             var EnglishMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Accelerator.ErrorCreatingTenant, arg0, arg1);
             var exception = new AcceleratorException(EnglishMessage) { ExceptionCode = "Shared-Accelerator-86BF807D", ResourceKey = "ErrorCreatingTenant", ResourceFileName = "Accelerator", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Accelerator.Culture))
-                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Accelerator.ResourceManager.GetString("ErrorCreatingTenant"), arg0, arg1);
+                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Accelerator.ResourceManager.GetString("ErrorCreatingTenant", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             return exception.AddMetadata();
         }
 
@@ -101,7 +101,7 @@ namespace PelneRex.Shared.Exceptions
             var EnglishMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Accelerator.ErrorRunningTenantConfigSQLScript, arg0);
             var exception = new AcceleratorException(EnglishMessage) { ExceptionCode = "Shared-Accelerator-B51BE408", ResourceKey = "ErrorRunningTenantConfigSQLScript", ResourceFileName = "Accelerator", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Accelerator.Culture))
-                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Accelerator.ResourceManager.GetString("ErrorRunningTenantConfigSQLScript"), arg0);
+                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Accelerator.ResourceManager.GetString("ErrorRunningTenantConfigSQLScript", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return exception.AddMetadata();
         }
 
@@ -146,7 +146,7 @@ namespace PelneRex.Shared.Exceptions
             var EnglishMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Accelerator.TenantNamedAlreadyExists, arg0);
             var exception = new AcceleratorException(EnglishMessage) { ExceptionCode = "Shared-Accelerator-FDFA514D", ResourceKey = "TenantNamedAlreadyExists", ResourceFileName = "Accelerator", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Accelerator.Culture))
-                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Accelerator.ResourceManager.GetString("TenantNamedAlreadyExists"), arg0);
+                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Accelerator.ResourceManager.GetString("TenantNamedAlreadyExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return exception.AddMetadata();
         }
 
@@ -156,7 +156,7 @@ namespace PelneRex.Shared.Exceptions
             var EnglishMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Accelerator.TenantWithIDAlreadyExists, arg0);
             var exception = new AcceleratorException(EnglishMessage) { ExceptionCode = "Shared-Accelerator-7BC00C41", ResourceKey = "TenantWithIDAlreadyExists", ResourceFileName = "Accelerator", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Accelerator.Culture))
-                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Accelerator.ResourceManager.GetString("TenantWithIDAlreadyExists"), arg0);
+                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Accelerator.ResourceManager.GetString("TenantWithIDAlreadyExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return exception.AddMetadata();
         }
 
@@ -169,7 +169,7 @@ namespace PelneRex.Shared.Exceptions
             var EnglishMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Accelerator.UnexpectedJobStatus, arg0);
             var exception = new AcceleratorException(EnglishMessage) { ExceptionCode = "Shared-Accelerator-40801ABE", ResourceKey = "UnexpectedJobStatus", ResourceFileName = "Accelerator", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Accelerator.Culture))
-                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Accelerator.ResourceManager.GetString("UnexpectedJobStatus"), arg0);
+                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Accelerator.ResourceManager.GetString("UnexpectedJobStatus", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return exception.AddMetadata();
         }
     }

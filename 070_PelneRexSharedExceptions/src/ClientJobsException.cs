@@ -292,7 +292,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The argument has to be applied again here, because the invariant pattern is read
                 // separately from the localized one.
-                exception.InvariantMessage = string.Format(PelneRexExceptions.ClientJobs.ResourceManager.GetString("DatabaseReferencedByAttributeCannotBeFound"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.ClientJobs.ResourceManager.GetString("DatabaseReferencedByAttributeCannotBeFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<ClientJobsException>();
         }
@@ -602,7 +602,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The invariant copy is formatted with the same arg0, so both texts name the same
                 // instance.
-                exception.InvariantMessage = string.Format(PelneRexExceptions.ClientJobs.ResourceManager.GetString("ResultsInstanceNotFoundForInstance"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.ClientJobs.ResourceManager.GetString("ResultsInstanceNotFoundForInstance", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<ClientJobsException>();
         }

@@ -143,7 +143,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // If GetString returns null for this key, string.Format throws here, inside the
                 // factory, instead of producing the exception.
-                exception.InvariantMessage = string.Format(UserExceptions.ClientJobs.ResourceManager.GetString("ConfiguredEmailDeliveryCheckServiceDoesNotImplementExpectedInterface"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.ClientJobs.ResourceManager.GetString("ConfiguredEmailDeliveryCheckServiceDoesNotImplementExpectedInterface", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<ClientJobsUserException>();
@@ -248,7 +248,7 @@ namespace PelneRex.Shared.Exceptions
             if (!UserExceptions.ClientJobs.Culture.IsInvariantUICulture())
             {
                 // The same arg0 is used as for Message, so both texts refer to the same value.
-                exception.InvariantMessage = string.Format(UserExceptions.ClientJobs.ResourceManager.GetString("FileNotFoundInProcessingDirectory"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.ClientJobs.ResourceManager.GetString("FileNotFoundInProcessingDirectory", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<ClientJobsUserException>();
@@ -341,7 +341,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // Formatting here uses the current culture as well, so a numeric arg0 may render
                 // differently from an invariant rendering.
-                exception.InvariantMessage = string.Format(UserExceptions.ClientJobs.ResourceManager.GetString("RuleReturnsFewerRecordsThanTheMinimumExportCountOf0SetForThisAnonymousDatabase"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.ClientJobs.ResourceManager.GetString("RuleReturnsFewerRecordsThanTheMinimumExportCountOf0SetForThisAnonymousDatabase", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<ClientJobsUserException>();

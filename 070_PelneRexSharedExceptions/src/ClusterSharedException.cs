@@ -122,7 +122,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // A null template from GetString makes string.Format throw ArgumentNullException
                 // here, so a missing resource key surfaces while the exception is being created.
-                result.InvariantMessage = string.Format(PelneRexExceptions.ClusterShared.ResourceManager.GetString("ConfigurationJobPluginCouldNotBeLoadedFromNoErrorInformationWasProvided"), arg0, arg1);
+                result.InvariantMessage = string.Format(PelneRexExceptions.ClusterShared.ResourceManager.GetString("ConfigurationJobPluginCouldNotBeLoadedFromNoErrorInformationWasProvided", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
 
             return result.AddMetadata();
@@ -144,7 +144,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.ClusterShared.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.ClusterShared.ResourceManager.GetString("DirectorySpecifiedDoesNotExist"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.ClusterShared.ResourceManager.GetString("DirectorySpecifiedDoesNotExist", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return result.AddMetadata();
@@ -166,7 +166,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.ClusterShared.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.ClusterShared.ResourceManager.GetString("DuplicateTokenFailed"), arg0, arg1);
+                result.InvariantMessage = string.Format(PelneRexExceptions.ClusterShared.ResourceManager.GetString("DuplicateTokenFailed", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
 
             return result.AddMetadata();
@@ -190,7 +190,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.ClusterShared.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.ClusterShared.ResourceManager.GetString("FailedToCopyFilesFromTo"), arg0, arg1);
+                result.InvariantMessage = string.Format(PelneRexExceptions.ClusterShared.ResourceManager.GetString("FailedToCopyFilesFromTo", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
 
             return result.AddMetadata();
@@ -256,7 +256,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.ClusterShared.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.ClusterShared.ResourceManager.GetString("FailedToLoadConfigurationJobPluginFrom"), arg0, arg1);
+                result.InvariantMessage = string.Format(PelneRexExceptions.ClusterShared.ResourceManager.GetString("FailedToLoadConfigurationJobPluginFrom", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
 
             return result.AddMetadata();
@@ -341,7 +341,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.ClusterShared.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.ClusterShared.ResourceManager.GetString("LogonUserFailed"), arg0, arg1);
+                result.InvariantMessage = string.Format(PelneRexExceptions.ClusterShared.ResourceManager.GetString("LogonUserFailed", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
 
             return result.AddMetadata();

@@ -101,7 +101,7 @@ namespace PelneRex.Shared.Exceptions
                 // If GetString returns null, String.Format throws ArgumentNullException and the
                 // factory fails instead of returning an exception. The same arguments are
                 // formatted again so both copies carry the same values.
-                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("AnErrorOccurredWhileCreatingCreatingShare0ForFolder1"), arg0, arg1);
+                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("AnErrorOccurredWhileCreatingCreatingShare0ForFolder1", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             // Callers receive the exception after AddMetadata, so any metadata it records reflects
             // the specific code rather than the constructor default.
@@ -157,7 +157,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("CouldNotDeleteService0ErrorCode1"), arg0, arg1);
+                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("CouldNotDeleteService0ErrorCode1", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exceptionObj.AddMetadata();
         }
@@ -203,7 +203,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("CouldNotFindTheDomainAccount01"), arg0, arg1);
+                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("CouldNotFindTheDomainAccount01", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exceptionObj.AddMetadata();
         }
@@ -227,7 +227,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("CouldNotOpenThe0ServiceToStartIt"), arg0);
+                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("CouldNotOpenThe0ServiceToStartIt", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exceptionObj.AddMetadata();
         }
@@ -245,7 +245,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("CouldNotOpenThe0ServiceToStopIt"), arg0);
+                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("CouldNotOpenThe0ServiceToStopIt", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exceptionObj.AddMetadata();
         }
@@ -266,7 +266,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("DuplicateTokenFailed01"), arg0, arg1);
+                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("DuplicateTokenFailed01", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exceptionObj.AddMetadata();
         }
@@ -288,7 +288,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("ErrorExtractingSecurityDescriptorOfTheSharedPath0"), arg0);
+                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("ErrorExtractingSecurityDescriptorOfTheSharedPath0", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exceptionObj.AddMetadata();
         }
@@ -309,7 +309,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("ErrorExtractingSecurityDescriptorOfTheSharedPath0ErrorCode1"), arg0, arg1);
+                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("ErrorExtractingSecurityDescriptorOfTheSharedPath0ErrorCode1", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exceptionObj.AddMetadata();
         }
@@ -353,7 +353,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("ErrorUpgradingPushToConsolidatedOfferForClientWithFormat"), arg0, arg1);
+                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("ErrorUpgradingPushToConsolidatedOfferForClientWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exceptionObj.AddMetadata();
         }
@@ -375,7 +375,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedCallToChangeServiceConfig2ErrorCode"), arg0);
+                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedCallToChangeServiceConfig2ErrorCode", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exceptionObj.AddMetadata();
         }
@@ -476,7 +476,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToApplyTheReadWriteDeletePermissionsToThe0Folder"), arg0);
+                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToApplyTheReadWriteDeletePermissionsToThe0Folder", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exceptionObj.AddMetadata();
         }
@@ -643,7 +643,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToCreateShare0ForFolder1ReturnCode2"), arg0, arg1, arg2);
+                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToCreateShare0ForFolder1ReturnCode2", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1, arg2);
             }
             return exceptionObj.AddMetadata();
         }
@@ -776,7 +776,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToGetAConnectionToTheNodeManagerAgentServiceOn01"), arg0, arg1);
+                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToGetAConnectionToTheNodeManagerAgentServiceOn01", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exceptionObj.AddMetadata();
         }
@@ -833,7 +833,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToGetTheField0FromTheListOfFieldsProvided"), arg0);
+                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToGetTheField0FromTheListOfFieldsProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exceptionObj.AddMetadata();
         }
@@ -909,7 +909,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToInstallThe0ServiceErrorCode1"), arg0, arg1);
+                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToInstallThe0ServiceErrorCode1", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exceptionObj.AddMetadata();
         }
@@ -948,7 +948,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToLoadThe0PluginFrom1"), arg0, arg1);
+                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToLoadThe0PluginFrom1", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exceptionObj.AddMetadata();
         }
@@ -1006,7 +1006,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToLoadTheConfigurationJobPlugin0From1"), arg0, arg1);
+                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToLoadTheConfigurationJobPlugin0From1", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exceptionObj.AddMetadata();
         }
@@ -1118,7 +1118,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToOverwriteTheConnectionStringDetailsName0NewValue1NewProviderName2"), arg0, arg1, arg2);
+                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToOverwriteTheConnectionStringDetailsName0NewValue1NewProviderName2", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1, arg2);
             }
             return exceptionObj.AddMetadata();
         }
@@ -1158,7 +1158,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToQueryTheConfigOfService0UsingTheProvidedServiceHandle"), arg0);
+                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToQueryTheConfigOfService0UsingTheProvidedServiceHandle", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exceptionObj.AddMetadata();
         }
@@ -1504,7 +1504,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToSetTheDescriptionForThe0Service"), arg0);
+                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToSetTheDescriptionForThe0Service", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exceptionObj.AddMetadata();
         }
@@ -1762,7 +1762,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("LogonUserFailed01"), arg0, arg1);
+                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("LogonUserFailed01", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exceptionObj.AddMetadata();
         }
@@ -1877,7 +1877,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("RealtimeProfileImportIsOnlySupportedForRealtimeConfigurationsThatAreVersion50OrAboveVersionDetected0"), arg0);
+                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("RealtimeProfileImportIsOnlySupportedForRealtimeConfigurationsThatAreVersion50OrAboveVersionDetected0", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exceptionObj.AddMetadata();
         }
@@ -1916,7 +1916,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("Service0CannotBeUninstalledAsItIsNotInstalled"), arg0);
+                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("Service0CannotBeUninstalledAsItIsNotInstalled", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exceptionObj.AddMetadata();
         }
@@ -1934,7 +1934,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("The0NodeCouldNotBeFoundInTheDeploymentXML"), arg0);
+                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("The0NodeCouldNotBeFoundInTheDeploymentXML", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exceptionObj.AddMetadata();
         }
@@ -2009,7 +2009,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheAssemblyForThePluginCouldNotBeLoaded0"), arg0);
+                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheAssemblyForThePluginCouldNotBeLoaded0", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exceptionObj.AddMetadata();
         }
@@ -2103,7 +2103,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheConfigurationJobPlugin0CouldNotBeLoadedFrom1NoErrorInformationWasProvided"), arg0, arg1);
+                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheConfigurationJobPlugin0CouldNotBeLoadedFrom1NoErrorInformationWasProvided", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exceptionObj.AddMetadata();
         }
@@ -2182,7 +2182,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheDirectorySpecifiedDoesNotExist0"), arg0);
+                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheDirectorySpecifiedDoesNotExist0", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exceptionObj.AddMetadata();
         }
@@ -2404,7 +2404,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheService0IsNotInstalledToGetTheUsername"), arg0);
+                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheService0IsNotInstalledToGetTheUsername", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exceptionObj.AddMetadata();
         }
@@ -2426,7 +2426,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!Globalization.PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheServiceStatusFor0CannotBeReturnedAsItIsNotInstalled"), arg0);
+                exceptionObj.InvariantMessage = String.Format(Globalization.PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheServiceStatusFor0CannotBeReturnedAsItIsNotInstalled", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exceptionObj.AddMetadata();
         }

@@ -109,7 +109,7 @@ namespace PelneRex.Shared.Exceptions
                 // updating this literal makes GetString return null. string.Format then throws
                 // ArgumentNullException while the error object is being built, and the original
                 // failure is replaced by that one.
-                exception2.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("AnErrorOccurredWhileCreatingCreatingShareForFolderWithFormat"), arg0, arg1);
+                exception2.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("AnErrorOccurredWhileCreatingCreatingShareForFolderWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             // Metadata is added last, after code, key, file, group and InvariantMessage are all
             // set, so whatever AddMetadata records sees the final values.
@@ -162,7 +162,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The same argument is formatted into both copies, so the localized and invariant
                 // messages name the same plugin.
-                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("AssemblyForThePluginCouldNotBeLoadedWithFormat"), arg0);
+                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("AssemblyForThePluginCouldNotBeLoadedWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -209,7 +209,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // Argument order must match the localized call above, or the two messages would
                 // swap the plugin and the location.
-                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("ConfigurationJobPlugin0CouldNotBeLoadedFrom1NoErrorInformationWasProvided"), arg0, arg1);
+                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("ConfigurationJobPlugin0CouldNotBeLoadedFrom1NoErrorInformationWasProvided", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exception.AddMetadata();
         }
@@ -255,7 +255,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The invariant copy formats arg1 with the same current-culture rules, because
                 // string.Format is called without a format provider.
-                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("CouldNotDeleteServiceErrorCodeWithFormat"), arg0, arg1);
+                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("CouldNotDeleteServiceErrorCodeWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exception.AddMetadata();
         }
@@ -277,7 +277,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("CouldNotFindTheDomainAccountWithFormat"), arg0, arg1);
+                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("CouldNotFindTheDomainAccountWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exception.AddMetadata();
         }
@@ -298,7 +298,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("CouldNotOpenTheServiceToStartItWithFormat"), arg0);
+                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("CouldNotOpenTheServiceToStartItWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -320,7 +320,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("CouldNotOpenTheServiceToStopItWithFormat"), arg0);
+                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("CouldNotOpenTheServiceToStopItWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -342,7 +342,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("DirectorySpecifiedDoesNotExistWithFormat"), arg0);
+                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("DirectorySpecifiedDoesNotExistWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -364,7 +364,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("DuplicateTokenFailedWithFormat"), arg0, arg1);
+                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("DuplicateTokenFailedWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exception.AddMetadata();
         }
@@ -386,7 +386,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("ErrorExtractingSecurityDescriptorOfTheSharedPathErrorCodeWithFormat"), arg0, arg1);
+                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("ErrorExtractingSecurityDescriptorOfTheSharedPathErrorCodeWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exception.AddMetadata();
         }
@@ -407,7 +407,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("ErrorExtractingSecurityDescriptorOfTheSharedPathWithFormat"), arg0);
+                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("ErrorExtractingSecurityDescriptorOfTheSharedPathWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -450,7 +450,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedCallToChangeServiceConfig2SERVICE_CONFIG_DESCRIPTIONErrorCodeWithFormat"), arg0);
+                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedCallToChangeServiceConfig2SERVICE_CONFIG_DESCRIPTIONErrorCodeWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -472,7 +472,7 @@ namespace PelneRex.Shared.Exceptions
             exception2.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToApplyTheReadWriteDeletePermissionsToTheFolderWithFormat"), arg0);
+                exception2.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToApplyTheReadWriteDeletePermissionsToTheFolderWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception2.AddMetadata();
         }
@@ -494,7 +494,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToCreateShareForFolderReturnCodeWithFormat"), arg0, arg1, arg2);
+                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToCreateShareForFolderReturnCodeWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1, arg2);
             }
             return exception.AddMetadata();
         }
@@ -537,7 +537,7 @@ namespace PelneRex.Shared.Exceptions
             exception2.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToGetAConnectionToTheNodeManagerAgentServiceOnWithFormat"), arg0, arg1);
+                exception2.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToGetAConnectionToTheNodeManagerAgentServiceOnWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exception2.AddMetadata();
         }
@@ -602,7 +602,7 @@ namespace PelneRex.Shared.Exceptions
             exception2.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToGetTheField0FromTheListOfFieldsProvided"), arg0);
+                exception2.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToGetTheField0FromTheListOfFieldsProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception2.AddMetadata();
         }
@@ -626,7 +626,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // Both arguments are passed to the invariant copy too, so either resource text may
                 // use {1} without throwing.
-                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToInstallTheServiceErrorCodeWithFormat"), arg0, arg1);
+                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToInstallTheServiceErrorCodeWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exception.AddMetadata();
         }
@@ -691,7 +691,7 @@ namespace PelneRex.Shared.Exceptions
             exception2.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToLoadTheConfigurationJobPluginFromWithFormat"), arg0, arg1);
+                exception2.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToLoadTheConfigurationJobPluginFromWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exception2.AddMetadata();
         }
@@ -756,7 +756,7 @@ namespace PelneRex.Shared.Exceptions
             exception2.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToLoadThePluginFromWithFormat"), arg0, arg1);
+                exception2.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToLoadThePluginFromWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exception2.AddMetadata();
         }
@@ -778,7 +778,7 @@ namespace PelneRex.Shared.Exceptions
             exception2.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToOverwriteTheConnectionStringDetailsNameNewValueNewProviderNameWithFormat"), arg0, arg1, arg2);
+                exception2.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToOverwriteTheConnectionStringDetailsNameNewValueNewProviderNameWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1, arg2);
             }
             return exception2.AddMetadata();
         }
@@ -820,7 +820,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToQueryTheConfigOfService0UsingTheProvidedServiceHandle"), arg0);
+                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToQueryTheConfigOfService0UsingTheProvidedServiceHandle", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -906,7 +906,7 @@ namespace PelneRex.Shared.Exceptions
             exception2.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToSetTheDescriptionForTheServiceWithFormat"), arg0);
+                exception2.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToSetTheDescriptionForTheServiceWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception2.AddMetadata();
         }
@@ -948,7 +948,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("LogonUserFailedWithFormat"), arg0, arg1);
+                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("LogonUserFailedWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exception.AddMetadata();
         }
@@ -1034,7 +1034,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("ServiceCannotBeUninstalledAsItIsNotInstalledWithFormat"), arg0);
+                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("ServiceCannotBeUninstalledAsItIsNotInstalledWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -1055,7 +1055,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("ServiceIsNotInstalledToGetTheUsernameWithFormat"), arg0);
+                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("ServiceIsNotInstalledToGetTheUsernameWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -1076,7 +1076,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("ServiceStatusForCannotBeReturnedAsItIsNotInstalledWithFormat"), arg0);
+                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("ServiceStatusForCannotBeReturnedAsItIsNotInstalledWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }

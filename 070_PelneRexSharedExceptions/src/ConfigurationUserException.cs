@@ -79,7 +79,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The lookup is by key name with no culture argument. Renaming the resource entry
                 // breaks this at runtime, not at build time.
-                exception.InvariantMessage = string.Format(UserExceptions.Configuration.ResourceManager.GetString("ConfigParameterNotFound"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.Configuration.ResourceManager.GetString("ConfigParameterNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<ConfigurationUserException>();
@@ -102,7 +102,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.Configuration.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(UserExceptions.Configuration.ResourceManager.GetString("ConfigurationParameterNotFound"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.Configuration.ResourceManager.GetString("ConfigurationParameterNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<ConfigurationUserException>();

@@ -166,7 +166,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The same arg0 is formatted into the neutral template. Each language's template
                 // must therefore use only {0}, or the two messages fall out of step.
-                ex.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("FailedToRetrieveLatestDataProjectFileInstanceResultsForProjectID"), arg0);
+                ex.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("FailedToRetrieveLatestDataProjectFileInstanceResultsForProjectID", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<DataIntakeException>();
         }
@@ -187,7 +187,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("FailedToRetrieveLatestDataProjectLoadResultsForProjectID"), arg0);
+                ex.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("FailedToRetrieveLatestDataProjectLoadResultsForProjectID", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<DataIntakeException>();
         }
@@ -256,7 +256,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("FileNotFound"), arg0);
+                ex.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("FileNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<DataIntakeException>();
         }
@@ -298,7 +298,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("LatestProjectFileInstanceIsNullForProjectID"), arg0);
+                ex.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("LatestProjectFileInstanceIsNullForProjectID", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<DataIntakeException>();
         }
@@ -445,7 +445,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("ThisLoadStrategyIsNotCurrentlySupported"), arg0);
+                ex.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("ThisLoadStrategyIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<DataIntakeException>();
         }

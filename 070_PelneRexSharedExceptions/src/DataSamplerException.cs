@@ -142,7 +142,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The same arg0 goes into the neutral template, so both messages name the same
                 // key.
-                ex.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataSampler.ResourceManager.GetString("UnexpectedJoinKey"), arg0);
+                ex.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataSampler.ResourceManager.GetString("UnexpectedJoinKey", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<DataSamplerException>();
         }

@@ -206,7 +206,7 @@ namespace PelneRex.Shared.Exceptions
             {
                     // The same argument is formatted into the second lookup, so both messages
                     // carry the same value.
-                    e.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.DependantFile.ResourceManager.GetString("FileHasDependentFiles"), arg0);
+                    e.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.DependantFile.ResourceManager.GetString("FileHasDependentFiles", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<DependantFileUserException>();
         }

@@ -82,7 +82,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The same argument array is formatted into the invariant template, so both
                 // messages name the same values.
-                ex.InvariantMessage = string.Format(PelneRexExceptions.Deployment.ResourceManager.GetString("DeploymentXmlFileNotFound"),new Object[]{arg0});
+                ex.InvariantMessage = string.Format(PelneRexExceptions.Deployment.ResourceManager.GetString("DeploymentXmlFileNotFound", System.Globalization.CultureInfo.InvariantCulture),new Object[]{arg0});
             }
 
             return ex.AddMetadata();
@@ -109,7 +109,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if(!PelneRexExceptions.Deployment.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.Deployment.ResourceManager.GetString("JobWithNameNotFoundInProcessorInDeploymentFile"),new Object[]{arg0,arg1,arg2});
+                ex.InvariantMessage = string.Format(PelneRexExceptions.Deployment.ResourceManager.GetString("JobWithNameNotFoundInProcessorInDeploymentFile", System.Globalization.CultureInfo.InvariantCulture),new Object[]{arg0,arg1,arg2});
             }
 
             return ex.AddMetadata();
@@ -136,7 +136,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if(!PelneRexExceptions.Deployment.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.Deployment.ResourceManager.GetString("ProcessorJobTypeNotFoundInDeploymentFile"),new Object[]{arg0,arg1});
+                ex.InvariantMessage = string.Format(PelneRexExceptions.Deployment.ResourceManager.GetString("ProcessorJobTypeNotFoundInDeploymentFile", System.Globalization.CultureInfo.InvariantCulture),new Object[]{arg0,arg1});
             }
 
             return ex.AddMetadata();

@@ -84,7 +84,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if(!PelneRexExceptions.FileSystem.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.FileSystem.ResourceManager.GetString("AnErrorOccurredWhileCreatingCreatingShareForFolder"),new Object[]{arg0,arg1});
+                ex.InvariantMessage = string.Format(PelneRexExceptions.FileSystem.ResourceManager.GetString("AnErrorOccurredWhileCreatingCreatingShareForFolder", System.Globalization.CultureInfo.InvariantCulture),new Object[]{arg0,arg1});
             }
 
             return ex.AddMetadata();
@@ -114,7 +114,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if(!PelneRexExceptions.FileSystem.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.FileSystem.ResourceManager.GetString("CouldNotFindDomainAccount"),new Object[]{arg0,arg1});
+                ex.InvariantMessage = string.Format(PelneRexExceptions.FileSystem.ResourceManager.GetString("CouldNotFindDomainAccount", System.Globalization.CultureInfo.InvariantCulture),new Object[]{arg0,arg1});
             }
 
             return ex.AddMetadata();
@@ -139,7 +139,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if(!PelneRexExceptions.FileSystem.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.FileSystem.ResourceManager.GetString("ErrorExtractingSecurityDescriptorOfSharedPath"),new Object[]{arg0});
+                ex.InvariantMessage = string.Format(PelneRexExceptions.FileSystem.ResourceManager.GetString("ErrorExtractingSecurityDescriptorOfSharedPath", System.Globalization.CultureInfo.InvariantCulture),new Object[]{arg0});
             }
 
             return ex.AddMetadata();
@@ -168,7 +168,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if(!PelneRexExceptions.FileSystem.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.FileSystem.ResourceManager.GetString("ErrorExtractingSecurityDescriptorOfSharedPathErrorCode"),new Object[]{arg0,arg1});
+                ex.InvariantMessage = string.Format(PelneRexExceptions.FileSystem.ResourceManager.GetString("ErrorExtractingSecurityDescriptorOfSharedPathErrorCode", System.Globalization.CultureInfo.InvariantCulture),new Object[]{arg0,arg1});
             }
 
             return ex.AddMetadata();
@@ -196,7 +196,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if(!PelneRexExceptions.FileSystem.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.FileSystem.ResourceManager.GetString("FailedToApplyReadWriteDeletePermissionsToFolder"),new Object[]{arg0});
+                ex.InvariantMessage = string.Format(PelneRexExceptions.FileSystem.ResourceManager.GetString("FailedToApplyReadWriteDeletePermissionsToFolder", System.Globalization.CultureInfo.InvariantCulture),new Object[]{arg0});
             }
 
             return ex.AddMetadata();
@@ -225,7 +225,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if(!PelneRexExceptions.FileSystem.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.FileSystem.ResourceManager.GetString("FailedToCreateShareForFolderReturnCode"),new Object[]{arg0,arg1,arg2});
+                ex.InvariantMessage = string.Format(PelneRexExceptions.FileSystem.ResourceManager.GetString("FailedToCreateShareForFolderReturnCode", System.Globalization.CultureInfo.InvariantCulture),new Object[]{arg0,arg1,arg2});
             }
 
             return ex.AddMetadata();
@@ -254,7 +254,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if(!PelneRexExceptions.FileSystem.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.FileSystem.ResourceManager.GetString("FailedToOverwriteConnectionStringDetailsNameNewValueNewProviderName"),new Object[]{arg0,arg1,arg2});
+                ex.InvariantMessage = string.Format(PelneRexExceptions.FileSystem.ResourceManager.GetString("FailedToOverwriteConnectionStringDetailsNameNewValueNewProviderName", System.Globalization.CultureInfo.InvariantCulture),new Object[]{arg0,arg1,arg2});
             }
 
             return ex.AddMetadata();
@@ -312,7 +312,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if(!PelneRexExceptions.FileSystem.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.FileSystem.ResourceManager.GetString("SpecifiedFileNameIsNotDiskBasedFile"),new Object[]{arg0});
+                ex.InvariantMessage = string.Format(PelneRexExceptions.FileSystem.ResourceManager.GetString("SpecifiedFileNameIsNotDiskBasedFile", System.Globalization.CultureInfo.InvariantCulture),new Object[]{arg0});
             }
 
             return ex.AddMetadata();
@@ -337,7 +337,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if(!PelneRexExceptions.FileSystem.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.FileSystem.ResourceManager.GetString("SpecifiedModeIsNotSupported"),new Object[]{arg0});
+                ex.InvariantMessage = string.Format(PelneRexExceptions.FileSystem.ResourceManager.GetString("SpecifiedModeIsNotSupported", System.Globalization.CultureInfo.InvariantCulture),new Object[]{arg0});
             }
 
             return ex.AddMetadata();
@@ -366,7 +366,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if(!PelneRexExceptions.FileSystem.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.FileSystem.ResourceManager.GetString("SpecifiedStreamNameContainsInvalidCharacters"),new Object[]{arg0});
+                ex.InvariantMessage = string.Format(PelneRexExceptions.FileSystem.ResourceManager.GetString("SpecifiedStreamNameContainsInvalidCharacters", System.Globalization.CultureInfo.InvariantCulture),new Object[]{arg0});
             }
 
             return ex.AddMetadata();

@@ -100,7 +100,7 @@ namespace PelneRex.Shared.Exceptions
                 // show up only for non-invariant users, because this branch is skipped otherwise.
                 // Keep this literal, the ResourceKey value, the property name and the attribute
                 // key identical.
-                ex.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("AdapterDoesNotSupportURLShortening"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("AdapterDoesNotSupportURLShortening", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             // AddMetadata runs after every field, including InvariantMessage, has been set, so it
             // sees the finished exception. Its typed result is what the caller throws.
@@ -125,7 +125,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The invariant copy is formatted with the same arg0 as the localized one, so both
                 // texts describe the same value.
-                ex.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("AnUnexpectedErrorOccurredWhileDecompressing"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("AnUnexpectedErrorOccurredWhileDecompressing", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<InteractionAPIException>();
         }
@@ -204,7 +204,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("AuditingDatabaseConnectionStringForClientIsMissing"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("AuditingDatabaseConnectionStringForClientIsMissing", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<InteractionAPIException>();
         }
@@ -349,7 +349,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("DataWarehouseConnectionDetailsForClientAreMissing"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("DataWarehouseConnectionDetailsForClientAreMissing", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<InteractionAPIException>();
         }
@@ -386,7 +386,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("EmailAddressExceedsCharactersInLength"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("EmailAddressExceedsCharactersInLength", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<InteractionAPIException>();
         }
@@ -405,7 +405,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("EmailAddressIsAssociatedWithAnotherUser"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("EmailAddressIsAssociatedWithAnotherUser", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<InteractionAPIException>();
         }
@@ -517,7 +517,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The same three arguments, in the same order, are used for the invariant text so
                 // both messages stay aligned.
-                ex.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("FailedToUpdateUser"), arg0, arg1, arg2);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("FailedToUpdateUser", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1, arg2);
             }
             return ex.AddMetadata<InteractionAPIException>();
         }
@@ -663,7 +663,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("MaximumLengthOfClientNameIsCharacters"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("MaximumLengthOfClientNameIsCharacters", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<InteractionAPIException>();
         }
@@ -683,7 +683,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("MaximumLengthOfTheDatabaseSuffixIsCharaters"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("MaximumLengthOfTheDatabaseSuffixIsCharaters", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<InteractionAPIException>();
         }
@@ -791,7 +791,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("OperationalDatabaseConnectionStringForClientIsMissing"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("OperationalDatabaseConnectionStringForClientIsMissing", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<InteractionAPIException>();
         }
@@ -866,7 +866,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("UserCouldnotBeDeletedFromSystem"), arg0, arg1);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("UserCouldnotBeDeletedFromSystem", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return ex.AddMetadata<InteractionAPIException>();
         }
@@ -885,7 +885,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("UsernameExceedsCharactersInLength"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("UsernameExceedsCharactersInLength", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<InteractionAPIException>();
         }
@@ -958,7 +958,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("UserProvidedDoesNotExistOnSystemUserID"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("UserProvidedDoesNotExistOnSystemUserID", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<InteractionAPIException>();
         }
@@ -976,7 +976,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("UsersFullNameExceedsCharactersInLength"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("UsersFullNameExceedsCharactersInLength", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<InteractionAPIException>();
         }

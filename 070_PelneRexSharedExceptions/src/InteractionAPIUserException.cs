@@ -152,7 +152,7 @@ namespace PelneRex.Shared.Exceptions
                 // If GetString returns null for this key, string.Format throws
                 // ArgumentNullException while the error is being built. The failure then surfaces
                 // instead of this user error.
-                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("AssemblyNotFound"), arg0);
+                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("AssemblyNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -190,7 +190,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("ClientNamedAlreadyExists"), arg0);
+                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("ClientNamedAlreadyExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -206,7 +206,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("ClientWithDatabaseSuffixAlreadyExists"), arg0);
+                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("ClientWithDatabaseSuffixAlreadyExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -222,7 +222,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("ConfigurationParameterDoesNotExist"), arg0);
+                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("ConfigurationParameterDoesNotExist", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -254,7 +254,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("DatabaseSuffixContainsIllegalCharacters"), arg0);
+                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("DatabaseSuffixContainsIllegalCharacters", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -334,7 +334,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("FileNotFound"), arg0);
+                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("FileNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -358,7 +358,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The same arguments are passed in the same order here, so the invariant text
                 // refers to the same two values as the localized message.
-                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("FileOfTypeNamedAlreadyExistsInDestinationFolder"), arg0, arg1);
+                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("FileOfTypeNamedAlreadyExistsInDestinationFolder", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -428,7 +428,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("GroupContainsUsersAndCannotBeDeleted"), arg0);
+                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("GroupContainsUsersAndCannotBeDeleted", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -444,7 +444,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("GroupIsASystemDefinedGroupAndCannotBeDeleted"), arg0);
+                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("GroupIsASystemDefinedGroupAndCannotBeDeleted", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -460,7 +460,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("GroupIsSystemDefinedGroupAndCannotBeUpdated"), arg0);
+                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("GroupIsSystemDefinedGroupAndCannotBeUpdated", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -480,7 +480,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("GroupWithIDDoesNotExistAndCannotBeDeleted"), arg0);
+                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("GroupWithIDDoesNotExistAndCannotBeDeleted", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -496,7 +496,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("GroupWithIDDoesNotExistAndCannotBeUpdated"), arg0);
+                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("GroupWithIDDoesNotExistAndCannotBeUpdated", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -512,7 +512,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("GroupWithNameAlreadyExists"), arg0);
+                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("GroupWithNameAlreadyExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -548,7 +548,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("NewConfigurationValueIsInvalid"), arg0);
+                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("NewConfigurationValueIsInvalid", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -632,7 +632,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("RoleIsAssociatedWithUsersAndCannotBeDeleted"), arg0);
+                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("RoleIsAssociatedWithUsersAndCannotBeDeleted", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -648,7 +648,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("RoleIsSystemDefinedRoleAndCannotBeDeleted"), arg0);
+                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("RoleIsSystemDefinedRoleAndCannotBeDeleted", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -664,7 +664,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("RoleWithIDDoesNotExistAndCannotBeDeleted"), arg0);
+                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("RoleWithIDDoesNotExistAndCannotBeDeleted", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -680,7 +680,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("RoleWithIDDoesNotExistAndCannotBeUpdated"), arg0);
+                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("RoleWithIDDoesNotExistAndCannotBeUpdated", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -696,7 +696,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("RoleWithNameAlreadyExists"), arg0);
+                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("RoleWithNameAlreadyExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -712,7 +712,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("SelectedAssetWasNotFound"), arg0);
+                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("SelectedAssetWasNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -792,7 +792,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("UnableToCopyFileAttachmentForFile"), arg0);
+                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("UnableToCopyFileAttachmentForFile", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -808,7 +808,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("UnableToDeleteAsItContainsOneOrMoreProductionWorkflows"), arg0);
+                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("UnableToDeleteAsItContainsOneOrMoreProductionWorkflows", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -824,7 +824,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("UnableToRollForwardFileAttachmentForFile"), arg0);
+                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("UnableToRollForwardFileAttachmentForFile", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -912,7 +912,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("UserRoleWithNameAlreadyExists"), arg0);
+                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("UserRoleWithNameAlreadyExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }

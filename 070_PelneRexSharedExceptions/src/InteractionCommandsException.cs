@@ -81,7 +81,7 @@ namespace PelneRex.Shared.Exceptions
                 // ResourceManager.GetString with no culture argument resolves against the current
                 // UI culture, so this only differs from the localized message if the resource
                 // class's Culture and the thread's UI culture disagree.
-                ex.InvariantMessage = String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.ResourceManager.GetString("NamedDMExecutionServerIsNotActiveOrAvailableInDMEnvironment"), arg0);
+                ex.InvariantMessage = String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.ResourceManager.GetString("NamedDMExecutionServerIsNotActiveOrAvailableInDMEnvironment", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<InteractionCommandsException>();
         }

@@ -98,7 +98,7 @@ namespace PelneRex.Shared.Exceptions
                 // The template is read by key through ResourceManager rather than through the
                 // Culture-bound property, then given the same arg0. If the key were missing,
                 // GetString would return null and string.Format would throw ArgumentNullException.
-                exception.InvariantMessage = string.Format(UserExceptions.License.ResourceManager.GetString("CurrentLicenseIsInvalid"),
+                exception.InvariantMessage = string.Format(UserExceptions.License.ResourceManager.GetString("CurrentLicenseIsInvalid", System.Globalization.CultureInfo.InvariantCulture),
                     arg0
                     );
             }
@@ -309,7 +309,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // arg0 is passed unchanged to both Format calls, so the two messages always
                 // describe the same value.
-                exception.InvariantMessage = string.Format(UserExceptions.License.ResourceManager.GetString("LicenseValidationDetailsAreInvalid"),
+                exception.InvariantMessage = string.Format(UserExceptions.License.ResourceManager.GetString("LicenseValidationDetailsAreInvalid", System.Globalization.CultureInfo.InvariantCulture),
                     arg0
                     );
             }
@@ -357,7 +357,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.License.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(UserExceptions.License.ResourceManager.GetString("LicenseVerificationFailed"),
+                exception.InvariantMessage = string.Format(UserExceptions.License.ResourceManager.GetString("LicenseVerificationFailed", System.Globalization.CultureInfo.InvariantCulture),
                     arg0
                     );
             }
@@ -470,7 +470,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.License.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(UserExceptions.License.ResourceManager.GetString("OperationalDatabaseHasServerSuffixNoServerSuffixIsSpecifiedLicense"),
+                exception.InvariantMessage = string.Format(UserExceptions.License.ResourceManager.GetString("OperationalDatabaseHasServerSuffixNoServerSuffixIsSpecifiedLicense", System.Globalization.CultureInfo.InvariantCulture),
                     arg0
                     );
             }
@@ -519,7 +519,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.License.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(UserExceptions.License.ResourceManager.GetString("OperationalDatabaseServerNameDoesNotMatchLicensedDatabaseServerName"),
+                exception.InvariantMessage = string.Format(UserExceptions.License.ResourceManager.GetString("OperationalDatabaseServerNameDoesNotMatchLicensedDatabaseServerName", System.Globalization.CultureInfo.InvariantCulture),
                     arg0
                     );
             }
@@ -547,7 +547,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.License.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(UserExceptions.License.ResourceManager.GetString("OperationalDatabaseServerSuffixDoesNotMatchLicensedServerSuffix"),
+                exception.InvariantMessage = string.Format(UserExceptions.License.ResourceManager.GetString("OperationalDatabaseServerSuffixDoesNotMatchLicensedServerSuffix", System.Globalization.CultureInfo.InvariantCulture),
                     arg0
                     );
             }
@@ -575,7 +575,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.License.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(UserExceptions.License.ResourceManager.GetString("RemoteLicenseValidationFailed"),
+                exception.InvariantMessage = string.Format(UserExceptions.License.ResourceManager.GetString("RemoteLicenseValidationFailed", System.Globalization.CultureInfo.InvariantCulture),
                     arg0
                     );
             }
@@ -624,7 +624,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.License.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(UserExceptions.License.ResourceManager.GetString("SignatureVerificationFailed"),
+                exception.InvariantMessage = string.Format(UserExceptions.License.ResourceManager.GetString("SignatureVerificationFailed", System.Globalization.CultureInfo.InvariantCulture),
                     arg0
                     );
             }
@@ -702,7 +702,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The same path goes into the invariant text, so logs in either language name the
                 // same file.
-                exception.InvariantMessage = string.Format(UserExceptions.License.ResourceManager.GetString("UnableToReadTheLicenseFile"),
+                exception.InvariantMessage = string.Format(UserExceptions.License.ResourceManager.GetString("UnableToReadTheLicenseFile", System.Globalization.CultureInfo.InvariantCulture),
                     arg0
                     );
             }

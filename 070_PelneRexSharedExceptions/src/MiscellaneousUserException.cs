@@ -81,7 +81,7 @@ namespace PelneRex.Shared.Exceptions
                 // This uses the same key and argument as the message above, so the two strings
                 // differ only by the culture the resource is resolved for. A missing key returns
                 // null, and string.Format then throws ArgumentNullException.
-                exception.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.Miscellaneous.ResourceManager.GetString("ChildBlockExistsAlreadyInTheHierarchy"), arg0);
+                exception.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.Miscellaneous.ResourceManager.GetString("ChildBlockExistsAlreadyInTheHierarchy", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             // AddMetadata runs last, so it sees the final code and key rather than the constructor
             // defaults.
@@ -123,7 +123,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRex.Shared.Exceptions.Globalization.UserExceptions.Miscellaneous.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.Miscellaneous.ResourceManager.GetString("ParameterCalledAlreadyExists"), arg0);
+                exception.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.Miscellaneous.ResourceManager.GetString("ParameterCalledAlreadyExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<MiscellaneousUserException>();
         }
@@ -140,7 +140,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRex.Shared.Exceptions.Globalization.UserExceptions.Miscellaneous.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.Miscellaneous.ResourceManager.GetString("ParameterOverrideCalledAlreadyExists"), arg0);
+                exception.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.Miscellaneous.ResourceManager.GetString("ParameterOverrideCalledAlreadyExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<MiscellaneousUserException>();
         }

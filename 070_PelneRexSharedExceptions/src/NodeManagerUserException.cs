@@ -112,7 +112,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The same key and argument are used as for Message. If GetString returns null for
                 // a missing key, string.Format throws instead of producing a message.
-                exception.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.NodeManager.ResourceManager.GetString("UnableToFindClusterNodeConfigurationForServerNameWithFormat"), arg0);
+                exception.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.NodeManager.ResourceManager.GetString("UnableToFindClusterNodeConfigurationForServerNameWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<NodeManagerUserException>();
         }

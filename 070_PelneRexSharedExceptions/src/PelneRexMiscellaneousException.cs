@@ -79,7 +79,7 @@ namespace PelneRex.Shared.Exceptions
                 // the property read above. A mismatch compiles cleanly but makes GetString return
                 // null.
                 result.InvariantMessage =
-                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("AttributeTypeNotFound");
+                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("AttributeTypeNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is called last, after the code, key and InvariantMessage are all
             // assigned. The instance it receives, and returns to the caller, already carries all
@@ -113,7 +113,7 @@ namespace PelneRex.Shared.Exceptions
                 // name the same client. If GetString returns null for the key, string.Format
                 // throws ArgumentNullException.
                 result.InvariantMessage =
-                    string.Format(PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("ClientWithIdNotFound"), arg0);
+                    string.Format(PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("ClientWithIdNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             // Called last so the metadata step sees the final code and both messages.
             return result.AddMetadata();
@@ -142,7 +142,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The key literal must match the property name read on the line above.
                 result.InvariantMessage =
-                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("ClusterVersionIsNull");
+                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("ClusterVersionIsNull", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -170,7 +170,7 @@ namespace PelneRex.Shared.Exceptions
                 // The arguments must be passed in the same order as in the main message, or the
                 // two texts will disagree.
                 result.InvariantMessage =
-                    string.Format(PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("CouldNotConvertToPropertyOfType"), arg0, arg1, arg2);
+                    string.Format(PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("CouldNotConvertToPropertyOfType", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1, arg2);
             }
             // Called after all properties are assigned.
             return result.AddMetadata();
@@ -198,7 +198,7 @@ namespace PelneRex.Shared.Exceptions
                 // A typo in this long literal would only surface at run time, as a null
                 // InvariantMessage.
                 result.InvariantMessage =
-                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("CurrentValueOfThisCounterCannotBeLoadedAsThereIsNoCategoryNameOrCounterName");
+                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("CurrentValueOfThisCounterCannotBeLoadedAsThereIsNoCategoryNameOrCounterName", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Called last.
             return result.AddMetadata();
@@ -223,7 +223,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The key literal matches the property read above.
                 result.InvariantMessage =
-                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("DataManagementExecutionServer");
+                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("DataManagementExecutionServer", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Called last so metadata covers the final state.
             return result.AddMetadata();
@@ -248,7 +248,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The literal must match the "DataManagementOAPIWebServiceAddress" property name.
                 result.InvariantMessage =
-                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("DataManagementOAPIWebServiceAddress");
+                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("DataManagementOAPIWebServiceAddress", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Called last.
             return result.AddMetadata();
@@ -273,7 +273,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // Formatted with the same arg0 as the main message.
                 result.InvariantMessage =
-                    string.Format(PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("DirectoryDoesNotExist"), arg0);
+                    string.Format(PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("DirectoryDoesNotExist", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             // Called last.
             return result.AddMetadata();
@@ -298,7 +298,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The key literal matches the property read above.
                 result.InvariantMessage =
-                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("DMRunCommandManagement");
+                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("DMRunCommandManagement", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Called last.
             return result.AddMetadata();
@@ -325,7 +325,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The key literal matches the property read above.
                 result.InvariantMessage =
-                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("ErrorOccurredWhileBuildingUpAndAddingNewSystemHealthEventNotification");
+                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("ErrorOccurredWhileBuildingUpAndAddingNewSystemHealthEventNotification", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Called last.
             return result.AddMetadata();
@@ -351,7 +351,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The key literal matches the property read above.
                 result.InvariantMessage =
-                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("ErrorOccurredWhilePersistingCurrentSystemHealthMonitorXML");
+                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("ErrorOccurredWhilePersistingCurrentSystemHealthMonitorXML", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Called last.
             return result.AddMetadata();
@@ -377,7 +377,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The key literal matches the property read above.
                 result.InvariantMessage =
-                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("ExternalPackageDetailsNotRecognised");
+                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("ExternalPackageDetailsNotRecognised", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Called last.
             return result.AddMetadata();
@@ -403,7 +403,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The key literal matches the property read above.
                 result.InvariantMessage =
-                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("FailedToCloseAllTheClients");
+                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("FailedToCloseAllTheClients", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Called last.
             return result.AddMetadata();
@@ -429,7 +429,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The key literal matches the property read above.
                 result.InvariantMessage =
-                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("FailedToCopyThePropertiesFromTheSourceObjectToTheDestinationObject");
+                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("FailedToCopyThePropertiesFromTheSourceObjectToTheDestinationObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Called last.
             return result.AddMetadata();
@@ -455,7 +455,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The key literal matches the property read above.
                 result.InvariantMessage =
-                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("FailedToCreateAndReturnUserFromTheMembershipUserProvided");
+                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("FailedToCreateAndReturnUserFromTheMembershipUserProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Called last.
             return result.AddMetadata();
@@ -482,7 +482,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The key literal matches the property read above.
                 result.InvariantMessage =
-                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("FailedToDetermineIfUserHasAllOfProvidedPermissions");
+                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("FailedToDetermineIfUserHasAllOfProvidedPermissions", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Called last.
             return result.AddMetadata();
@@ -509,7 +509,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The key literal matches the property read above.
                 result.InvariantMessage =
-                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("FailedToDetermineIfUserHasAnyOfProvidedPermissions");
+                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("FailedToDetermineIfUserHasAnyOfProvidedPermissions", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Called last.
             return result.AddMetadata();
@@ -535,7 +535,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // Formatted with the same arg0.
                 result.InvariantMessage =
-                    string.Format(PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("FailedToDetermineIfUserHasPermission"), arg0);
+                    string.Format(PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("FailedToDetermineIfUserHasPermission", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             // Called last.
             return result.AddMetadata();
@@ -561,7 +561,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The key literal matches the property read above.
                 result.InvariantMessage =
-                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("FailedToGetTheSpecifiedPlugins");
+                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("FailedToGetTheSpecifiedPlugins", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Called last.
             return result.AddMetadata();
@@ -588,7 +588,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The key literal uses the same spelling as the property.
                 result.InvariantMessage =
-                    string.Format(PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("FailedTopCopyPropertyFromSourceObjectToDestinationObject"), arg0);
+                    string.Format(PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("FailedTopCopyPropertyFromSourceObjectToDestinationObject", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             // Called last.
             return result.AddMetadata();
@@ -614,7 +614,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The key literal matches the property read above.
                 result.InvariantMessage =
-                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("FailedToRefreshListOfCounterValues");
+                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("FailedToRefreshListOfCounterValues", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Called last.
             return result.AddMetadata();
@@ -641,7 +641,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The key literal matches the property read above.
                 result.InvariantMessage =
-                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("FailedToRetrieveTheMembershipCommentXMLFromTheCurrentUser");
+                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("FailedToRetrieveTheMembershipCommentXMLFromTheCurrentUser", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Called last.
             return result.AddMetadata();
@@ -667,7 +667,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The key literal matches the property read above.
                 result.InvariantMessage =
-                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("FailedToRetrieveTheSystemHealth");
+                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("FailedToRetrieveTheSystemHealth", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Called last.
             return result.AddMetadata();
@@ -693,7 +693,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The key literal matches the property read above.
                 result.InvariantMessage =
-                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("FileNotFound");
+                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("FileNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Called last.
             return result.AddMetadata();
@@ -719,7 +719,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The key literal matches the property read above.
                 result.InvariantMessage =
-                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("IncorrectNumberOfQueryArguments");
+                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("IncorrectNumberOfQueryArguments", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Called last.
             return result.AddMetadata();
@@ -745,7 +745,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // Formatted with the same arg0.
                 result.InvariantMessage =
-                    string.Format(PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("InvalidBatchLimitFound"), arg0);
+                    string.Format(PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("InvalidBatchLimitFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             // Called last.
             return result.AddMetadata();
@@ -771,7 +771,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The key literal matches the property read above.
                 result.InvariantMessage =
-                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("ItemHasAnOrderOfZero");
+                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("ItemHasAnOrderOfZero", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Called last.
             return result.AddMetadata();
@@ -797,7 +797,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // Formatted with the same arg0.
                 result.InvariantMessage =
-                    string.Format(PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("LoadingTheFileWillResultInCircularFileDependencyLoadWasCancelled"), arg0);
+                    string.Format(PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("LoadingTheFileWillResultInCircularFileDependencyLoadWasCancelled", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             // Called last.
             return result.AddMetadata();
@@ -823,7 +823,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The key literal matches the property read above.
                 result.InvariantMessage =
-                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("NoClusterDetailsFound");
+                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("NoClusterDetailsFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Called last.
             return result.AddMetadata();
@@ -850,7 +850,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The key literal matches the property read above.
                 result.InvariantMessage =
-                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("NoClusterVersionDetailsFound");
+                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("NoClusterVersionDetailsFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Called last.
             return result.AddMetadata();
@@ -876,7 +876,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // Uses the same argument order as the main message.
                 result.InvariantMessage =
-                    string.Format(PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("NodeAlreadyExistsOn"), arg0, arg1);
+                    string.Format(PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("NodeAlreadyExistsOn", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             // Called last.
             return result.AddMetadata();
@@ -902,7 +902,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The key literal matches the property read above.
                 result.InvariantMessage =
-                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("NodeNotFoundInLocalCollection");
+                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("NodeNotFoundInLocalCollection", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Called last.
             return result.AddMetadata();
@@ -928,7 +928,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The key literal matches the property read above.
                 result.InvariantMessage =
-                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("NoEndCommandMarkerFoundInTheQuery");
+                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("NoEndCommandMarkerFoundInTheQuery", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Called last.
             return result.AddMetadata();
@@ -954,7 +954,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The key literal matches the property read above.
                 result.InvariantMessage =
-                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("NoInsertPossibleWithAnOrderIndexOfLessThanOne");
+                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("NoInsertPossibleWithAnOrderIndexOfLessThanOne", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Called last.
             return result.AddMetadata();
@@ -980,7 +980,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // Formatted with the same arg0.
                 result.InvariantMessage =
-                    string.Format(PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("NoOperationalDatabaseConnectionConfiguredForClientWithIdNotFound"), arg0);
+                    string.Format(PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("NoOperationalDatabaseConnectionConfiguredForClientWithIdNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             // Called last.
             return result.AddMetadata();
@@ -1007,7 +1007,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The key literal uses the same spelling.
                 result.InvariantMessage =
-                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("NoTotalParamaterHasBeenFoundPercentCannotBeCalculated");
+                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("NoTotalParamaterHasBeenFoundPercentCannotBeCalculated", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Called last.
             return result.AddMetadata();
@@ -1033,7 +1033,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // Formatted with the same arg0.
                 result.InvariantMessage =
-                    string.Format(PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("ObjectAlreadyExistsInTheWorkspace"), arg0);
+                    string.Format(PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("ObjectAlreadyExistsInTheWorkspace", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             // Called last.
             return result.AddMetadata();
@@ -1059,7 +1059,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The key literal matches the property read above.
                 result.InvariantMessage =
-                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("OrderIndexMustBeGreaterThanZero");
+                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("OrderIndexMustBeGreaterThanZero", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Called last.
             return result.AddMetadata();
@@ -1085,7 +1085,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // Formatted with the same arg0.
                 result.InvariantMessage =
-                    string.Format(PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("PathDoesNotExist"), arg0);
+                    string.Format(PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("PathDoesNotExist", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             // Called last.
             return result.AddMetadata();
@@ -1111,7 +1111,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // Formatted with the same arg0.
                 result.InvariantMessage =
-                    string.Format(PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("QueryParamaterHasBeenFound"), arg0);
+                    string.Format(PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("QueryParamaterHasBeenFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             // Called last.
             return result.AddMetadata();
@@ -1137,7 +1137,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The key literal matches the property read above.
                 result.InvariantMessage =
-                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("ResourceWasNotFound");
+                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("ResourceWasNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Called last.
             return result.AddMetadata();
@@ -1164,7 +1164,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // Formatted with the same arg0.
                 result.InvariantMessage =
-                    string.Format(PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("SourceDirectoryDoesNotExist"), arg0);
+                    string.Format(PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("SourceDirectoryDoesNotExist", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             // Called last.
             return result.AddMetadata();
@@ -1190,7 +1190,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The key literal matches the property read above.
                 result.InvariantMessage =
-                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("SQLCommandBracketNotFound");
+                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("SQLCommandBracketNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Called last.
             return result.AddMetadata();
@@ -1216,7 +1216,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // Formatted with the same arg0.
                 result.InvariantMessage =
-                    string.Format(PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("TargetDirectoryDoesNotExist"), arg0);
+                    string.Format(PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("TargetDirectoryDoesNotExist", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             // Called last.
             return result.AddMetadata();
@@ -1242,7 +1242,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // Formatted with the same arg0.
                 result.InvariantMessage =
-                    string.Format(PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("UnableToCreateFileOutputFolder"), arg0);
+                    string.Format(PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("UnableToCreateFileOutputFolder", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             // Called last.
             return result.AddMetadata();
@@ -1268,7 +1268,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The key literal matches the property read above.
                 result.InvariantMessage =
-                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("UnableToGetNextProcessInstanceSeed");
+                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("UnableToGetNextProcessInstanceSeed", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Called last.
             return result.AddMetadata();
@@ -1294,7 +1294,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // Formatted with the same arg0.
                 result.InvariantMessage =
-                    string.Format(PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("UnableToLoadAssembly"), arg0);
+                    string.Format(PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("UnableToLoadAssembly", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             // Called last.
             return result.AddMetadata();
@@ -1321,7 +1321,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // Formatted with the same arg0.
                 result.InvariantMessage =
-                    string.Format(PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("UnableToOpenMSMQ"), arg0);
+                    string.Format(PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("UnableToOpenMSMQ", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             // Called last.
             return result.AddMetadata();
@@ -1347,7 +1347,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The key literal matches the property read above.
                 result.InvariantMessage =
-                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("UnableToParseTheClusterVersion");
+                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("UnableToParseTheClusterVersion", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Called last.
             return result.AddMetadata();
@@ -1374,7 +1374,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The key literal uses the same spelling.
                 result.InvariantMessage =
-                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("UnexpectedNumberIfNthingArguments");
+                    PelneRexExceptions.PelneRexMiscellaneous.ResourceManager.GetString("UnexpectedNumberIfNthingArguments", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Called last.
             return result.AddMetadata();

@@ -82,7 +82,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // GetString with no culture argument reads through the ResourceManager; it returns
                 // null for a missing key, which would leave InvariantMessage null.
-                exception.InvariantMessage = PelneRexExceptions.ProcessHelper.ResourceManager.GetString( "DestinationFolderNotFound" );
+                exception.InvariantMessage = PelneRexExceptions.ProcessHelper.ResourceManager.GetString( "DestinationFolderNotFound", System.Globalization.CultureInfo.InvariantCulture );
             }
 
             return ExceptionExtensions.AddMetadata( exception );
@@ -105,7 +105,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if ( !ExceptionExtensions.IsInvariantUICulture( PelneRexExceptions.ProcessHelper.Culture ) )
             {
-                exception.InvariantMessage = PelneRexExceptions.ProcessHelper.ResourceManager.GetString( "ExecutionRecordNotFound" );
+                exception.InvariantMessage = PelneRexExceptions.ProcessHelper.ResourceManager.GetString( "ExecutionRecordNotFound", System.Globalization.CultureInfo.InvariantCulture );
             }
 
             return ExceptionExtensions.AddMetadata( exception );
@@ -128,7 +128,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if ( !ExceptionExtensions.IsInvariantUICulture( PelneRexExceptions.ProcessHelper.Culture ) )
             {
-                exception.InvariantMessage = PelneRexExceptions.ProcessHelper.ResourceManager.GetString( "FileIDDoesNotRelateToAnOffer" );
+                exception.InvariantMessage = PelneRexExceptions.ProcessHelper.ResourceManager.GetString( "FileIDDoesNotRelateToAnOffer", System.Globalization.CultureInfo.InvariantCulture );
             }
 
             return ExceptionExtensions.AddMetadata( exception );
@@ -151,7 +151,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if ( !ExceptionExtensions.IsInvariantUICulture( PelneRexExceptions.ProcessHelper.Culture ) )
             {
-                exception.InvariantMessage = PelneRexExceptions.ProcessHelper.ResourceManager.GetString( "FileIDDoesNotRelateToPreviewableFile" );
+                exception.InvariantMessage = PelneRexExceptions.ProcessHelper.ResourceManager.GetString( "FileIDDoesNotRelateToPreviewableFile", System.Globalization.CultureInfo.InvariantCulture );
             }
 
             return ExceptionExtensions.AddMetadata( exception );
@@ -173,7 +173,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if ( !ExceptionExtensions.IsInvariantUICulture( PelneRexExceptions.ProcessHelper.Culture ) )
             {
-                exception.InvariantMessage = PelneRexExceptions.ProcessHelper.ResourceManager.GetString( "InvalidAction" );
+                exception.InvariantMessage = PelneRexExceptions.ProcessHelper.ResourceManager.GetString( "InvalidAction", System.Globalization.CultureInfo.InvariantCulture );
             }
 
             return ExceptionExtensions.AddMetadata( exception );
@@ -192,7 +192,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if ( !ExceptionExtensions.IsInvariantUICulture( PelneRexExceptions.ProcessHelper.Culture ) )
             {
-                exception.InvariantMessage = PelneRexExceptions.ProcessHelper.ResourceManager.GetString( "OfferContentNotFound" );
+                exception.InvariantMessage = PelneRexExceptions.ProcessHelper.ResourceManager.GetString( "OfferContentNotFound", System.Globalization.CultureInfo.InvariantCulture );
             }
 
             return ExceptionExtensions.AddMetadata( exception );
@@ -215,7 +215,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if ( !ExceptionExtensions.IsInvariantUICulture( PelneRexExceptions.ProcessHelper.Culture ) )
             {
-                exception.InvariantMessage = PelneRexExceptions.ProcessHelper.ResourceManager.GetString( "OfferTemplateNotFound" );
+                exception.InvariantMessage = PelneRexExceptions.ProcessHelper.ResourceManager.GetString( "OfferTemplateNotFound", System.Globalization.CultureInfo.InvariantCulture );
             }
 
             return ExceptionExtensions.AddMetadata( exception );
@@ -234,7 +234,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if ( !ExceptionExtensions.IsInvariantUICulture( PelneRexExceptions.ProcessHelper.Culture ) )
             {
-                exception.InvariantMessage = PelneRexExceptions.ProcessHelper.ResourceManager.GetString( "OfferTypeNotCurrentlySupported" );
+                exception.InvariantMessage = PelneRexExceptions.ProcessHelper.ResourceManager.GetString( "OfferTypeNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture );
             }
 
             return ExceptionExtensions.AddMetadata( exception );
@@ -257,7 +257,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if ( !ExceptionExtensions.IsInvariantUICulture( PelneRexExceptions.ProcessHelper.Culture ) )
             {
-                exception.InvariantMessage = PelneRexExceptions.ProcessHelper.ResourceManager.GetString( "UnableToRollBackWorkflowAssociationInstanceNotFound" );
+                exception.InvariantMessage = PelneRexExceptions.ProcessHelper.ResourceManager.GetString( "UnableToRollBackWorkflowAssociationInstanceNotFound", System.Globalization.CultureInfo.InvariantCulture );
             }
 
             return ExceptionExtensions.AddMetadata( exception );
@@ -280,7 +280,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if ( !ExceptionExtensions.IsInvariantUICulture( PelneRexExceptions.ProcessHelper.Culture ) )
             {
-                exception.InvariantMessage = PelneRexExceptions.ProcessHelper.ResourceManager.GetString( "WorkflowTypeNotSupported" );
+                exception.InvariantMessage = PelneRexExceptions.ProcessHelper.ResourceManager.GetString( "WorkflowTypeNotSupported", System.Globalization.CultureInfo.InvariantCulture );
             }
 
             return ExceptionExtensions.AddMetadata( exception );

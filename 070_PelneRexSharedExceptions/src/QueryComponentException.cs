@@ -121,7 +121,7 @@ namespace PelneRex.Shared.Exceptions
                 // The same argument is formatted into the second copy, so both texts name the same
                 // item. If GetString returns null for this key, string.Format throws
                 // ArgumentNullException while the error is being built.
-                result.InvariantMessage = string.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("ActiveJoinNotFound"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("ActiveJoinNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<QueryComponentException>();
         }
@@ -165,7 +165,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // As with the other formatted entries, a missing resource key makes this call
                 // throw instead of returning the exception.
-                result.InvariantMessage = string.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("AuxiliaryDatabaseNotFound"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("AuxiliaryDatabaseNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<QueryComponentException>();
         }
@@ -187,7 +187,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The key must match the accessor property name on the line that builds the
                 // message.
-                result.InvariantMessage = string.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("AuxiliaryDatabasePluginNotFound"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("AuxiliaryDatabasePluginNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<QueryComponentException>();
         }
@@ -326,7 +326,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The second copy is formatted with the same arg0, so both texts name the same
                 // column.
-                result.InvariantMessage = string.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("DatabaseColumnWithName0CannotBeUsedAsDistributionKey"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("DatabaseColumnWithName0CannotBeUsedAsDistributionKey", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<QueryComponentException>();
         }
@@ -386,7 +386,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The same two arguments are formatted into the second copy, in the same order as
                 // the shown message.
-                result.InvariantMessage = string.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("ErrorFoundWithJoinBetween"), arg0, arg1);
+                result.InvariantMessage = string.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("ErrorFoundWithJoinBetween", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return result.AddMetadata<QueryComponentException>();
         }
@@ -469,7 +469,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("InvalidJobDefinitionForJob"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("InvalidJobDefinitionForJob", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<QueryComponentException>();
         }
@@ -489,7 +489,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("ItemNotFound"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("ItemNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<QueryComponentException>();
         }
@@ -508,7 +508,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("JobNotFound"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("JobNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<QueryComponentException>();
         }
@@ -528,7 +528,7 @@ namespace PelneRex.Shared.Exceptions
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
                 // The same two arguments go into the second copy in the same order.
-                result.InvariantMessage = string.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("JoinCouldNotBeCreatedColumnNotFoundInTable"), arg0, arg1);
+                result.InvariantMessage = string.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("JoinCouldNotBeCreatedColumnNotFoundInTable", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return result.AddMetadata<QueryComponentException>();
         }
@@ -623,7 +623,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTable"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTable", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<QueryComponentException>();
         }
@@ -642,7 +642,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("NoPrimaryOrResolutionKeyFoundOnTheTable"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("NoPrimaryOrResolutionKeyFoundOnTheTable", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<QueryComponentException>();
         }
@@ -685,7 +685,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("ResolutionKeyFieldForResolutionLevel"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("ResolutionKeyFieldForResolutionLevel", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<QueryComponentException>();
         }
@@ -742,7 +742,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("UnableToConvertPluginToADataAdapter"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("UnableToConvertPluginToADataAdapter", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<QueryComponentException>();
         }
@@ -761,7 +761,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("UnableToFindCustomEncoding"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("UnableToFindCustomEncoding", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<QueryComponentException>();
         }
@@ -781,7 +781,7 @@ namespace PelneRex.Shared.Exceptions
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
                 // The same two arguments go into the second copy in the same order.
-                result.InvariantMessage = string.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("UnableToLoadCustomEncodingException"), arg0, arg1);
+                result.InvariantMessage = string.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("UnableToLoadCustomEncodingException", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return result.AddMetadata<QueryComponentException>();
         }

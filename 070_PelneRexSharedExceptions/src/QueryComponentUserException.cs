@@ -235,7 +235,7 @@ namespace PelneRex.Shared.Exceptions
                 // The same arg0 is formatted into the invariant text, so both messages show the
                 // same value. If GetString returns null here, string.Format throws
                 // ArgumentNullException while the exception is still being built.
-                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("AreNoCrossDatabaseJoinsToSupportUseOfAttribute"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("AreNoCrossDatabaseJoinsToSupportUseOfAttribute", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata();
@@ -263,7 +263,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // arg0 is evaluated for display twice, once per template. An object whose ToString
                 // changes between calls could make the two messages differ.
-                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("ArgumentFoundIndex"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("ArgumentFoundIndex", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata();
@@ -316,7 +316,7 @@ namespace PelneRex.Shared.Exceptions
                 // The invariant lookup and format follow the same rules as the localized one. A
                 // template error in only the invariant resource shows up only for non-invariant
                 // users.
-                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("AttributeContainsCircularReferenceItself"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("AttributeContainsCircularReferenceItself", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata();
@@ -462,7 +462,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("AttributeHasNoLoadedValueList"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("AttributeHasNoLoadedValueList", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata();
@@ -538,7 +538,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // Both arguments are passed to the invariant template in the same order, so the
                 // two messages name the same values in the same slots.
-                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("AuxiliaryFilterBlockIsMissingACrossDatabaseJoinBetweenAnd"), arg0, arg1);
+                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("AuxiliaryFilterBlockIsMissingACrossDatabaseJoinBetweenAnd", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
 
             return exception.AddMetadata();
@@ -564,7 +564,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // A null arg0 or arg1 becomes an empty string in the output. Only a null template
                 // makes string.Format throw.
-                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("AuxiliaryFilterBlockIsMissingSimpleCrossDatabaseJoinBetween"), arg0, arg1);
+                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("AuxiliaryFilterBlockIsMissingSimpleCrossDatabaseJoinBetween", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
 
             return exception.AddMetadata();
@@ -588,7 +588,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("CannotFindValueForAttribute"), arg0, arg1);
+                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("CannotFindValueForAttribute", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
 
             return exception.AddMetadata();
@@ -846,7 +846,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("InvalidNumberArgumentsFunction"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("InvalidNumberArgumentsFunction", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata();
@@ -893,7 +893,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("JoinNotFoundBetween"), arg0, arg1);
+                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("JoinNotFoundBetween", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
 
             return exception.AddMetadata();
@@ -916,7 +916,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("LookupKeyWasNotFoundInDefinition"), arg0, arg1);
+                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("LookupKeyWasNotFoundInDefinition", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
 
             return exception.AddMetadata();
@@ -939,7 +939,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("LookupKeyWasNotFoundInDocumentDefinition"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("LookupKeyWasNotFoundInDocumentDefinition", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata();
@@ -962,7 +962,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("NoResolutionLevelBeenAssignedAttribute"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("NoResolutionLevelBeenAssignedAttribute", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata();
@@ -986,7 +986,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("QueryContainsReservedString"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("QueryContainsReservedString", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata();
@@ -1010,7 +1010,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("QueryContainsReservedStrings"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("QueryContainsReservedStrings", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata();
@@ -1197,7 +1197,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("Table0RequiresPrimaryKeyToBeConfigured"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("Table0RequiresPrimaryKeyToBeConfigured", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata();
@@ -1246,7 +1246,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The invariant text is formatted with the same current culture as the localized
                 // one. Numbers and dates inside it follow that culture's format.
-                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("TaskHasTimedOut"), arg0, arg1);
+                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("TaskHasTimedOut", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
 
             return exception.AddMetadata();
@@ -1502,7 +1502,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("UnableToFinAJoinFromTableToSupportCrossDatabaseJoinsForUseOfAttribute"), arg0, arg1);
+                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("UnableToFinAJoinFromTableToSupportCrossDatabaseJoinsForUseOfAttribute", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
 
             return exception.AddMetadata();
@@ -1526,7 +1526,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("UnableToFindJoinFromTableToSupportCrossDatabaseJoinToAttribute"), arg0, arg1);
+                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("UnableToFindJoinFromTableToSupportCrossDatabaseJoinToAttribute", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
 
             return exception.AddMetadata();
@@ -1572,7 +1572,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("UnableToFindJoinOnEitherDocumentLookupKeyOrResolutionKeyForDefinition"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("UnableToFindJoinOnEitherDocumentLookupKeyOrResolutionKeyForDefinition", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata();

@@ -67,7 +67,7 @@ namespace PelneRex.Shared.Exceptions
 
     if (!QueryGenerator.Culture.IsInvariantUICulture())
     {
-      userException.InvariantMessage = String.Format(QueryGenerator.ResourceManager.GetString("AttributeTypeDoesNotSupportGetingValues"), arg0);
+      userException.InvariantMessage = String.Format(QueryGenerator.ResourceManager.GetString("AttributeTypeDoesNotSupportGetingValues", System.Globalization.CultureInfo.InvariantCulture), arg0);
     }
 
     return userException.AddMetadata<QueryGeneratorUserException>();

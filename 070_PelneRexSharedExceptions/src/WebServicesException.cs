@@ -105,7 +105,7 @@ namespace PelneRex.Shared.Exceptions
                  // This is looked up by name through the ResourceManager rather than through the
                  // typed property. It is formatted with the same argument, so both messages
                  // describe the same object.
-                 exception.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("ApplicationPoolCouldNotBeLoaded"), arg0);
+                 exception.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("ApplicationPoolCouldNotBeLoaded", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -126,7 +126,7 @@ namespace PelneRex.Shared.Exceptions
             {
                  // This must pass the same argument as the localized message so that the two texts
                  // stay equivalent.
-                 exception.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("ApplicationPoolDoesNotExist"), arg0);
+                 exception.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("ApplicationPoolDoesNotExist", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -146,7 +146,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
-                 exception.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("ApplicationPoolSpecifiedDoesNotExist"), arg0);
+                 exception.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("ApplicationPoolSpecifiedDoesNotExist", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -196,7 +196,7 @@ namespace PelneRex.Shared.Exceptions
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
                  // The arguments keep the same order as in the localized message.
-                 exception.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("CouldNotDeleteServiceErrorCode"), arg0, arg1);
+                 exception.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("CouldNotDeleteServiceErrorCode", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exception.AddMetadata();
         }
@@ -217,7 +217,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
-                 exception.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("CouldNotFindSiteIDForSiteName"), arg0);
+                 exception.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("CouldNotFindSiteIDForSiteName", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -238,7 +238,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
-                 exception.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("CouldNotFindSiteOnIISServer"), arg0, arg1);
+                 exception.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("CouldNotFindSiteOnIISServer", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exception.AddMetadata();
         }
@@ -287,7 +287,7 @@ namespace PelneRex.Shared.Exceptions
             {
                  // Same single argument as the localized message. The wrapped exception is shared
                  // by both texts and is not repeated here.
-                 re.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("FailedSetDescriptionForService"), arg0);
+                 re.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("FailedSetDescriptionForService", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return re.AddMetadata();
         }
@@ -309,7 +309,7 @@ namespace PelneRex.Shared.Exceptions
             re.ResourceGroupName = "Shared";
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
-                 re.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("FailedToAssignVirtualDirectoryToApplicationPool"), arg0, arg1);
+                 re.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("FailedToAssignVirtualDirectoryToApplicationPool", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return re.AddMetadata();
         }
@@ -330,7 +330,7 @@ namespace PelneRex.Shared.Exceptions
             re.ResourceGroupName = "Shared";
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
-                 re.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("FailedToCheckIfPortNumberIsCurrentlyInUseWithinIIS"), arg0);
+                 re.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("FailedToCheckIfPortNumberIsCurrentlyInUseWithinIIS", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return re.AddMetadata();
         }
@@ -351,7 +351,7 @@ namespace PelneRex.Shared.Exceptions
             re.ResourceGroupName = "Shared";
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
-                 re.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("FailedToCheckWhetherVirtualDirectoryExists"), arg0);
+                 re.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("FailedToCheckWhetherVirtualDirectoryExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return re.AddMetadata();
         }
@@ -372,7 +372,7 @@ namespace PelneRex.Shared.Exceptions
             re.ResourceGroupName = "Shared";
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
-                 re.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("FailedToCreateAppPoolInIISWithTheName"), arg0);
+                 re.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("FailedToCreateAppPoolInIISWithTheName", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return re.AddMetadata();
         }
@@ -395,7 +395,7 @@ namespace PelneRex.Shared.Exceptions
             re.ResourceGroupName = "Shared";
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
-                 re.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("FailedToCreateTheVirtualDirectoryUsingPhysicalPath"), arg0, arg1);
+                 re.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("FailedToCreateTheVirtualDirectoryUsingPhysicalPath", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return re.AddMetadata();
         }
@@ -459,7 +459,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
-                 exception.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("FailedToFindVirtualDirectorySpecified"), arg0);
+                 exception.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("FailedToFindVirtualDirectorySpecified", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -480,7 +480,7 @@ namespace PelneRex.Shared.Exceptions
             re.ResourceGroupName = "Shared";
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
-                 re.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("FailedToGetStatusForSiteOnIISServer"), arg0, arg1);
+                 re.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("FailedToGetStatusForSiteOnIISServer", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return re.AddMetadata();
         }
@@ -501,7 +501,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
-                 exception.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("FailedToInstallServiceErrorCode"), arg0, arg1);
+                 exception.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("FailedToInstallServiceErrorCode", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exception.AddMetadata();
         }
@@ -522,7 +522,7 @@ namespace PelneRex.Shared.Exceptions
             re.ResourceGroupName = "Shared";
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
-                 re.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("FailedToLookForSiteThatMatchesApplicationProvided"), arg0);
+                 re.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("FailedToLookForSiteThatMatchesApplicationProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return re.AddMetadata();
         }
@@ -543,7 +543,7 @@ namespace PelneRex.Shared.Exceptions
             re.ResourceGroupName = "Shared";
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
-                 re.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("FailedToSetReadAccessAndAnonymousAccessOnSite"), arg0);
+                 re.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("FailedToSetReadAccessAndAnonymousAccessOnSite", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return re.AddMetadata();
         }
@@ -564,7 +564,7 @@ namespace PelneRex.Shared.Exceptions
             re.ResourceGroupName = "Shared";
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
-                 re.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("FailedToSetSecureHTTPSBindingsToOnSite"), arg0, arg1);
+                 re.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("FailedToSetSecureHTTPSBindingsToOnSite", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return re.AddMetadata();
         }
@@ -586,7 +586,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
-                 exception.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("HelperClassOnlyWorksWithIISVersionAndAbove"), arg0);
+                 exception.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("HelperClassOnlyWorksWithIISVersionAndAbove", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -670,7 +670,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
-                 exception.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("ServiceCannotBeUninstalledAsItIsNotInstalled"), arg0);
+                 exception.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("ServiceCannotBeUninstalledAsItIsNotInstalled", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -733,7 +733,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
-                 exception.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("SiteIDWasFoundForSiteNameButItWasNotALong"), arg0);
+                 exception.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("SiteIDWasFoundForSiteNameButItWasNotALong", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -754,7 +754,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
-                 exception.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("SiteOnIISServerDoesNotExist"), arg0, arg1);
+                 exception.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("SiteOnIISServerDoesNotExist", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exception.AddMetadata();
         }
@@ -775,7 +775,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
-                 exception.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("SiteWasCreatedButCouldnotBeLoadedFromIIS"), arg0);
+                 exception.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("SiteWasCreatedButCouldnotBeLoadedFromIIS", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -838,7 +838,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
-                 exception.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("VirtualDirectoryNameSpecifiedIsNotAVirtualDirectory"), arg0);
+                 exception.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("VirtualDirectoryNameSpecifiedIsNotAVirtualDirectory", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -859,7 +859,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.Culture))
             {
-                 exception.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("VirtualDirectorySpecifiedCannotBeAssignedToAnApplicationPool"), arg0);
+                 exception.InvariantMessage = global::System.String.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WebServices.ResourceManager.GetString("VirtualDirectorySpecifiedCannotBeAssignedToAnApplicationPool", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }

@@ -104,7 +104,7 @@ namespace PelneRex.Shared.Exceptions
             var exception = new WindowsServicesException(message) { ExceptionCode = "Shared-WindowsServices-59D8AD03", ResourceKey = "CouldNotOpenServiceToStartIt", ResourceFileName = "WindowsServices", ResourceGroupName = "Shared" };
             // The same key and the same argument are used for both texts, so the localized and
             // invariant messages describe the same values.
-            if (!( PelneRexExceptions.WindowsServices.Culture.IsInvariantUICulture() )) { exception.InvariantMessage = string.Format(PelneRexExceptions.WindowsServices.ResourceManager.GetString("CouldNotOpenServiceToStartIt"), arg0); }
+            if (!( PelneRexExceptions.WindowsServices.Culture.IsInvariantUICulture() )) { exception.InvariantMessage = string.Format(PelneRexExceptions.WindowsServices.ResourceManager.GetString("CouldNotOpenServiceToStartIt", System.Globalization.CultureInfo.InvariantCulture), arg0); }
             return exception.AddMetadata<WindowsServicesException>();
         }
 
@@ -115,7 +115,7 @@ namespace PelneRex.Shared.Exceptions
             var exception = new WindowsServicesException(message) { ExceptionCode = "Shared-WindowsServices-9245769F", ResourceKey = "CouldNotOpenServiceToStopIt", ResourceFileName = "WindowsServices", ResourceGroupName = "Shared" };
             // The key passed to GetString must match ResourceKey and the property read above, or
             // the two messages drift apart.
-            if (!( PelneRexExceptions.WindowsServices.Culture.IsInvariantUICulture() )) { exception.InvariantMessage = string.Format(PelneRexExceptions.WindowsServices.ResourceManager.GetString("CouldNotOpenServiceToStopIt"), arg0); }
+            if (!( PelneRexExceptions.WindowsServices.Culture.IsInvariantUICulture() )) { exception.InvariantMessage = string.Format(PelneRexExceptions.WindowsServices.ResourceManager.GetString("CouldNotOpenServiceToStopIt", System.Globalization.CultureInfo.InvariantCulture), arg0); }
             return exception.AddMetadata<WindowsServicesException>();
         }
 
@@ -124,7 +124,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var message = string.Format(PelneRexExceptions.WindowsServices.FailedCallToChangeServiceConfig, arg0);
             var exception = new WindowsServicesException(message) { ExceptionCode = "Shared-WindowsServices-159A3D2F", ResourceKey = "FailedCallToChangeServiceConfig", ResourceFileName = "WindowsServices", ResourceGroupName = "Shared" };
-            if (!( PelneRexExceptions.WindowsServices.Culture.IsInvariantUICulture() )) { exception.InvariantMessage = string.Format(PelneRexExceptions.WindowsServices.ResourceManager.GetString("FailedCallToChangeServiceConfig"), arg0); }
+            if (!( PelneRexExceptions.WindowsServices.Culture.IsInvariantUICulture() )) { exception.InvariantMessage = string.Format(PelneRexExceptions.WindowsServices.ResourceManager.GetString("FailedCallToChangeServiceConfig", System.Globalization.CultureInfo.InvariantCulture), arg0); }
             return exception.AddMetadata<WindowsServicesException>();
         }
 
@@ -139,7 +139,7 @@ namespace PelneRex.Shared.Exceptions
             // Unlike the other factories, this one keeps the inner exception's stack trace through
             // the two-argument constructor.
             var exception2 = new WindowsServicesException(message, exception) { ExceptionCode = "Shared-WindowsServices-9B7E86D3", ResourceKey = "FailedToGatherSuffixesFromAllInstalledServicesOnThisMachine", ResourceFileName = "WindowsServices", ResourceGroupName = "Shared" };
-            if (!( PelneRexExceptions.WindowsServices.Culture.IsInvariantUICulture() )) { exception2.InvariantMessage = string.Format(PelneRexExceptions.WindowsServices.ResourceManager.GetString("FailedToGatherSuffixesFromAllInstalledServicesOnThisMachine"), arg0); }
+            if (!( PelneRexExceptions.WindowsServices.Culture.IsInvariantUICulture() )) { exception2.InvariantMessage = string.Format(PelneRexExceptions.WindowsServices.ResourceManager.GetString("FailedToGatherSuffixesFromAllInstalledServicesOnThisMachine", System.Globalization.CultureInfo.InvariantCulture), arg0); }
             return exception2.AddMetadata<WindowsServicesException>();
         }
 
@@ -148,7 +148,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var message = string.Format(PelneRexExceptions.WindowsServices.FailedToQueryConfigOfServiceUsingProvidedServiceHandle, arg0);
             var exception = new WindowsServicesException(message) { ExceptionCode = "Shared-WindowsServices-F971A650", ResourceKey = "FailedToQueryConfigOfServiceUsingProvidedServiceHandle", ResourceFileName = "WindowsServices", ResourceGroupName = "Shared" };
-            if (!( PelneRexExceptions.WindowsServices.Culture.IsInvariantUICulture() )) { exception.InvariantMessage = string.Format(PelneRexExceptions.WindowsServices.ResourceManager.GetString("FailedToQueryConfigOfServiceUsingProvidedServiceHandle"), arg0); }
+            if (!( PelneRexExceptions.WindowsServices.Culture.IsInvariantUICulture() )) { exception.InvariantMessage = string.Format(PelneRexExceptions.WindowsServices.ResourceManager.GetString("FailedToQueryConfigOfServiceUsingProvidedServiceHandle", System.Globalization.CultureInfo.InvariantCulture), arg0); }
             return exception.AddMetadata<WindowsServicesException>();
         }
 
@@ -169,7 +169,7 @@ namespace PelneRex.Shared.Exceptions
             // make string.Format throw.
             var message = string.Format(PelneRexExceptions.WindowsServices.InvalidSuffixHasBeenAddedToService, arg0, arg1);
             var exception = new WindowsServicesException(message) { ExceptionCode = "Shared-WindowsServices-CC5290F4", ResourceKey = "InvalidSuffixHasBeenAddedToService", ResourceFileName = "WindowsServices", ResourceGroupName = "Shared" };
-            if (!( PelneRexExceptions.WindowsServices.Culture.IsInvariantUICulture() )) { exception.InvariantMessage = string.Format(PelneRexExceptions.WindowsServices.ResourceManager.GetString("InvalidSuffixHasBeenAddedToService"), arg0, arg1); }
+            if (!( PelneRexExceptions.WindowsServices.Culture.IsInvariantUICulture() )) { exception.InvariantMessage = string.Format(PelneRexExceptions.WindowsServices.ResourceManager.GetString("InvalidSuffixHasBeenAddedToService", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1); }
             return exception.AddMetadata<WindowsServicesException>();
         }
 
@@ -178,7 +178,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var message = string.Format(PelneRexExceptions.WindowsServices.ServiceIsNotInstalledToGetUsername, arg0);
             var exception = new WindowsServicesException(message) { ExceptionCode = "Shared-WindowsServices-9FF26A91", ResourceKey = "ServiceIsNotInstalledToGetUsername", ResourceFileName = "WindowsServices", ResourceGroupName = "Shared" };
-            if (!( PelneRexExceptions.WindowsServices.Culture.IsInvariantUICulture() )) { exception.InvariantMessage = string.Format(PelneRexExceptions.WindowsServices.ResourceManager.GetString("ServiceIsNotInstalledToGetUsername"), arg0); }
+            if (!( PelneRexExceptions.WindowsServices.Culture.IsInvariantUICulture() )) { exception.InvariantMessage = string.Format(PelneRexExceptions.WindowsServices.ResourceManager.GetString("ServiceIsNotInstalledToGetUsername", System.Globalization.CultureInfo.InvariantCulture), arg0); }
             return exception.AddMetadata<WindowsServicesException>();
         }
 
@@ -187,7 +187,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var message = string.Format(PelneRexExceptions.WindowsServices.ServiceStatusForCannotBeReturnedAsItIsNotInstalled, arg0);
             var exception = new WindowsServicesException(message) { ExceptionCode = "Shared-WindowsServices-28DB8B5F", ResourceKey = "ServiceStatusForCannotBeReturnedAsItIsNotInstalled", ResourceFileName = "WindowsServices", ResourceGroupName = "Shared" };
-            if (!( PelneRexExceptions.WindowsServices.Culture.IsInvariantUICulture() )) { exception.InvariantMessage = string.Format(PelneRexExceptions.WindowsServices.ResourceManager.GetString("ServiceStatusForCannotBeReturnedAsItIsNotInstalled"), arg0); }
+            if (!( PelneRexExceptions.WindowsServices.Culture.IsInvariantUICulture() )) { exception.InvariantMessage = string.Format(PelneRexExceptions.WindowsServices.ResourceManager.GetString("ServiceStatusForCannotBeReturnedAsItIsNotInstalled", System.Globalization.CultureInfo.InvariantCulture), arg0); }
             return exception.AddMetadata<WindowsServicesException>();
         }
 

@@ -72,7 +72,7 @@ namespace PelneRex.Shared.Exceptions
              // The second copy is fetched only when the resource culture is not the invariant UI
              // culture. Otherwise InvariantMessage is left as set by the base class.
              if (!PelneRex.Shared.Exceptions.Globalization.UserExceptions.WorkflowInteraction.Culture.IsInvariantUICulture())
-             {     finalExceptionUsingResource.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.WorkflowInteraction.ResourceManager.GetString(nameof(AnotherRequestAlreadyBeenMade)); }       
+             {     finalExceptionUsingResource.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.WorkflowInteraction.ResourceManager.GetString(nameof(AnotherRequestAlreadyBeenMade), System.Globalization.CultureInfo.InvariantCulture); }       
  // AddMetadata runs last, so it sees the final code and resource fields set above.
  return finalExceptionUsingResource.AddMetadata();
         }
@@ -86,7 +86,7 @@ namespace PelneRex.Shared.Exceptions
              var message0 = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.WorkflowInteraction.TicketInsertIntoFoundLongerActive, arg0);
              var finalExceptionUsingResource = new WorkflowInteractionUserException(message0){ ExceptionCode = "Shared-WorkflowInteraction-689C6788", ResourceKey = nameof(TicketInsertIntoFoundLongerActive), ResourceFileName = "WorkflowInteraction", ResourceGroupName = "Shared"};
              if (!PelneRex.Shared.Exceptions.Globalization.UserExceptions.WorkflowInteraction.Culture.IsInvariantUICulture())
-             {     finalExceptionUsingResource.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.WorkflowInteraction.ResourceManager.GetString(nameof(TicketInsertIntoFoundLongerActive)), arg0); }       
+             {     finalExceptionUsingResource.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.WorkflowInteraction.ResourceManager.GetString(nameof(TicketInsertIntoFoundLongerActive), System.Globalization.CultureInfo.InvariantCulture), arg0); }       
  return finalExceptionUsingResource.AddMetadata();
         }
 
@@ -96,7 +96,7 @@ namespace PelneRex.Shared.Exceptions
              var message0 = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.WorkflowInteraction.TicketQueueEmptyTask, arg0);
              var finalExceptionUsingResource = new WorkflowInteractionUserException(message0){ ExceptionCode = "Shared-WorkflowInteraction-8DDE8BE1", ResourceKey = nameof(TicketQueueEmptyTask), ResourceFileName = "WorkflowInteraction", ResourceGroupName = "Shared"};
              if (!PelneRex.Shared.Exceptions.Globalization.UserExceptions.WorkflowInteraction.Culture.IsInvariantUICulture())
-             {     finalExceptionUsingResource.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.WorkflowInteraction.ResourceManager.GetString(nameof(TicketQueueEmptyTask)), arg0); }       
+             {     finalExceptionUsingResource.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.WorkflowInteraction.ResourceManager.GetString(nameof(TicketQueueEmptyTask), System.Globalization.CultureInfo.InvariantCulture), arg0); }       
  return finalExceptionUsingResource.AddMetadata();
         }
 
@@ -106,7 +106,7 @@ namespace PelneRex.Shared.Exceptions
              var message0 = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.WorkflowInteraction.TicketTaskExpiredBefore, arg0);
              var finalExceptionUsingResource = new WorkflowInteractionUserException(message0){ ExceptionCode = "Shared-WorkflowInteraction-41E8CAC3", ResourceKey = nameof(TicketTaskExpiredBefore), ResourceFileName = "WorkflowInteraction", ResourceGroupName = "Shared"};
              if (!PelneRex.Shared.Exceptions.Globalization.UserExceptions.WorkflowInteraction.Culture.IsInvariantUICulture())
-             {     finalExceptionUsingResource.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.WorkflowInteraction.ResourceManager.GetString(nameof(TicketTaskExpiredBefore)), arg0); }       
+             {     finalExceptionUsingResource.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.WorkflowInteraction.ResourceManager.GetString(nameof(TicketTaskExpiredBefore), System.Globalization.CultureInfo.InvariantCulture), arg0); }       
  return finalExceptionUsingResource.AddMetadata();
         }
 
@@ -116,7 +116,7 @@ namespace PelneRex.Shared.Exceptions
              var message0 = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.WorkflowInteraction.TicketTaskFound, arg0);
              var finalExceptionUsingResource = new WorkflowInteractionUserException(message0){ ExceptionCode = "Shared-WorkflowInteraction-2DDE7F9F", ResourceKey = nameof(TicketTaskFound), ResourceFileName = "WorkflowInteraction", ResourceGroupName = "Shared"};
              if (!PelneRex.Shared.Exceptions.Globalization.UserExceptions.WorkflowInteraction.Culture.IsInvariantUICulture())
-             {     finalExceptionUsingResource.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.WorkflowInteraction.ResourceManager.GetString(nameof(TicketTaskFound)), arg0); }       
+             {     finalExceptionUsingResource.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.WorkflowInteraction.ResourceManager.GetString(nameof(TicketTaskFound), System.Globalization.CultureInfo.InvariantCulture), arg0); }       
  return finalExceptionUsingResource.AddMetadata();
         }
 
@@ -126,7 +126,7 @@ namespace PelneRex.Shared.Exceptions
              var message0 = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.WorkflowInteraction.TicketTaskLongerAvailable, arg0);
              var finalExceptionUsingResource = new WorkflowInteractionUserException(message0){ ExceptionCode = "Shared-WorkflowInteraction-190CF2B1", ResourceKey = nameof(TicketTaskLongerAvailable), ResourceFileName = "WorkflowInteraction", ResourceGroupName = "Shared"};
              if (!PelneRex.Shared.Exceptions.Globalization.UserExceptions.WorkflowInteraction.Culture.IsInvariantUICulture())
-             {     finalExceptionUsingResource.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.WorkflowInteraction.ResourceManager.GetString(nameof(TicketTaskLongerAvailable)), arg0); }       
+             {     finalExceptionUsingResource.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.WorkflowInteraction.ResourceManager.GetString(nameof(TicketTaskLongerAvailable), System.Globalization.CultureInfo.InvariantCulture), arg0); }       
  return finalExceptionUsingResource.AddMetadata();
         }
 
@@ -140,7 +140,7 @@ namespace PelneRex.Shared.Exceptions
              var message0 = PelneRex.Shared.Exceptions.Globalization.UserExceptions.WorkflowInteraction.TriggerCannotFound;
              var finalExceptionUsingResource = new WorkflowInteractionUserException(message0){ ExceptionCode = "Shared-WorkflowInteraction-506481B7", ResourceKey = nameof(TriggerCannotFound), ResourceFileName = "WorkflowInteraction", ResourceGroupName = "Shared"};
              if (!PelneRex.Shared.Exceptions.Globalization.UserExceptions.WorkflowInteraction.Culture.IsInvariantUICulture())
-             {     finalExceptionUsingResource.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.WorkflowInteraction.ResourceManager.GetString(nameof(TriggerCannotFound)); }       
+             {     finalExceptionUsingResource.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.WorkflowInteraction.ResourceManager.GetString(nameof(TriggerCannotFound), System.Globalization.CultureInfo.InvariantCulture); }       
  return finalExceptionUsingResource.AddMetadata();
         }
     }

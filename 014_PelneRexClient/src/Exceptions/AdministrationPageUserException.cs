@@ -622,7 +622,7 @@ namespace PelneRex.Client.Exceptions
                 // The invariant copy is formatted with the same arg0, so both languages name the
                 // same value. If the key is missing, GetString returns null and string.Format
                 // throws ArgumentNullException instead of leaving the copy null.
-                ret.InvariantMessage = string.Format(UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateFileToExportJoins"), arg0);
+                ret.InvariantMessage = string.Format(UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateFileToExportJoins", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }
@@ -2014,7 +2014,7 @@ namespace PelneRex.Client.Exceptions
                 // A missing key makes GetString return null, and string.Format then throws
                 // ArgumentNullException. A missing resource therefore surfaces only in
                 // non-invariant cultures.
-                ret.InvariantMessage = string.Format(UserExceptions.AdministrationPage.ResourceManager.GetString("TestsConnectivitySettingsForExternalAddressesAndThirdPartyServicesForFtpLocation"), arg0);
+                ret.InvariantMessage = string.Format(UserExceptions.AdministrationPage.ResourceManager.GetString("TestsConnectivitySettingsForExternalAddressesAndThirdPartyServicesForFtpLocation", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ret.AddMetadata<AdministrationPageUserException>();
         }

@@ -193,7 +193,7 @@ namespace PelneRex.Client.Exceptions
                 // GetString returns null for this key, string.Format throws an
                 // ArgumentNullException here, whereas the other factories would simply leave
                 // InvariantMessage null.
-                __exception.InvariantMessage = string.Format(UserExceptions.Analysis.ResourceManager.GetString("ExecuteMapQueryFailure"), arg0);
+                __exception.InvariantMessage = string.Format(UserExceptions.Analysis.ResourceManager.GetString("ExecuteMapQueryFailure", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return __exception.AddMetadata<AnalysisUserException>();
         }

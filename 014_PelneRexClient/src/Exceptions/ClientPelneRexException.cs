@@ -233,7 +233,7 @@ namespace PelneRex.Client.Exceptions
                 // ArgumentNullException on a null format. A missing resource entry therefore
                 // surfaces here, while the exception is being built, rather than as an empty
                 // message.
-                e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("ConfigurationParameterCouldNotBeFound"), arg0);
+                e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("ConfigurationParameterCouldNotBeFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata();
         }
@@ -257,7 +257,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("ErrorOccurredWhileFindingFileTypeUIInfo"), arg0);
+                e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("ErrorOccurredWhileFindingFileTypeUIInfo", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata();
         }
@@ -278,7 +278,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("FailedDetermineCurrentUserAccessFileType"), arg0);
+                e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("FailedDetermineCurrentUserAccessFileType", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata();
         }
@@ -911,7 +911,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("FailedToDetermineIfFileTypeCanBeOpenedFromFileSystemDialog"), arg0);
+                e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("FailedToDetermineIfFileTypeCanBeOpenedFromFileSystemDialog", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata();
         }
@@ -931,7 +931,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("FailedToDetermineIfFileTypeCanHaveJobsAssociatedWithIt"), arg0);
+                e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("FailedToDetermineIfFileTypeCanHaveJobsAssociatedWithIt", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata();
         }
@@ -951,7 +951,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("FailedToDetermineIfFileTypeSupportsCreateAndLinkOption"), arg0);
+                e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("FailedToDetermineIfFileTypeSupportsCreateAndLinkOption", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata();
         }
@@ -972,7 +972,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("FailedToDetermineIfPreviousVersionOfFileTypeCanBeOpened"), arg0);
+                e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("FailedToDetermineIfPreviousVersionOfFileTypeCanBeOpened", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata();
         }
@@ -994,7 +994,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("FailedToDetermineIfThe0FileTypeSupportsTheCreatePlaceholderAndLinkOption"), arg0);
+                e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("FailedToDetermineIfThe0FileTypeSupportsTheCreatePlaceholderAndLinkOption", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata();
         }
@@ -1117,7 +1117,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("FailedToFindFileTypeUiInfoForFileType"), arg0);
+                e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("FailedToFindFileTypeUiInfoForFileType", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata();
         }
@@ -1138,7 +1138,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("FailedToFindTheFileTypeInfoForTypeName"), arg0);
+                e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("FailedToFindTheFileTypeInfoForTypeName", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata();
         }
@@ -1209,7 +1209,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("FailedToHandleDashboardContextChangeForItem"), arg0);
+                e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("FailedToHandleDashboardContextChangeForItem", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata();
         }
@@ -1709,7 +1709,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("FailedToRefreshProfileImageForUser"), arg0);
+                e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("FailedToRefreshProfileImageForUser", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata();
         }
@@ -2546,7 +2546,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("ObjectOfTypeNeedsToBeGridviewToSupportColumncollection"), arg0);
+                e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("ObjectOfTypeNeedsToBeGridviewToSupportColumncollection", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata();
         }
@@ -2686,7 +2686,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("UserSettingWasNotFound"), arg0);
+                e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("UserSettingWasNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata();
         }

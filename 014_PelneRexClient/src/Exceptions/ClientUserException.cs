@@ -406,7 +406,7 @@ namespace PelneRex.Client.Exceptions
                 // The invariant copy is formatted with the same arg0, so both texts name the same
                 // item. If GetString returns null because the key is missing, string.Format throws
                 // ArgumentNullException instead of producing the error.
-                exception2.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToCheckIfCurrentIsDirty"), arg0);
+                exception2.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToCheckIfCurrentIsDirty", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception2.AddMetadata<ClientUserException>();
         }
@@ -532,7 +532,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToCreateNew"), arg0);
+                exception2.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToCreateNew", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception2.AddMetadata<ClientUserException>();
         }
@@ -554,7 +554,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToDetermineIfFileTypeSupportsCreateAndLinkOption"), arg0);
+                exception2.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToDetermineIfFileTypeSupportsCreateAndLinkOption", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception2.AddMetadata<ClientUserException>();
         }
@@ -619,7 +619,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToNavigateToThePageRequestedWithException"), arg0);
+                exception2.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToNavigateToThePageRequestedWithException", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception2.AddMetadata<ClientUserException>();
         }
@@ -640,7 +640,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToOpenSpecified"), arg0);
+                exception2.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToOpenSpecified", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception2.AddMetadata<ClientUserException>();
         }
@@ -885,7 +885,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The key must exist in the invariant resources, or the null format string makes
                 // string.Format throw.
-                exception.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("NavigateToFileHasBeenDeleted"), arg0);
+                exception.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("NavigateToFileHasBeenDeleted", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<ClientUserException>();
         }
@@ -1153,7 +1153,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("ServerVersionCouldNotBeDeterminedFrom"), arg0);
+                exception.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("ServerVersionCouldNotBeDeterminedFrom", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<ClientUserException>();
         }

@@ -96,7 +96,7 @@ public class DataflowDesignerPelneRexException : PelneRexException
             ResourceKey = "CurrentBlockIsNotOfSupportedType",
             ResourceFileName = "DataflowDesigner",
             ResourceGroupName = "Client",
-            InvariantMessage = PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("CurrentBlockIsNotOfSupportedType"),
+            InvariantMessage = PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("CurrentBlockIsNotOfSupportedType", System.Globalization.CultureInfo.InvariantCulture),
         }.AddMetadata();
     }
 
@@ -115,7 +115,7 @@ public class DataflowDesignerPelneRexException : PelneRexException
             ResourceKey = "FailedToAcceptDroppedObject",
             ResourceFileName = "DataflowDesigner",
             ResourceGroupName = "Client",
-            InvariantMessage = PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToAcceptDroppedObject"),
+            InvariantMessage = PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToAcceptDroppedObject", System.Globalization.CultureInfo.InvariantCulture),
         }.AddMetadata();
     }
 
@@ -134,7 +134,7 @@ public class DataflowDesignerPelneRexException : PelneRexException
             ResourceKey = "FailedToAddConnectionFromThisProcessBlockToSinkBlock",
             ResourceFileName = "DataflowDesigner",
             ResourceGroupName = "Client",
-            InvariantMessage = PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToAddConnectionFromThisProcessBlockToSinkBlock"),
+            InvariantMessage = PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToAddConnectionFromThisProcessBlockToSinkBlock", System.Globalization.CultureInfo.InvariantCulture),
         }.AddMetadata();
     }
 
@@ -155,7 +155,7 @@ public class DataflowDesignerPelneRexException : PelneRexException
             ResourceKey = "FailedToCheckWhetherSuppressionsPanelCanAcceptDroppedRealtimeDecision",
             ResourceFileName = "DataflowDesigner",
             ResourceGroupName = "Client",
-            InvariantMessage = PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToCheckWhetherSuppressionsPanelCanAcceptDroppedRealtimeDecision"),
+            InvariantMessage = PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToCheckWhetherSuppressionsPanelCanAcceptDroppedRealtimeDecision", System.Globalization.CultureInfo.InvariantCulture),
         }.AddMetadata();
     }
 
@@ -174,7 +174,7 @@ public class DataflowDesignerPelneRexException : PelneRexException
             ResourceKey = "FailedToCheckWhetherSuppressionsPanelCanAcceptDroppedSelectionRule",
             ResourceFileName = "DataflowDesigner",
             ResourceGroupName = "Client",
-            InvariantMessage = PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToCheckWhetherSuppressionsPanelCanAcceptDroppedSelectionRule"),
+            InvariantMessage = PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToCheckWhetherSuppressionsPanelCanAcceptDroppedSelectionRule", System.Globalization.CultureInfo.InvariantCulture),
         }.AddMetadata();
     }
 
@@ -193,7 +193,7 @@ public class DataflowDesignerPelneRexException : PelneRexException
             ResourceKey = "FailedToClearMetadataEditor",
             ResourceFileName = "DataflowDesigner",
             ResourceGroupName = "Client",
-            InvariantMessage = PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToClearMetadataEditor"),
+            InvariantMessage = PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToClearMetadataEditor", System.Globalization.CultureInfo.InvariantCulture),
         }.AddMetadata();
     }
 
@@ -212,7 +212,7 @@ public class DataflowDesignerPelneRexException : PelneRexException
             ResourceKey = "FailedToEditSelectedDataProcessBands",
             ResourceFileName = "DataflowDesigner",
             ResourceGroupName = "Client",
-            InvariantMessage = PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToEditSelectedDataProcessBands"),
+            InvariantMessage = PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToEditSelectedDataProcessBands", System.Globalization.CultureInfo.InvariantCulture),
         }.AddMetadata();
     }
 
@@ -231,7 +231,7 @@ public class DataflowDesignerPelneRexException : PelneRexException
             ResourceKey = "FailedToInitializeAudienceBlockBuilderToConfigureBlockProvided",
             ResourceFileName = "DataflowDesigner",
             ResourceGroupName = "Client",
-            InvariantMessage = PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToInitializeAudienceBlockBuilderToConfigureBlockProvided"),
+            InvariantMessage = PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToInitializeAudienceBlockBuilderToConfigureBlockProvided", System.Globalization.CultureInfo.InvariantCulture),
         }.AddMetadata();
     }
 
@@ -250,7 +250,7 @@ public class DataflowDesignerPelneRexException : PelneRexException
             ResourceKey = "FailedToPopulateListOfAvailableDataProcessProjects",
             ResourceFileName = "DataflowDesigner",
             ResourceGroupName = "Client",
-            InvariantMessage = PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToPopulateListOfAvailableDataProcessProjects"),
+            InvariantMessage = PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToPopulateListOfAvailableDataProcessProjects", System.Globalization.CultureInfo.InvariantCulture),
         }.AddMetadata();
     }
 
@@ -269,7 +269,7 @@ public class DataflowDesignerPelneRexException : PelneRexException
             ResourceKey = "FailedToRemoveConnectionFromThisProcessBlockToSinkBlock",
             ResourceFileName = "DataflowDesigner",
             ResourceGroupName = "Client",
-            InvariantMessage = PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToRemoveConnectionFromThisProcessBlockToSinkBlock"),
+            InvariantMessage = PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToRemoveConnectionFromThisProcessBlockToSinkBlock", System.Globalization.CultureInfo.InvariantCulture),
         }.AddMetadata();
     }
 
@@ -288,7 +288,7 @@ public class DataflowDesignerPelneRexException : PelneRexException
             ResourceKey = "FailedToRemoveProcessBlock",
             ResourceFileName = "DataflowDesigner",
             ResourceGroupName = "Client",
-            InvariantMessage = PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToRemoveProcessBlock"),
+            InvariantMessage = PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToRemoveProcessBlock", System.Globalization.CultureInfo.InvariantCulture),
         }.AddMetadata();
     }
 
@@ -307,7 +307,7 @@ public class DataflowDesignerPelneRexException : PelneRexException
             ResourceKey = "FailedToRunCreationAnimationOnProcessBlockPanel",
             ResourceFileName = "DataflowDesigner",
             ResourceGroupName = "Client",
-            InvariantMessage = PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToRunCreationAnimationOnProcessBlockPanel"),
+            InvariantMessage = PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToRunCreationAnimationOnProcessBlockPanel", System.Globalization.CultureInfo.InvariantCulture),
         }.AddMetadata();
     }
 
@@ -326,7 +326,7 @@ public class DataflowDesignerPelneRexException : PelneRexException
             ResourceKey = "FailedToShowMetadataEditorToConfigurePlaceholderAttributesForDataflowActivityProvided",
             ResourceFileName = "DataflowDesigner",
             ResourceGroupName = "Client",
-            InvariantMessage = PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToShowMetadataEditorToConfigurePlaceholderAttributesForDataflowActivityProvided"),
+            InvariantMessage = PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToShowMetadataEditorToConfigurePlaceholderAttributesForDataflowActivityProvided", System.Globalization.CultureInfo.InvariantCulture),
         }.AddMetadata();
     }
 
@@ -345,7 +345,7 @@ public class DataflowDesignerPelneRexException : PelneRexException
             ResourceKey = "FailedToShowMetadataEditorToConfigurePlaceholderAttributesForTheAudienceProvided",
             ResourceFileName = "DataflowDesigner",
             ResourceGroupName = "Client",
-            InvariantMessage = PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToShowMetadataEditorToConfigurePlaceholderAttributesForTheAudienceProvided"),
+            InvariantMessage = PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToShowMetadataEditorToConfigurePlaceholderAttributesForTheAudienceProvided", System.Globalization.CultureInfo.InvariantCulture),
         }.AddMetadata();
     }
 
@@ -364,7 +364,7 @@ public class DataflowDesignerPelneRexException : PelneRexException
             ResourceKey = "FailedToShowMetadataEditorToConfigureProvidedMetadata",
             ResourceFileName = "DataflowDesigner",
             ResourceGroupName = "Client",
-            InvariantMessage = PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToShowMetadataEditorToConfigureProvidedMetadata"),
+            InvariantMessage = PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToShowMetadataEditorToConfigureProvidedMetadata", System.Globalization.CultureInfo.InvariantCulture),
         }.AddMetadata();
     }
 
@@ -382,7 +382,7 @@ public class DataflowDesignerPelneRexException : PelneRexException
             ResourceKey = "FailedToUpdateHeaderTitle",
             ResourceFileName = "DataflowDesigner",
             ResourceGroupName = "Client",
-            InvariantMessage = PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToUpdateHeaderTitle"),
+            InvariantMessage = PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToUpdateHeaderTitle", System.Globalization.CultureInfo.InvariantCulture),
         }.AddMetadata();
     }
 
@@ -401,7 +401,7 @@ public class DataflowDesignerPelneRexException : PelneRexException
             ResourceKey = "FailedToUpdateInputTabForCurrentBlock",
             ResourceFileName = "DataflowDesigner",
             ResourceGroupName = "Client",
-            InvariantMessage = PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToUpdateInputTabForCurrentBlock"),
+            InvariantMessage = PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToUpdateInputTabForCurrentBlock", System.Globalization.CultureInfo.InvariantCulture),
         }.AddMetadata();
     }
 
@@ -420,7 +420,7 @@ public class DataflowDesignerPelneRexException : PelneRexException
             ResourceKey = "FailedToUpdateMetadataEditList",
             ResourceFileName = "DataflowDesigner",
             ResourceGroupName = "Client",
-            InvariantMessage = PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToUpdateMetadataEditList"),
+            InvariantMessage = PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToUpdateMetadataEditList", System.Globalization.CultureInfo.InvariantCulture),
         }.AddMetadata();
     }
 
@@ -439,7 +439,7 @@ public class DataflowDesignerPelneRexException : PelneRexException
             ResourceKey = "FailedToUpdateOutputsTabForCurrentBlock",
             ResourceFileName = "DataflowDesigner",
             ResourceGroupName = "Client",
-            InvariantMessage = PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToUpdateOutputsTabForCurrentBlock"),
+            InvariantMessage = PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToUpdateOutputsTabForCurrentBlock", System.Globalization.CultureInfo.InvariantCulture),
         }.AddMetadata();
     }
 
@@ -458,7 +458,7 @@ public class DataflowDesignerPelneRexException : PelneRexException
             ResourceKey = "FailedToUpdateOutputTabForCurrentBlock",
             ResourceFileName = "DataflowDesigner",
             ResourceGroupName = "Client",
-            InvariantMessage = PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToUpdateOutputTabForCurrentBlock"),
+            InvariantMessage = PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToUpdateOutputTabForCurrentBlock", System.Globalization.CultureInfo.InvariantCulture),
         }.AddMetadata();
     }
 
@@ -477,7 +477,7 @@ public class DataflowDesignerPelneRexException : PelneRexException
             ResourceKey = "FailedToUpdateSinkLabelAfterConnectionHasBeenAddedToThisDesignerElement",
             ResourceFileName = "DataflowDesigner",
             ResourceGroupName = "Client",
-            InvariantMessage = PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToUpdateSinkLabelAfterConnectionHasBeenAddedToThisDesignerElement"),
+            InvariantMessage = PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToUpdateSinkLabelAfterConnectionHasBeenAddedToThisDesignerElement", System.Globalization.CultureInfo.InvariantCulture),
         }.AddMetadata();
     }
 
@@ -495,7 +495,7 @@ public class DataflowDesignerPelneRexException : PelneRexException
             ResourceKey = "FailedToUpdateSinkLabelForThisProcessBlockPanel",
             ResourceFileName = "DataflowDesigner",
             ResourceGroupName = "Client",
-            InvariantMessage = PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToUpdateSinkLabelForThisProcessBlockPanel"),
+            InvariantMessage = PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToUpdateSinkLabelForThisProcessBlockPanel", System.Globalization.CultureInfo.InvariantCulture),
         }.AddMetadata();
     }
 
@@ -514,7 +514,7 @@ public class DataflowDesignerPelneRexException : PelneRexException
             ResourceKey = "FailedToUpdateTabsOnProcessBlockBuilderForDataProcesBlock",
             ResourceFileName = "DataflowDesigner",
             ResourceGroupName = "Client",
-            InvariantMessage = PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToUpdateTabsOnProcessBlockBuilderForDataProcesBlock"),
+            InvariantMessage = PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToUpdateTabsOnProcessBlockBuilderForDataProcesBlock", System.Globalization.CultureInfo.InvariantCulture),
         }.AddMetadata();
     }
 }

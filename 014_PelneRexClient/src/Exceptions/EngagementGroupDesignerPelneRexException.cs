@@ -74,7 +74,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new EngagementGroupDesignerPelneRexException(Client.Exceptions.Globalization.PelneRexExceptions.EngagementGroupDesigner.FailedToAddNewContactRuleBasedOnItemProvided, exception) { ExceptionCode = @"Client-EngagementGroupDesigner-F83415FD", ResourceKey = @"FailedToAddNewContactRuleBasedOnItemProvided", ResourceFileName = @"EngagementGroupDesigner", ResourceGroupName = @"Client" };
             // An invariant copy is attached only when the resource culture is not invariant.
             // Otherwise the localized message already is the invariant text.
-            if (!Client.Exceptions.Globalization.PelneRexExceptions.EngagementGroupDesigner.Culture.IsInvariantUICulture()) { ex.InvariantMessage = Client.Exceptions.Globalization.PelneRexExceptions.EngagementGroupDesigner.ResourceManager.GetString(@"FailedToAddNewContactRuleBasedOnItemProvided"); }
+            if (!Client.Exceptions.Globalization.PelneRexExceptions.EngagementGroupDesigner.Culture.IsInvariantUICulture()) { ex.InvariantMessage = Client.Exceptions.Globalization.PelneRexExceptions.EngagementGroupDesigner.ResourceManager.GetString(@"FailedToAddNewContactRuleBasedOnItemProvided", System.Globalization.CultureInfo.InvariantCulture); }
             // Metadata is added last so it reflects the final code and key.
             return ex.AddMetadata<EngagementGroupDesignerPelneRexException>();
         }
@@ -86,7 +86,7 @@ namespace PelneRex.Client.Exceptions
         public static EngagementGroupDesignerPelneRexException FailedToInitialiseContactRuleTypeTasks(Exception exception)
         {
             var ex = new EngagementGroupDesignerPelneRexException(Client.Exceptions.Globalization.PelneRexExceptions.EngagementGroupDesigner.FailedToInitialiseContactRuleTypeTasks, exception) { ExceptionCode = @"Client-EngagementGroupDesigner-4988883D", ResourceKey = @"FailedToInitialiseContactRuleTypeTasks", ResourceFileName = @"EngagementGroupDesigner", ResourceGroupName = @"Client" };
-            if (!Client.Exceptions.Globalization.PelneRexExceptions.EngagementGroupDesigner.Culture.IsInvariantUICulture()) { ex.InvariantMessage = Client.Exceptions.Globalization.PelneRexExceptions.EngagementGroupDesigner.ResourceManager.GetString(@"FailedToInitialiseContactRuleTypeTasks"); }
+            if (!Client.Exceptions.Globalization.PelneRexExceptions.EngagementGroupDesigner.Culture.IsInvariantUICulture()) { ex.InvariantMessage = Client.Exceptions.Globalization.PelneRexExceptions.EngagementGroupDesigner.ResourceManager.GetString(@"FailedToInitialiseContactRuleTypeTasks", System.Globalization.CultureInfo.InvariantCulture); }
             return ex.AddMetadata<EngagementGroupDesignerPelneRexException>();
         }
 
@@ -94,7 +94,7 @@ namespace PelneRex.Client.Exceptions
         public static EngagementGroupDesignerPelneRexException FailedToSetupSelectedChannelsConverter(Exception exception)
         {
             var ex = new EngagementGroupDesignerPelneRexException(Client.Exceptions.Globalization.PelneRexExceptions.EngagementGroupDesigner.FailedToSetupSelectedChannelsConverter, exception) { ExceptionCode = @"Client-EngagementGroupDesigner-E85C3496", ResourceKey = @"FailedToSetupSelectedChannelsConverter", ResourceFileName = @"EngagementGroupDesigner", ResourceGroupName = @"Client" };
-            if (!Client.Exceptions.Globalization.PelneRexExceptions.EngagementGroupDesigner.Culture.IsInvariantUICulture()) { ex.InvariantMessage = Client.Exceptions.Globalization.PelneRexExceptions.EngagementGroupDesigner.ResourceManager.GetString(@"FailedToSetupSelectedChannelsConverter"); }
+            if (!Client.Exceptions.Globalization.PelneRexExceptions.EngagementGroupDesigner.Culture.IsInvariantUICulture()) { ex.InvariantMessage = Client.Exceptions.Globalization.PelneRexExceptions.EngagementGroupDesigner.ResourceManager.GetString(@"FailedToSetupSelectedChannelsConverter", System.Globalization.CultureInfo.InvariantCulture); }
             return ex.AddMetadata<EngagementGroupDesignerPelneRexException>();
         }
 
@@ -102,7 +102,7 @@ namespace PelneRex.Client.Exceptions
         public static EngagementGroupDesignerPelneRexException FailedToShowAddNewContactRulePanel(Exception exception)
         {
             var ex = new EngagementGroupDesignerPelneRexException(Client.Exceptions.Globalization.PelneRexExceptions.EngagementGroupDesigner.FailedToShowAddNewContactRulePanel, exception) { ExceptionCode = @"Client-EngagementGroupDesigner-4EA497D4", ResourceKey = @"FailedToShowAddNewContactRulePanel", ResourceFileName = @"EngagementGroupDesigner", ResourceGroupName = @"Client" };
-            if (!Client.Exceptions.Globalization.PelneRexExceptions.EngagementGroupDesigner.Culture.IsInvariantUICulture()) { ex.InvariantMessage = Client.Exceptions.Globalization.PelneRexExceptions.EngagementGroupDesigner.ResourceManager.GetString(@"FailedToShowAddNewContactRulePanel"); }
+            if (!Client.Exceptions.Globalization.PelneRexExceptions.EngagementGroupDesigner.Culture.IsInvariantUICulture()) { ex.InvariantMessage = Client.Exceptions.Globalization.PelneRexExceptions.EngagementGroupDesigner.ResourceManager.GetString(@"FailedToShowAddNewContactRulePanel", System.Globalization.CultureInfo.InvariantCulture); }
             return ex.AddMetadata<EngagementGroupDesignerPelneRexException>();
         }
     }

@@ -721,7 +721,7 @@ namespace PelneRex.Client.Exceptions
                 // straight into string.Format. If the key is missing, GetString returns null, and
                 // string.Format then throws ArgumentNullException instead of leaving
                 // InvariantMessage null.
-                pelneRexException.InvariantMessage = string.Format(PelneRexExceptions.Execution.ResourceManager.GetString("FailedToRetrieveAttributeValues"), arg0);
+                pelneRexException.InvariantMessage = string.Format(PelneRexExceptions.Execution.ResourceManager.GetString("FailedToRetrieveAttributeValues", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
  
             return pelneRexException.AddMetadata();
@@ -739,7 +739,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = string.Format(PelneRexExceptions.Execution.ResourceManager.GetString("FailedToRetrieveBroadcastResults"), arg0);
+                pelneRexException.InvariantMessage = string.Format(PelneRexExceptions.Execution.ResourceManager.GetString("FailedToRetrieveBroadcastResults", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
  
             return pelneRexException.AddMetadata();
@@ -757,7 +757,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = string.Format(PelneRexExceptions.Execution.ResourceManager.GetString("FailedToRetrieveCustomerViewResults"), arg0);
+                pelneRexException.InvariantMessage = string.Format(PelneRexExceptions.Execution.ResourceManager.GetString("FailedToRetrieveCustomerViewResults", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
  
             return pelneRexException.AddMetadata();
@@ -775,7 +775,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = string.Format(PelneRexExceptions.Execution.ResourceManager.GetString("FailedToRetrieveCustomerViewSearchResults"), arg0);
+                pelneRexException.InvariantMessage = string.Format(PelneRexExceptions.Execution.ResourceManager.GetString("FailedToRetrieveCustomerViewSearchResults", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
  
             return pelneRexException.AddMetadata();
@@ -793,7 +793,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = string.Format(PelneRexExceptions.Execution.ResourceManager.GetString("FailedToRetrieveSampleDataTable"), arg0);
+                pelneRexException.InvariantMessage = string.Format(PelneRexExceptions.Execution.ResourceManager.GetString("FailedToRetrieveSampleDataTable", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
  
             return pelneRexException.AddMetadata();
@@ -837,7 +837,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = string.Format(PelneRexExceptions.Execution.ResourceManager.GetString("FailedToValidateSQL"), arg0);
+                pelneRexException.InvariantMessage = string.Format(PelneRexExceptions.Execution.ResourceManager.GetString("FailedToValidateSQL", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
  
             return pelneRexException.AddMetadata();
@@ -859,7 +859,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = string.Format(PelneRexExceptions.Execution.ResourceManager.GetString("NoAnalysisResultsCouldBeFoundForJob"), arg0);
+                pelneRexException.InvariantMessage = string.Format(PelneRexExceptions.Execution.ResourceManager.GetString("NoAnalysisResultsCouldBeFoundForJob", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
  
             return pelneRexException.AddMetadata();
@@ -953,7 +953,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = string.Format(PelneRexExceptions.Execution.ResourceManager.GetString("NoResultsCouldBeFoundForJob"), arg0);
+                pelneRexException.InvariantMessage = string.Format(PelneRexExceptions.Execution.ResourceManager.GetString("NoResultsCouldBeFoundForJob", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
  
             return pelneRexException.AddMetadata();
@@ -1070,7 +1070,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = string.Format(PelneRexExceptions.Execution.ResourceManager.GetString("ResultsRetrievedWereNoteRightTypeExpectedValidateDatabaseObjectsResultsforJobID"), arg0);
+                pelneRexException.InvariantMessage = string.Format(PelneRexExceptions.Execution.ResourceManager.GetString("ResultsRetrievedWereNoteRightTypeExpectedValidateDatabaseObjectsResultsforJobID", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
  
             return pelneRexException.AddMetadata();
@@ -1092,7 +1092,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = string.Format(PelneRexExceptions.Execution.ResourceManager.GetString("ResultsRetrievedWereNotRightType"), arg0);
+                pelneRexException.InvariantMessage = string.Format(PelneRexExceptions.Execution.ResourceManager.GetString("ResultsRetrievedWereNotRightType", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
  
             return pelneRexException.AddMetadata();
@@ -1110,7 +1110,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = string.Format(PelneRexExceptions.Execution.ResourceManager.GetString("ResultsRetrievedWereNotTheRightTypeExpectedConnectivityTestResultsForJobID"), arg0);
+                pelneRexException.InvariantMessage = string.Format(PelneRexExceptions.Execution.ResourceManager.GetString("ResultsRetrievedWereNotTheRightTypeExpectedConnectivityTestResultsForJobID", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
  
             return pelneRexException.AddMetadata();
@@ -1128,7 +1128,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = string.Format(PelneRexExceptions.Execution.ResourceManager.GetString("ResultsRetrievedWereNotTheRightTypeExpectedEmailDeliveryCheckResultsForJobID"), arg0);
+                pelneRexException.InvariantMessage = string.Format(PelneRexExceptions.Execution.ResourceManager.GetString("ResultsRetrievedWereNotTheRightTypeExpectedEmailDeliveryCheckResultsForJobID", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
  
             return pelneRexException.AddMetadata();
@@ -1146,7 +1146,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = string.Format(PelneRexExceptions.Execution.ResourceManager.GetString("ResultsRetrievedWereNotTheRightTypeExpectedTestContentLinksResultsForJobID"), arg0);
+                pelneRexException.InvariantMessage = string.Format(PelneRexExceptions.Execution.ResourceManager.GetString("ResultsRetrievedWereNotTheRightTypeExpectedTestContentLinksResultsForJobID", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
  
             return pelneRexException.AddMetadata();
@@ -1169,7 +1169,7 @@ namespace PelneRex.Client.Exceptions
  
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                pelneRexException.InvariantMessage = string.Format(PelneRexExceptions.Execution.ResourceManager.GetString("ResultsRetrievedWereNotTheRightTypeExpectedValidateDatabaseObjectsResultsForJobID"), arg0);
+                pelneRexException.InvariantMessage = string.Format(PelneRexExceptions.Execution.ResourceManager.GetString("ResultsRetrievedWereNotTheRightTypeExpectedValidateDatabaseObjectsResultsForJobID", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
  
             return pelneRexException.AddMetadata();

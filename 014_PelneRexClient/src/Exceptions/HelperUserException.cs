@@ -103,7 +103,7 @@ namespace PelneRex.Client.Exceptions
                 // literal makes GetString return null. The null-forgiving operator only silences
                 // the compiler. At run time string.Format then throws ArgumentNullException
                 // instead of producing a message.
-                userException.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("AssemblyForPluginCouldNotBeLoaded")!, arg0);
+                userException.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("AssemblyForPluginCouldNotBeLoaded", System.Globalization.CultureInfo.InvariantCulture)!, arg0);
             }
             // AddMetadata runs last, after code, key and both messages are assigned, so anything
             // it records sees the final values.
@@ -127,7 +127,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // Without string.Format, a missing key leaves InvariantMessage null instead of
                 // throwing, unlike the formatted factories.
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("AttachmentNotFound")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("AttachmentNotFound", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -143,7 +143,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("ChosenFileCannotBeLoadedAsItIsOpenInAnotherApplication")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("ChosenFileCannotBeLoadedAsItIsOpenInAnotherApplication", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -162,7 +162,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("ClientInstallerExecutableWasNotFoundEvenThoughThereAreUpdateSAvailable")!, arg0);
+                userException.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("ClientInstallerExecutableWasNotFoundEvenThoughThereAreUpdateSAvailable", System.Globalization.CultureInfo.InvariantCulture)!, arg0);
             }
             return userException.AddMetadata();
         }
@@ -178,7 +178,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("CouldNotOpenThisFileAttachment")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("CouldNotOpenThisFileAttachment", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -198,7 +198,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("CouldNotOverwriteExistingFile")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("CouldNotOverwriteExistingFile", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -218,7 +218,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("ErrorWhileValidatingLocalExcelInstallation")!, arg0);
+                userException.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("ErrorWhileValidatingLocalExcelInstallation", System.Globalization.CultureInfo.InvariantCulture)!, arg0);
             }
             return userException.AddMetadata();
         }
@@ -234,7 +234,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("ExcelFileNotFound")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("ExcelFileNotFound", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -250,7 +250,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToApplySortingToSourceObjectProvided")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToApplySortingToSourceObjectProvided", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -266,7 +266,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToBindDatatableToResultsGridview")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToBindDatatableToResultsGridview", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -282,7 +282,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToBuildProcessBlockCollection")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToBuildProcessBlockCollection", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -298,7 +298,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToBuildSearchStringUsingParameters")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToBuildSearchStringUsingParameters", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -314,7 +314,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToCheckForAvailablePlugInUpdates")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToCheckForAvailablePlugInUpdates", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -330,7 +330,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToClearSelectionFromTree")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToClearSelectionFromTree", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -346,7 +346,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToConvertBitmapSourceProvidedToImage")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToConvertBitmapSourceProvidedToImage", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -362,7 +362,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToCopyDataViewerResultsToClipboard")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToCopyDataViewerResultsToClipboard", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -378,7 +378,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToCreateThumbnailFromImageProvided")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToCreateThumbnailFromImageProvided", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -394,7 +394,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToDownloadPlugInUpdates")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToDownloadPlugInUpdates", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -410,7 +410,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToExportAuditLogItems")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToExportAuditLogItems", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -426,7 +426,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToExportDataflowstatussummaryItems")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToExportDataflowstatussummaryItems", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -442,7 +442,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToExportHealthMonitorDetails")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToExportHealthMonitorDetails", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -458,7 +458,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToExportLogitemItems")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToExportLogitemItems", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -474,7 +474,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToExportSqlTraceLogItems")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToExportSqlTraceLogItems", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -490,7 +490,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToExportTheExecutionServiceSearchResultsItems")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToExportTheExecutionServiceSearchResultsItems", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -506,7 +506,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToExportWorkflowinfoItems")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToExportWorkflowinfoItems", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -522,7 +522,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToFindTreeviewItemForSpecifiedItem")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToFindTreeviewItemForSpecifiedItem", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -538,7 +538,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToGetDetailsForFolderviewmodelProvided")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToGetDetailsForFolderviewmodelProvided", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -554,7 +554,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToGetFieldFromListOfFieldsProvided")!, arg0);
+                userException.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToGetFieldFromListOfFieldsProvided", System.Globalization.CultureInfo.InvariantCulture)!, arg0);
             }
             return userException.AddMetadata();
         }
@@ -570,7 +570,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToGetImageFromMemoryStreamProvided")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToGetImageFromMemoryStreamProvided", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -586,7 +586,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToGetListOfStringValuesAsLines")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToGetListOfStringValuesAsLines", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -602,7 +602,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToGetValueFromTargetUsingPropertyName")!, arg0);
+                userException.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToGetValueFromTargetUsingPropertyName", System.Globalization.CultureInfo.InvariantCulture)!, arg0);
             }
             return userException.AddMetadata();
         }
@@ -618,7 +618,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToLoadAndAttachFileToDigitalcontentfile")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToLoadAndAttachFileToDigitalcontentfile", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -637,7 +637,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToLoadAttachAndImageToImagecontentfile")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToLoadAttachAndImageToImagecontentfile", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -653,7 +653,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToLoadChosenFile")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToLoadChosenFile", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -669,7 +669,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToLoadComboboxUsingSearchFieldsConstrainedValueList")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToLoadComboboxUsingSearchFieldsConstrainedValueList", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -685,7 +685,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToLoadPagePartFromPluginType")!, arg0);
+                userException.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToLoadPagePartFromPluginType", System.Globalization.CultureInfo.InvariantCulture)!, arg0);
             }
             return userException.AddMetadata();
         }
@@ -701,7 +701,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToLoadSpecifiedFileAsImage")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToLoadSpecifiedFileAsImage", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -717,7 +717,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToLoadSpecifiedPlugin")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToLoadSpecifiedPlugin", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -737,7 +737,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToPerformFtpDownloadFromTo1UsingDefaultLocation")!, arg0, arg1);
+                userException.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToPerformFtpDownloadFromTo1UsingDefaultLocation", System.Globalization.CultureInfo.InvariantCulture)!, arg0, arg1);
             }
             return userException.AddMetadata();
         }
@@ -753,7 +753,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToRecursivelyExportHealthMonitorDetails")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToRecursivelyExportHealthMonitorDetails", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -769,7 +769,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToRetrieveActivityInputMetaForActivityProvided")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToRetrieveActivityInputMetaForActivityProvided", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -785,7 +785,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToRetrieveActivityInputSamplesForActivityProvided")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToRetrieveActivityInputSamplesForActivityProvided", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -801,7 +801,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToRetrieveAssociationsActivitiesAsFlatList")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToRetrieveAssociationsActivitiesAsFlatList", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -817,7 +817,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToRetrieveCollectionOfObjectsFromInteraction")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToRetrieveCollectionOfObjectsFromInteraction", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -833,7 +833,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToRetrieveMemorystreamFromImageProvided")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToRetrieveMemorystreamFromImageProvided", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -849,7 +849,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToRetrieveObjectFromElement")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToRetrieveObjectFromElement", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -865,7 +865,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToReverseContentsOfString")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToReverseContentsOfString", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -881,7 +881,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToSelectFirstItemWithinSourceObjectProvided")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToSelectFirstItemWithinSourceObjectProvided", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -897,7 +897,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToSelectFirstVisibleTabInTabControlProvided")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToSelectFirstVisibleTabInTabControlProvided", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -913,7 +913,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToSelectItemWithinSourceObjectProvided")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToSelectItemWithinSourceObjectProvided", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -929,7 +929,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToSelectLastItemWithinSourceObjectProvided")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToSelectLastItemWithinSourceObjectProvided", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -945,7 +945,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToSelectRowWhereSourceProvidedIsItem")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToSelectRowWhereSourceProvidedIsItem", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -961,7 +961,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToUpdateDetailsForLoadedAttribute")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToUpdateDetailsForLoadedAttribute", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -977,7 +977,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToUpdateDetailsForSearchResultItemTooltip")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToUpdateDetailsForSearchResultItemTooltip", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -993,7 +993,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToUpdateSearchOptionsFromSearchText")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToUpdateSearchOptionsFromSearchText", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -1009,7 +1009,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FileAlreadyExistsButCouldNotBeOverwrittenToDownloadAndOpenLatestVersion")!, arg0);
+                userException.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FileAlreadyExistsButCouldNotBeOverwrittenToDownloadAndOpenLatestVersion", System.Globalization.CultureInfo.InvariantCulture)!, arg0);
             }
             return userException.AddMetadata();
         }
@@ -1028,7 +1028,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FileIsCurrentlyInUseInAnotherApplication")!, arg0);
+                userException.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FileIsCurrentlyInUseInAnotherApplication", System.Globalization.CultureInfo.InvariantCulture)!, arg0);
             }
             return userException.AddMetadata();
         }
@@ -1044,7 +1044,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FileSuppliedDoesNotHaveExcelFileExtension")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FileSuppliedDoesNotHaveExcelFileExtension", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -1060,7 +1060,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("InstallerDownloadWasNotSuccessful")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("InstallerDownloadWasNotSuccessful", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -1076,7 +1076,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("InstallerNotFoundInInstalledList")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("InstallerNotFoundInInstalledList", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -1096,7 +1096,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("MaximumPermissibleFileSizeExceeded")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("MaximumPermissibleFileSizeExceeded", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -1115,7 +1115,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("NoDefaultFtpLocationHasBeenConfigured")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("NoDefaultFtpLocationHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -1131,7 +1131,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("OneOfPluginObjectsCouldNotBeLoaded")!, arg0);
+                userException.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("OneOfPluginObjectsCouldNotBeLoaded", System.Globalization.CultureInfo.InvariantCulture)!, arg0);
             }
             return userException.AddMetadata();
         }
@@ -1147,7 +1147,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("PluginRequestedDoesNotMatchTypeProvided")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("PluginRequestedDoesNotMatchTypeProvided", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -1163,7 +1163,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("SaveSqlTraceLog")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("SaveSqlTraceLog", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -1183,7 +1183,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("SelectedImageFileIsLargerThanMaximumPermissibleSize")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("SelectedImageFileIsLargerThanMaximumPermissibleSize", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -1203,7 +1203,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("SftpDownloadError")!, arg0);
+                userException.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("SftpDownloadError", System.Globalization.CultureInfo.InvariantCulture)!, arg0);
             }
             return userException.AddMetadata();
         }
@@ -1223,7 +1223,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("UnableToTranslateMessage")!, arg0);
+                userException.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("UnableToTranslateMessage", System.Globalization.CultureInfo.InvariantCulture)!, arg0);
             }
             return userException.AddMetadata();
         }
@@ -1243,7 +1243,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("UnableToTranslateMessageCodeWasNullOrEmpty")!;
+                userException.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("UnableToTranslateMessageCodeWasNullOrEmpty", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return userException.AddMetadata();
         }
@@ -1263,7 +1263,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture))
             {
-                userException.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("WorksheetNotFound")!, arg0);
+                userException.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("WorksheetNotFound", System.Globalization.CultureInfo.InvariantCulture)!, arg0);
             }
             return userException.AddMetadata();
         }

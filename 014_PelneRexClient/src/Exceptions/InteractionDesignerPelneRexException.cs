@@ -361,7 +361,7 @@ namespace PelneRex.Client.Exceptions
             // throws FormatException here, before the exception object exists.
             var result = new InteractionDesignerPelneRexException(string.Format(Globalization.PelneRexExceptions.InteractionDesigner.FailedToGetFolderIdFromConfigurationSetting, arg0), exception) { ExceptionCode = "Client-InteractionDesigner-DD0DE069", ResourceKey = "FailedToGetFolderIdFromConfigurationSetting", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = string.Format(Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToGetFolderIdFromConfigurationSetting"), arg0);
+                result.InvariantMessage = string.Format(Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToGetFolderIdFromConfigurationSetting", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		
@@ -610,7 +610,7 @@ namespace PelneRex.Client.Exceptions
             // If the template has no {0} placeholder, arg0 is silently dropped from the message.
             var result = new InteractionDesignerPelneRexException(string.Format(Globalization.PelneRexExceptions.InteractionDesigner.FailedToSetFolderIdToConfigurationSetting, arg0), exception) { ExceptionCode = "Client-InteractionDesigner-604DD2C", ResourceKey = "FailedToSetFolderIdToConfigurationSetting", ResourceFileName = "InteractionDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.InteractionDesigner.Culture))
-                result.InvariantMessage = string.Format(Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToSetFolderIdToConfigurationSetting"), arg0);
+                result.InvariantMessage = string.Format(Globalization.PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToSetFolderIdToConfigurationSetting", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return result.AddMetadata<InteractionDesignerPelneRexException>();
 		}
 		

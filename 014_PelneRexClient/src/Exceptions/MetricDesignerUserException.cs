@@ -176,7 +176,7 @@ namespace PelneRex.Client.Exceptions
                 // {1}, string.Format throws a FormatException at this point instead of returning
                 // an error. A null template from GetString makes it throw an
                 // ArgumentNullException.
-                ex.InvariantMessage = string.Format(UserExceptions.MetricDesigner.ResourceManager.GetString("FailedToCopyAllValueOverridesFromTo"), arg0, arg1);
+                ex.InvariantMessage = string.Format(UserExceptions.MetricDesigner.ResourceManager.GetString("FailedToCopyAllValueOverridesFromTo", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return ex.AddMetadata();
         }
@@ -235,7 +235,7 @@ namespace PelneRex.Client.Exceptions
                 // This works like the invariant formatting in FailedToCopyAllValueOverridesFromTo.
                 // The template must accept exactly the two arguments passed here, or string.Format
                 // throws.
-                ex.InvariantMessage = string.Format(UserExceptions.MetricDesigner.ResourceManager.GetString("FailedToCopyCurrentViewOverridesFromTo"), arg0, arg1);
+                ex.InvariantMessage = string.Format(UserExceptions.MetricDesigner.ResourceManager.GetString("FailedToCopyCurrentViewOverridesFromTo", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return ex.AddMetadata();
         }

@@ -340,7 +340,7 @@ namespace PelneRex.Client.Exceptions
                 // The same single argument is formatted into the second message so both texts
                 // describe the same failure; if GetString returns null for this key, string.Format
                 // throws an ArgumentNullException instead of leaving InvariantMessage empty.
-                userException.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("FailedToRefreshWorkflowFoundationStatusWithFormat"), arg0);
+                userException.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Operation.ResourceManager.GetString("FailedToRefreshWorkflowFoundationStatusWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return userException.AddMetadata<OperationUserException>();
         }

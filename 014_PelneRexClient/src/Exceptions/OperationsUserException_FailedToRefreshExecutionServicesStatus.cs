@@ -29,7 +29,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The same arg0 is formatted into the invariant text, so both copies name the same
                 // value.
-                exception2.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.UserExceptions.Operations.ResourceManager.GetString("FailedToRefreshExecutionServicesStatus"), arg0);
+                exception2.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.UserExceptions.Operations.ResourceManager.GetString("FailedToRefreshExecutionServicesStatus", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception2.AddMetadata<OperationsUserException>();
         }

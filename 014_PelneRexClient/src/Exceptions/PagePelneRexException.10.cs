@@ -407,7 +407,7 @@ public partial class PagePelneRexException : PelneRexException
         _result.ResourceFileName = "Page";
         _result.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
-			_result.InvariantMessage = string.Format(PelneRexExceptions.Page.ResourceManager.GetString("FileValidationFailed"), arg0);
+			_result.InvariantMessage = string.Format(PelneRexExceptions.Page.ResourceManager.GetString("FileValidationFailed", System.Globalization.CultureInfo.InvariantCulture), arg0);
 		// The formatted text is not kept separately from arg0. Anything that needs the raw
 		// argument has to capture it before calling this factory.
 		return _result.AddMetadata<PagePelneRexException>();

@@ -27,7 +27,7 @@ namespace PelneRex.Client.Exceptions
             var exception = new PagePelneRexException(PelneRexExceptions.Page.InteractionLoadedIsNotMarkedAsIsdynamicAndCannotBeLoaded)
             {
                 ExceptionCode = $"Client-Page-11CCA541",
-                InvariantMessage = PelneRexExceptions.Page.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.Page.ResourceManager.GetString("InteractionLoadedIsNotMarkedAsIsdynamicAndCannotBeLoaded")!,
+                InvariantMessage = PelneRexExceptions.Page.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.Page.ResourceManager.GetString("InteractionLoadedIsNotMarkedAsIsdynamicAndCannotBeLoaded", System.Globalization.CultureInfo.InvariantCulture)!,
                 ResourceKey = nameof(PelneRexExceptions.Page.InteractionLoadedIsNotMarkedAsIsdynamicAndCannotBeLoaded),
                 ResourceFileName = "Page",
                 ResourceGroupName = "Client"
@@ -49,7 +49,7 @@ namespace PelneRex.Client.Exceptions
             var exception = new PagePelneRexException(PelneRexExceptions.Page.InteractionLoaderHasCompletedButNoInteractionWasReturned)
             {
                 ExceptionCode = $"Client-Page-1272982A",
-                InvariantMessage = PelneRexExceptions.Page.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.Page.ResourceManager.GetString("InteractionLoaderHasCompletedButNoInteractionWasReturned")!,
+                InvariantMessage = PelneRexExceptions.Page.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.Page.ResourceManager.GetString("InteractionLoaderHasCompletedButNoInteractionWasReturned", System.Globalization.CultureInfo.InvariantCulture)!,
                 ResourceKey = nameof(PelneRexExceptions.Page.InteractionLoaderHasCompletedButNoInteractionWasReturned),
                 ResourceFileName = "Page",
                 ResourceGroupName = "Client"
@@ -66,7 +66,7 @@ namespace PelneRex.Client.Exceptions
             var exception = new PagePelneRexException(PelneRexExceptions.Page.LinkedNodeProvidedDoesNotExistAndCantBeRemoved)
             {
                 ExceptionCode = $"Client-Page-5D510843",
-                InvariantMessage = PelneRexExceptions.Page.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.Page.ResourceManager.GetString("LinkedNodeProvidedDoesNotExistAndCantBeRemoved")!,
+                InvariantMessage = PelneRexExceptions.Page.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.Page.ResourceManager.GetString("LinkedNodeProvidedDoesNotExistAndCantBeRemoved", System.Globalization.CultureInfo.InvariantCulture)!,
                 ResourceKey = nameof(PelneRexExceptions.Page.LinkedNodeProvidedDoesNotExistAndCantBeRemoved),
                 ResourceFileName = "Page",
                 ResourceGroupName = "Client"
@@ -88,7 +88,7 @@ namespace PelneRex.Client.Exceptions
             var exception = new PagePelneRexException(string.Format(PelneRexExceptions.Page.ModeIsNotSupportedByAudienceDesignerPage, arg0))
             {
                 ExceptionCode = $"Client-Page-D38F43B7",
-                InvariantMessage = PelneRexExceptions.Page.Culture.IsInvariantUICulture() ? null : string.Format(PelneRexExceptions.Page.ResourceManager.GetString("ModeIsNotSupportedByAudienceDesignerPage")!, arg0),
+                InvariantMessage = PelneRexExceptions.Page.Culture.IsInvariantUICulture() ? null : string.Format(PelneRexExceptions.Page.ResourceManager.GetString("ModeIsNotSupportedByAudienceDesignerPage", System.Globalization.CultureInfo.InvariantCulture)!, arg0),
                 ResourceKey = nameof(PelneRexExceptions.Page.ModeIsNotSupportedByAudienceDesignerPage),
                 ResourceFileName = "Page",
                 ResourceGroupName = "Client"
@@ -107,7 +107,7 @@ namespace PelneRex.Client.Exceptions
             var exception = new PagePelneRexException(PelneRexExceptions.Page.NoContentInsertInformationCouldBeFoundToInsertSocialButton)
             {
                 ExceptionCode = $"Client-Page-E9B36848",
-                InvariantMessage = PelneRexExceptions.Page.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.Page.ResourceManager.GetString("NoContentInsertInformationCouldBeFoundToInsertSocialButton")!,
+                InvariantMessage = PelneRexExceptions.Page.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.Page.ResourceManager.GetString("NoContentInsertInformationCouldBeFoundToInsertSocialButton", System.Globalization.CultureInfo.InvariantCulture)!,
                 ResourceKey = nameof(PelneRexExceptions.Page.NoContentInsertInformationCouldBeFoundToInsertSocialButton),
                 ResourceFileName = "Page",
                 ResourceGroupName = "Client"
@@ -124,7 +124,7 @@ namespace PelneRex.Client.Exceptions
             var exception = new PagePelneRexException(PelneRexExceptions.Page.NoContentWasProvidedToBeAddedToDesigner)
             {
                 ExceptionCode = $"Client-Page-B4DDEB36",
-                InvariantMessage = PelneRexExceptions.Page.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.Page.ResourceManager.GetString("NoContentWasProvidedToBeAddedToDesigner")!,
+                InvariantMessage = PelneRexExceptions.Page.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.Page.ResourceManager.GetString("NoContentWasProvidedToBeAddedToDesigner", System.Globalization.CultureInfo.InvariantCulture)!,
                 ResourceKey = nameof(PelneRexExceptions.Page.NoContentWasProvidedToBeAddedToDesigner),
                 ResourceFileName = "Page",
                 ResourceGroupName = "Client"
@@ -144,7 +144,7 @@ namespace PelneRex.Client.Exceptions
             var exception = new PagePelneRexException(PelneRexExceptions.Page.NoSubcriptionGroupNameWasProvidedWhenChoosingNewSubscriptionGroupToCreate)
             {
                 ExceptionCode = $"Client-Page-1BFDB2C8",
-                InvariantMessage = PelneRexExceptions.Page.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.Page.ResourceManager.GetString("NoSubcriptionGroupNameWasProvidedWhenChoosingNewSubscriptionGroupToCreate")!,
+                InvariantMessage = PelneRexExceptions.Page.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.Page.ResourceManager.GetString("NoSubcriptionGroupNameWasProvidedWhenChoosingNewSubscriptionGroupToCreate", System.Globalization.CultureInfo.InvariantCulture)!,
                 ResourceKey = nameof(PelneRexExceptions.Page.NoSubcriptionGroupNameWasProvidedWhenChoosingNewSubscriptionGroupToCreate),
                 ResourceFileName = "Page",
                 ResourceGroupName = "Client"
@@ -164,7 +164,7 @@ namespace PelneRex.Client.Exceptions
             var exception = new PagePelneRexException(string.Format(PelneRexExceptions.Page.OfferDesignerPluginDidNotCreateValidIoffertemplateInstance, arg0))
             {
                 ExceptionCode = $"Client-Page-907A0518",
-                InvariantMessage = PelneRexExceptions.Page.Culture.IsInvariantUICulture() ? null : string.Format(PelneRexExceptions.Page.ResourceManager.GetString("OfferDesignerPluginDidNotCreateValidIoffertemplateInstance")!, arg0),
+                InvariantMessage = PelneRexExceptions.Page.Culture.IsInvariantUICulture() ? null : string.Format(PelneRexExceptions.Page.ResourceManager.GetString("OfferDesignerPluginDidNotCreateValidIoffertemplateInstance", System.Globalization.CultureInfo.InvariantCulture)!, arg0),
                 ResourceKey = nameof(PelneRexExceptions.Page.OfferDesignerPluginDidNotCreateValidIoffertemplateInstance),
                 ResourceFileName = "Page",
                 ResourceGroupName = "Client"
@@ -183,7 +183,7 @@ namespace PelneRex.Client.Exceptions
             var exception = new PagePelneRexException(PelneRexExceptions.Page.PagesearchcriteriatypeProvidedIsNotSupported)
             {
                 ExceptionCode = $"Client-Page-469C64F2",
-                InvariantMessage = PelneRexExceptions.Page.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.Page.ResourceManager.GetString("PagesearchcriteriatypeProvidedIsNotSupported")!,
+                InvariantMessage = PelneRexExceptions.Page.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.Page.ResourceManager.GetString("PagesearchcriteriatypeProvidedIsNotSupported", System.Globalization.CultureInfo.InvariantCulture)!,
                 ResourceKey = nameof(PelneRexExceptions.Page.PagesearchcriteriatypeProvidedIsNotSupported),
                 ResourceFileName = "Page",
                 ResourceGroupName = "Client"
@@ -200,7 +200,7 @@ namespace PelneRex.Client.Exceptions
             var exception = new PagePelneRexException(PelneRexExceptions.Page.PanelChosenDoesNotCreateCorrectUnderlyingObjectInstance)
             {
                 ExceptionCode = $"Client-Page-9C70161D",
-                InvariantMessage = PelneRexExceptions.Page.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.Page.ResourceManager.GetString("PanelChosenDoesNotCreateCorrectUnderlyingObjectInstance")!,
+                InvariantMessage = PelneRexExceptions.Page.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.Page.ResourceManager.GetString("PanelChosenDoesNotCreateCorrectUnderlyingObjectInstance", System.Globalization.CultureInfo.InvariantCulture)!,
                 ResourceKey = nameof(PelneRexExceptions.Page.PanelChosenDoesNotCreateCorrectUnderlyingObjectInstance),
                 ResourceFileName = "Page",
                 ResourceGroupName = "Client"
@@ -217,7 +217,7 @@ namespace PelneRex.Client.Exceptions
             var exception = new PagePelneRexException(PelneRexExceptions.Page.PanelHasNotBeenSavedThereforeRefreshResultsJobCannotBeCreated)
             {
                 ExceptionCode = $"Client-Page-F6442ADE",
-                InvariantMessage = PelneRexExceptions.Page.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.Page.ResourceManager.GetString("PanelHasNotBeenSavedThereforeRefreshResultsJobCannotBeCreated")!,
+                InvariantMessage = PelneRexExceptions.Page.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.Page.ResourceManager.GetString("PanelHasNotBeenSavedThereforeRefreshResultsJobCannotBeCreated", System.Globalization.CultureInfo.InvariantCulture)!,
                 ResourceKey = nameof(PelneRexExceptions.Page.PanelHasNotBeenSavedThereforeRefreshResultsJobCannotBeCreated),
                 ResourceFileName = "Page",
                 ResourceGroupName = "Client"
@@ -237,7 +237,7 @@ namespace PelneRex.Client.Exceptions
             var result = new PagePelneRexException(PelneRexExceptions.Page.PleaseEnterYourPasswordToChangeYourUserDetails, exception)
             {
                 ExceptionCode = $"Client-Page-ADCDCC13",
-                InvariantMessage = PelneRexExceptions.Page.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.Page.ResourceManager.GetString("PleaseEnterYourPasswordToChangeYourUserDetails")!,
+                InvariantMessage = PelneRexExceptions.Page.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.Page.ResourceManager.GetString("PleaseEnterYourPasswordToChangeYourUserDetails", System.Globalization.CultureInfo.InvariantCulture)!,
                 ResourceKey = nameof(PelneRexExceptions.Page.PleaseEnterYourPasswordToChangeYourUserDetails),
                 ResourceFileName = "Page",
                 ResourceGroupName = "Client"
@@ -258,7 +258,7 @@ namespace PelneRex.Client.Exceptions
             var result = new PagePelneRexException(PelneRexExceptions.Page.PrepareelementfordesignerFailed, exception)
             {
                 ExceptionCode = $"Client-Page-1C1EA1BA",
-                InvariantMessage = PelneRexExceptions.Page.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.Page.ResourceManager.GetString("PrepareelementfordesignerFailed")!,
+                InvariantMessage = PelneRexExceptions.Page.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.Page.ResourceManager.GetString("PrepareelementfordesignerFailed", System.Globalization.CultureInfo.InvariantCulture)!,
                 ResourceKey = nameof(PelneRexExceptions.Page.PrepareelementfordesignerFailed),
                 ResourceFileName = "Page",
                 ResourceGroupName = "Client"
@@ -277,7 +277,7 @@ namespace PelneRex.Client.Exceptions
             var exception = new PagePelneRexException(PelneRexExceptions.Page.SelectionRuleHasNotBeenSavedI)
             {
                 ExceptionCode = $"Client-Page-641D492D",
-                InvariantMessage = PelneRexExceptions.Page.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.Page.ResourceManager.GetString("SelectionRuleHasNotBeenSavedI")!,
+                InvariantMessage = PelneRexExceptions.Page.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.Page.ResourceManager.GetString("SelectionRuleHasNotBeenSavedI", System.Globalization.CultureInfo.InvariantCulture)!,
                 ResourceKey = nameof(PelneRexExceptions.Page.SelectionRuleHasNotBeenSavedI),
                 ResourceFileName = "Page",
                 ResourceGroupName = "Client"
@@ -296,7 +296,7 @@ namespace PelneRex.Client.Exceptions
             var result = new PagePelneRexException(PelneRexExceptions.Page.SpecifiedReportCouldNotBeLoaded, exception)
             {
                 ExceptionCode = $"Client-Page-B2424B54",
-                InvariantMessage = PelneRexExceptions.Page.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.Page.ResourceManager.GetString("SpecifiedReportCouldNotBeLoaded")!,
+                InvariantMessage = PelneRexExceptions.Page.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.Page.ResourceManager.GetString("SpecifiedReportCouldNotBeLoaded", System.Globalization.CultureInfo.InvariantCulture)!,
                 ResourceKey = nameof(PelneRexExceptions.Page.SpecifiedReportCouldNotBeLoaded),
                 ResourceFileName = "Page",
                 ResourceGroupName = "Client"
@@ -313,7 +313,7 @@ namespace PelneRex.Client.Exceptions
             var exception = new PagePelneRexException(PelneRexExceptions.Page.SubscriptionGroupDesignerPluginHasNotBeenImplementedCorrectly)
             {
                 ExceptionCode = $"Client-Page-77ED7756",
-                InvariantMessage = PelneRexExceptions.Page.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.Page.ResourceManager.GetString("SubscriptionGroupDesignerPluginHasNotBeenImplementedCorrectly")!,
+                InvariantMessage = PelneRexExceptions.Page.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.Page.ResourceManager.GetString("SubscriptionGroupDesignerPluginHasNotBeenImplementedCorrectly", System.Globalization.CultureInfo.InvariantCulture)!,
                 ResourceKey = nameof(PelneRexExceptions.Page.SubscriptionGroupDesignerPluginHasNotBeenImplementedCorrectly),
                 ResourceFileName = "Page",
                 ResourceGroupName = "Client"
@@ -330,7 +330,7 @@ namespace PelneRex.Client.Exceptions
             var exception = new PagePelneRexException(PelneRexExceptions.Page.SystemTasksWorkerCompletedResultsProvided)
             {
                 ExceptionCode = $"Client-Page-49197B99",
-                InvariantMessage = PelneRexExceptions.Page.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.Page.ResourceManager.GetString("SystemTasksWorkerCompletedResultsProvided")!,
+                InvariantMessage = PelneRexExceptions.Page.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.Page.ResourceManager.GetString("SystemTasksWorkerCompletedResultsProvided", System.Globalization.CultureInfo.InvariantCulture)!,
                 ResourceKey = nameof(PelneRexExceptions.Page.SystemTasksWorkerCompletedResultsProvided),
                 ResourceFileName = "Page",
                 ResourceGroupName = "Client"
@@ -347,7 +347,7 @@ namespace PelneRex.Client.Exceptions
             var exception = new PagePelneRexException(PelneRexExceptions.Page.TestLoaderCompletedButNoErrorInformationWasProvided)
             {
                 ExceptionCode = $"Client-Page-F9024E2C",
-                InvariantMessage = PelneRexExceptions.Page.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.Page.ResourceManager.GetString("TestLoaderCompletedButNoErrorInformationWasProvided")!,
+                InvariantMessage = PelneRexExceptions.Page.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.Page.ResourceManager.GetString("TestLoaderCompletedButNoErrorInformationWasProvided", System.Globalization.CultureInfo.InvariantCulture)!,
                 ResourceKey = nameof(PelneRexExceptions.Page.TestLoaderCompletedButNoErrorInformationWasProvided),
                 ResourceFileName = "Page",
                 ResourceGroupName = "Client"
@@ -366,7 +366,7 @@ namespace PelneRex.Client.Exceptions
             var result = new PagePelneRexException(string.Format(PelneRexExceptions.Page.ThisModeIsNotSupportedByAudienceDesignerPage, arg0), exception)
             {
                 ExceptionCode = $"Client-Page-47943F59",
-                InvariantMessage = PelneRexExceptions.Page.Culture.IsInvariantUICulture() ? null : string.Format(PelneRexExceptions.Page.ResourceManager.GetString("ThisModeIsNotSupportedByAudienceDesignerPage")!, arg0),
+                InvariantMessage = PelneRexExceptions.Page.Culture.IsInvariantUICulture() ? null : string.Format(PelneRexExceptions.Page.ResourceManager.GetString("ThisModeIsNotSupportedByAudienceDesignerPage", System.Globalization.CultureInfo.InvariantCulture)!, arg0),
                 ResourceKey = nameof(PelneRexExceptions.Page.ThisModeIsNotSupportedByAudienceDesignerPage),
                 ResourceFileName = "Page",
                 ResourceGroupName = "Client"
@@ -386,7 +386,7 @@ namespace PelneRex.Client.Exceptions
             var exception = new PagePelneRexException(string.Format(PelneRexExceptions.Page.ThisModeIsNotSupportedByEngagementGroupDesignerPage, arg0))
             {
                 ExceptionCode = $"Client-Page-E35C8777",
-                InvariantMessage = PelneRexExceptions.Page.Culture.IsInvariantUICulture() ? null : string.Format(PelneRexExceptions.Page.ResourceManager.GetString("ThisModeIsNotSupportedByEngagementGroupDesignerPage")!, arg0),
+                InvariantMessage = PelneRexExceptions.Page.Culture.IsInvariantUICulture() ? null : string.Format(PelneRexExceptions.Page.ResourceManager.GetString("ThisModeIsNotSupportedByEngagementGroupDesignerPage", System.Globalization.CultureInfo.InvariantCulture)!, arg0),
                 ResourceKey = nameof(PelneRexExceptions.Page.ThisModeIsNotSupportedByEngagementGroupDesignerPage),
                 ResourceFileName = "Page",
                 ResourceGroupName = "Client"
@@ -406,7 +406,7 @@ namespace PelneRex.Client.Exceptions
             var exception = new PagePelneRexException(string.Format(PelneRexExceptions.Page.ThisModeIsNotSupportedByInteractionDesignerPage, arg0))
             {
                 ExceptionCode = $"Client-Page-C8337323",
-                InvariantMessage = PelneRexExceptions.Page.Culture.IsInvariantUICulture() ? null : string.Format(PelneRexExceptions.Page.ResourceManager.GetString("ThisModeIsNotSupportedByInteractionDesignerPage")!, arg0),
+                InvariantMessage = PelneRexExceptions.Page.Culture.IsInvariantUICulture() ? null : string.Format(PelneRexExceptions.Page.ResourceManager.GetString("ThisModeIsNotSupportedByInteractionDesignerPage", System.Globalization.CultureInfo.InvariantCulture)!, arg0),
                 ResourceKey = nameof(PelneRexExceptions.Page.ThisModeIsNotSupportedByInteractionDesignerPage),
                 ResourceFileName = "Page",
                 ResourceGroupName = "Client"
@@ -425,7 +425,7 @@ namespace PelneRex.Client.Exceptions
             var exception = new PagePelneRexException(PelneRexExceptions.Page.UploadFileWorkerCompletedButResultWasNotUploadworkerparametersObject)
             {
                 ExceptionCode = $"Client-Page-C18BBB9C",
-                InvariantMessage = PelneRexExceptions.Page.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.Page.ResourceManager.GetString("UploadFileWorkerCompletedButResultWasNotUploadworkerparametersObject")!,
+                InvariantMessage = PelneRexExceptions.Page.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.Page.ResourceManager.GetString("UploadFileWorkerCompletedButResultWasNotUploadworkerparametersObject", System.Globalization.CultureInfo.InvariantCulture)!,
                 ResourceKey = nameof(PelneRexExceptions.Page.UploadFileWorkerCompletedButResultWasNotUploadworkerparametersObject),
                 ResourceFileName = "Page",
                 ResourceGroupName = "Client"
@@ -442,7 +442,7 @@ namespace PelneRex.Client.Exceptions
             var exception = new PagePelneRexException(PelneRexExceptions.Page.WorkspaceWasSavedButNewWorkspaceReturnedWasNotOfRequiredType)
             {
                 ExceptionCode = $"Client-Page-CFF6F938",
-                InvariantMessage = PelneRexExceptions.Page.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.Page.ResourceManager.GetString("WorkspaceWasSavedButNewWorkspaceReturnedWasNotOfRequiredType")!,
+                InvariantMessage = PelneRexExceptions.Page.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.Page.ResourceManager.GetString("WorkspaceWasSavedButNewWorkspaceReturnedWasNotOfRequiredType", System.Globalization.CultureInfo.InvariantCulture)!,
                 ResourceKey = nameof(PelneRexExceptions.Page.WorkspaceWasSavedButNewWorkspaceReturnedWasNotOfRequiredType),
                 ResourceFileName = "Page",
                 ResourceGroupName = "Client"

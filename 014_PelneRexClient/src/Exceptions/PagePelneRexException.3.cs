@@ -43,7 +43,7 @@ namespace PelneRex.Client.Exceptions
                 // This key is a plain string, not a nameof, so the compiler does not check it. It
                 // must match the resource property used above. If it does not, GetString returns
                 // null at run time, and the null-forgiving operator only silences the warning.
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfCurrentEngagementGroupIsDirty")!;
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfCurrentEngagementGroupIsDirty", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             // AddMetadata is called last, after the code, keys and optional invariant message are
             // set, so it works on a fully populated instance. Its return value is what the caller
@@ -79,7 +79,7 @@ namespace PelneRex.Client.Exceptions
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
                 // The key must match FailedToCheckIfCurrentInteractionIsDirty exactly.
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfCurrentInteractionIsDirty")!;
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfCurrentInteractionIsDirty", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata();
         }
@@ -110,7 +110,7 @@ namespace PelneRex.Client.Exceptions
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
                 // The key must match FailedToCheckIfCurrentOfferIsDirty exactly.
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfCurrentOfferIsDirty")!;
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfCurrentOfferIsDirty", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata();
         }
@@ -139,7 +139,7 @@ namespace PelneRex.Client.Exceptions
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
                 // The key must match FailedToCheckIfCurrentReportIsDirty exactly.
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfCurrentReportIsDirty")!;
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfCurrentReportIsDirty", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata();
         }
@@ -168,7 +168,7 @@ namespace PelneRex.Client.Exceptions
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
                 // The key must match FailedToCheckIfCurrentReportIsDirtyBeforeClosingPage exactly.
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfCurrentReportIsDirtyBeforeClosingPage")!;
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfCurrentReportIsDirtyBeforeClosingPage", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata();
         }
@@ -197,7 +197,7 @@ namespace PelneRex.Client.Exceptions
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
                 // The key must match FailedToCheckIfDashboardViewerContainsItemSpecified exactly.
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfDashboardViewerContainsItemSpecified")!;
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfDashboardViewerContainsItemSpecified", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata();
         }
@@ -227,7 +227,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The key must match FailedToCheckIfEngagementGroupIsDirtyBeforePageIsClosed
                 // exactly.
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfEngagementGroupIsDirtyBeforePageIsClosed")!;
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfEngagementGroupIsDirtyBeforePageIsClosed", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata();
         }
@@ -256,7 +256,7 @@ namespace PelneRex.Client.Exceptions
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
                 // The key must match FailedToCheckIfInteractionIsDirtyBeforePageIsClosed exactly.
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfInteractionIsDirtyBeforePageIsClosed")!;
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfInteractionIsDirtyBeforePageIsClosed", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata();
         }
@@ -285,7 +285,7 @@ namespace PelneRex.Client.Exceptions
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
                 // The key must match FailedToCheckIfItemExistsInWorkspace exactly.
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfItemExistsInWorkspace")!;
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfItemExistsInWorkspace", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata();
         }
@@ -310,7 +310,7 @@ namespace PelneRex.Client.Exceptions
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
                 // The key must match FailedToCheckIfItemPanelProvidedWasDirty exactly.
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfItemPanelProvidedWasDirty")!;
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfItemPanelProvidedWasDirty", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata();
         }
@@ -335,7 +335,7 @@ namespace PelneRex.Client.Exceptions
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
                 // The key must match FailedToCheckIfItemProvidedWasDirty exactly.
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfItemProvidedWasDirty")!;
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfItemProvidedWasDirty", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata();
         }
@@ -360,7 +360,7 @@ namespace PelneRex.Client.Exceptions
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
                 // The key must match FailedToCheckIfMetricExistsInWorkspace exactly.
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfMetricExistsInWorkspace")!;
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfMetricExistsInWorkspace", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata();
         }
@@ -385,7 +385,7 @@ namespace PelneRex.Client.Exceptions
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
                 // The key must match FailedToCheckIfMetricProvidedWasDirtyAndNeededSaving exactly.
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfMetricProvidedWasDirtyAndNeededSaving")!;
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfMetricProvidedWasDirtyAndNeededSaving", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata();
         }
@@ -410,7 +410,7 @@ namespace PelneRex.Client.Exceptions
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
                 // The key must match FailedToCheckIfOfferIsDirtyBeforePageIsClosed exactly.
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfOfferIsDirtyBeforePageIsClosed")!;
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfOfferIsDirtyBeforePageIsClosed", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata();
         }
@@ -435,7 +435,7 @@ namespace PelneRex.Client.Exceptions
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
                 // The key must match FailedToCheckIfRealtimeDecisionExistsInWorkspace exactly.
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfRealtimeDecisionExistsInWorkspace")!;
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfRealtimeDecisionExistsInWorkspace", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata();
         }
@@ -461,7 +461,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The key must match
                 // FailedToCheckIfRealtimeDecisionProvidedWasDirtyAndNeededSaving exactly.
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfRealtimeDecisionProvidedWasDirtyAndNeededSaving")!;
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfRealtimeDecisionProvidedWasDirtyAndNeededSaving", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata();
         }
@@ -490,7 +490,7 @@ namespace PelneRex.Client.Exceptions
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
                 // The key must match FailedToCheckIfReportViewerContainsItemSpecified exactly.
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfReportViewerContainsItemSpecified")!;
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfReportViewerContainsItemSpecified", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata();
         }
@@ -516,7 +516,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The key must match FailedToCheckIfTheCellNeedsToBeSavedBeforeItIsOverwritten
                 // exactly.
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfTheCellNeedsToBeSavedBeforeItIsOverwritten")!;
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfTheCellNeedsToBeSavedBeforeItIsOverwritten", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata();
         }
@@ -542,7 +542,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The key must match
                 // FailedToCheckIfTheCurrentRegisteredAlertsNeedSavingBeforeClosingThePage exactly.
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfTheCurrentRegisteredAlertsNeedSavingBeforeClosingThePage")!;
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfTheCurrentRegisteredAlertsNeedSavingBeforeClosingThePage", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata();
         }
@@ -568,7 +568,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The key must match FailedToCheckIfTheCurrentUserCanStillAccessConfiguration
                 // exactly.
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfTheCurrentUserCanStillAccessConfiguration")!;
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfTheCurrentUserCanStillAccessConfiguration", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata();
         }
@@ -594,7 +594,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The key must match
                 // FailedToCheckIfTheDashboardBeingSavedMatchesTheCurrentUserDashboard exactly.
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfTheDashboardBeingSavedMatchesTheCurrentUserDashboard")!;
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfTheDashboardBeingSavedMatchesTheCurrentUserDashboard", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata();
         }
@@ -619,7 +619,7 @@ namespace PelneRex.Client.Exceptions
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
                 // The key must match FailedToCheckPageForAnyDirtyPlans exactly.
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckPageForAnyDirtyPlans")!;
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckPageForAnyDirtyPlans", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata();
         }
@@ -649,7 +649,7 @@ namespace PelneRex.Client.Exceptions
                 // The key must match
                 // FailedToCheckTheColumnForAnyOutstandingPagePartContainersToSaveBeforeRemoval
                 // exactly.
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckTheColumnForAnyOutstandingPagePartContainersToSaveBeforeRemoval")!;
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckTheColumnForAnyOutstandingPagePartContainersToSaveBeforeRemoval", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata();
         }
@@ -676,7 +676,7 @@ namespace PelneRex.Client.Exceptions
                 // The key must match
                 // FailedToCheckTheRowForAnyOutstandingPagePartContainersToSaveBeforeRemoval
                 // exactly.
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckTheRowForAnyOutstandingPagePartContainersToSaveBeforeRemoval")!;
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckTheRowForAnyOutstandingPagePartContainersToSaveBeforeRemoval", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata();
         }
@@ -706,7 +706,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The key must match FailedToCheckWhetherAudienceWasDirtyAndorSaveCurrentAudience
                 // exactly, including the lowercase "or".
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWhetherAudienceWasDirtyAndorSaveCurrentAudience")!;
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWhetherAudienceWasDirtyAndorSaveCurrentAudience", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata();
         }

@@ -30,7 +30,7 @@ namespace PelneRex.Client.Exceptions
                 // The key is nameof of this method, so renaming the method also renames the
                 // resource key looked up here and on the line above. The Page resource file must
                 // hold an entry with the new name, or the lookup comes back without text.
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(FailedToGetListOfFileIdsOnMessageListDesignerPage));
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(FailedToGetListOfFileIdsOnMessageListDesignerPage), System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata runs last, after the code, the resource details and any invariant text
             // are set, so whatever it records sees the finished object. Its return value is what
@@ -53,7 +53,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The lookup uses the method name as its key, so this must stay in step with the
                 // resource entry.
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(FailedToGetListOfFileIdsOnMetricDesignerPage));
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(FailedToGetListOfFileIdsOnMetricDesignerPage), System.Globalization.CultureInfo.InvariantCulture);
             }
             // Return the value from AddMetadata, so that callers get the object after its metadata
             // has been attached.
@@ -74,7 +74,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // If the Page file has no entry under this name, the extra text is empty while the
                 // error is still built.
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(FailedToGetListOfFileIdsOnRuleDesignerPage));
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(FailedToGetListOfFileIdsOnRuleDesignerPage), System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -91,7 +91,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // This reads the same key as the message property, so both texts come from one
                 // resource entry.
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(FailedToHandleAfternavigatetoMethodOnOperationsPage));
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(FailedToHandleAfternavigatetoMethodOnOperationsPage), System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -107,7 +107,7 @@ namespace PelneRex.Client.Exceptions
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
             {
                 // This runs only outside the neutral culture.
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(FailedToHandleArgumentsProvidedToPlanSchedulePageAfterNavigatingToIt));
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(FailedToHandleArgumentsProvidedToPlanSchedulePageAfterNavigatingToIt), System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -124,7 +124,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // Keyed by nameof, so this stays in step when the method is renamed through
                 // refactoring.
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(FailedToHandleChangeOfDataProject));
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(FailedToHandleChangeOfDataProject), System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -143,7 +143,7 @@ namespace PelneRex.Client.Exceptions
                 // This entry and the one for FailedToHandleTheCurrentItemChanging are separate
                 // resource keys with separate codes. Merging their names would make both lookups
                 // read one entry.
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(FailedToHandleCurrentItemChanging));
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(FailedToHandleCurrentItemChanging), System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -159,7 +159,7 @@ namespace PelneRex.Client.Exceptions
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
             {
                 // The lookup uses the same key as the message property.
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(FailedToHandleInitializationParametersPassedToDataProjectDesignerPage));
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(FailedToHandleInitializationParametersPassedToDataProjectDesignerPage), System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -175,7 +175,7 @@ namespace PelneRex.Client.Exceptions
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
             {
                 // This is skipped in the neutral culture, which leaves InvariantMessage unset.
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(FailedToHandleNavigatingToDashboardDesignerPageViaAfterNavigateTo));
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(FailedToHandleNavigatingToDashboardDesignerPageViaAfterNavigateTo), System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -190,7 +190,7 @@ namespace PelneRex.Client.Exceptions
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
             {
                 // The text is read under the method name.
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(FailedToHandlePropertyChangeFromCurrentItem));
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(FailedToHandlePropertyChangeFromCurrentItem), System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -206,7 +206,7 @@ namespace PelneRex.Client.Exceptions
             var result = new PagePelneRexException(PelneRexExceptions.Page.FailedToHandleTheCurrentItemChanging, exception) { ExceptionCode = "Client-Page-37C1D190", ResourceKey = nameof(FailedToHandleTheCurrentItemChanging), ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(FailedToHandleTheCurrentItemChanging));
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(FailedToHandleTheCurrentItemChanging), System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -222,7 +222,7 @@ namespace PelneRex.Client.Exceptions
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
             {
                 // This runs only outside the neutral culture.
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(FailedToHandleWhenTheCurrentWikiPageHasChanged));
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(FailedToHandleWhenTheCurrentWikiPageHasChanged), System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -237,7 +237,7 @@ namespace PelneRex.Client.Exceptions
             var result = new PagePelneRexException(PelneRexExceptions.Page.FailedToInitializeAudienceDesignerPageAfterItHasBeenShown, exception) { ExceptionCode = "Client-Page-C3B972BC", ResourceKey = nameof(FailedToInitializeAudienceDesignerPageAfterItHasBeenShown), ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(FailedToInitializeAudienceDesignerPageAfterItHasBeenShown));
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(FailedToInitializeAudienceDesignerPageAfterItHasBeenShown), System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -251,7 +251,7 @@ namespace PelneRex.Client.Exceptions
             var result = new PagePelneRexException(PelneRexExceptions.Page.FailedToInitializeAudienceDesignerPageBeforeItHasBeenShown, exception) { ExceptionCode = "Client-Page-D825D4AD", ResourceKey = nameof(FailedToInitializeAudienceDesignerPageBeforeItHasBeenShown), ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(FailedToInitializeAudienceDesignerPageBeforeItHasBeenShown));
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(FailedToInitializeAudienceDesignerPageBeforeItHasBeenShown), System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -265,7 +265,7 @@ namespace PelneRex.Client.Exceptions
             var result = new PagePelneRexException(PelneRexExceptions.Page.FailedToInitializeDefinitionTab, exception) { ExceptionCode = "Client-Page-5A3CA318", ResourceKey = nameof(FailedToInitializeDefinitionTab), ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(FailedToInitializeDefinitionTab));
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(FailedToInitializeDefinitionTab), System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -280,7 +280,7 @@ namespace PelneRex.Client.Exceptions
             var result = new PagePelneRexException(PelneRexExceptions.Page.FailedToInitializeDesignerBeforeItHasBeenShown, exception) { ExceptionCode = "Client-Page-B0752AF8", ResourceKey = nameof(FailedToInitializeDesignerBeforeItHasBeenShown), ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(FailedToInitializeDesignerBeforeItHasBeenShown));
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(FailedToInitializeDesignerBeforeItHasBeenShown), System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -294,7 +294,7 @@ namespace PelneRex.Client.Exceptions
             var result = new PagePelneRexException(PelneRexExceptions.Page.FailedToInitializeDesignerToolbox, exception) { ExceptionCode = "Client-Page-72BB30F8", ResourceKey = nameof(FailedToInitializeDesignerToolbox), ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(FailedToInitializeDesignerToolbox));
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(FailedToInitializeDesignerToolbox), System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -308,7 +308,7 @@ namespace PelneRex.Client.Exceptions
             var result = new PagePelneRexException(PelneRexExceptions.Page.FailedToInitializeExecutionTab, exception) { ExceptionCode = "Client-Page-175E2EC1", ResourceKey = nameof(FailedToInitializeExecutionTab), ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(FailedToInitializeExecutionTab));
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(FailedToInitializeExecutionTab), System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -322,7 +322,7 @@ namespace PelneRex.Client.Exceptions
             var result = new PagePelneRexException(PelneRexExceptions.Page.FailedToInitializeHistoryTab, exception) { ExceptionCode = "Client-Page-24EEEE49", ResourceKey = nameof(FailedToInitializeHistoryTab), ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(FailedToInitializeHistoryTab));
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(FailedToInitializeHistoryTab), System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -336,7 +336,7 @@ namespace PelneRex.Client.Exceptions
             var result = new PagePelneRexException(PelneRexExceptions.Page.FailedToInitializeInteractionDesignerPageAfterItHasBeenShown, exception) { ExceptionCode = "Client-Page-178FF61E", ResourceKey = nameof(FailedToInitializeInteractionDesignerPageAfterItHasBeenShown), ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(FailedToInitializeInteractionDesignerPageAfterItHasBeenShown));
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(FailedToInitializeInteractionDesignerPageAfterItHasBeenShown), System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -351,7 +351,7 @@ namespace PelneRex.Client.Exceptions
             var result = new PagePelneRexException(PelneRexExceptions.Page.FailedToInitializeOfferTemplateDesignersForCurrentOffer, exception) { ExceptionCode = "Client-Page-CDD832A4", ResourceKey = nameof(FailedToInitializeOfferTemplateDesignersForCurrentOffer), ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(FailedToInitializeOfferTemplateDesignersForCurrentOffer));
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(FailedToInitializeOfferTemplateDesignersForCurrentOffer), System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -366,7 +366,7 @@ namespace PelneRex.Client.Exceptions
             var result = new PagePelneRexException(PelneRexExceptions.Page.FailedToInitializeOperationalPageAfterItHasBeenShown, exception) { ExceptionCode = "Client-Page-954E6591", ResourceKey = nameof(FailedToInitializeOperationalPageAfterItHasBeenShown), ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(FailedToInitializeOperationalPageAfterItHasBeenShown));
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(FailedToInitializeOperationalPageAfterItHasBeenShown), System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -380,7 +380,7 @@ namespace PelneRex.Client.Exceptions
             var result = new PagePelneRexException(PelneRexExceptions.Page.FailedToInitializeOperationsFormBeforeItHasBeenShown, exception) { ExceptionCode = "Client-Page-5554DACB", ResourceKey = nameof(FailedToInitializeOperationsFormBeforeItHasBeenShown), ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(FailedToInitializeOperationsFormBeforeItHasBeenShown));
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(FailedToInitializeOperationsFormBeforeItHasBeenShown), System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -395,7 +395,7 @@ namespace PelneRex.Client.Exceptions
             var result = new PagePelneRexException(PelneRexExceptions.Page.FailedToInitializePage, exception) { ExceptionCode = "Client-Page-B6445C03", ResourceKey = nameof(FailedToInitializePage), ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(FailedToInitializePage));
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(FailedToInitializePage), System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -409,7 +409,7 @@ namespace PelneRex.Client.Exceptions
             var result = new PagePelneRexException(PelneRexExceptions.Page.FailedToInitializePageAfterItHasBeenShown, exception) { ExceptionCode = "Client-Page-7B0DFA7D", ResourceKey = nameof(FailedToInitializePageAfterItHasBeenShown), ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(FailedToInitializePageAfterItHasBeenShown));
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(FailedToInitializePageAfterItHasBeenShown), System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -423,7 +423,7 @@ namespace PelneRex.Client.Exceptions
             var result = new PagePelneRexException(PelneRexExceptions.Page.FailedToInitializePageBeforeItHasBeenShown, exception) { ExceptionCode = "Client-Page-B254FE7E", ResourceKey = nameof(FailedToInitializePageBeforeItHasBeenShown), ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(FailedToInitializePageBeforeItHasBeenShown));
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(FailedToInitializePageBeforeItHasBeenShown), System.Globalization.CultureInfo.InvariantCulture);
             }
             // As in every factory in this class, return the value from AddMetadata and not the
             // bare instance.

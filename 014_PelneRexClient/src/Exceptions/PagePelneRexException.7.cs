@@ -218,7 +218,7 @@ namespace PelneRex.Client.Exceptions
                 // The invariant text gets the same arg0 as the localized text. Both strings must
                 // keep the same placeholders, or the two messages will disagree or one of the
                 // formats will throw.
-                result.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToLoadOfferDesignerPlugin"), arg0);
+                result.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToLoadOfferDesignerPlugin", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
         }
@@ -264,7 +264,7 @@ namespace PelneRex.Client.Exceptions
                 // This formats the invariant resource string with the same arg0 as the localized
                 // one. Any change to the placeholders in one resource file must be made in every
                 // culture's file, or String.Format throws here for non-invariant cultures only.
-                result.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToLoadTheConfigurationPagePlugin"), arg0);
+                result.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToLoadTheConfigurationPagePlugin", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePelneRexException>(result);
         }

@@ -31,7 +31,7 @@ public partial class PagePelneRexException : PelneRexException
             // The key comes from nameof, so renaming the resource property also renames the lookup
             // key. It must still match a name in the Page resource file, or GetString returns null
             // and InvariantMessage is null.
-            outcome.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(PelneRexExceptions.Page.FailedToShowContactRuleConfigurationWindow));
+            outcome.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(PelneRexExceptions.Page.FailedToShowContactRuleConfigurationWindow), System.Globalization.CultureInfo.InvariantCulture);
         }
         // AddMetadata runs last so it sees the code and resource names set above. The type
         // argument must be this class, or the metadata is recorded under another type.
@@ -56,7 +56,7 @@ public partial class PagePelneRexException : PelneRexException
         // messages are chosen has to be made in all of them.
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            outcome.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(PelneRexExceptions.Page.FailedToShowCreateNewItemDialog));
+            outcome.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(PelneRexExceptions.Page.FailedToShowCreateNewItemDialog), System.Globalization.CultureInfo.InvariantCulture);
         }
         return outcome.AddMetadata<PagePelneRexException>();
     }
@@ -76,7 +76,7 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            outcome.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(PelneRexExceptions.Page.FailedToShowCreateNewReportDialog));
+            outcome.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(PelneRexExceptions.Page.FailedToShowCreateNewReportDialog), System.Globalization.CultureInfo.InvariantCulture);
         }
         return outcome.AddMetadata<PagePelneRexException>();
     }
@@ -96,7 +96,7 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            outcome.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(PelneRexExceptions.Page.FailedToShowSelectionRuleExportPopup));
+            outcome.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(PelneRexExceptions.Page.FailedToShowSelectionRuleExportPopup), System.Globalization.CultureInfo.InvariantCulture);
         }
         return outcome.AddMetadata<PagePelneRexException>();
     }
@@ -117,7 +117,7 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            outcome.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(PelneRexExceptions.Page.FailedToStartBackgroundStatusUpdatesForThisDataProject));
+            outcome.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(PelneRexExceptions.Page.FailedToStartBackgroundStatusUpdatesForThisDataProject), System.Globalization.CultureInfo.InvariantCulture);
         }
         return outcome.AddMetadata<PagePelneRexException>();
     }
@@ -137,7 +137,7 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            outcome.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(PelneRexExceptions.Page.FailedToStartBackgroundStatusUpdatesForThisInstance));
+            outcome.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(PelneRexExceptions.Page.FailedToStartBackgroundStatusUpdatesForThisInstance), System.Globalization.CultureInfo.InvariantCulture);
         }
         return outcome.AddMetadata<PagePelneRexException>();
     }
@@ -157,7 +157,7 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            outcome.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(PelneRexExceptions.Page.FailedToStartBackgroundStatusUpdatesForThisInteraction));
+            outcome.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(PelneRexExceptions.Page.FailedToStartBackgroundStatusUpdatesForThisInteraction), System.Globalization.CultureInfo.InvariantCulture);
         }
         return outcome.AddMetadata<PagePelneRexException>();
     }
@@ -177,7 +177,7 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            outcome.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(PelneRexExceptions.Page.FailedToStartDelayedPreview));
+            outcome.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(PelneRexExceptions.Page.FailedToStartDelayedPreview), System.Globalization.CultureInfo.InvariantCulture);
         }
         return outcome.AddMetadata<PagePelneRexException>();
     }
@@ -197,7 +197,7 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            outcome.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(PelneRexExceptions.Page.FailedToStartDelayedRefresh));
+            outcome.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(PelneRexExceptions.Page.FailedToStartDelayedRefresh), System.Globalization.CultureInfo.InvariantCulture);
         }
         return outcome.AddMetadata<PagePelneRexException>();
     }
@@ -217,7 +217,7 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            outcome.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(PelneRexExceptions.Page.FailedToStartDelayedSeaerch));
+            outcome.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(PelneRexExceptions.Page.FailedToStartDelayedSeaerch), System.Globalization.CultureInfo.InvariantCulture);
         }
         return outcome.AddMetadata<PagePelneRexException>();
     }
@@ -237,7 +237,7 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            outcome.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(PelneRexExceptions.Page.FailedToStartLoadingCompanyInformation));
+            outcome.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(PelneRexExceptions.Page.FailedToStartLoadingCompanyInformation), System.Globalization.CultureInfo.InvariantCulture);
         }
         return outcome.AddMetadata<PagePelneRexException>();
     }
@@ -263,7 +263,7 @@ public partial class PagePelneRexException : PelneRexException
             // string.Format throws ArgumentNullException while the error is still being built, and
             // the caller loses the original exception. The same arg0 is passed so both messages
             // name the same static id.
-            outcome.InvariantMessage = string.Format(PelneRexExceptions.Page.ResourceManager.GetString(nameof(PelneRexExceptions.Page.FailedToStartLoadingInnerPlanForViewModelWithStaticId)), arg0);
+            outcome.InvariantMessage = string.Format(PelneRexExceptions.Page.ResourceManager.GetString(nameof(PelneRexExceptions.Page.FailedToStartLoadingInnerPlanForViewModelWithStaticId), System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return outcome.AddMetadata<PagePelneRexException>();
     }
@@ -283,7 +283,7 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            outcome.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(PelneRexExceptions.Page.FailedToStartRefreshingAnalysisPanelResultsForPageNumberProvided));
+            outcome.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(PelneRexExceptions.Page.FailedToStartRefreshingAnalysisPanelResultsForPageNumberProvided), System.Globalization.CultureInfo.InvariantCulture);
         }
         return outcome.AddMetadata<PagePelneRexException>();
     }
@@ -303,7 +303,7 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            outcome.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(PelneRexExceptions.Page.FailedToStartTheBackgroundInitializationOfTheDashboardViewerPage));
+            outcome.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(PelneRexExceptions.Page.FailedToStartTheBackgroundInitializationOfTheDashboardViewerPage), System.Globalization.CultureInfo.InvariantCulture);
         }
         return outcome.AddMetadata<PagePelneRexException>();
     }
@@ -322,7 +322,7 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            outcome.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(PelneRexExceptions.Page.FailedToStartTheDelayedPreview));
+            outcome.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(PelneRexExceptions.Page.FailedToStartTheDelayedPreview), System.Globalization.CultureInfo.InvariantCulture);
         }
         return outcome.AddMetadata<PagePelneRexException>();
     }
@@ -342,7 +342,7 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            outcome.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(PelneRexExceptions.Page.FailedToStartUpdatingListOfExternalSubscriptionGroupSummaries));
+            outcome.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(PelneRexExceptions.Page.FailedToStartUpdatingListOfExternalSubscriptionGroupSummaries), System.Globalization.CultureInfo.InvariantCulture);
         }
         return outcome.AddMetadata<PagePelneRexException>();
     }
@@ -362,7 +362,7 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            outcome.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(PelneRexExceptions.Page.FailedToStopBackgroundStatusUpdatesForThisDataProject));
+            outcome.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(PelneRexExceptions.Page.FailedToStopBackgroundStatusUpdatesForThisDataProject), System.Globalization.CultureInfo.InvariantCulture);
         }
         return outcome.AddMetadata<PagePelneRexException>();
     }
@@ -382,7 +382,7 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            outcome.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(PelneRexExceptions.Page.FailedToStopBackgroundStatusUpdatesForThisInstance));
+            outcome.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(PelneRexExceptions.Page.FailedToStopBackgroundStatusUpdatesForThisInstance), System.Globalization.CultureInfo.InvariantCulture);
         }
         return outcome.AddMetadata<PagePelneRexException>();
     }
@@ -401,7 +401,7 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            outcome.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(PelneRexExceptions.Page.FailedToStopBackgroundStatusUpdatesForThisInteraction));
+            outcome.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(PelneRexExceptions.Page.FailedToStopBackgroundStatusUpdatesForThisInteraction), System.Globalization.CultureInfo.InvariantCulture);
         }
         return outcome.AddMetadata<PagePelneRexException>();
     }
@@ -421,7 +421,7 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            outcome.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(PelneRexExceptions.Page.FailedToUpdateAnnotationsOnOverviewChart));
+            outcome.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(PelneRexExceptions.Page.FailedToUpdateAnnotationsOnOverviewChart), System.Globalization.CultureInfo.InvariantCulture);
         }
         return outcome.AddMetadata<PagePelneRexException>();
     }
@@ -440,7 +440,7 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            outcome.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(PelneRexExceptions.Page.FailedToUpdateChartPlansUsingCurrentWorkingPlanViews));
+            outcome.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(PelneRexExceptions.Page.FailedToUpdateChartPlansUsingCurrentWorkingPlanViews), System.Globalization.CultureInfo.InvariantCulture);
         }
         return outcome.AddMetadata<PagePelneRexException>();
     }
@@ -459,7 +459,7 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            outcome.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(PelneRexExceptions.Page.FailedToUpdateCharts));
+            outcome.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(PelneRexExceptions.Page.FailedToUpdateCharts), System.Globalization.CultureInfo.InvariantCulture);
         }
         return outcome.AddMetadata<PagePelneRexException>();
     }
@@ -479,7 +479,7 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            outcome.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(PelneRexExceptions.Page.FailedToUpdateDesignerUsingCurrentAudience));
+            outcome.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(PelneRexExceptions.Page.FailedToUpdateDesignerUsingCurrentAudience), System.Globalization.CultureInfo.InvariantCulture);
         }
         return outcome.AddMetadata<PagePelneRexException>();
     }
@@ -498,7 +498,7 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            outcome.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(PelneRexExceptions.Page.FailedToUpdateDesignerUsingCurrentEngagementGroup));
+            outcome.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(PelneRexExceptions.Page.FailedToUpdateDesignerUsingCurrentEngagementGroup), System.Globalization.CultureInfo.InvariantCulture);
         }
         return outcome.AddMetadata<PagePelneRexException>();
     }
@@ -517,7 +517,7 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            outcome.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(PelneRexExceptions.Page.FailedToUpdateDesignerUsingCurrentInteraction));
+            outcome.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(PelneRexExceptions.Page.FailedToUpdateDesignerUsingCurrentInteraction), System.Globalization.CultureInfo.InvariantCulture);
         }
         return outcome.AddMetadata<PagePelneRexException>();
     }
@@ -537,7 +537,7 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            outcome.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(PelneRexExceptions.Page.FailedToUpdateInteractionAndWorkflowDetailsForSelectedInteractions));
+            outcome.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString(nameof(PelneRexExceptions.Page.FailedToUpdateInteractionAndWorkflowDetailsForSelectedInteractions), System.Globalization.CultureInfo.InvariantCulture);
         }
         return outcome.AddMetadata<PagePelneRexException>();
     }

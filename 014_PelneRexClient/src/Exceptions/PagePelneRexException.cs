@@ -189,7 +189,7 @@ namespace PelneRex.Client.Exceptions
                 // a mismatched key, string.Format throws ArgumentNullException instead of leaving
                 // InvariantMessage null, as the unformatted factories would. arg0 is formatted
                 // again, so both texts show the same argument value.
-                ex.InvariantMessage = string.Format(PelneRexExceptions.Page.ResourceManager.GetString("EmbeddingAudienceWillCauseCircularReference"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.Page.ResourceManager.GetString("EmbeddingAudienceWillCauseCircularReference", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<PagePelneRexException>();
         }

@@ -1538,7 +1538,7 @@ namespace PelneRex.Client.Exceptions {
 				// the same value. If GetString finds no entry for this key, it returns null, and
 				// string.Format then throws ArgumentNullException inside this factory instead of
 				// the factory returning an exception.
-				e.InvariantMessage = string.Format(PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToLoadRootFoldersWithError"), arg0);
+				e.InvariantMessage = string.Format(PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToLoadRootFoldersWithError", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}
@@ -2105,7 +2105,7 @@ namespace PelneRex.Client.Exceptions {
 				// The default-language text takes the same two values in the same positions as the
 				// localized message. A null template from GetString makes string.Format throw
 				// ArgumentNullException here. Values beyond those the template uses are ignored.
-				e.InvariantMessage = string.Format(PelneRexExceptions.AdministrationPage.ResourceManager.GetString("ShortestPathBetweenAnd1TablesCouldBeDetermined"), arg0, arg1);
+				e.InvariantMessage = string.Format(PelneRexExceptions.AdministrationPage.ResourceManager.GetString("ShortestPathBetweenAnd1TablesCouldBeDetermined", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
 			}
 			return e.AddMetadata<AdministrationPagePelneRexException>();
 		}

@@ -1105,7 +1105,7 @@ namespace PelneRex.Client.Exceptions
                 // The invariant copy is formatted from the template returned by GetString, not
                 // from the localized text. The translated templates and the invariant template
                 // must therefore all use the same placeholder index.
-                userException.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("SubFoldersCannotBeCreatedOnFolder"), arg0);
+                userException.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.ResourceManager.GetString("SubFoldersCannotBeCreatedOnFolder", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return userException.AddMetadata<StorageUserException>();
         }

@@ -114,7 +114,7 @@ namespace PelneRex.Client.Validation
                 // The same arg0 is formatted into the second copy, so both texts name the same
                 // file. A translation whose template lacks {0} silently drops the value, with no
                 // exception.
-                issue.InvariantMessage = string.Format(PelneRex.Client.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoFileHasBeenSpecifiedWithFormat"), arg0);
+                issue.InvariantMessage = string.Format(PelneRex.Client.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoFileHasBeenSpecifiedWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -457,7 +457,7 @@ namespace PelneRex.Client.Validation
             {
                 // The same arg0 is formatted into this copy, under the same FormatException and
                 // ArgumentNullException rules as Message.
-                issue.InvariantMessage = string.Format(PelneRex.Client.Validation.Globalization.ValidationIssue.ResourceManager.GetString("RulePlaceholderMustBeProvidedWithAValueWithFormat"), arg0);
+                issue.InvariantMessage = string.Format(PelneRex.Client.Validation.Globalization.ValidationIssue.ResourceManager.GetString("RulePlaceholderMustBeProvidedWithAValueWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }

@@ -106,7 +106,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // string.Format throws if the resource entry has fewer arguments than its
                 // placeholders need, so the resource must keep exactly {0} and {1}.
-                ex.InvariantMessage = string.Format(PelneRexExceptions.AWS.ResourceManager.GetString("ErrorNumberOccurredWhenGettingFullFileDetails"), arg0, arg1);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.AWS.ResourceManager.GetString("ErrorNumberOccurredWhenGettingFullFileDetails", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return ex.AddMetadata<AWSPelneRexException>();
         }
@@ -122,7 +122,7 @@ namespace PelneRex.Plugins.Exceptions
             var ex = new AWSPelneRexException(string.Format(PelneRexExceptions.AWS.ErrorNumberOccurredWhenListingBucketsWithTheMessage, arg0, arg1)) { ExceptionCode = "Plugins-AWS-78AD327F", ResourceKey = "ErrorNumberOccurredWhenListingBucketsWithTheMessage", ResourceFileName = "AWS", ResourceGroupName = "Plugins" };
             if (!PelneRexExceptions.AWS.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.AWS.ResourceManager.GetString("ErrorNumberOccurredWhenListingBucketsWithTheMessage"), arg0, arg1);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.AWS.ResourceManager.GetString("ErrorNumberOccurredWhenListingBucketsWithTheMessage", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return ex.AddMetadata<AWSPelneRexException>();
         }
@@ -138,7 +138,7 @@ namespace PelneRex.Plugins.Exceptions
             var ex = new AWSPelneRexException(string.Format(PelneRexExceptions.AWS.ErrorNumberOccurredWhenListingObjectsWithMessage, arg0, arg1)) { ExceptionCode = "Plugins-AWS-B6EEB4B1", ResourceKey = "ErrorNumberOccurredWhenListingObjectsWithMessage", ResourceFileName = "AWS", ResourceGroupName = "Plugins" };
             if (!PelneRexExceptions.AWS.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.AWS.ResourceManager.GetString("ErrorNumberOccurredWhenListingObjectsWithMessage"), arg0, arg1);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.AWS.ResourceManager.GetString("ErrorNumberOccurredWhenListingObjectsWithMessage", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return ex.AddMetadata<AWSPelneRexException>();
         }
@@ -170,7 +170,7 @@ namespace PelneRex.Plugins.Exceptions
             var ex = new AWSPelneRexException(string.Format(PelneRexExceptions.AWS.FolderPathDoesNotExists, arg0)) { ExceptionCode = "Plugins-AWS-E927BA23", ResourceKey = "FolderPathDoesNotExists", ResourceFileName = "AWS", ResourceGroupName = "Plugins" };
             if (!PelneRexExceptions.AWS.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.AWS.ResourceManager.GetString("FolderPathDoesNotExists"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.AWS.ResourceManager.GetString("FolderPathDoesNotExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<AWSPelneRexException>();
         }

@@ -95,7 +95,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The resource entry must contain no placeholder beyond {0}, or string.Format
                 // throws a FormatException.
-                ex.InvariantMessage = string.Format(PelneRexExceptions.AWSRedshift.ResourceManager.GetString("BucketWithNameDoesNotExists"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.AWSRedshift.ResourceManager.GetString("BucketWithNameDoesNotExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<AWSRedshiftPelneRexException>();
         }
@@ -154,7 +154,7 @@ namespace PelneRex.Plugins.Exceptions
             var ex = new AWSRedshiftPelneRexException(string.Format(PelneRexExceptions.AWSRedshift.ContentProviderWithNameDoesNotExists, arg0)) { ExceptionCode = "Plugins-AWSRedshift-DF0A1EC5", ResourceKey = "ContentProviderWithNameDoesNotExists", ResourceFileName = "AWSRedshift", ResourceGroupName = "Plugins" };
             if (!PelneRexExceptions.AWSRedshift.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.AWSRedshift.ResourceManager.GetString("ContentProviderWithNameDoesNotExists"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.AWSRedshift.ResourceManager.GetString("ContentProviderWithNameDoesNotExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<AWSRedshiftPelneRexException>();
         }

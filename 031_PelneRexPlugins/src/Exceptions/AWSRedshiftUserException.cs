@@ -175,7 +175,7 @@ namespace PelneRex.Plugins.Exceptions
                 // The same arg0 is formatted into the invariant template so both copies name the
                 // same table. string.Format throws if the key is missing and GetString returns
                 // null, so the key must exist in the resources.
-                ex.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AWSRedshift.ResourceManager.GetString("TableRequiresPrimaryKeyToBeConfiguredInOrderToExecuteOrLogic"), arg0);
+                ex.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AWSRedshift.ResourceManager.GetString("TableRequiresPrimaryKeyToBeConfiguredInOrderToExecuteOrLogic", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<AWSRedshiftUserException>();
         }

@@ -103,7 +103,7 @@ public class AcousticPelneRexException : PelneRexException
             // ResourceManager.GetString with no culture argument resolves the template through the
             // current UI culture, not the Culture property, so this string is not guaranteed to
             // differ from the localized one.
-            result.InvariantMessage = string.Format(PelneRexExceptions.Acoustic.ResourceManager.GetString("ErrorCodeAndHTTPRequestReturnsInvalidResponse"), arg0, arg1);
+            result.InvariantMessage = string.Format(PelneRexExceptions.Acoustic.ResourceManager.GetString("ErrorCodeAndHTTPRequestReturnsInvalidResponse", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
         }
         // The object initializer has already replaced the constructor defaults, so metadata is
         // attached with the specific code and key, never with DynamicMessage.
@@ -131,7 +131,7 @@ public class AcousticPelneRexException : PelneRexException
         // ResourceManager, so both messages carry identical detail in their own language.
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Acoustic.Culture))
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.Acoustic.ResourceManager.GetString("ErrorExecutingExportJob"), arg0);
+            result.InvariantMessage = string.Format(PelneRexExceptions.Acoustic.ResourceManager.GetString("ErrorExecutingExportJob", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result.AddMetadata<AcousticPelneRexException>();
     }
@@ -155,7 +155,7 @@ public class AcousticPelneRexException : PelneRexException
         };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Acoustic.Culture))
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.Acoustic.ResourceManager.GetString("ExportJobHasBeenCancelled"), arg0);
+            result.InvariantMessage = string.Format(PelneRexExceptions.Acoustic.ResourceManager.GetString("ExportJobHasBeenCancelled", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result.AddMetadata<AcousticPelneRexException>();
     }
@@ -411,7 +411,7 @@ public class AcousticPelneRexException : PelneRexException
         {
             // Formatting the invariant template can throw FormatException if its placeholders
             // disagree with the single argument supplied.
-            result.InvariantMessage = string.Format(PelneRexExceptions.Acoustic.ResourceManager.GetString("FailedToUnzipFileBecauseTheFileIsNoLongerAvailable"), arg0);
+            result.InvariantMessage = string.Format(PelneRexExceptions.Acoustic.ResourceManager.GetString("FailedToUnzipFileBecauseTheFileIsNoLongerAvailable", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result.AddMetadata<AcousticPelneRexException>();
     }
@@ -435,7 +435,7 @@ public class AcousticPelneRexException : PelneRexException
         };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Acoustic.Culture))
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.Acoustic.ResourceManager.GetString("HTTPRequestReturnsInvalidResponse"), arg0);
+            result.InvariantMessage = string.Format(PelneRexExceptions.Acoustic.ResourceManager.GetString("HTTPRequestReturnsInvalidResponse", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result.AddMetadata<AcousticPelneRexException>();
     }

@@ -91,7 +91,7 @@ namespace PelneRex.Plugins.Exceptions
                 // invariant resources.
                 exceptionInstance.InvariantMessage = string.Format(
                     PelneRexExceptions.ApacheCassandra.ResourceManager.GetString(
-                    "NoPrimaryKeyIsDefinedForTableThisIsRequiredAsDatabaseDoesNotSupportSubQueries"),
+                    "NoPrimaryKeyIsDefinedForTableThisIsRequiredAsDatabaseDoesNotSupportSubQueries", System.Globalization.CultureInfo.InvariantCulture),
                     arg0);
             }
 
@@ -119,7 +119,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!PelneRexExceptions.ApacheCassandra.Culture.IsInvariantUICulture())
             {
                 exceptionInstance.InvariantMessage = PelneRexExceptions.ApacheCassandra.ResourceManager.GetString(
-                    "ResolutionLevelNotFound");
+                    "ResolutionLevelNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exceptionInstance.AddMetadata();
@@ -152,7 +152,7 @@ namespace PelneRex.Plugins.Exceptions
                 // string.Format throw FormatException.
                 exceptionInstance.InvariantMessage = string.Format(
                     PelneRexExceptions.ApacheCassandra.ResourceManager.GetString(
-                    "TheResolutionKeyFieldForTheResolutionLevelIsNull"),
+                    "TheResolutionKeyFieldForTheResolutionLevelIsNull", System.Globalization.CultureInfo.InvariantCulture),
                     arg0);
             }
 

@@ -71,7 +71,7 @@ public class AzureDatabaseMySQLPelneRexException : PelneRexException
             // GetString with no culture argument reads the neutral resource. The null-forgiving
             // operator assumes the key exists, so renaming a resource entry without updating this
             // string yields a null here.
-            ex.InvariantMessage = PelneRexExceptions.AzureDatabaseMySQL.ResourceManager.GetString("AggregateAttributeTableRequiresPrimaryKeyToBeConfigured")!;
+            ex.InvariantMessage = PelneRexExceptions.AzureDatabaseMySQL.ResourceManager.GetString("AggregateAttributeTableRequiresPrimaryKeyToBeConfigured", System.Globalization.CultureInfo.InvariantCulture)!;
         }
         return (AzureDatabaseMySQLPelneRexException)ex.AddMetadata();
     }
@@ -95,7 +95,7 @@ public class AzureDatabaseMySQLPelneRexException : PelneRexException
         };
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AzureDatabaseMySQL.Culture))
         {
-            ex.InvariantMessage = PelneRexExceptions.AzureDatabaseMySQL.ResourceManager.GetString("NoAttributeKeyValueIsSpecified")!;
+            ex.InvariantMessage = PelneRexExceptions.AzureDatabaseMySQL.ResourceManager.GetString("NoAttributeKeyValueIsSpecified", System.Globalization.CultureInfo.InvariantCulture)!;
         }
         return (AzureDatabaseMySQLPelneRexException)ex.AddMetadata();
     }
@@ -118,7 +118,7 @@ public class AzureDatabaseMySQLPelneRexException : PelneRexException
         };
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AzureDatabaseMySQL.Culture))
         {
-            ex.InvariantMessage = PelneRexExceptions.AzureDatabaseMySQL.ResourceManager.GetString("NoMapColumnIsSpecified")!;
+            ex.InvariantMessage = PelneRexExceptions.AzureDatabaseMySQL.ResourceManager.GetString("NoMapColumnIsSpecified", System.Globalization.CultureInfo.InvariantCulture)!;
         }
         return (AzureDatabaseMySQLPelneRexException)ex.AddMetadata();
     }
@@ -146,7 +146,7 @@ public class AzureDatabaseMySQLPelneRexException : PelneRexException
         {
             // The same argument is formatted into the invariant template, so log text and user
             // text name the same table.
-            ex.InvariantMessage = string.Format(PelneRexExceptions.AzureDatabaseMySQL.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTable")!, arg0);
+            ex.InvariantMessage = string.Format(PelneRexExceptions.AzureDatabaseMySQL.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTable", System.Globalization.CultureInfo.InvariantCulture)!, arg0);
         }
         return (AzureDatabaseMySQLPelneRexException)ex.AddMetadata();
     }

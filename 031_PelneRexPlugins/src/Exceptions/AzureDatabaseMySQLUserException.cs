@@ -144,7 +144,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The same arg0 is formatted into the invariant template. A missing key would make
                 // string.Format throw, because GetString would return null.
-                ex.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AzureDatabaseMySQL.ResourceManager.GetString("TableRequiresPrimaryKeyToBeConfiguredToHandleThisTypeOfCorrelatedQuery"), arg0);
+                ex.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AzureDatabaseMySQL.ResourceManager.GetString("TableRequiresPrimaryKeyToBeConfiguredToHandleThisTypeOfCorrelatedQuery", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<AzureDatabaseMySQLUserException>();
         }

@@ -62,7 +62,7 @@ public class AzureEventHubsPelneRexException : PelneRexException
         // include the inner exception's message.
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AzureEventHubs.Culture))
         {
-            ex.InvariantMessage = PelneRexExceptions.AzureEventHubs.ResourceManager.GetString("FailedToCreateANewAzureEventHubsConnectorObject")!;
+            ex.InvariantMessage = PelneRexExceptions.AzureEventHubs.ResourceManager.GetString("FailedToCreateANewAzureEventHubsConnectorObject", System.Globalization.CultureInfo.InvariantCulture)!;
         }
         return (AzureEventHubsPelneRexException)ex.AddMetadata();
     }

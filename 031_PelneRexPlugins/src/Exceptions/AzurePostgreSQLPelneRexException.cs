@@ -66,7 +66,7 @@ public class AzurePostgreSQLPelneRexException : PelneRexException
         {
             // The key string must match the resource entry exactly; a mismatch makes GetString
             // return null despite the null-forgiving operator.
-            ex.InvariantMessage = PelneRexExceptions.AzurePostgreSQL.ResourceManager.GetString("AggregateAttributeTableRequiresAPrimaryKeyToBeConfigured")!;
+            ex.InvariantMessage = PelneRexExceptions.AzurePostgreSQL.ResourceManager.GetString("AggregateAttributeTableRequiresAPrimaryKeyToBeConfigured", System.Globalization.CultureInfo.InvariantCulture)!;
         }
         return (AzurePostgreSQLPelneRexException)ex.AddMetadata();
     }
@@ -90,7 +90,7 @@ public class AzurePostgreSQLPelneRexException : PelneRexException
         };
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AzurePostgreSQL.Culture))
         {
-            ex.InvariantMessage = PelneRexExceptions.AzurePostgreSQL.ResourceManager.GetString("NoAttributeKeyValueIsSpecified")!;
+            ex.InvariantMessage = PelneRexExceptions.AzurePostgreSQL.ResourceManager.GetString("NoAttributeKeyValueIsSpecified", System.Globalization.CultureInfo.InvariantCulture)!;
         }
         return (AzurePostgreSQLPelneRexException)ex.AddMetadata();
     }
@@ -115,7 +115,7 @@ public class AzurePostgreSQLPelneRexException : PelneRexException
         };
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AzurePostgreSQL.Culture))
         {
-            ex.InvariantMessage = PelneRexExceptions.AzurePostgreSQL.ResourceManager.GetString("NoMapColumnIsSpecified")!;
+            ex.InvariantMessage = PelneRexExceptions.AzurePostgreSQL.ResourceManager.GetString("NoMapColumnIsSpecified", System.Globalization.CultureInfo.InvariantCulture)!;
         }
         return (AzurePostgreSQLPelneRexException)ex.AddMetadata();
     }
@@ -143,7 +143,7 @@ public class AzurePostgreSQLPelneRexException : PelneRexException
         {
             // The formatting argument is applied to the invariant template too, so both messages
             // name the same table. A null argument formats as an empty string.
-            ex.InvariantMessage = string.Format(PelneRexExceptions.AzurePostgreSQL.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTableThisIsRequiredAsDatabaseDoesNotSupportSubQueries")!, arg0);
+            ex.InvariantMessage = string.Format(PelneRexExceptions.AzurePostgreSQL.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTableThisIsRequiredAsDatabaseDoesNotSupportSubQueries", System.Globalization.CultureInfo.InvariantCulture)!, arg0);
         }
         return (AzurePostgreSQLPelneRexException)ex.AddMetadata();
     }
@@ -169,7 +169,7 @@ public class AzurePostgreSQLPelneRexException : PelneRexException
         // base type sets it.
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AzurePostgreSQL.Culture))
         {
-            ex.InvariantMessage = PelneRexExceptions.AzurePostgreSQL.ResourceManager.GetString("ResolutionLevelNotFound")!;
+            ex.InvariantMessage = PelneRexExceptions.AzurePostgreSQL.ResourceManager.GetString("ResolutionLevelNotFound", System.Globalization.CultureInfo.InvariantCulture)!;
         }
         return (AzurePostgreSQLPelneRexException)ex.AddMetadata();
     }

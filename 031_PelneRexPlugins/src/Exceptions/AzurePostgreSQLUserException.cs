@@ -114,7 +114,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The same arg0 goes into the invariant template. GetString returning null for a
                 // missing key would make string.Format throw.
-                ex.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AzurePostgreSQL.ResourceManager.GetString("AttributeTypeDoesNotSupportGettingValues"), arg0);
+                ex.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AzurePostgreSQL.ResourceManager.GetString("AttributeTypeDoesNotSupportGettingValues", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<AzurePostgreSQLUserException>();
         }

@@ -160,7 +160,7 @@ namespace PelneRex.Plugins.Exceptions
             if(!(PelneRexExceptions.AzurePushDirect.Culture.IsInvariantUICulture())){
                 // The invariant template is formatted with the same argument, so both messages
                 // describe the same value in different languages.
-                r.InvariantMessage = string.Format(PelneRexExceptions.AzurePushDirect.ResourceManager.GetString("SendingCouldNotBeExecutedOutgoingListPathDoesNotExistsSendingWillBeTerminated"), arg0);
+                r.InvariantMessage = string.Format(PelneRexExceptions.AzurePushDirect.ResourceManager.GetString("SendingCouldNotBeExecutedOutgoingListPathDoesNotExistsSendingWillBeTerminated", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return r.AddMetadata();
         }

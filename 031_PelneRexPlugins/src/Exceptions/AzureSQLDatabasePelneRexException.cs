@@ -62,7 +62,7 @@ namespace PelneRex.Plugins.Exceptions
             if(!(PelneRexExceptions.AzureSQLDatabase.Culture.IsInvariantUICulture())){
                 // The same argument formats the invariant template, which keeps the two messages
                 // consistent.
-                r.InvariantMessage = string.Format(PelneRexExceptions.AzureSQLDatabase.ResourceManager.GetString("AddressKeyAttributeIsRequired"), arg0);
+                r.InvariantMessage = string.Format(PelneRexExceptions.AzureSQLDatabase.ResourceManager.GetString("AddressKeyAttributeIsRequired", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return r.AddMetadata();
         }

@@ -141,7 +141,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The same argument is formatted into the invariant text so both messages describe
                 // the same folder.
-                result.InvariantMessage = string.Format(Globalization.PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToCreateFolderInParentFolderProvided"), arg0);
+                result.InvariantMessage = string.Format(Globalization.PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToCreateFolderInParentFolderProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<AzureStoragePelneRexException>();
         }
@@ -158,7 +158,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.AzureStorage.Culture))
             {
-                result.InvariantMessage = string.Format(Globalization.PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToCreateTheAzureContainer"), arg0);
+                result.InvariantMessage = string.Format(Globalization.PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToCreateTheAzureContainer", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<AzureStoragePelneRexException>();
         }
@@ -179,7 +179,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.AzureStorage.Culture))
             {
-                result.InvariantMessage = string.Format(Globalization.PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToDeleteTheAzureContainer"), arg0);
+                result.InvariantMessage = string.Format(Globalization.PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToDeleteTheAzureContainer", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<AzureStoragePelneRexException>();
         }
@@ -199,7 +199,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.AzureStorage.Culture))
             {
-                result.InvariantMessage = string.Format(Globalization.PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToDeleteTheAzureFileFromContainer"), arg0, arg1);
+                result.InvariantMessage = string.Format(Globalization.PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToDeleteTheAzureFileFromContainer", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return result.AddMetadata<AzureStoragePelneRexException>();
         }
@@ -216,7 +216,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.AzureStorage.Culture))
             {
-                result.InvariantMessage = string.Format(Globalization.PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToDownloadTheAzureBlobFileFromContainer"), arg0, arg1);
+                result.InvariantMessage = string.Format(Globalization.PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToDownloadTheAzureBlobFileFromContainer", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return result.AddMetadata<AzureStoragePelneRexException>();
         }
@@ -233,7 +233,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.AzureStorage.Culture))
             {
-                result.InvariantMessage = string.Format(Globalization.PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToGetFileFromAzureUsingTheUriFilenameContainer"), arg0, arg1);
+                result.InvariantMessage = string.Format(Globalization.PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToGetFileFromAzureUsingTheUriFilenameContainer", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return result.AddMetadata<AzureStoragePelneRexException>();
         }
@@ -254,7 +254,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.AzureStorage.Culture))
             {
-                result.InvariantMessage = string.Format(Globalization.PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToGetTheMetadataForTheAzureFileFromContainer"), arg0, arg1);
+                result.InvariantMessage = string.Format(Globalization.PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToGetTheMetadataForTheAzureFileFromContainer", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return result.AddMetadata<AzureStoragePelneRexException>();
         }
@@ -292,7 +292,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.AzureStorage.Culture))
             {
-                result.InvariantMessage = string.Format(Globalization.PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToReturnFolderContentsFromAzureContainer"), arg0);
+                result.InvariantMessage = string.Format(Globalization.PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToReturnFolderContentsFromAzureContainer", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<AzureStoragePelneRexException>();
         }
@@ -309,7 +309,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.AzureStorage.Culture))
             {
-                result.InvariantMessage = string.Format(Globalization.PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToSearchAzureStorageFileItemWithName"), arg0);
+                result.InvariantMessage = string.Format(Globalization.PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToSearchAzureStorageFileItemWithName", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<AzureStoragePelneRexException>();
         }
@@ -331,7 +331,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.AzureStorage.Culture))
             {
-                result.InvariantMessage = string.Format(Globalization.PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToUpdateAzureFileMetaForFilenameInContainer"), arg0, arg1);
+                result.InvariantMessage = string.Format(Globalization.PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToUpdateAzureFileMetaForFilenameInContainer", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return result.AddMetadata<AzureStoragePelneRexException>();
         }
@@ -348,7 +348,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.AzureStorage.Culture))
             {
-                result.InvariantMessage = string.Format(Globalization.PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToUpdateTheMetadataForTheAzureFileInContainer"), arg0, arg1);
+                result.InvariantMessage = string.Format(Globalization.PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToUpdateTheMetadataForTheAzureFileInContainer", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return result.AddMetadata<AzureStoragePelneRexException>();
         }
@@ -370,7 +370,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The invariant text must take the same three arguments in the same order as the
                 // localized text above.
-                result.InvariantMessage = string.Format(Globalization.PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToUploadTheAzureFileToContainerFromFilePath"), arg0, arg1, arg2);
+                result.InvariantMessage = string.Format(Globalization.PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToUploadTheAzureFileToContainerFromFilePath", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1, arg2);
             }
             return result.AddMetadata<AzureStoragePelneRexException>();
         }
@@ -387,7 +387,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.AzureStorage.Culture))
             {
-                result.InvariantMessage = string.Format(Globalization.PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToUploadTheAzureFileToTheContainerAndBlob"), arg0, arg1);
+                result.InvariantMessage = string.Format(Globalization.PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToUploadTheAzureFileToTheContainerAndBlob", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return result.AddMetadata<AzureStoragePelneRexException>();
         }

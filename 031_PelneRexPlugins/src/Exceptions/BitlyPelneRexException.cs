@@ -80,7 +80,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // GetString without a culture argument is used here as the invariant lookup; the
                 // same arg0 is formatted in so both messages carry identical values.
-                exception.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Bitly.ResourceManager.GetString("AutorizationError"), arg0);
+                exception.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Bitly.ResourceManager.GetString("AutorizationError", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<BitlyPelneRexException>();
         }
@@ -102,7 +102,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Bitly.Culture))
             {
-                exception.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Bitly.ResourceManager.GetString("BitlyAPIReturnedTheFollowingErrorFromStatusCodeReason"), arg0, arg1, arg2);
+                exception.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Bitly.ResourceManager.GetString("BitlyAPIReturnedTheFollowingErrorFromStatusCodeReason", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1, arg2);
             }
             return exception.AddMetadata<BitlyPelneRexException>();
         }

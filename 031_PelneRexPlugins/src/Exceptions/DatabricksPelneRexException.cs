@@ -91,7 +91,7 @@ namespace PelneRex.Plugins.Exceptions
             // the same items.
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Databricks.Culture))
             {
-                exception.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Databricks.ResourceManager.GetString("ErrorFoundWithJoinBetweenZeroAndOne"), arg0, arg1);
+                exception.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Databricks.ResourceManager.GetString("ErrorFoundWithJoinBetweenZeroAndOne", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exception.AddMetadata<DatabricksPelneRexException>();
         }
@@ -113,7 +113,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Databricks.Culture))
             {
-                exception.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Databricks.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTableThisIsRequiredAsDatabaseDoesNotSupportSubQueries"), arg0);
+                exception.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Databricks.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTableThisIsRequiredAsDatabaseDoesNotSupportSubQueries", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<DatabricksPelneRexException>();
         }

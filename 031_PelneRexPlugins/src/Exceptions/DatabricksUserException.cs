@@ -85,7 +85,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The same argument is substituted into the invariant template so both messages
                 // name the same value.
-                exception.InvariantMessage = string.Format(UserExceptions.Databricks.ResourceManager.GetString("AttributeTypeDoesNotSupportGettingValues"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.Databricks.ResourceManager.GetString("AttributeTypeDoesNotSupportGettingValues", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -159,7 +159,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // A null resource lookup makes string.Format throw ArgumentNullException, so the
                 // key must exist in the invariant resource.
-                exception.InvariantMessage = string.Format(UserExceptions.Databricks.ResourceManager.GetString("TableRequiresPrimaryKeyToBeConfigured"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.Databricks.ResourceManager.GetString("TableRequiresPrimaryKeyToBeConfigured", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }

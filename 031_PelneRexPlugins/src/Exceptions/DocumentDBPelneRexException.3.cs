@@ -26,7 +26,7 @@ public partial class DocumentDBPelneRexException : PelneRexException
         {
             // The same arg0 goes into the invariant template, keeping both messages about the same
             // table; a null template here makes string.Format throw.
-            ex.InvariantMessage = string.Format(PelneRexExceptions.DocumentDB.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTableThisIsRequiredAsDatabaseDoesNotSupportSubQueries"), arg0);
+            ex.InvariantMessage = string.Format(PelneRexExceptions.DocumentDB.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTableThisIsRequiredAsDatabaseDoesNotSupportSubQueries", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return ex.AddMetadata<DocumentDBPelneRexException>();
     }

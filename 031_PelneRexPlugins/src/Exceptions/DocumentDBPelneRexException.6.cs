@@ -24,7 +24,7 @@ public partial class DocumentDBPelneRexException : PelneRexException
         {
             // The invariant message is formatted with the same arg0; if the key is missing,
             // GetString yields null and string.Format throws.
-            ex.InvariantMessage = string.Format(PelneRexExceptions.DocumentDB.ResourceManager.GetString("TheResolutionKeyFieldForTheResolutionLevelIsNull"), arg0);
+            ex.InvariantMessage = string.Format(PelneRexExceptions.DocumentDB.ResourceManager.GetString("TheResolutionKeyFieldForTheResolutionLevelIsNull", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return ex.AddMetadata<DocumentDBPelneRexException>();
     }

@@ -65,7 +65,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!UserExceptions.DocumentDB.Culture.IsInvariantUICulture())
             {
                 // The invariant copy repeats the formatting so both texts show the same argument.
-                exception.InvariantMessage = string.Format(UserExceptions.DocumentDB.ResourceManager.GetString("AttributeTypeDoesNotSupportGetingValues"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.DocumentDB.ResourceManager.GetString("AttributeTypeDoesNotSupportGetingValues", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }

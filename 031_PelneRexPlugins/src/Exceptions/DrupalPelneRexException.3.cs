@@ -25,7 +25,7 @@ public partial class DrupalPelneRexException : PelneRexException
         {
             // The same arg0 keeps the invariant text in step with the localized one; a missing key
             // makes string.Format throw.
-            ex.InvariantMessage = string.Format(PelneRexExceptions.Drupal.ResourceManager.GetString("InvalidResponseFormatReceivedFromDrupal"), arg0);
+            ex.InvariantMessage = string.Format(PelneRexExceptions.Drupal.ResourceManager.GetString("InvalidResponseFormatReceivedFromDrupal", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return ex.AddMetadata<DrupalPelneRexException>();
     }

@@ -23,7 +23,7 @@ public partial class DrupalPelneRexException : PelneRexException
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Drupal.Culture))
         {
             // Formatting uses the same arg0, so both texts name the same folder.
-            ex.InvariantMessage = string.Format(PelneRexExceptions.Drupal.ResourceManager.GetString("RootFolderWithNameNotFound"), arg0);
+            ex.InvariantMessage = string.Format(PelneRexExceptions.Drupal.ResourceManager.GetString("RootFolderWithNameNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return ex.AddMetadata<DrupalPelneRexException>();
     }

@@ -78,7 +78,7 @@ public class DrupalUserException : UserException
         {
             // The key string passed to GetString must match the property used for Message, or the
             // two texts will describe different errors.
-            e.InvariantMessage = string.Format(ResourceKeys.ResourceManager.GetString("AFileWithTheNameAlreadyExists"), arg0);
+            e.InvariantMessage = string.Format(ResourceKeys.ResourceManager.GetString("AFileWithTheNameAlreadyExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
 
         return e.AddMetadata<DrupalUserException>();
@@ -90,7 +90,7 @@ public class DrupalUserException : UserException
         var e = new DrupalUserException(string.Format(ResourceKeys.CannotFindFolderNameFromTheListOfAvailableDirectory, arg0)) { ExceptionCode = "Plugins-Drupal-31182BB9", ResourceKey = "CannotFindFolderNameFromTheListOfAvailableDirectory", ResourceFileName = "Drupal", ResourceGroupName = "Plugins" };
         if (!ResourceKeys.Culture.IsInvariantUICulture())
         {
-            e.InvariantMessage = string.Format(ResourceKeys.ResourceManager.GetString("CannotFindFolderNameFromTheListOfAvailableDirectory"), arg0);
+            e.InvariantMessage = string.Format(ResourceKeys.ResourceManager.GetString("CannotFindFolderNameFromTheListOfAvailableDirectory", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
 
         return e.AddMetadata<DrupalUserException>();
@@ -102,7 +102,7 @@ public class DrupalUserException : UserException
         var e = new DrupalUserException(string.Format(ResourceKeys.FailedToGetArticleTitleInfo, arg0)) { ExceptionCode = "Plugins-Drupal-2DA53836", ResourceKey = "FailedToGetArticleTitleInfo", ResourceFileName = "Drupal", ResourceGroupName = "Plugins" };
         if (!ResourceKeys.Culture.IsInvariantUICulture())
         {
-            e.InvariantMessage = string.Format(ResourceKeys.ResourceManager.GetString("FailedToGetArticleTitleInfo"), arg0);
+            e.InvariantMessage = string.Format(ResourceKeys.ResourceManager.GetString("FailedToGetArticleTitleInfo", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
 
         return e.AddMetadata<DrupalUserException>();
@@ -128,7 +128,7 @@ public class DrupalUserException : UserException
         var e = new DrupalUserException(string.Format(ResourceKeys.FolderWithNameAlreadyExists, arg0)) { ExceptionCode = "Plugins-Drupal-575B5F15", ResourceKey = "FolderWithNameAlreadyExists", ResourceFileName = "Drupal", ResourceGroupName = "Plugins" };
         if (!ResourceKeys.Culture.IsInvariantUICulture())
         {
-            e.InvariantMessage = string.Format(ResourceKeys.ResourceManager.GetString("FolderWithNameAlreadyExists"), arg0);
+            e.InvariantMessage = string.Format(ResourceKeys.ResourceManager.GetString("FolderWithNameAlreadyExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
 
         return e.AddMetadata<DrupalUserException>();
@@ -140,7 +140,7 @@ public class DrupalUserException : UserException
         var e = new DrupalUserException(string.Format(ResourceKeys.FolderWithNameDoesNotExists, arg0)) { ExceptionCode = "Plugins-Drupal-3466B2C3", ResourceKey = "FolderWithNameDoesNotExists", ResourceFileName = "Drupal", ResourceGroupName = "Plugins" };
         if (!ResourceKeys.Culture.IsInvariantUICulture())
         {
-            e.InvariantMessage = string.Format(ResourceKeys.ResourceManager.GetString("FolderWithNameDoesNotExists"), arg0);
+            e.InvariantMessage = string.Format(ResourceKeys.ResourceManager.GetString("FolderWithNameDoesNotExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
 
         return e.AddMetadata<DrupalUserException>();

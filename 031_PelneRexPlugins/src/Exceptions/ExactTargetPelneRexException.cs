@@ -120,7 +120,7 @@ public class ExactTargetPelneRexException : PelneRexException
             // both texts name the same value; if the resource gains or loses a placeholder,
             // string.Format throws FormatException for a missing index here and in the constructor
             // argument above.
-            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("EmailNameWithPreviousExecutionsCannotBeUsed"), arg0);
+            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("EmailNameWithPreviousExecutionsCannotBeUsed", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result.AddMetadata();
     }
@@ -182,7 +182,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("ErrorImportingData"), arg0, arg1);
+            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("ErrorImportingData", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
         }
         return result.AddMetadata();
     }
@@ -199,7 +199,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("ErrorWasEncounteredDuringNoResultsOrErrorCodeWereReturned"), arg0, arg1);
+            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("ErrorWasEncounteredDuringNoResultsOrErrorCodeWereReturned", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
         }
         return result.AddMetadata();
     }
@@ -216,7 +216,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("ExactTargetCheckingEventType"), arg0, arg1);
+            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("ExactTargetCheckingEventType", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
         }
         return result.AddMetadata();
     }
@@ -237,7 +237,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("ExactTargetErrorWasEncounteredDuringStatusErrorCodeStatusMessageStatusCode"), arg0, arg1, arg2, arg3, arg4);
+            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("ExactTargetErrorWasEncounteredDuringStatusErrorCodeStatusMessageStatusCode", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1, arg2, arg3, arg4);
         }
         return result.AddMetadata();
     }
@@ -257,7 +257,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("ExactTargetErrorWithIDAndStatus"), arg0, arg1, arg2);
+            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("ExactTargetErrorWithIDAndStatus", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1, arg2);
         }
         return result.AddMetadata();
     }
@@ -409,7 +409,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("ImportTimedOut"), arg0, arg1);
+            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("ImportTimedOut", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
         }
         return result.AddMetadata();
     }
@@ -463,7 +463,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("NoEmailSendResultsFound"), arg0);
+            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("NoEmailSendResultsFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result.AddMetadata();
     }
@@ -500,7 +500,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("NoImportResultsFound"), arg0, arg1);
+            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("NoImportResultsFound", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
         }
         return result.AddMetadata();
     }
@@ -554,7 +554,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("NoRecordsWereImportedSuccessfullyToTheDataExtension"), arg0);
+            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("NoRecordsWereImportedSuccessfullyToTheDataExtension", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result.AddMetadata();
     }
@@ -591,7 +591,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("RetrieveErrorFor"), arg0, arg1);
+            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("RetrieveErrorFor", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
         }
         return result.AddMetadata();
     }
@@ -608,7 +608,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("SalesforceMarketingCloudRetrievingSendMetricsFinishedWithAnErrorState"), arg0);
+            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("SalesforceMarketingCloudRetrievingSendMetricsFinishedWithAnErrorState", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result.AddMetadata();
     }
@@ -625,7 +625,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("SendClassificationNotFound"), arg0);
+            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("SendClassificationNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result.AddMetadata();
     }
@@ -642,7 +642,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("SendLogDataExtensionIsNotValid"), arg0);
+            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("SendLogDataExtensionIsNotValid", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result.AddMetadata();
     }
@@ -662,7 +662,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("SendLogDataExtensionTemplateNotFound"), arg0);
+            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("SendLogDataExtensionTemplateNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result.AddMetadata();
     }
@@ -807,7 +807,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("TimeoutHasOccurredWhenPollingRetrieveRequest"), arg0);
+            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("TimeoutHasOccurredWhenPollingRetrieveRequest", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result.AddMetadata();
     }
@@ -827,7 +827,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("UnableToGetResultOfStartingUnsubscriberDataExtractRequestIDAndStatus"), arg0, arg1);
+            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("UnableToGetResultOfStartingUnsubscriberDataExtractRequestIDAndStatus", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
         }
         return result.AddMetadata();
     }
@@ -881,7 +881,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("WaitingHasTimedoutWasNotFound"), arg0);
+            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("WaitingHasTimedoutWasNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result.AddMetadata();
     }

@@ -59,7 +59,7 @@ public class ExactTargetUserException : UserException
         var e = new ExactTargetUserException(string.Format(ResourceKeys.DataExtensionNotFound, arg0)) { ExceptionCode = "Plugins-ExactTarget-2ED99B90", ResourceKey = "DataExtensionNotFound", ResourceFileName = "ExactTarget", ResourceGroupName = "Plugins" };
         if (!ResourceKeys.Culture.IsInvariantUICulture())
         {
-            e.InvariantMessage = string.Format(ResourceKeys.ResourceManager.GetString("DataExtensionNotFound"), arg0);
+            e.InvariantMessage = string.Format(ResourceKeys.ResourceManager.GetString("DataExtensionNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
 
         return e.AddMetadata<ExactTargetUserException>();
@@ -165,7 +165,7 @@ public class ExactTargetUserException : UserException
         var e = new ExactTargetUserException(string.Format(ResourceKeys.ReceivedNotificationOfAnErrorDuringSendFromSalesforceMarketingCloud, arg0)) { ExceptionCode = "Plugins-ExactTarget-6A9BE1B1", ResourceKey = "ReceivedNotificationOfAnErrorDuringSendFromSalesforceMarketingCloud", ResourceFileName = "ExactTarget", ResourceGroupName = "Plugins" };
         if (!ResourceKeys.Culture.IsInvariantUICulture())
         {
-            e.InvariantMessage = string.Format(ResourceKeys.ResourceManager.GetString("ReceivedNotificationOfAnErrorDuringSendFromSalesforceMarketingCloud"), arg0);
+            e.InvariantMessage = string.Format(ResourceKeys.ResourceManager.GetString("ReceivedNotificationOfAnErrorDuringSendFromSalesforceMarketingCloud", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
 
         return e.AddMetadata<ExactTargetUserException>();

@@ -87,7 +87,7 @@ public class FTPUserException : UserException
         // The untranslated copy is produced only for a non-invariant resource culture.
         if (!Globalization.UserExceptions.FTP.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = string.Format(Globalization.UserExceptions.FTP.ResourceManager.GetString("FileWithTheNameAlreadyExists"), arg0);
+            exception.InvariantMessage = string.Format(Globalization.UserExceptions.FTP.ResourceManager.GetString("FileWithTheNameAlreadyExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return exception.AddMetadata();
     }
@@ -114,7 +114,7 @@ public class FTPUserException : UserException
         };
         if (!Globalization.UserExceptions.FTP.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = string.Format(Globalization.UserExceptions.FTP.ResourceManager.GetString("FolderWithTheNameAlreadyExists"), arg0);
+            exception.InvariantMessage = string.Format(Globalization.UserExceptions.FTP.ResourceManager.GetString("FolderWithTheNameAlreadyExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return exception.AddMetadata();
     }

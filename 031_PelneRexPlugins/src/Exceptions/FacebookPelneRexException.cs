@@ -115,7 +115,7 @@ namespace PelneRex.Plugins.Exceptions
                 // instead of by the Culture property used for the message above. The same argument
                 // goes into both texts, so the two messages differ only in their template.
                 formatted.InvariantMessage = string.Format(
-                    Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("CannotFindFacebookAudienceID0")!, arg0);
+                    Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("CannotFindFacebookAudienceID0", System.Globalization.CultureInfo.InvariantCulture)!, arg0);
             }
             // AddMetadata runs last so it sees the code, key, file and group set in the
             // initializer, and InvariantMessage when the culture check filled it in. Moving it
@@ -148,7 +148,7 @@ namespace PelneRex.Plugins.Exceptions
                 // Both arguments must be passed here in the same order as above, or the invariant
                 // text will name the values the other way round.
                 formatted.InvariantMessage = string.Format(
-                    Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("CannotSaveFileToPathMaximumFilePathExceedsCharacters")!, arg0, arg1);
+                    Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("CannotSaveFileToPathMaximumFilePathExceedsCharacters", System.Globalization.CultureInfo.InvariantCulture)!, arg0, arg1);
             }
             return formatted.AddMetadata<FacebookPelneRexException>();
         }
@@ -173,7 +173,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // This error takes no arguments, so the raw resource string is stored without a
                 // call to string.Format. Braces in the resource text stay literal here.
-                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("ChannelMustBeConfiguredWithAWebPublishSite")!;
+                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("ChannelMustBeConfiguredWithAWebPublishSite", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return formatted.AddMetadata<FacebookPelneRexException>();
         }
@@ -195,7 +195,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("ChannelMustBeConfiguredWithAWebPublishSite2")!;
+                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("ChannelMustBeConfiguredWithAWebPublishSite2", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return formatted.AddMetadata<FacebookPelneRexException>();
         }
@@ -219,7 +219,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The invariant text takes no format arguments, just like the localized message
                 // above.
-                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("CustomAudienceUploadFailedWithUnretryableError")!;
+                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("CustomAudienceUploadFailedWithUnretryableError", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return formatted.AddMetadata<FacebookPelneRexException>();
         }
@@ -241,7 +241,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("CustomAudienceUploadStillFailedAfterReachingRetryLimit")!;
+                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("CustomAudienceUploadStillFailedAfterReachingRetryLimit", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return formatted.AddMetadata<FacebookPelneRexException>();
         }
@@ -263,7 +263,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FacebookActionForChannelAndOfferDoesnTMatch")!;
+                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FacebookActionForChannelAndOfferDoesnTMatch", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return formatted.AddMetadata<FacebookPelneRexException>();
         }
@@ -286,7 +286,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FacebookAudienceOfferChannelDoesnTMatchWithTheOfferActivityChannel")!;
+                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FacebookAudienceOfferChannelDoesnTMatchWithTheOfferActivityChannel", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return formatted.AddMetadata<FacebookPelneRexException>();
         }
@@ -309,7 +309,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FacebookAuthenticationWasNotSuccessful")!;
+                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FacebookAuthenticationWasNotSuccessful", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return formatted.AddMetadata<FacebookPelneRexException>();
         }
@@ -331,7 +331,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
             {
                 formatted.InvariantMessage = string.Format(
-                    Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FacebookAuthenticationWasNotSuccessfulDueToTheFollowingReason")!, arg0);
+                    Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FacebookAuthenticationWasNotSuccessfulDueToTheFollowingReason", System.Globalization.CultureInfo.InvariantCulture)!, arg0);
             }
             return formatted.AddMetadata<FacebookPelneRexException>();
         }
@@ -353,7 +353,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FacebookAuthenticationWasNotSuccessfulDueToTheFollowingReasonErrorValidatingClientSecret")!;
+                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FacebookAuthenticationWasNotSuccessfulDueToTheFollowingReasonErrorValidatingClientSecret", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return formatted.AddMetadata<FacebookPelneRexException>();
         }
@@ -375,7 +375,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FacebookAuthenticationWasNotSuccessfulPleaseSeeErrorLogForMoreDetailsOfTheError")!;
+                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FacebookAuthenticationWasNotSuccessfulPleaseSeeErrorLogForMoreDetailsOfTheError", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return formatted.AddMetadata<FacebookPelneRexException>();
         }
@@ -396,7 +396,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FacebookBroadcastInstanceIsEmpty")!;
+                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FacebookBroadcastInstanceIsEmpty", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return formatted.AddMetadata<FacebookPelneRexException>();
         }
@@ -417,7 +417,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FacebookTemplateIsNotOfTheCorrectType")!;
+                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FacebookTemplateIsNotOfTheCorrectType", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return formatted.AddMetadata<FacebookPelneRexException>();
         }
@@ -439,7 +439,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedRetrieveAuthenticationFacebookCustomAudienceChannel")!;
+                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedRetrieveAuthenticationFacebookCustomAudienceChannel", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return formatted.AddMetadata<FacebookPelneRexException>();
         }
@@ -457,7 +457,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedRetrieveAuthenticationFacebookMarketingChannel")!;
+                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedRetrieveAuthenticationFacebookMarketingChannel", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return formatted.AddMetadata<FacebookPelneRexException>();
         }
@@ -479,7 +479,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToAssignAdAccountInOfflineEvent")!;
+                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToAssignAdAccountInOfflineEvent", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return formatted.AddMetadata<FacebookPelneRexException>();
         }
@@ -505,7 +505,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
             {
                 formatted.InvariantMessage = string.Format(
-                    Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToAssignAdAccountInOfflineEventWithMessage")!, arg0);
+                    Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToAssignAdAccountInOfflineEventWithMessage", System.Globalization.CultureInfo.InvariantCulture)!, arg0);
             }
             return formatted.AddMetadata<FacebookPelneRexException>();
         }
@@ -527,7 +527,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToCreateANewFacebookAudienceChannelObject")!;
+                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToCreateANewFacebookAudienceChannelObject", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return formatted.AddMetadata<FacebookPelneRexException>();
         }
@@ -545,7 +545,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToCreateANewFacebookCallChannelObject")!;
+                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToCreateANewFacebookCallChannelObject", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return formatted.AddMetadata<FacebookPelneRexException>();
         }
@@ -563,7 +563,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToCreateANewFacebookCustomAudienceChannelObject")!;
+                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToCreateANewFacebookCustomAudienceChannelObject", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return formatted.AddMetadata<FacebookPelneRexException>();
         }
@@ -581,7 +581,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToCreateANewFacebookMarketingCallChannelObject")!;
+                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToCreateANewFacebookMarketingCallChannelObject", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return formatted.AddMetadata<FacebookPelneRexException>();
         }
@@ -599,7 +599,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToCreateANewFacebookOfflineEventChannelObject")!;
+                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToCreateANewFacebookOfflineEventChannelObject", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return formatted.AddMetadata<FacebookPelneRexException>();
         }
@@ -626,7 +626,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
             {
                 formatted.InvariantMessage = string.Format(
-                    Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToCreateFacebookLookalikeAudience0WithError")!, arg0, arg1);
+                    Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToCreateFacebookLookalikeAudience0WithError", System.Globalization.CultureInfo.InvariantCulture)!, arg0, arg1);
             }
             return formatted.AddMetadata<FacebookPelneRexException>();
         }
@@ -649,7 +649,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
             {
                 formatted.InvariantMessage = string.Format(
-                    Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToDeleteFile")!, arg0);
+                    Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToDeleteFile", System.Globalization.CultureInfo.InvariantCulture)!, arg0);
             }
             return formatted.AddMetadata<FacebookPelneRexException>();
         }
@@ -670,7 +670,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToGetDataFromFacebookCom")!;
+                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToGetDataFromFacebookCom", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return formatted.AddMetadata<FacebookPelneRexException>();
         }
@@ -692,7 +692,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToGetListOfCustomAudience")!;
+                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToGetListOfCustomAudience", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return formatted.AddMetadata<FacebookPelneRexException>();
         }
@@ -710,7 +710,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToGetListOfOfflineEvents")!;
+                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToGetListOfOfflineEvents", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return formatted.AddMetadata<FacebookPelneRexException>();
         }
@@ -732,7 +732,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToInitializeTheFacebookMarketingOfferDesigner")!;
+                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToInitializeTheFacebookMarketingOfferDesigner", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return formatted.AddMetadata<FacebookPelneRexException>();
         }
@@ -754,7 +754,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToRetrieveTheAuthenticationURL")!;
+                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToRetrieveTheAuthenticationURL", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return formatted.AddMetadata<FacebookPelneRexException>();
         }
@@ -772,7 +772,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToRetrieveTheAuthenticationURLForTheFacebookOfflineEventChannel")!;
+                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToRetrieveTheAuthenticationURLForTheFacebookOfflineEventChannel", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return formatted.AddMetadata<FacebookPelneRexException>();
         }
@@ -796,7 +796,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
             {
                 formatted.InvariantMessage = string.Format(
-                    Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("ImageNotFound")!, arg0);
+                    Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("ImageNotFound", System.Globalization.CultureInfo.InvariantCulture)!, arg0);
             }
             return formatted.AddMetadata<FacebookPelneRexException>();
         }
@@ -818,7 +818,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("InvalidCampaignObjective")!;
+                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("InvalidCampaignObjective", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return formatted.AddMetadata<FacebookPelneRexException>();
         }
@@ -839,7 +839,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("InvalidChannelFailedToBuildAudienceUsers")!;
+                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("InvalidChannelFailedToBuildAudienceUsers", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return formatted.AddMetadata<FacebookPelneRexException>();
         }
@@ -857,7 +857,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("InvalidOfflineOperationType")!;
+                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("InvalidOfflineOperationType", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return formatted.AddMetadata<FacebookPelneRexException>();
         }
@@ -875,7 +875,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("InvalidVerificationURL")!;
+                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("InvalidVerificationURL", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return formatted.AddMetadata<FacebookPelneRexException>();
         }
@@ -893,7 +893,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("OfferContentIDIsMissing")!;
+                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("OfferContentIDIsMissing", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return formatted.AddMetadata<FacebookPelneRexException>();
         }
@@ -915,7 +915,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("PublishLocationTypeNotSupported")!;
+                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("PublishLocationTypeNotSupported", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return formatted.AddMetadata<FacebookPelneRexException>();
         }
@@ -947,7 +947,7 @@ namespace PelneRex.Plugins.Exceptions
                 // The same four arguments go into the invariant text, so both messages carry the
                 // same code, subcode and trace ID.
                 formatted.InvariantMessage = string.Format(
-                    Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("ReceivedFacebookErrorWithErrorCodeSubcodeAndTraceID")!, arg0, arg1, arg2, arg3);
+                    Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("ReceivedFacebookErrorWithErrorCodeSubcodeAndTraceID", System.Globalization.CultureInfo.InvariantCulture)!, arg0, arg1, arg2, arg3);
             }
             return formatted.AddMetadata<FacebookPelneRexException>();
         }
@@ -974,7 +974,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
             {
                 formatted.InvariantMessage = string.Format(
-                    Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("ReceivedFacebookMarketingErrorWithErrorCodeSubcodeAndTraceID")!, arg0, arg1, arg2, arg3);
+                    Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("ReceivedFacebookMarketingErrorWithErrorCodeSubcodeAndTraceID", System.Globalization.CultureInfo.InvariantCulture)!, arg0, arg1, arg2, arg3);
             }
             return formatted.AddMetadata<FacebookPelneRexException>();
         }
@@ -995,7 +995,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("SelectedAdAccountMustBePartOfABusiness")!;
+                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("SelectedAdAccountMustBePartOfABusiness", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return formatted.AddMetadata<FacebookPelneRexException>();
         }
@@ -1016,7 +1016,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("TargetMustBeVisibility")!;
+                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("TargetMustBeVisibility", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return formatted.AddMetadata<FacebookPelneRexException>();
         }
@@ -1040,7 +1040,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
             {
                 formatted.InvariantMessage = string.Format(
-                    Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("TheProvidedLookalikeName0AlreadyExists")!, arg0);
+                    Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("TheProvidedLookalikeName0AlreadyExists", System.Globalization.CultureInfo.InvariantCulture)!, arg0);
             }
             return formatted.AddMetadata<FacebookPelneRexException>();
         }
@@ -1062,7 +1062,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("UnableToCreateExportDirectory")!;
+                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("UnableToCreateExportDirectory", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return formatted.AddMetadata<FacebookPelneRexException>();
         }
@@ -1083,7 +1083,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("UnableToDetermineTheExportDirectory")!;
+                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("UnableToDetermineTheExportDirectory", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return formatted.AddMetadata<FacebookPelneRexException>();
         }
@@ -1104,7 +1104,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("UnableToGetOfflineEventDetails")!;
+                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("UnableToGetOfflineEventDetails", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return formatted.AddMetadata<FacebookPelneRexException>();
         }
@@ -1128,7 +1128,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
             {
                 formatted.InvariantMessage = string.Format(
-                    Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("UploadingCouldExecutedInformationAboutCustomAudienceFile0DoesExists")!, arg0);
+                    Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("UploadingCouldExecutedInformationAboutCustomAudienceFile0DoesExists", System.Globalization.CultureInfo.InvariantCulture)!, arg0);
             }
             return formatted.AddMetadata<FacebookPelneRexException>();
         }
@@ -1151,7 +1151,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
             {
                 formatted.InvariantMessage = string.Format(
-                    Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("UploadingCouldExecutedOutgoingListPath0DoesExists")!, arg0);
+                    Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("UploadingCouldExecutedOutgoingListPath0DoesExists", System.Globalization.CultureInfo.InvariantCulture)!, arg0);
             }
             return formatted.AddMetadata<FacebookPelneRexException>();
         }
@@ -1175,7 +1175,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
             {
                 formatted.InvariantMessage = string.Format(
-                    Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("UploadingCouldNotBeExecutedInformationAboutTheOfflineEventIDInFile0DoesNotExistsUploadingWillBeTerminated")!, arg0);
+                    Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("UploadingCouldNotBeExecutedInformationAboutTheOfflineEventIDInFile0DoesNotExistsUploadingWillBeTerminated", System.Globalization.CultureInfo.InvariantCulture)!, arg0);
             }
             return formatted.AddMetadata<FacebookPelneRexException>();
         }
@@ -1196,7 +1196,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("UploadQueueRootFolderCannotBeRetrieved")!;
+                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("UploadQueueRootFolderCannotBeRetrieved", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return formatted.AddMetadata<FacebookPelneRexException>();
         }
@@ -1217,7 +1217,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("ValueMustBeOfTypeCustomAudienceModeAndParameterIsString")!;
+                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("ValueMustBeOfTypeCustomAudienceModeAndParameterIsString", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return formatted.AddMetadata<FacebookPelneRexException>();
         }
@@ -1239,7 +1239,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("VideoFailedToUpload")!;
+                formatted.InvariantMessage = Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("VideoFailedToUpload", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return formatted.AddMetadata<FacebookPelneRexException>();
         }

@@ -108,7 +108,7 @@ public class FacebookUserException : UserException
             // GetString is called without a culture, so the lookup falls back to the default
             // resources. The key string must match the property name used above, or the invariant
             // copy is formatted from a different or missing entry.
-            exception.InvariantMessage = string.Format(Globalization.UserExceptions.Facebook.ResourceManager.GetString("AuthenticationWasNotSuccessfulDueToTheFollowingReason"), arg0);
+            exception.InvariantMessage = string.Format(Globalization.UserExceptions.Facebook.ResourceManager.GetString("AuthenticationWasNotSuccessfulDueToTheFollowingReason", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         // The object initializer has already overwritten the catch-all code and key that the base
         // constructor set, so metadata is attached with the specific code.
@@ -283,7 +283,7 @@ public class FacebookUserException : UserException
         };
         if (!Globalization.UserExceptions.Facebook.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = string.Format(Globalization.UserExceptions.Facebook.ResourceManager.GetString("FacebookMarketingAuthenticationWasNotSuccessful2"), arg0);
+            exception.InvariantMessage = string.Format(Globalization.UserExceptions.Facebook.ResourceManager.GetString("FacebookMarketingAuthenticationWasNotSuccessful2", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return exception.AddMetadata();
     }
@@ -434,7 +434,7 @@ public class FacebookUserException : UserException
         {
             // The invariant copy is formatted with the same arg0, so both texts describe the same
             // reason.
-            exception.InvariantMessage = string.Format(Globalization.UserExceptions.Facebook.ResourceManager.GetString("OfflineEventAuthenticationWasNotSuccessfulDueToTheFollowingReason0"), arg0);
+            exception.InvariantMessage = string.Format(Globalization.UserExceptions.Facebook.ResourceManager.GetString("OfflineEventAuthenticationWasNotSuccessfulDueToTheFollowingReason0", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return exception.AddMetadata();
     }

@@ -175,7 +175,7 @@ namespace PelneRex.Plugins.Exceptions
                 // both messages describe the same failure. The invariant resource must use the
                 // same placeholder count as the localized one, or this line throws instead of the
                 // first format call.
-                ex.InvariantMessage = string.Format(PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("FailedToRetrieveMetrics"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("FailedToRetrieveMetrics", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }
@@ -224,7 +224,7 @@ namespace PelneRex.Plugins.Exceptions
                 // This repeats the three-argument format against the invariant resource, with the
                 // arguments in the same order. Keep the placeholder counts of the localized and
                 // invariant strings in step.
-                ex.InvariantMessage = string.Format(PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("FailedToRetrieveMetricsWithDetails"), arg0, arg1, arg2);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("FailedToRetrieveMetricsWithDetails", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1, arg2);
             }
             return ex.AddMetadata();
         }

@@ -128,7 +128,7 @@ namespace PelneRex.Plugins.Exceptions
                 // The same argument is formatted into the invariant copy. If the key is missing,
                 // GetString returns null and string.Format throws ArgumentNullException while the
                 // error itself is being built.
-                googleAnalyticsUserException.InvariantMessage = string.Format(UserExceptions.GoogleAnalytics.ResourceManager.GetString("MetaTagUsedMoreThanOnce"), arg0);
+                googleAnalyticsUserException.InvariantMessage = string.Format(UserExceptions.GoogleAnalytics.ResourceManager.GetString("MetaTagUsedMoreThanOnce", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return googleAnalyticsUserException.AddMetadata();
         }

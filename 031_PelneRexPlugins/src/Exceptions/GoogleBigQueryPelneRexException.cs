@@ -167,7 +167,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The same argument is formatted into the invariant text separately, so both
                 // copies name the same table.
-                ex.InvariantMessage = string.Format(Globalization.PelneRexExceptions.GoogleBigQuery.ResourceManager.GetString("TableNotFound"), arg0);
+                ex.InvariantMessage = string.Format(Globalization.PelneRexExceptions.GoogleBigQuery.ResourceManager.GetString("TableNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<GoogleBigQueryPelneRexException>();
         }

@@ -103,7 +103,7 @@ namespace PelneRex.Plugins.Exceptions
                 // Both the localized and the invariant strings are formatted with the same arg0,
                 // so the two messages stay in step. A missing key makes string.Format throw
                 // ArgumentNullException here.
-                googleBigQueryUserException.InvariantMessage = string.Format(UserExceptions.GoogleBigQuery.ResourceManager.GetString("AttributeColumnCannotBeUsedInThisContextAsItHoldsAListOfComplexTypesOfRecordsThatIsNotCurrentlySupported"), arg0);
+                googleBigQueryUserException.InvariantMessage = string.Format(UserExceptions.GoogleBigQuery.ResourceManager.GetString("AttributeColumnCannotBeUsedInThisContextAsItHoldsAListOfComplexTypesOfRecordsThatIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return googleBigQueryUserException.AddMetadata();
         }
@@ -129,7 +129,7 @@ namespace PelneRex.Plugins.Exceptions
             googleBigQueryUserException.ResourceGroupName = "Plugins";
             if (!UserExceptions.GoogleBigQuery.Culture.IsInvariantUICulture())
             {
-                googleBigQueryUserException.InvariantMessage = string.Format(UserExceptions.GoogleBigQuery.ResourceManager.GetString("AttributeTypeDoesNotSupportGetingValues"), arg0);
+                googleBigQueryUserException.InvariantMessage = string.Format(UserExceptions.GoogleBigQuery.ResourceManager.GetString("AttributeTypeDoesNotSupportGetingValues", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             // AddMetadata runs after every field is assigned, so it sees the final code and key.
             return googleBigQueryUserException.AddMetadata();
@@ -184,7 +184,7 @@ namespace PelneRex.Plugins.Exceptions
             googleBigQueryUserException.ResourceGroupName = "Plugins";
             if (!UserExceptions.GoogleBigQuery.Culture.IsInvariantUICulture())
             {
-                googleBigQueryUserException.InvariantMessage = string.Format(UserExceptions.GoogleBigQuery.ResourceManager.GetString("GreaterThanOperatorUsingAttributeColumnOfTypeIsNotSupportedInGoogleBigQuery"), arg0);
+                googleBigQueryUserException.InvariantMessage = string.Format(UserExceptions.GoogleBigQuery.ResourceManager.GetString("GreaterThanOperatorUsingAttributeColumnOfTypeIsNotSupportedInGoogleBigQuery", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return googleBigQueryUserException.AddMetadata();
         }
@@ -209,7 +209,7 @@ namespace PelneRex.Plugins.Exceptions
             googleBigQueryUserException.ResourceGroupName = "Plugins";
             if (!UserExceptions.GoogleBigQuery.Culture.IsInvariantUICulture())
             {
-                googleBigQueryUserException.InvariantMessage = string.Format(UserExceptions.GoogleBigQuery.ResourceManager.GetString("GreaterThanOrEqualOperatorUsingAttributeColumnOfTypeIsNotSupportedInGoogleBigQuery"), arg0);
+                googleBigQueryUserException.InvariantMessage = string.Format(UserExceptions.GoogleBigQuery.ResourceManager.GetString("GreaterThanOrEqualOperatorUsingAttributeColumnOfTypeIsNotSupportedInGoogleBigQuery", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return googleBigQueryUserException.AddMetadata();
         }
@@ -234,7 +234,7 @@ namespace PelneRex.Plugins.Exceptions
             googleBigQueryUserException.ResourceGroupName = "Plugins";
             if (!UserExceptions.GoogleBigQuery.Culture.IsInvariantUICulture())
             {
-                googleBigQueryUserException.InvariantMessage = string.Format(UserExceptions.GoogleBigQuery.ResourceManager.GetString("LessThanOperatorUsingAttributeColumnOfTypeIsNotSupportedInGoogleBigQuery"), arg0);
+                googleBigQueryUserException.InvariantMessage = string.Format(UserExceptions.GoogleBigQuery.ResourceManager.GetString("LessThanOperatorUsingAttributeColumnOfTypeIsNotSupportedInGoogleBigQuery", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return googleBigQueryUserException.AddMetadata();
         }
@@ -260,7 +260,7 @@ namespace PelneRex.Plugins.Exceptions
             googleBigQueryUserException.ResourceGroupName = "Plugins";
             if (!UserExceptions.GoogleBigQuery.Culture.IsInvariantUICulture())
             {
-                googleBigQueryUserException.InvariantMessage = string.Format(UserExceptions.GoogleBigQuery.ResourceManager.GetString("LessThanOrEqualToOperatorUsingAttributeColumnOfTypeIsNotSupportedInGoogleBigQuery"), arg0);
+                googleBigQueryUserException.InvariantMessage = string.Format(UserExceptions.GoogleBigQuery.ResourceManager.GetString("LessThanOrEqualToOperatorUsingAttributeColumnOfTypeIsNotSupportedInGoogleBigQuery", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return googleBigQueryUserException.AddMetadata();
         }

@@ -79,7 +79,7 @@ namespace PelneRex.Plugins.Exceptions
             { ExceptionCode = "Plugins-GoogleBigTable-BB2A0BC0", ResourceKey = "NoPrimaryKeyIsDefinedForTable", ResourceFileName = "GoogleBigTable", ResourceGroupName = "Plugins" };
             if (!Globalization.PelneRexExceptions.GoogleBigTable.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(Globalization.PelneRexExceptions.GoogleBigTable.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTable"), arg0);
+                ex.InvariantMessage = string.Format(Globalization.PelneRexExceptions.GoogleBigTable.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTable", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<GoogleBigTablePelneRexException>();
         }

@@ -140,7 +140,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // A missing key makes GetString return null, and string.Format then throws
                 // ArgumentNullException while the error is being built.
-                googleBigTableUserException.InvariantMessage = string.Format(UserExceptions.GoogleBigTable.ResourceManager.GetString("AttributeTypeDoesNotSupportGettingValues"), arg0);
+                googleBigTableUserException.InvariantMessage = string.Format(UserExceptions.GoogleBigTable.ResourceManager.GetString("AttributeTypeDoesNotSupportGettingValues", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return googleBigTableUserException.AddMetadata();
         }

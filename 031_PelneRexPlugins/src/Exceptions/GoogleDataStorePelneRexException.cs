@@ -118,7 +118,7 @@ public class GoogleDataStorePelneRexException : PelneRexException
 			// The template is looked up again through the resource manager and formatted with the
 			// same arg0, so both messages carry the same value. If GetString returns null,
 			// string.Format throws an ArgumentNullException.
-			e.InvariantMessage = string.Format(PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("CollectionName0DoesNotExistsWithFormat"), arg0);
+			e.InvariantMessage = string.Format(PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("CollectionName0DoesNotExistsWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
 		}
 		return e.AddMetadata();
 	}
@@ -166,7 +166,7 @@ public class GoogleDataStorePelneRexException : PelneRexException
 			ResourceGroupName = "Plugins",
 		};
 		if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleDataStore.Culture)) {
-			e.InvariantMessage = string.Format(PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("DataStoreNamespaceWithNameDoesNotExists"), arg0);
+			e.InvariantMessage = string.Format(PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("DataStoreNamespaceWithNameDoesNotExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
 		}
 		return e.AddMetadata();
 	}
@@ -299,7 +299,7 @@ public class GoogleDataStorePelneRexException : PelneRexException
 			ResourceGroupName = "Plugins",
 		};
 		if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleDataStore.Culture)) {
-			e.InvariantMessage = string.Format(PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("PropertyWithName0NotFound"), arg0);
+			e.InvariantMessage = string.Format(PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("PropertyWithName0NotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
 		}
 		return e.AddMetadata();
 	}

@@ -72,7 +72,7 @@ namespace PelneRex.Plugins.Exceptions
             // invariant messages name the same operator.
             if (!Globalization.UserExceptions.GoogleDataStore.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(Globalization.UserExceptions.GoogleDataStore.ResourceManager.GetString("DatetimeOperatorIsNotCurrentlySupportedByGoogleDataStore"), arg0);
+                ex.InvariantMessage = string.Format(Globalization.UserExceptions.GoogleDataStore.ResourceManager.GetString("DatetimeOperatorIsNotCurrentlySupportedByGoogleDataStore", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }
@@ -136,7 +136,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // Any edit to the resource template must keep exactly one placeholder, or
                 // string.Format throws FormatException while this exception is being built.
-                ex.InvariantMessage = string.Format(Globalization.UserExceptions.GoogleDataStore.ResourceManager.GetString("NumericOperatorIsNotCurrentlySupportedByGoogleDataStore"), arg0);
+                ex.InvariantMessage = string.Format(Globalization.UserExceptions.GoogleDataStore.ResourceManager.GetString("NumericOperatorIsNotCurrentlySupportedByGoogleDataStore", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }
@@ -178,7 +178,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The invariant template is fetched by key from the ResourceManager, so the key
                 // string must match the resource name exactly.
-                ex.InvariantMessage = string.Format(Globalization.UserExceptions.GoogleDataStore.ResourceManager.GetString("StringOperatorIsNotCurrentlySupportedByGoogleDataStore"), arg0);
+                ex.InvariantMessage = string.Format(Globalization.UserExceptions.GoogleDataStore.ResourceManager.GetString("StringOperatorIsNotCurrentlySupportedByGoogleDataStore", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }

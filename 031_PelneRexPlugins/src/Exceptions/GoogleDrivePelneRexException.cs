@@ -190,7 +190,7 @@ public class GoogleDrivePelneRexException : PelneRexException
 		};
 		if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleDrive.Culture)) {
 			// The invariant template gets the same arg0, so both messages name the same folder.
-			e.InvariantMessage = string.Format(PelneRexExceptions.GoogleDrive.ResourceManager.GetString("FolderWithNameAlreadyExists"), arg0);
+			e.InvariantMessage = string.Format(PelneRexExceptions.GoogleDrive.ResourceManager.GetString("FolderWithNameAlreadyExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
 		}
 		return e.AddMetadata();
 	}
@@ -213,7 +213,7 @@ public class GoogleDrivePelneRexException : PelneRexException
 			ResourceGroupName = "Plugins",
 		};
 		if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleDrive.Culture)) {
-			e.InvariantMessage = string.Format(PelneRexExceptions.GoogleDrive.ResourceManager.GetString("RootFolderWithNameNotFound"), arg0);
+			e.InvariantMessage = string.Format(PelneRexExceptions.GoogleDrive.ResourceManager.GetString("RootFolderWithNameNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
 		}
 		return e.AddMetadata();
 	}

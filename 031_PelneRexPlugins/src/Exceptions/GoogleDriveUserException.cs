@@ -114,7 +114,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The invariant message is formatted with the same arg0, so both texts name the
                 // same folder.
-                ex.InvariantMessage = string.Format(Globalization.UserExceptions.GoogleDrive.ResourceManager.GetString("FailedToDeleteFolder"), arg0);
+                ex.InvariantMessage = string.Format(Globalization.UserExceptions.GoogleDrive.ResourceManager.GetString("FailedToDeleteFolder", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }
@@ -236,7 +236,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // A resource template with a different number of placeholders would make
                 // string.Format throw here, only in non-invariant cultures.
-                ex.InvariantMessage = string.Format(Globalization.UserExceptions.GoogleDrive.ResourceManager.GetString("FileWithTheNameAlreadyExists"), arg0);
+                ex.InvariantMessage = string.Format(Globalization.UserExceptions.GoogleDrive.ResourceManager.GetString("FileWithTheNameAlreadyExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }

@@ -80,7 +80,7 @@ namespace PelneRex.Plugins.Exceptions
 			{
 				// arg0 goes through string.Format a second time here, so the localized and
 				// invariant messages carry the same value.
-				__result.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.GoogleSpanner.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTable"), arg0);
+				__result.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.GoogleSpanner.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTable", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
 			return __result.AddMetadata<GoogleSpannerPelneRexException>();
 		}

@@ -73,7 +73,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The "!" only silences the null warning. If the key is missing from the
                 // resources, InvariantMessage is null.
-                ex.InvariantMessage = UserExceptions.GoogleSpanner.ResourceManager.GetString(nameof(UserExceptions.GoogleSpanner.AttributeAggregateJoinNotFound))!;
+                ex.InvariantMessage = UserExceptions.GoogleSpanner.ResourceManager.GetString(nameof(UserExceptions.GoogleSpanner.AttributeAggregateJoinNotFound), System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata<GoogleSpannerUserException>();
         }
@@ -90,7 +90,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.GoogleSpanner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.GoogleSpanner.ResourceManager.GetString(nameof(UserExceptions.GoogleSpanner.AttributeComparisonIsNotCurrentlySupported))!;
+                ex.InvariantMessage = UserExceptions.GoogleSpanner.ResourceManager.GetString(nameof(UserExceptions.GoogleSpanner.AttributeComparisonIsNotCurrentlySupported), System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata<GoogleSpannerUserException>();
         }
@@ -111,7 +111,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The same argument is placed into the invariant template, so both texts show the
                 // same value. If the key is missing, string.Format throws ArgumentNullException.
-                ex.InvariantMessage = string.Format(UserExceptions.GoogleSpanner.ResourceManager.GetString(nameof(UserExceptions.GoogleSpanner.AttributeTypeDoesNotSupportGettingValues))!, arg0);
+                ex.InvariantMessage = string.Format(UserExceptions.GoogleSpanner.ResourceManager.GetString(nameof(UserExceptions.GoogleSpanner.AttributeTypeDoesNotSupportGettingValues), System.Globalization.CultureInfo.InvariantCulture)!, arg0);
             }
             return ex.AddMetadata<GoogleSpannerUserException>();
         }
@@ -128,7 +128,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.GoogleSpanner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.GoogleSpanner.ResourceManager.GetString(nameof(UserExceptions.GoogleSpanner.CannotOutputDataSampleToSameTable))!;
+                ex.InvariantMessage = UserExceptions.GoogleSpanner.ResourceManager.GetString(nameof(UserExceptions.GoogleSpanner.CannotOutputDataSampleToSameTable), System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata<GoogleSpannerUserException>();
         }
@@ -145,7 +145,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.GoogleSpanner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.GoogleSpanner.ResourceManager.GetString(nameof(UserExceptions.GoogleSpanner.UnknownDatePart))!;
+                ex.InvariantMessage = UserExceptions.GoogleSpanner.ResourceManager.GetString(nameof(UserExceptions.GoogleSpanner.UnknownDatePart), System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata<GoogleSpannerUserException>();
         }

@@ -71,7 +71,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The lookup uses the resource manager directly so it can bypass the culture-bound
                 // property. A missing key yields null despite the "!".
-                ex.InvariantMessage = UserExceptions.Litmus.ResourceManager.GetString(nameof(UserExceptions.Litmus.NoLitmusCredentialsHaveBeenConfigured))!;
+                ex.InvariantMessage = UserExceptions.Litmus.ResourceManager.GetString(nameof(UserExceptions.Litmus.NoLitmusCredentialsHaveBeenConfigured), System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata<LitmusUserException>();
         }
@@ -88,7 +88,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.Litmus.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Litmus.ResourceManager.GetString(nameof(UserExceptions.Litmus.UnableToCreateALitmusEmailTest))!;
+                ex.InvariantMessage = UserExceptions.Litmus.ResourceManager.GetString(nameof(UserExceptions.Litmus.UnableToCreateALitmusEmailTest), System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata<LitmusUserException>();
         }

@@ -67,7 +67,7 @@ namespace PelneRex.Plugins.Exceptions
 			// formatted into it the same way.
 			if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.LiveRamp.Culture))
 			{
-				__result.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.LiveRamp.ResourceManager.GetString("DistributeSegmentToDestinationAccountWasRequestedButReturnedAnError"), arg0);
+				__result.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.LiveRamp.ResourceManager.GetString("DistributeSegmentToDestinationAccountWasRequestedButReturnedAnError", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
 			return __result.AddMetadata<LiveRampPelneRexException>();
 		}

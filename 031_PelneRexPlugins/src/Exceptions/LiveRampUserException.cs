@@ -69,7 +69,7 @@ namespace PelneRex.Plugins.Exceptions
             // already is that copy.
             if (!UserExceptions.LiveRamp.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.LiveRamp.ResourceManager.GetString(nameof(UserExceptions.LiveRamp.CannotUploadLessThan25Records))!;
+                ex.InvariantMessage = UserExceptions.LiveRamp.ResourceManager.GetString(nameof(UserExceptions.LiveRamp.CannotUploadLessThan25Records), System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata<LiveRampUserException>();
         }
@@ -90,7 +90,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.LiveRamp.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.LiveRamp.ResourceManager.GetString(nameof(UserExceptions.LiveRamp.CannotUploadMoreThan500000000Records))!;
+                ex.InvariantMessage = UserExceptions.LiveRamp.ResourceManager.GetString(nameof(UserExceptions.LiveRamp.CannotUploadMoreThan500000000Records), System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata<LiveRampUserException>();
         }
@@ -107,7 +107,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.LiveRamp.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.LiveRamp.ResourceManager.GetString(nameof(UserExceptions.LiveRamp.OfferActivityIsConfiguredWithAMismatchedChannel))!;
+                ex.InvariantMessage = UserExceptions.LiveRamp.ResourceManager.GetString(nameof(UserExceptions.LiveRamp.OfferActivityIsConfiguredWithAMismatchedChannel), System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata<LiveRampUserException>();
         }
@@ -131,7 +131,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The same URL value goes into the invariant template, so both messages name the
                 // same URL.
-                ex.InvariantMessage = string.Format(UserExceptions.LiveRamp.ResourceManager.GetString(nameof(UserExceptions.LiveRamp.TheAPIBaseURL0IsInvalid))!, arg0);
+                ex.InvariantMessage = string.Format(UserExceptions.LiveRamp.ResourceManager.GetString(nameof(UserExceptions.LiveRamp.TheAPIBaseURL0IsInvalid), System.Globalization.CultureInfo.InvariantCulture)!, arg0);
             }
             return ex.AddMetadata<LiveRampUserException>();
         }

@@ -102,7 +102,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The same arg0 is formatted into both the localized and the invariant text, so
                 // both messages carry the same template detail.
-                instance.InvariantMessage = string.Format(PelneRexExceptions.LuxSci.ResourceManager.GetString("FailedToDeleteTemplate0"), arg0);
+                instance.InvariantMessage = string.Format(PelneRexExceptions.LuxSci.ResourceManager.GetString("FailedToDeleteTemplate0", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return instance.AddMetadata<LuxSciPelneRexException>();
         }
@@ -134,7 +134,7 @@ namespace PelneRex.Plugins.Exceptions
             instance.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.LuxSci.Culture.IsInvariantUICulture())
             {
-                instance.InvariantMessage = string.Format(PelneRexExceptions.LuxSci.ResourceManager.GetString("FailedToLoadMailMergeExternalProviderRootFolderWithError0"), arg0);
+                instance.InvariantMessage = string.Format(PelneRexExceptions.LuxSci.ResourceManager.GetString("FailedToLoadMailMergeExternalProviderRootFolderWithError0", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return instance.AddMetadata<LuxSciPelneRexException>();
         }

@@ -68,7 +68,7 @@ namespace PelneRex.Plugins.Exceptions
             // lookup is done.
             if (!UserExceptions.LuxSci.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.LuxSci.ResourceManager.GetString(nameof(UserExceptions.LuxSci.ExternalContentFolderMustBeSelected))!;
+                ex.InvariantMessage = UserExceptions.LuxSci.ResourceManager.GetString(nameof(UserExceptions.LuxSci.ExternalContentFolderMustBeSelected), System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata<LuxSciUserException>();
         }
@@ -92,7 +92,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The same arg0 fills the invariant template, so the localized and invariant texts
                 // carry the same value.
-                ex.InvariantMessage = string.Format(UserExceptions.LuxSci.ResourceManager.GetString(nameof(UserExceptions.LuxSci.FailedToLoadRootFolders0))!, arg0);
+                ex.InvariantMessage = string.Format(UserExceptions.LuxSci.ResourceManager.GetString(nameof(UserExceptions.LuxSci.FailedToLoadRootFolders0), System.Globalization.CultureInfo.InvariantCulture)!, arg0);
             }
             return ex.AddMetadata<LuxSciUserException>();
         }
@@ -109,7 +109,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.LuxSci.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.LuxSci.ResourceManager.GetString(nameof(UserExceptions.LuxSci.MailMergeExternalFolderMustBeSelected))!;
+                ex.InvariantMessage = UserExceptions.LuxSci.ResourceManager.GetString(nameof(UserExceptions.LuxSci.MailMergeExternalFolderMustBeSelected), System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata<LuxSciUserException>();
         }
@@ -131,7 +131,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.LuxSci.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.LuxSci.ResourceManager.GetString(nameof(UserExceptions.LuxSci.PleaseSelectExternalContentFolder))!;
+                ex.InvariantMessage = UserExceptions.LuxSci.ResourceManager.GetString(nameof(UserExceptions.LuxSci.PleaseSelectExternalContentFolder), System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata<LuxSciUserException>();
         }
@@ -148,7 +148,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.LuxSci.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.LuxSci.ResourceManager.GetString(nameof(UserExceptions.LuxSci.PleaseSelectMailMergeExternalFolder))!;
+                ex.InvariantMessage = UserExceptions.LuxSci.ResourceManager.GetString(nameof(UserExceptions.LuxSci.PleaseSelectMailMergeExternalFolder), System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata<LuxSciUserException>();
         }
@@ -171,7 +171,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The "!" hides a possible null. A missing key leaves InvariantMessage null rather
                 // than throwing.
-                ex.InvariantMessage = UserExceptions.LuxSci.ResourceManager.GetString(nameof(UserExceptions.LuxSci.PleaseSelectValidExternalContentFolder))!;
+                ex.InvariantMessage = UserExceptions.LuxSci.ResourceManager.GetString(nameof(UserExceptions.LuxSci.PleaseSelectValidExternalContentFolder), System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata<LuxSciUserException>();
         }

@@ -96,7 +96,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The invariant copy is formatted with the same argument as Message, so both texts
                 // name the same URI; only the template differs.
-                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("AnInvalidUniformResourceIdentifierURIIsDetected"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("AnInvalidUniformResourceIdentifierURIIsDetected", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             // AddMetadata runs last, after ExceptionCode, ResourceKey and InvariantMessage are
@@ -173,7 +173,7 @@ namespace PelneRex.Plugins.Exceptions
                 // If the invariant resource entry is missing, GetString returns null and
                 // string.Format throws ArgumentNullException, so a key rename must be done in the
                 // resource file, the property name and this string together.
-                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("AtLeastOneDataFieldOfTypeMustBeConfigured"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("AtLeastOneDataFieldOfTypeMustBeConfigured", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -196,7 +196,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("AttemptedToAccessAPathThatIsNotOnTheDisk"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("AttemptedToAccessAPathThatIsNotOnTheDisk", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -353,7 +353,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("DataField0IsMissing"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("DataField0IsMissing", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -376,7 +376,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("DataFieldIsMissing"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("DataFieldIsMissing", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -400,7 +400,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("DynamicAssetAttributesRequiresAtLeastReserveDataFieldSOfTypeString"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("DynamicAssetAttributesRequiresAtLeastReserveDataFieldSOfTypeString", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -486,7 +486,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("SenderEmailDoesNotMatchAnySenderProfile"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("SenderEmailDoesNotMatchAnySenderProfile", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -507,7 +507,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("DynamicSenderEmailResolvesToMoreThanOneAddress"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("DynamicSenderEmailResolvesToMoreThanOneAddress", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -571,7 +571,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("FailedToCreateContentBlock"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("FailedToCreateContentBlock", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -592,7 +592,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("FailedToCreateDynamicBlockContentForDynamicAsset"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("FailedToCreateDynamicBlockContentForDynamicAsset", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -613,7 +613,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("FailedToCreateDynamicContentBlock"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("FailedToCreateDynamicContentBlock", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -638,7 +638,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
                 // Arguments are passed in the same order as for Message so the two texts agree.
-                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("FailedToCreateDynamicContentBlock0DatabaseEntityCouldNotBeFound"), arg0, arg1);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("FailedToCreateDynamicContentBlock0DatabaseEntityCouldNotBeFound", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -684,7 +684,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("FailedToCreateFilterWithArgs"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("FailedToCreateFilterWithArgs", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -728,7 +728,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("FailedToLoadMailMergeExternalProviderRootFolderWithError0"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("FailedToLoadMailMergeExternalProviderRootFolderWithError0", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -791,7 +791,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("FieldNameNotFound"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("FieldNameNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -1007,7 +1007,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("StatisticsForCampaignNotFound"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("StatisticsForCampaignNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();

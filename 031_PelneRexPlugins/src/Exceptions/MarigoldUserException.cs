@@ -82,7 +82,7 @@ namespace PelneRex.Plugins.Exceptions {
                 // current UI culture. The resulting text keeps the same placeholder and the same
                 // argument as Message.
                 exception.InvariantMessage = string.Format(
-                    global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("AttributeColumnWasNotFoundInTheListDataFieldMappings"),
+                    global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("AttributeColumnWasNotFoundInTheListDataFieldMappings", System.Globalization.CultureInfo.InvariantCulture),
                     arg0);
             }
 
@@ -153,7 +153,7 @@ namespace PelneRex.Plugins.Exceptions {
                 // key. The parameterless factories have no such failure, since they pass the text
                 // through without formatting.
                 exception.InvariantMessage = string.Format(
-                    global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("FailedToLoadRootFolders0"),
+                    global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("FailedToLoadRootFolders0", System.Globalization.CultureInfo.InvariantCulture),
                     arg0);
             }
 
@@ -193,7 +193,7 @@ namespace PelneRex.Plugins.Exceptions {
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.Culture))
             {
                 exception.InvariantMessage = string.Format(
-                    global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("NestedDynamicContentIsNotSupportedForTypeEmailOffer"),
+                    global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("NestedDynamicContentIsNotSupportedForTypeEmailOffer", System.Globalization.CultureInfo.InvariantCulture),
                     arg0);
             }
 
@@ -366,7 +366,7 @@ namespace PelneRex.Plugins.Exceptions {
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.Culture))
             {
                 exception.InvariantMessage = string.Format(
-                    global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("TableAssetsAreNotSupportedForTypeOfEmailOffer"),
+                    global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("TableAssetsAreNotSupportedForTypeOfEmailOffer", System.Globalization.CultureInfo.InvariantCulture),
                     arg0);
             }
 

@@ -79,7 +79,7 @@ public class MongoDBPelneRexException : PelneRexException
             // unless the resource manager falls back, so the key string must match a resource name
             // exactly. The "!" suppresses the null warning but does not guard against a missing
             // key.
-            exception.InvariantMessage = PelneRexExceptions.MongoDB.ResourceManager.GetString("AggregateAttributeTableRequiresAPrimaryKeyToBeConfigured")!;
+            exception.InvariantMessage = PelneRexExceptions.MongoDB.ResourceManager.GetString("AggregateAttributeTableRequiresAPrimaryKeyToBeConfigured", System.Globalization.CultureInfo.InvariantCulture)!;
         }
         return exception.AddMetadata<MongoDBPelneRexException>();
     }
@@ -101,7 +101,7 @@ public class MongoDBPelneRexException : PelneRexException
             // The placeholders in the invariant resource must agree with the single argument. A
             // "{1}" in that resource would throw FormatException while this exception is being
             // built.
-            exception.InvariantMessage = string.Format(PelneRexExceptions.MongoDB.ResourceManager.GetString("CollectionWasNotFound")!, arg0);
+            exception.InvariantMessage = string.Format(PelneRexExceptions.MongoDB.ResourceManager.GetString("CollectionWasNotFound", System.Globalization.CultureInfo.InvariantCulture)!, arg0);
         }
         return exception.AddMetadata<MongoDBPelneRexException>();
     }
@@ -118,7 +118,7 @@ public class MongoDBPelneRexException : PelneRexException
         };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.MongoDB.Culture))
         {
-            exception.InvariantMessage = PelneRexExceptions.MongoDB.ResourceManager.GetString("ConnectionStringWasNotSet")!;
+            exception.InvariantMessage = PelneRexExceptions.MongoDB.ResourceManager.GetString("ConnectionStringWasNotSet", System.Globalization.CultureInfo.InvariantCulture)!;
         }
         return exception.AddMetadata<MongoDBPelneRexException>();
     }
@@ -135,7 +135,7 @@ public class MongoDBPelneRexException : PelneRexException
         };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.MongoDB.Culture))
         {
-            exception.InvariantMessage = string.Format(PelneRexExceptions.MongoDB.ResourceManager.GetString("DecisionAttributeIsNotSupported")!, arg0);
+            exception.InvariantMessage = string.Format(PelneRexExceptions.MongoDB.ResourceManager.GetString("DecisionAttributeIsNotSupported", System.Globalization.CultureInfo.InvariantCulture)!, arg0);
         }
         return exception.AddMetadata<MongoDBPelneRexException>();
     }
@@ -152,7 +152,7 @@ public class MongoDBPelneRexException : PelneRexException
         };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.MongoDB.Culture))
         {
-            exception.InvariantMessage = PelneRexExceptions.MongoDB.ResourceManager.GetString("DeleteIsNotPermittedWithoutAFilter")!;
+            exception.InvariantMessage = PelneRexExceptions.MongoDB.ResourceManager.GetString("DeleteIsNotPermittedWithoutAFilter", System.Globalization.CultureInfo.InvariantCulture)!;
         }
         return exception.AddMetadata<MongoDBPelneRexException>();
     }
@@ -169,7 +169,7 @@ public class MongoDBPelneRexException : PelneRexException
         };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.MongoDB.Culture))
         {
-            exception.InvariantMessage = PelneRexExceptions.MongoDB.ResourceManager.GetString("InvalidContextType")!;
+            exception.InvariantMessage = PelneRexExceptions.MongoDB.ResourceManager.GetString("InvalidContextType", System.Globalization.CultureInfo.InvariantCulture)!;
         }
         return exception.AddMetadata<MongoDBPelneRexException>();
     }
@@ -186,7 +186,7 @@ public class MongoDBPelneRexException : PelneRexException
         };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.MongoDB.Culture))
         {
-            exception.InvariantMessage = PelneRexExceptions.MongoDB.ResourceManager.GetString("MongoDBDatabaseIsNotSet")!;
+            exception.InvariantMessage = PelneRexExceptions.MongoDB.ResourceManager.GetString("MongoDBDatabaseIsNotSet", System.Globalization.CultureInfo.InvariantCulture)!;
         }
         return exception.AddMetadata<MongoDBPelneRexException>();
     }
@@ -203,7 +203,7 @@ public class MongoDBPelneRexException : PelneRexException
         };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.MongoDB.Culture))
         {
-            exception.InvariantMessage = PelneRexExceptions.MongoDB.ResourceManager.GetString("MongodbOperationFailed")!;
+            exception.InvariantMessage = PelneRexExceptions.MongoDB.ResourceManager.GetString("MongodbOperationFailed", System.Globalization.CultureInfo.InvariantCulture)!;
         }
         return exception.AddMetadata<MongoDBPelneRexException>();
     }
@@ -224,7 +224,7 @@ public class MongoDBPelneRexException : PelneRexException
         };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.MongoDB.Culture))
         {
-            exception.InvariantMessage = PelneRexExceptions.MongoDB.ResourceManager.GetString("MongoDBPluginDoesNotCurrentlySupportCountDistinctAggregations")!;
+            exception.InvariantMessage = PelneRexExceptions.MongoDB.ResourceManager.GetString("MongoDBPluginDoesNotCurrentlySupportCountDistinctAggregations", System.Globalization.CultureInfo.InvariantCulture)!;
         }
         return exception.AddMetadata<MongoDBPelneRexException>();
     }
@@ -241,7 +241,7 @@ public class MongoDBPelneRexException : PelneRexException
         };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.MongoDB.Culture))
         {
-            exception.InvariantMessage = PelneRexExceptions.MongoDB.ResourceManager.GetString("OdbcCommandWasNotSet")!;
+            exception.InvariantMessage = PelneRexExceptions.MongoDB.ResourceManager.GetString("OdbcCommandWasNotSet", System.Globalization.CultureInfo.InvariantCulture)!;
         }
         return exception.AddMetadata<MongoDBPelneRexException>();
     }
@@ -258,7 +258,7 @@ public class MongoDBPelneRexException : PelneRexException
         };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.MongoDB.Culture))
         {
-            exception.InvariantMessage = PelneRexExceptions.MongoDB.ResourceManager.GetString("ThereAreNoResultsHaveBeenReturned")!;
+            exception.InvariantMessage = PelneRexExceptions.MongoDB.ResourceManager.GetString("ThereAreNoResultsHaveBeenReturned", System.Globalization.CultureInfo.InvariantCulture)!;
         }
         return exception.AddMetadata<MongoDBPelneRexException>();
     }
@@ -275,7 +275,7 @@ public class MongoDBPelneRexException : PelneRexException
         };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.MongoDB.Culture))
         {
-            exception.InvariantMessage = PelneRexExceptions.MongoDB.ResourceManager.GetString("UnexpectedDatabaseConnector")!;
+            exception.InvariantMessage = PelneRexExceptions.MongoDB.ResourceManager.GetString("UnexpectedDatabaseConnector", System.Globalization.CultureInfo.InvariantCulture)!;
         }
         return exception.AddMetadata<MongoDBPelneRexException>();
     }
@@ -292,7 +292,7 @@ public class MongoDBPelneRexException : PelneRexException
         };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.MongoDB.Culture))
         {
-            exception.InvariantMessage = PelneRexExceptions.MongoDB.ResourceManager.GetString("UnexpectedDecisionRuleType")!;
+            exception.InvariantMessage = PelneRexExceptions.MongoDB.ResourceManager.GetString("UnexpectedDecisionRuleType", System.Globalization.CultureInfo.InvariantCulture)!;
         }
         return exception.AddMetadata<MongoDBPelneRexException>();
     }

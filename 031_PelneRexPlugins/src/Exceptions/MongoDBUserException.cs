@@ -91,7 +91,7 @@ namespace PelneRex.Plugins.Exceptions {
                 // Formatting fails if GetString returns null for this key. The argument order must
                 // match the localized format string.
                 exception.InvariantMessage = string.Format(
-                    global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.MongoDB.ResourceManager.GetString("AttributeTypeDoesNotSupportGetingValues"),
+                    global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.MongoDB.ResourceManager.GetString("AttributeTypeDoesNotSupportGetingValues", System.Globalization.CultureInfo.InvariantCulture),
                     arg0);
             }
 

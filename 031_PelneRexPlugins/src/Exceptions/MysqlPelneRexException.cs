@@ -66,7 +66,7 @@ public class MysqlPelneRexException : PelneRexException
         // override decides whether an invariant copy is kept.
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Mysql.Culture))
         {
-            exception.InvariantMessage = PelneRexExceptions.Mysql.ResourceManager.GetString("AggregateAttributeTableRequiresPrimaryKeyToBeConfigured")!;
+            exception.InvariantMessage = PelneRexExceptions.Mysql.ResourceManager.GetString("AggregateAttributeTableRequiresPrimaryKeyToBeConfigured", System.Globalization.CultureInfo.InvariantCulture)!;
         }
         return exception.AddMetadata<MysqlPelneRexException>();
     }
@@ -83,7 +83,7 @@ public class MysqlPelneRexException : PelneRexException
         };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Mysql.Culture))
         {
-            exception.InvariantMessage = PelneRexExceptions.Mysql.ResourceManager.GetString("NoAttributeKeyValueIsSpecified")!;
+            exception.InvariantMessage = PelneRexExceptions.Mysql.ResourceManager.GetString("NoAttributeKeyValueIsSpecified", System.Globalization.CultureInfo.InvariantCulture)!;
         }
         return exception.AddMetadata<MysqlPelneRexException>();
     }
@@ -100,7 +100,7 @@ public class MysqlPelneRexException : PelneRexException
         };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Mysql.Culture))
         {
-            exception.InvariantMessage = PelneRexExceptions.Mysql.ResourceManager.GetString("NoMapColumnIsSpecified")!;
+            exception.InvariantMessage = PelneRexExceptions.Mysql.ResourceManager.GetString("NoMapColumnIsSpecified", System.Globalization.CultureInfo.InvariantCulture)!;
         }
         return exception.AddMetadata<MysqlPelneRexException>();
     }
@@ -121,7 +121,7 @@ public class MysqlPelneRexException : PelneRexException
         {
             // The invariant resource must use only placeholder {0}, because any higher index
             // throws FormatException during construction.
-            exception.InvariantMessage = string.Format(PelneRexExceptions.Mysql.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTable")!, arg0);
+            exception.InvariantMessage = string.Format(PelneRexExceptions.Mysql.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTable", System.Globalization.CultureInfo.InvariantCulture)!, arg0);
         }
         return exception.AddMetadata<MysqlPelneRexException>();
     }

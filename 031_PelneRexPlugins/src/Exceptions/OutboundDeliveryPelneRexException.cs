@@ -114,7 +114,7 @@ public class OutboundDeliveryPelneRexException : PelneRexException
         {
             // The same argument must be formatted into both the localized text and the invariant
             // text, or the two messages will describe different values.
-            x.InvariantMessage = string.Format(PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("ExternalContentConnectorWithIdNotFound"), arg0);
+            x.InvariantMessage = string.Format(PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("ExternalContentConnectorWithIdNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
 
         return x.AddMetadata<OutboundDeliveryPelneRexException>();
@@ -344,7 +344,7 @@ public class OutboundDeliveryPelneRexException : PelneRexException
         var x = new OutboundDeliveryPelneRexException(string.Format(PelneRexExceptions.OutboundDelivery.MailMergeOutputForContentIsEmpty, arg0)) { ExceptionCode = "Plugins-OutboundDelivery-20E7B4F3", ResourceKey = "MailMergeOutputForContentIsEmpty", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = string.Format(PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("MailMergeOutputForContentIsEmpty"), arg0);
+            x.InvariantMessage = string.Format(PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("MailMergeOutputForContentIsEmpty", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
 
         return x.AddMetadata<OutboundDeliveryPelneRexException>();
@@ -440,7 +440,7 @@ public class OutboundDeliveryPelneRexException : PelneRexException
         var x = new OutboundDeliveryPelneRexException(string.Format(PelneRexExceptions.OutboundDelivery.UnableToFindCustomEncoding, arg0)) { ExceptionCode = "Plugins-OutboundDelivery-85EB0833", ResourceKey = "UnableToFindCustomEncoding", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = string.Format(PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("UnableToFindCustomEncoding"), arg0);
+            x.InvariantMessage = string.Format(PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("UnableToFindCustomEncoding", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
 
         return x.AddMetadata<OutboundDeliveryPelneRexException>();
@@ -454,7 +454,7 @@ public class OutboundDeliveryPelneRexException : PelneRexException
         var x = new OutboundDeliveryPelneRexException(string.Format(PelneRexExceptions.OutboundDelivery.UnableToLoadCustomEncoding, arg0, arg1)) { ExceptionCode = "Plugins-OutboundDelivery-F5B0708E", ResourceKey = "UnableToLoadCustomEncoding", ResourceFileName = "OutboundDelivery", ResourceGroupName = "Plugins" };
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            x.InvariantMessage = string.Format(PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("UnableToLoadCustomEncoding"), arg0, arg1);
+            x.InvariantMessage = string.Format(PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("UnableToLoadCustomEncoding", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
         }
 
         return x.AddMetadata<OutboundDeliveryPelneRexException>();

@@ -62,7 +62,7 @@ namespace PelneRex.Plugins.Exceptions
             var exception = new OutboundDeliveryUserException(UserExceptions.OutboundDelivery.AttributesUsedPartChannelActivityConfigurationResultedZeroRowsBeingExported) { ExceptionCode = @"Plugins-OutboundDelivery-64D36AE0", ResourceKey = @"AttributesUsedPartChannelActivityConfigurationResultedZeroRowsBeingExported", ResourceFileName = @"OutboundDelivery", ResourceGroupName = @"Plugins" };
             if (!UserExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.OutboundDelivery.ResourceManager.GetString(@"AttributesUsedPartChannelActivityConfigurationResultedZeroRowsBeingExported");
+                exception.InvariantMessage = UserExceptions.OutboundDelivery.ResourceManager.GetString(@"AttributesUsedPartChannelActivityConfigurationResultedZeroRowsBeingExported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<OutboundDeliveryUserException>();
         }
@@ -76,7 +76,7 @@ namespace PelneRex.Plugins.Exceptions
             var exception = new OutboundDeliveryUserException(UserExceptions.OutboundDelivery.ExternalFolderMustBeSelected) { ExceptionCode = @"Plugins-OutboundDelivery-87EE05E0", ResourceKey = @"ExternalFolderMustBeSelected", ResourceFileName = @"OutboundDelivery", ResourceGroupName = @"Plugins" };
             if (!UserExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.OutboundDelivery.ResourceManager.GetString(@"ExternalFolderMustBeSelected");
+                exception.InvariantMessage = UserExceptions.OutboundDelivery.ResourceManager.GetString(@"ExternalFolderMustBeSelected", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<OutboundDeliveryUserException>();
         }
@@ -93,7 +93,7 @@ namespace PelneRex.Plugins.Exceptions
             var result = new OutboundDeliveryUserException(UserExceptions.OutboundDelivery.FailedToReTagAllCustomFormattingFunctions, exception) { ExceptionCode = @"Plugins-OutboundDelivery-38EB8251", ResourceKey = @"FailedToReTagAllCustomFormattingFunctions", ResourceFileName = @"OutboundDelivery", ResourceGroupName = @"Plugins" };
             if (!UserExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.OutboundDelivery.ResourceManager.GetString(@"FailedToReTagAllCustomFormattingFunctions");
+                result.InvariantMessage = UserExceptions.OutboundDelivery.ResourceManager.GetString(@"FailedToReTagAllCustomFormattingFunctions", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<OutboundDeliveryUserException>();
         }
@@ -110,7 +110,7 @@ namespace PelneRex.Plugins.Exceptions
             var result = new OutboundDeliveryUserException(UserExceptions.OutboundDelivery.FailedToSearchCustomFormattingFunctions, exception) { ExceptionCode = @"Plugins-OutboundDelivery-AC4E0F57", ResourceKey = @"FailedToSearchCustomFormattingFunctions", ResourceFileName = @"OutboundDelivery", ResourceGroupName = @"Plugins" };
             if (!UserExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.OutboundDelivery.ResourceManager.GetString(@"FailedToSearchCustomFormattingFunctions");
+                result.InvariantMessage = UserExceptions.OutboundDelivery.ResourceManager.GetString(@"FailedToSearchCustomFormattingFunctions", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<OutboundDeliveryUserException>();
         }
@@ -124,7 +124,7 @@ namespace PelneRex.Plugins.Exceptions
             var exception = new OutboundDeliveryUserException(UserExceptions.OutboundDelivery.FTPSettingsHaveNotBeenSet) { ExceptionCode = @"Plugins-OutboundDelivery-5D5BCF2E", ResourceKey = @"FTPSettingsHaveNotBeenSet", ResourceFileName = @"OutboundDelivery", ResourceGroupName = @"Plugins" };
             if (!UserExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.OutboundDelivery.ResourceManager.GetString(@"FTPSettingsHaveNotBeenSet");
+                exception.InvariantMessage = UserExceptions.OutboundDelivery.ResourceManager.GetString(@"FTPSettingsHaveNotBeenSet", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<OutboundDeliveryUserException>();
         }
@@ -138,7 +138,7 @@ namespace PelneRex.Plugins.Exceptions
             var exception = new OutboundDeliveryUserException(UserExceptions.OutboundDelivery.JoinCardinalityAttributesUsedPartThisChannelActivityResultedMoreRowsBeingExportedThanExpected) { ExceptionCode = @"Plugins-OutboundDelivery-84B76F06", ResourceKey = @"JoinCardinalityAttributesUsedPartThisChannelActivityResultedMoreRowsBeingExportedThanExpected", ResourceFileName = @"OutboundDelivery", ResourceGroupName = @"Plugins" };
             if (!UserExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.OutboundDelivery.ResourceManager.GetString(@"JoinCardinalityAttributesUsedPartThisChannelActivityResultedMoreRowsBeingExportedThanExpected");
+                exception.InvariantMessage = UserExceptions.OutboundDelivery.ResourceManager.GetString(@"JoinCardinalityAttributesUsedPartThisChannelActivityResultedMoreRowsBeingExportedThanExpected", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<OutboundDeliveryUserException>();
         }
@@ -152,7 +152,7 @@ namespace PelneRex.Plugins.Exceptions
             var exception = new OutboundDeliveryUserException(UserExceptions.OutboundDelivery.NoDefaultContentLocationHasBeenConfigured) { ExceptionCode = @"Plugins-OutboundDelivery-65E9E81A", ResourceKey = @"NoDefaultContentLocationHasBeenConfigured", ResourceFileName = @"OutboundDelivery", ResourceGroupName = @"Plugins" };
             if (!UserExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.OutboundDelivery.ResourceManager.GetString(@"NoDefaultContentLocationHasBeenConfigured");
+                exception.InvariantMessage = UserExceptions.OutboundDelivery.ResourceManager.GetString(@"NoDefaultContentLocationHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<OutboundDeliveryUserException>();
         }
@@ -166,7 +166,7 @@ namespace PelneRex.Plugins.Exceptions
             var exception = new OutboundDeliveryUserException(UserExceptions.OutboundDelivery.NoSFTPHostHasBeenConfigured) { ExceptionCode = @"Plugins-OutboundDelivery-8024E2C8", ResourceKey = @"NoSFTPHostHasBeenConfigured", ResourceFileName = @"OutboundDelivery", ResourceGroupName = @"Plugins" };
             if (!UserExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.OutboundDelivery.ResourceManager.GetString(@"NoSFTPHostHasBeenConfigured");
+                exception.InvariantMessage = UserExceptions.OutboundDelivery.ResourceManager.GetString(@"NoSFTPHostHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<OutboundDeliveryUserException>();
         }
@@ -180,7 +180,7 @@ namespace PelneRex.Plugins.Exceptions
             var exception = new OutboundDeliveryUserException(UserExceptions.OutboundDelivery.NoSFTPPasswordHasBeenConfigured) { ExceptionCode = @"Plugins-OutboundDelivery-296668D5", ResourceKey = @"NoSFTPPasswordHasBeenConfigured", ResourceFileName = @"OutboundDelivery", ResourceGroupName = @"Plugins" };
             if (!UserExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.OutboundDelivery.ResourceManager.GetString(@"NoSFTPPasswordHasBeenConfigured");
+                exception.InvariantMessage = UserExceptions.OutboundDelivery.ResourceManager.GetString(@"NoSFTPPasswordHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<OutboundDeliveryUserException>();
         }
@@ -194,7 +194,7 @@ namespace PelneRex.Plugins.Exceptions
             var exception = new OutboundDeliveryUserException(UserExceptions.OutboundDelivery.NoSFTPUserNameHasBeenConfigured) { ExceptionCode = @"Plugins-OutboundDelivery-B2DCB22E", ResourceKey = @"NoSFTPUserNameHasBeenConfigured", ResourceFileName = @"OutboundDelivery", ResourceGroupName = @"Plugins" };
             if (!UserExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.OutboundDelivery.ResourceManager.GetString(@"NoSFTPUserNameHasBeenConfigured");
+                exception.InvariantMessage = UserExceptions.OutboundDelivery.ResourceManager.GetString(@"NoSFTPUserNameHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<OutboundDeliveryUserException>();
         }
@@ -208,7 +208,7 @@ namespace PelneRex.Plugins.Exceptions
             var exception = new OutboundDeliveryUserException(UserExceptions.OutboundDelivery.OnlyExternalFoldersCanBeUsed) { ExceptionCode = @"Plugins-OutboundDelivery-D1D6DC2", ResourceKey = @"OnlyExternalFoldersCanBeUsed", ResourceFileName = @"OutboundDelivery", ResourceGroupName = @"Plugins" };
             if (!UserExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.OutboundDelivery.ResourceManager.GetString(@"OnlyExternalFoldersCanBeUsed");
+                exception.InvariantMessage = UserExceptions.OutboundDelivery.ResourceManager.GetString(@"OnlyExternalFoldersCanBeUsed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<OutboundDeliveryUserException>();
         }
@@ -222,7 +222,7 @@ namespace PelneRex.Plugins.Exceptions
             var exception = new OutboundDeliveryUserException(UserExceptions.OutboundDelivery.TheExportTemplateHasNoAttributesAssociatedWithIt) { ExceptionCode = @"Plugins-OutboundDelivery-DC9E5A76", ResourceKey = @"TheExportTemplateHasNoAttributesAssociatedWithIt", ResourceFileName = @"OutboundDelivery", ResourceGroupName = @"Plugins" };
             if (!UserExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.OutboundDelivery.ResourceManager.GetString(@"TheExportTemplateHasNoAttributesAssociatedWithIt");
+                exception.InvariantMessage = UserExceptions.OutboundDelivery.ResourceManager.GetString(@"TheExportTemplateHasNoAttributesAssociatedWithIt", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<OutboundDeliveryUserException>();
         }

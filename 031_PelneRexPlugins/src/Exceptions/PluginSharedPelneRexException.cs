@@ -135,7 +135,7 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
             // string.Format throws ArgumentNullException if GetString returns null for this key,
             // so the key must exist in the resource file or this factory fails instead of
             // returning an exception.
-            result.InvariantMessage = string.Format(PelneRexExceptions.PluginShared.ResourceManager.GetString("CannotAccessDisposedObject"), arg0);
+            result.InvariantMessage = string.Format(PelneRexExceptions.PluginShared.ResourceManager.GetString("CannotAccessDisposedObject", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
 
         return result.AddMetadata();
@@ -154,7 +154,7 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
 
         if (!PelneRexExceptions.PluginShared.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.PluginShared.ResourceManager.GetString("CannotReadRecordAtIndex"), arg0);
+            result.InvariantMessage = string.Format(PelneRexExceptions.PluginShared.ResourceManager.GetString("CannotReadRecordAtIndex", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
 
         return result.AddMetadata();
@@ -194,7 +194,7 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
 
         if (!PelneRexExceptions.PluginShared.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.PluginShared.ResourceManager.GetString("FailedToSetEncodingOriginalEncodingStringOriginalExceptionMessage"), arg0, arg1, arg2);
+            result.InvariantMessage = string.Format(PelneRexExceptions.PluginShared.ResourceManager.GetString("FailedToSetEncodingOriginalEncodingStringOriginalExceptionMessage", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1, arg2);
         }
 
         return result.AddMetadata();
@@ -232,7 +232,7 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
 
         if (!PelneRexExceptions.PluginShared.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.PluginShared.ResourceManager.GetString("FieldHeaderNotFound"), arg0);
+            result.InvariantMessage = string.Format(PelneRexExceptions.PluginShared.ResourceManager.GetString("FieldHeaderNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
 
         return result.AddMetadata();
@@ -251,7 +251,7 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
 
         if (!PelneRexExceptions.PluginShared.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.PluginShared.ResourceManager.GetString("FieldIndexOutOfRange"), arg0);
+            result.InvariantMessage = string.Format(PelneRexExceptions.PluginShared.ResourceManager.GetString("FieldIndexOutOfRange", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
 
         return result.AddMetadata();
@@ -272,7 +272,7 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
 
         if (!PelneRexExceptions.PluginShared.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.PluginShared.ResourceManager.GetString("MalformedCsvException"), arg0, arg1, arg2, arg3);
+            result.InvariantMessage = string.Format(PelneRexExceptions.PluginShared.ResourceManager.GetString("MalformedCsvException", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1, arg2, arg3);
         }
 
         return result.AddMetadata();
@@ -291,7 +291,7 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
 
         if (!PelneRexExceptions.PluginShared.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.PluginShared.ResourceManager.GetString("MissingFieldActionNotSupported"), arg0);
+            result.InvariantMessage = string.Format(PelneRexExceptions.PluginShared.ResourceManager.GetString("MissingFieldActionNotSupported", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
 
         return result.AddMetadata();
@@ -390,7 +390,7 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
         {
             // Only the message is rebuilt in the invariant language; the inner exception remains
             // shared between both messages.
-            result.InvariantMessage = string.Format(PelneRexExceptions.PluginShared.ResourceManager.GetString("ParseErrorActionInvalidInsideParseErrorEvent"), arg0);
+            result.InvariantMessage = string.Format(PelneRexExceptions.PluginShared.ResourceManager.GetString("ParseErrorActionInvalidInsideParseErrorEvent", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
 
         return result.AddMetadata();
@@ -412,7 +412,7 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
 
         if (!PelneRexExceptions.PluginShared.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.PluginShared.ResourceManager.GetString("ParseErrorActionNotSupported"), arg0);
+            result.InvariantMessage = string.Format(PelneRexExceptions.PluginShared.ResourceManager.GetString("ParseErrorActionNotSupported", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
 
         return result.AddMetadata();

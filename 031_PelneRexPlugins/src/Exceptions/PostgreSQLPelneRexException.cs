@@ -164,7 +164,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The invariant copy is formatted with the same arg0 as Message, so both texts
                 // name the same table.
-                ret.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.PostgreSQL.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTable"), arg0);
+                ret.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.PostgreSQL.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTable", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             
             return ret.AddMetadata<PostgreSQLPelneRexException>();
@@ -190,7 +190,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // If the resource lookup returns null, string.Format throws ArgumentNullException
                 // here, after Message has already been built.
-                ret.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.PostgreSQL.ResourceManager.GetString("ResourceWithNameNotFound"), arg0);
+                ret.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.PostgreSQL.ResourceManager.GetString("ResourceWithNameNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             
             return ret.AddMetadata<PostgreSQLPelneRexException>();

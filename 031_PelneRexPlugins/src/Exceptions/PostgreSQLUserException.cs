@@ -62,7 +62,7 @@ namespace PelneRex.Plugins.Exceptions
             var exception = new PostgreSQLUserException(UserExceptions.PostgreSQL.AttributeAggregateJoinNotFound) { ExceptionCode = @"Plugins-PostgreSQL-7F8482E", ResourceKey = @"AttributeAggregateJoinNotFound", ResourceFileName = @"PostgreSQL", ResourceGroupName = @"Plugins" };
             if (!UserExceptions.PostgreSQL.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.PostgreSQL.ResourceManager.GetString(@"AttributeAggregateJoinNotFound");
+                exception.InvariantMessage = UserExceptions.PostgreSQL.ResourceManager.GetString(@"AttributeAggregateJoinNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<PostgreSQLUserException>();
         }
@@ -76,7 +76,7 @@ namespace PelneRex.Plugins.Exceptions
             var exception = new PostgreSQLUserException(UserExceptions.PostgreSQL.AttributeComparisonIsNotCurrentlySupported) { ExceptionCode = @"Plugins-PostgreSQL-6DB5E31C", ResourceKey = @"AttributeComparisonIsNotCurrentlySupported", ResourceFileName = @"PostgreSQL", ResourceGroupName = @"Plugins" };
             if (!UserExceptions.PostgreSQL.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.PostgreSQL.ResourceManager.GetString(@"AttributeComparisonIsNotCurrentlySupported");
+                exception.InvariantMessage = UserExceptions.PostgreSQL.ResourceManager.GetString(@"AttributeComparisonIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<PostgreSQLUserException>();
         }
@@ -93,7 +93,7 @@ namespace PelneRex.Plugins.Exceptions
             var exception = new PostgreSQLUserException(string.Format(UserExceptions.PostgreSQL.AttributeTypeDoesNotSupportGetingValues, arg0)) { ExceptionCode = @"Plugins-PostgreSQL-1A551C2D", ResourceKey = @"AttributeTypeDoesNotSupportGetingValues", ResourceFileName = @"PostgreSQL", ResourceGroupName = @"Plugins" };
             if (!UserExceptions.PostgreSQL.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(UserExceptions.PostgreSQL.ResourceManager.GetString(@"AttributeTypeDoesNotSupportGetingValues"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.PostgreSQL.ResourceManager.GetString(@"AttributeTypeDoesNotSupportGetingValues", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<PostgreSQLUserException>();
         }
@@ -107,7 +107,7 @@ namespace PelneRex.Plugins.Exceptions
             var exception = new PostgreSQLUserException(UserExceptions.PostgreSQL.DatePartIsNotSupported) { ExceptionCode = @"Plugins-PostgreSQL-D563C17A", ResourceKey = @"DatePartIsNotSupported", ResourceFileName = @"PostgreSQL", ResourceGroupName = @"Plugins" };
             if (!UserExceptions.PostgreSQL.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.PostgreSQL.ResourceManager.GetString(@"DatePartIsNotSupported");
+                exception.InvariantMessage = UserExceptions.PostgreSQL.ResourceManager.GetString(@"DatePartIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<PostgreSQLUserException>();
         }
@@ -121,7 +121,7 @@ namespace PelneRex.Plugins.Exceptions
             var exception = new PostgreSQLUserException(UserExceptions.PostgreSQL.PostgreSQLMapAttributesMustBeBasedOnStringColumnsContainingValidJSON) { ExceptionCode = @"Plugins-PostgreSQL-E76811E3", ResourceKey = @"PostgreSQLMapAttributesMustBeBasedOnStringColumnsContainingValidJSON", ResourceFileName = @"PostgreSQL", ResourceGroupName = @"Plugins" };
             if (!UserExceptions.PostgreSQL.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.PostgreSQL.ResourceManager.GetString(@"PostgreSQLMapAttributesMustBeBasedOnStringColumnsContainingValidJSON");
+                exception.InvariantMessage = UserExceptions.PostgreSQL.ResourceManager.GetString(@"PostgreSQLMapAttributesMustBeBasedOnStringColumnsContainingValidJSON", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<PostgreSQLUserException>();
         }
@@ -135,7 +135,7 @@ namespace PelneRex.Plugins.Exceptions
             var exception = new PostgreSQLUserException(UserExceptions.PostgreSQL.ResolutionLevelIsMissing) { ExceptionCode = @"Plugins-PostgreSQL-E64C8116", ResourceKey = @"ResolutionLevelIsMissing", ResourceFileName = @"PostgreSQL", ResourceGroupName = @"Plugins" };
             if (!UserExceptions.PostgreSQL.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.PostgreSQL.ResourceManager.GetString(@"ResolutionLevelIsMissing");
+                exception.InvariantMessage = UserExceptions.PostgreSQL.ResourceManager.GetString(@"ResolutionLevelIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<PostgreSQLUserException>();
         }

@@ -125,7 +125,7 @@ namespace PelneRex.Plugins.Exceptions
                 // so the two texts differ only in language. If a resource entry's placeholders
                 // change, both templates must keep the same positions or string.Format throws
                 // FormatException.
-                result.InvariantMessage = string.Format(PelneRexExceptions.Salesforce.ResourceManager.GetString("CustomFieldNotCreated"), arg0, arg1);
+                result.InvariantMessage = string.Format(PelneRexExceptions.Salesforce.ResourceManager.GetString("CustomFieldNotCreated", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return result.AddMetadata();
         }
@@ -201,7 +201,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // Uses the same single argument as the localized message above, keeping the
                 // support-log text aligned with what the user saw.
-                result.InvariantMessage = string.Format(PelneRexExceptions.Salesforce.ResourceManager.GetString("FailedToGetAUniqueName"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.Salesforce.ResourceManager.GetString("FailedToGetAUniqueName", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata();
         }

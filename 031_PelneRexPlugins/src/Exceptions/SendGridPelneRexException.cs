@@ -107,7 +107,7 @@ public class SendGridPelneRexException : PelneRexException
 
         InvariantMessage = PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture()
             ? null
-            : string.Format(PelneRexExceptions.SendGrid.ResourceManager.GetString("AlreadyExistsInFileHeaders"), arg0)
+            : string.Format(PelneRexExceptions.SendGrid.ResourceManager.GetString("AlreadyExistsInFileHeaders", System.Globalization.CultureInfo.InvariantCulture), arg0)
     }.AddMetadata();
 
     /// <summary>
@@ -124,7 +124,7 @@ public class SendGridPelneRexException : PelneRexException
 
         InvariantMessage = PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture()
             ? null
-            : string.Format(PelneRexExceptions.SendGrid.ResourceManager.GetString("AnInvalidUniformResourceIdentifierDetected"), arg0)
+            : string.Format(PelneRexExceptions.SendGrid.ResourceManager.GetString("AnInvalidUniformResourceIdentifierDetected", System.Globalization.CultureInfo.InvariantCulture), arg0)
     }.AddMetadata();
 
     /// <summary>
@@ -141,7 +141,7 @@ public class SendGridPelneRexException : PelneRexException
 
         InvariantMessage = PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture()
             ? null
-            : PelneRexExceptions.SendGrid.ResourceManager.GetString("APIKeyNotFound")
+            : PelneRexExceptions.SendGrid.ResourceManager.GetString("APIKeyNotFound", System.Globalization.CultureInfo.InvariantCulture)
     }.AddMetadata();
 
     [ExceptionDisplay("Plugins-SendGrid-8CCEEF75", "8CCEEF75", "Plugins", "SendGrid", "AttemptedToAccessPathThatIsNotOnTheDisk", "SendGridPelneRexException")]
@@ -154,7 +154,7 @@ public class SendGridPelneRexException : PelneRexException
 
         InvariantMessage = PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture()
             ? null
-            : string.Format(PelneRexExceptions.SendGrid.ResourceManager.GetString("AttemptedToAccessPathThatIsNotOnTheDisk"), arg0)
+            : string.Format(PelneRexExceptions.SendGrid.ResourceManager.GetString("AttemptedToAccessPathThatIsNotOnTheDisk", System.Globalization.CultureInfo.InvariantCulture), arg0)
     }.AddMetadata();
 
     /// <summary>
@@ -171,7 +171,7 @@ public class SendGridPelneRexException : PelneRexException
 
         InvariantMessage = PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture()
             ? null
-            : PelneRexExceptions.SendGrid.ResourceManager.GetString("AttemptToOverwriteSetting")
+            : PelneRexExceptions.SendGrid.ResourceManager.GetString("AttemptToOverwriteSetting", System.Globalization.CultureInfo.InvariantCulture)
     }.AddMetadata();
 
     [ExceptionDisplay("Plugins-SendGrid-E065D75D", "E065D75D", "Plugins", "SendGrid", "BadKeyPath", "SendGridPelneRexException")]
@@ -184,7 +184,7 @@ public class SendGridPelneRexException : PelneRexException
 
         InvariantMessage = PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture()
             ? null
-            : PelneRexExceptions.SendGrid.ResourceManager.GetString("BadKeyPath")
+            : PelneRexExceptions.SendGrid.ResourceManager.GetString("BadKeyPath", System.Globalization.CultureInfo.InvariantCulture)
     }.AddMetadata();
 
     [ExceptionDisplay("Plugins-SendGrid-50DB5678", "50DB5678", "Plugins", "SendGrid", "CampaignGroupNotFound", "SendGridPelneRexException")]
@@ -197,7 +197,7 @@ public class SendGridPelneRexException : PelneRexException
 
         InvariantMessage = PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture()
             ? null
-            : PelneRexExceptions.SendGrid.ResourceManager.GetString("CampaignGroupNotFound")
+            : PelneRexExceptions.SendGrid.ResourceManager.GetString("CampaignGroupNotFound", System.Globalization.CultureInfo.InvariantCulture)
     }.AddMetadata();
 
     [ExceptionDisplay("Plugins-SendGrid-BE288E48", "BE288E48", "Plugins", "SendGrid", "CampaignRecipientsIsNotAvailable", "SendGridPelneRexException")]
@@ -210,7 +210,7 @@ public class SendGridPelneRexException : PelneRexException
 
         InvariantMessage = PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture()
             ? null
-            : PelneRexExceptions.SendGrid.ResourceManager.GetString("CampaignRecipientsIsNotAvailable")
+            : PelneRexExceptions.SendGrid.ResourceManager.GetString("CampaignRecipientsIsNotAvailable", System.Globalization.CultureInfo.InvariantCulture)
     }.AddMetadata();
 
     [ExceptionDisplay("Plugins-SendGrid-B8018527", "B8018527", "Plugins", "SendGrid", "ClientIdNotFound", "SendGridPelneRexException")]
@@ -223,7 +223,7 @@ public class SendGridPelneRexException : PelneRexException
 
         InvariantMessage = PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture()
             ? null
-            : PelneRexExceptions.SendGrid.ResourceManager.GetString("ClientIdNotFound")
+            : PelneRexExceptions.SendGrid.ResourceManager.GetString("ClientIdNotFound", System.Globalization.CultureInfo.InvariantCulture)
     }.AddMetadata();
 
     /// <summary>
@@ -240,7 +240,7 @@ public class SendGridPelneRexException : PelneRexException
 
         InvariantMessage = PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture()
             ? null
-            : PelneRexExceptions.SendGrid.ResourceManager.GetString("DynamicViewCompilationToGenerateMailMergeTemplatesHasFailed")
+            : PelneRexExceptions.SendGrid.ResourceManager.GetString("DynamicViewCompilationToGenerateMailMergeTemplatesHasFailed", System.Globalization.CultureInfo.InvariantCulture)
     }.AddMetadata();
 
     [ExceptionDisplay("Plugins-SendGrid-A3F61E11", "A3F61E11", "Plugins", "SendGrid", "EmailAddressIsRequired", "SendGridPelneRexException")]
@@ -253,7 +253,7 @@ public class SendGridPelneRexException : PelneRexException
 
         InvariantMessage = PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture()
             ? null
-            : PelneRexExceptions.SendGrid.ResourceManager.GetString("EmailAddressIsRequired")
+            : PelneRexExceptions.SendGrid.ResourceManager.GetString("EmailAddressIsRequired", System.Globalization.CultureInfo.InvariantCulture)
     }.AddMetadata();
 
     [ExceptionDisplay("Plugins-SendGrid-F9DD7F92", "F9DD7F92", "Plugins", "SendGrid", "EmailBodyIsMissing", "SendGridPelneRexException")]
@@ -266,7 +266,7 @@ public class SendGridPelneRexException : PelneRexException
 
         InvariantMessage = PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture()
             ? null
-            : PelneRexExceptions.SendGrid.ResourceManager.GetString("EmailBodyIsMissing")
+            : PelneRexExceptions.SendGrid.ResourceManager.GetString("EmailBodyIsMissing", System.Globalization.CultureInfo.InvariantCulture)
     }.AddMetadata();
 
     [ExceptionDisplay("Plugins-SendGrid-9DBDCA27", "9DBDCA27", "Plugins", "SendGrid", "EmailEventsSharedFolderWasNotProvided", "SendGridPelneRexException")]
@@ -279,7 +279,7 @@ public class SendGridPelneRexException : PelneRexException
 
         InvariantMessage = PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture()
             ? null
-            : PelneRexExceptions.SendGrid.ResourceManager.GetString("EmailEventsSharedFolderWasNotProvided")
+            : PelneRexExceptions.SendGrid.ResourceManager.GetString("EmailEventsSharedFolderWasNotProvided", System.Globalization.CultureInfo.InvariantCulture)
     }.AddMetadata();
 
     [ExceptionDisplay("Plugins-SendGrid-4B6956FC", "4B6956FC", "Plugins", "SendGrid", "EmailSubjectLineIsMissing", "SendGridPelneRexException")]
@@ -292,7 +292,7 @@ public class SendGridPelneRexException : PelneRexException
 
         InvariantMessage = PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture()
             ? null
-            : PelneRexExceptions.SendGrid.ResourceManager.GetString("EmailSubjectLineIsMissing")
+            : PelneRexExceptions.SendGrid.ResourceManager.GetString("EmailSubjectLineIsMissing", System.Globalization.CultureInfo.InvariantCulture)
     }.AddMetadata();
 
     /// <summary>
@@ -309,7 +309,7 @@ public class SendGridPelneRexException : PelneRexException
 
         InvariantMessage = PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture()
             ? null
-            : string.Format(PelneRexExceptions.SendGrid.ResourceManager.GetString("ErrorCreatingEmailResultFolderWithArgs"), arg0)
+            : string.Format(PelneRexExceptions.SendGrid.ResourceManager.GetString("ErrorCreatingEmailResultFolderWithArgs", System.Globalization.CultureInfo.InvariantCulture), arg0)
     }.AddMetadata();
 
     /// <summary>
@@ -326,7 +326,7 @@ public class SendGridPelneRexException : PelneRexException
 
         InvariantMessage = PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture()
             ? null
-            : PelneRexExceptions.SendGrid.ResourceManager.GetString("FailedToCalculateMailMergeContentHashcode")
+            : PelneRexExceptions.SendGrid.ResourceManager.GetString("FailedToCalculateMailMergeContentHashcode", System.Globalization.CultureInfo.InvariantCulture)
     }.AddMetadata();
 
     [ExceptionDisplay("Plugins-SendGrid-5D1D5606", "5D1D5606", "Plugins", "SendGrid", "FailedToConvertRowToAMailMergeSRowFormat", "SendGridPelneRexException")]
@@ -339,7 +339,7 @@ public class SendGridPelneRexException : PelneRexException
 
         InvariantMessage = PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture()
             ? null
-            : PelneRexExceptions.SendGrid.ResourceManager.GetString("FailedToConvertRowToAMailMergeSRowFormat")
+            : PelneRexExceptions.SendGrid.ResourceManager.GetString("FailedToConvertRowToAMailMergeSRowFormat", System.Globalization.CultureInfo.InvariantCulture)
     }.AddMetadata();
 
     [ExceptionDisplay("Plugins-SendGrid-2FD365CA", "2FD365CA", "Plugins", "SendGrid", "FailedToCreateANewChannelSendGridChannelObject", "SendGridPelneRexException")]
@@ -352,7 +352,7 @@ public class SendGridPelneRexException : PelneRexException
 
         InvariantMessage = PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture()
             ? null
-            : PelneRexExceptions.SendGrid.ResourceManager.GetString("FailedToCreateANewChannelSendGridChannelObject")
+            : PelneRexExceptions.SendGrid.ResourceManager.GetString("FailedToCreateANewChannelSendGridChannelObject", System.Globalization.CultureInfo.InvariantCulture)
     }.AddMetadata();
 
     [ExceptionDisplay("Plugins-SendGrid-48D6782B", "48D6782B", "Plugins", "SendGrid", "FailedToCreateMailingList", "SendGridPelneRexException")]
@@ -365,7 +365,7 @@ public class SendGridPelneRexException : PelneRexException
 
         InvariantMessage = PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture()
             ? null
-            : PelneRexExceptions.SendGrid.ResourceManager.GetString("FailedToCreateMailingList")
+            : PelneRexExceptions.SendGrid.ResourceManager.GetString("FailedToCreateMailingList", System.Globalization.CultureInfo.InvariantCulture)
     }.AddMetadata();
 
     [ExceptionDisplay("Plugins-SendGrid-CA5594B3", "CA5594B3", "Plugins", "SendGrid", "FailedToCreateSmtpClient", "SendGridPelneRexException")]
@@ -378,7 +378,7 @@ public class SendGridPelneRexException : PelneRexException
 
         InvariantMessage = PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture()
             ? null
-            : PelneRexExceptions.SendGrid.ResourceManager.GetString("FailedToCreateSmtpClient")
+            : PelneRexExceptions.SendGrid.ResourceManager.GetString("FailedToCreateSmtpClient", System.Globalization.CultureInfo.InvariantCulture)
     }.AddMetadata();
 
     /// <summary>
@@ -394,7 +394,7 @@ public class SendGridPelneRexException : PelneRexException
 
         InvariantMessage = PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture()
             ? null
-            : string.Format(PelneRexExceptions.SendGrid.ResourceManager.GetString("FailedToGenerateAUniqueFilenameFor"), arg0)
+            : string.Format(PelneRexExceptions.SendGrid.ResourceManager.GetString("FailedToGenerateAUniqueFilenameFor", System.Globalization.CultureInfo.InvariantCulture), arg0)
     }.AddMetadata();
 
     /// <summary>
@@ -411,7 +411,7 @@ public class SendGridPelneRexException : PelneRexException
 
         InvariantMessage = PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture()
             ? null
-            : PelneRexExceptions.SendGrid.ResourceManager.GetString("FailedToLoadEventsExternalProviderRootFolders")
+            : PelneRexExceptions.SendGrid.ResourceManager.GetString("FailedToLoadEventsExternalProviderRootFolders", System.Globalization.CultureInfo.InvariantCulture)
     }.AddMetadata();
 
     /// <summary>
@@ -428,7 +428,7 @@ public class SendGridPelneRexException : PelneRexException
 
         InvariantMessage = PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture()
             ? null
-            : string.Format(PelneRexExceptions.SendGrid.ResourceManager.GetString("FailedToLoadEventsExternalProviderRootFoldersWithError"), arg0)
+            : string.Format(PelneRexExceptions.SendGrid.ResourceManager.GetString("FailedToLoadEventsExternalProviderRootFoldersWithError", System.Globalization.CultureInfo.InvariantCulture), arg0)
     }.AddMetadata();
 
     /// <summary>
@@ -444,7 +444,7 @@ public class SendGridPelneRexException : PelneRexException
 
         InvariantMessage = PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture()
             ? null
-            : PelneRexExceptions.SendGrid.ResourceManager.GetString("FailedToParseAssetContentOnAGivenRow")
+            : PelneRexExceptions.SendGrid.ResourceManager.GetString("FailedToParseAssetContentOnAGivenRow", System.Globalization.CultureInfo.InvariantCulture)
     }.AddMetadata();
 
     [ExceptionDisplay("Plugins-SendGrid-F202EF20", "F202EF20", "Plugins", "SendGrid", "FailedToReConstructAssetContentOnAGivenRow", "SendGridPelneRexException")]
@@ -457,7 +457,7 @@ public class SendGridPelneRexException : PelneRexException
 
         InvariantMessage = PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture()
             ? null
-            : PelneRexExceptions.SendGrid.ResourceManager.GetString("FailedToReConstructAssetContentOnAGivenRow")
+            : PelneRexExceptions.SendGrid.ResourceManager.GetString("FailedToReConstructAssetContentOnAGivenRow", System.Globalization.CultureInfo.InvariantCulture)
     }.AddMetadata();
 
     [ExceptionDisplay("Plugins-SendGrid-38EB8251", "38EB8251", "Plugins", "SendGrid", "FailedToReTagAllCustomFormattingFunctions", "SendGridPelneRexException")]
@@ -470,7 +470,7 @@ public class SendGridPelneRexException : PelneRexException
 
         InvariantMessage = PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture()
             ? null
-            : PelneRexExceptions.SendGrid.ResourceManager.GetString("FailedToReTagAllCustomFormattingFunctions")
+            : PelneRexExceptions.SendGrid.ResourceManager.GetString("FailedToReTagAllCustomFormattingFunctions", System.Globalization.CultureInfo.InvariantCulture)
     }.AddMetadata();
 
     [ExceptionDisplay("Plugins-SendGrid-95C5BD74", "95C5BD74", "Plugins", "SendGrid", "FailedToRetrieveEmailAddressesFromASuppressionList", "SendGridPelneRexException")]
@@ -483,7 +483,7 @@ public class SendGridPelneRexException : PelneRexException
 
         InvariantMessage = PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture()
             ? null
-            : PelneRexExceptions.SendGrid.ResourceManager.GetString("FailedToRetrieveEmailAddressesFromASuppressionList")
+            : PelneRexExceptions.SendGrid.ResourceManager.GetString("FailedToRetrieveEmailAddressesFromASuppressionList", System.Globalization.CultureInfo.InvariantCulture)
     }.AddMetadata();
 
     [ExceptionDisplay("Plugins-SendGrid-AC4E0F57", "AC4E0F57", "Plugins", "SendGrid", "FailedToSearchCustomFormattingFunctions", "SendGridPelneRexException")]
@@ -496,7 +496,7 @@ public class SendGridPelneRexException : PelneRexException
 
         InvariantMessage = PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture()
             ? null
-            : PelneRexExceptions.SendGrid.ResourceManager.GetString("FailedToSearchCustomFormattingFunctions")
+            : PelneRexExceptions.SendGrid.ResourceManager.GetString("FailedToSearchCustomFormattingFunctions", System.Globalization.CultureInfo.InvariantCulture)
     }.AddMetadata();
 
     [ExceptionDisplay("Plugins-SendGrid-F8ED1D88", "F8ED1D88", "Plugins", "SendGrid", "FolderPathIsNotValid", "SendGridPelneRexException")]
@@ -509,7 +509,7 @@ public class SendGridPelneRexException : PelneRexException
 
         InvariantMessage = PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture()
             ? null
-            : PelneRexExceptions.SendGrid.ResourceManager.GetString("FolderPathIsNotValid")
+            : PelneRexExceptions.SendGrid.ResourceManager.GetString("FolderPathIsNotValid", System.Globalization.CultureInfo.InvariantCulture)
     }.AddMetadata();
 
     /// <summary>
@@ -527,7 +527,7 @@ public class SendGridPelneRexException : PelneRexException
 
         InvariantMessage = PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture()
             ? null
-            : string.Format(PelneRexExceptions.SendGrid.ResourceManager.GetString("InvalidContentDetectedWhenDeserializingUnsubscribeJSONContent"), arg0)
+            : string.Format(PelneRexExceptions.SendGrid.ResourceManager.GetString("InvalidContentDetectedWhenDeserializingUnsubscribeJSONContent", System.Globalization.CultureInfo.InvariantCulture), arg0)
     }.AddMetadata();
 
     [ExceptionDisplay("Plugins-SendGrid-8FA52792", "8FA52792", "Plugins", "SendGrid", "InvalidEmailResultFolderPathFormat", "SendGridPelneRexException")]
@@ -540,7 +540,7 @@ public class SendGridPelneRexException : PelneRexException
 
         InvariantMessage = PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture()
             ? null
-            : PelneRexExceptions.SendGrid.ResourceManager.GetString("InvalidEmailResultFolderPathFormat")
+            : PelneRexExceptions.SendGrid.ResourceManager.GetString("InvalidEmailResultFolderPathFormat", System.Globalization.CultureInfo.InvariantCulture)
     }.AddMetadata();
 
     [ExceptionDisplay("Plugins-SendGrid-DB11789D", "DB11789D", "Plugins", "SendGrid", "InvalidOrMissingHttpRequestBody", "SendGridPelneRexException")]
@@ -553,7 +553,7 @@ public class SendGridPelneRexException : PelneRexException
 
         InvariantMessage = PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture()
             ? null
-            : PelneRexExceptions.SendGrid.ResourceManager.GetString("InvalidOrMissingHttpRequestBody")
+            : PelneRexExceptions.SendGrid.ResourceManager.GetString("InvalidOrMissingHttpRequestBody", System.Globalization.CultureInfo.InvariantCulture)
     }.AddMetadata();
 
     [ExceptionDisplay("Plugins-SendGrid-F81F1A07", "F81F1A07", "Plugins", "SendGrid", "InvalidUsername", "SendGridPelneRexException")]
@@ -566,7 +566,7 @@ public class SendGridPelneRexException : PelneRexException
 
         InvariantMessage = PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture()
             ? null
-            : PelneRexExceptions.SendGrid.ResourceManager.GetString("InvalidUsername")
+            : PelneRexExceptions.SendGrid.ResourceManager.GetString("InvalidUsername", System.Globalization.CultureInfo.InvariantCulture)
     }.AddMetadata();
 
     [ExceptionDisplay("Plugins-SendGrid-3B2CC900", "3B2CC900", "Plugins", "SendGrid", "MailMergeIdIsMissingSendingWillBeTerminated", "SendGridPelneRexException")]
@@ -579,7 +579,7 @@ public class SendGridPelneRexException : PelneRexException
 
         InvariantMessage = PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture()
             ? null
-            : PelneRexExceptions.SendGrid.ResourceManager.GetString("MailMergeIdIsMissingSendingWillBeTerminated")
+            : PelneRexExceptions.SendGrid.ResourceManager.GetString("MailMergeIdIsMissingSendingWillBeTerminated", System.Globalization.CultureInfo.InvariantCulture)
     }.AddMetadata();
 
     /// <summary>
@@ -595,7 +595,7 @@ public class SendGridPelneRexException : PelneRexException
 
         InvariantMessage = PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture()
             ? null
-            : string.Format(PelneRexExceptions.SendGrid.ResourceManager.GetString("MailMergeOutputForContentIsEmpty"), arg0)
+            : string.Format(PelneRexExceptions.SendGrid.ResourceManager.GetString("MailMergeOutputForContentIsEmpty", System.Globalization.CultureInfo.InvariantCulture), arg0)
     }.AddMetadata();
 
     /// <summary>
@@ -612,7 +612,7 @@ public class SendGridPelneRexException : PelneRexException
 
         InvariantMessage = PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture()
             ? null
-            : PelneRexExceptions.SendGrid.ResourceManager.GetString("NoMailMergeHasBeenGeneratedAndSendingWillBeTerminated")
+            : PelneRexExceptions.SendGrid.ResourceManager.GetString("NoMailMergeHasBeenGeneratedAndSendingWillBeTerminated", System.Globalization.CultureInfo.InvariantCulture)
     }.AddMetadata();
 
     [ExceptionDisplay("Plugins-SendGrid-FE636FE8", "FE636FE8", "Plugins", "SendGrid", "NoTemplateHasBeenGeneratedForMailMerge", "SendGridPelneRexException")]
@@ -625,7 +625,7 @@ public class SendGridPelneRexException : PelneRexException
 
         InvariantMessage = PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture()
             ? null
-            : PelneRexExceptions.SendGrid.ResourceManager.GetString("NoTemplateHasBeenGeneratedForMailMerge")
+            : PelneRexExceptions.SendGrid.ResourceManager.GetString("NoTemplateHasBeenGeneratedForMailMerge", System.Globalization.CultureInfo.InvariantCulture)
     }.AddMetadata();
 
     [ExceptionDisplay("Plugins-SendGrid-AE4EA8EA", "AE4EA8EA", "Plugins", "SendGrid", "NoValidEmailAddressEsHaveBeenFoundInSeeds", "SendGridPelneRexException")]
@@ -638,7 +638,7 @@ public class SendGridPelneRexException : PelneRexException
 
         InvariantMessage = PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture()
             ? null
-            : PelneRexExceptions.SendGrid.ResourceManager.GetString("NoValidEmailAddressEsHaveBeenFoundInSeeds")
+            : PelneRexExceptions.SendGrid.ResourceManager.GetString("NoValidEmailAddressEsHaveBeenFoundInSeeds", System.Globalization.CultureInfo.InvariantCulture)
     }.AddMetadata();
 
     /// <summary>
@@ -655,7 +655,7 @@ public class SendGridPelneRexException : PelneRexException
 
         InvariantMessage = PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture()
             ? null
-            : string.Format(PelneRexExceptions.SendGrid.ResourceManager.GetString("OneOrMoreErrorsHaveBeenDetectedWhileGeneratingMailMergeFiles"), arg0, arg1)
+            : string.Format(PelneRexExceptions.SendGrid.ResourceManager.GetString("OneOrMoreErrorsHaveBeenDetectedWhileGeneratingMailMergeFiles", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1)
     }.AddMetadata();
 
     /// <summary>
@@ -671,7 +671,7 @@ public class SendGridPelneRexException : PelneRexException
 
         InvariantMessage = PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture()
             ? null
-            : PelneRexExceptions.SendGrid.ResourceManager.GetString("ProcessFailed")
+            : PelneRexExceptions.SendGrid.ResourceManager.GetString("ProcessFailed", System.Globalization.CultureInfo.InvariantCulture)
     }.AddMetadata();
 
     [ExceptionDisplay("Plugins-SendGrid-BAF593C3", "BAF593C3", "Plugins", "SendGrid", "RecipientsHeaderFileIsMissing", "SendGridPelneRexException")]
@@ -684,7 +684,7 @@ public class SendGridPelneRexException : PelneRexException
 
         InvariantMessage = PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture()
             ? null
-            : PelneRexExceptions.SendGrid.ResourceManager.GetString("RecipientsHeaderFileIsMissing")
+            : PelneRexExceptions.SendGrid.ResourceManager.GetString("RecipientsHeaderFileIsMissing", System.Globalization.CultureInfo.InvariantCulture)
     }.AddMetadata();
 
     [ExceptionDisplay("Plugins-SendGrid-6747EF73", "6747EF73", "Plugins", "SendGrid", "RequiredParametersToBuildMailingListAreMissing", "SendGridPelneRexException")]
@@ -697,7 +697,7 @@ public class SendGridPelneRexException : PelneRexException
 
         InvariantMessage = PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture()
             ? null
-            : PelneRexExceptions.SendGrid.ResourceManager.GetString("RequiredParametersToBuildMailingListAreMissing")
+            : PelneRexExceptions.SendGrid.ResourceManager.GetString("RequiredParametersToBuildMailingListAreMissing", System.Globalization.CultureInfo.InvariantCulture)
     }.AddMetadata();
 
     [ExceptionDisplay("Plugins-SendGrid-69EA9567", "69EA9567", "Plugins", "SendGrid", "SenderEmailAddressIsMissing", "SendGridPelneRexException")]
@@ -710,7 +710,7 @@ public class SendGridPelneRexException : PelneRexException
 
         InvariantMessage = PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture()
             ? null
-            : PelneRexExceptions.SendGrid.ResourceManager.GetString("SenderEmailAddressIsMissing")
+            : PelneRexExceptions.SendGrid.ResourceManager.GetString("SenderEmailAddressIsMissing", System.Globalization.CultureInfo.InvariantCulture)
     }.AddMetadata();
 
     [ExceptionDisplay("Plugins-SendGrid-766E30D0", "766E30D0", "Plugins", "SendGrid", "SenderNameIsMissing", "SendGridPelneRexException")]
@@ -723,7 +723,7 @@ public class SendGridPelneRexException : PelneRexException
 
         InvariantMessage = PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture()
             ? null
-            : PelneRexExceptions.SendGrid.ResourceManager.GetString("SenderNameIsMissing")
+            : PelneRexExceptions.SendGrid.ResourceManager.GetString("SenderNameIsMissing", System.Globalization.CultureInfo.InvariantCulture)
     }.AddMetadata();
 
     [ExceptionDisplay("Plugins-SendGrid-80F28B3B", "80F28B3B", "Plugins", "SendGrid", "SendingCouldNotBeExecutedNoMailingListHasBeenGenerated", "SendGridPelneRexException")]
@@ -736,7 +736,7 @@ public class SendGridPelneRexException : PelneRexException
 
         InvariantMessage = PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture()
             ? null
-            : PelneRexExceptions.SendGrid.ResourceManager.GetString("SendingCouldNotBeExecutedNoMailingListHasBeenGenerated")
+            : PelneRexExceptions.SendGrid.ResourceManager.GetString("SendingCouldNotBeExecutedNoMailingListHasBeenGenerated", System.Globalization.CultureInfo.InvariantCulture)
     }.AddMetadata();
 
     /// <summary>
@@ -753,7 +753,7 @@ public class SendGridPelneRexException : PelneRexException
 
         InvariantMessage = PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture()
             ? null
-            : string.Format(PelneRexExceptions.SendGrid.ResourceManager.GetString("SharedFolder0DoesNotExistsSendGridEventsCannotBeRetrieved"), arg0)
+            : string.Format(PelneRexExceptions.SendGrid.ResourceManager.GetString("SharedFolder0DoesNotExistsSendGridEventsCannotBeRetrieved", System.Globalization.CultureInfo.InvariantCulture), arg0)
     }.AddMetadata();
 
     [ExceptionDisplay("Plugins-SendGrid-56EA1B48", "56EA1B48", "Plugins", "SendGrid", "SomeOfTheEmailAddressesFoundInSeedsAreInvalid", "SendGridPelneRexException")]
@@ -766,7 +766,7 @@ public class SendGridPelneRexException : PelneRexException
 
         InvariantMessage = PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture()
             ? null
-            : PelneRexExceptions.SendGrid.ResourceManager.GetString("SomeOfTheEmailAddressesFoundInSeedsAreInvalid")
+            : PelneRexExceptions.SendGrid.ResourceManager.GetString("SomeOfTheEmailAddressesFoundInSeedsAreInvalid", System.Globalization.CultureInfo.InvariantCulture)
     }.AddMetadata();
 
     [ExceptionDisplay("Plugins-SendGrid-510E6E2F", "510E6E2F", "Plugins", "SendGrid", "TemplateForMailMergeCouldNotBeFound", "SendGridPelneRexException")]
@@ -779,7 +779,7 @@ public class SendGridPelneRexException : PelneRexException
 
         InvariantMessage = PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture()
             ? null
-            : PelneRexExceptions.SendGrid.ResourceManager.GetString("TemplateForMailMergeCouldNotBeFound")
+            : PelneRexExceptions.SendGrid.ResourceManager.GetString("TemplateForMailMergeCouldNotBeFound", System.Globalization.CultureInfo.InvariantCulture)
     }.AddMetadata();
 
     /// <summary>
@@ -796,7 +796,7 @@ public class SendGridPelneRexException : PelneRexException
 
         InvariantMessage = PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture()
             ? null
-            : PelneRexExceptions.SendGrid.ResourceManager.GetString("TheSelectedEventsExternalContentProviderDoesnTHaveAnyValidJSONConfiguration")
+            : PelneRexExceptions.SendGrid.ResourceManager.GetString("TheSelectedEventsExternalContentProviderDoesnTHaveAnyValidJSONConfiguration", System.Globalization.CultureInfo.InvariantCulture)
     }.AddMetadata();
 
     [ExceptionDisplay("Plugins-SendGrid-3E9E3ECE", "3E9E3ECE", "Plugins", "SendGrid", "UnableToGenerateSendGridEventsQueryTemplate", "SendGridPelneRexException")]
@@ -809,7 +809,7 @@ public class SendGridPelneRexException : PelneRexException
 
         InvariantMessage = PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture()
             ? null
-            : PelneRexExceptions.SendGrid.ResourceManager.GetString("UnableToGenerateSendGridEventsQueryTemplate")
+            : PelneRexExceptions.SendGrid.ResourceManager.GetString("UnableToGenerateSendGridEventsQueryTemplate", System.Globalization.CultureInfo.InvariantCulture)
     }.AddMetadata();
 
     /// <summary>
@@ -826,6 +826,6 @@ public class SendGridPelneRexException : PelneRexException
 
         InvariantMessage = PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture()
             ? null
-            : PelneRexExceptions.SendGrid.ResourceManager.GetString("UserAccountNotFound")
+            : PelneRexExceptions.SendGrid.ResourceManager.GetString("UserAccountNotFound", System.Globalization.CultureInfo.InvariantCulture)
     }.AddMetadata();
 }

@@ -146,7 +146,7 @@ public class SnowflakePelneRexException : PelneRexException
             // The invariant text is formatted with the same arg0 as the localized message, so both
             // carry the same bucket name; the ResourceManager lookup here uses the key string,
             // which must match ResourceKey set above.
-            exception.InvariantMessage = global::System.String.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Snowflake.ResourceManager.GetString("AWSS3BucketWithNameDoesNotExists"), arg0);
+            exception.InvariantMessage = global::System.String.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Snowflake.ResourceManager.GetString("AWSS3BucketWithNameDoesNotExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return exception.AddMetadata<SnowflakePelneRexException>();
     }
@@ -186,7 +186,7 @@ public class SnowflakePelneRexException : PelneRexException
         };
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Snowflake.Culture))
         {
-            exception.InvariantMessage = global::System.String.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Snowflake.ResourceManager.GetString("AWSS3ContentProviderWithNameDoesNotExists"), arg0);
+            exception.InvariantMessage = global::System.String.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Snowflake.ResourceManager.GetString("AWSS3ContentProviderWithNameDoesNotExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return exception.AddMetadata<SnowflakePelneRexException>();
     }
@@ -318,7 +318,7 @@ public class SnowflakePelneRexException : PelneRexException
         };
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Snowflake.Culture))
         {
-            exception.InvariantMessage = global::System.String.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Snowflake.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTable0ThisIsRequiredAsDatabaseDoesNotSupportSubqueries"), arg0);
+            exception.InvariantMessage = global::System.String.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Snowflake.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTable0ThisIsRequiredAsDatabaseDoesNotSupportSubqueries", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return exception.AddMetadata<SnowflakePelneRexException>();
     }
@@ -357,7 +357,7 @@ public class SnowflakePelneRexException : PelneRexException
         };
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Snowflake.Culture))
         {
-            exception.InvariantMessage = global::System.String.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Snowflake.ResourceManager.GetString("TheTable0RequiresAPrimaryKeyToBeConfiguredToHandleThisTypeOfCorrelatedQuery"), arg0);
+            exception.InvariantMessage = global::System.String.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Snowflake.ResourceManager.GetString("TheTable0RequiresAPrimaryKeyToBeConfiguredToHandleThisTypeOfCorrelatedQuery", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return exception.AddMetadata<SnowflakePelneRexException>();
     }

@@ -195,7 +195,7 @@ namespace PelneRex.Plugins.Exceptions
                 // messages describe the same value. If the key is missing, GetString returns null
                 // and string.Format(null, ...) throws ArgumentNullException. The thrown error then
                 // replaces this one.
-                result.InvariantMessage = string.Format(PelneRexExceptions.SparkPost.ResourceManager.GetString("CannotReadRecordAtIndex"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.SparkPost.ResourceManager.GetString("CannotReadRecordAtIndex", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<SparkPostPelneRexException>();
         }
@@ -517,7 +517,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SparkPost.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.SparkPost.ResourceManager.GetString("FieldHeaderNotFound"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.SparkPost.ResourceManager.GetString("FieldHeaderNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<SparkPostPelneRexException>();
         }
@@ -537,7 +537,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SparkPost.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.SparkPost.ResourceManager.GetString("FieldIndexOutOfRange"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.SparkPost.ResourceManager.GetString("FieldIndexOutOfRange", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<SparkPostPelneRexException>();
         }
@@ -579,7 +579,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SparkPost.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.SparkPost.ResourceManager.GetString("IsNotValidFileLocationFormat"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.SparkPost.ResourceManager.GetString("IsNotValidFileLocationFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<SparkPostPelneRexException>();
         }
@@ -599,7 +599,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SparkPost.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.SparkPost.ResourceManager.GetString("KeyIsMissingRegularExpressionSpecification"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.SparkPost.ResourceManager.GetString("KeyIsMissingRegularExpressionSpecification", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<SparkPostPelneRexException>();
         }
@@ -619,7 +619,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SparkPost.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.SparkPost.ResourceManager.GetString("MailMergeOutputForContentIsEmpty"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.SparkPost.ResourceManager.GetString("MailMergeOutputForContentIsEmpty", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<SparkPostPelneRexException>();
         }
@@ -659,7 +659,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SparkPost.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.SparkPost.ResourceManager.GetString("MissingFieldActionNotSupported"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.SparkPost.ResourceManager.GetString("MissingFieldActionNotSupported", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<SparkPostPelneRexException>();
         }
@@ -823,7 +823,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SparkPost.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.SparkPost.ResourceManager.GetString("ParameterWithNameAlreadyExists"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.SparkPost.ResourceManager.GetString("ParameterWithNameAlreadyExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<SparkPostPelneRexException>();
         }
@@ -846,7 +846,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SparkPost.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.SparkPost.ResourceManager.GetString("ParseErrorActionInvalidInsideParseErrorEvent"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.SparkPost.ResourceManager.GetString("ParseErrorActionInvalidInsideParseErrorEvent", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<SparkPostPelneRexException>();
         }
@@ -868,7 +868,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SparkPost.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.SparkPost.ResourceManager.GetString("ParseErrorActionNotSupported"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.SparkPost.ResourceManager.GetString("ParseErrorActionNotSupported", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<SparkPostPelneRexException>();
         }
@@ -928,7 +928,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SparkPost.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.SparkPost.ResourceManager.GetString("RequestFailedReceivedHTTP"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.SparkPost.ResourceManager.GetString("RequestFailedReceivedHTTP", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<SparkPostPelneRexException>();
         }
@@ -1013,7 +1013,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // Both values are applied to the invariant text in the same order, so the
                 // localized and invariant messages stay parallel.
-                result.InvariantMessage = string.Format(PelneRexExceptions.SparkPost.ResourceManager.GetString("UnableToRetrievedMetricsForTransmissionError"), arg0, arg1);
+                result.InvariantMessage = string.Format(PelneRexExceptions.SparkPost.ResourceManager.GetString("UnableToRetrievedMetricsForTransmissionError", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return result.AddMetadata<SparkPostPelneRexException>();
         }
@@ -1033,7 +1033,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SparkPost.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.SparkPost.ResourceManager.GetString("WorkingFolderWasNotGenerated"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.SparkPost.ResourceManager.GetString("WorkingFolderWasNotGenerated", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<SparkPostPelneRexException>();
         }
@@ -1077,7 +1077,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SparkPost.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.SparkPost.ResourceManager.GetString("YamlParsingExpectingMappingEntryToContainAAtLinWithFormat"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.SparkPost.ResourceManager.GetString("YamlParsingExpectingMappingEntryToContainAAtLinWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<SparkPostPelneRexException>();
         }
@@ -1097,7 +1097,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SparkPost.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.SparkPost.ResourceManager.GetString("YamlParsingExpectingScalarMappingEntryToContainAAtLinWithFormat"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.SparkPost.ResourceManager.GetString("YamlParsingExpectingScalarMappingEntryToContainAAtLinWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<SparkPostPelneRexException>();
         }

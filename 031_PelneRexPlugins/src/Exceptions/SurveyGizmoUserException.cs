@@ -85,7 +85,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // Formatted with the same argument so the invariant copy matches the localized
                 // one. Placeholders must agree in both resource versions, or string.Format throws.
-                ex.InvariantMessage = string.Format(SurveyGizmo.ResourceManager.GetString("SurveyWithIdNotFound"), arg0);
+                ex.InvariantMessage = string.Format(SurveyGizmo.ResourceManager.GetString("SurveyWithIdNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<SurveyGizmoUserException>();
         }

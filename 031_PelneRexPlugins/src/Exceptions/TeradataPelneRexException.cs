@@ -126,7 +126,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The key "OpenConnection" must match ResourceKey above. A mismatch makes
                 // GetString return null, and string.Format then throws ArgumentNullException.
-                exception2.InvariantMessage = string.Format(PelneRexExceptions.Teradata.ResourceManager.GetString("OpenConnection"), arg0);
+                exception2.InvariantMessage = string.Format(PelneRexExceptions.Teradata.ResourceManager.GetString("OpenConnection", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception2.AddMetadata<TeradataPelneRexException>();
         }
@@ -147,7 +147,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The invariant text is formatted with the same arg0 as Message, so both describe
                 // the same failure.
-                exception2.InvariantMessage = string.Format(PelneRexExceptions.Teradata.ResourceManager.GetString("PerformBulkInsert"), arg0);
+                exception2.InvariantMessage = string.Format(PelneRexExceptions.Teradata.ResourceManager.GetString("PerformBulkInsert", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception2.AddMetadata<TeradataPelneRexException>();
         }

@@ -109,7 +109,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!PelneRexExceptions.Twilio.Culture.IsInvariantUICulture())
             {
                 exceptionInstance.InvariantMessage = PelneRexExceptions.Twilio.ResourceManager.GetString(
-                    "FailedToCreateANewTwilioInboundSMSCallChannelObject");
+                    "FailedToCreateANewTwilioInboundSMSCallChannelObject", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             // AddMetadata runs last so it sees the final code, key, file, group and invariant
@@ -139,7 +139,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!PelneRexExceptions.Twilio.Culture.IsInvariantUICulture())
             {
                 exceptionInstance.InvariantMessage = PelneRexExceptions.Twilio.ResourceManager.GetString(
-                    "FailedToCreateANewTwilioNotifyCallChannelObject");
+                    "FailedToCreateANewTwilioNotifyCallChannelObject", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exceptionInstance.AddMetadata();
@@ -167,7 +167,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!PelneRexExceptions.Twilio.Culture.IsInvariantUICulture())
             {
                 exceptionInstance.InvariantMessage = PelneRexExceptions.Twilio.ResourceManager.GetString(
-                    "FailedToCreateANewTwilioNotifyDirectCallChannelObject");
+                    "FailedToCreateANewTwilioNotifyDirectCallChannelObject", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exceptionInstance.AddMetadata();
@@ -195,7 +195,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!PelneRexExceptions.Twilio.Culture.IsInvariantUICulture())
             {
                 exceptionInstance.InvariantMessage = PelneRexExceptions.Twilio.ResourceManager.GetString(
-                    "FailedToCreateANewTwilioSMSChannelObject");
+                    "FailedToCreateANewTwilioSMSChannelObject", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exceptionInstance.AddMetadata();
@@ -223,7 +223,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!PelneRexExceptions.Twilio.Culture.IsInvariantUICulture())
             {
                 exceptionInstance.InvariantMessage = PelneRexExceptions.Twilio.ResourceManager.GetString(
-                    "FailedToHandleTheChangeInOfferTemplateWithinTheTwilioNotifyDirectOfferDesigner");
+                    "FailedToHandleTheChangeInOfferTemplateWithinTheTwilioNotifyDirectOfferDesigner", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exceptionInstance.AddMetadata();
@@ -251,7 +251,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!PelneRexExceptions.Twilio.Culture.IsInvariantUICulture())
             {
                 exceptionInstance.InvariantMessage = PelneRexExceptions.Twilio.ResourceManager.GetString(
-                    "FailedToHandleTheChangeInOfferTemplateWithinTheTwilioNotifyOfferDesigner");
+                    "FailedToHandleTheChangeInOfferTemplateWithinTheTwilioNotifyOfferDesigner", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exceptionInstance.AddMetadata();
@@ -279,7 +279,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!PelneRexExceptions.Twilio.Culture.IsInvariantUICulture())
             {
                 exceptionInstance.InvariantMessage = PelneRexExceptions.Twilio.ResourceManager.GetString(
-                    "FailedToInitializeTheTwilioNotifyDirectOfferDesigner");
+                    "FailedToInitializeTheTwilioNotifyDirectOfferDesigner", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exceptionInstance.AddMetadata();
@@ -307,7 +307,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!PelneRexExceptions.Twilio.Culture.IsInvariantUICulture())
             {
                 exceptionInstance.InvariantMessage = PelneRexExceptions.Twilio.ResourceManager.GetString(
-                    "FailedToInitializeTheTwilioNotifyOfferDesigner");
+                    "FailedToInitializeTheTwilioNotifyOfferDesigner", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exceptionInstance.AddMetadata();
@@ -336,7 +336,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!PelneRexExceptions.Twilio.Culture.IsInvariantUICulture())
             {
                 exceptionInstance.InvariantMessage = PelneRexExceptions.Twilio.ResourceManager.GetString(
-                    "NoMailMergeHasBeenGeneratedSendingWillBeTerminated");
+                    "NoMailMergeHasBeenGeneratedSendingWillBeTerminated", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exceptionInstance.AddMetadata();
@@ -365,7 +365,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!PelneRexExceptions.Twilio.Culture.IsInvariantUICulture())
             {
                 exceptionInstance.InvariantMessage = PelneRexExceptions.Twilio.ResourceManager.GetString(
-                    "PhoneNumbersMustBeginWithASign");
+                    "PhoneNumbersMustBeginWithASign", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exceptionInstance.AddMetadata();
@@ -391,7 +391,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!PelneRexExceptions.Twilio.Culture.IsInvariantUICulture())
             {
                 exceptionInstance.InvariantMessage = PelneRexExceptions.Twilio.ResourceManager.GetString(
-                    "TheDocumentDatabaseIsNotSupported");
+                    "TheDocumentDatabaseIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exceptionInstance.AddMetadata();
@@ -420,7 +420,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!PelneRexExceptions.Twilio.Culture.IsInvariantUICulture())
             {
                 exceptionInstance.InvariantMessage = PelneRexExceptions.Twilio.ResourceManager.GetString(
-                    "TheTimeoutHasExpiredForSendingSMS");
+                    "TheTimeoutHasExpiredForSendingSMS", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exceptionInstance.AddMetadata();
@@ -449,7 +449,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!PelneRexExceptions.Twilio.Culture.IsInvariantUICulture())
             {
                 exceptionInstance.InvariantMessage = PelneRexExceptions.Twilio.ResourceManager.GetString(
-                    "TwilioNotifyTemplateIsNotOfTheCorrectType");
+                    "TwilioNotifyTemplateIsNotOfTheCorrectType", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exceptionInstance.AddMetadata();
@@ -476,7 +476,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!PelneRexExceptions.Twilio.Culture.IsInvariantUICulture())
             {
                 exceptionInstance.InvariantMessage = PelneRexExceptions.Twilio.ResourceManager.GetString(
-                    "UsersTag");
+                    "UsersTag", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exceptionInstance.AddMetadata();

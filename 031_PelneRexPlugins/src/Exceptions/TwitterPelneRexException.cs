@@ -82,7 +82,7 @@ namespace PelneRex.Plugins.Exceptions
         /// The same arg0 fills the by-key copy, so both texts name the same value.
         /// </summary>
         [ExceptionDisplay("Plugins-Twitter-" + "3F9BE34B", "3F9BE34B", "Plugins", "Twitter", "CouldNotFindFile", "TwitterPelneRexException")]
-        public static TwitterPelneRexException CouldNotFindFile(object arg0) { var result = new TwitterPelneRexException(string.Format(PelneRexExceptions.Twitter.CouldNotFindFile, arg0)) { ExceptionCode = "Plugins-Twitter-" + "3F9BE34B", ResourceKey = "CouldNotFindFile", ResourceFileName = "Twitter", ResourceGroupName = "Plugins" }; if (!PelneRexExceptions.Twitter.Culture.IsInvariantUICulture()) result.InvariantMessage = string.Format(PelneRexExceptions.Twitter.ResourceManager.GetString("CouldNotFindFile"), arg0); return result.AddMetadata<TwitterPelneRexException>(); }
+        public static TwitterPelneRexException CouldNotFindFile(object arg0) { var result = new TwitterPelneRexException(string.Format(PelneRexExceptions.Twitter.CouldNotFindFile, arg0)) { ExceptionCode = "Plugins-Twitter-" + "3F9BE34B", ResourceKey = "CouldNotFindFile", ResourceFileName = "Twitter", ResourceGroupName = "Plugins" }; if (!PelneRexExceptions.Twitter.Culture.IsInvariantUICulture()) result.InvariantMessage = string.Format(PelneRexExceptions.Twitter.ResourceManager.GetString("CouldNotFindFile", System.Globalization.CultureInfo.InvariantCulture), arg0); return result.AddMetadata<TwitterPelneRexException>(); }
         /// <summary>
         /// The caught exception becomes InnerException. Only the fixed catalogue text is used as
         /// Message, so the cause's own message appears only through the inner exception.
@@ -225,12 +225,12 @@ namespace PelneRex.Plugins.Exceptions
         /// inner exception is kept.
         /// </summary>
         [ExceptionDisplay("Plugins-Twitter-" + "FFB1FA88", "FFB1FA88", "Plugins", "Twitter", "FailedToUploadImage", "TwitterPelneRexException")]
-        public static TwitterPelneRexException FailedToUploadImage(object arg0) { var result = new TwitterPelneRexException(string.Format(PelneRexExceptions.Twitter.FailedToUploadImage, arg0)) { ExceptionCode = "Plugins-Twitter-" + "FFB1FA88", ResourceKey = "FailedToUploadImage", ResourceFileName = "Twitter", ResourceGroupName = "Plugins" }; if (!PelneRexExceptions.Twitter.Culture.IsInvariantUICulture()) result.InvariantMessage = string.Format(PelneRexExceptions.Twitter.ResourceManager.GetString("FailedToUploadImage"), arg0); return result.AddMetadata<TwitterPelneRexException>(); }
+        public static TwitterPelneRexException FailedToUploadImage(object arg0) { var result = new TwitterPelneRexException(string.Format(PelneRexExceptions.Twitter.FailedToUploadImage, arg0)) { ExceptionCode = "Plugins-Twitter-" + "FFB1FA88", ResourceKey = "FailedToUploadImage", ResourceFileName = "Twitter", ResourceGroupName = "Plugins" }; if (!PelneRexExceptions.Twitter.Culture.IsInvariantUICulture()) result.InvariantMessage = string.Format(PelneRexExceptions.Twitter.ResourceManager.GetString("FailedToUploadImage", System.Globalization.CultureInfo.InvariantCulture), arg0); return result.AddMetadata<TwitterPelneRexException>(); }
         /// <summary>
         /// Formats arg0 into the message, the same way as the not-found-file entry above.
         /// </summary>
         [ExceptionDisplay("Plugins-Twitter-" + "16672BB4", "16672BB4", "Plugins", "Twitter", "ImageNotFound", "TwitterPelneRexException")]
-        public static TwitterPelneRexException ImageNotFound(object arg0) { var result = new TwitterPelneRexException(string.Format(PelneRexExceptions.Twitter.ImageNotFound, arg0)) { ExceptionCode = "Plugins-Twitter-" + "16672BB4", ResourceKey = "ImageNotFound", ResourceFileName = "Twitter", ResourceGroupName = "Plugins" }; if (!PelneRexExceptions.Twitter.Culture.IsInvariantUICulture()) result.InvariantMessage = string.Format(PelneRexExceptions.Twitter.ResourceManager.GetString("ImageNotFound"), arg0); return result.AddMetadata<TwitterPelneRexException>(); }
+        public static TwitterPelneRexException ImageNotFound(object arg0) { var result = new TwitterPelneRexException(string.Format(PelneRexExceptions.Twitter.ImageNotFound, arg0)) { ExceptionCode = "Plugins-Twitter-" + "16672BB4", ResourceKey = "ImageNotFound", ResourceFileName = "Twitter", ResourceGroupName = "Plugins" }; if (!PelneRexExceptions.Twitter.Culture.IsInvariantUICulture()) result.InvariantMessage = string.Format(PelneRexExceptions.Twitter.ResourceManager.GetString("ImageNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0); return result.AddMetadata<TwitterPelneRexException>(); }
         /// <summary>
         /// No argument. The message does not include the rejected name.
         /// </summary>
@@ -273,7 +273,7 @@ namespace PelneRex.Plugins.Exceptions
         /// has to be expressed through arg0.
         /// </summary>
         [ExceptionDisplay("Plugins-Twitter-" + "B8846A9A", "B8846A9A", "Plugins", "Twitter", "SendingCouldNotBeExecuted", "TwitterPelneRexException")]
-        public static TwitterPelneRexException SendingCouldNotBeExecuted(object arg0) { var result = new TwitterPelneRexException(string.Format(PelneRexExceptions.Twitter.SendingCouldNotBeExecuted, arg0)) { ExceptionCode = "Plugins-Twitter-" + "B8846A9A", ResourceKey = "SendingCouldNotBeExecuted", ResourceFileName = "Twitter", ResourceGroupName = "Plugins" }; if (!PelneRexExceptions.Twitter.Culture.IsInvariantUICulture()) result.InvariantMessage = string.Format(PelneRexExceptions.Twitter.ResourceManager.GetString("SendingCouldNotBeExecuted"), arg0); return result.AddMetadata<TwitterPelneRexException>(); }
+        public static TwitterPelneRexException SendingCouldNotBeExecuted(object arg0) { var result = new TwitterPelneRexException(string.Format(PelneRexExceptions.Twitter.SendingCouldNotBeExecuted, arg0)) { ExceptionCode = "Plugins-Twitter-" + "B8846A9A", ResourceKey = "SendingCouldNotBeExecuted", ResourceFileName = "Twitter", ResourceGroupName = "Plugins" }; if (!PelneRexExceptions.Twitter.Culture.IsInvariantUICulture()) result.InvariantMessage = string.Format(PelneRexExceptions.Twitter.ResourceManager.GetString("SendingCouldNotBeExecuted", System.Globalization.CultureInfo.InvariantCulture), arg0); return result.AddMetadata<TwitterPelneRexException>(); }
         /// <summary>
         /// A fixed message. The offending ID is not included.
         /// </summary>

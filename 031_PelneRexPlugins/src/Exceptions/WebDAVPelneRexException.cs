@@ -65,7 +65,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The same two arguments are formatted into the untranslated text. A null argument
                 // becomes an empty string in both messages.
-                result.InvariantMessage = string.Format(PelneRexExceptions.WebDAV.ResourceManager.GetString("FailedCreatingFolderStatusCode"), arg0, arg1);
+                result.InvariantMessage = string.Format(PelneRexExceptions.WebDAV.ResourceManager.GetString("FailedCreatingFolderStatusCode", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return result.AddMetadata<WebDAVPelneRexException>();
         }
@@ -82,7 +82,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.WebDAV.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.WebDAV.ResourceManager.GetString("FailedDeletingItemStatusCode"), arg0, arg1);
+                result.InvariantMessage = string.Format(PelneRexExceptions.WebDAV.ResourceManager.GetString("FailedDeletingItemStatusCode", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return result.AddMetadata<WebDAVPelneRexException>();
         }
@@ -121,7 +121,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.WebDAV.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.WebDAV.ResourceManager.GetString("FailedRetrievingFileStatusCode"), arg0, arg1);
+                result.InvariantMessage = string.Format(PelneRexExceptions.WebDAV.ResourceManager.GetString("FailedRetrievingFileStatusCode", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return result.AddMetadata<WebDAVPelneRexException>();
         }
@@ -138,7 +138,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.WebDAV.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.WebDAV.ResourceManager.GetString("FailedRetrievingItemFolderStatusCode"), arg0, arg1);
+                result.InvariantMessage = string.Format(PelneRexExceptions.WebDAV.ResourceManager.GetString("FailedRetrievingItemFolderStatusCode", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return result.AddMetadata<WebDAVPelneRexException>();
         }
@@ -155,7 +155,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.WebDAV.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.WebDAV.ResourceManager.GetString("FailedRetrievingItemsInFolderStatusCode"), arg0, arg1);
+                result.InvariantMessage = string.Format(PelneRexExceptions.WebDAV.ResourceManager.GetString("FailedRetrievingItemsInFolderStatusCode", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return result.AddMetadata<WebDAVPelneRexException>();
         }
@@ -200,7 +200,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.WebDAV.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.WebDAV.ResourceManager.GetString("FailedUploadingFileStatusCode"), arg0, arg1);
+                result.InvariantMessage = string.Format(PelneRexExceptions.WebDAV.ResourceManager.GetString("FailedUploadingFileStatusCode", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return result.AddMetadata<WebDAVPelneRexException>();
         }

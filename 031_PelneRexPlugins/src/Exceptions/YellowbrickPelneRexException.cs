@@ -79,7 +79,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The invariant text is formatted with the same argument, so both messages refer
                 // to the same table.
-                result.InvariantMessage = string.Format(PelneRexExceptions.Yellowbrick.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTable"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.Yellowbrick.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTable", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<YellowbrickPelneRexException>();
         }

@@ -66,7 +66,7 @@ public class mPulsePelneRexException : PelneRexException
         // keeps logs comparable across user languages.
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.mPulse.Culture))
         {
-            exception.InvariantMessage = PelneRexExceptions.mPulse.ResourceManager.GetString("FailedToCreateANewMPulseChannelObject")!;
+            exception.InvariantMessage = PelneRexExceptions.mPulse.ResourceManager.GetString("FailedToCreateANewMPulseChannelObject", System.Globalization.CultureInfo.InvariantCulture)!;
         }
         return exception.AddMetadata<mPulsePelneRexException>();
     }
@@ -85,7 +85,7 @@ public class mPulsePelneRexException : PelneRexException
         };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.mPulse.Culture))
         {
-            exception.InvariantMessage = string.Format(PelneRexExceptions.mPulse.ResourceManager.GetString("RetryHasExceededMaximumNumberOfAttemptsFailedToLoadFilesFromDirectory")!, arg0);
+            exception.InvariantMessage = string.Format(PelneRexExceptions.mPulse.ResourceManager.GetString("RetryHasExceededMaximumNumberOfAttemptsFailedToLoadFilesFromDirectory", System.Globalization.CultureInfo.InvariantCulture)!, arg0);
         }
         return exception.AddMetadata<mPulsePelneRexException>();
     }

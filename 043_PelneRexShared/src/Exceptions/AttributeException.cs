@@ -68,7 +68,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // This lookup key must match ResourceKey above. A missing key gives a null format
                 // string, and string.Format then throws.
-                exception.InvariantMessage = string.Format(PelneRexExceptions.Attribute.ResourceManager.GetString("AttributeAlreadyExists"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.Attribute.ResourceManager.GetString("AttributeAlreadyExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<AttributeException>();

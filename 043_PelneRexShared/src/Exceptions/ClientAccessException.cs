@@ -73,7 +73,7 @@ namespace PelneRex.Shared.Exceptions
             // When the resource culture is invariant, InvariantMessage is left unset.
             if(!PelneRexExceptions.ClientAccess.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.ClientAccess.ResourceManager.GetString("UnableToParseVersion"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.ClientAccess.ResourceManager.GetString("UnableToParseVersion", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<ClientAccessException>();

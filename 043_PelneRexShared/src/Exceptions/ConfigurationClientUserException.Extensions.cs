@@ -353,7 +353,7 @@ public partial class ConfigurationClientUserException : UserException
             // carries the same value. If the resource is missing, GetString returns null and
             // string.Format throws ArgumentNullException.
             ex.InvariantMessage = string.Format(
-                ConfigurationClient.ResourceManager.GetString("UnableToAuthenticateTheUserFormat"),
+                ConfigurationClient.ResourceManager.GetString("UnableToAuthenticateTheUserFormat", System.Globalization.CultureInfo.InvariantCulture),
                 arg0);
         }
 

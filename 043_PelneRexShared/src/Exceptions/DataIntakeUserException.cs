@@ -103,7 +103,7 @@ namespace PelneRex.Shared.Exceptions
             // languages.
             DataIntakeUserException exception = new DataIntakeUserException(string.Format(UserExceptions.DataIntake.ErrorsWereFoundAfterAnalyzingRecords, arg0, arg1)){ExceptionCode = "Shared-DataIntake-F8C2F71F", ResourceKey = "ErrorsWereFoundAfterAnalyzingRecords", ResourceFileName = "DataIntake", ResourceGroupName = "Shared"};
             if(!ExceptionExtensions.IsInvariantUICulture(UserExceptions.DataIntake.Culture))
-                exception.InvariantMessage = string.Format(UserExceptions.DataIntake.ResourceManager.GetString("ErrorsWereFoundAfterAnalyzingRecords"), arg0, arg1);
+                exception.InvariantMessage = string.Format(UserExceptions.DataIntake.ResourceManager.GetString("ErrorsWereFoundAfterAnalyzingRecords", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             return exception.AddMetadata<DataIntakeUserException>();
         }
         [ExceptionDisplay("Shared-DataIntake-C4753FA0", "C4753FA0", "Shared", "DataIntake", "FailedToCreateSimpleJoin", "DataIntakeUserException")]
@@ -125,7 +125,7 @@ namespace PelneRex.Shared.Exceptions
             // formats as an empty string.
             DataIntakeUserException exception = new DataIntakeUserException(string.Format(UserExceptions.DataIntake.File0DoesNotExist, arg0)){ExceptionCode = "Shared-DataIntake-40632071", ResourceKey = "File0DoesNotExist", ResourceFileName = "DataIntake", ResourceGroupName = "Shared"};
             if(!ExceptionExtensions.IsInvariantUICulture(UserExceptions.DataIntake.Culture))
-                exception.InvariantMessage = string.Format(UserExceptions.DataIntake.ResourceManager.GetString("File0DoesNotExist"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.DataIntake.ResourceManager.GetString("File0DoesNotExist", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return exception.AddMetadata<DataIntakeUserException>();
         }
         [ExceptionDisplay("Shared-DataIntake-E2E0DA59", "E2E0DA59", "Shared", "DataIntake", "FileIsNotParseableWithOptionsSelected", "DataIntakeUserException")]

@@ -116,7 +116,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // If the invariant resource lookup returns null, string.Format throws
                 // ArgumentNullException instead of producing this exception.
-                ret.InvariantMessage = string.Format(PelneRexExceptions.DatabaseMapping.ResourceManager.GetString("UnableToParseTheJSONDefinition"), arg0);
+                ret.InvariantMessage = string.Format(PelneRexExceptions.DatabaseMapping.ResourceManager.GetString("UnableToParseTheJSONDefinition", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ret.AddMetadata();
         }

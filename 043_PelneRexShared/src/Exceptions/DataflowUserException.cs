@@ -475,7 +475,7 @@ public static DataflowUserException JoinNotFoundBetween(object arg0, object arg1
     {
         // The same arguments fill the second lookup, so both messages describe the same pair of
         // values. The fetched text needs the same placeholders as the localized one.
-        ex.InvariantMessage = string.Format(Globalization.UserExceptions.Dataflow.ResourceManager.GetString("JoinNotFoundBetween"), arg0, arg1);
+        ex.InvariantMessage = string.Format(Globalization.UserExceptions.Dataflow.ResourceManager.GetString("JoinNotFoundBetween", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
     }
     return ex.AddMetadata<DataflowUserException>();
 }
@@ -497,7 +497,7 @@ public static DataflowUserException KeyDoesNotExistInTableAndNoOtherJoinIsSpecif
     };
     if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Dataflow.Culture))
     {
-        ex.InvariantMessage = string.Format(Globalization.UserExceptions.Dataflow.ResourceManager.GetString("KeyDoesNotExistInTableAndNoOtherJoinIsSpecifiedBetween"), arg0, arg1, arg2);
+        ex.InvariantMessage = string.Format(Globalization.UserExceptions.Dataflow.ResourceManager.GetString("KeyDoesNotExistInTableAndNoOtherJoinIsSpecifiedBetween", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1, arg2);
     }
     return ex.AddMetadata<DataflowUserException>();
 }
@@ -522,7 +522,7 @@ public static DataflowUserException LandingPage0IsNotCurrentlyPublishedLinkWillV
     {
         // Formatted separately from the message above, so each text gets its own placeholder
         // substitution.
-        ex.InvariantMessage = string.Format(Globalization.UserExceptions.Dataflow.ResourceManager.GetString("LandingPage0IsNotCurrentlyPublishedLinkWillValid"), arg0);
+        ex.InvariantMessage = string.Format(Globalization.UserExceptions.Dataflow.ResourceManager.GetString("LandingPage0IsNotCurrentlyPublishedLinkWillValid", System.Globalization.CultureInfo.InvariantCulture), arg0);
     }
     return ex.AddMetadata<DataflowUserException>();
 }
@@ -654,7 +654,7 @@ public static DataflowUserException NoCrossDatabaseJoinFoundBetween(object arg0,
     };
     if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Dataflow.Culture))
     {
-        ex.InvariantMessage = string.Format(Globalization.UserExceptions.Dataflow.ResourceManager.GetString("NoCrossDatabaseJoinFoundBetween"), arg0, arg1);
+        ex.InvariantMessage = string.Format(Globalization.UserExceptions.Dataflow.ResourceManager.GetString("NoCrossDatabaseJoinFoundBetween", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
     }
     return ex.AddMetadata<DataflowUserException>();
 }
@@ -694,7 +694,7 @@ public static DataflowUserException NoJoinFoundBetween(object arg0, object arg1)
     };
     if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Dataflow.Culture))
     {
-        ex.InvariantMessage = string.Format(Globalization.UserExceptions.Dataflow.ResourceManager.GetString("NoJoinFoundBetween"), arg0, arg1);
+        ex.InvariantMessage = string.Format(Globalization.UserExceptions.Dataflow.ResourceManager.GetString("NoJoinFoundBetween", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
     }
     return ex.AddMetadata<DataflowUserException>();
 }
@@ -830,7 +830,7 @@ public static DataflowUserException ResolutionKeyWasNotFoundInAudienceDefinition
     };
     if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Dataflow.Culture))
     {
-        ex.InvariantMessage = string.Format(Globalization.UserExceptions.Dataflow.ResourceManager.GetString("ResolutionKeyWasNotFoundInAudienceDefinition"), arg0, arg1);
+        ex.InvariantMessage = string.Format(Globalization.UserExceptions.Dataflow.ResourceManager.GetString("ResolutionKeyWasNotFoundInAudienceDefinition", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
     }
     return ex.AddMetadata<DataflowUserException>();
 }
@@ -869,7 +869,7 @@ public static DataflowUserException ResolutionTableNoLongerExists(object arg0)
     };
     if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Dataflow.Culture))
     {
-        ex.InvariantMessage = string.Format(Globalization.UserExceptions.Dataflow.ResourceManager.GetString("ResolutionTableNoLongerExists"), arg0);
+        ex.InvariantMessage = string.Format(Globalization.UserExceptions.Dataflow.ResourceManager.GetString("ResolutionTableNoLongerExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
     }
     return ex.AddMetadata<DataflowUserException>();
 }

@@ -66,7 +66,7 @@ namespace PelneRex.Shared.Exceptions
             // The invariant message is built only when the current resource culture differs from
             // the invariant one; in the invariant culture Message already holds that text.
             if(!ExceptionExtensions.IsInvariantUICulture(UserExceptions.DependantFSINotFound.Culture))
-                exception.InvariantMessage = string.Format(UserExceptions.DependantFSINotFound.ResourceManager.GetString("DependantFileNotFoundNameAndType"), arg0, arg1);
+                exception.InvariantMessage = string.Format(UserExceptions.DependantFSINotFound.ResourceManager.GetString("DependantFileNotFoundNameAndType", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             return exception.AddMetadata<DependantFSINotFoundUserException>();
         }
         /// <summary>
@@ -81,7 +81,7 @@ namespace PelneRex.Shared.Exceptions
             // the resource text refers to a second one.
             DependantFSINotFoundUserException exception = new DependantFSINotFoundUserException(string.Format(UserExceptions.DependantFSINotFound.DependantFileNotFoundUID, arg0)){ExceptionCode = "Shared-DependantFSINotFound-CF015062", ResourceKey = "DependantFileNotFoundUID", ResourceFileName = "DependantFSINotFound", ResourceGroupName = "Shared"};
             if(!ExceptionExtensions.IsInvariantUICulture(UserExceptions.DependantFSINotFound.Culture))
-                exception.InvariantMessage = string.Format(UserExceptions.DependantFSINotFound.ResourceManager.GetString("DependantFileNotFoundUID"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.DependantFSINotFound.ResourceManager.GetString("DependantFileNotFoundUID", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return exception.AddMetadata<DependantFSINotFoundUserException>();
         }
         [ExceptionDisplay("Shared-DependantFSINotFound-ACE9EDF", "ACE9EDF", "Shared", "DependantFSINotFound", "DependentFileNotFoundNameType", "DependantFSINotFoundUserException")]
@@ -90,7 +90,7 @@ namespace PelneRex.Shared.Exceptions
         {
             DependantFSINotFoundUserException exception = new DependantFSINotFoundUserException(string.Format(UserExceptions.DependantFSINotFound.DependentFileNotFoundNameType, arg0, arg1)){ExceptionCode = "Shared-DependantFSINotFound-ACE9EDF", ResourceKey = "DependentFileNotFoundNameType", ResourceFileName = "DependantFSINotFound", ResourceGroupName = "Shared"};
             if(!ExceptionExtensions.IsInvariantUICulture(UserExceptions.DependantFSINotFound.Culture))
-                exception.InvariantMessage = string.Format(UserExceptions.DependantFSINotFound.ResourceManager.GetString("DependentFileNotFoundNameType"), arg0, arg1);
+                exception.InvariantMessage = string.Format(UserExceptions.DependantFSINotFound.ResourceManager.GetString("DependentFileNotFoundNameType", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             return exception.AddMetadata<DependantFSINotFoundUserException>();
         }
         [ExceptionDisplay("Shared-DependantFSINotFound-4D01705E", "4D01705E", "Shared", "DependantFSINotFound", "DependentFileNotFoundUID", "DependantFSINotFoundUserException")]
@@ -101,7 +101,7 @@ namespace PelneRex.Shared.Exceptions
             // "DependentFileNotFoundUID" resource key.
             DependantFSINotFoundUserException exception = new DependantFSINotFoundUserException(string.Format(UserExceptions.DependantFSINotFound.DependentFileNotFoundUID, arg0)){ExceptionCode = "Shared-DependantFSINotFound-4D01705E", ResourceKey = "DependentFileNotFoundUID", ResourceFileName = "DependantFSINotFound", ResourceGroupName = "Shared"};
             if(!ExceptionExtensions.IsInvariantUICulture(UserExceptions.DependantFSINotFound.Culture))
-                exception.InvariantMessage = string.Format(UserExceptions.DependantFSINotFound.ResourceManager.GetString("DependentFileNotFoundUID"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.DependantFSINotFound.ResourceManager.GetString("DependentFileNotFoundUID", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return exception.AddMetadata<DependantFSINotFoundUserException>();
         }
         #endregion

@@ -94,7 +94,7 @@ namespace PelneRex.Shared.Exceptions {
         // Message. The literal must match both the property name above and the ResourceKey set in
         // the initializer. Renaming one without the others leaves InvariantMessage out of step
         // with Message.
-        e.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("ThereIsAlreadyFolderCalledThatYouDoNotHavePermissionToRead"), arg0);
+        e.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("ThereIsAlreadyFolderCalledThatYouDoNotHavePermissionToRead", System.Globalization.CultureInfo.InvariantCulture), arg0);
       }
       // AddMetadata is called last, after code, key and InvariantMessage are in place. Moving it
       // earlier would attach metadata to the generic defaults.
@@ -117,7 +117,7 @@ namespace PelneRex.Shared.Exceptions {
         ResourceGroupName = "Shared",
       };
       if (!PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.Culture.IsInvariantUICulture()) {
-        e.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouCannotDeleteFolderAsItIsNotEmpty"), arg0);
+        e.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouCannotDeleteFolderAsItIsNotEmpty", System.Globalization.CultureInfo.InvariantCulture), arg0);
       }
       return e.AddMetadata();
     }
@@ -139,7 +139,7 @@ namespace PelneRex.Shared.Exceptions {
         ResourceGroupName = "Shared",
       };
       if (!PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.Culture.IsInvariantUICulture()) {
-        e.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToAccessThisFolder"), arg0);
+        e.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToAccessThisFolder", System.Globalization.CultureInfo.InvariantCulture), arg0);
       }
       return e.AddMetadata();
     }
@@ -161,7 +161,7 @@ namespace PelneRex.Shared.Exceptions {
         ResourceGroupName = "Shared",
       };
       if (!PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.Culture.IsInvariantUICulture()) {
-        e.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToCopyItemsToThisFolder"), arg0);
+        e.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToCopyItemsToThisFolder", System.Globalization.CultureInfo.InvariantCulture), arg0);
       }
       return e.AddMetadata();
     }
@@ -180,7 +180,7 @@ namespace PelneRex.Shared.Exceptions {
         ResourceGroupName = "Shared",
       };
       if (!PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.Culture.IsInvariantUICulture()) {
-        e.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToCopyToThisFolder"), arg0);
+        e.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToCopyToThisFolder", System.Globalization.CultureInfo.InvariantCulture), arg0);
       }
       return e.AddMetadata();
     }
@@ -199,7 +199,7 @@ namespace PelneRex.Shared.Exceptions {
         ResourceGroupName = "Shared",
       };
       if (!PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.Culture.IsInvariantUICulture()) {
-        e.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToDeleteThisFile"), arg0);
+        e.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToDeleteThisFile", System.Globalization.CultureInfo.InvariantCulture), arg0);
       }
       return e.AddMetadata();
     }
@@ -220,7 +220,7 @@ namespace PelneRex.Shared.Exceptions {
         ResourceGroupName = "Shared",
       };
       if (!PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.Culture.IsInvariantUICulture()) {
-        e.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToDeleteThisFolder"), arg0);
+        e.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToDeleteThisFolder", System.Globalization.CultureInfo.InvariantCulture), arg0);
       }
       return e.AddMetadata();
     }
@@ -241,7 +241,7 @@ namespace PelneRex.Shared.Exceptions {
         ResourceGroupName = "Shared",
       };
       if (!PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.Culture.IsInvariantUICulture()) {
-        e.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToModifyThisFile"), arg0);
+        e.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToModifyThisFile", System.Globalization.CultureInfo.InvariantCulture), arg0);
       }
       return e.AddMetadata();
     }
@@ -260,7 +260,7 @@ namespace PelneRex.Shared.Exceptions {
         ResourceGroupName = "Shared",
       };
       if (!PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.Culture.IsInvariantUICulture()) {
-        e.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToModifyThisFolder"), arg0);
+        e.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToModifyThisFolder", System.Globalization.CultureInfo.InvariantCulture), arg0);
       }
       return e.AddMetadata();
     }
@@ -279,7 +279,7 @@ namespace PelneRex.Shared.Exceptions {
         ResourceGroupName = "Shared",
       };
       if (!PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.Culture.IsInvariantUICulture()) {
-        e.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToMoveItemsToThisFolder"), arg0);
+        e.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToMoveItemsToThisFolder", System.Globalization.CultureInfo.InvariantCulture), arg0);
       }
       return e.AddMetadata();
     }
@@ -300,7 +300,7 @@ namespace PelneRex.Shared.Exceptions {
         ResourceGroupName = "Shared",
       };
       if (!PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.Culture.IsInvariantUICulture()) {
-        e.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToRestoreIntoThisFolder"), arg0);
+        e.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToRestoreIntoThisFolder", System.Globalization.CultureInfo.InvariantCulture), arg0);
       }
       return e.AddMetadata();
     }
@@ -319,7 +319,7 @@ namespace PelneRex.Shared.Exceptions {
         ResourceGroupName = "Shared",
       };
       if (!PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.Culture.IsInvariantUICulture()) {
-        e.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToRestoreThisFile"), arg0);
+        e.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToRestoreThisFile", System.Globalization.CultureInfo.InvariantCulture), arg0);
       }
       return e.AddMetadata();
     }
@@ -338,7 +338,7 @@ namespace PelneRex.Shared.Exceptions {
         ResourceGroupName = "Shared",
       };
       if (!PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.Culture.IsInvariantUICulture()) {
-        e.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToSaveToThisFolder"), arg0);
+        e.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToSaveToThisFolder", System.Globalization.CultureInfo.InvariantCulture), arg0);
       }
       return e.AddMetadata();
     }
@@ -357,7 +357,7 @@ namespace PelneRex.Shared.Exceptions {
         ResourceGroupName = "Shared",
       };
       if (!PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.Culture.IsInvariantUICulture()) {
-        e.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToUpdateThisFile"), arg0);
+        e.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToUpdateThisFile", System.Globalization.CultureInfo.InvariantCulture), arg0);
       }
       return e.AddMetadata();
     }
@@ -376,7 +376,7 @@ namespace PelneRex.Shared.Exceptions {
         ResourceGroupName = "Shared",
       };
       if (!PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.Culture.IsInvariantUICulture()) {
-        e.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToUpdateThisFolder"), arg0);
+        e.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToUpdateThisFolder", System.Globalization.CultureInfo.InvariantCulture), arg0);
       }
       return e.AddMetadata();
     }
@@ -395,7 +395,7 @@ namespace PelneRex.Shared.Exceptions {
         ResourceGroupName = "Shared",
       };
       if (!PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.Culture.IsInvariantUICulture()) {
-        e.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToViewThisFile"), arg0);
+        e.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToViewThisFile", System.Globalization.CultureInfo.InvariantCulture), arg0);
       }
       return e.AddMetadata();
     }
@@ -414,7 +414,7 @@ namespace PelneRex.Shared.Exceptions {
         ResourceGroupName = "Shared",
       };
       if (!PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.Culture.IsInvariantUICulture()) {
-        e.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToViewThisFolder"), arg0);
+        e.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToViewThisFolder", System.Globalization.CultureInfo.InvariantCulture), arg0);
       }
       return e.AddMetadata();
     }
@@ -433,7 +433,7 @@ namespace PelneRex.Shared.Exceptions {
         ResourceGroupName = "Shared",
       };
       if (!PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.Culture.IsInvariantUICulture()) {
-        e.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToWriteToThisFile"), arg0);
+        e.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToWriteToThisFile", System.Globalization.CultureInfo.InvariantCulture), arg0);
       }
       return e.AddMetadata();
     }
@@ -452,7 +452,7 @@ namespace PelneRex.Shared.Exceptions {
         ResourceGroupName = "Shared",
       };
       if (!PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.Culture.IsInvariantUICulture()) {
-        e.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToWriteToThisFolder"), arg0);
+        e.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToWriteToThisFolder", System.Globalization.CultureInfo.InvariantCulture), arg0);
       }
       return e.AddMetadata();
     }
@@ -574,7 +574,7 @@ namespace PelneRex.Shared.Exceptions {
       if (!PelneRex.Shared.Exceptions.Globalization.UserExceptions.FSINotFound.Culture.IsInvariantUICulture()) {
         // This uses the same key as ResourceKey. It is formatted with the same arg0, so both
         // messages name the same item.
-        e.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FSINotFound.ResourceManager.GetString("FileNotFoundUID"), arg0);
+        e.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FSINotFound.ResourceManager.GetString("FileNotFoundUID", System.Globalization.CultureInfo.InvariantCulture), arg0);
       }
       // AddMetadata runs last, as in every factory, once all identifying values are set.
       return e.AddMetadata();

@@ -313,7 +313,7 @@ namespace PelneRex.Shared.Exceptions
             // invariant resource is kept so logs carry the same text whatever the user's language.
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileConflict.Culture))
             {
-                exception.InvariantMessage = System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileConflict.ResourceManager.GetString("FileHasBeenCheckedOutByAnotherUser"), arg0, arg1);
+                exception.InvariantMessage = System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileConflict.ResourceManager.GetString("FileHasBeenCheckedOutByAnotherUser", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             // ExceptionCode and ResourceKey must stay equal to the ExceptionDisplay attribute
             // values above the method.
@@ -339,7 +339,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileConflict.Culture))
             {
-                exception.InvariantMessage = System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileConflict.ResourceManager.GetString("FileHasBeenModifiedByAnotherUser"), arg0, arg1);
+                exception.InvariantMessage = System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileConflict.ResourceManager.GetString("FileHasBeenModifiedByAnotherUser", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exception.AddMetadata();
         }

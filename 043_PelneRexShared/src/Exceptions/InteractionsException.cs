@@ -109,7 +109,7 @@ namespace PelneRex.Shared.Exceptions
                 // FormatException. If GetString returns null because the key is missing,
                 // string.Format throws ArgumentNullException. In that case no exception object is
                 // returned at all.
-                result.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("BroadcastChannelNotFoundID"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("BroadcastChannelNotFoundID", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -154,7 +154,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("ChannelNotFound"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("ChannelNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -198,7 +198,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The arguments must be passed in the same order as in the localized call, so that
                 // both messages describe the same values.
-                result.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("ErrorInteractionRealtimeCache"), arg0, arg1);
+                result.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("ErrorInteractionRealtimeCache", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -217,7 +217,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("ErrorInteractionRealtimeCacheGettingToken"), arg0, arg1);
+                result.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("ErrorInteractionRealtimeCacheGettingToken", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -261,7 +261,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("ErrorSettingAttachmentForImage"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("ErrorSettingAttachmentForImage", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -280,7 +280,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("ExternalContentProviderForCachingImagesNotFound"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("ExternalContentProviderForCachingImagesNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -345,7 +345,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("FileNotFoundForWorkflowFormat"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("FileNotFoundForWorkflowFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -383,7 +383,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("ImageNotFound"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("ImageNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -573,7 +573,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("OfferNotFound"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("OfferNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -592,7 +592,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("OfferTemplateNotFoundForChannel"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("OfferTemplateNotFoundForChannel", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -634,7 +634,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("PublishedFileNotFound"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("PublishedFileNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -653,7 +653,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("PublishedInstanceNotFound"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("PublishedInstanceNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -809,7 +809,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("WorkflowFormatNotFound"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("WorkflowFormatNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<InteractionsException>();
         }

@@ -92,7 +92,7 @@ namespace PelneRex.Shared.Exceptions
                 // culture, not explicitly in the invariant culture. The result matches the
                 // invariant text only to the extent the shown culture check makes the two lookups
                 // differ.
-                exception.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString(@"AddingThisAssetWouldCreateCircularReference");
+                exception.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString(@"AddingThisAssetWouldCreateCircularReference", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata runs last, after code, key and invariant text are set, so any metadata
             // it records sees the final values.
@@ -109,7 +109,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.Interactions.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString(@"AnObjectCannotBeEmbeddedInItself");
+                exception.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString(@"AnObjectCannotBeEmbeddedInItself", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata() as InteractionsUserException;
         }
@@ -124,7 +124,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.Interactions.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString(@"AttributeIsNotOfAValidTypeToAddToOffer");
+                exception.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString(@"AttributeIsNotOfAValidTypeToAddToOffer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata() as InteractionsUserException;
         }
@@ -139,7 +139,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.Interactions.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString(@"BroadcastWasUnableToStartAfterConnectionValidationTestsFailed");
+                exception.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString(@"BroadcastWasUnableToStartAfterConnectionValidationTestsFailed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata() as InteractionsUserException;
         }
@@ -166,7 +166,7 @@ namespace PelneRex.Shared.Exceptions
                 // string.Format throws ArgumentNullException if GetString returns null for a
                 // missing key, so the resource key literal here must match the one used for the
                 // localized message.
-                exception.InvariantMessage = string.Format(UserExceptions.Interactions.ResourceManager.GetString(@"CannotBeAddedAsAChildActivityOf"), arg0, arg1);
+                exception.InvariantMessage = string.Format(UserExceptions.Interactions.ResourceManager.GetString(@"CannotBeAddedAsAChildActivityOf", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exception.AddMetadata() as InteractionsUserException;
         }
@@ -188,7 +188,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.Interactions.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(UserExceptions.Interactions.ResourceManager.GetString(@"ConfigSettingIsMissing"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.Interactions.ResourceManager.GetString(@"ConfigSettingIsMissing", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata() as InteractionsUserException;
         }
@@ -207,7 +207,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.Interactions.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(UserExceptions.Interactions.ResourceManager.GetString(@"ConfigSettingIsMissingValue"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.Interactions.ResourceManager.GetString(@"ConfigSettingIsMissingValue", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata() as InteractionsUserException;
         }
@@ -222,7 +222,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.Interactions.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString(@"ContentIsNotFileImage");
+                exception.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString(@"ContentIsNotFileImage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata() as InteractionsUserException;
         }
@@ -241,7 +241,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.Interactions.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(UserExceptions.Interactions.ResourceManager.GetString(@"ContentManagementConnectorMissingForEmbeddedContent"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.Interactions.ResourceManager.GetString(@"ContentManagementConnectorMissingForEmbeddedContent", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata() as InteractionsUserException;
         }
@@ -256,7 +256,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.Interactions.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(UserExceptions.Interactions.ResourceManager.GetString(@"ContentManagementConnectorMissingForEmbeddedImage"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.Interactions.ResourceManager.GetString(@"ContentManagementConnectorMissingForEmbeddedImage", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata() as InteractionsUserException;
         }
@@ -271,7 +271,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.Interactions.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString(@"DataflowNotFound");
+                exception.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString(@"DataflowNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata() as InteractionsUserException;
         }
@@ -286,7 +286,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.Interactions.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString(@"EmbeddedMessageHasNotBeenEnabled");
+                exception.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString(@"EmbeddedMessageHasNotBeenEnabled", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata() as InteractionsUserException;
         }
@@ -306,7 +306,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.Interactions.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString(@"EmbeddingThisContentWillCauseCircularReference");
+                exception.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString(@"EmbeddingThisContentWillCauseCircularReference", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata() as InteractionsUserException;
         }
@@ -321,7 +321,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.Interactions.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString(@"EmbeddingThisLinkWillCauseCircularReference");
+                exception.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString(@"EmbeddingThisLinkWillCauseCircularReference", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata() as InteractionsUserException;
         }
@@ -340,7 +340,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.Interactions.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(UserExceptions.Interactions.ResourceManager.GetString(@"FileNotFound"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.Interactions.ResourceManager.GetString(@"FileNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata() as InteractionsUserException;
         }
@@ -355,7 +355,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.Interactions.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString(@"ImageContentNotFoundInFileSystem");
+                exception.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString(@"ImageContentNotFoundInFileSystem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata() as InteractionsUserException;
         }
@@ -375,7 +375,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.Interactions.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(UserExceptions.Interactions.ResourceManager.GetString(@"LandingPageContainsDynamicContentThatIsNotSupportedForUseWithRealtimeAndNoSQLDatabases"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.Interactions.ResourceManager.GetString(@"LandingPageContainsDynamicContentThatIsNotSupportedForUseWithRealtimeAndNoSQLDatabases", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata() as InteractionsUserException;
         }
@@ -390,7 +390,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.Interactions.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString(@"MachineLearningIsNotCurrentlyEnabledForGoalDrivenAssets");
+                exception.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString(@"MachineLearningIsNotCurrentlyEnabledForGoalDrivenAssets", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata() as InteractionsUserException;
         }
@@ -409,7 +409,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.Interactions.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(UserExceptions.Interactions.ResourceManager.GetString(@"MessageListHasNotBeenEnabled"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.Interactions.ResourceManager.GetString(@"MessageListHasNotBeenEnabled", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata() as InteractionsUserException;
         }
@@ -424,7 +424,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.Interactions.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString(@"NoInboundMembershipFilterHasBeenConfigured");
+                exception.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString(@"NoInboundMembershipFilterHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata() as InteractionsUserException;
         }
@@ -439,7 +439,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.Interactions.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString(@"NoPublishLocationHasBeenConfigured");
+                exception.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString(@"NoPublishLocationHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata() as InteractionsUserException;
         }
@@ -454,7 +454,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.Interactions.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString(@"OfferDoesNotContainEmailContent");
+                exception.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString(@"OfferDoesNotContainEmailContent", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata() as InteractionsUserException;
         }
@@ -469,7 +469,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.Interactions.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString(@"OnlyBroadcastChannelsCanBeUsedWithBroadcastActivities");
+                exception.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString(@"OnlyBroadcastChannelsCanBeUsedWithBroadcastActivities", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata() as InteractionsUserException;
         }
@@ -484,7 +484,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.Interactions.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString(@"PleaseSetConfigurationSettingForWebProcessorServerAddressRealtimeAPIAddress");
+                exception.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString(@"PleaseSetConfigurationSettingForWebProcessorServerAddressRealtimeAPIAddress", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata() as InteractionsUserException;
         }
@@ -499,7 +499,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.Interactions.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString(@"SubscriptionGroupActivationWasUnableToStartAfterConnectionValidationTestsFailed");
+                exception.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString(@"SubscriptionGroupActivationWasUnableToStartAfterConnectionValidationTestsFailed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata() as InteractionsUserException;
         }
@@ -518,7 +518,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.Interactions.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(UserExceptions.Interactions.ResourceManager.GetString(@"SuppressionTableConfigurationParameterIsMissing"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.Interactions.ResourceManager.GetString(@"SuppressionTableConfigurationParameterIsMissing", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata() as InteractionsUserException;
         }
@@ -537,7 +537,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.Interactions.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(UserExceptions.Interactions.ResourceManager.GetString(@"TemplateNamedAlreadyExists"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.Interactions.ResourceManager.GetString(@"TemplateNamedAlreadyExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata() as InteractionsUserException;
         }
@@ -557,7 +557,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.Interactions.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString(@"ValueListsCanOnlyBeUsedWithStringDataType");
+                exception.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString(@"ValueListsCanOnlyBeUsedWithStringDataType", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata() as InteractionsUserException;
         }

@@ -130,7 +130,7 @@ namespace PelneRex.Shared.Exceptions
                 // The same arg0 is formatted into the invariant text. string.Format throws
                 // ArgumentNullException if GetString returns null, so the
                 // "OfferHasNotBeenApproved" key must exist in the resources.
-                exception.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.Messages.ResourceManager.GetString("OfferHasNotBeenApproved"), arg0);
+                exception.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.Messages.ResourceManager.GetString("OfferHasNotBeenApproved", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }

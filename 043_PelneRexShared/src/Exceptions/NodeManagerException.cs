@@ -100,7 +100,7 @@ public class NodeManagerException : PelneRexException
             // The same arguments are formatted into the untranslated template, so both messages
             // name the same server and port. For example, server "db01" and port 5432 appear in
             // each.
-            result.InvariantMessage = string.Format(PelneRexExceptions.NodeManager.ResourceManager.GetString("ClusterNodeNotFoundForServerAndPortWithFormat"), arg0, arg1);
+            result.InvariantMessage = string.Format(PelneRexExceptions.NodeManager.ResourceManager.GetString("ClusterNodeNotFoundForServerAndPortWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
         }
         return result.AddMetadata();
     }
@@ -117,7 +117,7 @@ public class NodeManagerException : PelneRexException
             .WithResourceGroupName("Shared");
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.NodeManager.Culture))
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.NodeManager.ResourceManager.GetString("ClusterNodeNotFoundForServerWithFormat"), arg0);
+            result.InvariantMessage = string.Format(PelneRexExceptions.NodeManager.ResourceManager.GetString("ClusterNodeNotFoundForServerWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result.AddMetadata();
     }
@@ -134,7 +134,7 @@ public class NodeManagerException : PelneRexException
             .WithResourceGroupName("Shared");
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.NodeManager.Culture))
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.NodeManager.ResourceManager.GetString("DeploymentFileShareCannotBeFound"), arg0);
+            result.InvariantMessage = string.Format(PelneRexExceptions.NodeManager.ResourceManager.GetString("DeploymentFileShareCannotBeFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result.AddMetadata();
     }
@@ -211,7 +211,7 @@ public class NodeManagerException : PelneRexException
             .WithResourceGroupName("Shared");
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.NodeManager.Culture))
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.NodeManager.ResourceManager.GetString("DeploymentXMLFileFormatCannotBeFound"), arg0);
+            result.InvariantMessage = string.Format(PelneRexExceptions.NodeManager.ResourceManager.GetString("DeploymentXMLFileFormatCannotBeFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result.AddMetadata();
     }
@@ -228,7 +228,7 @@ public class NodeManagerException : PelneRexException
             .WithResourceGroupName("Shared");
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.NodeManager.Culture))
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.NodeManager.ResourceManager.GetString("ElementCannotBeFoundInTheDeploymentXMLWithFormat"), arg0);
+            result.InvariantMessage = string.Format(PelneRexExceptions.NodeManager.ResourceManager.GetString("ElementCannotBeFoundInTheDeploymentXMLWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result.AddMetadata();
     }
@@ -244,7 +244,7 @@ public class NodeManagerException : PelneRexException
             .WithResourceGroupName("Shared");
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.NodeManager.Culture))
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.NodeManager.ResourceManager.GetString("FailedToFindWorkflowAssociationForInteractionWithFormat"), arg0, arg1);
+            result.InvariantMessage = string.Format(PelneRexExceptions.NodeManager.ResourceManager.GetString("FailedToFindWorkflowAssociationForInteractionWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
         }
         return result.AddMetadata();
     }
@@ -306,7 +306,7 @@ public class NodeManagerException : PelneRexException
             .WithResourceGroupName("Shared");
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.NodeManager.Culture))
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.NodeManager.ResourceManager.GetString("OperationalDatabaseTypeFormatIsNotValid"), arg0);
+            result.InvariantMessage = string.Format(PelneRexExceptions.NodeManager.ResourceManager.GetString("OperationalDatabaseTypeFormatIsNotValid", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result.AddMetadata();
     }

@@ -135,7 +135,7 @@ namespace PelneRex.Shared.Exceptions
                 // The same argument is formatted into the neutral template. Both texts therefore
                 // show the same value even though their wording differs by culture. A null
                 // template from GetString makes Format throw an ArgumentNullException.
-                exception.InvariantMessage = global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("CannotBuildSourceCodeDimensionBased"), arg0);
+                exception.InvariantMessage = global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("CannotBuildSourceCodeDimensionBased", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -153,7 +153,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ChannelContactKeyShouldBeAnAttributeColumn, arg0)) { ExceptionCode = "Shared-Dataflow-CC6F72DF", ResourceKey = "ChannelContactKeyShouldBeAnAttributeColumn", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("ChannelContactKeyShouldBeAnAttributeColumn"), arg0);
+                exception.InvariantMessage = global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("ChannelContactKeyShouldBeAnAttributeColumn", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -171,7 +171,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ChannelExecutionActivityReferencesDeprecatedConnectorPlugin, arg0)) { ExceptionCode = "Shared-Dataflow-7C5DE03A", ResourceKey = "ChannelExecutionActivityReferencesDeprecatedConnectorPlugin", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("ChannelExecutionActivityReferencesDeprecatedConnectorPlugin"), arg0);
+                exception.InvariantMessage = global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("ChannelExecutionActivityReferencesDeprecatedConnectorPlugin", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -188,7 +188,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ChannelExecutionFieldNotFoundInOfferHistoryTableObject, arg0)) { ExceptionCode = "Shared-Dataflow-BACB12E4", ResourceKey = "ChannelExecutionFieldNotFoundInOfferHistoryTableObject", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("ChannelExecutionFieldNotFoundInOfferHistoryTableObject"), arg0);
+                exception.InvariantMessage = global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("ChannelExecutionFieldNotFoundInOfferHistoryTableObject", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -222,7 +222,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.DataflowReferencesDeprecatedConnectorPlugin, arg0)) { ExceptionCode = "Shared-Dataflow-3F1A88B2", ResourceKey = "DataflowReferencesDeprecatedConnectorPlugin", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("DataflowReferencesDeprecatedConnectorPlugin"), arg0);
+                exception.InvariantMessage = global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("DataflowReferencesDeprecatedConnectorPlugin", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -271,7 +271,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.EmbeddedAudienceHasFailed, arg0)) { ExceptionCode = "Shared-Dataflow-6DD37767", ResourceKey = "EmbeddedAudienceHasFailed", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("EmbeddedAudienceHasFailed"), arg0);
+                exception.InvariantMessage = global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("EmbeddedAudienceHasFailed", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -305,7 +305,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ExternalContentConnectorWithIdNotFound, arg0)) { ExceptionCode = "Shared-Dataflow-E2E794F3", ResourceKey = "ExternalContentConnectorWithIdNotFound", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("ExternalContentConnectorWithIdNotFound"), arg0);
+                exception.InvariantMessage = global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("ExternalContentConnectorWithIdNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -440,7 +440,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.OfferHistoryKeyFieldIsMissing, arg0)) { ExceptionCode = "Shared-Dataflow-B6123545", ResourceKey = "OfferHistoryKeyFieldIsMissing", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("OfferHistoryKeyFieldIsMissing"), arg0);
+                exception.InvariantMessage = global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("OfferHistoryKeyFieldIsMissing", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -489,7 +489,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResolutionKeyNotFoundInPreDedupeOfferHistoryTable, arg0)) { ExceptionCode = "Shared-Dataflow-72034A3F", ResourceKey = "ResolutionKeyNotFoundInPreDedupeOfferHistoryTable", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("ResolutionKeyNotFoundInPreDedupeOfferHistoryTable"), arg0);
+                exception.InvariantMessage = global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("ResolutionKeyNotFoundInPreDedupeOfferHistoryTable", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -506,7 +506,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResultsInstanceNotFoundForInstance, arg0)) { ExceptionCode = "Shared-Dataflow-BD116AA8", ResourceKey = "ResultsInstanceNotFoundForInstance", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("ResultsInstanceNotFoundForInstance"), arg0);
+                exception.InvariantMessage = global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("ResultsInstanceNotFoundForInstance", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -638,7 +638,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.UnableToLocatedCopiedBlock0, arg0)) { ExceptionCode = "Shared-Dataflow-9C38BFA3", ResourceKey = "UnableToLocatedCopiedBlock0", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("UnableToLocatedCopiedBlock0"), arg0);
+                exception.InvariantMessage = global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("UnableToLocatedCopiedBlock0", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -656,7 +656,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.UnableToLocatedCopiedBlockOnName0, arg0)) { ExceptionCode = "Shared-Dataflow-1937A681", ResourceKey = "UnableToLocatedCopiedBlockOnName0", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("UnableToLocatedCopiedBlockOnName0"), arg0);
+                exception.InvariantMessage = global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("UnableToLocatedCopiedBlockOnName0", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<DataflowException>();

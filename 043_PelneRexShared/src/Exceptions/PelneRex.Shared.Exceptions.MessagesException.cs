@@ -143,7 +143,7 @@ public class MessagesException : PelneRexException
         {
             // The same arguments are formatted into the invariant template, so both messages name
             // the same values.
-            e.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Messages.ResourceManager.GetString("UnableToAddMessageLimitSurplusForMessageID"), arg0, arg1);
+            e.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Messages.ResourceManager.GetString("UnableToAddMessageLimitSurplusForMessageID", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
         }
         return e.AddMetadata();
     }
@@ -160,7 +160,7 @@ public class MessagesException : PelneRexException
         };
         if(!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Messages.Culture.IsInvariantUICulture())
         {
-            e.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Messages.ResourceManager.GetString("UnableToGetMessageLimitForMessageID"), arg0, arg1);
+            e.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Messages.ResourceManager.GetString("UnableToGetMessageLimitForMessageID", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
         }
         return e.AddMetadata();
     }
@@ -184,7 +184,7 @@ public class MessagesException : PelneRexException
         {
             // When the resource culture is the invariant one, this formatting is skipped and only
             // Message is set.
-            e.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Messages.ResourceManager.GetString("UnableToSetMessageLimitsForMessageList"), arg0);
+            e.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Messages.ResourceManager.GetString("UnableToSetMessageLimitsForMessageList", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return e.AddMetadata();
     }

@@ -163,7 +163,7 @@ public class PelneRexException : Exception, IPelneRexException, IResource, IInva
 			// GetString without a culture argument is expected to give the neutral, English text
 			// here. If the key is missing it returns null, and string.Format then throws
 			// ArgumentNullException while the exception is being built.
-			ex.InvariantMessage = string.Format(PelneRexExceptions.PelneRex.ResourceManager.GetString("ArgumentException"), arg0);
+			ex.InvariantMessage = string.Format(PelneRexExceptions.PelneRex.ResourceManager.GetString("ArgumentException", System.Globalization.CultureInfo.InvariantCulture), arg0);
 		}
 		// AddMetadata is applied last, after all codes and messages are set, so anything it
 		// records sees the final values.
@@ -188,7 +188,7 @@ public class PelneRexException : Exception, IPelneRexException, IResource, IInva
 		};
 		if (!PelneRexExceptions.PelneRex.Culture.IsInvariantUICulture())
 		{
-			ex.InvariantMessage = string.Format(PelneRexExceptions.PelneRex.ResourceManager.GetString("ArgumentNullException"), arg0);
+			ex.InvariantMessage = string.Format(PelneRexExceptions.PelneRex.ResourceManager.GetString("ArgumentNullException", System.Globalization.CultureInfo.InvariantCulture), arg0);
 		}
 		return ex.AddMetadata();
 	}
@@ -213,7 +213,7 @@ public class PelneRexException : Exception, IPelneRexException, IResource, IInva
 		{
 			// The same two arguments must be passed in the same order as in the localized call, so
 			// that both messages describe the same values.
-			ex.InvariantMessage = string.Format(PelneRexExceptions.PelneRex.ResourceManager.GetString("ArgumentOutOfRangeException"), arg0, arg1);
+			ex.InvariantMessage = string.Format(PelneRexExceptions.PelneRex.ResourceManager.GetString("ArgumentOutOfRangeException", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
 		}
 		return ex.AddMetadata();
 	}
@@ -236,7 +236,7 @@ public class PelneRexException : Exception, IPelneRexException, IResource, IInva
 		};
 		if (!PelneRexExceptions.PelneRex.Culture.IsInvariantUICulture())
 		{
-			ex.InvariantMessage = string.Format(PelneRexExceptions.PelneRex.ResourceManager.GetString("FailedToGetTheFieldFromTheListOfFieldsProvided"), arg0);
+			ex.InvariantMessage = string.Format(PelneRexExceptions.PelneRex.ResourceManager.GetString("FailedToGetTheFieldFromTheListOfFieldsProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
 		}
 		return ex.AddMetadata();
 	}
@@ -259,7 +259,7 @@ public class PelneRexException : Exception, IPelneRexException, IResource, IInva
 		};
 		if (!PelneRexExceptions.PelneRex.Culture.IsInvariantUICulture())
 		{
-			ex.InvariantMessage = string.Format(PelneRexExceptions.PelneRex.ResourceManager.GetString("IndexOutOfRangeException"), arg0);
+			ex.InvariantMessage = string.Format(PelneRexExceptions.PelneRex.ResourceManager.GetString("IndexOutOfRangeException", System.Globalization.CultureInfo.InvariantCulture), arg0);
 		}
 		return ex.AddMetadata();
 	}
@@ -284,7 +284,7 @@ public class PelneRexException : Exception, IPelneRexException, IResource, IInva
 		};
 		if (!PelneRexExceptions.PelneRex.Culture.IsInvariantUICulture())
 		{
-			ex.InvariantMessage = string.Format(PelneRexExceptions.PelneRex.ResourceManager.GetString("InvalidOperationException"), arg0);
+			ex.InvariantMessage = string.Format(PelneRexExceptions.PelneRex.ResourceManager.GetString("InvalidOperationException", System.Globalization.CultureInfo.InvariantCulture), arg0);
 		}
 		return ex.AddMetadata();
 	}
@@ -309,7 +309,7 @@ public class PelneRexException : Exception, IPelneRexException, IResource, IInva
 		};
 		if (!PelneRexExceptions.PelneRex.Culture.IsInvariantUICulture())
 		{
-			ex.InvariantMessage = string.Format(PelneRexExceptions.PelneRex.ResourceManager.GetString("NotImplementedException"), arg0);
+			ex.InvariantMessage = string.Format(PelneRexExceptions.PelneRex.ResourceManager.GetString("NotImplementedException", System.Globalization.CultureInfo.InvariantCulture), arg0);
 		}
 		return ex.AddMetadata();
 	}
@@ -333,7 +333,7 @@ public class PelneRexException : Exception, IPelneRexException, IResource, IInva
 		};
 		if (!PelneRexExceptions.PelneRex.Culture.IsInvariantUICulture())
 		{
-			ex.InvariantMessage = string.Format(PelneRexExceptions.PelneRex.ResourceManager.GetString("NotSupportedException"), arg0);
+			ex.InvariantMessage = string.Format(PelneRexExceptions.PelneRex.ResourceManager.GetString("NotSupportedException", System.Globalization.CultureInfo.InvariantCulture), arg0);
 		}
 		return ex.AddMetadata();
 	}
@@ -359,7 +359,7 @@ public class PelneRexException : Exception, IPelneRexException, IResource, IInva
 		};
 		if (!PelneRexExceptions.PelneRex.Culture.IsInvariantUICulture())
 		{
-			ex.InvariantMessage = string.Format(PelneRexExceptions.PelneRex.ResourceManager.GetString("NullReferenceException"), arg0);
+			ex.InvariantMessage = string.Format(PelneRexExceptions.PelneRex.ResourceManager.GetString("NullReferenceException", System.Globalization.CultureInfo.InvariantCulture), arg0);
 		}
 		return ex.AddMetadata();
 	}
@@ -384,7 +384,7 @@ public class PelneRexException : Exception, IPelneRexException, IResource, IInva
 		};
 		if (!PelneRexExceptions.PelneRex.Culture.IsInvariantUICulture())
 		{
-			ex.InvariantMessage = string.Format(PelneRexExceptions.PelneRex.ResourceManager.GetString("UriFormatException"), arg0);
+			ex.InvariantMessage = string.Format(PelneRexExceptions.PelneRex.ResourceManager.GetString("UriFormatException", System.Globalization.CultureInfo.InvariantCulture), arg0);
 		}
 		return ex.AddMetadata();
 	}

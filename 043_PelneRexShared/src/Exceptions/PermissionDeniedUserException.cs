@@ -124,7 +124,7 @@ public class PermissionDeniedUserException : UserException
         {
             // The arguments must match the ones used for the message above, so both copies read
             // the same apart from language.
-            ex.InvariantMessage = string.Format(PermissionDenied.ResourceManager.GetString("ChangePasswordForUserDenied"), arg0);
+            ex.InvariantMessage = string.Format(PermissionDenied.ResourceManager.GetString("ChangePasswordForUserDenied", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return ex.AddMetadata();
     }
@@ -141,7 +141,7 @@ public class PermissionDeniedUserException : UserException
         };
         if (!PermissionDenied.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = string.Format(PermissionDenied.ResourceManager.GetString("PermissionDeniedToUser"), arg0);
+            ex.InvariantMessage = string.Format(PermissionDenied.ResourceManager.GetString("PermissionDeniedToUser", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return ex.AddMetadata();
     }
@@ -163,7 +163,7 @@ public class PermissionDeniedUserException : UserException
         };
         if (!PermissionDenied.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = string.Format(PermissionDenied.ResourceManager.GetString("PermissionDeniedToUserWithPermissionName"), arg0, arg1);
+            ex.InvariantMessage = string.Format(PermissionDenied.ResourceManager.GetString("PermissionDeniedToUserWithPermissionName", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
         }
         return ex.AddMetadata();
     }
@@ -184,7 +184,7 @@ public class PermissionDeniedUserException : UserException
         };
         if (!PermissionDenied.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = string.Format(PermissionDenied.ResourceManager.GetString("UserDoNotHaveAnyPermissionAssigned"), arg0);
+            ex.InvariantMessage = string.Format(PermissionDenied.ResourceManager.GetString("UserDoNotHaveAnyPermissionAssigned", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return ex.AddMetadata();
     }
@@ -201,7 +201,7 @@ public class PermissionDeniedUserException : UserException
         };
         if (!PermissionDenied.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = string.Format(PermissionDenied.ResourceManager.GetString("UserDonotHavePermissionAssigned"), arg0);
+            ex.InvariantMessage = string.Format(PermissionDenied.ResourceManager.GetString("UserDonotHavePermissionAssigned", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return ex.AddMetadata();
     }

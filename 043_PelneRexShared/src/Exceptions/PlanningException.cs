@@ -66,7 +66,7 @@ public class PlanningException : PelneRexException
         // because each resource file has its own Culture property.
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Planning.Culture))
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.Planning.ResourceManager.GetString("CollectingStateDataIsNotValidWhenOHCollectionModeIsToFalse"), arg0);
+            result.InvariantMessage = string.Format(PelneRexExceptions.Planning.ResourceManager.GetString("CollectingStateDataIsNotValidWhenOHCollectionModeIsToFalse", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result.AddMetadata();
     }

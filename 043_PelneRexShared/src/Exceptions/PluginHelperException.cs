@@ -65,7 +65,7 @@ public class PluginHelperException : PelneRexException
         {
             // The untranslated copy is formatted with the same arguments but does not include the
             // inner exception's message.
-            result.InvariantMessage = string.Format(PelneRexExceptions.PluginHelper.ResourceManager.GetString("FailedToLoadPluginFrom"), arg0, arg1);
+            result.InvariantMessage = string.Format(PelneRexExceptions.PluginHelper.ResourceManager.GetString("FailedToLoadPluginFrom", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
         }
         return result.AddMetadata();
     }

@@ -93,7 +93,7 @@ public class ProcessException : PelneRexException
     {
       // The GetString result goes straight into string.Format. The CS8604 warning for its nullable
       // return is suppressed at file level.
-      exception.InvariantMessage = string.Format(PelneRexExceptions.Process.ResourceManager.GetString("DataContextIs0But1IsExpected"), arg0, arg1);
+      exception.InvariantMessage = string.Format(PelneRexExceptions.Process.ResourceManager.GetString("DataContextIs0But1IsExpected", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
     }
     return exception.AddMetadata<ProcessException>();
   }

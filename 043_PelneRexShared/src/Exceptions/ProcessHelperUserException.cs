@@ -125,7 +125,7 @@ namespace PelneRex.Shared.Exceptions
                 // The same arg0 is formatted into the neutral text, so both copies describe the
                 // same item. If only one of the two Format calls is changed, the messages will
                 // disagree.
-                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("FileCannotOverwriteItself"), arg0);
+                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("FileCannotOverwriteItself", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -144,7 +144,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("FileHasBeenDeletedPleaseRestoreFileBeforeSavingOrUseSaveAs"), arg0);
+                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("FileHasBeenDeletedPleaseRestoreFileBeforeSavingOrUseSaveAs", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -199,7 +199,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("FileNotMarkedAsDeleted"), arg0);
+                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("FileNotMarkedAsDeleted", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -239,7 +239,7 @@ namespace PelneRex.Shared.Exceptions
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
                 // The neutral copy must receive arg0 and arg1 in the same order as Message above.
-                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("FileOfTypeNamedAlreadyExistsInDestinationFolder"), arg0, arg1);
+                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("FileOfTypeNamedAlreadyExistsInDestinationFolder", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -258,7 +258,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("FileWithSubTypeOfCannotOverwriteOneWithSubTypeOf"), arg0, arg1);
+                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("FileWithSubTypeOfCannotOverwriteOneWithSubTypeOf", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -277,7 +277,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("FolderAlreadyExistsWithTheName"), arg0);
+                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("FolderAlreadyExistsWithTheName", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -296,7 +296,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("FolderIsSystemFolderAndCannotBeMoved"), arg0);
+                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("FolderIsSystemFolderAndCannotBeMoved", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -333,7 +333,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("FolderNamedAlreadyExistsInDestinationFolder"), arg0);
+                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("FolderNamedAlreadyExistsInDestinationFolder", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -389,7 +389,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("IsNotApprovedToExecuteInProductionMode"), arg0);
+                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("IsNotApprovedToExecuteInProductionMode", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -480,7 +480,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("UnableToCopyFileAttachmentForFile"), arg0);
+                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("UnableToCopyFileAttachmentForFile", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -499,7 +499,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("UnableToDeleteAsItContainsOneOrMoreProductionWorkflows"), arg0);
+                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("UnableToDeleteAsItContainsOneOrMoreProductionWorkflows", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -518,7 +518,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("UnableToOverwrite0AsItContainsOneOrMoreProductionWorkflows"), arg0);
+                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("UnableToOverwrite0AsItContainsOneOrMoreProductionWorkflows", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -537,7 +537,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("UnableToOverwriteAsItContainsHistoricalResults"), arg0);
+                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("UnableToOverwriteAsItContainsHistoricalResults", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -556,7 +556,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("UnableToOverwriteAsItWillCauseACircularReference"), arg0);
+                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("UnableToOverwriteAsItWillCauseACircularReference", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -576,7 +576,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("YouCannotCopyFolderIntoDescendantFolder"), arg0);
+                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("YouCannotCopyFolderIntoDescendantFolder", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -593,7 +593,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("YouCannotCopyFolderIntoItself"), arg0);
+                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("YouCannotCopyFolderIntoItself", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -628,7 +628,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("YouCannotMoveFolderIntoDescendantFolder"), arg0);
+                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("YouCannotMoveFolderIntoDescendantFolder", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -645,7 +645,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("YouCannotMoveFolderIntoItself"), arg0);
+                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("YouCannotMoveFolderIntoItself", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -683,7 +683,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("YouDoNotHavePermissionToMoveFileFromItsCurrentLocation"), arg0);
+                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("YouDoNotHavePermissionToMoveFileFromItsCurrentLocation", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -700,7 +700,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("YouDoNotHavePermissionToMoveFolderFromItsCurrentLocation"), arg0);
+                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("YouDoNotHavePermissionToMoveFolderFromItsCurrentLocation", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -717,7 +717,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("YouDoNotHavePermissionToMoveFolderFromRootFolder"), arg0);
+                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("YouDoNotHavePermissionToMoveFolderFromRootFolder", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }

@@ -91,7 +91,7 @@ namespace PelneRex.Shared.Exceptions
                 // The invariant text is formatted with the same arg0, so both messages name the
                 // same item. string.Format throws ArgumentNullException if the lookup returns
                 // null, so a missing key fails here.
-                exception.InvariantMessage = string.Format(PelneRexExceptions.Serialization.ResourceManager.GetString("ConfigurationItemExistsButDoesnotSupportIPagePartConfigurationValueItem"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.Serialization.ResourceManager.GetString("ConfigurationItemExistsButDoesnotSupportIPagePartConfigurationValueItem", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata();
@@ -120,7 +120,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!PelneRexExceptions.Serialization.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.Serialization.ResourceManager.GetString("ConfigurationItemExistsButIsNotSimpleItem"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.Serialization.ResourceManager.GetString("ConfigurationItemExistsButIsNotSimpleItem", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata();

@@ -269,7 +269,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The invariant text uses the same two arguments in the same order, so both
                 // messages name the same operator and type.
-                exception.InvariantMessage = string.Format(PelneRexExceptions.SingleCustomerView.ResourceManager.GetString("OperatorIsNotCurrentlySupportedWithDataType"), arg0, arg1);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.SingleCustomerView.ResourceManager.GetString("OperatorIsNotCurrentlySupportedWithDataType", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
 
             return exception.AddMetadata();
@@ -358,7 +358,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // string.Format throws ArgumentNullException if the key is missing and the lookup
                 // returns null.
-                exception.InvariantMessage = string.Format(PelneRexExceptions.SingleCustomerView.ResourceManager.GetString("TheOperatorIsNotCurrentlySupported"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.SingleCustomerView.ResourceManager.GetString("TheOperatorIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata();

@@ -96,7 +96,7 @@ public class WorkflowInteractionException : PelneRexException
         {
             // This must use the same arg0 and the same resource key as the Message line above, so
             // that both texts describe the same host.
-            result.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WorkflowInteraction.ResourceManager.GetString("InitialiseDataWorkflowActivityName"), arg0);
+            result.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WorkflowInteraction.ResourceManager.GetString("InitialiseDataWorkflowActivityName", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result.AddMetadata();
     }
@@ -158,7 +158,7 @@ public class WorkflowInteractionException : PelneRexException
         {
             // This uses the same key and argument as the Message line, so both texts name the same
             // host ID.
-            result.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WorkflowInteraction.ResourceManager.GetString("WorkflowHostIDNotFound"), arg0);
+            result.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WorkflowInteraction.ResourceManager.GetString("WorkflowHostIDNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result.AddMetadata();
     }

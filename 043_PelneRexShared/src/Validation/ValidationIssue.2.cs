@@ -58,7 +58,7 @@ namespace PelneRex.Shared.Validation
             {
                 // string.Format throws ArgumentNullException if GetString finds no entry for this
                 // key. The lookup must therefore stay in step with the ResourceKey assigned above.
-                built.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AttributeDoesNotBelongToTheSameDocumentDefinitionAsTheOfferHistoryDefinitionWithFormat"), arg0, arg1);
+                built.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AttributeDoesNotBelongToTheSameDocumentDefinitionAsTheOfferHistoryDefinitionWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return built;
         }
@@ -70,7 +70,7 @@ namespace PelneRex.Shared.Validation
             var built = new ValidationIssue() { Message = msg, ValidationCode = "Shared-ValidationIssue-93BECAAA", ResourceKey = "AttributeDoesNotBelongToTheSpecifiedNoSQLDatabaseCollectionDefinition", ResourceFileName = "ValidationIssue", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                built.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AttributeDoesNotBelongToTheSpecifiedNoSQLDatabaseCollectionDefinition"), arg0);
+                built.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AttributeDoesNotBelongToTheSpecifiedNoSQLDatabaseCollectionDefinition", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return built;
         }
@@ -82,7 +82,7 @@ namespace PelneRex.Shared.Validation
             var built = new ValidationIssue() { Message = msg, ValidationCode = "Shared-ValidationIssue-C906662C", ResourceKey = "AttributeDoesNotBelongToTheSpecifiedNoSQLDBCollectionDefinitionOrAnOfferHistoryDefinition", ResourceFileName = "ValidationIssue", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                built.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AttributeDoesNotBelongToTheSpecifiedNoSQLDBCollectionDefinitionOrAnOfferHistoryDefinition"), arg0);
+                built.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AttributeDoesNotBelongToTheSpecifiedNoSQLDBCollectionDefinitionOrAnOfferHistoryDefinition", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return built;
         }
@@ -98,7 +98,7 @@ namespace PelneRex.Shared.Validation
             {
                 // The same arguments, in the same order, go into the invariant text, so both
                 // messages name the same values.
-                built.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AttributeExistsIsMissingAJoinBetween"), arg0, arg1, arg2);
+                built.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AttributeExistsIsMissingAJoinBetween", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1, arg2);
             }
             return built;
         }
@@ -110,7 +110,7 @@ namespace PelneRex.Shared.Validation
             var built = new ValidationIssue() { Message = msg, ValidationCode = "Shared-ValidationIssue-FE20716B", ResourceKey = "AttributeFormatIsSourcedFromADatabaseThatDoesNotPermitExports", ResourceFileName = "ValidationIssue", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                built.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AttributeFormatIsSourcedFromADatabaseThatDoesNotPermitExports"), arg0);
+                built.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AttributeFormatIsSourcedFromADatabaseThatDoesNotPermitExports", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return built;
         }
@@ -128,7 +128,7 @@ namespace PelneRex.Shared.Validation
             var built = new ValidationIssue() { Message = msg, ValidationCode = "Shared-ValidationIssue-77B4AF8C", ResourceKey = "AttributeGroupName0IsUsedMoreThanOnce", ResourceFileName = "ValidationIssue", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                built.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AttributeGroupName0IsUsedMoreThanOnce"), arg0);
+                built.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AttributeGroupName0IsUsedMoreThanOnce", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return built;
         }
@@ -157,7 +157,7 @@ namespace PelneRex.Shared.Validation
                 // The invariant copy is formatted with the same current culture, so only the
                 // template differs between Message and InvariantMessage, not how the argument
                 // values are written.
-                built.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AttributeIsFromAnAnonymousDatabaseAndCannotBeUsedInADataExtractOfferWithFormat"), arg0, arg1);
+                built.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AttributeIsFromAnAnonymousDatabaseAndCannotBeUsedInADataExtractOfferWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return built;
         }
@@ -169,7 +169,7 @@ namespace PelneRex.Shared.Validation
             var built = new ValidationIssue() { Message = msg, ValidationCode = "Shared-ValidationIssue-886305AB", ResourceKey = "AttributeIsFromAnAnonymousDatabaseAndCannotBeUsedInARealtimeCacheOfferWithFormat", ResourceFileName = "ValidationIssue", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                built.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AttributeIsFromAnAnonymousDatabaseAndCannotBeUsedInARealtimeCacheOfferWithFormat"), arg0, arg1);
+                built.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AttributeIsFromAnAnonymousDatabaseAndCannotBeUsedInARealtimeCacheOfferWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return built;
         }
@@ -181,7 +181,7 @@ namespace PelneRex.Shared.Validation
             var built = new ValidationIssue() { Message = msg, ValidationCode = "Shared-ValidationIssue-6D982B97", ResourceKey = "AttributeIsFromAnAnonymousDatabaseAndCannotBeUsedWithCellListsWithFormat", ResourceFileName = "ValidationIssue", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                built.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AttributeIsFromAnAnonymousDatabaseAndCannotBeUsedWithCellListsWithFormat"), arg0);
+                built.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AttributeIsFromAnAnonymousDatabaseAndCannotBeUsedWithCellListsWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return built;
         }
@@ -193,7 +193,7 @@ namespace PelneRex.Shared.Validation
             var built = new ValidationIssue() { Message = msg, ValidationCode = "Shared-ValidationIssue-6D42B9F9", ResourceKey = "AttributeIsFromANestedDocumentAndIsNotValidInTheOfferHistoryDefinitionWithFormat", ResourceFileName = "ValidationIssue", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                built.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AttributeIsFromANestedDocumentAndIsNotValidInTheOfferHistoryDefinitionWithFormat"), arg0);
+                built.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AttributeIsFromANestedDocumentAndIsNotValidInTheOfferHistoryDefinitionWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return built;
         }
@@ -205,7 +205,7 @@ namespace PelneRex.Shared.Validation
             var built = new ValidationIssue() { Message = msg, ValidationCode = "Shared-ValidationIssue-D15E1D1D", ResourceKey = "AttributeIsNotOfAPermittedTypeForCustomerViewsWithFormat", ResourceFileName = "ValidationIssue", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                built.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AttributeIsNotOfAPermittedTypeForCustomerViewsWithFormat"), arg0, arg1);
+                built.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AttributeIsNotOfAPermittedTypeForCustomerViewsWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return built;
         }
@@ -217,7 +217,7 @@ namespace PelneRex.Shared.Validation
             var built = new ValidationIssue() { Message = msg, ValidationCode = "Shared-ValidationIssue-26D24561", ResourceKey = "AttributeIsNotOfAValidType", ResourceFileName = "ValidationIssue", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                built.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AttributeIsNotOfAValidType"), arg0);
+                built.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AttributeIsNotOfAValidType", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return built;
         }
@@ -229,7 +229,7 @@ namespace PelneRex.Shared.Validation
             var built = new ValidationIssue() { Message = msg, ValidationCode = "Shared-ValidationIssue-41D80664", ResourceKey = "AttributeIsNotValidTypeToBeUsedAsDecisionAttribute", ResourceFileName = "ValidationIssue", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                built.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AttributeIsNotValidTypeToBeUsedAsDecisionAttribute"), arg0);
+                built.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AttributeIsNotValidTypeToBeUsedAsDecisionAttribute", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return built;
         }
@@ -241,7 +241,7 @@ namespace PelneRex.Shared.Validation
             var built = new ValidationIssue() { Message = msg, ValidationCode = "Shared-ValidationIssue-311DE720", ResourceKey = "AttributeIsSourcedFromADatabaseThatDoesNotPermitExportsToTheDataWarehouseWithFormat", ResourceFileName = "ValidationIssue", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                built.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AttributeIsSourcedFromADatabaseThatDoesNotPermitExportsToTheDataWarehouseWithFormat"), arg0);
+                built.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AttributeIsSourcedFromADatabaseThatDoesNotPermitExportsToTheDataWarehouseWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return built;
         }
@@ -253,7 +253,7 @@ namespace PelneRex.Shared.Validation
             var built = new ValidationIssue() { Message = msg, ValidationCode = "Shared-ValidationIssue-4943BABD", ResourceKey = "AttributeIsSourcedFromADatabaseThatDoesNotPermitExportsWithFormat", ResourceFileName = "ValidationIssue", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                built.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AttributeIsSourcedFromADatabaseThatDoesNotPermitExportsWithFormat"), arg0, arg1);
+                built.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AttributeIsSourcedFromADatabaseThatDoesNotPermitExportsWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return built;
         }
@@ -265,7 +265,7 @@ namespace PelneRex.Shared.Validation
             var built = new ValidationIssue() { Message = msg, ValidationCode = "Shared-ValidationIssue-5AA65E11", ResourceKey = "AttributeMustBelongToSameDatabaseAsSpecifiedDocumentDatabaseDefinition", ResourceFileName = "ValidationIssue", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                built.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AttributeMustBelongToSameDatabaseAsSpecifiedDocumentDatabaseDefinition"), arg0);
+                built.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AttributeMustBelongToSameDatabaseAsSpecifiedDocumentDatabaseDefinition", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return built;
         }
@@ -337,7 +337,7 @@ namespace PelneRex.Shared.Validation
             var built = new ValidationIssue() { Message = msg, ValidationCode = "Shared-ValidationIssue-5D8F0E64", ResourceKey = "AttributesCannotBeSourcedFromAnAuxiliaryDatabase", ResourceFileName = "ValidationIssue", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                built.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AttributesCannotBeSourcedFromAnAuxiliaryDatabase"), arg0);
+                built.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AttributesCannotBeSourcedFromAnAuxiliaryDatabase", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return built;
         }

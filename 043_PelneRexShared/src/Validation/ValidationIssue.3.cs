@@ -44,7 +44,7 @@ namespace PelneRex.Shared.Validation
             // as empty text rather than throwing.
             var issue = new ValidationIssue { Message = string.Format(Globalization.ValidationIssue.AuxiliaryFilterBlockIsMissingAJoinBetweenAndWithFormat, arg0, arg1, arg2), ValidationCode = "Shared-ValidationIssue-3B492E64", ResourceKey = "AuxiliaryFilterBlockIsMissingAJoinBetweenAndWithFormat", ResourceFileName = "ValidationIssue", ResourceGroupName = "Shared" };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
-                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AuxiliaryFilterBlockIsMissingAJoinBetweenAndWithFormat"), arg0, arg1, arg2);
+                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AuxiliaryFilterBlockIsMissingAJoinBetweenAndWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1, arg2);
             return issue;
         }
 
@@ -154,7 +154,7 @@ namespace PelneRex.Shared.Validation
             // higher index throws FormatException when the issue is built.
             var issue = new ValidationIssue { Message = string.Format(Globalization.ValidationIssue.CannotHaveANullValue, arg0, arg1), ValidationCode = "Shared-ValidationIssue-587BF538", ResourceKey = "CannotHaveANullValue", ResourceFileName = "ValidationIssue", ResourceGroupName = "Shared" };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
-                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("CannotHaveANullValue"), arg0, arg1);
+                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("CannotHaveANullValue", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             return issue;
         }
 
@@ -164,7 +164,7 @@ namespace PelneRex.Shared.Validation
             // Only {0} may appear in this resource text, because one argument is passed.
             var issue = new ValidationIssue { Message = string.Format(Globalization.ValidationIssue.CappingAmountSNotValid, arg0), ValidationCode = "Shared-ValidationIssue-2224927E", ResourceKey = "CappingAmountSNotValid", ResourceFileName = "ValidationIssue", ResourceGroupName = "Shared" };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
-                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("CappingAmountSNotValid"), arg0);
+                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("CappingAmountSNotValid", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return issue;
         }
 
@@ -175,7 +175,7 @@ namespace PelneRex.Shared.Validation
             // value computed or checked in this code.
             var issue = new ValidationIssue { Message = string.Format(Globalization.ValidationIssue.CappingValuesAreSelectingMoreThan100, arg0), ValidationCode = "Shared-ValidationIssue-12843F33", ResourceKey = "CappingValuesAreSelectingMoreThan100", ResourceFileName = "ValidationIssue", ResourceGroupName = "Shared" };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
-                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("CappingValuesAreSelectingMoreThan100"), arg0);
+                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("CappingValuesAreSelectingMoreThan100", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return issue;
         }
 
@@ -186,7 +186,7 @@ namespace PelneRex.Shared.Validation
             // and rendered with its ToString under the current formatting culture.
             var issue = new ValidationIssue { Message = string.Format(Globalization.ValidationIssue.CappingWillResultInLastOutputHavingACountOfZero, arg0), ValidationCode = "Shared-ValidationIssue-8DAA55C1", ResourceKey = "CappingWillResultInLastOutputHavingACountOfZero", ResourceFileName = "ValidationIssue", ResourceGroupName = "Shared" };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
-                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("CappingWillResultInLastOutputHavingACountOfZero"), arg0);
+                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("CappingWillResultInLastOutputHavingACountOfZero", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return issue;
         }
 
@@ -280,7 +280,7 @@ namespace PelneRex.Shared.Validation
             // this method.
             var issue = new ValidationIssue { Message = string.Format(Globalization.ValidationIssue.CategoryCanBeUpTo100CharactersInLength, arg0, arg1), ValidationCode = "Shared-ValidationIssue-95EBBFD5", ResourceKey = "CategoryCanBeUpTo100CharactersInLength", ResourceFileName = "ValidationIssue", ResourceGroupName = "Shared" };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
-                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("CategoryCanBeUpTo100CharactersInLength"), arg0, arg1);
+                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("CategoryCanBeUpTo100CharactersInLength", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             return issue;
         }
 
@@ -295,7 +295,7 @@ namespace PelneRex.Shared.Validation
             // happens wherever this factory is called.
             var issue = new ValidationIssue { Message = string.Format(Globalization.ValidationIssue.CellCode0IsUsedMoreThanOnce, arg0), ValidationCode = "Shared-ValidationIssue-FF951C5B", ResourceKey = "CellCode0IsUsedMoreThanOnce", ResourceFileName = "ValidationIssue", ResourceGroupName = "Shared" };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
-                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("CellCode0IsUsedMoreThanOnce"), arg0);
+                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("CellCode0IsUsedMoreThanOnce", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return issue;
         }
 
@@ -317,7 +317,7 @@ namespace PelneRex.Shared.Validation
             // exception.
             var issue = new ValidationIssue { Message = string.Format(Globalization.ValidationIssue.CellContainsAnHtmlTemplate, arg0), ValidationCode = "Shared-ValidationIssue-BBA49EFF", ResourceKey = "CellContainsAnHtmlTemplate", ResourceFileName = "ValidationIssue", ResourceGroupName = "Shared" };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
-                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("CellContainsAnHtmlTemplate"), arg0);
+                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("CellContainsAnHtmlTemplate", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return issue;
         }
 
@@ -328,7 +328,7 @@ namespace PelneRex.Shared.Validation
             // higher index, or building the issue throws FormatException.
             var issue = new ValidationIssue { Message = string.Format(Globalization.ValidationIssue.CellListBlockIsMissingAJoinBetweenAndWithFormat, arg0, arg1, arg2), ValidationCode = "Shared-ValidationIssue-BD52E2F6", ResourceKey = "CellListBlockIsMissingAJoinBetweenAndWithFormat", ResourceFileName = "ValidationIssue", ResourceGroupName = "Shared" };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
-                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("CellListBlockIsMissingAJoinBetweenAndWithFormat"), arg0, arg1, arg2);
+                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("CellListBlockIsMissingAJoinBetweenAndWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1, arg2);
             return issue;
         }
     }

@@ -40,7 +40,7 @@ namespace PelneRex.Shared.Validation
 				// string.Format throws ArgumentNullException on a null format. So this literal
 				// must match the resource name exactly. It is a separate string from the typed
 				// property used for Message, so renaming the resource means changing both.
-				returnedItem.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("CellMetadataWithFormat"), arg0, arg1);
+				returnedItem.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("CellMetadataWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
 			}
 			return returnedItem;
 		}
@@ -64,7 +64,7 @@ namespace PelneRex.Shared.Validation
 				// The arguments are passed in the same order as for Message. Both texts then put
 				// the same value in each placeholder, even when a translation reorders the
 				// placeholders in its sentence.
-				returnedItem.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("ChannelAttributeMissingJoinBetween"), arg0, arg1, arg2, arg3);
+				returnedItem.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("ChannelAttributeMissingJoinBetween", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1, arg2, arg3);
 			}
 			return returnedItem;
 		}
@@ -88,7 +88,7 @@ namespace PelneRex.Shared.Validation
 			{
 				// This reuses arg0 unchanged, so the date text in both messages comes from the
 				// same value.
-				returnedItem.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("ChannelDeliveryScheduleDateOccursPast"), arg0);
+				returnedItem.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("ChannelDeliveryScheduleDateOccursPast", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
 			return returnedItem;
 		}
@@ -109,7 +109,7 @@ namespace PelneRex.Shared.Validation
 			};
 			if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				returnedItem.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("ChannelHasNotBeenConfiguredFor"), arg0, arg1);
+				returnedItem.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("ChannelHasNotBeenConfiguredFor", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
 			}
 			return returnedItem;
 		}
@@ -178,7 +178,7 @@ namespace PelneRex.Shared.Validation
 			};
 			if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				returnedItem.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("ChannelNamesMustNotExceedAMaximumOf100Characters"), arg0);
+				returnedItem.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("ChannelNamesMustNotExceedAMaximumOf100Characters", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
 			return returnedItem;
 		}
@@ -201,7 +201,7 @@ namespace PelneRex.Shared.Validation
 			};
 			if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				returnedItem.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("ChannelNotConfiguredForWithFormat"), arg0, arg1);
+				returnedItem.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("ChannelNotConfiguredForWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
 			}
 			return returnedItem;
 		}
@@ -224,7 +224,7 @@ namespace PelneRex.Shared.Validation
 			};
 			if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				returnedItem.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("ChooseOnlyOneDefaultWebTrackerOfType"), arg0);
+				returnedItem.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("ChooseOnlyOneDefaultWebTrackerOfType", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
 			return returnedItem;
 		}
@@ -243,7 +243,7 @@ namespace PelneRex.Shared.Validation
 			};
 			if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				returnedItem.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("ChooseOnlyOneWebTrackerOfType"), arg0);
+				returnedItem.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("ChooseOnlyOneWebTrackerOfType", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
 			return returnedItem;
 		}

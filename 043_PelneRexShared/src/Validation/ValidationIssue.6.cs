@@ -23,7 +23,7 @@ namespace PelneRex.Shared.Validation
             };
             if (!PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = string.Format(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("OrMoreSlotMessagesHaveValuesThatExceed1000Characters"), arg0);
+                validationIssue.InvariantMessage = string.Format(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("OrMoreSlotMessagesHaveValuesThatExceed1000Characters", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return validationIssue;
         }
@@ -42,7 +42,7 @@ namespace PelneRex.Shared.Validation
             };
             if (!PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = string.Format(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("OrphanedBlocksStillExist"), arg0);
+                validationIssue.InvariantMessage = string.Format(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("OrphanedBlocksStillExist", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return validationIssue;
         }
@@ -100,7 +100,7 @@ namespace PelneRex.Shared.Validation
             };
             if (!PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = string.Format(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("OutputNameSCannotBeBlank"), arg0);
+                validationIssue.InvariantMessage = string.Format(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("OutputNameSCannotBeBlank", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return validationIssue;
         }
@@ -120,7 +120,7 @@ namespace PelneRex.Shared.Validation
             };
             if (!PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = string.Format(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("OutputNameSMustBeAMaximumOf100Characters"), arg0);
+                validationIssue.InvariantMessage = string.Format(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("OutputNameSMustBeAMaximumOf100Characters", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return validationIssue;
         }
@@ -198,7 +198,7 @@ namespace PelneRex.Shared.Validation
             };
             if (!PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = string.Format(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ParameterDateMustBeGreaterOrEqualToDate"), arg0, arg1);
+                validationIssue.InvariantMessage = string.Format(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ParameterDateMustBeGreaterOrEqualToDate", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return validationIssue;
         }
@@ -218,7 +218,7 @@ namespace PelneRex.Shared.Validation
             };
             if (!PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = string.Format(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ParameterDefaultValueIsNotSet"), arg0);
+                validationIssue.InvariantMessage = string.Format(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ParameterDefaultValueIsNotSet", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return validationIssue;
         }
@@ -238,7 +238,7 @@ namespace PelneRex.Shared.Validation
             };
             if (!PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = string.Format(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ParameterDoesNotMatchEmbeddedContentWithFormat"), arg0);
+                validationIssue.InvariantMessage = string.Format(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ParameterDoesNotMatchEmbeddedContentWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return validationIssue;
         }
@@ -258,7 +258,7 @@ namespace PelneRex.Shared.Validation
             };
             if (!PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = string.Format(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ParameterIsExpectingDateValue"), arg0);
+                validationIssue.InvariantMessage = string.Format(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ParameterIsExpectingDateValue", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return validationIssue;
         }
@@ -278,7 +278,7 @@ namespace PelneRex.Shared.Validation
             };
             if (!PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = string.Format(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ParameterIsExpectingNumericValue"), arg0);
+                validationIssue.InvariantMessage = string.Format(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ParameterIsExpectingNumericValue", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return validationIssue;
         }
@@ -298,7 +298,7 @@ namespace PelneRex.Shared.Validation
             };
             if (!PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = string.Format(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ParameterNameMustBeNoMoreThan100Characters0"), arg0);
+                validationIssue.InvariantMessage = string.Format(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ParameterNameMustBeNoMoreThan100Characters0", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return validationIssue;
         }
@@ -318,7 +318,7 @@ namespace PelneRex.Shared.Validation
             };
             if (!PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = string.Format(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ParameterParenthesesContainAnInvalidParameterWithFormat"), arg0);
+                validationIssue.InvariantMessage = string.Format(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ParameterParenthesesContainAnInvalidParameterWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return validationIssue;
         }
@@ -376,7 +376,7 @@ namespace PelneRex.Shared.Validation
             };
             if (!PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = string.Format(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ParameterValueExceedsConfiguredLength"), arg0);
+                validationIssue.InvariantMessage = string.Format(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ParameterValueExceedsConfiguredLength", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return validationIssue;
         }
@@ -396,7 +396,7 @@ namespace PelneRex.Shared.Validation
             };
             if (!PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = string.Format(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ParenthesesContainNoClauses"), arg0);
+                validationIssue.InvariantMessage = string.Format(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ParenthesesContainNoClauses", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return validationIssue;
         }
@@ -549,7 +549,7 @@ namespace PelneRex.Shared.Validation
             };
             if (!PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = string.Format(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseAddAtLeastOneAttribute"), arg0);
+                validationIssue.InvariantMessage = string.Format(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseAddAtLeastOneAttribute", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return validationIssue;
         }

@@ -206,7 +206,7 @@ public partial class ValidationIssue : IValidationIssue, IResource, IInvariantMe
         // If GetString returns null here, string.Format throws ArgumentNullException, unlike the
         // argument-free entries, which just store null.
         if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
-            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideADefaultValue"), arg0);
+            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideADefaultValue", System.Globalization.CultureInfo.InvariantCulture), arg0);
         // The returned issue carries only formatted text. Re-rendering it in another culture needs
         // ResourceKey plus the original value.
         return issue;
@@ -312,7 +312,7 @@ public partial class ValidationIssue : IValidationIssue, IResource, IInvariantMe
         // The format string here comes from the key lookup, so a translation that drops or
         // renumbers the placeholder can make this call throw even when Message succeeded.
         if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
-            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAggregateValue"), arg0);
+            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAggregateValue", System.Globalization.CultureInfo.InvariantCulture), arg0);
         return issue;
     }
 
@@ -458,7 +458,7 @@ public partial class ValidationIssue : IValidationIssue, IResource, IInvariantMe
         // This mirrors the Message line: keep the same key and argument order so the two texts
         // stay parallel.
         if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
-            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideANameForTheMetric"), arg0);
+            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideANameForTheMetric", System.Globalization.CultureInfo.InvariantCulture), arg0);
         return issue;
     }
 
@@ -602,7 +602,7 @@ public partial class ValidationIssue : IValidationIssue, IResource, IInvariantMe
         // Both formats run on every call where the culture is not invariant, so the cost of arg0's
         // ToString is paid twice.
         if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
-            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAParameterName"), arg0);
+            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAParameterName", System.Globalization.CultureInfo.InvariantCulture), arg0);
         return issue;
     }
 
@@ -625,7 +625,7 @@ public partial class ValidationIssue : IValidationIssue, IResource, IInvariantMe
         // When the culture is invariant this branch is skipped, and the only formatted text is
         // Message.
         if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
-            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideASelectionRuleForEachState"), arg0);
+            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideASelectionRuleForEachState", System.Globalization.CultureInfo.InvariantCulture), arg0);
         return issue;
     }
 

@@ -38,7 +38,7 @@ public partial class ValidationIssue : IValidationIssue
             // GetString is looked up by this literal, not by the typed property, so a renamed
             // resource key is not caught at compile time. If GetString returns null, string.Format
             // throws an ArgumentNullException.
-            message.InvariantMessage = string.Format(GlobalizationResources.ResourceManager.GetString("TheBCCEmailAddressIsGreaterThan100Characters"), arg0);
+            message.InvariantMessage = string.Format(GlobalizationResources.ResourceManager.GetString("TheBCCEmailAddressIsGreaterThan100Characters", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return message;
     }
@@ -66,7 +66,7 @@ public partial class ValidationIssue : IValidationIssue
         {
             // The key string must match the resource name exactly, or GetString yields null and
             // formatting throws.
-            message.InvariantMessage = string.Format(GlobalizationResources.ResourceManager.GetString("TheBCCEmailAddressIsInvalid"), arg0);
+            message.InvariantMessage = string.Format(GlobalizationResources.ResourceManager.GetString("TheBCCEmailAddressIsInvalid", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return message;
     }
@@ -90,7 +90,7 @@ public partial class ValidationIssue : IValidationIssue
         if (!GlobalizationResources.Culture.IsInvariantUICulture())
         {
             // This lookup uses the literal key, so a rename must change this string too.
-            message.InvariantMessage = string.Format(GlobalizationResources.ResourceManager.GetString("TheCellListSAudienceDefinitionDoesNotMatchThatOfThisAudience"), arg0);
+            message.InvariantMessage = string.Format(GlobalizationResources.ResourceManager.GetString("TheCellListSAudienceDefinitionDoesNotMatchThatOfThisAudience", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return message;
     }
@@ -145,7 +145,7 @@ public partial class ValidationIssue : IValidationIssue
         {
             // The argument order must stay the same as in the local message, or the two copies
             // would fill placeholders differently.
-            message.InvariantMessage = string.Format(GlobalizationResources.ResourceManager.GetString("TheChannelIsUsingAFilterWithAnAuxiliaryDatabaseResolutionLevel"), arg0, arg1);
+            message.InvariantMessage = string.Format(GlobalizationResources.ResourceManager.GetString("TheChannelIsUsingAFilterWithAnAuxiliaryDatabaseResolutionLevel", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
         }
         return message;
     }
@@ -172,7 +172,7 @@ public partial class ValidationIssue : IValidationIssue
 
         if (!GlobalizationResources.Culture.IsInvariantUICulture())
         {
-            message.InvariantMessage = string.Format(GlobalizationResources.ResourceManager.GetString("TheChoiceValueIsUsedMoreThanOnce"), arg0);
+            message.InvariantMessage = string.Format(GlobalizationResources.ResourceManager.GetString("TheChoiceValueIsUsedMoreThanOnce", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return message;
     }
@@ -225,7 +225,7 @@ public partial class ValidationIssue : IValidationIssue
         if (!GlobalizationResources.Culture.IsInvariantUICulture())
         {
             // The argument is passed in the same position as in the local message.
-            message.InvariantMessage = string.Format(GlobalizationResources.ResourceManager.GetString("TheChosenCellListIsInvalid"), arg0);
+            message.InvariantMessage = string.Format(GlobalizationResources.ResourceManager.GetString("TheChosenCellListIsInvalid", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return message;
     }
@@ -250,7 +250,7 @@ public partial class ValidationIssue : IValidationIssue
         if (!GlobalizationResources.Culture.IsInvariantUICulture())
         {
             // This call passes arg0 and arg1 in the same order as the localized call above.
-            message.InvariantMessage = string.Format(GlobalizationResources.ResourceManager.GetString("TheConstrainedValueAppearsMoreThanOnce"), arg0, arg1);
+            message.InvariantMessage = string.Format(GlobalizationResources.ResourceManager.GetString("TheConstrainedValueAppearsMoreThanOnce", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
         }
         return message;
     }
@@ -275,7 +275,7 @@ public partial class ValidationIssue : IValidationIssue
 
         if (!GlobalizationResources.Culture.IsInvariantUICulture())
         {
-            message.InvariantMessage = string.Format(GlobalizationResources.ResourceManager.GetString("TheContentIsInvalid"), arg0);
+            message.InvariantMessage = string.Format(GlobalizationResources.ResourceManager.GetString("TheContentIsInvalid", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return message;
     }
@@ -301,7 +301,7 @@ public partial class ValidationIssue : IValidationIssue
 
         if (!GlobalizationResources.Culture.IsInvariantUICulture())
         {
-            message.InvariantMessage = string.Format(GlobalizationResources.ResourceManager.GetString("TheCustomDateFormatIsInvalid"), arg0);
+            message.InvariantMessage = string.Format(GlobalizationResources.ResourceManager.GetString("TheCustomDateFormatIsInvalid", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return message;
     }
@@ -352,7 +352,7 @@ public partial class ValidationIssue : IValidationIssue
 
         if (!GlobalizationResources.Culture.IsInvariantUICulture())
         {
-            message.InvariantMessage = string.Format(GlobalizationResources.ResourceManager.GetString("TheCustomDateFormatIsMissing"), arg0);
+            message.InvariantMessage = string.Format(GlobalizationResources.ResourceManager.GetString("TheCustomDateFormatIsMissing", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return message;
     }
@@ -481,7 +481,7 @@ public partial class ValidationIssue : IValidationIssue
 
         if (!GlobalizationResources.Culture.IsInvariantUICulture())
         {
-            message.InvariantMessage = string.Format(GlobalizationResources.ResourceManager.GetString("TheDatabaseColumnHasBeenAddedMoreThanOnce"), arg0);
+            message.InvariantMessage = string.Format(GlobalizationResources.ResourceManager.GetString("TheDatabaseColumnHasBeenAddedMoreThanOnce", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return message;
     }
@@ -505,7 +505,7 @@ public partial class ValidationIssue : IValidationIssue
 
         if (!GlobalizationResources.Culture.IsInvariantUICulture())
         {
-            message.InvariantMessage = string.Format(GlobalizationResources.ResourceManager.GetString("TheDatabaseFieldNameIsUsedMoreThanOnce"), arg0);
+            message.InvariantMessage = string.Format(GlobalizationResources.ResourceManager.GetString("TheDatabaseFieldNameIsUsedMoreThanOnce", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return message;
     }
@@ -630,7 +630,7 @@ public partial class ValidationIssue : IValidationIssue
 
         if (!GlobalizationResources.Culture.IsInvariantUICulture())
         {
-            message.InvariantMessage = string.Format(GlobalizationResources.ResourceManager.GetString("TheDeduplicationAttributeDoesNotBelongToTheSameDatabaseAsTheSpecifiedResolutionLevel"), arg0);
+            message.InvariantMessage = string.Format(GlobalizationResources.ResourceManager.GetString("TheDeduplicationAttributeDoesNotBelongToTheSameDatabaseAsTheSpecifiedResolutionLevel", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return message;
     }
@@ -682,7 +682,7 @@ public partial class ValidationIssue : IValidationIssue
 
         if (!GlobalizationResources.Culture.IsInvariantUICulture())
         {
-            message.InvariantMessage = string.Format(GlobalizationResources.ResourceManager.GetString("TheDeduplicationKeyIsNotSetUpInTheAudienceDefinition"), arg0);
+            message.InvariantMessage = string.Format(GlobalizationResources.ResourceManager.GetString("TheDeduplicationKeyIsNotSetUpInTheAudienceDefinition", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return message;
     }
@@ -707,7 +707,7 @@ public partial class ValidationIssue : IValidationIssue
 
         if (!GlobalizationResources.Culture.IsInvariantUICulture())
         {
-            message.InvariantMessage = string.Format(GlobalizationResources.ResourceManager.GetString("TheDeduplicationKeyOverrideIsNotSetUpInTheAudienceDefinition"), arg0);
+            message.InvariantMessage = string.Format(GlobalizationResources.ResourceManager.GetString("TheDeduplicationKeyOverrideIsNotSetUpInTheAudienceDefinition", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return message;
     }
@@ -732,7 +732,7 @@ public partial class ValidationIssue : IValidationIssue
 
         if (!GlobalizationResources.Culture.IsInvariantUICulture())
         {
-            message.InvariantMessage = string.Format(GlobalizationResources.ResourceManager.GetString("TheDefaultInteractionMetricListCannotReferenceAFulfillmentCountMetric"), arg0);
+            message.InvariantMessage = string.Format(GlobalizationResources.ResourceManager.GetString("TheDefaultInteractionMetricListCannotReferenceAFulfillmentCountMetric", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return message;
     }
@@ -758,7 +758,7 @@ public partial class ValidationIssue : IValidationIssue
         if (!GlobalizationResources.Culture.IsInvariantUICulture())
         {
             // This call passes arg0 in the same position as in the local message.
-            message.InvariantMessage = string.Format(GlobalizationResources.ResourceManager.GetString("TheDefaultPlanMetricListCannotReferenceAFulfillmentCountMetric"), arg0);
+            message.InvariantMessage = string.Format(GlobalizationResources.ResourceManager.GetString("TheDefaultPlanMetricListCannotReferenceAFulfillmentCountMetric", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return message;
     }

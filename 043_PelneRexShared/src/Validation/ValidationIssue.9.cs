@@ -97,7 +97,7 @@ namespace PelneRex.Shared.Validation {
                 // yields null and string.Format then throws ArgumentNullException. Throwing here
                 // discards the issue entirely, even though Message above was already built without
                 // error.
-                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheLinkedNodeHasLinksToAnotherOrganizationNodeWhichIsNotCompatibleWithLinkedNode"), arg0, arg1);
+                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheLinkedNodeHasLinksToAnotherOrganizationNodeWhichIsNotCompatibleWithLinkedNode", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return result;
         }
@@ -145,7 +145,7 @@ namespace PelneRex.Shared.Validation {
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheListenerResolutionTableMustBeCharactersOrLess"), arg0);
+                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheListenerResolutionTableMustBeCharactersOrLess", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -441,7 +441,7 @@ namespace PelneRex.Shared.Validation {
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMessageAllocationLimitMustBeGreaterThanZero"), arg0);
+                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMessageAllocationLimitMustBeGreaterThanZero", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -468,7 +468,7 @@ namespace PelneRex.Shared.Validation {
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMessageContentForSlotContainsDynamicContentThatIsNotUsingRealtimeDecisions"), arg0, arg1);
+                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMessageContentForSlotContainsDynamicContentThatIsNotUsingRealtimeDecisions", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return result;
         }
@@ -494,7 +494,7 @@ namespace PelneRex.Shared.Validation {
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMessageContentForSlotIsInvalid"), arg0, arg1);
+                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMessageContentForSlotIsInvalid", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return result;
         }
@@ -520,7 +520,7 @@ namespace PelneRex.Shared.Validation {
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMessageDescriptionCannotExceed1000CharactersInLength"), arg0);
+                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMessageDescriptionCannotExceed1000CharactersInLength", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -546,7 +546,7 @@ namespace PelneRex.Shared.Validation {
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMessageEligibleToDateMustBeLaterThanTheEligibleFromDate"), arg0);
+                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMessageEligibleToDateMustBeLaterThanTheEligibleFromDate", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -572,7 +572,7 @@ namespace PelneRex.Shared.Validation {
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMessageListIsInvalid"), arg0);
+                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMessageListIsInvalid", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -620,7 +620,7 @@ namespace PelneRex.Shared.Validation {
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMessageNameCannotExceed100CharactersInLength"), arg0);
+                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMessageNameCannotExceed100CharactersInLength", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -652,7 +652,7 @@ namespace PelneRex.Shared.Validation {
                 // The invariant copy is formatted with the same three argument objects as Message,
                 // so both texts describe the same message, key and result. Only the surrounding
                 // wording and argument formatting may differ between the two.
-                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMetadataFieldMustBeProvidedWithAValueForOutput"), arg0, arg1, arg2);
+                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMetadataFieldMustBeProvidedWithAValueForOutput", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1, arg2);
             }
             return result;
         }
@@ -677,7 +677,7 @@ namespace PelneRex.Shared.Validation {
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMetaItemNameIsUsedMoreThanOnce"), arg0);
+                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMetaItemNameIsUsedMoreThanOnce", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -703,7 +703,7 @@ namespace PelneRex.Shared.Validation {
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMetaItemOfferHistoryNameIsUsedMoreThanOnce"), arg0);
+                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMetaItemOfferHistoryNameIsUsedMoreThanOnce", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }

@@ -19,7 +19,7 @@ namespace PelneRex.Shared.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                var invariant = Globalization.ValidationIssue.ResourceManager.GetString(resourceKey);
+                var invariant = Globalization.ValidationIssue.ResourceManager.GetString(resourceKey, System.Globalization.CultureInfo.InvariantCulture);
                 result.InvariantMessage = args.Length == 0 ? invariant : string.Format(invariant, args);
             }
             return result;

@@ -33,7 +33,7 @@ namespace PelneRex.Shared.Validation
                 // ResourceManager.GetString without a culture argument. The key lives in nameof,
                 // so renaming this method changes the key looked up and breaks the lookup unless
                 // the resource entry is renamed too.
-                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DailyRecurrenceStartMinuteShouldBeBetween0And59));
+                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DailyRecurrenceStartMinuteShouldBeBetween0And59), System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -57,7 +57,7 @@ namespace PelneRex.Shared.Validation
                 // string.Format throws an ArgumentNullException when GetString returns null, which
                 // happens when the key has no resource entry. The same argument is used for both
                 // texts so they describe the same part.
-                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DashboardPart0IsUsedMoreThanOnceInThisDashboard)), arg0);
+                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DashboardPart0IsUsedMoreThanOnceInThisDashboard), System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -74,7 +74,7 @@ namespace PelneRex.Shared.Validation
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DatabaseColumnNameContainsIllegalCharacters));
+                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DatabaseColumnNameContainsIllegalCharacters), System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -91,7 +91,7 @@ namespace PelneRex.Shared.Validation
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DatabaseCountConstraintHasBeenConfiguredSoThatItCanNeverBeAchieved));
+                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DatabaseCountConstraintHasBeenConfiguredSoThatItCanNeverBeAchieved), System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -108,7 +108,7 @@ namespace PelneRex.Shared.Validation
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DatabaseCountConstraintHasNotBeenConfiguredCorrectly));
+                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DatabaseCountConstraintHasNotBeenConfiguredCorrectly), System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -125,7 +125,7 @@ namespace PelneRex.Shared.Validation
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DatabaseCountConstraintMustHaveTargetCountGreaterThanOrEqualToZero));
+                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DatabaseCountConstraintMustHaveTargetCountGreaterThanOrEqualToZero), System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -144,7 +144,7 @@ namespace PelneRex.Shared.Validation
             {
                 // Both texts receive arg0 and arg1 in the same order. If they were swapped in one
                 // call, the localized and invariant messages would disagree.
-                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DatabaseDoesNotSupportJoins)), arg0, arg1);
+                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DatabaseDoesNotSupportJoins), System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return result;
         }
@@ -161,7 +161,7 @@ namespace PelneRex.Shared.Validation
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DatabaseIdentifierShouldBeNoMoreThan100CharactersInLength));
+                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DatabaseIdentifierShouldBeNoMoreThan100CharactersInLength), System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -178,7 +178,7 @@ namespace PelneRex.Shared.Validation
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DatabaseKeyColumnNameIsNotConfigured));
+                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DatabaseKeyColumnNameIsNotConfigured), System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -195,7 +195,7 @@ namespace PelneRex.Shared.Validation
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DatabaseKeyColumnNameMustBeAMaximumOf100Characters));
+                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DatabaseKeyColumnNameMustBeAMaximumOf100Characters), System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -212,7 +212,7 @@ namespace PelneRex.Shared.Validation
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DatabaseKeyDoesNotExistInDatabaseTable)), arg0);
+                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DatabaseKeyDoesNotExistInDatabaseTable), System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -229,7 +229,7 @@ namespace PelneRex.Shared.Validation
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DatabaseKeyIsNotConfigured));
+                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DatabaseKeyIsNotConfigured), System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -246,7 +246,7 @@ namespace PelneRex.Shared.Validation
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DatabaseNameCannotExceed100CharactersInLength)), arg0);
+                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DatabaseNameCannotExceed100CharactersInLength), System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -263,7 +263,7 @@ namespace PelneRex.Shared.Validation
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DatabaseProviderIsNotCompatibleWithTheDatabaseMode));
+                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DatabaseProviderIsNotCompatibleWithTheDatabaseMode), System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -280,7 +280,7 @@ namespace PelneRex.Shared.Validation
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DatabaseSchemaCannotExceed100CharactersInLength)), arg0);
+                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DatabaseSchemaCannotExceed100CharactersInLength), System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -297,7 +297,7 @@ namespace PelneRex.Shared.Validation
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DatabaseSuffixContainsIllegalCharacters)), arg0);
+                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DatabaseSuffixContainsIllegalCharacters), System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -314,7 +314,7 @@ namespace PelneRex.Shared.Validation
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DatabaseTableIsNotConfigured));
+                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DatabaseTableIsNotConfigured), System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -331,7 +331,7 @@ namespace PelneRex.Shared.Validation
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DataExtractChannelHasNotBeenConfiguredWithFormat)), arg0);
+                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DataExtractChannelHasNotBeenConfiguredWithFormat), System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -348,7 +348,7 @@ namespace PelneRex.Shared.Validation
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DataTypeOfAnyIsNotPermitted)), arg0);
+                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DataTypeOfAnyIsNotPermitted), System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -368,7 +368,7 @@ namespace PelneRex.Shared.Validation
                 // This matches the localized call above argument for argument. If the key is
                 // missing, GetString returns null and string.Format throws before the issue is
                 // returned.
-                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DataTypeOfCannotBeConvertedTo)), arg0, arg1, arg2);
+                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DataTypeOfCannotBeConvertedTo), System.Globalization.CultureInfo.InvariantCulture), arg0, arg1, arg2);
             }
             return result;
         }
@@ -385,7 +385,7 @@ namespace PelneRex.Shared.Validation
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DataTypeOfNoneIsNotPermitted)), arg0);
+                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DataTypeOfNoneIsNotPermitted), System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -402,7 +402,7 @@ namespace PelneRex.Shared.Validation
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DataWarehouseDatabaseIDIsEmpty));
+                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DataWarehouseDatabaseIDIsEmpty), System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -419,7 +419,7 @@ namespace PelneRex.Shared.Validation
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DataWarehouseDatabaseNameIsEmpty));
+                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DataWarehouseDatabaseNameIsEmpty), System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -436,7 +436,7 @@ namespace PelneRex.Shared.Validation
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DataWarehouseDatabaseSchemaIsEmpty));
+                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DataWarehouseDatabaseSchemaIsEmpty), System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -453,7 +453,7 @@ namespace PelneRex.Shared.Validation
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DataWarehouseDSNNameIsEmpty));
+                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DataWarehouseDSNNameIsEmpty), System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -470,7 +470,7 @@ namespace PelneRex.Shared.Validation
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DataWarehouseMustResideOnTheLocalMachine));
+                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DataWarehouseMustResideOnTheLocalMachine), System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -487,7 +487,7 @@ namespace PelneRex.Shared.Validation
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DataWarehouseServerNameIsEmpty));
+                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DataWarehouseServerNameIsEmpty), System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -508,7 +508,7 @@ namespace PelneRex.Shared.Validation
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DataWarehouseUsernameIsEmpty));
+                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DataWarehouseUsernameIsEmpty), System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -531,7 +531,7 @@ namespace PelneRex.Shared.Validation
             {
                 // The invariant text is formatted with the same two arguments. With no resource
                 // entry for this key, this line throws rather than leaving InvariantMessage null.
-                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DateMustBeGreaterOrEqualTo)), arg0, arg1);
+                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DateMustBeGreaterOrEqualTo), System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return result;
         }

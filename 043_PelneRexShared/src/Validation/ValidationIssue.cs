@@ -143,7 +143,7 @@ public string InvariantMessage { get; set; } = string.Empty;
             // ResourceManager.GetString returns null when the key is absent, and string.Format
             // then throws ArgumentNullException. A missing key therefore fails here, but only
             // under a non-invariant culture. The key must match the ResourceKey set above.
-            failure.InvariantMessage = string.Format(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AccountUserNameShouldBeAMaximumOf100Characters"), arg0);
+            failure.InvariantMessage = string.Format(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AccountUserNameShouldBeAMaximumOf100Characters", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return failure;
     }
@@ -170,7 +170,7 @@ public string InvariantMessage { get; set; } = string.Empty;
         {
             // The same arg0 is used for both texts so the localized and invariant messages
             // describe the same item.
-            failure.InvariantMessage = string.Format(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ActivityHasNoConfiguredChannelWithFormat"), arg0);
+            failure.InvariantMessage = string.Format(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ActivityHasNoConfiguredChannelWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return failure;
     }
@@ -194,7 +194,7 @@ public string InvariantMessage { get; set; } = string.Empty;
         };
         if (!(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()))
         {
-            failure.InvariantMessage = string.Format(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ActivityHasNoConfiguredChannelMayBeDeprecatedWithFormat"), arg0);
+            failure.InvariantMessage = string.Format(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ActivityHasNoConfiguredChannelMayBeDeprecatedWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return failure;
     }
@@ -524,7 +524,7 @@ public string InvariantMessage { get; set; } = string.Empty;
         };
         if (!(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()))
         {
-            failure.InvariantMessage = string.Format(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AllChoiceValuesMustBeConfiguredCorrectly"), arg0);
+            failure.InvariantMessage = string.Format(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AllChoiceValuesMustBeConfiguredCorrectly", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return failure;
     }
@@ -634,7 +634,7 @@ public string InvariantMessage { get; set; } = string.Empty;
         };
         if (!(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()))
         {
-            failure.InvariantMessage = string.Format(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AllParameterValuesMustBeConfiguredCorrectly"), arg0);
+            failure.InvariantMessage = string.Format(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AllParameterValuesMustBeConfiguredCorrectly", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return failure;
     }
@@ -722,7 +722,7 @@ public string InvariantMessage { get; set; } = string.Empty;
         };
         if (!(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()))
         {
-            failure.InvariantMessage = string.Format(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AllSwitchesMustBeConfiguredCorrectly"), arg0);
+            failure.InvariantMessage = string.Format(global::PelneRex.Shared.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AllSwitchesMustBeConfiguredCorrectly", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return failure;
     }

@@ -119,7 +119,7 @@ namespace PelneRex.Client.Exceptions
                 // The same argument is formatted into both templates so the translated and English
                 // messages describe the same value. For example, with name "Panel1" both end with
                 // ": Panel1".
-                exception.InvariantMessage = string.Format(PelneRexExceptions.Wizard.ResourceManager.GetString("ActivityPanelXamlNameMustBeAbsoluteUriToBeLoaded"), name);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.Wizard.ResourceManager.GetString("ActivityPanelXamlNameMustBeAbsoluteUriToBeLoaded", System.Globalization.CultureInfo.InvariantCulture), name);
             }
             return exception.AddMetadata<WizardPelneRexException>();
         }
@@ -296,7 +296,7 @@ namespace PelneRex.Client.Exceptions
             // or word the placeholder differently.
             if (!PelneRexExceptions.Wizard.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.Wizard.ResourceManager.GetString("NoWizardActivityPanelCouldBeLoadedFromXamlUri"), name);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.Wizard.ResourceManager.GetString("NoWizardActivityPanelCouldBeLoadedFromXamlUri", System.Globalization.CultureInfo.InvariantCulture), name);
             }
             return exception.AddMetadata<WizardPelneRexException>();
         }

@@ -116,7 +116,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // Both messages are formatted from the same condition so they report the same
                 // check.
-                exception.InvariantMessage = string.Format(PelneRexExceptions.XamlToHtmlParser.ResourceManager.GetString("AssertionError"), condition);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.XamlToHtmlParser.ResourceManager.GetString("AssertionError", System.Globalization.CultureInfo.InvariantCulture), condition);
             }
             return exception.AddMetadata<XamlToHtmlParserPelneRexException>();
         }

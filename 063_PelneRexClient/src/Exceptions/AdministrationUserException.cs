@@ -688,7 +688,7 @@ namespace PelneRex.Client.Exceptions
                 // The invariant text is formatted with the same two arguments, so both texts name
                 // the same values. If GetString returns null here, String.Format throws
                 // ArgumentNullException.
-                exception.InvariantMessage = global::System.String.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("YouCannotRevokeYourOwnConfigurationPrivileges"), arg0, arg1);
+                exception.InvariantMessage = global::System.String.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Administration.ResourceManager.GetString("YouCannotRevokeYourOwnConfigurationPrivileges", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exception.AddMetadata();
         }

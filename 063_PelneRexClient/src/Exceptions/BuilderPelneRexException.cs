@@ -608,7 +608,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The same format call is applied to the default-language text, so both messages
                 // show the same argument.
-                ex.InvariantMessage = String.Format(PelneRexExceptions.Builder.ResourceManager.GetString("FailedToViewBuilderBasedOnMode"), arg0);
+                ex.InvariantMessage = String.Format(PelneRexExceptions.Builder.ResourceManager.GetString("FailedToViewBuilderBasedOnMode", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }

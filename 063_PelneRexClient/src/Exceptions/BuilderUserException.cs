@@ -100,7 +100,7 @@ namespace PelneRex.Client.Exceptions
                 // This calls GetString with the key alone, so the text comes from the
                 // ResourceManager's default lookup and not from the Culture property used above.
                 // The same arg0 is formatted in, so both messages describe the same item.
-                ex.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("ArgumentAtIndexWasNotSupplied"), arg0);
+                ex.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("ArgumentAtIndexWasNotSupplied", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             // AddMetadata is called after the initializer and after InvariantMessage, so any
             // values it reads are the final ones for this error.
@@ -126,7 +126,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("AttributeIsNotValidForFollowingReasons"), arg0);
+                ex.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("AttributeIsNotValidForFollowingReasons", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<BuilderUserException>();
         }
@@ -435,7 +435,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("OfTheValuesCouldNotBeConvertedToCorrectDataType"), arg0);
+                ex.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("OfTheValuesCouldNotBeConvertedToCorrectDataType", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<BuilderUserException>();
         }
@@ -619,7 +619,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseProvideAnAttributeForArgument"), arg0);
+                ex.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseProvideAnAttributeForArgument", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<BuilderUserException>();
         }

@@ -250,7 +250,7 @@ namespace PelneRex.Client.Exceptions
                 // GetString returns null and string.Format throws ArgumentNullException. The
                 // caller then gets that exception instead of this one. Keep the key string here
                 // identical to the ResourceKey above.
-                result.InvariantMessage = string.Format(UserExceptions.ChannelsAdminPage.ResourceManager.GetString("FailedToCreateJobToReSubscribeTheChosen"), arg0 );
+                result.InvariantMessage = string.Format(UserExceptions.ChannelsAdminPage.ResourceManager.GetString("FailedToCreateJobToReSubscribeTheChosen", System.Globalization.CultureInfo.InvariantCulture), arg0 );
             }
             return result.AddMetadata();
         }
@@ -405,7 +405,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // Uses the same key as ResourceKey. A missing resource makes string.Format throw
                 // ArgumentNullException rather than return this exception.
-                result.InvariantMessage = string.Format(UserExceptions.ChannelsAdminPage.ResourceManager.GetString("PleaseMakeSureProvidedAreNotBlank"), arg0 );
+                result.InvariantMessage = string.Format(UserExceptions.ChannelsAdminPage.ResourceManager.GetString("PleaseMakeSureProvidedAreNotBlank", System.Globalization.CultureInfo.InvariantCulture), arg0 );
             }
             return result.AddMetadata();
         }

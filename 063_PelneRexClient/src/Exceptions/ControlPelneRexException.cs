@@ -736,7 +736,7 @@ namespace PelneRex.Client.Exceptions
                 // The same arg0 is formatted into the untranslated template, so both texts name
                 // the same URL. If GetString returns null for this key, string.Format throws an
                 // ArgumentNullException from inside the factory.
-                ex.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToParseFeedForUrl"),
+                ex.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToParseFeedForUrl", System.Globalization.CultureInfo.InvariantCulture),
                     arg0
                 );
             }
@@ -992,7 +992,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The untranslated text gets the same argument, so the localized and invariant
                 // messages stay consistent.
-                ex.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToShowFeedForUrl"),
+                ex.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("FailedToShowFeedForUrl", System.Globalization.CultureInfo.InvariantCulture),
                     arg0
                 );
             }
@@ -1346,7 +1346,7 @@ namespace PelneRex.Client.Exceptions
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.Culture))
             {
                 // The untranslated template receives the same type argument.
-                ex.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("PluginDesignerForTypeProvidedCouldNotBeFound"),
+                ex.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("PluginDesignerForTypeProvidedCouldNotBeFound", System.Globalization.CultureInfo.InvariantCulture),
                     arg0
                 );
             }
@@ -1370,7 +1370,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The same argument is formatted into the invariant text, so both messages name
                 // the same type.
-                ex.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("PluginDesignerFoundForTypeProvidedDoesNotCreateIcontentinsertInstance"),
+                ex.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("PluginDesignerFoundForTypeProvidedDoesNotCreateIcontentinsertInstance", System.Globalization.CultureInfo.InvariantCulture),
                     arg0
                 );
             }
@@ -1394,7 +1394,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The invariant message repeats the same ID, so logs read in either language point
                 // to the same template.
-                ex.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("TemplateWithIdCouldNotBeFoundInOfferBeingPreviewed"),
+                ex.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Control.ResourceManager.GetString("TemplateWithIdCouldNotBeFoundInOfferBeingPreviewed", System.Globalization.CultureInfo.InvariantCulture),
                     arg0
                 );
             }

@@ -133,7 +133,7 @@ namespace PelneRex.Client.Exceptions
                 // The same arg0 is formatted into the second copy, so both texts describe the same
                 // value. If GetString returns null for a missing key, string.Format throws
                 // ArgumentNullException.
-                exception1.InvariantMessage = string.Format(Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("AddressProvidedIsNotValidWithMessage"), arg0);
+                exception1.InvariantMessage = string.Format(Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("AddressProvidedIsNotValidWithMessage", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -995,7 +995,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // If the key is missing, GetString returns null, and this call throws
                 // ArgumentNullException.
-                exception1.InvariantMessage = string.Format(Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToParseFeedForUrl"), arg0);
+                exception1.InvariantMessage = string.Format(Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToParseFeedForUrl", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -1192,7 +1192,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = string.Format(Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToShowFeedForUrl"), arg0);
+                exception1.InvariantMessage = string.Format(Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("FailedToShowFeedForUrl", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -1476,7 +1476,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = string.Format(Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("HtmlCouldNotBeConvertedToRichText"), arg0);
+                exception1.InvariantMessage = string.Format(Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("HtmlCouldNotBeConvertedToRichText", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -1621,7 +1621,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = string.Format(Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("PluginDesignerForTypeProvidedCouldNotBeFound"), arg0);
+                exception1.InvariantMessage = string.Format(Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("PluginDesignerForTypeProvidedCouldNotBeFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -1643,7 +1643,7 @@ namespace PelneRex.Client.Exceptions
             };
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                exception1.InvariantMessage = string.Format(Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("PluginDesignerFoundForTypeProvidedDoesNotCreateIcontentinsertInstance"), arg0);
+                exception1.InvariantMessage = string.Format(Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("PluginDesignerFoundForTypeProvidedDoesNotCreateIcontentinsertInstance", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception1.AddMetadata<ControlUserException>();
         }
@@ -1763,7 +1763,7 @@ namespace PelneRex.Client.Exceptions
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
                 // The same arg0 goes into the second copy, so both texts refer to the same value.
-                exception.InvariantMessage = string.Format(Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("TableIsNoLongerAvailable"), arg0);
+                exception.InvariantMessage = string.Format(Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("TableIsNoLongerAvailable", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<ControlUserException>();
         }

@@ -86,7 +86,7 @@ namespace PelneRex.Client.Exceptions
                 // A second lookup by key name through the ResourceManager, not through the
                 // localized property. It is stored separately from Message so the error can be
                 // read outside the user's language.
-                var invariant = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("ConfigurationSettingsEitherDontExistOrArentValidFileAnalysisDelimitersSeparatorOrFileAnalysisDelimiters");
+                var invariant = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("ConfigurationSettingsEitherDontExistOrArentValidFileAnalysisDelimitersSeparatorOrFileAnalysisDelimiters", System.Globalization.CultureInfo.InvariantCulture);
                 ex.InvariantMessage = invariant;
             }
             // Runs only after the code, key, file, group and invariant text are assigned. Moving
@@ -110,7 +110,7 @@ namespace PelneRex.Client.Exceptions
             ex.ResourceGroupName = "Client";
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.Culture))
             {
-                var invariant = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("DataProjectProjectIsEitherEmptyOrInitialBlockIsNotDatasourceblock");
+                var invariant = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("DataProjectProjectIsEitherEmptyOrInitialBlockIsNotDatasourceblock", System.Globalization.CultureInfo.InvariantCulture);
                 ex.InvariantMessage = invariant;
             }
             return ex.AddMetadata<PelneRex.Client.Exceptions.DataProjectDesignerPelneRexException>();
@@ -128,7 +128,7 @@ namespace PelneRex.Client.Exceptions
             ex.ResourceGroupName = "Client";
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.Culture))
             {
-                var invariant = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToApplyCurrentStatusToDefinitionFlowchartItems");
+                var invariant = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToApplyCurrentStatusToDefinitionFlowchartItems", System.Globalization.CultureInfo.InvariantCulture);
                 ex.InvariantMessage = invariant;
             }
             return ex.AddMetadata<PelneRex.Client.Exceptions.DataProjectDesignerPelneRexException>();
@@ -146,7 +146,7 @@ namespace PelneRex.Client.Exceptions
             ex.ResourceGroupName = "Client";
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.Culture))
             {
-                var invariant = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToApplyCurrentStatusToExecutionFlowchartItems");
+                var invariant = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToApplyCurrentStatusToExecutionFlowchartItems", System.Globalization.CultureInfo.InvariantCulture);
                 ex.InvariantMessage = invariant;
             }
             return ex.AddMetadata<PelneRex.Client.Exceptions.DataProjectDesignerPelneRexException>();
@@ -164,7 +164,7 @@ namespace PelneRex.Client.Exceptions
             ex.ResourceGroupName = "Client";
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.Culture))
             {
-                var invariant = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToApplyNewFieldsCollectionToEditor");
+                var invariant = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToApplyNewFieldsCollectionToEditor", System.Globalization.CultureInfo.InvariantCulture);
                 ex.InvariantMessage = invariant;
             }
             return ex.AddMetadata<PelneRex.Client.Exceptions.DataProjectDesignerPelneRexException>();
@@ -182,7 +182,7 @@ namespace PelneRex.Client.Exceptions
             ex.ResourceGroupName = "Client";
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.Culture))
             {
-                var invariant = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToClearFixedWidthEditor");
+                var invariant = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToClearFixedWidthEditor", System.Globalization.CultureInfo.InvariantCulture);
                 ex.InvariantMessage = invariant;
             }
             return ex.AddMetadata<PelneRex.Client.Exceptions.DataProjectDesignerPelneRexException>();
@@ -200,7 +200,7 @@ namespace PelneRex.Client.Exceptions
             ex.ResourceGroupName = "Client";
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.Culture))
             {
-                var invariant = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToClearStatusFromDefinitionFlowchartItems");
+                var invariant = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToClearStatusFromDefinitionFlowchartItems", System.Globalization.CultureInfo.InvariantCulture);
                 ex.InvariantMessage = invariant;
             }
             return ex.AddMetadata<PelneRex.Client.Exceptions.DataProjectDesignerPelneRexException>();
@@ -222,7 +222,7 @@ namespace PelneRex.Client.Exceptions
             ex.ResourceGroupName = "Client";
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.Culture))
             {
-                var invariant = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToCreateDataProjectTable");
+                var invariant = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToCreateDataProjectTable", System.Globalization.CultureInfo.InvariantCulture);
                 ex.InvariantMessage = invariant;
             }
             return ex.AddMetadata<PelneRex.Client.Exceptions.DataProjectDesignerPelneRexException>();
@@ -240,7 +240,7 @@ namespace PelneRex.Client.Exceptions
             ex.ResourceGroupName = "Client";
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.Culture))
             {
-                var invariant = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToDetermineIfUserCanNavigateBackFromCurrentItem");
+                var invariant = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToDetermineIfUserCanNavigateBackFromCurrentItem", System.Globalization.CultureInfo.InvariantCulture);
                 ex.InvariantMessage = invariant;
             }
             return ex.AddMetadata<PelneRex.Client.Exceptions.DataProjectDesignerPelneRexException>();
@@ -258,7 +258,7 @@ namespace PelneRex.Client.Exceptions
             ex.ResourceGroupName = "Client";
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.Culture))
             {
-                var invariant = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToGetAllBlocksFromItems");
+                var invariant = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToGetAllBlocksFromItems", System.Globalization.CultureInfo.InvariantCulture);
                 ex.InvariantMessage = invariant;
             }
             return ex.AddMetadata<PelneRex.Client.Exceptions.DataProjectDesignerPelneRexException>();
@@ -282,7 +282,7 @@ namespace PelneRex.Client.Exceptions
                 // The same arg0 is formatted into the second lookup, so both messages carry the
                 // value. If GetString returns null for a missing key, string.Format throws
                 // ArgumentNullException here. That only happens outside the invariant culture.
-                var invariant = string.Format(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToGetBlockWithName"), arg0);
+                var invariant = string.Format(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToGetBlockWithName", System.Globalization.CultureInfo.InvariantCulture), arg0);
                 // This holds formatted text, not the raw resource string, so it can be read
                 // without knowing arg0 separately.
                 ex.InvariantMessage = invariant;
@@ -302,7 +302,7 @@ namespace PelneRex.Client.Exceptions
             ex.ResourceGroupName = "Client";
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.Culture))
             {
-                var invariant = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToHideAdorner");
+                var invariant = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToHideAdorner", System.Globalization.CultureInfo.InvariantCulture);
                 ex.InvariantMessage = invariant;
             }
             return ex.AddMetadata<PelneRex.Client.Exceptions.DataProjectDesignerPelneRexException>();
@@ -320,7 +320,7 @@ namespace PelneRex.Client.Exceptions
             ex.ResourceGroupName = "Client";
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.Culture))
             {
-                var invariant = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToLoadFilePreviewIntoPreviewwindow");
+                var invariant = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToLoadFilePreviewIntoPreviewwindow", System.Globalization.CultureInfo.InvariantCulture);
                 ex.InvariantMessage = invariant;
             }
             return ex.AddMetadata<PelneRex.Client.Exceptions.DataProjectDesignerPelneRexException>();
@@ -338,7 +338,7 @@ namespace PelneRex.Client.Exceptions
             ex.ResourceGroupName = "Client";
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.Culture))
             {
-                var invariant = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToLoadPreview");
+                var invariant = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToLoadPreview", System.Globalization.CultureInfo.InvariantCulture);
                 ex.InvariantMessage = invariant;
             }
             return ex.AddMetadata<PelneRex.Client.Exceptions.DataProjectDesignerPelneRexException>();
@@ -356,7 +356,7 @@ namespace PelneRex.Client.Exceptions
             ex.ResourceGroupName = "Client";
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.Culture))
             {
-                var invariant = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToPopulateDataProjectFields");
+                var invariant = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToPopulateDataProjectFields", System.Globalization.CultureInfo.InvariantCulture);
                 ex.InvariantMessage = invariant;
             }
             return ex.AddMetadata<PelneRex.Client.Exceptions.DataProjectDesignerPelneRexException>();
@@ -374,7 +374,7 @@ namespace PelneRex.Client.Exceptions
             ex.ResourceGroupName = "Client";
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.Culture))
             {
-                var invariant = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToShowAdorner");
+                var invariant = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToShowAdorner", System.Globalization.CultureInfo.InvariantCulture);
                 ex.InvariantMessage = invariant;
             }
             return ex.AddMetadata<PelneRex.Client.Exceptions.DataProjectDesignerPelneRexException>();
@@ -392,7 +392,7 @@ namespace PelneRex.Client.Exceptions
             ex.ResourceGroupName = "Client";
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.Culture))
             {
-                var invariant = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToStartFileAnalysis");
+                var invariant = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToStartFileAnalysis", System.Globalization.CultureInfo.InvariantCulture);
                 ex.InvariantMessage = invariant;
             }
             return ex.AddMetadata<PelneRex.Client.Exceptions.DataProjectDesignerPelneRexException>();
@@ -410,7 +410,7 @@ namespace PelneRex.Client.Exceptions
             ex.ResourceGroupName = "Client";
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.Culture))
             {
-                var invariant = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToUpdateCurrentDisplay");
+                var invariant = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToUpdateCurrentDisplay", System.Globalization.CultureInfo.InvariantCulture);
                 ex.InvariantMessage = invariant;
             }
             return ex.AddMetadata<PelneRex.Client.Exceptions.DataProjectDesignerPelneRexException>();
@@ -428,7 +428,7 @@ namespace PelneRex.Client.Exceptions
             ex.ResourceGroupName = "Client";
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.Culture))
             {
-                var invariant = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToUpdateInformationalMessage");
+                var invariant = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToUpdateInformationalMessage", System.Globalization.CultureInfo.InvariantCulture);
                 ex.InvariantMessage = invariant;
             }
             return ex.AddMetadata<PelneRex.Client.Exceptions.DataProjectDesignerPelneRexException>();
@@ -446,7 +446,7 @@ namespace PelneRex.Client.Exceptions
             ex.ResourceGroupName = "Client";
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.Culture))
             {
-                var invariant = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToUpdatePrimaryKeyAgainstFileFields");
+                var invariant = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToUpdatePrimaryKeyAgainstFileFields", System.Globalization.CultureInfo.InvariantCulture);
                 ex.InvariantMessage = invariant;
             }
             return ex.AddMetadata<PelneRex.Client.Exceptions.DataProjectDesignerPelneRexException>();
@@ -467,7 +467,7 @@ namespace PelneRex.Client.Exceptions
             // InvariantMessage stays unset, and readers should fall back to Message.
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.Culture))
             {
-                var invariant = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("ReferenceTableIsNotValid");
+                var invariant = PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("ReferenceTableIsNotValid", System.Globalization.CultureInfo.InvariantCulture);
                 ex.InvariantMessage = invariant;
             }
             // Called last, as in every factory, so the metadata pass runs after the code EE492858

@@ -142,7 +142,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.DecisionRuleDesigner.Culture))
             {
-                exception.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.UserExceptions.DecisionRuleDesigner.ResourceManager.GetString("SelectedItemCannotBeAddedWithMessage"), arg0);
+                exception.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.UserExceptions.DecisionRuleDesigner.ResourceManager.GetString("SelectedItemCannotBeAddedWithMessage", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<DecisionRuleDesignerUserException>(exception);
         }

@@ -725,7 +725,7 @@ namespace PelneRex.Client.Exceptions
                 // The neutral text is looked up by the same key as ResourceKey above and formatted
                 // with the same argument. If the key is missing, GetString returns null and
                 // string.Format throws, so the exception would never be built.
-                pelnerexException.InvariantMessage = string.Format(PelneRexExceptions.Designer.ResourceManager.GetString("FailedToSearchForDesignerElementOnCanvasThatHasIdesignercontentThatSupportsIserializorWithIdOf"), arg0);
+                pelnerexException.InvariantMessage = string.Format(PelneRexExceptions.Designer.ResourceManager.GetString("FailedToSearchForDesignerElementOnCanvasThatHasIdesignercontentThatSupportsIserializorWithIdOf", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return pelnerexException.AddMetadata();
         }
@@ -773,7 +773,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // Formatting the neutral string with the same arg0 keeps both messages in step.
                 // This depends on the key here matching ResourceKey exactly.
-                pelnerexException.InvariantMessage = string.Format(PelneRexExceptions.Designer.ResourceManager.GetString("FailedToSelectElementByIdProvidedOnCanvas"), arg0);
+                pelnerexException.InvariantMessage = string.Format(PelneRexExceptions.Designer.ResourceManager.GetString("FailedToSelectElementByIdProvidedOnCanvas", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return pelnerexException.AddMetadata();
         }

@@ -127,7 +127,7 @@ public class DesignerUserException : UserException
             // thread, not against UserExceptions.Designer.Culture. It returns null when the key is
             // absent.
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "ConnectionBetweenTwoElementsCouldNotBeMade");
+                "ConnectionBetweenTwoElementsCouldNotBeMade", System.Globalization.CultureInfo.InvariantCulture);
         }
         // AddMetadata is called last so that the code, key, file, group and InvariantMessage are
         // all set before it runs.
@@ -163,7 +163,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "ConnectionBetweenTwoElementsIsNotValid");
+                "ConnectionBetweenTwoElementsIsNotValid", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -198,7 +198,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToAddDesignedElementUsingContentProvided");
+                "FailedToAddDesignedElementUsingContentProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -233,7 +233,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToBuildUpDesignerdiagramObjectFromCanvas");
+                "FailedToBuildUpDesignerdiagramObjectFromCanvas", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -267,7 +267,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToCascadeAllElementsInDesigner");
+                "FailedToCascadeAllElementsInDesigner", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -301,7 +301,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToClearCanvas");
+                "FailedToClearCanvas", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -333,7 +333,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToClearSelectedElementsOnCanvas");
+                "FailedToClearSelectedElementsOnCanvas", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -365,7 +365,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToConstructDesignerconnection");
+                "FailedToConstructDesignerconnection", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -399,7 +399,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToConstructDesignerconnectionWithParentAndChildProvided");
+                "FailedToConstructDesignerconnectionWithParentAndChildProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -433,7 +433,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToCopyDesignerCanvasToClipboardAsImage");
+                "FailedToCopyDesignerCanvasToClipboardAsImage", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -465,7 +465,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToCopySelectedBlockToClipboard");
+                "FailedToCopySelectedBlockToClipboard", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -497,7 +497,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToDetermineIfObjectIsOnDesignerCanvasProvided");
+                "FailedToDetermineIfObjectIsOnDesignerCanvasProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -529,7 +529,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToDetermineWhetherConnectionIsValid");
+                "FailedToDetermineWhetherConnectionIsValid", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -561,7 +561,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToDetermineWhetherThisElementIsConnectedToSinkElementProvided");
+                "FailedToDetermineWhetherThisElementIsConnectedToSinkElementProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -593,7 +593,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToFindDesignerCanvasForThisConnector");
+                "FailedToFindDesignerCanvasForThisConnector", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -625,7 +625,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToFindElementThatIsWithinDistanceProvided");
+                "FailedToFindElementThatIsWithinDistanceProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -657,7 +657,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToForceConnectionBetweenTwoConnectors");
+                "FailedToForceConnectionBetweenTwoConnectors", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -689,7 +689,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToGetElementFromObjectProvided");
+                "FailedToGetElementFromObjectProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -721,7 +721,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToGetExtendedInformationAboutThisConnector");
+                "FailedToGetExtendedInformationAboutThisConnector", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -753,7 +753,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToGetNearestElementToLocationProvided");
+                "FailedToGetNearestElementToLocationProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -785,7 +785,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToHandleOnafterconnectionaddedForSinkProvided");
+                "FailedToHandleOnafterconnectionaddedForSinkProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -817,7 +817,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToHandleOnbeforeconnectionaddedForSinkProvided");
+                "FailedToHandleOnbeforeconnectionaddedForSinkProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -849,7 +849,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToHandleOnvisualdragoverEventOnDesignerCanvas");
+                "FailedToHandleOnvisualdragoverEventOnDesignerCanvas", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -881,7 +881,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToHandleOnvisualdropEventOnDesignerCanvas");
+                "FailedToHandleOnvisualdropEventOnDesignerCanvas", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -913,7 +913,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToLinkParentAndChildElements");
+                "FailedToLinkParentAndChildElements", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -945,7 +945,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToPasteItemsFromClipboard");
+                "FailedToPasteItemsFromClipboard", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -977,7 +977,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToRemoveDesignerConnection");
+                "FailedToRemoveDesignerConnection", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -1009,7 +1009,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToRemoveDesignerElementFromCanvas");
+                "FailedToRemoveDesignerElementFromCanvas", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -1050,7 +1050,7 @@ public class DesignerUserException : UserException
             // If GetString returns null for this key, string.Format throws ArgumentNullException
             // before AddMetadata is reached.
             ex.InvariantMessage = string.Format(UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToSearchForDesignerElementOnCanvasThatHasIdesignercontentThatSupportsIserializorWithIdOf"), arg0);
+                "FailedToSearchForDesignerElementOnCanvasThatHasIdesignercontentThatSupportsIserializorWithIdOf", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         // AddMetadata runs after both messages are formatted, so it sees the substituted text.
         ex.AddMetadata();
@@ -1083,7 +1083,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToUpdateAnchorPositionsForDesignerConnection");
+                "FailedToUpdateAnchorPositionsForDesignerConnection", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -1115,7 +1115,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToUpdateCanvasUsingDesignerDiagramObjectProvided");
+                "FailedToUpdateCanvasUsingDesignerDiagramObjectProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -1147,7 +1147,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToUpdateSelectionBasedOnRubberbandsBounds");
+                "FailedToUpdateSelectionBasedOnRubberbandsBounds", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -1179,7 +1179,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "NoContentWasProvidedToCreateNewDesignerElementOutOf");
+                "NoContentWasProvidedToCreateNewDesignerElementOutOf", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -1211,7 +1211,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "NoNeighourCornersFound");
+                "NoNeighourCornersFound", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -1245,7 +1245,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "OnlyDesignerElementsWithContentThatSupportsIdesignerconentCanHaveAttachedObject");
+                "OnlyDesignerElementsWithContentThatSupportsIdesignerconentCanHaveAttachedObject", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -1278,7 +1278,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "ThisConnectionIsNotValid");
+                "ThisConnectionIsNotValid", System.Globalization.CultureInfo.InvariantCulture);
         }
         // This is the last step before returning, as in every factory. The caller receives a fully
         // initialized instance to throw or display.

@@ -308,7 +308,7 @@ namespace PelneRex.Client.Exceptions
                 // The invariant text is formatted with the same arg0, so both messages show the
                 // same value. A translation that drops or reorders the {0} placeholder changes
                 // only the localized side.
-                exceptionToReturn.InvariantMessage = string.Format(Globalization.UserExceptions.Explorer.ResourceManager.GetString("OfValuesCouldNotBeConvertedToCorrectDataType"), arg0);
+                exceptionToReturn.InvariantMessage = string.Format(Globalization.UserExceptions.Explorer.ResourceManager.GetString("OfValuesCouldNotBeConvertedToCorrectDataType", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exceptionToReturn.AddMetadata<ExplorerUserException>();
         }
@@ -398,7 +398,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // As in the other formatted factory, both messages receive the same arg0, so the
                 // invariant and localized texts describe the same value.
-                exceptionToReturn.InvariantMessage = string.Format(Globalization.UserExceptions.Explorer.ResourceManager.GetString("TemplateWithIdCouldNotBeFoundInOfferBeingPreviewed"), arg0);
+                exceptionToReturn.InvariantMessage = string.Format(Globalization.UserExceptions.Explorer.ResourceManager.GetString("TemplateWithIdCouldNotBeFoundInOfferBeingPreviewed", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exceptionToReturn.AddMetadata<ExplorerUserException>();
         }

@@ -101,7 +101,7 @@ namespace PelneRex.Client.Exceptions
                 // The same argument is formatted into the second lookup, so both messages describe
                 // the same value. A translation whose placeholders differ from the neutral text
                 // fails here only when the culture is not invariant.
-                ex.InvariantMessage = string.Format(PelneRexExceptions.Helper.ResourceManager.GetString("AssemblyForThePluginCouldNotBeLoaded"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.Helper.ResourceManager.GetString("AssemblyForThePluginCouldNotBeLoaded", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             // AddMetadata is called last so it captures the code, key and both messages as finally
             // set. Moving it before the initializer or the invariant step would record the
@@ -622,7 +622,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The neutral-text format must use the same single placeholder as the localized
                 // one, or this line throws only for non-invariant users.
-                ex.InvariantMessage = string.Format(PelneRexExceptions.Helper.ResourceManager.GetString("FailedToGetTheFieldFromTheListOfFieldsProvided"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.Helper.ResourceManager.GetString("FailedToGetTheFieldFromTheListOfFieldsProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -680,7 +680,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.Helper.ResourceManager.GetString("FailedToGetValueFromTheTargetUsingThePropertyName"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.Helper.ResourceManager.GetString("FailedToGetValueFromTheTargetUsingThePropertyName", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -760,7 +760,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.Helper.ResourceManager.GetString("FailedToLoadThePagePartFromPluginType"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.Helper.ResourceManager.GetString("FailedToLoadThePagePartFromPluginType", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -781,7 +781,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.Helper.ResourceManager.GetString("FailedToLoadTheSpecifiedPlugin"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.Helper.ResourceManager.GetString("FailedToLoadTheSpecifiedPlugin", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -1176,7 +1176,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The arguments are passed in the same order as in the localized format above, so
                 // the two messages name the same values.
-                ex.InvariantMessage = string.Format(PelneRexExceptions.Helper.ResourceManager.GetString("TaskSpecifiedCouldNotBeFoundAndMayNoLongerExist"), arg0, arg1);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.Helper.ResourceManager.GetString("TaskSpecifiedCouldNotBeFoundAndMayNoLongerExist", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }
@@ -1236,7 +1236,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.Helper.ResourceManager.GetString("UnableToTranslateMessage"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.Helper.ResourceManager.GetString("UnableToTranslateMessage", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<HelperPelneRexException>();
         }

@@ -94,7 +94,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // GetString with only a name uses the current UI culture rather than Culture; the
                 // nameof key must match the resource entry exactly or the lookup comes back empty.
-                exceptionToThrow.InvariantMessage = Globalization.PelneRexExceptions.JourneyDesigner.ResourceManager.GetString(nameof(FailedToApplyEngagementActivityInformationToPanel));
+                exceptionToThrow.InvariantMessage = Globalization.PelneRexExceptions.JourneyDesigner.ResourceManager.GetString(nameof(FailedToApplyEngagementActivityInformationToPanel), System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is called last so it sees the final code and resource fields, not the
             // constructor defaults.
@@ -114,7 +114,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!Globalization.PelneRexExceptions.JourneyDesigner.Culture.IsInvariantUICulture())
             {
-                exceptionToThrow.InvariantMessage = Globalization.PelneRexExceptions.JourneyDesigner.ResourceManager.GetString(nameof(FailedToApplySearchResultsToPanel));
+                exceptionToThrow.InvariantMessage = Globalization.PelneRexExceptions.JourneyDesigner.ResourceManager.GetString(nameof(FailedToApplySearchResultsToPanel), System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionToThrow.AddMetadata();
         }
@@ -132,7 +132,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!Globalization.PelneRexExceptions.JourneyDesigner.Culture.IsInvariantUICulture())
             {
-                exceptionToThrow.InvariantMessage = Globalization.PelneRexExceptions.JourneyDesigner.ResourceManager.GetString(nameof(FailedToApplyStatusUpdatesToEngagementActivitiesWithinGroup));
+                exceptionToThrow.InvariantMessage = Globalization.PelneRexExceptions.JourneyDesigner.ResourceManager.GetString(nameof(FailedToApplyStatusUpdatesToEngagementActivitiesWithinGroup), System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionToThrow.AddMetadata();
         }
@@ -150,7 +150,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!Globalization.PelneRexExceptions.JourneyDesigner.Culture.IsInvariantUICulture())
             {
-                exceptionToThrow.InvariantMessage = Globalization.PelneRexExceptions.JourneyDesigner.ResourceManager.GetString(nameof(FailedToRetrieveStatusUpdatesForAllEngagementActivitiesInEngagementGroup));
+                exceptionToThrow.InvariantMessage = Globalization.PelneRexExceptions.JourneyDesigner.ResourceManager.GetString(nameof(FailedToRetrieveStatusUpdatesForAllEngagementActivitiesInEngagementGroup), System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionToThrow.AddMetadata();
         }
@@ -168,7 +168,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!Globalization.PelneRexExceptions.JourneyDesigner.Culture.IsInvariantUICulture())
             {
-                exceptionToThrow.InvariantMessage = Globalization.PelneRexExceptions.JourneyDesigner.ResourceManager.GetString(nameof(FailedToUpdateStatusForEngagementGroup));
+                exceptionToThrow.InvariantMessage = Globalization.PelneRexExceptions.JourneyDesigner.ResourceManager.GetString(nameof(FailedToUpdateStatusForEngagementGroup), System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionToThrow.AddMetadata();
         }

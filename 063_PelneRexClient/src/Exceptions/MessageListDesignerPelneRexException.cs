@@ -95,7 +95,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The key passed here is the method name; it must match the resource entry name or
                 // the invariant text is not found.
-                exceptionToThrow.InvariantMessage = Globalization.PelneRexExceptions.MessageListDesigner.ResourceManager.GetString(nameof(FailedToExpandAllItemsInMessageListPanel));
+                exceptionToThrow.InvariantMessage = Globalization.PelneRexExceptions.MessageListDesigner.ResourceManager.GetString(nameof(FailedToExpandAllItemsInMessageListPanel), System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionToThrow.AddMetadata();
         }
@@ -119,7 +119,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!Globalization.PelneRexExceptions.MessageListDesigner.Culture.IsInvariantUICulture())
             {
-                exceptionToThrow.InvariantMessage = Globalization.PelneRexExceptions.MessageListDesigner.ResourceManager.GetString(nameof(FailedToLoadRootFolders));
+                exceptionToThrow.InvariantMessage = Globalization.PelneRexExceptions.MessageListDesigner.ResourceManager.GetString(nameof(FailedToLoadRootFolders), System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata runs after every field is assigned, so it works from the specific code
             // and not from 0000000.
@@ -142,7 +142,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!Globalization.PelneRexExceptions.MessageListDesigner.Culture.IsInvariantUICulture())
             {
-                exceptionToThrow.InvariantMessage = Globalization.PelneRexExceptions.MessageListDesigner.ResourceManager.GetString(nameof(FailedToMoveProvidedMessageViewModelToDestination));
+                exceptionToThrow.InvariantMessage = Globalization.PelneRexExceptions.MessageListDesigner.ResourceManager.GetString(nameof(FailedToMoveProvidedMessageViewModelToDestination), System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionToThrow.AddMetadata();
         }
@@ -164,7 +164,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!Globalization.PelneRexExceptions.MessageListDesigner.Culture.IsInvariantUICulture())
             {
-                exceptionToThrow.InvariantMessage = Globalization.PelneRexExceptions.MessageListDesigner.ResourceManager.GetString(nameof(FailedToPasteMessage));
+                exceptionToThrow.InvariantMessage = Globalization.PelneRexExceptions.MessageListDesigner.ResourceManager.GetString(nameof(FailedToPasteMessage), System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionToThrow.AddMetadata();
         }
@@ -182,7 +182,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!Globalization.PelneRexExceptions.MessageListDesigner.Culture.IsInvariantUICulture())
             {
-                exceptionToThrow.InvariantMessage = Globalization.PelneRexExceptions.MessageListDesigner.ResourceManager.GetString(nameof(FailedToPasteMessageRule));
+                exceptionToThrow.InvariantMessage = Globalization.PelneRexExceptions.MessageListDesigner.ResourceManager.GetString(nameof(FailedToPasteMessageRule), System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionToThrow.AddMetadata();
         }
@@ -206,7 +206,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!Globalization.PelneRexExceptions.MessageListDesigner.Culture.IsInvariantUICulture())
             {
-                exceptionToThrow.InvariantMessage = Globalization.PelneRexExceptions.MessageListDesigner.ResourceManager.GetString(nameof(FailedToRunCreationAnimationOnMessagelistPanel));
+                exceptionToThrow.InvariantMessage = Globalization.PelneRexExceptions.MessageListDesigner.ResourceManager.GetString(nameof(FailedToRunCreationAnimationOnMessagelistPanel), System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionToThrow.AddMetadata();
         }
@@ -228,7 +228,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!Globalization.PelneRexExceptions.MessageListDesigner.Culture.IsInvariantUICulture())
             {
-                exceptionToThrow.InvariantMessage = Globalization.PelneRexExceptions.MessageListDesigner.ResourceManager.GetString(nameof(FailedToSetupSelectedMessagesConverter));
+                exceptionToThrow.InvariantMessage = Globalization.PelneRexExceptions.MessageListDesigner.ResourceManager.GetString(nameof(FailedToSetupSelectedMessagesConverter), System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionToThrow.AddMetadata();
         }
@@ -246,7 +246,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!Globalization.PelneRexExceptions.MessageListDesigner.Culture.IsInvariantUICulture())
             {
-                exceptionToThrow.InvariantMessage = Globalization.PelneRexExceptions.MessageListDesigner.ResourceManager.GetString(nameof(FailedToUpdateAdvancedPropertiesTabForCurrentMessageListPanel));
+                exceptionToThrow.InvariantMessage = Globalization.PelneRexExceptions.MessageListDesigner.ResourceManager.GetString(nameof(FailedToUpdateAdvancedPropertiesTabForCurrentMessageListPanel), System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionToThrow.AddMetadata();
         }
@@ -268,7 +268,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!Globalization.PelneRexExceptions.MessageListDesigner.Culture.IsInvariantUICulture())
             {
-                exceptionToThrow.InvariantMessage = Globalization.PelneRexExceptions.MessageListDesigner.ResourceManager.GetString(nameof(FailedToUpdateDefaultContentPublishFolder));
+                exceptionToThrow.InvariantMessage = Globalization.PelneRexExceptions.MessageListDesigner.ResourceManager.GetString(nameof(FailedToUpdateDefaultContentPublishFolder), System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionToThrow.AddMetadata();
         }
@@ -290,7 +290,7 @@ namespace PelneRex.Client.Exceptions
             };
             if(!Globalization.PelneRexExceptions.MessageListDesigner.Culture.IsInvariantUICulture())
             {
-                exceptionToThrow.InvariantMessage = Globalization.PelneRexExceptions.MessageListDesigner.ResourceManager.GetString(nameof(FailedToUpdateRootViewModelForMessageListPanel));
+                exceptionToThrow.InvariantMessage = Globalization.PelneRexExceptions.MessageListDesigner.ResourceManager.GetString(nameof(FailedToUpdateRootViewModelForMessageListPanel), System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionToThrow.AddMetadata();
         }

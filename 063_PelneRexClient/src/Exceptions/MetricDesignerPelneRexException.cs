@@ -192,7 +192,7 @@ namespace PelneRex.Client.Exceptions // Namespace must NOT vary by locale.
                 // The same three arguments are formatted into both texts so that Message and
                 // InvariantMessage describe the same failure; the argument order must match the
                 // placeholders in every translation of this resource.
-                ex.InvariantMessage = string.Format(PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToCopyMetricResultOverridesFor"), arg0, arg1, arg2);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToCopyMetricResultOverridesFor", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1, arg2);
             }
             return ex.AddMetadata<MetricDesignerPelneRexException>();
         }
@@ -219,7 +219,7 @@ namespace PelneRex.Client.Exceptions // Namespace must NOT vary by locale.
             {
                 // This must format the same arguments in the same order as the localized message
                 // above it, or the two texts disagree.
-                ex.InvariantMessage = string.Format(PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToCopyMetricResultOverridesTheMetricResultIsNull"), arg0, arg1);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToCopyMetricResultOverridesTheMetricResultIsNull", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return ex.AddMetadata<MetricDesignerPelneRexException>();
         }

@@ -264,7 +264,7 @@ namespace PelneRex.Client.Exceptions
                 // describe the same item. Here a missing resource key surfaces as an exception
                 // from string.Format rather than as a null message, unlike in the other factories.
                 ex.InvariantMessage = string.Format(
-                    PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToHandleTheDashboardContextChangeForItem"),
+                    PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToHandleTheDashboardContextChangeForItem", System.Globalization.CultureInfo.InvariantCulture),
                     arg0);
             }
             return ex.AddMetadata<PagePartPelneRexException>();

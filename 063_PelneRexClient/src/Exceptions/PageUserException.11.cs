@@ -43,7 +43,7 @@ namespace PelneRex.Client.Exceptions
                 // the generated property from line 24, so the key passed here and the property
                 // name there must name the same resource entry.
                 e.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString(
-                    nameof(FailedToViewDynamicPreviewsForCurrentLandingPage));
+                    nameof(FailedToViewDynamicPreviewsForCurrentLandingPage), System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is called last so it runs after every property, including
             // InvariantMessage, has been set. Its result is what gets returned, not necessarily e
@@ -80,7 +80,7 @@ namespace PelneRex.Client.Exceptions
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
                 e.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString(
-                    nameof(FailedToViewFileProvidedOnPage));
+                    nameof(FailedToViewFileProvidedOnPage), System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -106,7 +106,7 @@ namespace PelneRex.Client.Exceptions
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
                 e.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString(
-                    nameof(FailedToViewInstanceLog));
+                    nameof(FailedToViewInstanceLog), System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -132,7 +132,7 @@ namespace PelneRex.Client.Exceptions
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
                 e.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString(
-                    nameof(FailedToViewPublishedDetailsForSelectedItem));
+                    nameof(FailedToViewPublishedDetailsForSelectedItem), System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -158,7 +158,7 @@ namespace PelneRex.Client.Exceptions
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
                 e.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString(
-                    nameof(FailedToViewResultsForCurrentInteraction));
+                    nameof(FailedToViewResultsForCurrentInteraction), System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -184,7 +184,7 @@ namespace PelneRex.Client.Exceptions
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
                 e.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString(
-                    nameof(FailedToViewSegmentSummaryWindow));
+                    nameof(FailedToViewSegmentSummaryWindow), System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -210,7 +210,7 @@ namespace PelneRex.Client.Exceptions
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
                 e.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString(
-                    nameof(FailedToViewSelectedAudienceSnapshotInstance));
+                    nameof(FailedToViewSelectedAudienceSnapshotInstance), System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -236,7 +236,7 @@ namespace PelneRex.Client.Exceptions
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
                 e.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString(
-                    nameof(FailedToViewWikiPageProvided));
+                    nameof(FailedToViewWikiPageProvided), System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -262,7 +262,7 @@ namespace PelneRex.Client.Exceptions
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
                 e.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString(
-                    nameof(FailedToViewWorkflowResults));
+                    nameof(FailedToViewWorkflowResults), System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -294,7 +294,7 @@ namespace PelneRex.Client.Exceptions
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
                 e.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString(
-                    nameof(FileChosenIsNotValidReport));
+                    nameof(FileChosenIsNotValidReport), System.Globalization.CultureInfo.InvariantCulture);
             }
             // This step returns through AddMetadata like every other factory, so all errors from
             // this class carry the same metadata handling.
@@ -320,7 +320,7 @@ namespace PelneRex.Client.Exceptions
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
                 e.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString(
-                    nameof(FileCouldntBeOpenedInDesigner));
+                    nameof(FileCouldntBeOpenedInDesigner), System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -344,7 +344,7 @@ namespace PelneRex.Client.Exceptions
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
                 e.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString(
-                    nameof(FileToUploadDoesNotExist));
+                    nameof(FileToUploadDoesNotExist), System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -368,7 +368,7 @@ namespace PelneRex.Client.Exceptions
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
                 e.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString(
-                    nameof(InteractionThatCreatedThisInstanceCouldNotBeLoaded));
+                    nameof(InteractionThatCreatedThisInstanceCouldNotBeLoaded), System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -408,7 +408,7 @@ namespace PelneRex.Client.Exceptions
                 // missing entry fails here rather than producing an empty text.
                 e.InvariantMessage = string.Format(
                     format: Globalization.UserExceptions.Page.ResourceManager.GetString(
-                        nameof(InvalidFileName))
+                        nameof(InvalidFileName), System.Globalization.CultureInfo.InvariantCulture)
                     , arg0);
             }
             return e.AddMetadata();
@@ -433,7 +433,7 @@ namespace PelneRex.Client.Exceptions
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
                 e.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString(
-                    nameof(ItemCouldntBeOpened));
+                    nameof(ItemCouldntBeOpened), System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -457,7 +457,7 @@ namespace PelneRex.Client.Exceptions
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
                 e.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString(
-                    nameof(ItemCouldntBeOpenedInDesigner));
+                    nameof(ItemCouldntBeOpenedInDesigner), System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -498,7 +498,7 @@ namespace PelneRex.Client.Exceptions
                 // Both copies therefore report the same counts even when their wording differs.
                 e.InvariantMessage = string.Format(
                     format: Globalization.UserExceptions.Page.ResourceManager.GetString(
-                        nameof(ItemsOutOfCouldNotBeRemoved))
+                        nameof(ItemsOutOfCouldNotBeRemoved), System.Globalization.CultureInfo.InvariantCulture)
                     , arg0, arg1);
             }
             return e.AddMetadata();
@@ -534,7 +534,7 @@ namespace PelneRex.Client.Exceptions
                 // built, before it can be returned.
                 e.InvariantMessage = string.Format(
                     format: Globalization.UserExceptions.Page.ResourceManager.GetString(
-                        nameof(ItemsOutOfWereNotRemoved))
+                        nameof(ItemsOutOfWereNotRemoved), System.Globalization.CultureInfo.InvariantCulture)
                     , arg0, arg1);
             }
             return e.AddMetadata();
@@ -559,7 +559,7 @@ namespace PelneRex.Client.Exceptions
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
                 e.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString(
-                    nameof(LandingPageCouldntBeOpened));
+                    nameof(LandingPageCouldntBeOpened), System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -583,7 +583,7 @@ namespace PelneRex.Client.Exceptions
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
                 e.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString(
-                    nameof(MetricCouldntBeOpenedInDesigner));
+                    nameof(MetricCouldntBeOpenedInDesigner), System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -607,7 +607,7 @@ namespace PelneRex.Client.Exceptions
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
                 e.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString(
-                    nameof(ModelProjectCouldnTBeOpened));
+                    nameof(ModelProjectCouldnTBeOpened), System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -636,7 +636,7 @@ namespace PelneRex.Client.Exceptions
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
                 e.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString(
-                    nameof(NewAudienceCannotBeCreatedAsNoAudienceDefinitionsHaveBeenConfigured));
+                    nameof(NewAudienceCannotBeCreatedAsNoAudienceDefinitionsHaveBeenConfigured), System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -664,7 +664,7 @@ namespace PelneRex.Client.Exceptions
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
                 e.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString(
-                    nameof(NewAudienceCannotBeCreatedAsNoDocumentDatabaseOfferHistoryDefinitionsHaveBeenConfigured));
+                    nameof(NewAudienceCannotBeCreatedAsNoDocumentDatabaseOfferHistoryDefinitionsHaveBeenConfigured), System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -688,7 +688,7 @@ namespace PelneRex.Client.Exceptions
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
                 e.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString(
-                    nameof(NewAudienceCannotBeCreatedAsNoNoSQLCollectionDefinitionsHaveBeenConfigured));
+                    nameof(NewAudienceCannotBeCreatedAsNoNoSQLCollectionDefinitionsHaveBeenConfigured), System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -712,7 +712,7 @@ namespace PelneRex.Client.Exceptions
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
                 e.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString(
-                    nameof(NewAudienceCannotBeCreatedAsNoNoSQLOfferHistoryDefinitionsHaveBeenConfigured));
+                    nameof(NewAudienceCannotBeCreatedAsNoNoSQLOfferHistoryDefinitionsHaveBeenConfigured), System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -739,7 +739,7 @@ namespace PelneRex.Client.Exceptions
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
                 e.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString(
-                    nameof(NoAudienceInstancesHaveBeenGeneratedForThisAudienceSnapshot));
+                    nameof(NoAudienceInstancesHaveBeenGeneratedForThisAudienceSnapshot), System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -774,7 +774,7 @@ namespace PelneRex.Client.Exceptions
                 // present in only one resource culture still resolves through the resource
                 // manager's fallback to the neutral resources.
                 e.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString(
-                    nameof(NoDashboardPartHasBeenAssignedToThisCellToConfigure));
+                    nameof(NoDashboardPartHasBeenAssignedToThisCellToConfigure), System.Globalization.CultureInfo.InvariantCulture);
             }
             // Returning the result of AddMetadata keeps this factory consistent with the rest, so
             // callers throw the returned object directly.

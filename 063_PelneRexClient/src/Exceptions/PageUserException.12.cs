@@ -291,7 +291,7 @@ namespace PelneRex.Client.Exceptions
             // throws. Because this step runs after the constructor, that would replace the
             // intended error with a FormatException.
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-                result.InvariantMessage = string.Format(UserExceptions.Page.ResourceManager.GetString("PanelIsNotValidAndCannotBeRefreshed"), arg0);
+                result.InvariantMessage = string.Format(UserExceptions.Page.ResourceManager.GetString("PanelIsNotValidAndCannotBeRefreshed", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return ExceptionExtensions.AddMetadata<PageUserException>(result);
         }
         [ExceptionDisplay("Client-Page-43041801", "43041801", "Client", "Page", "PleaseAssignInputAudienceToAddMetadataDimensions", nameof(PageUserException))]

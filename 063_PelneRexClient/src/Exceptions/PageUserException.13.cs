@@ -477,7 +477,7 @@ namespace PelneRex.Client.Exceptions
                 // must accept the same single argument as the localized template. If a translation
                 // and its invariant text disagree on placeholders, only the non-default culture
                 // path can fail.
-                exception.InvariantMessage = string.Format(UserExceptions.Page.ResourceManager.GetString("SelectionRuleIsNotValidAndAnExportCannotBeStarted"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.Page.ResourceManager.GetString("SelectionRuleIsNotValidAndAnExportCannotBeStarted", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -503,7 +503,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The invariant text is built with the same arg0 so both copies describe the same
                 // selection rule.
-                exception.InvariantMessage = string.Format(UserExceptions.Page.ResourceManager.GetString("SelectionRuleIsNotValidAndAWaterfallReportCannotBeCreated"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.Page.ResourceManager.GetString("SelectionRuleIsNotValidAndAWaterfallReportCannotBeCreated", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -530,7 +530,7 @@ namespace PelneRex.Client.Exceptions
                 // Formatted with the same argument as the displayed message, and only when the
                 // culture is not invariant. The key must match ResourceKey for the lookup to find
                 // the entry.
-                exception.InvariantMessage = string.Format(UserExceptions.Page.ResourceManager.GetString("SelectionRuleIsNotValidAndCountCannotBeRefreshed"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.Page.ResourceManager.GetString("SelectionRuleIsNotValidAndCountCannotBeRefreshed", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }

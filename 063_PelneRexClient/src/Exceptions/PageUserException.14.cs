@@ -525,7 +525,7 @@ namespace PelneRex.Client.Exceptions
                 // the current culture, so numbers or dates in arg0 look the same in both copies.
                 // If the invariant resource has more placeholders than {0}, this call throws
                 // FormatException instead of returning an exception.
-                exc.InvariantMessage = string.Format(UserExceptions.Page.ResourceManager.GetString("UnableToAuthenticateTheUser"), arg0);
+                exc.InvariantMessage = string.Format(UserExceptions.Page.ResourceManager.GetString("UnableToAuthenticateTheUser", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exc.AddMetadata<PageUserException>();
         }

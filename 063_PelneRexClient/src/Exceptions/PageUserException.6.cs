@@ -130,7 +130,7 @@ namespace PelneRex.Client.Exceptions
             // name the same plugin. The key must also exist in the resources this lookup reaches.
             // A null template from GetString makes string.Format throw ArgumentNullException
             // instead of returning the error.
-            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = string.Format(Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToLoadConfigurationPagePlugin"), arg0); }
+            if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture()) { wrapped.InvariantMessage = string.Format(Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToLoadConfigurationPagePlugin", System.Globalization.CultureInfo.InvariantCulture), arg0); }
             return wrapped.AddMetadata();
         }
 

@@ -260,7 +260,7 @@ namespace PelneRex.Client.Exceptions
                 // the same value. If GetString returns null for this key, String.Format throws an
                 // ArgumentNullException here, while the object is still being built. The key
                 // therefore has to exist in the neutral resources.
-                exceptionInstance.InvariantMessage = String.Format(UserExceptions.Page.ResourceManager.GetString("FailedToRetrieveTheLatest"), arg0);
+                exceptionInstance.InvariantMessage = String.Format(UserExceptions.Page.ResourceManager.GetString("FailedToRetrieveTheLatest", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exceptionInstance.AddMetadata();
         }

@@ -166,7 +166,7 @@ namespace PelneRex.Client.Exceptions
             var exception = new PageUserException(actual) { ExceptionCode = "Client-Page-F5348D6B", ResourceKey = "CannotBeAddedAsAGroupToExclude", ResourceFileName = "Page", ResourceGroupName = "Client" };
             // The same argument is formatted into the invariant text, so both messages name the
             // same item.
-            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture)) exception.InvariantMessage = string.Format(UserExceptions.Page.ResourceManager.GetString("CannotBeAddedAsAGroupToExclude"), arg0);
+            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture)) exception.InvariantMessage = string.Format(UserExceptions.Page.ResourceManager.GetString("CannotBeAddedAsAGroupToExclude", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return exception.AddMetadata<PageUserException>();
         }
 
@@ -286,7 +286,7 @@ namespace PelneRex.Client.Exceptions
             // invariant text; a null arg0 is formatted as an empty string.
             var actual = string.Format(UserExceptions.Page.EmbeddingAudienceWillCauseACircularReference, arg0);
             var exception = new PageUserException(actual) { ExceptionCode = "Client-Page-16A43D2F", ResourceKey = "EmbeddingAudienceWillCauseACircularReference", ResourceFileName = "Page", ResourceGroupName = "Client" };
-            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture)) exception.InvariantMessage = string.Format(UserExceptions.Page.ResourceManager.GetString("EmbeddingAudienceWillCauseACircularReference"), arg0);
+            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture)) exception.InvariantMessage = string.Format(UserExceptions.Page.ResourceManager.GetString("EmbeddingAudienceWillCauseACircularReference", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return exception.AddMetadata<PageUserException>();
         }
 

@@ -99,7 +99,7 @@ namespace PelneRex.Client.Exceptions
                 // The key passed to GetString must equal ResourceKey above, so the invariant copy
                 // and the localized copy describe the same message. If the key is missing,
                 // GetString returns null and string.Format throws ArgumentNullException.
-                exception.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("ApprovalsCanOnlyBeRequestedForValid"), arg0);
+                exception.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("ApprovalsCanOnlyBeRequestedForValid", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             // AddMetadata runs only after InvariantMessage has been decided.
             return exception.AddMetadata<ResonanceCommandHandlerUserException>();
@@ -161,7 +161,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exception.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("ChosenFileMustHaveOneOfTheTypes"), arg0);
+                exception.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("ChosenFileMustHaveOneOfTheTypes", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -184,7 +184,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exception.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("ChosenFileMustHaveTheType"), arg0, arg1);
+                exception.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("ChosenFileMustHaveTheType", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exception.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -204,7 +204,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exception.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("ChosenFileMustHaveTypeWithFormats"), arg0, arg1);
+                exception.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("ChosenFileMustHaveTypeWithFormats", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exception.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -460,7 +460,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exception.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToFindLoadFormatFromTheFileSystemToShowTheMetadataEditor"), arg0);
+                exception.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToFindLoadFormatFromTheFileSystemToShowTheMetadataEditor", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<ResonanceCommandHandlerUserException>();
         }
@@ -810,7 +810,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.Culture))
             {
-                exception.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("PreviousVersionsOfCannotBeLoaded"), arg0);
+                exception.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("PreviousVersionsOfCannotBeLoaded", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<ResonanceCommandHandlerUserException>();
         }

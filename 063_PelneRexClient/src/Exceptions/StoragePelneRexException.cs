@@ -1006,7 +1006,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The looked-up text is formatted with the same arguments. A translation that uses
                 // a different set of placeholders would fail here, not on the localized line.
-                ex.InvariantMessage = string.Format(PelneRexExceptions.Storage.ResourceManager.GetString("UnableToSetTheFileAttachmentForFile"), arg0, arg1);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.Storage.ResourceManager.GetString("UnableToSetTheFileAttachmentForFile", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return ex.AddMetadata();
         }

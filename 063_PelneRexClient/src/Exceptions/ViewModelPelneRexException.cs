@@ -489,7 +489,7 @@ namespace PelneRex.Client.Exceptions
                 // The same arg0 is formatted into the invariant text, so both messages name the
                 // same typename. string.Format throws ArgumentNullException if GetString returns
                 // null for this key.
-                localized.InvariantMessage = string.Format(PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToRetrieveListOfRecentItemsForTheProvidedTypename"), arg0);
+                localized.InvariantMessage = string.Format(PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToRetrieveListOfRecentItemsForTheProvidedTypename", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return localized.AddMetadata();
         }

@@ -128,7 +128,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // Format again with the invariant template. A translated template with a different
                 // placeholder count can make only one of the two calls fail.
-                exceptionInstance.InvariantMessage = string.Format(UserExceptions.Widget.ResourceManager.GetString("ConfigurationNotFound"), arg0);
+                exceptionInstance.InvariantMessage = string.Format(UserExceptions.Widget.ResourceManager.GetString("ConfigurationNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -226,7 +226,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // Uses the same two arguments as the localized message, so both texts stay
                 // comparable.
-                exceptionInstance.InvariantMessage = string.Format(UserExceptions.Widget.ResourceManager.GetString("FailedToPerformAnAutoCompleteSearchInWeatherWidget"), arg0, arg1);
+                exceptionInstance.InvariantMessage = string.Format(UserExceptions.Widget.ResourceManager.GetString("FailedToPerformAnAutoCompleteSearchInWeatherWidget", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -247,7 +247,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = string.Format(UserExceptions.Widget.ResourceManager.GetString("FailedToPerformAutoCompleteSearchInWeatherWidget"), arg0);
+                exceptionInstance.InvariantMessage = string.Format(UserExceptions.Widget.ResourceManager.GetString("FailedToPerformAutoCompleteSearchInWeatherWidget", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -326,7 +326,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = string.Format(UserExceptions.Widget.ResourceManager.GetString("FailedToPerformWeatherLocationSearchInWeatherWidget"), arg0, arg1);
+                exceptionInstance.InvariantMessage = string.Format(UserExceptions.Widget.ResourceManager.GetString("FailedToPerformWeatherLocationSearchInWeatherWidget", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -486,7 +486,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = string.Format(UserExceptions.Widget.ResourceManager.GetString("FailedToRetrieveTheWeatherWidget5DayForecast"), arg0, arg1);
+                exceptionInstance.InvariantMessage = string.Format(UserExceptions.Widget.ResourceManager.GetString("FailedToRetrieveTheWeatherWidget5DayForecast", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -506,7 +506,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = string.Format(UserExceptions.Widget.ResourceManager.GetString("FailedToRetrieveWeatherWidget5DayForecast"), arg0);
+                exceptionInstance.InvariantMessage = string.Format(UserExceptions.Widget.ResourceManager.GetString("FailedToRetrieveWeatherWidget5DayForecast", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exceptionInstance.AddMetadata();
         }
@@ -526,7 +526,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = string.Format(UserExceptions.Widget.ResourceManager.GetString("FailedToRetrieveWeatherWidgetLocationDetails"), arg0, arg1);
+                exceptionInstance.InvariantMessage = string.Format(UserExceptions.Widget.ResourceManager.GetString("FailedToRetrieveWeatherWidgetLocationDetails", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exceptionInstance.AddMetadata();
         }

@@ -76,7 +76,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // Same argument in the invariant format so both messages name the same attribute
                 // type.
-                exception.InvariantMessage = string.Format(UserExceptions.ActianVectorH.ResourceManager.GetString("AttributeTypeDoesNotSupportGetingValues"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.ActianVectorH.ResourceManager.GetString("AttributeTypeDoesNotSupportGetingValues", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<ActianVectorHUserException>();
         }

@@ -103,7 +103,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // Formatted with the same argument so the invariant text names the same attribute
                 // type.
-                exception.InvariantMessage = string.Format(UserExceptions.AmazonAthena.ResourceManager.GetString("AttributeTypeDoesNotSupportGetingValues"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.AmazonAthena.ResourceManager.GetString("AttributeTypeDoesNotSupportGetingValues", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<AmazonAthenaUserException>();
         }

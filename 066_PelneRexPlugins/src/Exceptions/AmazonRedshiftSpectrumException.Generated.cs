@@ -74,7 +74,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // A mismatched key would make GetString return null and string.Format throw, so
                 // the key must stay the same as the method name.
-                exception.InvariantMessage = string.Format(UserExceptions.AmazonRedshiftSpectrum.ResourceManager.GetString("RequiresPrimaryKeyTobeConfigured"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.AmazonRedshiftSpectrum.ResourceManager.GetString("RequiresPrimaryKeyTobeConfigured", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<AmazonRedshiftSpectrumUserException>();
         }

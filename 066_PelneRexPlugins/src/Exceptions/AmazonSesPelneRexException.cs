@@ -79,7 +79,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // GetString with no culture argument reads the invariant (neutral) resources, and
                 // the same arg0 is formatted in so both texts carry the same detail.
-                ex.InvariantMessage = global::System.String.Format(PelneRexExceptions.AmazonSes.ResourceManager.GetString("ErrorCreatingEmailResultFolder"), arg0);
+                ex.InvariantMessage = global::System.String.Format(PelneRexExceptions.AmazonSes.ResourceManager.GetString("ErrorCreatingEmailResultFolder", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }
@@ -153,7 +153,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // If the invariant resource entry is missing, GetString returns null and
                 // String.Format throws ArgumentNullException while the exception is being built.
-                ex.InvariantMessage = global::System.String.Format(PelneRexExceptions.AmazonSes.ResourceManager.GetString("FailedToLoadEventsExternalProviderRootFoldersWithError"), arg0);
+                ex.InvariantMessage = global::System.String.Format(PelneRexExceptions.AmazonSes.ResourceManager.GetString("FailedToLoadEventsExternalProviderRootFoldersWithError", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }

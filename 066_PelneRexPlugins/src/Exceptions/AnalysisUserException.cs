@@ -196,7 +196,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The same arg0 goes into the neutral template, so support staff see the same
                 // inserted value the user saw.
-                ex.InvariantMessage = string.Format(UserExceptions.Analysis.ResourceManager.GetString("ExecuteMapQueryFailure"), arg0);
+                ex.InvariantMessage = string.Format(UserExceptions.Analysis.ResourceManager.GetString("ExecuteMapQueryFailure", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<AnalysisUserException>();
         }

@@ -134,7 +134,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // A missing key here returns null, and string.Format then throws
                 // ArgumentNullException while the error is being built.
-                exception.InvariantMessage = string.Format(Globalization.UserExceptions.ApacheDrill.ResourceManager.GetString("AttributeTypeDoesSupportGettingValues"), arg0);
+                exception.InvariantMessage = string.Format(Globalization.UserExceptions.ApacheDrill.ResourceManager.GetString("AttributeTypeDoesSupportGettingValues", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<ApacheDrillUserException>();
         }
@@ -158,7 +158,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // This call must pass the same argument as msg so both messages name the same
                 // interval.
-                exception.InvariantMessage = string.Format(Globalization.UserExceptions.ApacheDrill.ResourceManager.GetString("DateInterval0IsNotCurrentlySupported"), arg0);
+                exception.InvariantMessage = string.Format(Globalization.UserExceptions.ApacheDrill.ResourceManager.GetString("DateInterval0IsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<ApacheDrillUserException>();
         }

@@ -141,7 +141,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // Both texts are built with string.Format, so a literal brace in the resource text
                 // would need doubling, or formatting would fail.
-                ex.InvariantMessage = string.Format(PelneRexExceptions.BoxDotCom.ResourceManager.GetString("InvalidUriFormat"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.BoxDotCom.ResourceManager.GetString("InvalidUriFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             // AddMetadata is given the concrete type so the result can be thrown without a cast.
             return ex.AddMetadata<BoxDotComPelneRexException>();

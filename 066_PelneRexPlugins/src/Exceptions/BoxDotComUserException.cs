@@ -129,7 +129,7 @@ namespace PelneRex.Plugins.Exceptions
 			{
 				// The invariant template is fetched by key and formatted with the same argument,
 				// giving both copies the same folder name.
-				exception2.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.UserExceptions.BoxDotCom.ResourceManager.GetString("FolderWithNameAlreadyExists"), arg0);
+				exception2.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.UserExceptions.BoxDotCom.ResourceManager.GetString("FolderWithNameAlreadyExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
 			return exception2.AddMetadata<BoxDotComUserException>();
 		}

@@ -91,7 +91,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The invariant copy is formatted with the same argument so that logs match the
                 // localized message.
-                ex.InvariantMessage = string.Format(PelneRexExceptions.Bronto.ResourceManager.GetString("ErrorAddingBrontoFields"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.Bronto.ResourceManager.GetString("ErrorAddingBrontoFields", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<BrontoPelneRexException>();
         }
@@ -114,7 +114,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Bronto.Culture))
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.Bronto.ResourceManager.GetString("ErrorAddingNewContacts"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.Bronto.ResourceManager.GetString("ErrorAddingNewContacts", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<BrontoPelneRexException>();
         }
@@ -137,7 +137,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Bronto.Culture))
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.Bronto.ResourceManager.GetString("ErrorAddingNewDeliveries"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.Bronto.ResourceManager.GetString("ErrorAddingNewDeliveries", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<BrontoPelneRexException>();
         }
@@ -160,7 +160,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Bronto.Culture))
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.Bronto.ResourceManager.GetString("ErrorAddingNewMessage"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.Bronto.ResourceManager.GetString("ErrorAddingNewMessage", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<BrontoPelneRexException>();
         }
@@ -209,7 +209,7 @@ namespace PelneRex.Plugins.Exceptions
             // InvariantMessage is left as the base sets it.
             if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Bronto.Culture))
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.Bronto.ResourceManager.GetString("FailedToGetCampaigns"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.Bronto.ResourceManager.GetString("FailedToGetCampaigns", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<BrontoPelneRexException>();
         }

@@ -92,7 +92,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The '!' suppresses the null warning only; a missing key makes GetString return
                 // null and string.Format then throws.
-                result.InvariantMessage = string.Format(Globalization.UserExceptions.Bronto.ResourceManager.GetString("UnableRetrieveCampaigns")!, arg0 /* {0} */);
+                result.InvariantMessage = string.Format(Globalization.UserExceptions.Bronto.ResourceManager.GetString("UnableRetrieveCampaigns", System.Globalization.CultureInfo.InvariantCulture)!, arg0 /* {0} */);
             }
             // The initializer values must be in place before AddMetadata, which is why it is
             // called last.
@@ -118,7 +118,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The key string must equal ResourceKey above, or the two messages come from
                 // different entries.
-                result.InvariantMessage = string.Format(Globalization.UserExceptions.Bronto.ResourceManager.GetString("UnableRetrieveDeliveryGroups")!, arg0 /* {0} */);
+                result.InvariantMessage = string.Format(Globalization.UserExceptions.Bronto.ResourceManager.GetString("UnableRetrieveDeliveryGroups", System.Globalization.CultureInfo.InvariantCulture)!, arg0 /* {0} */);
             }
             return result.AddMetadata();
         }

@@ -99,7 +99,7 @@ namespace PelneRex.Plugins.Exceptions
                 // through the typed property. The string must therefore match the resource key
                 // exactly. If GetString returns null, string.Format throws ArgumentNullException
                 // here, which replaces the intended exception.
-                exception.InvariantMessage = string.Format(PelneRexExceptions.CheetahDigital.ResourceManager.GetString("AnInvalidUniformResourceIdentifierURIIsDetected"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.CheetahDigital.ResourceManager.GetString("AnInvalidUniformResourceIdentifierURIIsDetected", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -166,7 +166,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The same argument is formatted into both messages, so the two texts differ only
                 // by language.
-                exception.InvariantMessage = string.Format(PelneRexExceptions.CheetahDigital.ResourceManager.GetString("AtLeastOneDataFieldOfTypeMustBeConfigured"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.CheetahDigital.ResourceManager.GetString("AtLeastOneDataFieldOfTypeMustBeConfigured", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -184,7 +184,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.CheetahDigital.ResourceManager.GetString("AttemptedToAccessAPathThatIsNotOnTheDisk"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.CheetahDigital.ResourceManager.GetString("AttemptedToAccessAPathThatIsNotOnTheDisk", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -322,7 +322,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.CheetahDigital.ResourceManager.GetString("DataField0IsMissing"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.CheetahDigital.ResourceManager.GetString("DataField0IsMissing", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -340,7 +340,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.CheetahDigital.ResourceManager.GetString("DataFieldIsMissing"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.CheetahDigital.ResourceManager.GetString("DataFieldIsMissing", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -362,7 +362,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.CheetahDigital.ResourceManager.GetString("DynamicAssetAttributesRequiresAtLeastReserveDataFieldSOfTypeString"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.CheetahDigital.ResourceManager.GetString("DynamicAssetAttributesRequiresAtLeastReserveDataFieldSOfTypeString", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -473,7 +473,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.CheetahDigital.ResourceManager.GetString("FailedToCreateContentBlock"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.CheetahDigital.ResourceManager.GetString("FailedToCreateContentBlock", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -491,7 +491,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.CheetahDigital.ResourceManager.GetString("FailedToCreateDynamicBlockContentForDynamicAsset"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.CheetahDigital.ResourceManager.GetString("FailedToCreateDynamicBlockContentForDynamicAsset", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -509,7 +509,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.CheetahDigital.ResourceManager.GetString("FailedToCreateDynamicContentBlock"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.CheetahDigital.ResourceManager.GetString("FailedToCreateDynamicContentBlock", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -533,7 +533,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // Both arguments are passed in the same order as in the localized call above.
                 // Swapping them here would put values in the wrong slots of the second message.
-                exception.InvariantMessage = string.Format(PelneRexExceptions.CheetahDigital.ResourceManager.GetString("FailedToCreateDynamicContentBlock0DatabaseEntityCouldNotBeFound"), arg0, arg1);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.CheetahDigital.ResourceManager.GetString("FailedToCreateDynamicContentBlock0DatabaseEntityCouldNotBeFound", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exception.AddMetadata();
         }
@@ -573,7 +573,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.CheetahDigital.ResourceManager.GetString("FailedToCreateFilterWithArgs"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.CheetahDigital.ResourceManager.GetString("FailedToCreateFilterWithArgs", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -609,7 +609,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.CheetahDigital.ResourceManager.GetString("FieldNameNotFound"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.CheetahDigital.ResourceManager.GetString("FieldNameNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -785,7 +785,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.CheetahDigital.ResourceManager.GetString("StatisticsForCampaignNotFound"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.CheetahDigital.ResourceManager.GetString("StatisticsForCampaignNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }

@@ -89,7 +89,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // GetString with no culture argument returns the neutral entry; a null result
                 // makes string.Format throw.
-                result.InvariantMessage = string.Format(Globalization.UserExceptions.CheetahDigital.ResourceManager.GetString("AttributeColumnWasNotFoundInTheListDataFieldMappings")!, arg0 /* {0} */);
+                result.InvariantMessage = string.Format(Globalization.UserExceptions.CheetahDigital.ResourceManager.GetString("AttributeColumnWasNotFoundInTheListDataFieldMappings", System.Globalization.CultureInfo.InvariantCulture)!, arg0 /* {0} */);
             }
             return result.AddMetadata();
         }
@@ -109,7 +109,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.UserExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(Globalization.UserExceptions.CheetahDigital.ResourceManager.GetString("NestedDynamicContentIsNotSupportedForTypeEmailOffer")!, arg0 /* {0} */);
+                result.InvariantMessage = string.Format(Globalization.UserExceptions.CheetahDigital.ResourceManager.GetString("NestedDynamicContentIsNotSupportedForTypeEmailOffer", System.Globalization.CultureInfo.InvariantCulture)!, arg0 /* {0} */);
             }
             return result.AddMetadata();
         }
@@ -204,7 +204,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The '!' only silences the compiler; a missing key still throws inside
                 // string.Format.
-                result.InvariantMessage = string.Format(Globalization.UserExceptions.CheetahDigital.ResourceManager.GetString("TableAssetsAreNotSupportedForTypeOfEmailOffer")!, arg0 /* {0} */);
+                result.InvariantMessage = string.Format(Globalization.UserExceptions.CheetahDigital.ResourceManager.GetString("TableAssetsAreNotSupportedForTypeOfEmailOffer", System.Globalization.CultureInfo.InvariantCulture)!, arg0 /* {0} */);
             }
             return result.AddMetadata();
         }

@@ -142,7 +142,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The formatting happens again here instead of reusing the message above, because
                 // this template can differ from the localized one.
-                exception.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("CannotFindAttribute"), arg0);
+                exception.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("CannotFindAttribute", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<CheetahMailPelneRexException>();
         }
@@ -187,7 +187,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.Culture).IsInvariantUICulture())
             {
-                exception2.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("ErrorUpdatingCheetahmailReportDatabaseDataIdError"), arg0, arg1);
+                exception2.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("ErrorUpdatingCheetahmailReportDatabaseDataIdError", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exception2.AddMetadata<CheetahMailPelneRexException>();
         }
@@ -209,7 +209,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.Culture).IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("FailedToAuthenticateCheetahmailAccount"), arg0);
+                exception.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("FailedToAuthenticateCheetahmailAccount", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<CheetahMailPelneRexException>();
         }
@@ -347,7 +347,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.Culture).IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("FailedToDeleteExtractedFileFromCheetahMailFtpServer"), arg0);
+                exception.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("FailedToDeleteExtractedFileFromCheetahMailFtpServer", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<CheetahMailPelneRexException>();
         }
@@ -387,7 +387,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.Culture).IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("FailedToMapAttribute"), arg0);
+                exception.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("FailedToMapAttribute", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<CheetahMailPelneRexException>();
         }
@@ -483,7 +483,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.Culture).IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("FailedToSendMailingWithResponseAndXdbFile"), arg0, arg1, arg2);
+                exception.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("FailedToSendMailingWithResponseAndXdbFile", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1, arg2);
             }
             return exception.AddMetadata<CheetahMailPelneRexException>();
         }
@@ -505,7 +505,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.Culture).IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("FailedToSetEncodingOriginalEncodingString"), arg0, arg1, arg2);
+                exception.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("FailedToSetEncodingOriginalEncodingString", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1, arg2);
             }
             return exception.AddMetadata<CheetahMailPelneRexException>();
         }
@@ -526,7 +526,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.Culture).IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("FailedToUpdateMailing"), arg0, arg1);
+                exception.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("FailedToUpdateMailing", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exception.AddMetadata<CheetahMailPelneRexException>();
         }
@@ -544,7 +544,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.Culture).IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("FailedToUploadEmailRecipient"), arg0);
+                exception.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("FailedToUploadEmailRecipient", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<CheetahMailPelneRexException>();
         }
@@ -565,7 +565,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.Culture).IsInvariantUICulture())
             {
-                exception2.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("FailedToWriteMailMergeContentToFileWithName"), arg0);
+                exception2.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("FailedToWriteMailMergeContentToFileWithName", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception2.AddMetadata<CheetahMailPelneRexException>();
         }
@@ -608,7 +608,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.Culture).IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("InvalidCookie"), arg0);
+                exception.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("InvalidCookie", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<CheetahMailPelneRexException>();
         }
@@ -626,7 +626,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.Culture).IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("InvalidCreateMailResponse"), arg0);
+                exception.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("InvalidCreateMailResponse", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<CheetahMailPelneRexException>();
         }
@@ -644,7 +644,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.Culture).IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("InvalidGetIssuesResponse"), arg0);
+                exception.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("InvalidGetIssuesResponse", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<CheetahMailPelneRexException>();
         }
@@ -662,7 +662,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.Culture).IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("InvalidSetlistResponse"), arg0);
+                exception.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("InvalidSetlistResponse", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<CheetahMailPelneRexException>();
         }
@@ -680,7 +680,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.Culture).IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("MailMergeOutputForContentIsEmpty"), arg0);
+                exception.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("MailMergeOutputForContentIsEmpty", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<CheetahMailPelneRexException>();
         }
@@ -854,7 +854,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.Culture).IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("TheTimeOutPeriodForTheRequest0HasExpired"), arg0);
+                exception.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("TheTimeOutPeriodForTheRequest0HasExpired", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<CheetahMailPelneRexException>();
         }
@@ -876,7 +876,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.Culture).IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("TimeOutPeriodForRequestToSendEmailExpired"), arg0, arg1, arg2);
+                exception.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("TimeOutPeriodForRequestToSendEmailExpired", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1, arg2);
             }
             return exception.AddMetadata<CheetahMailPelneRexException>();
         }
@@ -898,7 +898,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.Culture).IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("TimeOutPeriodForTheRequestHasExpired"), arg0, arg1, arg2);
+                exception.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("TimeOutPeriodForTheRequestHasExpired", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1, arg2);
             }
             return exception.AddMetadata<CheetahMailPelneRexException>();
         }
@@ -941,7 +941,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.Culture).IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("UnableToUploadFilesMailingListWithPathDoesNotExists"), arg0);
+                exception.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.CheetahMail.ResourceManager.GetString("UnableToUploadFilesMailingListWithPathDoesNotExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<CheetahMailPelneRexException>();
         }

@@ -66,7 +66,7 @@ namespace PelneRex.Plugins.Exceptions
 			{
 				// GetString with no culture argument resolves against the current UI culture, not
 				// the Culture property read above.
-				exception.InvariantMessage = string.Format(PelneRexExceptions.Cloudinary.ResourceManager.GetString("InvalidUriFormat0"), arg0);
+				exception.InvariantMessage = string.Format(PelneRexExceptions.Cloudinary.ResourceManager.GetString("InvalidUriFormat0", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
 			return exception.AddMetadata<CloudinaryPelneRexException>();
 		}

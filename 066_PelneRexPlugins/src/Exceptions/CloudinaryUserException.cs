@@ -142,7 +142,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!Globalization.UserExceptions.Cloudinary.Culture.IsInvariantUICulture())
             {
                 // Throws if the key is missing, because string.Format rejects a null format.
-                result.InvariantMessage = string.Format(Globalization.UserExceptions.Cloudinary.ResourceManager.GetString("FolderWithNameAlreadyExists")!, arg0 /* {0} */);
+                result.InvariantMessage = string.Format(Globalization.UserExceptions.Cloudinary.ResourceManager.GetString("FolderWithNameAlreadyExists", System.Globalization.CultureInfo.InvariantCulture)!, arg0 /* {0} */);
             }
             return result.AddMetadata();
         }

@@ -85,7 +85,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The neutral template is formatted with the same arg0, so both messages name the
                 // same item.
-                result.InvariantMessage = string.Format(Globalization.UserExceptions.Concrete5.ResourceManager.GetString("AFileWithTheNameAlreadyExists")!, arg0 /* {0} */);
+                result.InvariantMessage = string.Format(Globalization.UserExceptions.Concrete5.ResourceManager.GetString("AFileWithTheNameAlreadyExists", System.Globalization.CultureInfo.InvariantCulture)!, arg0 /* {0} */);
             }
             // Called last, after the code and key are set.
             return result.AddMetadata();

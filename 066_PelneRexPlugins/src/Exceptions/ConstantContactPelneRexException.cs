@@ -124,7 +124,7 @@ namespace PelneRex.Plugins.Exceptions
 				// If GetString returns null for a missing key, String.Format throws
 				// ArgumentNullException while this error is being built. The caller then gets that
 				// exception instead of this one.
-				ex.InvariantMessage = String.Format(PelneRexExceptions.ConstantContact.ResourceManager.GetString("ActivityHasFailedWithStatus"), arg0, arg1);
+				ex.InvariantMessage = String.Format(PelneRexExceptions.ConstantContact.ResourceManager.GetString("ActivityHasFailedWithStatus", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -172,7 +172,7 @@ namespace PelneRex.Plugins.Exceptions
 			{
 				// This uses the same arg0 as the localized text, so both messages describe the
 				// same value.
-				ex.InvariantMessage = String.Format(PelneRexExceptions.ConstantContact.ResourceManager.GetString("DeveloperInactiveCheckIfAPIKeyIsCorrect"), arg0);
+				ex.InvariantMessage = String.Format(PelneRexExceptions.ConstantContact.ResourceManager.GetString("DeveloperInactiveCheckIfAPIKeyIsCorrect", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -471,7 +471,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = String.Format(PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToDeleteContactList"), arg0);
+				ex.InvariantMessage = String.Format(PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToDeleteContactList", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -639,7 +639,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = String.Format(PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToExtractGetCampaignReportsResponse"), arg0);
+				ex.InvariantMessage = String.Format(PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToExtractGetCampaignReportsResponse", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -787,7 +787,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = String.Format(PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToExtractJsonResult"), arg0);
+				ex.InvariantMessage = String.Format(PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToExtractJsonResult", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -808,7 +808,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = String.Format(PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToExtractJsonValuesForType"), arg0);
+				ex.InvariantMessage = String.Format(PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToExtractJsonValuesForType", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -1124,7 +1124,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = String.Format(PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToWriteMailMergeContentToAFileWithName"), arg0);
+				ex.InvariantMessage = String.Format(PelneRexExceptions.ConstantContact.ResourceManager.GetString("FailedToWriteMailMergeContentToAFileWithName", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -1145,7 +1145,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = String.Format(PelneRexExceptions.ConstantContact.ResourceManager.GetString("ImportingContactsCouldNotBeExecuted"), arg0);
+				ex.InvariantMessage = String.Format(PelneRexExceptions.ConstantContact.ResourceManager.GetString("ImportingContactsCouldNotBeExecuted", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -1166,7 +1166,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = String.Format(PelneRexExceptions.ConstantContact.ResourceManager.GetString("ImportingContactsOnFileHasFailed"), arg0);
+				ex.InvariantMessage = String.Format(PelneRexExceptions.ConstantContact.ResourceManager.GetString("ImportingContactsOnFileHasFailed", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -1187,7 +1187,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = String.Format(PelneRexExceptions.ConstantContact.ResourceManager.GetString("ImportingContactsToListsUsingFileHasFailed"), arg0, arg1);
+				ex.InvariantMessage = String.Format(PelneRexExceptions.ConstantContact.ResourceManager.GetString("ImportingContactsToListsUsingFileHasFailed", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -1250,7 +1250,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = String.Format(PelneRexExceptions.ConstantContact.ResourceManager.GetString("MailMergeOutputForContentIsEmpty"), arg0);
+				ex.InvariantMessage = String.Format(PelneRexExceptions.ConstantContact.ResourceManager.GetString("MailMergeOutputForContentIsEmpty", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -1292,7 +1292,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = String.Format(PelneRexExceptions.ConstantContact.ResourceManager.GetString("NoEmailCampaignFileSHaveBeenGeneratedAtMailingListPath"), arg0);
+				ex.InvariantMessage = String.Format(PelneRexExceptions.ConstantContact.ResourceManager.GetString("NoEmailCampaignFileSHaveBeenGeneratedAtMailingListPath", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -1460,7 +1460,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = String.Format(PelneRexExceptions.ConstantContact.ResourceManager.GetString("SenderEmailAddressIsNotVerified"), arg0);
+				ex.InvariantMessage = String.Format(PelneRexExceptions.ConstantContact.ResourceManager.GetString("SenderEmailAddressIsNotVerified", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -1502,7 +1502,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = String.Format(PelneRexExceptions.ConstantContact.ResourceManager.GetString("SendingCouldNotBeExecuted"), arg0);
+				ex.InvariantMessage = String.Format(PelneRexExceptions.ConstantContact.ResourceManager.GetString("SendingCouldNotBeExecuted", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -1523,7 +1523,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = String.Format(PelneRexExceptions.ConstantContact.ResourceManager.GetString("ServiceNotFoundPleaseCheckIfBaseURLIsCorrect"), arg0);
+				ex.InvariantMessage = String.Format(PelneRexExceptions.ConstantContact.ResourceManager.GetString("ServiceNotFoundPleaseCheckIfBaseURLIsCorrect", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}
@@ -1568,7 +1568,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!PelneRexExceptions.ConstantContact.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = String.Format(PelneRexExceptions.ConstantContact.ResourceManager.GetString("TimeOutPeriodForTheRequestHasExpired"), arg0, arg1);
+				ex.InvariantMessage = String.Format(PelneRexExceptions.ConstantContact.ResourceManager.GetString("TimeOutPeriodForTheRequestHasExpired", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
 			}
 			return ex.AddMetadata<ConstantContactPelneRexException>();
 		}

@@ -105,7 +105,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The untranslated template must hold the same placeholder indices as the
                 // localized one, or only this branch will throw.
-                newException.InvariantMessage = string.Format(PelneRexExceptions.Couchbase.ResourceManager.GetString("BuildJSONDocumentDefinitionMethod"), arg0, arg1);
+                newException.InvariantMessage = string.Format(PelneRexExceptions.Couchbase.ResourceManager.GetString("BuildJSONDocumentDefinitionMethod", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return newException.AddMetadata();
         }
@@ -136,7 +136,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // Formats arg0 again with the untranslated template so both messages carry the
                 // bucket name.
-                newException.InvariantMessage = string.Format(PelneRexExceptions.Couchbase.ResourceManager.GetString("CouchbaseErrorOpeningBucketEnsure"), arg0);
+                newException.InvariantMessage = string.Format(PelneRexExceptions.Couchbase.ResourceManager.GetString("CouchbaseErrorOpeningBucketEnsure", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return newException.AddMetadata();
         }
@@ -163,7 +163,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!PelneRexExceptions.Couchbase.Culture.IsInvariantUICulture())
             {
                 // The same arg0 is formatted into the untranslated template.
-                newException.InvariantMessage = string.Format(PelneRexExceptions.Couchbase.ResourceManager.GetString("CouchbaseGetValuesOnKey"), arg0);
+                newException.InvariantMessage = string.Format(PelneRexExceptions.Couchbase.ResourceManager.GetString("CouchbaseGetValuesOnKey", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return newException.AddMetadata();
         }
@@ -191,7 +191,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!PelneRexExceptions.Couchbase.Culture.IsInvariantUICulture())
             {
                 // Argument order must match the localized call so both texts agree.
-                newException.InvariantMessage = string.Format(PelneRexExceptions.Couchbase.ResourceManager.GetString("CouchbaseInsertErrorStatus"), arg0, arg1);
+                newException.InvariantMessage = string.Format(PelneRexExceptions.Couchbase.ResourceManager.GetString("CouchbaseInsertErrorStatus", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return newException.AddMetadata();
         }
@@ -218,7 +218,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!PelneRexExceptions.Couchbase.Culture.IsInvariantUICulture())
             {
                 // Untranslated copy built with the same argument.
-                newException.InvariantMessage = string.Format(PelneRexExceptions.Couchbase.ResourceManager.GetString("DecisionAttribute0IsNotSupported"), arg0);
+                newException.InvariantMessage = string.Format(PelneRexExceptions.Couchbase.ResourceManager.GetString("DecisionAttribute0IsNotSupported", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return newException.AddMetadata();
         }
@@ -271,7 +271,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!PelneRexExceptions.Couchbase.Culture.IsInvariantUICulture())
             {
                 // The untranslated copy receives the same query argument.
-                newException.InvariantMessage = string.Format(PelneRexExceptions.Couchbase.ResourceManager.GetString("ErrorRunningCouchbaseQuery"), arg0);
+                newException.InvariantMessage = string.Format(PelneRexExceptions.Couchbase.ResourceManager.GetString("ErrorRunningCouchbaseQuery", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return newException.AddMetadata();
         }
@@ -298,7 +298,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!PelneRexExceptions.Couchbase.Culture.IsInvariantUICulture())
             {
                 // Formatted with the same status so both texts agree.
-                newException.InvariantMessage = string.Format(PelneRexExceptions.Couchbase.ResourceManager.GetString("InsertErrorUnexpectedErrorStatus"), arg0);
+                newException.InvariantMessage = string.Format(PelneRexExceptions.Couchbase.ResourceManager.GetString("InsertErrorUnexpectedErrorStatus", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return newException.AddMetadata();
         }
@@ -378,7 +378,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!PelneRexExceptions.Couchbase.Culture.IsInvariantUICulture())
             {
                 // Same two arguments in the same order for the untranslated template.
-                newException.InvariantMessage = string.Format(PelneRexExceptions.Couchbase.ResourceManager.GetString("OpenCreateBucketMethod"), arg0, arg1);
+                newException.InvariantMessage = string.Format(PelneRexExceptions.Couchbase.ResourceManager.GetString("OpenCreateBucketMethod", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return newException.AddMetadata();
         }

@@ -76,7 +76,7 @@ namespace PelneRex.Plugins.Exceptions
                 // The invariant template is formatted with the same arg0. Both templates must use
                 // the same placeholder indexes, or string.Format throws while the error is being
                 // built.
-                exception.InvariantMessage = string.Format(PelneRexExceptions.DotMailer.ResourceManager.GetString("AlreadyExistsInFileHeaders"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.DotMailer.ResourceManager.GetString("AlreadyExistsInFileHeaders", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<DotMailerPelneRexException>();
         }
@@ -94,7 +94,7 @@ namespace PelneRex.Plugins.Exceptions
             }
             if (!PelneRexExceptions.DotMailer.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.DotMailer.ResourceManager.GetString("AnInvalidUniformResourceIdentifierURIIsDetected"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.DotMailer.ResourceManager.GetString("AnInvalidUniformResourceIdentifierURIIsDetected", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<DotMailerPelneRexException>();
         }
@@ -113,7 +113,7 @@ namespace PelneRex.Plugins.Exceptions
             }
             if (!PelneRexExceptions.DotMailer.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.DotMailer.ResourceManager.GetString("AttemptedToAccessPathThatIsNotOnTheDisk"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.DotMailer.ResourceManager.GetString("AttemptedToAccessPathThatIsNotOnTheDisk", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<DotMailerPelneRexException>();
         }
@@ -132,7 +132,7 @@ namespace PelneRex.Plugins.Exceptions
             }
             if (!PelneRexExceptions.DotMailer.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.DotMailer.ResourceManager.GetString("Campaign0NotFound"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.DotMailer.ResourceManager.GetString("Campaign0NotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<DotMailerPelneRexException>();
         }
@@ -171,7 +171,7 @@ namespace PelneRex.Plugins.Exceptions
             }
             if (!PelneRexExceptions.DotMailer.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.DotMailer.ResourceManager.GetString("FieldNameNotFound"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.DotMailer.ResourceManager.GetString("FieldNameNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<DotMailerPelneRexException>();
         }
@@ -208,7 +208,7 @@ namespace PelneRex.Plugins.Exceptions
             }
             if (!PelneRexExceptions.DotMailer.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.DotMailer.ResourceManager.GetString("Folder0NotFound"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.DotMailer.ResourceManager.GetString("Folder0NotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<DotMailerPelneRexException>();
         }
@@ -251,7 +251,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The invariant copy is formatted with the same name, so both messages identify
                 // one parameter.
-                exception.InvariantMessage = string.Format(PelneRexExceptions.DotMailer.ResourceManager.GetString("ParameterWithName0ShouldNotExceed20CharactersLength"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.DotMailer.ResourceManager.GetString("ParameterWithName0ShouldNotExceed20CharactersLength", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<DotMailerPelneRexException>();
         }

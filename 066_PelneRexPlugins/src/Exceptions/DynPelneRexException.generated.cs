@@ -307,7 +307,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The invariant message is formatted with the same argument, so both texts carry
                 // the same value.
-                exc.InvariantMessage = string.Format(PelneRexExceptions.Dyn.ResourceManager.GetString("FailedToUnsubscribe"), arg0);
+                exc.InvariantMessage = string.Format(PelneRexExceptions.Dyn.ResourceManager.GetString("FailedToUnsubscribe", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exc.AddMetadata<DynPelneRexException>();
         }
@@ -395,7 +395,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Dyn.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = string.Format(PelneRexExceptions.Dyn.ResourceManager.GetString("SendingCouldNotBeExecuted"), arg0);
+                exc.InvariantMessage = string.Format(PelneRexExceptions.Dyn.ResourceManager.GetString("SendingCouldNotBeExecuted", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exc.AddMetadata<DynPelneRexException>();
         }

@@ -81,7 +81,7 @@ namespace PelneRex.Plugins.Exceptions
             // unset.
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.EDialog.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.EDialog.ResourceManager.GetString(nameof(PelneRexExceptions.EDialog.FailedToCreateANewEmailChannelObject));
+                ex.InvariantMessage = PelneRexExceptions.EDialog.ResourceManager.GetString(nameof(PelneRexExceptions.EDialog.FailedToCreateANewEmailChannelObject), System.Globalization.CultureInfo.InvariantCulture);
             }
             // Metadata is added last, after code, key and messages are set.
             return ex.AddMetadata();
@@ -102,7 +102,7 @@ namespace PelneRex.Plugins.Exceptions
             ex.ResourceGroupName = "Plugins";
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.EDialog.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.EDialog.ResourceManager.GetString(nameof(PelneRexExceptions.EDialog.TimedoutWaitingForFileToUpload));
+                ex.InvariantMessage = PelneRexExceptions.EDialog.ResourceManager.GetString(nameof(PelneRexExceptions.EDialog.TimedoutWaitingForFileToUpload), System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -122,7 +122,7 @@ namespace PelneRex.Plugins.Exceptions
             ex.ResourceGroupName = "Plugins";
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.EDialog.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.EDialog.ResourceManager.GetString(nameof(PelneRexExceptions.EDialog.TimeoutWaitingForSendDataToExport));
+                ex.InvariantMessage = PelneRexExceptions.EDialog.ResourceManager.GetString(nameof(PelneRexExceptions.EDialog.TimeoutWaitingForSendDataToExport), System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }

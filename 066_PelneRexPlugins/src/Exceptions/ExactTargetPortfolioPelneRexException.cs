@@ -86,7 +86,7 @@ namespace PelneRex.Plugins.Exceptions
                 // The lookup key is the same string as ResourceKey, so renaming a resource entry
                 // means changing the property access, this key and ResourceKey together.
                 ex.InvariantMessage = Globalization.PelneRexExceptions.ExactTargetPortfolio.ResourceManager.GetString(
-                    "FailedToCreateANewSalesforceMarketingCloudPortfolioConnectorObject");
+                    "FailedToCreateANewSalesforceMarketingCloudPortfolioConnectorObject", System.Globalization.CultureInfo.InvariantCulture);
             }
 			// Metadata is attached last, after ExceptionCode, the resource fields and
 			// InvariantMessage are all final, so whatever AddMetadata records sees the specific
@@ -110,7 +110,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!Globalization.PelneRexExceptions.ExactTargetPortfolio.Culture.IsInvariantUICulture())
             {
                 ex.InvariantMessage = Globalization.PelneRexExceptions.ExactTargetPortfolio.ResourceManager.GetString(
-                    "FailedToRetrieveFolder");
+                    "FailedToRetrieveFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
 			return ex.AddMetadata();
         }
@@ -129,7 +129,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!Globalization.PelneRexExceptions.ExactTargetPortfolio.Culture.IsInvariantUICulture())
             {
                 ex.InvariantMessage = Globalization.PelneRexExceptions.ExactTargetPortfolio.ResourceManager.GetString(
-                    "FolderNotFound");
+                    "FolderNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
 			return ex.AddMetadata();
         }
@@ -148,7 +148,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!Globalization.PelneRexExceptions.ExactTargetPortfolio.Culture.IsInvariantUICulture())
             {
                 ex.InvariantMessage = Globalization.PelneRexExceptions.ExactTargetPortfolio.ResourceManager.GetString(
-                    "RootFolderNotFound");
+                    "RootFolderNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
 			return ex.AddMetadata();
         }
@@ -169,7 +169,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!Globalization.PelneRexExceptions.ExactTargetPortfolio.Culture.IsInvariantUICulture())
             {
                 ex.InvariantMessage = Globalization.PelneRexExceptions.ExactTargetPortfolio.ResourceManager.GetString(
-                    "TimedoutWaitingForImagesToUpload");
+                    "TimedoutWaitingForImagesToUpload", System.Globalization.CultureInfo.InvariantCulture);
             }
 			return ex.AddMetadata();
         }

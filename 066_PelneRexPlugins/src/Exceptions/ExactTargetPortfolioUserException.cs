@@ -71,7 +71,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!UserExceptions.ExactTargetPortfolio.Culture.IsInvariantUICulture())
             {
                 ex.InvariantMessage = string.Format(
-                    UserExceptions.ExactTargetPortfolio.ResourceManager.GetString("AFileWithTheNameAlreadyExists"),
+                    UserExceptions.ExactTargetPortfolio.ResourceManager.GetString("AFileWithTheNameAlreadyExists", System.Globalization.CultureInfo.InvariantCulture),
                     arg0);
             }
             return ex.AddMetadata<ExactTargetPortfolioUserException>();
@@ -97,7 +97,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!UserExceptions.ExactTargetPortfolio.Culture.IsInvariantUICulture())
             {
                 ex.InvariantMessage = string.Format(
-                    UserExceptions.ExactTargetPortfolio.ResourceManager.GetString("AFolderWithTheNameAlreadyExists"),
+                    UserExceptions.ExactTargetPortfolio.ResourceManager.GetString("AFolderWithTheNameAlreadyExists", System.Globalization.CultureInfo.InvariantCulture),
                     arg0);
             }
             return ex.AddMetadata<ExactTargetPortfolioUserException>();

@@ -95,7 +95,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The invariant template is formatted with the same argument, so the localized and
                 // invariant messages stay parallel.
-                result.InvariantMessage = string.Format(PelneRexExceptions.Greenplum.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTable"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.Greenplum.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTable", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<GreenplumPelneRexException>();    
         }

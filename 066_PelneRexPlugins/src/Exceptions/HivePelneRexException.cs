@@ -182,7 +182,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!PelneRexExceptions.Hive.Culture.IsInvariantUICulture())
             {
                 // Uses the same argument as the localized message, so both mention the same table.
-                result.InvariantMessage = string.Format(PelneRexExceptions.Hive.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTable0ThisIsRequiredAsDatabaseDoesNotSupportSubQueries"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.Hive.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTable0ThisIsRequiredAsDatabaseDoesNotSupportSubQueries", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<HivePelneRexException>();    
         }

@@ -108,7 +108,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The null-forgiving operator only silences the compiler. If the key is missing
                 // from the resources, GetString returns null and InvariantMessage is null.
-                exception.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("ActionFailed")!;
+                exception.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("ActionFailed", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             // AddMetadata is called only once every property is set. New properties belong in the
             // initializer or the culture block, not after this call.
@@ -132,7 +132,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Instiller.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("AtLeastOneEmailProfileIsRequiredToSendAnEmailCampaign")!;
+                exception.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("AtLeastOneEmailProfileIsRequiredToSendAnEmailCampaign", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return exception.AddMetadata<InstillerPelneRexException>();
         }
@@ -152,7 +152,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Instiller.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("AtLeastOneSendDescriptorIsRequiredToSendACampaign")!;
+                exception.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("AtLeastOneSendDescriptorIsRequiredToSendACampaign", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return exception.AddMetadata<InstillerPelneRexException>();
         }
@@ -174,7 +174,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Instiller.Culture.IsInvariantUICulture())
             {
-                exception1.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("AuthorizingCodeHasFailed")!;
+                exception1.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("AuthorizingCodeHasFailed", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return exception1.AddMetadata<InstillerPelneRexException>();
         }
@@ -193,7 +193,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Instiller.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("BufferSizeTooSmall")!;
+                exception.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("BufferSizeTooSmall", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return exception.AddMetadata<InstillerPelneRexException>();
         }
@@ -219,7 +219,7 @@ namespace PelneRex.Plugins.Exceptions
                 // The same argument is formatted into the second text, so both messages carry the
                 // same reasons. If the key were missing, GetString would give null and
                 // string.Format would throw ArgumentNullException.
-                exception.InvariantMessage = string.Format(PelneRexExceptions.Instiller.ResourceManager.GetString("CampaignWasNotAddedSuccessfullyToTheQueueDueToTheFollowingReasons")!, arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.Instiller.ResourceManager.GetString("CampaignWasNotAddedSuccessfullyToTheQueueDueToTheFollowingReasons", System.Globalization.CultureInfo.InvariantCulture)!, arg0);
             }
             return exception.AddMetadata<InstillerPelneRexException>();
         }
@@ -241,7 +241,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Instiller.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.Instiller.ResourceManager.GetString("CannotReadRecordAtIndex")!, arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.Instiller.ResourceManager.GetString("CannotReadRecordAtIndex", System.Globalization.CultureInfo.InvariantCulture)!, arg0);
             }
             return exception.AddMetadata<InstillerPelneRexException>();
         }
@@ -261,7 +261,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Instiller.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.Instiller.ResourceManager.GetString("CouldNotFindFile")!, arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.Instiller.ResourceManager.GetString("CouldNotFindFile", System.Globalization.CultureInfo.InvariantCulture)!, arg0);
             }
             return exception.AddMetadata<InstillerPelneRexException>();
         }
@@ -281,7 +281,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Instiller.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("EmailAddressIsNotValid")!;
+                exception.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("EmailAddressIsNotValid", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return exception.AddMetadata<InstillerPelneRexException>();
         }
@@ -301,7 +301,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Instiller.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("EmptySdDetailsAttribute")!;
+                exception.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("EmptySdDetailsAttribute", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return exception.AddMetadata<InstillerPelneRexException>();
         }
@@ -321,7 +321,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Instiller.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("EmptySdDetailsAttributec")!;
+                exception.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("EmptySdDetailsAttributec", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return exception.AddMetadata<InstillerPelneRexException>();
         }
@@ -341,7 +341,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Instiller.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("EmptySdDetailsAttributez")!;
+                exception.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("EmptySdDetailsAttributez", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return exception.AddMetadata<InstillerPelneRexException>();
         }
@@ -360,7 +360,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Instiller.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("EndpointCannotBeNullOrEmpty")!;
+                exception.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("EndpointCannotBeNullOrEmpty", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return exception.AddMetadata<InstillerPelneRexException>();
         }
@@ -379,7 +379,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Instiller.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("EnumerationVersionCheckFailed")!;
+                exception.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("EnumerationVersionCheckFailed", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return exception.AddMetadata<InstillerPelneRexException>();
         }
@@ -398,7 +398,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Instiller.Culture.IsInvariantUICulture())
             {
-                exception1.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("FailedToCreateANewChannelInstillerEmail")!;
+                exception1.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("FailedToCreateANewChannelInstillerEmail", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return exception1.AddMetadata<InstillerPelneRexException>();
         }
@@ -418,7 +418,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Instiller.Culture.IsInvariantUICulture())
             {
-                exception1.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("FailedToEvaluateHTMLDynamicContent")!;
+                exception1.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("FailedToEvaluateHTMLDynamicContent", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return exception1.AddMetadata<InstillerPelneRexException>();
         }
@@ -437,7 +437,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Instiller.Culture.IsInvariantUICulture())
             {
-                exception1.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("FailedToEvaluateSubjectLineDynamicContent")!;
+                exception1.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("FailedToEvaluateSubjectLineDynamicContent", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return exception1.AddMetadata<InstillerPelneRexException>();
         }
@@ -456,7 +456,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Instiller.Culture.IsInvariantUICulture())
             {
-                exception1.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("FailedToEvaluateTextDynamicContent")!;
+                exception1.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("FailedToEvaluateTextDynamicContent", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return exception1.AddMetadata<InstillerPelneRexException>();
         }
@@ -476,7 +476,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Instiller.Culture.IsInvariantUICulture())
             {
-                exception1.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("FailedToParseAssetContentOnAGivenRow")!;
+                exception1.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("FailedToParseAssetContentOnAGivenRow", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return exception1.AddMetadata<InstillerPelneRexException>();
         }
@@ -496,7 +496,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Instiller.Culture.IsInvariantUICulture())
             {
-                exception1.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("FailedToReConstructAssetContentOnAGivenRow")!;
+                exception1.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("FailedToReConstructAssetContentOnAGivenRow", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return exception1.AddMetadata<InstillerPelneRexException>();
         }
@@ -515,7 +515,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Instiller.Culture.IsInvariantUICulture())
             {
-                exception1.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("FailedToRetaggedHtmlContent")!;
+                exception1.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("FailedToRetaggedHtmlContent", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return exception1.AddMetadata<InstillerPelneRexException>();
         }
@@ -537,7 +537,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Instiller.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.Instiller.ResourceManager.GetString("FailedToUploadSubscriberToAListUploadStatus")!, arg0, arg1, arg2);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.Instiller.ResourceManager.GetString("FailedToUploadSubscriberToAListUploadStatus", System.Globalization.CultureInfo.InvariantCulture)!, arg0, arg1, arg2);
             }
             return exception.AddMetadata<InstillerPelneRexException>();
         }
@@ -556,7 +556,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Instiller.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.Instiller.ResourceManager.GetString("FieldHeaderNotFound")!, arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.Instiller.ResourceManager.GetString("FieldHeaderNotFound", System.Globalization.CultureInfo.InvariantCulture)!, arg0);
             }
             return exception.AddMetadata<InstillerPelneRexException>();
         }
@@ -575,7 +575,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Instiller.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.Instiller.ResourceManager.GetString("FieldIndexOutOfRange")!, arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.Instiller.ResourceManager.GetString("FieldIndexOutOfRange", System.Globalization.CultureInfo.InvariantCulture)!, arg0);
             }
             return exception.AddMetadata<InstillerPelneRexException>();
         }
@@ -594,7 +594,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Instiller.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("HttpVerbCannotBeNullOrEmpty")!;
+                exception.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("HttpVerbCannotBeNullOrEmpty", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return exception.AddMetadata<InstillerPelneRexException>();
         }
@@ -614,7 +614,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Instiller.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.Instiller.ResourceManager.GetString("IsNotValidFileLocationFormat")!, arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.Instiller.ResourceManager.GetString("IsNotValidFileLocationFormat", System.Globalization.CultureInfo.InvariantCulture)!, arg0);
             }
             return exception.AddMetadata<InstillerPelneRexException>();
         }
@@ -636,7 +636,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Instiller.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.Instiller.ResourceManager.GetString("MalformedCsvException")!, arg0, arg1, arg2, arg3);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.Instiller.ResourceManager.GetString("MalformedCsvException", System.Globalization.CultureInfo.InvariantCulture)!, arg0, arg1, arg2, arg3);
             }
             return exception.AddMetadata<InstillerPelneRexException>();
         }
@@ -655,7 +655,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Instiller.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.Instiller.ResourceManager.GetString("MissingFieldActionNotSupported")!, arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.Instiller.ResourceManager.GetString("MissingFieldActionNotSupported", System.Globalization.CultureInfo.InvariantCulture)!, arg0);
             }
             return exception.AddMetadata<InstillerPelneRexException>();
         }
@@ -675,7 +675,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Instiller.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("NoCurrentRecord")!;
+                exception.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("NoCurrentRecord", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return exception.AddMetadata<InstillerPelneRexException>();
         }
@@ -691,7 +691,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Instiller.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("NoHeaders")!;
+                exception.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("NoHeaders", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return exception.AddMetadata<InstillerPelneRexException>();
         }
@@ -710,7 +710,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Instiller.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("NoMailMergeHasBeenGeneratedSendingWillBeTerminated")!;
+                exception.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("NoMailMergeHasBeenGeneratedSendingWillBeTerminated", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return exception.AddMetadata<InstillerPelneRexException>();
         }
@@ -729,7 +729,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Instiller.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("NoRecordHasBeenChosenToSendThisEmailCampaign")!;
+                exception.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("NoRecordHasBeenChosenToSendThisEmailCampaign", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return exception.AddMetadata<InstillerPelneRexException>();
         }
@@ -748,7 +748,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Instiller.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("NotEnoughSpaceInArray")!;
+                exception.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("NotEnoughSpaceInArray", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return exception.AddMetadata<InstillerPelneRexException>();
         }
@@ -768,7 +768,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Instiller.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("ParameterNameIsNullOrEmpty")!;
+                exception.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("ParameterNameIsNullOrEmpty", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return exception.AddMetadata<InstillerPelneRexException>();
         }
@@ -787,7 +787,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Instiller.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.Instiller.ResourceManager.GetString("ParameterWithNameAlreadyExists")!, arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.Instiller.ResourceManager.GetString("ParameterWithNameAlreadyExists", System.Globalization.CultureInfo.InvariantCulture)!, arg0);
             }
             return exception.AddMetadata<InstillerPelneRexException>();
         }
@@ -809,7 +809,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Instiller.Culture.IsInvariantUICulture())
             {
-                exception1.InvariantMessage = string.Format(PelneRexExceptions.Instiller.ResourceManager.GetString("ParseErrorActionInvalidInsideParseErrorEvent")!, arg0);
+                exception1.InvariantMessage = string.Format(PelneRexExceptions.Instiller.ResourceManager.GetString("ParseErrorActionInvalidInsideParseErrorEvent", System.Globalization.CultureInfo.InvariantCulture)!, arg0);
             }
             return exception1.AddMetadata<InstillerPelneRexException>();
         }
@@ -829,7 +829,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Instiller.Culture.IsInvariantUICulture())
             {
-                exception1.InvariantMessage = string.Format(PelneRexExceptions.Instiller.ResourceManager.GetString("ParseErrorActionNotSupported")!, arg0);
+                exception1.InvariantMessage = string.Format(PelneRexExceptions.Instiller.ResourceManager.GetString("ParseErrorActionNotSupported", System.Globalization.CultureInfo.InvariantCulture)!, arg0);
             }
             return exception1.AddMetadata<InstillerPelneRexException>();
         }
@@ -848,7 +848,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Instiller.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("PathForEmailTemplateNotFound")!;
+                exception.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("PathForEmailTemplateNotFound", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return exception.AddMetadata<InstillerPelneRexException>();
         }
@@ -867,7 +867,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Instiller.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("ProcessFailed")!;
+                exception.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("ProcessFailed", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return exception.AddMetadata<InstillerPelneRexException>();
         }
@@ -883,7 +883,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Instiller.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("ReaderClosed")!;
+                exception.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("ReaderClosed", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return exception.AddMetadata<InstillerPelneRexException>();
         }
@@ -902,7 +902,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Instiller.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("RequestParameterCannotBeNull")!;
+                exception.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("RequestParameterCannotBeNull", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return exception.AddMetadata<InstillerPelneRexException>();
         }
@@ -921,7 +921,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Instiller.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("SendDescriptorIdNotFound")!;
+                exception.InvariantMessage = PelneRexExceptions.Instiller.ResourceManager.GetString("SendDescriptorIdNotFound", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return exception.AddMetadata<InstillerPelneRexException>();
         }
@@ -941,7 +941,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Instiller.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.Instiller.ResourceManager.GetString("WorkingFolderWasNotGenerated")!, arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.Instiller.ResourceManager.GetString("WorkingFolderWasNotGenerated", System.Globalization.CultureInfo.InvariantCulture)!, arg0);
             }
             return exception.AddMetadata<InstillerPelneRexException>();
         }

@@ -342,7 +342,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The invariant template receives the same arg0 so both messages report the same
                 // timeout value.
-                exc.InvariantMessage = String.Format(PelneRexExceptions.Kissmetrics.ResourceManager.GetString("TimeOutPeriodForRequestHasExpired"), arg0);
+                exc.InvariantMessage = String.Format(PelneRexExceptions.Kissmetrics.ResourceManager.GetString("TimeOutPeriodForRequestHasExpired", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             
             return exc.AddMetadata<KissmetricsPelneRexException>();

@@ -96,7 +96,7 @@ namespace PelneRex.Plugins.Exceptions
                 // ResourceManager.GetString with no culture argument resolves against the current
                 // UI culture, not a fixed one; the same arg0 is formatted in again so both copies
                 // carry the same detail.
-                ex.InvariantMessage = string.Format(PelneRexExceptions.Listrak.ResourceManager.GetString("AlreadyExistsInFileHeaders"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.Listrak.ResourceManager.GetString("AlreadyExistsInFileHeaders", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             // Metadata is attached last, after the code, key and both messages are set.
             return ex.AddMetadata();
@@ -126,7 +126,7 @@ namespace PelneRex.Plugins.Exceptions
             // differs from the invariant UI culture, and stays unset otherwise.
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Listrak.Culture))
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.Listrak.ResourceManager.GetString("AnInvalidUniformResourceIdentifierURIIsDetected"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.Listrak.ResourceManager.GetString("AnInvalidUniformResourceIdentifierURIIsDetected", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }
@@ -152,7 +152,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Listrak.Culture))
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.Listrak.ResourceManager.GetString("AttemptedToAccessPathThatIsNotOnTheDisk"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.Listrak.ResourceManager.GetString("AttemptedToAccessPathThatIsNotOnTheDisk", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }
@@ -206,7 +206,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Listrak.Culture))
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.Listrak.ResourceManager.GetString("FailedToLoadListWithError"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.Listrak.ResourceManager.GetString("FailedToLoadListWithError", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }
@@ -259,7 +259,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Listrak.Culture))
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.Listrak.ResourceManager.GetString("FieldNameNotFound"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.Listrak.ResourceManager.GetString("FieldNameNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }
@@ -286,7 +286,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Listrak.Culture))
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.Listrak.ResourceManager.GetString("Folder0NotFound"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.Listrak.ResourceManager.GetString("Folder0NotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }

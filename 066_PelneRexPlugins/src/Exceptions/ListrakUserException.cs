@@ -76,7 +76,7 @@ namespace PelneRex.Plugins.Exceptions
             // it.
             if (!UserExceptions.Listrak.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(UserExceptions.Listrak.ResourceManager.GetString("UnableToRetrieveListName"), arg0);
+                ex.InvariantMessage = string.Format(UserExceptions.Listrak.ResourceManager.GetString("UnableToRetrieveListName", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }

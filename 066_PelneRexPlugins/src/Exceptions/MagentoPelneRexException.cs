@@ -86,7 +86,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The invariant text is formatted with the same arg0, so logs and the user-facing
                 // message carry the same file name.
-                exception.InvariantMessage = String.Format(PelneRexExceptions.Magento.ResourceManager.GetString("AFileWithTheNameAlreadyExists"), arg0);
+                exception.InvariantMessage = String.Format(PelneRexExceptions.Magento.ResourceManager.GetString("AFileWithTheNameAlreadyExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata();
@@ -311,7 +311,7 @@ namespace PelneRex.Plugins.Exceptions
                 // If this key were missing from the resources, String.Format would receive a null
                 // format string and throw. The failure would surface while building the error
                 // rather than where it was raised.
-                exception.InvariantMessage = String.Format(PelneRexExceptions.Magento.ResourceManager.GetString("RootFolderWithNameNotFound"), arg0);
+                exception.InvariantMessage = String.Format(PelneRexExceptions.Magento.ResourceManager.GetString("RootFolderWithNameNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata();

@@ -164,7 +164,7 @@ namespace PelneRex.Plugins.Exceptions
 																// lookup, so both messages show the same value. If
 																// `GetString` returns null here, `string.Format`
 																// throws `ArgumentNullException`.
-																exception.InvariantMessage = string.Format(PelneRexExceptions.MailChimp.ResourceManager.GetString("AttemptedToAccessAPathThatIsNotOnTheDiskFormat"), arg0);
+																exception.InvariantMessage = string.Format(PelneRexExceptions.MailChimp.ResourceManager.GetString("AttemptedToAccessAPathThatIsNotOnTheDiskFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
 															}
 
 															return exception.AddMetadata();
@@ -364,7 +364,7 @@ namespace PelneRex.Plugins.Exceptions
 
 															if (!PelneRexExceptions.MailChimp.Culture.IsInvariantUICulture())
 															{
-																exception.InvariantMessage = string.Format(PelneRexExceptions.MailChimp.ResourceManager.GetString("DataFieldIsMissing"), arg0);
+																exception.InvariantMessage = string.Format(PelneRexExceptions.MailChimp.ResourceManager.GetString("DataFieldIsMissing", System.Globalization.CultureInfo.InvariantCulture), arg0);
 															}
 
 															return exception.AddMetadata();
@@ -384,7 +384,7 @@ namespace PelneRex.Plugins.Exceptions
 
 															if (!PelneRexExceptions.MailChimp.Culture.IsInvariantUICulture())
 															{
-																exception.InvariantMessage = string.Format(PelneRexExceptions.MailChimp.ResourceManager.GetString("DynamicAssetAttributesRequiresAtLeastReserveDataFieldSOfTypeString"), arg0);
+																exception.InvariantMessage = string.Format(PelneRexExceptions.MailChimp.ResourceManager.GetString("DynamicAssetAttributesRequiresAtLeastReserveDataFieldSOfTypeString", System.Globalization.CultureInfo.InvariantCulture), arg0);
 															}
 
 															return exception.AddMetadata();
@@ -616,7 +616,7 @@ namespace PelneRex.Plugins.Exceptions
 
 															if (!PelneRexExceptions.MailChimp.Culture.IsInvariantUICulture())
 															{
-																exception.InvariantMessage = string.Format(PelneRexExceptions.MailChimp.ResourceManager.GetString("FieldNameFormatNotFound"), arg0);
+																exception.InvariantMessage = string.Format(PelneRexExceptions.MailChimp.ResourceManager.GetString("FieldNameFormatNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
 															}
 
 															return exception.AddMetadata();
@@ -676,7 +676,7 @@ namespace PelneRex.Plugins.Exceptions
 
 															if (!PelneRexExceptions.MailChimp.Culture.IsInvariantUICulture())
 															{
-																exception.InvariantMessage = string.Format(PelneRexExceptions.MailChimp.ResourceManager.GetString("InvalidUniformResourceIdentifierURIIsDetectedFormat"), arg0);
+																exception.InvariantMessage = string.Format(PelneRexExceptions.MailChimp.ResourceManager.GetString("InvalidUniformResourceIdentifierURIIsDetectedFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
 															}
 
 															return exception.AddMetadata();
@@ -696,7 +696,7 @@ namespace PelneRex.Plugins.Exceptions
 
 															if (!PelneRexExceptions.MailChimp.Culture.IsInvariantUICulture())
 															{
-																exception.InvariantMessage = string.Format(PelneRexExceptions.MailChimp.ResourceManager.GetString("ListFormatWasNotCreatedSuccessfully"), arg0);
+																exception.InvariantMessage = string.Format(PelneRexExceptions.MailChimp.ResourceManager.GetString("ListFormatWasNotCreatedSuccessfully", System.Globalization.CultureInfo.InvariantCulture), arg0);
 															}
 
 															return exception.AddMetadata();
@@ -807,7 +807,7 @@ namespace PelneRex.Plugins.Exceptions
 															{
 																// Both arguments are passed again in the same order,
 																// so the two messages stay consistent.
-																exception.InvariantMessage = string.Format(PelneRexExceptions.MailChimp.ResourceManager.GetString("SegmentationForChannelExecutionReturnsNoSubscribersWithFormat"), arg0, arg1);
+																exception.InvariantMessage = string.Format(PelneRexExceptions.MailChimp.ResourceManager.GetString("SegmentationForChannelExecutionReturnsNoSubscribersWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
 															}
 
 															return exception.AddMetadata();
@@ -827,7 +827,7 @@ namespace PelneRex.Plugins.Exceptions
 
 															if (!PelneRexExceptions.MailChimp.Culture.IsInvariantUICulture())
 															{
-																exception.InvariantMessage = string.Format(PelneRexExceptions.MailChimp.ResourceManager.GetString("SegmentationNotFoundWithFormat"), arg0);
+																exception.InvariantMessage = string.Format(PelneRexExceptions.MailChimp.ResourceManager.GetString("SegmentationNotFoundWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
 															}
 
 															return exception.AddMetadata();
@@ -847,7 +847,7 @@ namespace PelneRex.Plugins.Exceptions
 
 															if (!PelneRexExceptions.MailChimp.Culture.IsInvariantUICulture())
 															{
-																exception.InvariantMessage = string.Format(PelneRexExceptions.MailChimp.ResourceManager.GetString("SegmentationWasNotCreatedSuccessfullyWithFormat"), arg0);
+																exception.InvariantMessage = string.Format(PelneRexExceptions.MailChimp.ResourceManager.GetString("SegmentationWasNotCreatedSuccessfullyWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
 															}
 
 															return exception.AddMetadata();
@@ -899,7 +899,7 @@ namespace PelneRex.Plugins.Exceptions
 
 															if (!PelneRexExceptions.MailChimp.Culture.IsInvariantUICulture())
 															{
-																exception.InvariantMessage = string.Format(PelneRexExceptions.MailChimp.ResourceManager.GetString("StatisticsForCampaignNotFound"), arg0);
+																exception.InvariantMessage = string.Format(PelneRexExceptions.MailChimp.ResourceManager.GetString("StatisticsForCampaignNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
 															}
 
 															return exception.AddMetadata();

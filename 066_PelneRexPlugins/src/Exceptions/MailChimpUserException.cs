@@ -91,7 +91,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // If GetString finds no entry for the key it returns null, and string.Format then
                 // throws ArgumentNullException while the error is still being built.
-                ex.InvariantMessage = string.Format(UserExceptions.MailChimp.ResourceManager.GetString("UnableToRetrieveListNameWithFormat"), arg0);
+                ex.InvariantMessage = string.Format(UserExceptions.MailChimp.ResourceManager.GetString("UnableToRetrieveListNameWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }

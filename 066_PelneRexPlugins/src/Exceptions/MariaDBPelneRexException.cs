@@ -127,7 +127,7 @@ public static MariaDBPelneRexException NoPrimaryKeyIsDefinedForTable(object arg0
     {
         // This reads the resource by key with no culture argument, which is how it yields the
         // invariant text here.
-        result.InvariantMessage = string.Format(PelneRexExceptions.MariaDB.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTable"), arg0);
+        result.InvariantMessage = string.Format(PelneRexExceptions.MariaDB.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTable", System.Globalization.CultureInfo.InvariantCulture), arg0);
     }
     // AddMetadata is applied last, so it sees the final code and key rather than the constructor
     // defaults.

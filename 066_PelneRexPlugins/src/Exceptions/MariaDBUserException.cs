@@ -67,7 +67,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!UserExceptions.MariaDB.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(UserExceptions.MariaDB.ResourceManager.GetString("AttributeTypeDoesNotSupportGetingValues"), arg0);
+                ex.InvariantMessage = string.Format(UserExceptions.MariaDB.ResourceManager.GetString("AttributeTypeDoesNotSupportGetingValues", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }
@@ -115,7 +115,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // This repeats the format on the text fetched by key, with the same single
                 // argument, so both versions must keep one placeholder.
-                ex.InvariantMessage = string.Format(UserExceptions.MariaDB.ResourceManager.GetString("TableRequiresAPrimaryKey"), arg0);
+                ex.InvariantMessage = string.Format(UserExceptions.MariaDB.ResourceManager.GetString("TableRequiresAPrimaryKey", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }

@@ -122,7 +122,7 @@ public static MarkLogicPelneRexException NoPrimaryKeyIsDefinedForTable(object ar
     };
     if (!PelneRexExceptions.MarkLogic.Culture.IsInvariantUICulture())
     {
-        result.InvariantMessage = string.Format(PelneRexExceptions.MarkLogic.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTable"), arg0);
+        result.InvariantMessage = string.Format(PelneRexExceptions.MarkLogic.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTable", System.Globalization.CultureInfo.InvariantCulture), arg0);
     }
     // AddMetadata runs after every property has been set, so the metadata reflects the final code
     // and key.

@@ -48,7 +48,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The same arg0 is formatted into the invariant text so both copies describe the
                 // same value.
-                e.InvariantMessage = global::System.String.Format(Globalization.UserExceptions.MarkLogic.ResourceManager.GetString("AttributeTypeDoesNotSupportGettingValues"), arg0);
+                e.InvariantMessage = global::System.String.Format(Globalization.UserExceptions.MarkLogic.ResourceManager.GetString("AttributeTypeDoesNotSupportGettingValues", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<MarkLogicUserException>();
         }

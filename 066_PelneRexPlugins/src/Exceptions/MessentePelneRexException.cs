@@ -142,7 +142,7 @@ public static MessentePelneRexException SMSSendingCouldNotBeExecutedOutgoingList
     {
         // This is the same format call, made against the resource looked up by key with no culture
         // argument, which is how it yields the invariant text.
-        result.InvariantMessage = string.Format(PelneRexExceptions.Messente.ResourceManager.GetString("SMSSendingCouldNotBeExecutedOutgoingListPath0DoesNotExistsSendingWillBeTerminated"), arg0);
+        result.InvariantMessage = string.Format(PelneRexExceptions.Messente.ResourceManager.GetString("SMSSendingCouldNotBeExecutedOutgoingListPath0DoesNotExistsSendingWillBeTerminated", System.Globalization.CultureInfo.InvariantCulture), arg0);
     }
     return result.AddMetadata<MessentePelneRexException>();
 }

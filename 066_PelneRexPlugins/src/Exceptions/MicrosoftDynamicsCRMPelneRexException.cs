@@ -261,7 +261,7 @@ namespace PelneRex.Plugins.Exceptions
                 // The invariant template is formatted with the same arg0, so both messages name
                 // the same value. If GetString returns null here, string.Format throws
                 // ArgumentNullException, and that replaces this exception.
-                exception.InvariantMessage = string.Format(PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("ColumnNotFound"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("ColumnNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -277,7 +277,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("DataFieldTypeNotSupported"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("DataFieldTypeNotSupported", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -327,7 +327,7 @@ namespace PelneRex.Plugins.Exceptions
             exception0.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception0.InvariantMessage = string.Format(PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FailedToCreateCustomDataField"), arg0);
+                exception0.InvariantMessage = string.Format(PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FailedToCreateCustomDataField", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception0.AddMetadata();
         }
@@ -559,7 +559,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("ImportFileWasSuccessfullyCreatedButColumnNameNotFoundInImportFile"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("ImportFileWasSuccessfullyCreatedButColumnNameNotFoundInImportFile", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -623,7 +623,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("MaximumAttemptsForJobIdHasBeenReached"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("MaximumAttemptsForJobIdHasBeenReached", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }

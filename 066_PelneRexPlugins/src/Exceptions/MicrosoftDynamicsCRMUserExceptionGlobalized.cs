@@ -27,7 +27,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // Formats the invariant template with the same arg0, so a localized reason string
                 // appears unchanged in the invariant copy.
-                e.InvariantMessage = global::System.String.Format(Globalization.UserExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("CampaignStatusesWereNotRetrievedSuccessfullyDueToFollowingReason"), arg0);
+                e.InvariantMessage = global::System.String.Format(Globalization.UserExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("CampaignStatusesWereNotRetrievedSuccessfullyDueToFollowingReason", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<MicrosoftDynamicsCRMUserException>();
         }
@@ -68,7 +68,7 @@ namespace PelneRex.Plugins.Exceptions
             e.ResourceGroupName = "Plugins";
             if (!Globalization.UserExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::System.String.Format(Globalization.UserExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("DataFieldsWereNotSuccessfullyRetrievedDueToFollowingReason"), arg0);
+                e.InvariantMessage = global::System.String.Format(Globalization.UserExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("DataFieldsWereNotSuccessfullyRetrievedDueToFollowingReason", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<MicrosoftDynamicsCRMUserException>();
         }
@@ -138,7 +138,7 @@ namespace PelneRex.Plugins.Exceptions
             e.ResourceGroupName = "Plugins";
             if (!Globalization.UserExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::System.String.Format(Globalization.UserExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("SynchronizingWithMicrosoftDynamicsCRMHasFailedDueToFollowingReason"), arg0);
+                e.InvariantMessage = global::System.String.Format(Globalization.UserExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("SynchronizingWithMicrosoftDynamicsCRMHasFailedDueToFollowingReason", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<MicrosoftDynamicsCRMUserException>();
         }

@@ -90,7 +90,7 @@ namespace PelneRex.Plugins.Exceptions
                 // to the resource entry name. Renaming the entry without updating this literal
                 // makes GetString return null, and string.Format then throws
                 // ArgumentNullException.
-                exception.InvariantMessage = string.Format(PelneRexExceptions.MobileConnect.ResourceManager.GetString("EmptyMessageIdResponseFrom"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.MobileConnect.ResourceManager.GetString("EmptyMessageIdResponseFrom", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             // AddMetadata comes last so the metadata is taken after ExceptionCode, ResourceKey and
@@ -113,7 +113,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.MobileConnect.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.MobileConnect.ResourceManager.GetString("EmptyTokenIdResponseFrom"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.MobileConnect.ResourceManager.GetString("EmptyTokenIdResponseFrom", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<MobileConnectPelneRexException>();
@@ -159,7 +159,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.MobileConnect.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.MobileConnect.ResourceManager.GetString("FailedToExtractResponse"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.MobileConnect.ResourceManager.GetString("FailedToExtractResponse", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<MobileConnectPelneRexException>();
@@ -284,7 +284,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.MobileConnect.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.MobileConnect.ResourceManager.GetString("SMSSendingCouldNotBeExecutedOutgoingListPath0DoesNotExistsSendingWillBeTerminated"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.MobileConnect.ResourceManager.GetString("SMSSendingCouldNotBeExecutedOutgoingListPath0DoesNotExistsSendingWillBeTerminated", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<MobileConnectPelneRexException>();
@@ -309,7 +309,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // Formatted with the same arguments in the same order as the localized message, so
                 // both copies describe the same values.
-                exceptionr.InvariantMessage = string.Format(PelneRexExceptions.MobileConnect.ResourceManager.GetString("TheTimeOutPeriodForTheRequestHasExpired"), arg0, arg1);
+                exceptionr.InvariantMessage = string.Format(PelneRexExceptions.MobileConnect.ResourceManager.GetString("TheTimeOutPeriodForTheRequestHasExpired", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
 
             return exceptionr.AddMetadata<MobileConnectPelneRexException>();

@@ -51,7 +51,7 @@ namespace PelneRex.Plugins.Exceptions
             return new NetezzaUserException(message)
             {
             ExceptionCode = "Plugins-Netezza-4B80351C" , ResourceKey = "TableRequiresPrimaryKeyToBeConfiguredInOrderToExecuteTheORLogic" , ResourceFileName = "Netezza" , ResourceGroupName = "Plugins"
-            , InvariantMessage = UserExceptions.Netezza.Culture.IsInvariantUICulture() ? null : string.Format(UserExceptions.Netezza.ResourceManager.GetString("TableRequiresPrimaryKeyToBeConfiguredInOrderToExecuteTheORLogic"), arg0)}
+            , InvariantMessage = UserExceptions.Netezza.Culture.IsInvariantUICulture() ? null : string.Format(UserExceptions.Netezza.ResourceManager.GetString("TableRequiresPrimaryKeyToBeConfiguredInOrderToExecuteTheORLogic", System.Globalization.CultureInfo.InvariantCulture), arg0)}
             .AddMetadata<NetezzaUserException>();
         }
 
@@ -65,7 +65,7 @@ namespace PelneRex.Plugins.Exceptions
             return new NetezzaUserException(message)
             {
             ExceptionCode = "Plugins-Netezza-18F7B326" , ResourceKey = "TableRequiresPrimaryKeyToBeConfiguredToHandleThisTypeOfCorrelatedQuery" , ResourceFileName = "Netezza" , ResourceGroupName = "Plugins"
-            , InvariantMessage = UserExceptions.Netezza.Culture.IsInvariantUICulture() ? null : string.Format(UserExceptions.Netezza.ResourceManager.GetString("TableRequiresPrimaryKeyToBeConfiguredToHandleThisTypeOfCorrelatedQuery"), arg0)}
+            , InvariantMessage = UserExceptions.Netezza.Culture.IsInvariantUICulture() ? null : string.Format(UserExceptions.Netezza.ResourceManager.GetString("TableRequiresPrimaryKeyToBeConfiguredToHandleThisTypeOfCorrelatedQuery", System.Globalization.CultureInfo.InvariantCulture), arg0)}
             .AddMetadata<NetezzaUserException>();
         }
     }

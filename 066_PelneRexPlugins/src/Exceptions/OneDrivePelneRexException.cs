@@ -217,7 +217,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The invariant template is formatted separately so the support text carries the
                 // same argument in the untranslated wording.
-                ex.InvariantMessage = string.Format(PelneRexExceptions.OneDrive.ResourceManager.GetString("FolderWithNameAlreadyExists"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.OneDrive.ResourceManager.GetString("FolderWithNameAlreadyExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }
@@ -239,7 +239,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.OneDrive.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.OneDrive.ResourceManager.GetString("InvalidFileUrl"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.OneDrive.ResourceManager.GetString("InvalidFileUrl", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }
@@ -283,7 +283,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.OneDrive.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.OneDrive.ResourceManager.GetString("RootFolderWithNameNotFound"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.OneDrive.ResourceManager.GetString("RootFolderWithNameNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }

@@ -244,7 +244,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The invariant template is formatted with the same argument, so both copies name
                 // the same file.
-                ex.InvariantMessage = string.Format(UserExceptions.OneDrive.ResourceManager.GetString("FileWithTheNameAlreadyExists"), arg0);
+                ex.InvariantMessage = string.Format(UserExceptions.OneDrive.ResourceManager.GetString("FileWithTheNameAlreadyExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }

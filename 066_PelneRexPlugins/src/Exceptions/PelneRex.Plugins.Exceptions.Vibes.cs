@@ -180,7 +180,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // If GetString returns null for this key, string.Format throws
                 // ArgumentNullException, and that exception replaces the one being built.
-                ex.InvariantMessage = string.Format(PelneRexExceptions.Vibes.ResourceManager.GetString("SMSSendingCouldNotBeExecutedOutgoingListPath0DoesNotExistsSendingWillBeTerminated"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.Vibes.ResourceManager.GetString("SMSSendingCouldNotBeExecutedOutgoingListPath0DoesNotExistsSendingWillBeTerminated", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<VibesPelneRexException>();
         }

@@ -62,7 +62,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceKey = "ThereAreNoResultsHaveBeenReturned",
                 ResourceFileName = "Presto",
                 ResourceGroupName = "Plugins",
-                InvariantMessage = PelneRexExceptions.Presto.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.Presto.ResourceManager.GetString("ThereAreNoResultsHaveBeenReturned"),
+                InvariantMessage = PelneRexExceptions.Presto.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.Presto.ResourceManager.GetString("ThereAreNoResultsHaveBeenReturned", System.Globalization.CultureInfo.InvariantCulture),
             }.AddMetadata();
         }
     }

@@ -62,7 +62,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceKey = "FailedToCreateANewRazunaConnectorObject",
                 ResourceFileName = "Razuna",
                 ResourceGroupName = "Plugins",
-                InvariantMessage = PelneRexExceptions.Razuna.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.Razuna.ResourceManager.GetString("FailedToCreateANewRazunaConnectorObject"),
+                InvariantMessage = PelneRexExceptions.Razuna.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.Razuna.ResourceManager.GetString("FailedToCreateANewRazunaConnectorObject", System.Globalization.CultureInfo.InvariantCulture),
             }.AddMetadata();
         }
 
@@ -79,7 +79,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceKey = "FailedToLoadRootFolders",
                 ResourceFileName = "Razuna",
                 ResourceGroupName = "Plugins",
-                InvariantMessage = PelneRexExceptions.Razuna.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.Razuna.ResourceManager.GetString("FailedToLoadRootFolders"),
+                InvariantMessage = PelneRexExceptions.Razuna.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.Razuna.ResourceManager.GetString("FailedToLoadRootFolders", System.Globalization.CultureInfo.InvariantCulture),
             }.AddMetadata();
         }
 
@@ -96,7 +96,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceKey = "RootFolderNotFound",
                 ResourceFileName = "Razuna",
                 ResourceGroupName = "Plugins",
-                InvariantMessage = PelneRexExceptions.Razuna.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.Razuna.ResourceManager.GetString("RootFolderNotFound"),
+                InvariantMessage = PelneRexExceptions.Razuna.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.Razuna.ResourceManager.GetString("RootFolderNotFound", System.Globalization.CultureInfo.InvariantCulture),
             }.AddMetadata();
         }
     }

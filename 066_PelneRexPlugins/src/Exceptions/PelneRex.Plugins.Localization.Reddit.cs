@@ -61,7 +61,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceKey = "FailedToRetrieveTheAuthenticationURL",
                 ResourceFileName = "Reddit",
                 ResourceGroupName = "Plugins",
-                InvariantMessage = PelneRexExceptions.Reddit.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.Reddit.ResourceManager.GetString("FailedToRetrieveTheAuthenticationURL"),
+                InvariantMessage = PelneRexExceptions.Reddit.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.Reddit.ResourceManager.GetString("FailedToRetrieveTheAuthenticationURL", System.Globalization.CultureInfo.InvariantCulture),
             }.AddMetadata();
         }
     }

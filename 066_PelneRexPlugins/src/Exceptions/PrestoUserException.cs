@@ -86,7 +86,7 @@ namespace PelneRex.Plugins.Exceptions
 			{
 				// GetString with no culture argument is used to obtain the untranslated text,
 				// formatted with the same argument as the message.
-				result.InvariantMessage = String.Format(UserExceptions.Presto.ResourceManager.GetString("AttributeTypeDoesNotSupportGettingValues"), arg0);
+				result.InvariantMessage = String.Format(UserExceptions.Presto.ResourceManager.GetString("AttributeTypeDoesNotSupportGettingValues", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
 			return result.AddMetadata();
 		}

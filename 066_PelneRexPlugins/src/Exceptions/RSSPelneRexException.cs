@@ -150,7 +150,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The same arg0 is formatted into the neutral template so the two texts differ
                 // only in language.
-                exception.InvariantMessage = string.Format(Globalization.PelneRexExceptions.RSS.ResourceManager.GetString("FailedToExtractJsonResult"), arg0);
+                exception.InvariantMessage = string.Format(Globalization.PelneRexExceptions.RSS.ResourceManager.GetString("FailedToExtractJsonResult", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -169,7 +169,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.PelneRexExceptions.RSS.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(Globalization.PelneRexExceptions.RSS.ResourceManager.GetString("FailedToGetSubscribers"), arg0, arg1);
+                exception.InvariantMessage = string.Format(Globalization.PelneRexExceptions.RSS.ResourceManager.GetString("FailedToGetSubscribers", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exception.AddMetadata();
         }
@@ -188,7 +188,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.PelneRexExceptions.RSS.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(Globalization.PelneRexExceptions.RSS.ResourceManager.GetString("FailedToGetTotalNumberOfHits"), arg0, arg1);
+                exception.InvariantMessage = string.Format(Globalization.PelneRexExceptions.RSS.ResourceManager.GetString("FailedToGetTotalNumberOfHits", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exception.AddMetadata();
         }

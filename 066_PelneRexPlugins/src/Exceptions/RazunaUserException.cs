@@ -80,7 +80,7 @@ namespace PelneRex.Plugins.Exceptions
 			{
 				// The invariant copy is formatted with the same argument, so the two texts differ
 				// only by language.
-				result.InvariantMessage = String.Format(UserExceptions.Razuna.ResourceManager.GetString("AFileWithTheNameAlreadyExists"), arg0);
+				result.InvariantMessage = String.Format(UserExceptions.Razuna.ResourceManager.GetString("AFileWithTheNameAlreadyExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
 			return result.AddMetadata();
 		}
@@ -136,7 +136,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!UserExceptions.Razuna.Culture.IsInvariantUICulture())
 			{
-				result.InvariantMessage = String.Format(UserExceptions.Razuna.ResourceManager.GetString("FolderWithNameAlreadyExists"), arg0);
+				result.InvariantMessage = String.Format(UserExceptions.Razuna.ResourceManager.GetString("FolderWithNameAlreadyExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
 			return result.AddMetadata();
 		}

@@ -260,7 +260,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // Both the localized and the invariant text are formatted with the same arg0, so
                 // the two messages name the same document item and differ only in language.
-                __exception.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("FailedToRetrieveDocumentItemReason"), arg0);
+                __exception.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("FailedToRetrieveDocumentItemReason", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return __exception.AddMetadata();
         }
@@ -280,7 +280,7 @@ namespace PelneRex.Plugins.Exceptions
             __exception.ResourceGroupName = "Plugins";
             if (!global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.Culture.IsInvariantUICulture())
             {
-                __exception.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("FailedToRetrieveFolderReason"), arg0);
+                __exception.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("FailedToRetrieveFolderReason", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return __exception.AddMetadata();
         }
@@ -298,7 +298,7 @@ namespace PelneRex.Plugins.Exceptions
             __exception.ResourceGroupName = "Plugins";
             if (!global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.Culture.IsInvariantUICulture())
             {
-                __exception.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("FailedToRetrieveMediaItemReason"), arg0);
+                __exception.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("FailedToRetrieveMediaItemReason", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return __exception.AddMetadata();
         }
@@ -318,7 +318,7 @@ namespace PelneRex.Plugins.Exceptions
             __exception.ResourceGroupName = "Plugins";
             if (!global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.Culture.IsInvariantUICulture())
             {
-                __exception.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("ProfileExtensionWithName0WasNotCreated"), arg0);
+                __exception.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("ProfileExtensionWithName0WasNotCreated", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return __exception.AddMetadata();
         }
@@ -338,7 +338,7 @@ namespace PelneRex.Plugins.Exceptions
             __exception.ResourceGroupName = "Plugins";
             if (!global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.Culture.IsInvariantUICulture())
             {
-                __exception.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("UnableToResubscribeContactsToProfileList0"), arg0);
+                __exception.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("UnableToResubscribeContactsToProfileList0", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return __exception.AddMetadata();
         }
@@ -358,7 +358,7 @@ namespace PelneRex.Plugins.Exceptions
             __exception.ResourceGroupName = "Plugins";
             if (!global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.Culture.IsInvariantUICulture())
             {
-                __exception.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("UnableToUploadMembersOfProfileExtensionList0"), arg0);
+                __exception.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("UnableToUploadMembersOfProfileExtensionList0", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return __exception.AddMetadata();
         }
@@ -376,7 +376,7 @@ namespace PelneRex.Plugins.Exceptions
             __exception.ResourceGroupName = "Plugins";
             if (!global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.Culture.IsInvariantUICulture())
             {
-                __exception.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("UnableToUploadMembersOfProfileList0"), arg0);
+                __exception.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("UnableToUploadMembersOfProfileList0", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return __exception.AddMetadata();
         }

@@ -100,7 +100,7 @@ namespace PelneRex.Plugins.Exceptions
 			{
 				// The invariant copy uses the same argument, so only the surrounding language
 				// changes.
-				result.InvariantMessage = String.Format(UserExceptions.Responsys.ResourceManager.GetString("EmailSubjectExceedsMaximumAllowedOf0Characters"), arg0);
+				result.InvariantMessage = String.Format(UserExceptions.Responsys.ResourceManager.GetString("EmailSubjectExceedsMaximumAllowedOf0Characters", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
 			return result.AddMetadata();
 		}

@@ -51,7 +51,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SharePoint.Culture.IsInvariantUICulture())
             {
                 // The same arg0 fills the invariant template, so both copies name the same folder.
-                user.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SharePoint.ResourceManager.GetString("AFolderWithTheNameAlreadyExists"), arg0);
+                user.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SharePoint.ResourceManager.GetString("AFolderWithTheNameAlreadyExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return user.AddMetadata<SharePointUserException>();

@@ -116,7 +116,7 @@ namespace PelneRex.Plugins.Exceptions
                 // The same argument is applied to the second lookup, so both messages describe the
                 // same value. If GetString returns null here, string.Format throws
                 // ArgumentNullException.
-                result.InvariantMessage = string.Format(PelneRexExceptions.Silverpop.ResourceManager.GetString("CannotReadRecordAtIndex"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.Silverpop.ResourceManager.GetString("CannotReadRecordAtIndex", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<SilverpopPelneRexException>();
         }
@@ -174,7 +174,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Silverpop.Culture))
             {
                 // Same argument order as the display message above, so both texts stay aligned.
-                result.InvariantMessage = string.Format(PelneRexExceptions.Silverpop.ResourceManager.GetString("ErrorCodeAndHTTPRequestReturnsInvalidResponse"), arg0, arg1);
+                result.InvariantMessage = string.Format(PelneRexExceptions.Silverpop.ResourceManager.GetString("ErrorCodeAndHTTPRequestReturnsInvalidResponse", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return result.AddMetadata<SilverpopPelneRexException>();
         }
@@ -193,7 +193,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Silverpop.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.Silverpop.ResourceManager.GetString("ErrorExecutingExportJob"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.Silverpop.ResourceManager.GetString("ErrorExecutingExportJob", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<SilverpopPelneRexException>();
         }
@@ -231,7 +231,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Silverpop.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.Silverpop.ResourceManager.GetString("ExportJobHasBeenCancelled"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.Silverpop.ResourceManager.GetString("ExportJobHasBeenCancelled", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<SilverpopPelneRexException>();
         }
@@ -478,7 +478,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Silverpop.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.Silverpop.ResourceManager.GetString("FailedToUnzipFileBecauseTheFileIsNoLongerAvailable"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.Silverpop.ResourceManager.GetString("FailedToUnzipFileBecauseTheFileIsNoLongerAvailable", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<SilverpopPelneRexException>();
         }
@@ -516,7 +516,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Silverpop.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.Silverpop.ResourceManager.GetString("FieldHeaderNotFound"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.Silverpop.ResourceManager.GetString("FieldHeaderNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<SilverpopPelneRexException>();
         }
@@ -535,7 +535,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Silverpop.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.Silverpop.ResourceManager.GetString("FieldIndexOutOfRange"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.Silverpop.ResourceManager.GetString("FieldIndexOutOfRange", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<SilverpopPelneRexException>();
         }
@@ -592,7 +592,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Silverpop.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.Silverpop.ResourceManager.GetString("HTTPRequestReturnsInvalidResponse"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.Silverpop.ResourceManager.GetString("HTTPRequestReturnsInvalidResponse", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<SilverpopPelneRexException>();
         }
@@ -649,7 +649,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Silverpop.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.Silverpop.ResourceManager.GetString("MailMergeOutputFor"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.Silverpop.ResourceManager.GetString("MailMergeOutputFor", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<SilverpopPelneRexException>();
         }
@@ -668,7 +668,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Silverpop.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.Silverpop.ResourceManager.GetString("MissingFieldActionNotSupported"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.Silverpop.ResourceManager.GetString("MissingFieldActionNotSupported", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<SilverpopPelneRexException>();
         }
@@ -839,7 +839,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Silverpop.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.Silverpop.ResourceManager.GetString("ParseErrorActionInvalidInsideParseErrorEvent"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.Silverpop.ResourceManager.GetString("ParseErrorActionInvalidInsideParseErrorEvent", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<SilverpopPelneRexException>();
         }
@@ -858,7 +858,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Silverpop.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.Silverpop.ResourceManager.GetString("ParseErrorActionNotSupported"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.Silverpop.ResourceManager.GetString("ParseErrorActionNotSupported", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<SilverpopPelneRexException>();
         }
@@ -896,7 +896,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Silverpop.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.Silverpop.ResourceManager.GetString("SendingCouldNotBeExecuted"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.Silverpop.ResourceManager.GetString("SendingCouldNotBeExecuted", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<SilverpopPelneRexException>();
         }

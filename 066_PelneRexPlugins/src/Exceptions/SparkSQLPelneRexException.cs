@@ -102,7 +102,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The invariant copy is formatted with the same arguments, so both texts name the
                 // same objects.
-                ex.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.SparkSQL.ResourceManager.GetString("ErrorFoundWithJoinBetweenZeroAndOne"), arg0, arg1);
+                ex.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.SparkSQL.ResourceManager.GetString("ErrorFoundWithJoinBetweenZeroAndOne", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return ex.AddMetadata();
         }
@@ -115,7 +115,7 @@ namespace PelneRex.Plugins.Exceptions
             var ex = new SparkSQLPelneRexException(message) { ExceptionCode = "Plugins-SparkSQL-89870875", ResourceKey = "NoPrimaryKeyIsDefinedForTableThisIsRequiredAsDatabaseDoesNotSupportSubQueries", ResourceFileName = "SparkSQL", ResourceGroupName = "Plugins" };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.SparkSQL.Culture))
             {
-                ex.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.SparkSQL.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTableThisIsRequiredAsDatabaseDoesNotSupportSubQueries"), arg0);
+                ex.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.SparkSQL.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTableThisIsRequiredAsDatabaseDoesNotSupportSubQueries", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }

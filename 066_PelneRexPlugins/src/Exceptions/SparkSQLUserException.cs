@@ -106,7 +106,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The same argument is formatted into the neutral text so the two messages differ
                 // only in language.
-                exception.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SparkSQL.ResourceManager.GetString("AttributeTypeDoesNotSupportGettingValues"), arg0);
+                exception.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SparkSQL.ResourceManager.GetString("AttributeTypeDoesNotSupportGettingValues", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<SparkSQLUserException>();
         }
@@ -181,7 +181,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SparkSQL.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SparkSQL.ResourceManager.GetString("TableRequiresPrimaryKeyToBeConfigured"), arg0);
+                exception.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SparkSQL.ResourceManager.GetString("TableRequiresPrimaryKeyToBeConfigured", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<SparkSQLUserException>();
         }

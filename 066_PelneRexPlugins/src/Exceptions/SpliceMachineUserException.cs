@@ -88,7 +88,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SpliceMachine.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SpliceMachine.ResourceManager.GetString("AttributeTypeDoesNotSupportGettingValues"), arg0);
+                exception.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SpliceMachine.ResourceManager.GetString("AttributeTypeDoesNotSupportGettingValues", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<SpliceMachineUserException>();
         }

@@ -105,7 +105,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // Formatted with the same arguments as the displayed message so both copies
                 // describe the same failure.
-                e1.InvariantMessage = String.Format(PelneRexExceptions.SurveyMonkey.ResourceManager.GetString("ErrorGettingSurveyRespondentAnswersOnSurveyWithArgs"), arg0, arg1);
+                e1.InvariantMessage = String.Format(PelneRexExceptions.SurveyMonkey.ResourceManager.GetString("ErrorGettingSurveyRespondentAnswersOnSurveyWithArgs", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return e1.AddMetadata();
         }
@@ -123,7 +123,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.SurveyMonkey.Culture.IsInvariantUICulture())
             {
-                e1.InvariantMessage = String.Format(PelneRexExceptions.SurveyMonkey.ResourceManager.GetString("ErrorGettingSurveyWithArgs"), arg0, arg1);
+                e1.InvariantMessage = String.Format(PelneRexExceptions.SurveyMonkey.ResourceManager.GetString("ErrorGettingSurveyWithArgs", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return e1.AddMetadata();
         }
@@ -160,7 +160,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.SurveyMonkey.Culture.IsInvariantUICulture())
             {
-                e1.InvariantMessage = String.Format(PelneRexExceptions.SurveyMonkey.ResourceManager.GetString("SurveyMonkeySurveyWithIdDoesNotExists"), arg0);
+                e1.InvariantMessage = String.Format(PelneRexExceptions.SurveyMonkey.ResourceManager.GetString("SurveyMonkeySurveyWithIdDoesNotExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e1.AddMetadata();
         }
@@ -198,7 +198,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.SurveyMonkey.Culture.IsInvariantUICulture())
             {
-                e1.InvariantMessage = String.Format(PelneRexExceptions.SurveyMonkey.ResourceManager.GetString("UnableToGetAccessToken"), arg0);
+                e1.InvariantMessage = String.Format(PelneRexExceptions.SurveyMonkey.ResourceManager.GetString("UnableToGetAccessToken", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e1.AddMetadata();
         }

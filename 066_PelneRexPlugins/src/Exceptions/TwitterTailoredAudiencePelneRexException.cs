@@ -220,7 +220,7 @@ namespace PelneRex.Plugins.Exceptions
                 // so both texts describe the same file. string.Format throws FormatException if a
                 // resource string asks for a placeholder index beyond {0}.
                 exception.InvariantMessage = string.Format(
-                    PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("CouldNotFindFile"),
+                    PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("CouldNotFindFile", System.Globalization.CultureInfo.InvariantCulture),
                     arg0);
             }
             return exception.AddMetadata();
@@ -276,7 +276,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // Same argument, same order as the localised message, so the two copies agree.
                 exception.InvariantMessage = string.Format(
-                    PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("ErrorExecutingHTTPRequestOnEndpointNumberOfReTryAttemptsHasBeenReached"),
+                    PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("ErrorExecutingHTTPRequestOnEndpointNumberOfReTryAttemptsHasBeenReached", System.Globalization.CultureInfo.InvariantCulture),
                     arg0);
             }
             return exception.AddMetadata();
@@ -308,7 +308,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
                 exception.InvariantMessage = string.Format(
-                    PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("ErrorExecutingHTTPRequestOnEndpointStatusCodeReason"),
+                    PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("ErrorExecutingHTTPRequestOnEndpointStatusCodeReason", System.Globalization.CultureInfo.InvariantCulture),
                     arg0,
                     arg1,
                     arg2);
@@ -346,7 +346,7 @@ namespace PelneRex.Plugins.Exceptions
                 // The invariant copy must pass the same four arguments in the same order as the
                 // localised message above, or the two texts will disagree.
                 exception.InvariantMessage = string.Format(
-                    PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("ErrorUploadingTailoredAudienceUsersSuccessCountTotalCountAttemptWillReTryInSeconds"),
+                    PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("ErrorUploadingTailoredAudienceUsersSuccessCountTotalCountAttemptWillReTryInSeconds", System.Globalization.CultureInfo.InvariantCulture),
                     arg0,
                     arg1,
                     arg2,
@@ -539,7 +539,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
                 exception.InvariantMessage = string.Format(
-                    PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("IsNotValidFileLocationFormat"),
+                    PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("IsNotValidFileLocationFormat", System.Globalization.CultureInfo.InvariantCulture),
                     arg0);
             }
             return exception.AddMetadata();
@@ -618,7 +618,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
                 exception.InvariantMessage = string.Format(
-                    PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("ParameterWithNameAlreadyExists"),
+                    PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("ParameterWithNameAlreadyExists", System.Globalization.CultureInfo.InvariantCulture),
                     arg0);
             }
             return exception.AddMetadata();
@@ -673,7 +673,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
                 exception.InvariantMessage = string.Format(
-                    PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("SourceFileIsNotFound"),
+                    PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("SourceFileIsNotFound", System.Globalization.CultureInfo.InvariantCulture),
                     arg0);
             }
             return exception.AddMetadata();
@@ -752,7 +752,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
                 exception.InvariantMessage = string.Format(
-                    PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("TailoredAudienceCannotBeUsedAsItIsMarkedAsDeleted"),
+                    PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("TailoredAudienceCannotBeUsedAsItIsMarkedAsDeleted", System.Globalization.CultureInfo.InvariantCulture),
                     arg0);
             }
             return exception.AddMetadata();
@@ -856,7 +856,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
                 exception.InvariantMessage = string.Format(
-                    PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("TailoredAudienceDoesNotExistsOrFailedToCreate"),
+                    PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("TailoredAudienceDoesNotExistsOrFailedToCreate", System.Globalization.CultureInfo.InvariantCulture),
                     arg0);
             }
             return exception.AddMetadata();
@@ -911,7 +911,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
                 exception.InvariantMessage = string.Format(
-                    PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("TextValueCannotBeParsedWithEnumeration"),
+                    PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("TextValueCannotBeParsedWithEnumeration", System.Globalization.CultureInfo.InvariantCulture),
                     arg0,
                     arg1);
             }
@@ -1015,7 +1015,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
                 exception.InvariantMessage = string.Format(
-                    PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("TwitterTailoredAudienceSendDescriptorFileCouldNotBeLocatedAt"),
+                    PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("TwitterTailoredAudienceSendDescriptorFileCouldNotBeLocatedAt", System.Globalization.CultureInfo.InvariantCulture),
                     arg0);
             }
             return exception.AddMetadata();

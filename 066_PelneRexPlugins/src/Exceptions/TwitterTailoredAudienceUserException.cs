@@ -168,7 +168,7 @@ ResourceGroupName = "Plugins"
                 // The same argument is formatted into the invariant template, so both copies name
                 // the same value. If GetString returns null, string.Format throws
                 // ArgumentNullException instead of producing a message.
-                ret.InvariantMessage = string.Format(UserExceptions.TwitterTailoredAudience.ResourceManager.GetString("AttributeCannotBeUsedMoreThanOnceWithArgs"), arg0);
+                ret.InvariantMessage = string.Format(UserExceptions.TwitterTailoredAudience.ResourceManager.GetString("AttributeCannotBeUsedMoreThanOnceWithArgs", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ret.AddMetadata<TwitterTailoredAudienceUserException>();
         }

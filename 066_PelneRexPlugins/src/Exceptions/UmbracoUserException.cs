@@ -68,7 +68,7 @@ ResourceGroupName = "Plugins"
             // arg0, so both messages agree.
             if (!UserExceptions.Umbraco.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = string.Format(UserExceptions.Umbraco.ResourceManager.GetString("RootFolderWithNameNotFound"), arg0);
+                ret.InvariantMessage = string.Format(UserExceptions.Umbraco.ResourceManager.GetString("RootFolderWithNameNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ret.AddMetadata<UmbracoUserException>();
         }

@@ -138,7 +138,7 @@ public class UrbanAirshipPelneRexException : PelneRexException
 		{
 			// The key passed to GetString must be the same resource as the property used for the
 			// localized text, or the two messages will drift apart.
-			exception.InvariantMessage = string.Format(PelneRexExceptions.UrbanAirship.ResourceManager.GetString("FailedToDeleteFileDeleteItManually"),
+			exception.InvariantMessage = string.Format(PelneRexExceptions.UrbanAirship.ResourceManager.GetString("FailedToDeleteFileDeleteItManually", System.Globalization.CultureInfo.InvariantCulture),
 				arg0);
 		}
 

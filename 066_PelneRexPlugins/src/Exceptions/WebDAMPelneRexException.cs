@@ -191,7 +191,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The same argument is formatted into the invariant template, so both messages
                 // name the same request.
-                exception.InvariantMessage = System.String.Format(PelneRexExceptions.WebDAM.ResourceManager.GetString("HttpRequestHasFailed"), arg0);
+                exception.InvariantMessage = System.String.Format(PelneRexExceptions.WebDAM.ResourceManager.GetString("HttpRequestHasFailed", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<WebDAMPelneRexException>();
@@ -222,7 +222,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.WebDAM.Culture))
             {
-                exception.InvariantMessage = System.String.Format(PelneRexExceptions.WebDAM.ResourceManager.GetString("RequestFailedReceivedHTTP"), arg0);
+                exception.InvariantMessage = System.String.Format(PelneRexExceptions.WebDAM.ResourceManager.GetString("RequestFailedReceivedHTTP", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<WebDAMPelneRexException>();
@@ -254,7 +254,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // Formatting the invariant copy with the same argument keeps it identical in
                 // content to the localized one.
-                exception.InvariantMessage = System.String.Format(PelneRexExceptions.WebDAM.ResourceManager.GetString("RootFolderWithNameNotFound"), arg0);
+                exception.InvariantMessage = System.String.Format(PelneRexExceptions.WebDAM.ResourceManager.GetString("RootFolderWithNameNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<WebDAMPelneRexException>();

@@ -101,7 +101,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The same arg0 goes into the second template, so both texts describe the same
                 // value.
-                e.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Yellowbrick.ResourceManager.GetString("AttributeTypeDoesNotSupportGetingValues"), arg0);
+                e.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Yellowbrick.ResourceManager.GetString("AttributeTypeDoesNotSupportGetingValues", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata();
         }

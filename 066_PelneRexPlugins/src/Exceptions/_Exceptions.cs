@@ -90,7 +90,7 @@ namespace PelneRex.Plugins.Exceptions
             // The same arg0 is formatted into the invariant text, so both messages name the same
             // value. If GetString returns null for a mistyped key, string.Format throws
             // ArgumentNullException instead of producing a message.
-            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Vertica.Culture)) exce.InvariantMessage = string.Format(UserExceptions.Vertica.ResourceManager.GetString("AttributeTypeDoesNotSupportGetingValues"), arg0);
+            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Vertica.Culture)) exce.InvariantMessage = string.Format(UserExceptions.Vertica.ResourceManager.GetString("AttributeTypeDoesNotSupportGetingValues", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return exce.AddMetadata<VerticaUserException>();
         }
 
@@ -280,7 +280,7 @@ namespace PelneRex.Plugins.Exceptions
             // name would appear.
             var message = string.Format(UserExceptions.WebDAV.FolderWithNameAlreadyExists, arg0);
             var exce = new WebDAVUserException(message) { ExceptionCode = "Plugins-WebDAV-575B5F15", ResourceKey = "FolderWithNameAlreadyExists", ResourceFileName = "WebDAV", ResourceGroupName = "Plugins" };
-            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.WebDAV.Culture)) exce.InvariantMessage = string.Format(UserExceptions.WebDAV.ResourceManager.GetString("FolderWithNameAlreadyExists"), arg0);
+            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.WebDAV.Culture)) exce.InvariantMessage = string.Format(UserExceptions.WebDAV.ResourceManager.GetString("FolderWithNameAlreadyExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return exce.AddMetadata<WebDAVUserException>();
         }
 
@@ -291,7 +291,7 @@ namespace PelneRex.Plugins.Exceptions
             // text without {0} silently drops arg0.
             var message = string.Format(UserExceptions.WebDAV.FolderWithNameDoesNotExists, arg0);
             var exce = new WebDAVUserException(message) { ExceptionCode = "Plugins-WebDAV-3466B2C3", ResourceKey = "FolderWithNameDoesNotExists", ResourceFileName = "WebDAV", ResourceGroupName = "Plugins" };
-            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.WebDAV.Culture)) exce.InvariantMessage = string.Format(UserExceptions.WebDAV.ResourceManager.GetString("FolderWithNameDoesNotExists"), arg0);
+            if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.WebDAV.Culture)) exce.InvariantMessage = string.Format(UserExceptions.WebDAV.ResourceManager.GetString("FolderWithNameDoesNotExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return exce.AddMetadata<WebDAVUserException>();
         }
 

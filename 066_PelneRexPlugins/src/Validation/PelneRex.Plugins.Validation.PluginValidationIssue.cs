@@ -30,7 +30,7 @@ namespace PelneRex.Plugins.Validation
             // gives it, so code reading InvariantMessage must cope with it being unset.
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"AudienceExpirationMustBeLessThan13MonthsFromToday");
+                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"AudienceExpirationMustBeLessThan13MonthsFromToday", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Each call builds a new instance, so callers may change its properties without
             // affecting any other issue returned from this class.
@@ -56,7 +56,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"AuthenticationIsRequired");
+                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"AuthenticationIsRequired", System.Globalization.CultureInfo.InvariantCulture);
             }
             return rm;
         }
@@ -79,7 +79,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"AuthorizationRequired");
+                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"AuthorizationRequired", System.Globalization.CultureInfo.InvariantCulture);
             }
             return rm;
         }
@@ -102,7 +102,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"AWebPublishSiteIsRequiredForAFacebookBroadcastWithImageAssets");
+                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"AWebPublishSiteIsRequiredForAFacebookBroadcastWithImageAssets", System.Globalization.CultureInfo.InvariantCulture);
             }
             return rm;
         }
@@ -125,7 +125,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"BaseURIShouldBeNoMoreThan1000InLength");
+                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"BaseURIShouldBeNoMoreThan1000InLength", System.Globalization.CultureInfo.InvariantCulture);
             }
             return rm;
         }
@@ -148,7 +148,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"BaseURLShouldBeNoMoreThan1000InLength");
+                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"BaseURLShouldBeNoMoreThan1000InLength", System.Globalization.CultureInfo.InvariantCulture);
             }
             return rm;
         }
@@ -173,7 +173,7 @@ namespace PelneRex.Plugins.Validation
                 // If the key is missing, GetString returns null and string.Format throws
                 // ArgumentNullException. The methods without arguments would just store null in
                 // that case.
-                rm.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"BidStrategyTargetCostRequiresAppInstallAsTheOptimizationGoalAndImpressionsAsTheBillingEvent"), arg0);
+                rm.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"BidStrategyTargetCostRequiresAppInstallAsTheOptimizationGoalAndImpressionsAsTheBillingEvent", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return rm;
         }
@@ -196,7 +196,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"BlobServiceEndpointShouldNotBeMoreThan1000Characters");
+                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"BlobServiceEndpointShouldNotBeMoreThan1000Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return rm;
         }
@@ -219,7 +219,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"BlogNameShouldBeNoMoreThan100InLength");
+                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"BlogNameShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
             }
             return rm;
         }
@@ -240,7 +240,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                rm.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"BuyValueIsInvalid"), arg0);
+                rm.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"BuyValueIsInvalid", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return rm;
         }
@@ -263,7 +263,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"CallbackServiceUrlFormatIsNotValid");
+                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"CallbackServiceUrlFormatIsNotValid", System.Globalization.CultureInfo.InvariantCulture);
             }
             return rm;
         }
@@ -286,7 +286,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"CallbackServiceUrlShouldBeNoMoreThan100InLength");
+                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"CallbackServiceUrlShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
             }
             return rm;
         }
@@ -308,7 +308,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                rm.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"CampaignDateRangeIsInvalid"), arg0);
+                rm.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"CampaignDateRangeIsInvalid", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return rm;
         }
@@ -331,7 +331,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                rm.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"CampaignWithNameFound"), arg0);
+                rm.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"CampaignWithNameFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return rm;
         }
@@ -354,7 +354,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"CannotResolveDomain");
+                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"CannotResolveDomain", System.Globalization.CultureInfo.InvariantCulture);
             }
             return rm;
         }
@@ -377,7 +377,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                rm.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"CannotSetAutoBidForSelectedOptimizationGoal"), arg0);
+                rm.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"CannotSetAutoBidForSelectedOptimizationGoal", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return rm;
         }
@@ -400,7 +400,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"CashflowSummaryGroupIsRequired");
+                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"CashflowSummaryGroupIsRequired", System.Globalization.CultureInfo.InvariantCulture);
             }
             return rm;
         }
@@ -423,7 +423,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"CDATASectionsAreNotAllowedInHTMLContent");
+                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"CDATASectionsAreNotAllowedInHTMLContent", System.Globalization.CultureInfo.InvariantCulture);
             }
             return rm;
         }
@@ -446,7 +446,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"CDNEndpointShouldNotBeMoreThan1000Characters");
+                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"CDNEndpointShouldNotBeMoreThan1000Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return rm;
         }
@@ -470,7 +470,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"ChannelConfiguredGenerateContentOfferNoContentProvided");
+                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"ChannelConfiguredGenerateContentOfferNoContentProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return rm;
         }
@@ -493,7 +493,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"ChannelFilterCannotUseAnAuxiliaryDatabaseResolutionLevel");
+                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"ChannelFilterCannotUseAnAuxiliaryDatabaseResolutionLevel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return rm;
         }
@@ -516,7 +516,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"ChannelIsNotConfiguredToExportToSelectedFiletype");
+                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"ChannelIsNotConfiguredToExportToSelectedFiletype", System.Globalization.CultureInfo.InvariantCulture);
             }
             return rm;
         }
@@ -541,7 +541,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                rm.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"ChannelMustBeSelected"), arg0);
+                rm.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"ChannelMustBeSelected", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return rm;
         }
@@ -564,7 +564,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"ChannelRequiresAuthorizationToAccessRedditAPI");
+                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"ChannelRequiresAuthorizationToAccessRedditAPI", System.Globalization.CultureInfo.InvariantCulture);
             }
             return rm;
         }
@@ -587,7 +587,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"ChannelRequiresAuthorizationToAccessSurveyMonkeyAPI");
+                rm.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString(@"ChannelRequiresAuthorizationToAccessSurveyMonkeyAPI", System.Globalization.CultureInfo.InvariantCulture);
             }
             return rm;
         }

@@ -96,7 +96,7 @@ namespace PelneRex.Plugins.Validation
                 // throws ArgumentNullException. A missing key therefore fails here, but only when
                 // the culture check above is true, so a test run under the invariant UI culture
                 // never reaches this line.
-                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoCorrectCallToActionHasBeenSelected"), arg0);
+                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoCorrectCallToActionHasBeenSelected", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -142,7 +142,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoCustomAudienceHasBeenSelected"), arg0);
+                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoCustomAudienceHasBeenSelected", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -213,7 +213,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoDataExtensionNameHasBeenProvided"), arg0);
+                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoDataExtensionNameHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -232,7 +232,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoDescriptionForCarouselCardHasBeenProvided"), arg0);
+                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoDescriptionForCarouselCardHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -256,7 +256,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoDescriptionForTheRSSItemSHasBeenProvided"), arg0);
+                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoDescriptionForTheRSSItemSHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -275,7 +275,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoDescriptionHasBeenProvided"), arg0);
+                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoDescriptionHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -297,7 +297,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoDetailsHaveBeenProvided"), arg0);
+                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoDetailsHaveBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -434,7 +434,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoEmailNameHasBeenProvided"), arg0);
+                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoEmailNameHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -453,7 +453,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoEventHasBeenSelected"), arg0);
+                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoEventHasBeenSelected", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -472,7 +472,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoExistingAdSetHasBeenSelected"), arg0);
+                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoExistingAdSetHasBeenSelected", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -491,7 +491,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoExistingCampaignHasBeenSelected"), arg0);
+                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoExistingCampaignHasBeenSelected", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -552,7 +552,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoFacebookActionHasBeenConfigured"), arg0);
+                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoFacebookActionHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -575,7 +575,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoFacebookActionLinkHasBeenProvided"), arg0);
+                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoFacebookActionLinkHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }

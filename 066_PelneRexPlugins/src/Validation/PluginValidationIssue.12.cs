@@ -37,7 +37,7 @@ namespace PelneRex.Plugins.Validation
                 // ResourceKey, or GetString returns null and string.Format throws
                 // ArgumentNullException. A rename of the resource will not catch this at compile
                 // time.
-                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoOfferOptionHasBeenSelected"), arg0);
+                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoOfferOptionHasBeenSelected", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             // The issue is returned and not thrown, so reporting or collecting it is left to the
             // caller.
@@ -68,7 +68,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // The literal key must track the resource name exactly. A missing key yields null
                 // here, and string.Format then fails on it.
-                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoOfferTitleHasBeenProvided"), arg0);
+                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoOfferTitleHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -196,7 +196,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // The key literal must match ResourceKey above. A mismatch makes string.Format
                 // receive a null format and throw.
-                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoPagePostHasBeenSelected"), arg0);
+                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoPagePostHasBeenSelected", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -294,7 +294,7 @@ namespace PelneRex.Plugins.Validation
             // The culture guard matches the other formatted factories.
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoPictureForCarouselCardHasBeenProvided"), arg0);
+                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoPictureForCarouselCardHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -317,7 +317,7 @@ namespace PelneRex.Plugins.Validation
             // The invariant copy is built only outside the invariant culture.
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoPictureThumbnailImageForCarouselCardHasBeenProvided"), arg0);
+                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoPictureThumbnailImageForCarouselCardHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -369,7 +369,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // Here the literal uses "URL" in uppercase. Changing the case would resolve a
                 // different resource entry or none at all.
-                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoPictureURLHasBeenProvided"), arg0);
+                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoPictureURLHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -415,7 +415,7 @@ namespace PelneRex.Plugins.Validation
             // The culture guard matches the other formatted factories.
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoPixelIDHasBeenProvided"), arg0);
+                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoPixelIDHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -438,7 +438,7 @@ namespace PelneRex.Plugins.Validation
             // The invariant copy is built only for a non-invariant resource culture.
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoPostMessageHasBeenProvided"), arg0);
+                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoPostMessageHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -463,7 +463,7 @@ namespace PelneRex.Plugins.Validation
             // The culture guard matches the other formatted factories.
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoProperBudgetAmountHasBeenProvided"), arg0);
+                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoProperBudgetAmountHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -486,7 +486,7 @@ namespace PelneRex.Plugins.Validation
             // The invariant copy is formatted with the same arg0.
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoProperMaximumBidValueHasBeenProvided"), arg0);
+                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoProperMaximumBidValueHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -510,7 +510,7 @@ namespace PelneRex.Plugins.Validation
             // The culture guard matches the other formatted factories.
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoProposedEndDateHasBeenProvided"), arg0);
+                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoProposedEndDateHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -534,7 +534,7 @@ namespace PelneRex.Plugins.Validation
             // The invariant copy is built only outside the invariant culture.
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoProposedStartDateHasBeenProvided"), arg0);
+                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoProposedStartDateHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -558,7 +558,7 @@ namespace PelneRex.Plugins.Validation
             // The culture guard matches the other formatted factories.
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoPushNotificationMessageHasBeenProvided"), arg0);
+                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoPushNotificationMessageHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }

@@ -183,7 +183,7 @@ public static partial class PluginValidationIssue
             // GetString returns null and string.Format throws ArgumentNullException on a null
             // format string, so the method throws instead of returning an issue. The same arg0
             // goes into both texts, so Message and InvariantMessage always show the same value.
-            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoRSSItemHasBeenAdded"), arg0);
+            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoRSSItemHasBeenAdded", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return issue;
     }
@@ -219,7 +219,7 @@ public static partial class PluginValidationIssue
         };
         if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoSecurityTokenHasBeenConfigured"), arg0);
+            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoSecurityTokenHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return issue;
     }
@@ -301,7 +301,7 @@ public static partial class PluginValidationIssue
         };
         if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoSMSBodyBeenProvided"), arg0);
+            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoSMSBodyBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return issue;
     }
@@ -319,7 +319,7 @@ public static partial class PluginValidationIssue
         };
         if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoSMSNotificationBodyHasBeenProvided"), arg0);
+            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoSMSNotificationBodyHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return issue;
     }
@@ -409,7 +409,7 @@ public static partial class PluginValidationIssue
         };
         if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoSubscriptionGroupHasBeenProvided"), arg0);
+            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoSubscriptionGroupHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return issue;
     }

@@ -96,7 +96,7 @@ namespace PelneRex.Plugins.Validation
                 // the same value. If the invariant resource holds a placeholder such as {1} that
                 // this one-argument call cannot fill, string.Format throws a FormatException here,
                 // and only for users whose UI culture is not invariant.
-                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("ObjectiveAndAdPlacementAreIncompatible"), arg0);
+                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("ObjectiveAndAdPlacementAreIncompatible", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -117,7 +117,7 @@ namespace PelneRex.Plugins.Validation
                 // A null result from GetString would make string.Format throw an
                 // ArgumentNullException. The key literal must match the resource name exactly, or
                 // every non-invariant caller fails here.
-                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("ObjectiveAndBillingEventAreIncompatible"), arg0);
+                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("ObjectiveAndBillingEventAreIncompatible", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -135,7 +135,7 @@ namespace PelneRex.Plugins.Validation
             };
             if(!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("ObjectiveAndOptimizationGoalAreIncompatible"), arg0);
+                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("ObjectiveAndOptimizationGoalAreIncompatible", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -189,7 +189,7 @@ namespace PelneRex.Plugins.Validation
             };
             if(!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("OfferContainsDuplicateAttributes"), arg0);
+                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("OfferContainsDuplicateAttributes", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -212,7 +212,7 @@ namespace PelneRex.Plugins.Validation
                 // Both arguments are passed in the same order as in the localized call. The
                 // invariant text must use {0} and {1} in the same sense, or the two messages will
                 // disagree.
-                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("OfferTitleCannotContain"), arg0, arg1);
+                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("OfferTitleCannotContain", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return issue;
         }
@@ -414,7 +414,7 @@ namespace PelneRex.Plugins.Validation
             };
             if(!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("OnlyAcceptMappingEitherTypeAttributeColumnAttributeParameter"), arg0);
+                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("OnlyAcceptMappingEitherTypeAttributeColumnAttributeParameter", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -437,7 +437,7 @@ namespace PelneRex.Plugins.Validation
             };
             if(!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("OnlyAMaximumOf20IdentitiesAreAllowed"), arg0);
+                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("OnlyAMaximumOf20IdentitiesAreAllowed", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -459,7 +459,7 @@ namespace PelneRex.Plugins.Validation
             };
             if(!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("OnlyAMaximumOf5TagsAreAllowed"), arg0);
+                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("OnlyAMaximumOf5TagsAreAllowed", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -481,7 +481,7 @@ namespace PelneRex.Plugins.Validation
             };
             if(!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("OnlyAMaximumOfTenImagesAreAllowed"), arg0);
+                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("OnlyAMaximumOfTenImagesAreAllowed", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }

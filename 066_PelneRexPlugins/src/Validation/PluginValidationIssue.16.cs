@@ -74,7 +74,7 @@ namespace PelneRex.Plugins.Validation
                 // The same arg0 goes into both texts, so the two messages differ only in their
                 // template. If GetString returns null for this key, string.Format throws
                 // ArgumentNullException and no issue is returned.
-                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("OnlyMaximumOfTenLinkObjectsAreAllowed"), arg0);
+                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("OnlyMaximumOfTenLinkObjectsAreAllowed", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return issue;
@@ -103,7 +103,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // This must use the same key literal as ResourceKey; a mismatch would pair the
                 // code of one issue with the text of another.
-                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("OnlyMinimumOf1AndMaximumOf90FrequencyDaysAreAllowed"), arg0);
+                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("OnlyMinimumOf1AndMaximumOf90FrequencyDaysAreAllowed", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return issue;
@@ -132,7 +132,7 @@ namespace PelneRex.Plugins.Validation
                 // The formatting rules are the same as for the first message: one argument,
                 // current culture, and an exception if the template is missing or needs more
                 // arguments.
-                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("OnlyMinimumOf1AndMaximumOf90FrequencyImpressionAreAllowed"), arg0);
+                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("OnlyMinimumOf1AndMaximumOf90FrequencyImpressionAreAllowed", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return issue;
@@ -272,7 +272,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("OptimizationGoalMustBeValue"), arg0);
+                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("OptimizationGoalMustBeValue", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return issue;
@@ -479,7 +479,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("ParameterNameIsUsedMoreThanOnce"), arg0);
+                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("ParameterNameIsUsedMoreThanOnce", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return issue;
@@ -605,7 +605,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // When the two cultures differ, numbers in the second message are still formatted
                 // in the current culture, since no format provider is passed.
-                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("PercentValueIsInvalid"), arg0);
+                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("PercentValueIsInvalid", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return issue;

@@ -80,7 +80,7 @@ namespace PelneRex.Plugins.Validation
 				// The same argument is formatted into the second text, so both messages name the
 				// same asset. Formatting is done twice because each resource string can place or
 				// order the {0} slot differently.
-				validationIssue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("PictureMustBeAnImageAsset"), arg0);
+				validationIssue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("PictureMustBeAnImageAsset", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
 			return validationIssue;
 		}

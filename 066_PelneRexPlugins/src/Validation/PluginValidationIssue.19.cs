@@ -352,7 +352,7 @@ namespace PelneRex.Plugins.Validation {
                 // missing and GetString returns null, string.Format throws ArgumentNullException
                 // on this path only. The same arg0 is used as for Message, so both texts describe
                 // the same value.
-                localizable.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideCampaignName"), arg0);
+                localizable.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideCampaignName", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return localizable;
         }
@@ -377,7 +377,7 @@ namespace PelneRex.Plugins.Validation {
             if ((ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) != true)) {
                 // A null result from GetString makes string.Format throw ArgumentNullException
                 // here. The parameterless factories would just store the null instead.
-                localizable.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideCampaignStatus"), arg0);
+                localizable.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideCampaignStatus", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return localizable;
         }

@@ -15,7 +15,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) 
-                validationIssue.InvariantMessage = System.String.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookActionLinkMustBeNoMoreThan1000Characters"), arg0);
+                validationIssue.InvariantMessage = System.String.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookActionLinkMustBeNoMoreThan1000Characters", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return validationIssue;
         }
         
@@ -30,7 +30,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) 
-                validationIssue.InvariantMessage = System.String.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookActionNameMustBeNoMoreThan100Characters"), arg0);
+                validationIssue.InvariantMessage = System.String.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookActionNameMustBeNoMoreThan100Characters", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return validationIssue;
         }
         
@@ -210,7 +210,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) 
-                validationIssue.InvariantMessage = System.String.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FailedCreateCampaign"), arg0);
+                validationIssue.InvariantMessage = System.String.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FailedCreateCampaign", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return validationIssue;
         }
         
@@ -225,7 +225,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) 
-                validationIssue.InvariantMessage = System.String.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FailedCreateLeadsource"), arg0);
+                validationIssue.InvariantMessage = System.String.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FailedCreateLeadsource", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return validationIssue;
         }
         
@@ -240,7 +240,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) 
-                validationIssue.InvariantMessage = System.String.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FailedCreateLeadStatus"), arg0);
+                validationIssue.InvariantMessage = System.String.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FailedCreateLeadStatus", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return validationIssue;
         }
         
@@ -330,7 +330,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) 
-                validationIssue.InvariantMessage = System.String.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FieldIsRequiredForMapping"), arg0);
+                validationIssue.InvariantMessage = System.String.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FieldIsRequiredForMapping", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return validationIssue;
         }
         
@@ -360,7 +360,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) 
-                validationIssue.InvariantMessage = System.String.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FieldNameIsBeingUsedMoreThanOnceInTheRequiredFields"), arg0);
+                validationIssue.InvariantMessage = System.String.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FieldNameIsBeingUsedMoreThanOnceInTheRequiredFields", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return validationIssue;
         }
         
@@ -390,7 +390,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) 
-                validationIssue.InvariantMessage = System.String.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FieldWithNameAlreadyExistsWithFormat"), arg0);
+                validationIssue.InvariantMessage = System.String.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FieldWithNameAlreadyExistsWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return validationIssue;
         }
     }

@@ -41,7 +41,7 @@ namespace PelneRex.Plugins.Validation
                 // ArgumentNullException. The literal key must therefore match the resource name
                 // exactly. The same arg0 object feeds both Message and InvariantMessage, so both
                 // texts show the same value.
-                result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UploadUsersMaximumReTryMustBeGreaterThanOrEqualTo"), arg0);
+                result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("UploadUsersMaximumReTryMustBeGreaterThanOrEqualTo", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -351,7 +351,7 @@ namespace PelneRex.Plugins.Validation
             result.ResourceGroupName = "Plugins";
             if ((!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture()))
             {
-                result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("URLParameterNameIsUsedMoreThanOnce"), arg0);
+                result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("URLParameterNameIsUsedMoreThanOnce", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }

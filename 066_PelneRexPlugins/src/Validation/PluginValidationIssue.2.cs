@@ -39,7 +39,7 @@ namespace PelneRex.Plugins.Validation
                 // through the Culture setting used by the typed accessor above. If it returns
                 // null, string.Format throws ArgumentNullException, so the key string must match
                 // an existing resource name exactly.
-                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("CustomAudienceNameExceeds0Characters"), arg0);
+                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("CustomAudienceNameExceeds0Characters", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             // The returned object is always new, so callers may change it without affecting other
             // issues.
@@ -70,7 +70,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // Both strings get the same argument, so the localized and invariant texts stay in
                 // step as long as both resources keep the same placeholders.
-                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("CustomDataFieldWithNameChannelExecutionIDNotSuccessfullyCreated"), arg0);
+                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("CustomDataFieldWithNameChannelExecutionIDNotSuccessfullyCreated", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -161,7 +161,7 @@ namespace PelneRex.Plugins.Validation
                 };
             if (PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) == false)
             {
-                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("CustomGenderSelectionIsUnavailableWhenRunningAdsInThisSpecialAdCategoryUpdateYourAdSetToIncludeAllGenders"), arg0);
+                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("CustomGenderSelectionIsUnavailableWhenRunningAdsInThisSpecialAdCategoryUpdateYourAdSetToIncludeAllGenders", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -223,7 +223,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // The invariant copy gets arg0 and arg1 in the same order as the localized
                 // message.
-                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("DataFieldWithNameNotSuccessfullyCreated"), arg0, arg1);
+                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("DataFieldWithNameNotSuccessfullyCreated", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return result;
         }
@@ -312,7 +312,7 @@ namespace PelneRex.Plugins.Validation
                 };
             if (PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) == false)
             {
-                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("DefinitionNameExceedsMaxCharactersInLength"), arg0);
+                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("DefinitionNameExceedsMaxCharactersInLength", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -341,7 +341,7 @@ namespace PelneRex.Plugins.Validation
                 };
             if (PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) == false)
             {
-                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("DescriptionExceedsMaxCharactersInLength"), arg0);
+                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("DescriptionExceedsMaxCharactersInLength", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -370,7 +370,7 @@ namespace PelneRex.Plugins.Validation
                 };
             if (PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) == false)
             {
-                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("DescriptionForTheAttachLinkExceeds256Characters"), arg0);
+                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("DescriptionForTheAttachLinkExceeds256Characters", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -400,7 +400,7 @@ namespace PelneRex.Plugins.Validation
                 };
             if (PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) == false)
             {
-                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("DescriptionOfVideoSForUploadDoesNotAllowAngledBrackets"), arg0);
+                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("DescriptionOfVideoSForUploadDoesNotAllowAngledBrackets", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -429,7 +429,7 @@ namespace PelneRex.Plugins.Validation
                 };
             if (PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) == false)
             {
-                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("DiscountValueIsInvalid"), arg0);
+                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("DiscountValueIsInvalid", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -516,7 +516,7 @@ namespace PelneRex.Plugins.Validation
                 };
             if (PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) == false)
             {
-                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("DuplicatedVideoNamesAreNotAllowed"), arg0);
+                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("DuplicatedVideoNamesAreNotAllowed", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -544,7 +544,7 @@ namespace PelneRex.Plugins.Validation
                 };
             if (PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) == false)
             {
-                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("DynamicAssetAttributesRequiresAtLeast0ReserveDataFieldSOfTypeString"), arg0);
+                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("DynamicAssetAttributesRequiresAtLeast0ReserveDataFieldSOfTypeString", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -630,7 +630,7 @@ namespace PelneRex.Plugins.Validation
                 };
             if (PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) == false)
             {
-                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("EitherAnArticleURLOrAnImageURLMustBeProvided"), arg0);
+                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("EitherAnArticleURLOrAnImageURLMustBeProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -658,7 +658,7 @@ namespace PelneRex.Plugins.Validation
                 };
             if (PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) == false)
             {
-                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("EitherImageOrVideoIsRequired"), arg0);
+                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("EitherImageOrVideoIsRequired", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }

@@ -225,7 +225,7 @@ namespace PelneRex.Plugins.Validation
                 // If GetString finds no entry for this key it returns null, and string.Format then
                 // throws ArgumentNullException. A renamed resource key therefore fails here rather
                 // than producing an empty message.
-                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideEndDate"), arg0);
+                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideEndDate", System.Globalization.CultureInfo.InvariantCulture), arg0);
                 return result;
             }
             return result;

@@ -290,7 +290,7 @@ namespace PelneRex.Plugins.Validation
                 // ArgumentNullException, so this entry must exist for any non-invariant culture.
                 // The same arg0 is used in both texts, so they differ only in wording. For
                 // example, a pattern ending in "{0}" with arg0 = 500 ends both messages in "500".
-                __result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("PleaseProvideMaxSendBatchSizeNotLessThan"), arg0);
+                __result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("PleaseProvideMaxSendBatchSizeNotLessThan", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return __result;
@@ -319,7 +319,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // This throws ArgumentNullException if the key has no resource entry, and
                 // FormatException if the text refers to a placeholder other than {0}.
-                __result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("PleaseProvideMaxSendBatchSizeThatIsDivisibleBy"), arg0);
+                __result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("PleaseProvideMaxSendBatchSizeThatIsDivisibleBy", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return __result;
@@ -496,7 +496,7 @@ namespace PelneRex.Plugins.Validation
                 // This uses the same arg0 and the same key as the Message above. A translation
                 // that changes the placeholder count breaks only this path, the one for cultures
                 // IsInvariantUICulture does not accept.
-                __result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("PleaseProvidePortNumberBetween10Only"), arg0);
+                __result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("PleaseProvidePortNumberBetween10Only", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return __result;

@@ -35,7 +35,7 @@ namespace PelneRex.Plugins.Validation
                 // here. GetString returns null, and string.Format throws ArgumentNullException on
                 // a null format instead of storing null. Keep this literal key identical to
                 // ResourceKey and to the property used above.
-                _ValidationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheLookalikeName"), arg0);
+                _ValidationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheLookalikeName", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return _ValidationIssue;
         }

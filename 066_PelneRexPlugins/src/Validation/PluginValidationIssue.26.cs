@@ -25,7 +25,7 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue PleaseProvideValidDatabaseColumnAttribute() => 
             new ValidationIssue { 
                 Message = Globalization.ValidationIssue.PleaseProvideValidDatabaseColumnAttribute,
-                InvariantMessage = ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideValidDatabaseColumnAttribute"),
+                InvariantMessage = ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideValidDatabaseColumnAttribute", System.Globalization.CultureInfo.InvariantCulture),
                 ValidationCode = "Plugins-ValidationIssue-609092D6",
                 ResourceKey = "PleaseProvideValidDatabaseColumnAttribute",
                 ResourceFileName = "ValidationIssue",
@@ -40,7 +40,7 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue PleaseProvideValidDeepLink() => 
             new ValidationIssue { 
                 Message = Globalization.ValidationIssue.PleaseProvideValidDeepLink,
-                InvariantMessage = ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideValidDeepLink"),
+                InvariantMessage = ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideValidDeepLink", System.Globalization.CultureInfo.InvariantCulture),
                 ValidationCode = "Plugins-ValidationIssue-F5ED898F",
                 ResourceKey = "PleaseProvideValidDeepLink",
                 ResourceFileName = "ValidationIssue",
@@ -51,7 +51,7 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue PleaseProvideValidExternalDynamicContentSharedFolder() => 
             new ValidationIssue { 
                 Message = Globalization.ValidationIssue.PleaseProvideValidExternalDynamicContentSharedFolder,
-                InvariantMessage = ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideValidExternalDynamicContentSharedFolder"),
+                InvariantMessage = ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideValidExternalDynamicContentSharedFolder", System.Globalization.CultureInfo.InvariantCulture),
                 ValidationCode = "Plugins-ValidationIssue-9122A151",
                 ResourceKey = "PleaseProvideValidExternalDynamicContentSharedFolder",
                 ResourceFileName = "ValidationIssue",
@@ -62,7 +62,7 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue PleaseProvideValidExternalDynamicContentURL() => 
             new ValidationIssue { 
                 Message = Globalization.ValidationIssue.PleaseProvideValidExternalDynamicContentURL,
-                InvariantMessage = ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideValidExternalDynamicContentURL"),
+                InvariantMessage = ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideValidExternalDynamicContentURL", System.Globalization.CultureInfo.InvariantCulture),
                 ValidationCode = "Plugins-ValidationIssue-EE4EC6B1",
                 ResourceKey = "PleaseProvideValidExternalDynamicContentURL",
                 ResourceFileName = "ValidationIssue",
@@ -78,7 +78,7 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue PleaseProvideValidMailMergeSharedFolderPath() => 
             new ValidationIssue { 
                 Message = Globalization.ValidationIssue.PleaseProvideValidMailMergeSharedFolderPath,
-                InvariantMessage = ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideValidMailMergeSharedFolderPath"),
+                InvariantMessage = ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideValidMailMergeSharedFolderPath", System.Globalization.CultureInfo.InvariantCulture),
                 ValidationCode = "Plugins-ValidationIssue-58E3AA8",
                 ResourceKey = "PleaseProvideValidMailMergeSharedFolderPath",
                 ResourceFileName = "ValidationIssue",
@@ -89,7 +89,7 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue PleaseProvideValidServiceURL() => 
             new ValidationIssue { 
                 Message = Globalization.ValidationIssue.PleaseProvideValidServiceURL,
-                InvariantMessage = ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideValidServiceURL"),
+                InvariantMessage = ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideValidServiceURL", System.Globalization.CultureInfo.InvariantCulture),
                 ValidationCode = "Plugins-ValidationIssue-4E9718C9",
                 ResourceKey = "PleaseProvideValidServiceURL",
                 ResourceFileName = "ValidationIssue",
@@ -104,7 +104,7 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue PleaseProvideValidSFTPFTPLocation() => 
             new ValidationIssue { 
                 Message = Globalization.ValidationIssue.PleaseProvideValidSFTPFTPLocation,
-                InvariantMessage = ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideValidSFTPFTPLocation"),
+                InvariantMessage = ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideValidSFTPFTPLocation", System.Globalization.CultureInfo.InvariantCulture),
                 ValidationCode = "Plugins-ValidationIssue-9BE16C79",
                 ResourceKey = "PleaseProvideValidSFTPFTPLocation",
                 ResourceFileName = "ValidationIssue",
@@ -115,7 +115,7 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue PleaseProvideValidXmlFilesSharedFolderPath() => 
             new ValidationIssue { 
                 Message = Globalization.ValidationIssue.PleaseProvideValidXmlFilesSharedFolderPath,
-                InvariantMessage = ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideValidXmlFilesSharedFolderPath"),
+                InvariantMessage = ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideValidXmlFilesSharedFolderPath", System.Globalization.CultureInfo.InvariantCulture),
                 ValidationCode = "Plugins-ValidationIssue-92B089C9",
                 ResourceKey = "PleaseProvideValidXmlFilesSharedFolderPath",
                 ResourceFileName = "ValidationIssue",
@@ -126,7 +126,7 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue PleaseProvideValuesInAllScriptContent() => 
             new ValidationIssue { 
                 Message = Globalization.ValidationIssue.PleaseProvideValuesInAllScriptContent,
-                InvariantMessage = ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideValuesInAllScriptContent"),
+                InvariantMessage = ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideValuesInAllScriptContent", System.Globalization.CultureInfo.InvariantCulture),
                 ValidationCode = "Plugins-ValidationIssue-5136D369",
                 ResourceKey = "PleaseProvideValuesInAllScriptContent",
                 ResourceFileName = "ValidationIssue",
@@ -141,7 +141,7 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue PleaseProvideWordSpacingVariance() => 
             new ValidationIssue { 
                 Message = Globalization.ValidationIssue.PleaseProvideWordSpacingVariance,
-                InvariantMessage = ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideWordSpacingVariance"),
+                InvariantMessage = ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideWordSpacingVariance", System.Globalization.CultureInfo.InvariantCulture),
                 ValidationCode = "Plugins-ValidationIssue-8225B2F3",
                 ResourceKey = "PleaseProvideWordSpacingVariance",
                 ResourceFileName = "ValidationIssue",
@@ -152,7 +152,7 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue PleaseProvideXMLFilesSharedFolder() => 
             new ValidationIssue { 
                 Message = Globalization.ValidationIssue.PleaseProvideXMLFilesSharedFolder,
-                InvariantMessage = ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideXMLFilesSharedFolder"),
+                InvariantMessage = ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideXMLFilesSharedFolder", System.Globalization.CultureInfo.InvariantCulture),
                 ValidationCode = "Plugins-ValidationIssue-C8378444",
                 ResourceKey = "PleaseProvideXMLFilesSharedFolder",
                 ResourceFileName = "ValidationIssue",
@@ -167,7 +167,7 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue PleaseResetTheAuthorizationToken() => 
             new ValidationIssue { 
                 Message = Globalization.ValidationIssue.PleaseResetTheAuthorizationToken,
-                InvariantMessage = ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseResetTheAuthorizationToken"),
+                InvariantMessage = ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseResetTheAuthorizationToken", System.Globalization.CultureInfo.InvariantCulture),
                 ValidationCode = "Plugins-ValidationIssue-AF7E9E10",
                 ResourceKey = "PleaseResetTheAuthorizationToken",
                 ResourceFileName = "ValidationIssue",
@@ -178,7 +178,7 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue PleaseSelectADestinationAccountToDistributeSegment() => 
             new ValidationIssue { 
                 Message = Globalization.ValidationIssue.PleaseSelectADestinationAccountToDistributeSegment,
-                InvariantMessage = ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectADestinationAccountToDistributeSegment"),
+                InvariantMessage = ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectADestinationAccountToDistributeSegment", System.Globalization.CultureInfo.InvariantCulture),
                 ValidationCode = "Plugins-ValidationIssue-AEE827B9",
                 ResourceKey = "PleaseSelectADestinationAccountToDistributeSegment",
                 ResourceFileName = "ValidationIssue",
@@ -189,7 +189,7 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue PleaseSelectAFileType() => 
             new ValidationIssue { 
                 Message = Globalization.ValidationIssue.PleaseSelectAFileType,
-                InvariantMessage = ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectAFileType"),
+                InvariantMessage = ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectAFileType", System.Globalization.CultureInfo.InvariantCulture),
                 ValidationCode = "Plugins-ValidationIssue-93771A21",
                 ResourceKey = "PleaseSelectAFileType",
                 ResourceFileName = "ValidationIssue",
@@ -204,7 +204,7 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue PleaseSelectAGoogleAdsCustomerMatchChannel() => 
             new ValidationIssue { 
                 Message = Globalization.ValidationIssue.PleaseSelectAGoogleAdsCustomerMatchChannel,
-                InvariantMessage = ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectAGoogleAdsCustomerMatchChannel"),
+                InvariantMessage = ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectAGoogleAdsCustomerMatchChannel", System.Globalization.CultureInfo.InvariantCulture),
                 ValidationCode = "Plugins-ValidationIssue-D8A3CF1E",
                 ResourceKey = "PleaseSelectAGoogleAdsCustomerMatchChannel",
                 ResourceFileName = "ValidationIssue",
@@ -215,7 +215,7 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue PleaseSelectAnApp() => 
             new ValidationIssue { 
                 Message = Globalization.ValidationIssue.PleaseSelectAnApp,
-                InvariantMessage = ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectAnApp"),
+                InvariantMessage = ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectAnApp", System.Globalization.CultureInfo.InvariantCulture),
                 ValidationCode = "Plugins-ValidationIssue-F8007392",
                 ResourceKey = "PleaseSelectAnApp",
                 ResourceFileName = "ValidationIssue",
@@ -226,7 +226,7 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue PleaseSelectAnAudienceList() => 
             new ValidationIssue { 
                 Message = Globalization.ValidationIssue.PleaseSelectAnAudienceList,
-                InvariantMessage = ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectAnAudienceList"),
+                InvariantMessage = ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectAnAudienceList", System.Globalization.CultureInfo.InvariantCulture),
                 ValidationCode = "Plugins-ValidationIssue-81EB7633",
                 ResourceKey = "PleaseSelectAnAudienceList",
                 ResourceFileName = "ValidationIssue",
@@ -246,7 +246,7 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue PleaseSelectAtLeastOneCountryToCreateALookalike(object arg0) => 
             new ValidationIssue { 
                 Message = string.Format(Globalization.ValidationIssue.PleaseSelectAtLeastOneCountryToCreateALookalike, arg0),
-                InvariantMessage = ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : string.Format(Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectAtLeastOneCountryToCreateALookalike"), arg0),
+                InvariantMessage = ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : string.Format(Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectAtLeastOneCountryToCreateALookalike", System.Globalization.CultureInfo.InvariantCulture), arg0),
                 ValidationCode = "Plugins-ValidationIssue-6C828C43",
                 ResourceKey = "PleaseSelectAtLeastOneCountryToCreateALookalike",
                 ResourceFileName = "ValidationIssue",
@@ -257,7 +257,7 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue PleaseSelectChannel() => 
             new ValidationIssue { 
                 Message = Globalization.ValidationIssue.PleaseSelectChannel,
-                InvariantMessage = ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectChannel"),
+                InvariantMessage = ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectChannel", System.Globalization.CultureInfo.InvariantCulture),
                 ValidationCode = "Plugins-ValidationIssue-7FD42081",
                 ResourceKey = "PleaseSelectChannel",
                 ResourceFileName = "ValidationIssue",
@@ -273,7 +273,7 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue PleaseSelectChannelToSynchronizeWithSalesforce(object arg0) => 
             new ValidationIssue { 
                 Message = string.Format(Globalization.ValidationIssue.PleaseSelectChannelToSynchronizeWithSalesforce, arg0),
-                InvariantMessage = ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : string.Format(Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectChannelToSynchronizeWithSalesforce"), arg0),
+                InvariantMessage = ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : string.Format(Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectChannelToSynchronizeWithSalesforce", System.Globalization.CultureInfo.InvariantCulture), arg0),
                 ValidationCode = "Plugins-ValidationIssue-5B71A84B",
                 ResourceKey = "PleaseSelectChannelToSynchronizeWithSalesforce",
                 ResourceFileName = "ValidationIssue",
@@ -284,7 +284,7 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue PleaseSelectExistingTailoredAudience() => 
             new ValidationIssue { 
                 Message = Globalization.ValidationIssue.PleaseSelectExistingTailoredAudience,
-                InvariantMessage = ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectExistingTailoredAudience"),
+                InvariantMessage = ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectExistingTailoredAudience", System.Globalization.CultureInfo.InvariantCulture),
                 ValidationCode = "Plugins-ValidationIssue-36C1878D",
                 ResourceKey = "PleaseSelectExistingTailoredAudience",
                 ResourceFileName = "ValidationIssue",
@@ -299,7 +299,7 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue PleaseSelectLeadStatus(object arg0) => 
             new ValidationIssue { 
                 Message = string.Format(Globalization.ValidationIssue.PleaseSelectLeadStatus, arg0),
-                InvariantMessage = ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : string.Format(Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectLeadStatus"), arg0),
+                InvariantMessage = ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : string.Format(Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectLeadStatus", System.Globalization.CultureInfo.InvariantCulture), arg0),
                 ValidationCode = "Plugins-ValidationIssue-EBB168CC",
                 ResourceKey = "PleaseSelectLeadStatus",
                 ResourceFileName = "ValidationIssue",
@@ -310,7 +310,7 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue PleaseSelectTailoredAudienceChannel() => 
             new ValidationIssue { 
                 Message = Globalization.ValidationIssue.PleaseSelectTailoredAudienceChannel,
-                InvariantMessage = ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectTailoredAudienceChannel"),
+                InvariantMessage = ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectTailoredAudienceChannel", System.Globalization.CultureInfo.InvariantCulture),
                 ValidationCode = "Plugins-ValidationIssue-39FC54B9",
                 ResourceKey = "PleaseSelectTailoredAudienceChannel",
                 ResourceFileName = "ValidationIssue",
@@ -321,7 +321,7 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue PleaseSelectTheResponseKeywordField() => 
             new ValidationIssue { 
                 Message = Globalization.ValidationIssue.PleaseSelectTheResponseKeywordField,
-                InvariantMessage = ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectTheResponseKeywordField"),
+                InvariantMessage = ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectTheResponseKeywordField", System.Globalization.CultureInfo.InvariantCulture),
                 ValidationCode = "Plugins-ValidationIssue-D0B76FA7",
                 ResourceKey = "PleaseSelectTheResponseKeywordField",
                 ResourceFileName = "ValidationIssue",
@@ -332,7 +332,7 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue PleaseSelectTheSupportedFacebookAction() => 
             new ValidationIssue { 
                 Message = Globalization.ValidationIssue.PleaseSelectTheSupportedFacebookAction,
-                InvariantMessage = ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectTheSupportedFacebookAction"),
+                InvariantMessage = ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectTheSupportedFacebookAction", System.Globalization.CultureInfo.InvariantCulture),
                 ValidationCode = "Plugins-ValidationIssue-78C2E5DB",
                 ResourceKey = "PleaseSelectTheSupportedFacebookAction",
                 ResourceFileName = "ValidationIssue",
@@ -347,7 +347,7 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue PleaseSelectValidPropertyMapAsCustomerIDIsRequired() => 
             new ValidationIssue { 
                 Message = Globalization.ValidationIssue.PleaseSelectValidPropertyMapAsCustomerIDIsRequired,
-                InvariantMessage = ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectValidPropertyMapAsCustomerIDIsRequired"),
+                InvariantMessage = ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectValidPropertyMapAsCustomerIDIsRequired", System.Globalization.CultureInfo.InvariantCulture),
                 ValidationCode = "Plugins-ValidationIssue-6B27EE73",
                 ResourceKey = "PleaseSelectValidPropertyMapAsCustomerIDIsRequired",
                 ResourceFileName = "ValidationIssue",
@@ -363,7 +363,7 @@ namespace PelneRex.Plugins.Validation
         public static ValidationIssue PleaseSelectWebPublishSite() => 
             new ValidationIssue { 
                 Message = Globalization.ValidationIssue.PleaseSelectWebPublishSite,
-                InvariantMessage = ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectWebPublishSite"),
+                InvariantMessage = ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectWebPublishSite", System.Globalization.CultureInfo.InvariantCulture),
                 ValidationCode = "Plugins-ValidationIssue-10C36516",
                 ResourceKey = "PleaseSelectWebPublishSite",
                 ResourceFileName = "ValidationIssue",

@@ -387,7 +387,7 @@ namespace PelneRex.Plugins.Validation
                 // value. If this key is missing, GetString returns null and string.Format throws
                 // ArgumentNullException. The unformatted methods, by contrast, just leave
                 // InvariantMessage null in that case.
-                result.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SecretKeyCanBeNoMoreThanCharactersInLength"),arg0);
+                result.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SecretKeyCanBeNoMoreThanCharactersInLength", System.Globalization.CultureInfo.InvariantCulture),arg0);
             }
 
             return result;
@@ -441,7 +441,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                result.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SelectAMobilePlatform"),arg0);
+                result.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SelectAMobilePlatform", System.Globalization.CultureInfo.InvariantCulture),arg0);
             }
 
             return result;
@@ -520,7 +520,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                result.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SelectedChannelFacebookActionDoesnTMatchWithTheOffer"),arg0);
+                result.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SelectedChannelFacebookActionDoesnTMatchWithTheOffer", System.Globalization.CultureInfo.InvariantCulture),arg0);
             }
 
             return result;
@@ -626,7 +626,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                result.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SelectedFacebookChannelDoesnTSupportTheSelectedFacebookAction"),arg0);
+                result.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SelectedFacebookChannelDoesnTSupportTheSelectedFacebookAction", System.Globalization.CultureInfo.InvariantCulture),arg0);
             }
 
             return result;
@@ -681,7 +681,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // The second lookup uses the same argument. A missing key makes string.Format
                 // throw instead of leaving InvariantMessage null.
-                result.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SelectedObjectiveOnlyAllowsLowestCostWithoutCapAsTheBidStrategy"),arg0);
+                result.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SelectedObjectiveOnlyAllowsLowestCostWithoutCapAsTheBidStrategy", System.Globalization.CultureInfo.InvariantCulture),arg0);
             }
 
             return result;

@@ -68,7 +68,7 @@ namespace PelneRex.Plugins.Validation
                 // GetString returns null when the key is not found, and string.Format then throws
                 // ArgumentNullException. This formatted factory therefore fails outright on a
                 // missing key, while the plain factories just leave InvariantMessage null.
-                validationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("SubscriberKeyWithAttributeNameIsFromAnAuxiliaryDatabaseAndSoCannotBeUsedAsASubscriberKey"), arg0);
+                validationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("SubscriberKeyWithAttributeNameIsFromAnAuxiliaryDatabaseAndSoCannotBeUsedAsASubscriberKey", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return validationIssue;
@@ -91,7 +91,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("SubscriptionGroupIsInvalid"), arg0);
+                validationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("SubscriptionGroupIsInvalid", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return validationIssue;
@@ -179,7 +179,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("TableAssetAttributeFormatIsNotSupportedInMailchimp"), arg0);
+                validationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("TableAssetAttributeFormatIsNotSupportedInMailchimp", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return validationIssue;
@@ -204,7 +204,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("TableNameCannotContainIllegalCharactersSuchAs"), arg0);
+                validationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("TableNameCannotContainIllegalCharactersSuchAs", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return validationIssue;
@@ -342,7 +342,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("TailoredAudienceListLimitMustBeBetweenAnd10000WithArgs"), arg0);
+                validationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("TailoredAudienceListLimitMustBeBetweenAnd10000WithArgs", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return validationIssue;
@@ -430,7 +430,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("TheAPIKeyCanBeNoMoreThanCharactersInLength"), arg0);
+                validationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("TheAPIKeyCanBeNoMoreThanCharactersInLength", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return validationIssue;
@@ -474,7 +474,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("TheAPISecretCanBeNoMoreThanCharactersInLength"), arg0);
+                validationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("TheAPISecretCanBeNoMoreThanCharactersInLength", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return validationIssue;

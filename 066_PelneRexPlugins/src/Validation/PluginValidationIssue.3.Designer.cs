@@ -17,7 +17,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!ExceptionExtensions.IsInvariantUICulture(IssueStrings.Culture)) {
-                issue.InvariantMessage = string.Format(IssueStrings.ResourceManager.GetString("MetricGoogleAnalyticsNameShouldBeNoMoreThan100CharactersInLength"), arg0);
+                issue.InvariantMessage = string.Format(IssueStrings.ResourceManager.GetString("MetricGoogleAnalyticsNameShouldBeNoMoreThan100CharactersInLength", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -33,7 +33,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!ExceptionExtensions.IsInvariantUICulture(IssueStrings.Culture)) {
-                issue.InvariantMessage = string.Format(IssueStrings.ResourceManager.GetString("MetricGoogleAnalyticsNameShouldStartWithGa"), arg0);
+                issue.InvariantMessage = string.Format(IssueStrings.ResourceManager.GetString("MetricGoogleAnalyticsNameShouldStartWithGa", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -49,7 +49,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!ExceptionExtensions.IsInvariantUICulture(IssueStrings.Culture)) {
-                issue.InvariantMessage = string.Format(IssueStrings.ResourceManager.GetString("MetricGoogleMetricGaVisitorsIsNotValidForUseInContext"), arg0);
+                issue.InvariantMessage = string.Format(IssueStrings.ResourceManager.GetString("MetricGoogleMetricGaVisitorsIsNotValidForUseInContext", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -65,7 +65,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!ExceptionExtensions.IsInvariantUICulture(IssueStrings.Culture)) {
-                issue.InvariantMessage = string.Format(IssueStrings.ResourceManager.GetString("MetricMetricNameShouldBeNoMoreThan100CharactersInLength"), arg0);
+                issue.InvariantMessage = string.Format(IssueStrings.ResourceManager.GetString("MetricMetricNameShouldBeNoMoreThan100CharactersInLength", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -81,7 +81,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!ExceptionExtensions.IsInvariantUICulture(IssueStrings.Culture)) {
-                issue.InvariantMessage = string.Format(IssueStrings.ResourceManager.GetString("MetricNameIsUsedMoreThanOnce"), arg0);
+                issue.InvariantMessage = string.Format(IssueStrings.ResourceManager.GetString("MetricNameIsUsedMoreThanOnce", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -97,7 +97,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!ExceptionExtensions.IsInvariantUICulture(IssueStrings.Culture)) {
-                issue.InvariantMessage = string.Format(IssueStrings.ResourceManager.GetString("MetricPleaseProvideDescriptiveNameForTheMetric"), arg0);
+                issue.InvariantMessage = string.Format(IssueStrings.ResourceManager.GetString("MetricPleaseProvideDescriptiveNameForTheMetric", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -113,7 +113,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!ExceptionExtensions.IsInvariantUICulture(IssueStrings.Culture)) {
-                issue.InvariantMessage = string.Format(IssueStrings.ResourceManager.GetString("MetricPleaseProvideGoogleAnalyticsNameForMetricEGGaVisits"), arg0);
+                issue.InvariantMessage = string.Format(IssueStrings.ResourceManager.GetString("MetricPleaseProvideGoogleAnalyticsNameForMetricEGGaVisits", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -129,7 +129,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!ExceptionExtensions.IsInvariantUICulture(IssueStrings.Culture)) {
-                issue.InvariantMessage = string.Format(IssueStrings.ResourceManager.GetString("MetricPleaseProvideGoogleAnalyticsNameForTheMetric"), arg0);
+                issue.InvariantMessage = string.Format(IssueStrings.ResourceManager.GetString("MetricPleaseProvideGoogleAnalyticsNameForTheMetric", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -145,7 +145,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!ExceptionExtensions.IsInvariantUICulture(IssueStrings.Culture)) {
-                issue.InvariantMessage = string.Format(IssueStrings.ResourceManager.GetString("MetricPleaseProvideNameForTheMetric"), arg0);
+                issue.InvariantMessage = string.Format(IssueStrings.ResourceManager.GetString("MetricPleaseProvideNameForTheMetric", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -161,7 +161,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!ExceptionExtensions.IsInvariantUICulture(IssueStrings.Culture)) {
-                issue.InvariantMessage = string.Format(IssueStrings.ResourceManager.GetString("MetricsAndConversionsHasTotalLimitOfArgs"), arg0);
+                issue.InvariantMessage = string.Format(IssueStrings.ResourceManager.GetString("MetricsAndConversionsHasTotalLimitOfArgs", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -177,7 +177,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!ExceptionExtensions.IsInvariantUICulture(IssueStrings.Culture)) {
-                issue.InvariantMessage = string.Format(IssueStrings.ResourceManager.GetString("MetricSGoogleAnalyticsNameIsReferencedMoreThanOnce"), arg0);
+                issue.InvariantMessage = string.Format(IssueStrings.ResourceManager.GetString("MetricSGoogleAnalyticsNameIsReferencedMoreThanOnce", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -193,7 +193,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!ExceptionExtensions.IsInvariantUICulture(IssueStrings.Culture)) {
-                issue.InvariantMessage = string.Format(IssueStrings.ResourceManager.GetString("MetricTheGoogleAnalyticsNameMustOnlyContainAlphanumericCharacters"), arg0);
+                issue.InvariantMessage = string.Format(IssueStrings.ResourceManager.GetString("MetricTheGoogleAnalyticsNameMustOnlyContainAlphanumericCharacters", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -209,7 +209,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!ExceptionExtensions.IsInvariantUICulture(IssueStrings.Culture)) {
-                issue.InvariantMessage = string.Format(IssueStrings.ResourceManager.GetString("MetricTheNameShouldBeNoMoreThan100CharactersInLength"), arg0);
+                issue.InvariantMessage = string.Format(IssueStrings.ResourceManager.GetString("MetricTheNameShouldBeNoMoreThan100CharactersInLength", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -225,7 +225,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!ExceptionExtensions.IsInvariantUICulture(IssueStrings.Culture)) {
-                issue.InvariantMessage = string.Format(IssueStrings.ResourceManager.GetString("MinimumAgeMustBe13"), arg0);
+                issue.InvariantMessage = string.Format(IssueStrings.ResourceManager.GetString("MinimumAgeMustBe13", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -241,7 +241,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!ExceptionExtensions.IsInvariantUICulture(IssueStrings.Culture)) {
-                issue.InvariantMessage = string.Format(IssueStrings.ResourceManager.GetString("MinimumOfThreeImagesAreRequired"), arg0);
+                issue.InvariantMessage = string.Format(IssueStrings.ResourceManager.GetString("MinimumOfThreeImagesAreRequired", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -257,7 +257,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!ExceptionExtensions.IsInvariantUICulture(IssueStrings.Culture)) {
-                issue.InvariantMessage = string.Format(IssueStrings.ResourceManager.GetString("MinimumReturnOnAdvertisingSpendMustBeAtLeast100"), arg0);
+                issue.InvariantMessage = string.Format(IssueStrings.ResourceManager.GetString("MinimumReturnOnAdvertisingSpendMustBeAtLeast100", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -289,7 +289,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!ExceptionExtensions.IsInvariantUICulture(IssueStrings.Culture)) {
-                issue.InvariantMessage = string.Format(IssueStrings.ResourceManager.GetString("NameExceedsCharactersInLength"), arg0);
+                issue.InvariantMessage = string.Format(IssueStrings.ResourceManager.GetString("NameExceedsCharactersInLength", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -305,7 +305,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!ExceptionExtensions.IsInvariantUICulture(IssueStrings.Culture)) {
-                issue.InvariantMessage = string.Format(IssueStrings.ResourceManager.GetString("NameNoFacebookActionNameHasBeenProvided"), arg0);
+                issue.InvariantMessage = string.Format(IssueStrings.ResourceManager.GetString("NameNoFacebookActionNameHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -385,7 +385,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!ExceptionExtensions.IsInvariantUICulture(IssueStrings.Culture)) {
-                issue.InvariantMessage = string.Format(IssueStrings.ResourceManager.GetString("NoAddressForTheAttachLinkHasBeenProvided"), arg0);
+                issue.InvariantMessage = string.Format(IssueStrings.ResourceManager.GetString("NoAddressForTheAttachLinkHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }

@@ -29,7 +29,7 @@ namespace PelneRex.Plugins.Validation
 			{
 				// ResourceManager.GetString returns null for a key it cannot find, so a missing
 				// entry leaves InvariantMessage null here instead of throwing.
-				result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(Validation.Globalization.ValidationIssue.EmailContentWithMoreThan30AttributesIsNotSupported));
+				result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(Validation.Globalization.ValidationIssue.EmailContentWithMoreThan30AttributesIsNotSupported), System.Globalization.CultureInfo.InvariantCulture);
 			}
 			// The issue is returned as built. Neither message is checked for null or empty text
 			// first.
@@ -47,7 +47,7 @@ namespace PelneRex.Plugins.Validation
 		    var result = new ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-4C1A42CF", ResourceKey = "EmailUnsubscribeSubjectRequiresAValidEmailUnsubscribeAddress", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(Validation.Globalization.ValidationIssue.EmailUnsubscribeSubjectRequiresAValidEmailUnsubscribeAddress));
+				result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(Validation.Globalization.ValidationIssue.EmailUnsubscribeSubjectRequiresAValidEmailUnsubscribeAddress), System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result;
 		}
@@ -63,7 +63,7 @@ namespace PelneRex.Plugins.Validation
 		    var result = new ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-CAC41BAF", ResourceKey = "EmptyAccountName", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(Validation.Globalization.ValidationIssue.EmptyAccountName));
+				result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(Validation.Globalization.ValidationIssue.EmptyAccountName), System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result;
 		}
@@ -75,7 +75,7 @@ namespace PelneRex.Plugins.Validation
 		    var result = new ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-461EDB16", ResourceKey = "EmptyConnectionString", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(Validation.Globalization.ValidationIssue.EmptyConnectionString));
+				result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(Validation.Globalization.ValidationIssue.EmptyConnectionString), System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result;
 		}
@@ -87,7 +87,7 @@ namespace PelneRex.Plugins.Validation
 		    var result = new ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-580AEB45", ResourceKey = "EmptyContainerName", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(Validation.Globalization.ValidationIssue.EmptyContainerName));
+				result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(Validation.Globalization.ValidationIssue.EmptyContainerName), System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result;
 		}
@@ -99,7 +99,7 @@ namespace PelneRex.Plugins.Validation
 		    var result = new ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-87919315", ResourceKey = "EmptyEventHubName", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(Validation.Globalization.ValidationIssue.EmptyEventHubName));
+				result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(Validation.Globalization.ValidationIssue.EmptyEventHubName), System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result;
 		}
@@ -111,7 +111,7 @@ namespace PelneRex.Plugins.Validation
 		    var result = new ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-91B1461B", ResourceKey = "EmptyStorageConnectionString", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(Validation.Globalization.ValidationIssue.EmptyStorageConnectionString));
+				result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(Validation.Globalization.ValidationIssue.EmptyStorageConnectionString), System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result;
 		}
@@ -130,7 +130,7 @@ namespace PelneRex.Plugins.Validation
 				// own default rule rather than reading the Culture property that the check above
 				// tests. The format text can therefore differ from the one used for Message, while
 				// arg0 is the same in both.
-				result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(Validation.Globalization.ValidationIssue.EndDateMustBeAtLeastOneDayAfterToday)), arg0);
+				result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(Validation.Globalization.ValidationIssue.EndDateMustBeAtLeastOneDayAfterToday), System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
 			return result;
 		}
@@ -142,7 +142,7 @@ namespace PelneRex.Plugins.Validation
 		    var result = new ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-72118DC0", ResourceKey = "EndTagMustBe10CharactersOrLess", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(Validation.Globalization.ValidationIssue.EndTagMustBe10CharactersOrLess));
+				result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(Validation.Globalization.ValidationIssue.EndTagMustBe10CharactersOrLess), System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result;
 		}
@@ -154,7 +154,7 @@ namespace PelneRex.Plugins.Validation
 		    var result = new ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-BFB1FD29", ResourceKey = "EnsureEachPermissionNameIsPopulated", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(Validation.Globalization.ValidationIssue.EnsureEachPermissionNameIsPopulated));
+				result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(Validation.Globalization.ValidationIssue.EnsureEachPermissionNameIsPopulated), System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result;
 		}
@@ -166,7 +166,7 @@ namespace PelneRex.Plugins.Validation
 		    var result = new ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-49595AC8", ResourceKey = "EnsureThereIsContentInAtLeastOneOfSlots", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(Validation.Globalization.ValidationIssue.EnsureThereIsContentInAtLeastOneOfSlots));
+				result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(Validation.Globalization.ValidationIssue.EnsureThereIsContentInAtLeastOneOfSlots), System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result;
 		}
@@ -182,7 +182,7 @@ namespace PelneRex.Plugins.Validation
 		    var result = new ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-5E38BAD", ResourceKey = "EventImportBatchSizeMustBeBetween500020000", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(Validation.Globalization.ValidationIssue.EventImportBatchSizeMustBeBetween500020000));
+				result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(Validation.Globalization.ValidationIssue.EventImportBatchSizeMustBeBetween500020000), System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result;
 		}
@@ -198,7 +198,7 @@ namespace PelneRex.Plugins.Validation
 		    var result = new ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-15E42C", ResourceKey = "EveryoneGroupCannotBeApprovals", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(Validation.Globalization.ValidationIssue.EveryoneGroupCannotBeApprovals));
+				result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(Validation.Globalization.ValidationIssue.EveryoneGroupCannotBeApprovals), System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result;
 		}
@@ -210,7 +210,7 @@ namespace PelneRex.Plugins.Validation
 		    var result = new ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-74DDB29A", ResourceKey = "ExceedContainerName", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(Validation.Globalization.ValidationIssue.ExceedContainerName));
+				result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(Validation.Globalization.ValidationIssue.ExceedContainerName), System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result;
 		}
@@ -222,7 +222,7 @@ namespace PelneRex.Plugins.Validation
 		    var result = new ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-FC42BBF6", ResourceKey = "ExceedEventHubName", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(Validation.Globalization.ValidationIssue.ExceedEventHubName));
+				result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(Validation.Globalization.ValidationIssue.ExceedEventHubName), System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result;
 		}
@@ -236,7 +236,7 @@ namespace PelneRex.Plugins.Validation
 		    var result = new ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-E8415F63", ResourceKey = "ExecutionMightNotBehavingProperlyIfMessageContainsAttributesOrTextAssetsThatExceed2000Characters", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(Validation.Globalization.ValidationIssue.ExecutionMightNotBehavingProperlyIfMessageContainsAttributesOrTextAssetsThatExceed2000Characters));
+				result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(Validation.Globalization.ValidationIssue.ExecutionMightNotBehavingProperlyIfMessageContainsAttributesOrTextAssetsThatExceed2000Characters), System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result;
 		}
@@ -252,7 +252,7 @@ namespace PelneRex.Plugins.Validation
 			{
 				// As in the other formatted members, a null format string from the lookup throws
 				// here. A placeholder index above {0} throws FormatException.
-				result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(Validation.Globalization.ValidationIssue.ExpirationDateMustNotBeMoreThanOneYear)), arg0);
+				result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(Validation.Globalization.ValidationIssue.ExpirationDateMustNotBeMoreThanOneYear), System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
 			return result;
 		}
@@ -264,7 +264,7 @@ namespace PelneRex.Plugins.Validation
 		    var result = new ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-507CA525", ResourceKey = "ExpiredAuthorizationPleaseAuthorizeTheAccount", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(Validation.Globalization.ValidationIssue.ExpiredAuthorizationPleaseAuthorizeTheAccount));
+				result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(Validation.Globalization.ValidationIssue.ExpiredAuthorizationPleaseAuthorizeTheAccount), System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result;
 		}
@@ -280,7 +280,7 @@ namespace PelneRex.Plugins.Validation
 		    var result = new ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-70DC382C", ResourceKey = "ExpiresAtCannotBeLessThanEffectiveAtDateAndTimeValue", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(Validation.Globalization.ValidationIssue.ExpiresAtCannotBeLessThanEffectiveAtDateAndTimeValue));
+				result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(Validation.Globalization.ValidationIssue.ExpiresAtCannotBeLessThanEffectiveAtDateAndTimeValue), System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result;
 		}
@@ -303,7 +303,7 @@ namespace PelneRex.Plugins.Validation
 				// If the resource manager returns null for this key, string.Format throws
 				// ArgumentNullException. A missing entry therefore fails only when this branch
 				// runs, that is, outside the invariant UI culture.
-				result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(Validation.Globalization.ValidationIssue.ExportTemplateAssociatedWithTheChannel0HasAValidationWarning)), arg0, arg1);
+				result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(Validation.Globalization.ValidationIssue.ExportTemplateAssociatedWithTheChannel0HasAValidationWarning), System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
 			}
 			return result;
 		}
@@ -315,7 +315,7 @@ namespace PelneRex.Plugins.Validation
 		    var result = new ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-12164644", ResourceKey = "ExportTemplateCannotUseAnAuxiliaryDatabaseResolutionLevel", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(Validation.Globalization.ValidationIssue.ExportTemplateCannotUseAnAuxiliaryDatabaseResolutionLevel));
+				result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(Validation.Globalization.ValidationIssue.ExportTemplateCannotUseAnAuxiliaryDatabaseResolutionLevel), System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result;
 		}
@@ -327,7 +327,7 @@ namespace PelneRex.Plugins.Validation
 		    var result = new ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-17DB674A", ResourceKey = "ExportTemplateCanOnlyUseCommaTabPipeOrTildeDelimiters", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(Validation.Globalization.ValidationIssue.ExportTemplateCanOnlyUseCommaTabPipeOrTildeDelimiters));
+				result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(Validation.Globalization.ValidationIssue.ExportTemplateCanOnlyUseCommaTabPipeOrTildeDelimiters), System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result;
 		}
@@ -339,7 +339,7 @@ namespace PelneRex.Plugins.Validation
 		    var result = new ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-EB494744", ResourceKey = "ExportTemplateMustContainHeaderRow", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(Validation.Globalization.ValidationIssue.ExportTemplateMustContainHeaderRow));
+				result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(Validation.Globalization.ValidationIssue.ExportTemplateMustContainHeaderRow), System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result;
 		}
@@ -355,7 +355,7 @@ namespace PelneRex.Plugins.Validation
 			{
 				// The lookup result is used directly as the format string, so a missing or null
 				// entry throws only in a non-invariant culture.
-				result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(Validation.Globalization.ValidationIssue.ExportTemplateSHeaderRowValuesMustContainTheValue0)), arg0);
+				result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(Validation.Globalization.ValidationIssue.ExportTemplateSHeaderRowValuesMustContainTheValue0), System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
 			return result;
 		}
@@ -367,7 +367,7 @@ namespace PelneRex.Plugins.Validation
 		    var result = new ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-4AD1BE6D", ResourceKey = "FacebookActionForChannelAndOfferDoesntMatch", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(Validation.Globalization.ValidationIssue.FacebookActionForChannelAndOfferDoesntMatch));
+				result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(Validation.Globalization.ValidationIssue.FacebookActionForChannelAndOfferDoesntMatch), System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result;
 		}
@@ -383,7 +383,7 @@ namespace PelneRex.Plugins.Validation
 			{
 				// Same rule as the other formatted members: the format text must reference only
 				// {0}, and a null lookup result throws ArgumentNullException.
-				result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(Validation.Globalization.ValidationIssue.FacebookActionLinkIsNotWellFormed)), arg0);
+				result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(Validation.Globalization.ValidationIssue.FacebookActionLinkIsNotWellFormed), System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
 			return result;
 		}

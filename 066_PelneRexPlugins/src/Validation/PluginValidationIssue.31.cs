@@ -68,7 +68,7 @@ namespace PelneRex.Plugins.Validation
                 // format string and throws ArgumentNullException. A misspelled or missing key
                 // therefore fails the whole call here, instead of leaving InvariantMessage null as
                 // in the unformatted factories.
-                issue1.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ThumbnailImageForVideoIsRequired"), arg0);
+                issue1.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ThumbnailImageForVideoIsRequired", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue1;
         }
@@ -91,7 +91,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue1.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TipMustBeMoreThan10Characters"), arg0);
+                issue1.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TipMustBeMoreThan10Characters", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue1;
         }
@@ -114,7 +114,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue1.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TipMustBeNoMoreThan200Characters"), arg0);
+                issue1.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TipMustBeNoMoreThan200Characters", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue1;
         }
@@ -132,7 +132,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue1.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TitleOfVideoSForUploadDoesNotAllowAngledBrackets"), arg0);
+                issue1.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TitleOfVideoSForUploadDoesNotAllowAngledBrackets", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue1;
         }
@@ -150,7 +150,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue1.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TitleOfVideoSForUploadIsRequired"), arg0);
+                issue1.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TitleOfVideoSForUploadIsRequired", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue1;
         }
@@ -369,7 +369,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue1.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TwitterPostExceeds140Characters"), arg0);
+                issue1.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TwitterPostExceeds140Characters", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue1;
         }
@@ -391,7 +391,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue1.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TwitterPostExceeds280Characters"), arg0);
+                issue1.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("TwitterPostExceeds280Characters", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue1;
         }
@@ -493,7 +493,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue1.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("Uploading0DataWithEmailAddressMayNotBeProcessed"), arg0);
+                issue1.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("Uploading0DataWithEmailAddressMayNotBeProcessed", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue1;
         }

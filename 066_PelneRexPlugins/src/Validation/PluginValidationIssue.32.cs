@@ -101,7 +101,7 @@ namespace PelneRex.Plugins.Validation
                 // null. GetString returns null, string.Format then throws ArgumentNullException,
                 // and the whole call fails. The same arg0 object is formatted twice, once for each
                 // text.
-                validationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("UTMParameterPleaseProvideValueForTheUTMParameter"), arg0);
+                validationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("UTMParameterPleaseProvideValueForTheUTMParameter", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return validationIssue;
@@ -114,7 +114,7 @@ namespace PelneRex.Plugins.Validation
             var validationIssue = new ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-8E4B7B16", ResourceKey = "UTMParameterTheUTMValueMustBeAlphanumericCharacters", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                validationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("UTMParameterTheUTMValueMustBeAlphanumericCharacters"), arg0);
+                validationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("UTMParameterTheUTMValueMustBeAlphanumericCharacters", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return validationIssue;
@@ -131,7 +131,7 @@ namespace PelneRex.Plugins.Validation
             var validationIssue = new ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-63B638FA", ResourceKey = "UTMParameterUTMValueShouldNotBeNoMoreThan128CharactersInLength", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                validationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("UTMParameterUTMValueShouldNotBeNoMoreThan128CharactersInLength"), arg0);
+                validationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("UTMParameterUTMValueShouldNotBeNoMoreThan128CharactersInLength", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return validationIssue;
@@ -148,7 +148,7 @@ namespace PelneRex.Plugins.Validation
             var validationIssue = new ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-52B43244", ResourceKey = "VideoCarouselAdIsNotAllowedForSelectedObjective", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                validationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("VideoCarouselAdIsNotAllowedForSelectedObjective"), arg0);
+                validationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("VideoCarouselAdIsNotAllowedForSelectedObjective", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return validationIssue;
@@ -161,7 +161,7 @@ namespace PelneRex.Plugins.Validation
             var validationIssue = new ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-15242F28", ResourceKey = "VideoForUploadIsRequired", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                validationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("VideoForUploadIsRequired"), arg0);
+                validationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("VideoForUploadIsRequired", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return validationIssue;
@@ -174,7 +174,7 @@ namespace PelneRex.Plugins.Validation
             var validationIssue = new ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-A6EA7CD8", ResourceKey = "VideoIsRequired", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                validationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("VideoIsRequired"), arg0);
+                validationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("VideoIsRequired", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return validationIssue;
@@ -369,7 +369,7 @@ namespace PelneRex.Plugins.Validation
             var validationIssue = new ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-A50D9B5F", ResourceKey = "WorkflowActivityContainsDuplicateAttributesWhichIsNotSupportedWithCurrentExportSettings", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                validationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("WorkflowActivityContainsDuplicateAttributesWhichIsNotSupportedWithCurrentExportSettings"), arg0);
+                validationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("WorkflowActivityContainsDuplicateAttributesWhichIsNotSupportedWithCurrentExportSettings", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return validationIssue;
@@ -382,7 +382,7 @@ namespace PelneRex.Plugins.Validation
             var validationIssue = new ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-4AB61E89", ResourceKey = "XMLDocumentIsInvalid", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                validationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("XMLDocumentIsInvalid"), arg0);
+                validationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("XMLDocumentIsInvalid", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return validationIssue;
@@ -395,7 +395,7 @@ namespace PelneRex.Plugins.Validation
             var validationIssue = new ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-2541C206", ResourceKey = "YouNeedToSetYourBidToAutomaticForChosenObjective", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                validationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("YouNeedToSetYourBidToAutomaticForChosenObjective"), arg0);
+                validationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("YouNeedToSetYourBidToAutomaticForChosenObjective", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return validationIssue;

@@ -364,7 +364,7 @@ namespace PelneRex.Plugins.Validation
                 // The same arg0 goes into the second text, so both messages name the same value.
                 // string.Format throws ArgumentNullException when the format is null, so a missing
                 // key here fails the whole call instead of just leaving InvariantMessage empty.
-                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("GetValueIsInvalid"), arg0);
+                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("GetValueIsInvalid", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -406,7 +406,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("GoalIndexIsReferencedMoreThanOnce"), arg0);
+                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("GoalIndexIsReferencedMoreThanOnce", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -425,7 +425,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("GoalName0IsUsedMoreThanOnce"), arg0);
+                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("GoalName0IsUsedMoreThanOnce", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -444,7 +444,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("GoalPleaseProvideADescriptiveNameForTheGoal"), arg0);
+                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("GoalPleaseProvideADescriptiveNameForTheGoal", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -463,7 +463,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("GoalTheGoalIndexShouldBeGreaterThanZero"), arg0);
+                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("GoalTheGoalIndexShouldBeGreaterThanZero", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -482,7 +482,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("GoalTheNameShouldBeNoMoreThan100CharactersInLength"), arg0);
+                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("GoalTheNameShouldBeNoMoreThan100CharactersInLength", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -503,7 +503,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("GoogleAdsAudienceListLimitMustBeBetweenAnd10000WithArgs"), arg0);
+                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("GoogleAdsAudienceListLimitMustBeBetweenAnd10000WithArgs", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }

@@ -11,7 +11,7 @@ namespace PelneRex.Plugins.Validation {
             var entity = new ValidationIssue() { Message = message, ValidationCode = "Plugins-ValidationIssue-9FBBDDBC", ResourceKey = "NoImageURLHasBeenProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                entity.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoImageURLHasBeenProvided"), arg0);
+                entity.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoImageURLHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return entity;
         }
@@ -22,7 +22,7 @@ namespace PelneRex.Plugins.Validation {
             var entity = new ValidationIssue() { Message = message, ValidationCode = "Plugins-ValidationIssue-3CAF4D6A", ResourceKey = "NoImportAttributesHasBeenProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                entity.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoImportAttributesHasBeenProvided"), arg0);
+                entity.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoImportAttributesHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return entity;
         }
@@ -33,7 +33,7 @@ namespace PelneRex.Plugins.Validation {
             var entity = new ValidationIssue() { Message = message, ValidationCode = "Plugins-ValidationIssue-9AA249D4", ResourceKey = "NoInstagramUsernameHasBeenProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                entity.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoInstagramUsernameHasBeenProvided"), arg0);
+                entity.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoInstagramUsernameHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return entity;
         }
@@ -44,7 +44,7 @@ namespace PelneRex.Plugins.Validation {
             var entity = new ValidationIssue() { Message = message, ValidationCode = "Plugins-ValidationIssue-AFEB7CFC", ResourceKey = "NoInterestHasBeenProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                entity.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoInterestHasBeenProvided"), arg0);
+                entity.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoInterestHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return entity;
         }
@@ -77,7 +77,7 @@ namespace PelneRex.Plugins.Validation {
             var entity = new ValidationIssue() { Message = message, ValidationCode = "Plugins-ValidationIssue-F68FB795", ResourceKey = "NoLeadSourceHasBeenProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                entity.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoLeadSourceHasBeenProvided"), arg0);
+                entity.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoLeadSourceHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return entity;
         }
@@ -88,7 +88,7 @@ namespace PelneRex.Plugins.Validation {
             var entity = new ValidationIssue() { Message = message, ValidationCode = "Plugins-ValidationIssue-158C6836", ResourceKey = "NoLeadStatusHasBeenProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                entity.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoLeadStatusHasBeenProvided"), arg0);
+                entity.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoLeadStatusHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return entity;
         }
@@ -99,7 +99,7 @@ namespace PelneRex.Plugins.Validation {
             var entity = new ValidationIssue() { Message = message, ValidationCode = "Plugins-ValidationIssue-BA9D184C", ResourceKey = "NoLinkAddressHasBeenProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                entity.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoLinkAddressHasBeenProvided"), arg0);
+                entity.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoLinkAddressHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return entity;
         }
@@ -110,7 +110,7 @@ namespace PelneRex.Plugins.Validation {
             var entity = new ValidationIssue() { Message = message, ValidationCode = "Plugins-ValidationIssue-A3A8C163", ResourceKey = "NoLinkedInStatusUpdateHasBeenProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                entity.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoLinkedInStatusUpdateHasBeenProvided"), arg0);
+                entity.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoLinkedInStatusUpdateHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return entity;
         }
@@ -121,7 +121,7 @@ namespace PelneRex.Plugins.Validation {
             var entity = new ValidationIssue() { Message = message, ValidationCode = "Plugins-ValidationIssue-44FAD2E4", ResourceKey = "NoLinkForTheCarouselCardHasBeenProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                entity.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoLinkForTheCarouselCardHasBeenProvided"), arg0);
+                entity.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoLinkForTheCarouselCardHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return entity;
         }
@@ -132,7 +132,7 @@ namespace PelneRex.Plugins.Validation {
             var entity = new ValidationIssue() { Message = message, ValidationCode = "Plugins-ValidationIssue-F16C6FE4", ResourceKey = "NoLinkForTheRSSItemSHasBeenProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                entity.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoLinkForTheRSSItemSHasBeenProvided"), arg0);
+                entity.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoLinkForTheRSSItemSHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return entity;
         }
@@ -143,7 +143,7 @@ namespace PelneRex.Plugins.Validation {
             var entity = new ValidationIssue() { Message = message, ValidationCode = "Plugins-ValidationIssue-FF42776E", ResourceKey = "NoLinkHasBeenProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                entity.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoLinkHasBeenProvided"), arg0);
+                entity.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoLinkHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return entity;
         }
@@ -165,7 +165,7 @@ namespace PelneRex.Plugins.Validation {
             var entity = new ValidationIssue() { Message = message, ValidationCode = "Plugins-ValidationIssue-3FB0BC59", ResourceKey = "NoLocationHasBeenProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                entity.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoLocationHasBeenProvided"), arg0);
+                entity.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoLocationHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return entity;
         }
@@ -198,7 +198,7 @@ namespace PelneRex.Plugins.Validation {
             var entity = new ValidationIssue() { Message = message, ValidationCode = "Plugins-ValidationIssue-875BBF2A", ResourceKey = "NoMessageContentHasBeenProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                entity.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoMessageContentHasBeenProvided"), arg0);
+                entity.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoMessageContentHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return entity;
         }
@@ -231,7 +231,7 @@ namespace PelneRex.Plugins.Validation {
             var entity = new ValidationIssue() { Message = message, ValidationCode = "Plugins-ValidationIssue-5AAF7BBD", ResourceKey = "NoMessageProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                entity.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoMessageProvided"), arg0);
+                entity.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoMessageProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return entity;
         }
@@ -253,7 +253,7 @@ namespace PelneRex.Plugins.Validation {
             var entity = new ValidationIssue() { Message = message, ValidationCode = "Plugins-ValidationIssue-33AD8C36", ResourceKey = "NoNameForCarouselCardHasBeenProvided", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                entity.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoNameForCarouselCardHasBeenProvided"), arg0);
+                entity.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoNameForCarouselCardHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return entity;
         }
@@ -275,7 +275,7 @@ namespace PelneRex.Plugins.Validation {
             var entity = new ValidationIssue() { Message = message, ValidationCode = "Plugins-ValidationIssue-1C6A3149", ResourceKey = "NoObjectiveHasBeenSelected", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                entity.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoObjectiveHasBeenSelected"), arg0);
+                entity.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoObjectiveHasBeenSelected", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return entity;
         }
@@ -286,7 +286,7 @@ namespace PelneRex.Plugins.Validation {
             var entity = new ValidationIssue() { Message = message, ValidationCode = "Plugins-ValidationIssue-8610091C", ResourceKey = "NoOfferHasBeenSelected", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                entity.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoOfferHasBeenSelected"), arg0);
+                entity.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoOfferHasBeenSelected", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return entity;
         }

@@ -92,7 +92,7 @@ namespace PelneRex.Plugins.Validation {
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheEmailNameFormat"), arg0);
+                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheEmailNameFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }

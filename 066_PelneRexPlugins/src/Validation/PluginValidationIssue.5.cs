@@ -39,7 +39,7 @@ namespace PelneRex.Plugins.Validation
                 // GetString with no culture argument returns null for a key that is not in the
                 // resource file. A method renamed without its resource therefore leaves a null
                 // InvariantMessage rather than throwing.
-                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString(nameof(GoogleAdsCustomerMatchChannelRequiresAuthorizationToAccessGoogleAds));
+                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString(nameof(GoogleAdsCustomerMatchChannelRequiresAuthorizationToAccessGoogleAds), System.Globalization.CultureInfo.InvariantCulture);
             }
             // Each call returns a new instance, so callers can change the result without affecting
             // later issues.
@@ -64,7 +64,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString(nameof(GoogleAdsCustomerMatchOfferChannelDoesnTMatchWithTheOfferActivityChannel));
+                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString(nameof(GoogleAdsCustomerMatchOfferChannelDoesnTMatchWithTheOfferActivityChannel), System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -87,7 +87,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString(nameof(GoogleAnalyticsAccountProfileIdShouldBeNoMoreThan100CharactersInLength));
+                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString(nameof(GoogleAnalyticsAccountProfileIdShouldBeNoMoreThan100CharactersInLength), System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -110,7 +110,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString(nameof(GoogleAnalyticsAccountProfileIdShouldBeNoMoreThan20CharactersInLength));
+                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString(nameof(GoogleAnalyticsAccountProfileIdShouldBeNoMoreThan20CharactersInLength), System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -132,7 +132,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString(nameof(GoogleAnalyticsAdapterRequiresAuthorization));
+                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString(nameof(GoogleAnalyticsAdapterRequiresAuthorization), System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -155,7 +155,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString(nameof(GoogleFirebaseChannelRequiresAuthorizationToAccessFirebaseCloudMessaging));
+                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString(nameof(GoogleFirebaseChannelRequiresAuthorizationToAccessFirebaseCloudMessaging), System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -178,7 +178,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString(nameof(GoogleFirebaseDirectChannelRequiresAuthorizationToAccessFirebaseCloudMessaging));
+                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString(nameof(GoogleFirebaseDirectChannelRequiresAuthorizationToAccessFirebaseCloudMessaging), System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -200,7 +200,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString(nameof(HeightMustBeAtLeast130));
+                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString(nameof(HeightMustBeAtLeast130), System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -222,7 +222,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString(nameof(HeightOnlyAllowsNumbers));
+                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString(nameof(HeightOnlyAllowsNumbers), System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -244,7 +244,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString(nameof(HostnameIsMandatoryField));
+                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString(nameof(HostnameIsMandatoryField), System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -266,7 +266,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString(nameof(IdentityFieldShouldBeSetToAnAttributeBasedOnADatabaseColumn));
+                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString(nameof(IdentityFieldShouldBeSetToAnAttributeBasedOnADatabaseColumn), System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -288,7 +288,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString(nameof(IdentityFieldShouldContainStringValues));
+                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString(nameof(IdentityFieldShouldContainStringValues), System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -315,7 +315,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // A missing key here makes GetString return null, and string.Format then throws.
                 // Unlike the no-argument methods, this one does not quietly yield null.
-                validationIssue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString(nameof(ImageCarouselAdIsNotAllowedForSelectedObjective)), arg0);
+                validationIssue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString(nameof(ImageCarouselAdIsNotAllowedForSelectedObjective), System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return validationIssue;
         }
@@ -339,7 +339,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString(nameof(ImageDurationMustBeGreaterThan)), arg0);
+                validationIssue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString(nameof(ImageDurationMustBeGreaterThan), System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return validationIssue;
         }
@@ -362,7 +362,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString(nameof(ImageIsRequired)), arg0);
+                validationIssue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString(nameof(ImageIsRequired), System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return validationIssue;
         }
@@ -386,7 +386,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString(nameof(ImageURLForTheAttachLinkIsNotWellFormed)), arg0);
+                validationIssue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString(nameof(ImageURLForTheAttachLinkIsNotWellFormed), System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return validationIssue;
         }
@@ -409,7 +409,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString(nameof(ImageURLIsNotWellFormed));
+                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString(nameof(ImageURLIsNotWellFormed), System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -432,7 +432,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString(nameof(ImportTableSuffixCanBeNoMoreThan16CharactersInLength));
+                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString(nameof(ImportTableSuffixCanBeNoMoreThan16CharactersInLength), System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -454,7 +454,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString(nameof(ImportTableSuffixContainsIllegalCharacters));
+                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString(nameof(ImportTableSuffixContainsIllegalCharacters), System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -478,7 +478,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString(nameof(InStorePromoCodeValueIsRequired)), arg0);
+                validationIssue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString(nameof(InStorePromoCodeValueIsRequired), System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return validationIssue;
         }
@@ -500,7 +500,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString(nameof(InvalidBccEmailAddressAttributeDataType));
+                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString(nameof(InvalidBccEmailAddressAttributeDataType), System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -523,7 +523,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString(nameof(InvalidConnectionString));
+                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString(nameof(InvalidConnectionString), System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -546,7 +546,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString(nameof(InvalidDataExtensionName)), arg0);
+                validationIssue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString(nameof(InvalidDataExtensionName), System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return validationIssue;
         }
@@ -568,7 +568,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString(nameof(InvalidStorageConnectionString));
+                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString(nameof(InvalidStorageConnectionString), System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -591,7 +591,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString(nameof(IssuesMayOccurAtExecutionIfMessageContentExceeds2000Characters));
+                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString(nameof(IssuesMayOccurAtExecutionIfMessageContentExceeds2000Characters), System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }

@@ -21,7 +21,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                Issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseSynchronizeToRetrieveCampaignsAndLeadStatuses"), arg0);
+                Issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseSynchronizeToRetrieveCampaignsAndLeadStatuses", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return Issue;
         }
@@ -141,7 +141,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                Issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ProposedEndDateCannotBeLessThanProposedStartDate"), arg0);
+                Issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ProposedEndDateCannotBeLessThanProposedStartDate", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return Issue;
         }
@@ -161,7 +161,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                Issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ProvideEitherAnArticleURLOrImageURL"), arg0);
+                Issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ProvideEitherAnArticleURLOrImageURL", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return Issue;
         }
@@ -281,7 +281,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                Issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("RateLimitMaxRetryMustBeBetweenMinAndMax"), arg0, arg1);
+                Issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("RateLimitMaxRetryMustBeBetweenMinAndMax", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return Issue;
         }
@@ -301,7 +301,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                Issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("RateLimitMaxRetryMustBeGreaterThanOrEqualToX"), arg0);
+                Issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("RateLimitMaxRetryMustBeGreaterThanOrEqualToX", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return Issue;
         }
@@ -321,7 +321,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                Issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("RatioMustBeBetween1And10"), arg0);
+                Issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("RatioMustBeBetween1And10", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return Issue;
         }
@@ -441,7 +441,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                Issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("RedemptionLinkIsRequired"), arg0);
+                Issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("RedemptionLinkIsRequired", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return Issue;
         }

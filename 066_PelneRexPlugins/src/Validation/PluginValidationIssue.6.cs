@@ -107,7 +107,7 @@ namespace PelneRex.Plugins.Validation
                 // finds no entry for the key it returns null, and string.Format then throws
                 // ArgumentNullException. The factories without arguments just assign null in that
                 // case.
-                validationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("KissmetricsMetricIsReferencedMoreThanOnce"), arg0);
+                validationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("KissmetricsMetricIsReferencedMoreThanOnce", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return validationIssue;
         }
@@ -125,7 +125,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                validationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("KmsEncryptionKeyCanBeNoMoreThanCharactersInLength"), arg0);
+                validationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("KmsEncryptionKeyCanBeNoMoreThanCharactersInLength", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return validationIssue;
         }
@@ -340,7 +340,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                validationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("LifetimeBudgetIsSmall"), arg0);
+                validationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("LifetimeBudgetIsSmall", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return validationIssue;
         }
@@ -361,7 +361,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                validationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("LinkAddressIsNotWellFormed"), arg0);
+                validationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("LinkAddressIsNotWellFormed", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return validationIssue;
         }
@@ -381,7 +381,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                validationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("LinkAddressMustBeNoMoreThan1000Characters"), arg0);
+                validationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("LinkAddressMustBeNoMoreThan1000Characters", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return validationIssue;
         }
@@ -401,7 +401,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                validationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("LinkCaptionMustBeNoMoreThan200Characters"), arg0);
+                validationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("LinkCaptionMustBeNoMoreThan200Characters", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return validationIssue;
         }
@@ -419,7 +419,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                validationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("LinkDescriptionMustBeNoMoreThan420Characters"), arg0);
+                validationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("LinkDescriptionMustBeNoMoreThan420Characters", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return validationIssue;
         }
@@ -477,7 +477,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                validationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("LinkNameMustBeNoMoreThan200Characters"), arg0);
+                validationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("LinkNameMustBeNoMoreThan200Characters", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return validationIssue;
         }

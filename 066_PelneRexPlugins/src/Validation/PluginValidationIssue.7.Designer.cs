@@ -151,7 +151,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) {
-                issue156.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SlideshowAdIsNotAllowedForSelectedObjective"), arg0);
+                issue156.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SlideshowAdIsNotAllowedForSelectedObjective", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue156;
         }
@@ -208,7 +208,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) {
-                issue113.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SomeImagesForSlideshowHaveNotBeenProvided"), arg0);
+                issue113.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SomeImagesForSlideshowHaveNotBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue113;
         }
@@ -227,7 +227,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) {
-                issue142.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("StartRatioMustBeLowerThanRatio"), arg0);
+                issue142.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("StartRatioMustBeLowerThanRatio", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue142;
         }
@@ -265,7 +265,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) {
-                issue143.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("StateDatabaseFieldName0IsUsedMoreThanOnce"), arg0);
+                issue143.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("StateDatabaseFieldName0IsUsedMoreThanOnce", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue143;
         }
@@ -341,7 +341,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) {
-                issue138.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("StateName0IsUsedMoreThanOnce"), arg0);
+                issue138.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("StateName0IsUsedMoreThanOnce", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue138;
         }
@@ -379,7 +379,7 @@ namespace PelneRex.Plugins.Validation {
                 ResourceGroupName = "Plugins"
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) {
-                issue213.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SubjectContainsAnAssetAndExecutionWillFailIfContentExceeds0Characters"), arg0);
+                issue213.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SubjectContainsAnAssetAndExecutionWillFailIfContentExceeds0Characters", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue213;
         }

@@ -91,7 +91,7 @@ namespace PelneRex.Plugins.Validation
                 // In the formatted factories a missing key is not silent. GetString returns null,
                 // and string.Format with a null format throws ArgumentNullException. The text
                 // fetched here may use no placeholder above {0}, because only arg0 is passed.
-                __Issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaxBidValueIsRequired"), arg0);
+                __Issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaxBidValueIsRequired", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return __Issue;
         }
@@ -114,7 +114,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                __Issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaxBidValueMustBeLessThanOrEqualTheBudgetAmount"), arg0);
+                __Issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaxBidValueMustBeLessThanOrEqualTheBudgetAmount", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return __Issue;
         }
@@ -180,7 +180,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                __Issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaximumAgeMustBe65"), arg0);
+                __Issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaximumAgeMustBe65", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return __Issue;
         }
@@ -455,7 +455,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                __Issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MessageContentMustBeNoMoreThan160CharactersInLength"), arg0);
+                __Issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MessageContentMustBeNoMoreThan160CharactersInLength", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return __Issue;
         }
@@ -477,7 +477,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                __Issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MessageExceedsMaxCharacters"), arg0);
+                __Issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MessageExceedsMaxCharacters", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return __Issue;
         }
@@ -503,7 +503,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // The invariant text is formatted with the same two arguments in the same order.
                 // Its placeholders must therefore stay within {0} and {1} as well.
-                __Issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MessageExceedsMaxLength"), arg0, arg1);
+                __Issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MessageExceedsMaxLength", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return __Issue;
         }
@@ -526,7 +526,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                __Issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MessageMustBeNoMoreThan2000Characters"), arg0);
+                __Issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MessageMustBeNoMoreThan2000Characters", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return __Issue;
         }
@@ -549,7 +549,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                __Issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MetaTagUsedMoreThanOnce"), arg0);
+                __Issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MetaTagUsedMoreThanOnce", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return __Issue;
         }
@@ -571,7 +571,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                __Issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MetaTagValueMustBeAlphanumericCharacters"), arg0);
+                __Issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MetaTagValueMustBeAlphanumericCharacters", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return __Issue;
         }

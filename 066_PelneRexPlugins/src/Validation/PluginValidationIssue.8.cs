@@ -41,7 +41,7 @@ public static partial class PluginValidationIssue
                     // This lookup uses the literal key, not the property. If the string and the
                     // resource name drift apart, GetString returns null and string.Format then
                     // throws ArgumentNullException.
-                    result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoAdNameHasBeenProvided"), arg0);
+                    result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoAdNameHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
                 }
         
         return result;
@@ -65,7 +65,7 @@ public static partial class PluginValidationIssue
                 {
                     // Both texts are formatted with the same arg0, so every translation of this
                     // entry may use only the {0} placeholder.
-                    result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoAdPlacementSelected"), arg0);
+                    result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoAdPlacementSelected", System.Globalization.CultureInfo.InvariantCulture), arg0);
                 }
         
         return result;
@@ -91,7 +91,7 @@ public static partial class PluginValidationIssue
         
                 if (!ValidationIssueResources.Culture.IsInvariantUICulture())
                 {
-                    result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoAdSetNameHasBeenProvided"), arg0);
+                    result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoAdSetNameHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
                 }
         
         return result;
@@ -113,7 +113,7 @@ public static partial class PluginValidationIssue
         
                 if (!ValidationIssueResources.Culture.IsInvariantUICulture())
                 {
-                    result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoAdTextHasBeenProvided"), arg0);
+                    result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoAdTextHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
                 }
         
         return result;
@@ -139,7 +139,7 @@ public static partial class PluginValidationIssue
         
                 if (!ValidationIssueResources.Culture.IsInvariantUICulture())
                 {
-                    result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoAdTitleHasBeenProvided"), arg0);
+                    result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoAdTitleHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
                 }
         
         return result;
@@ -215,7 +215,7 @@ public static partial class PluginValidationIssue
         
                 if (!ValidationIssueResources.Culture.IsInvariantUICulture())
                 {
-                    result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoAndroidBodyBeenProvided"), arg0);
+                    result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoAndroidBodyBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
                 }
         
         return result;
@@ -241,7 +241,7 @@ public static partial class PluginValidationIssue
         
                 if (!ValidationIssueResources.Culture.IsInvariantUICulture())
                 {
-                    result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoAndroidFcmNotificationBodyHasBeenProvided"), arg0);
+                    result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoAndroidFcmNotificationBodyHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
                 }
         
         return result;
@@ -267,7 +267,7 @@ public static partial class PluginValidationIssue
         
                 if (!ValidationIssueResources.Culture.IsInvariantUICulture())
                 {
-                    result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoAndroidTitleBeenProvided"), arg0);
+                    result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoAndroidTitleBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
                 }
         
         return result;
@@ -293,7 +293,7 @@ public static partial class PluginValidationIssue
         
                 if (!ValidationIssueResources.Culture.IsInvariantUICulture())
                 {
-                    result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoAndroidTitleHasBeenProvided"), arg0);
+                    result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoAndroidTitleHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
                 }
         
         return result;
@@ -537,7 +537,7 @@ public static partial class PluginValidationIssue
         
                 if (!ValidationIssueResources.Culture.IsInvariantUICulture())
                 {
-                    result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoAppleIOSBodyBeenProvided"), arg0);
+                    result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoAppleIOSBodyBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
                 }
         
         return result;
@@ -563,7 +563,7 @@ public static partial class PluginValidationIssue
         
                 if (!ValidationIssueResources.Culture.IsInvariantUICulture())
                 {
-                    result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoAppleNotificationBodyHasBeenProvided"), arg0);
+                    result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoAppleNotificationBodyHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
                 }
         
         return result;
@@ -685,7 +685,7 @@ public static partial class PluginValidationIssue
         
                 if (!ValidationIssueResources.Culture.IsInvariantUICulture())
                 {
-                    result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoAppStoreWebsiteURLHasBeenProvided"), arg0);
+                    result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoAppStoreWebsiteURLHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
                 }
         
         return result;

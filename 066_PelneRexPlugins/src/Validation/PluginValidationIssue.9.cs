@@ -20,7 +20,7 @@ namespace PelneRex.Plugins.Validation
             ResourceKey = "NoAttributeHasBeenConfigured",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = Globalization.ValidationIssue.Culture.IsInvariantUICulture() ? null : Globalization.ValidationIssue.ResourceManager.GetString("NoAttributeHasBeenConfigured")
+            InvariantMessage = Globalization.ValidationIssue.Culture.IsInvariantUICulture() ? null : Globalization.ValidationIssue.ResourceManager.GetString("NoAttributeHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture)
         };
 
         /// <summary>
@@ -35,7 +35,7 @@ namespace PelneRex.Plugins.Validation
             ResourceKey = "NoAttributeHasBeenConfiguredForTheDeduplicationKey",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = Globalization.ValidationIssue.Culture.IsInvariantUICulture() ? null : Globalization.ValidationIssue.ResourceManager.GetString("NoAttributeHasBeenConfiguredForTheDeduplicationKey")
+            InvariantMessage = Globalization.ValidationIssue.Culture.IsInvariantUICulture() ? null : Globalization.ValidationIssue.ResourceManager.GetString("NoAttributeHasBeenConfiguredForTheDeduplicationKey", System.Globalization.CultureInfo.InvariantCulture)
         };
 
         /// <summary>
@@ -48,7 +48,7 @@ namespace PelneRex.Plugins.Validation
             ResourceKey = "NoAttributeHasBeenConfiguredForTheEmailAddress",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = Globalization.ValidationIssue.Culture.IsInvariantUICulture() ? null : Globalization.ValidationIssue.ResourceManager.GetString("NoAttributeHasBeenConfiguredForTheEmailAddress")
+            InvariantMessage = Globalization.ValidationIssue.Culture.IsInvariantUICulture() ? null : Globalization.ValidationIssue.ResourceManager.GetString("NoAttributeHasBeenConfiguredForTheEmailAddress", System.Globalization.CultureInfo.InvariantCulture)
         };
 
         /// <summary>
@@ -61,7 +61,7 @@ namespace PelneRex.Plugins.Validation
             ResourceKey = "NoAttributeHasBeenConfiguredForTheRequiredField",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = Globalization.ValidationIssue.Culture.IsInvariantUICulture() ? null : Globalization.ValidationIssue.ResourceManager.GetString("NoAttributeHasBeenConfiguredForTheRequiredField")
+            InvariantMessage = Globalization.ValidationIssue.Culture.IsInvariantUICulture() ? null : Globalization.ValidationIssue.ResourceManager.GetString("NoAttributeHasBeenConfiguredForTheRequiredField", System.Globalization.CultureInfo.InvariantCulture)
         };
 
         /// <summary>
@@ -74,7 +74,7 @@ namespace PelneRex.Plugins.Validation
             ResourceKey = "NoAttributeHasBeenSetForRequiredDataFields",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = Globalization.ValidationIssue.Culture.IsInvariantUICulture() ? null : Globalization.ValidationIssue.ResourceManager.GetString("NoAttributeHasBeenSetForRequiredDataFields")
+            InvariantMessage = Globalization.ValidationIssue.Culture.IsInvariantUICulture() ? null : Globalization.ValidationIssue.ResourceManager.GetString("NoAttributeHasBeenSetForRequiredDataFields", System.Globalization.CultureInfo.InvariantCulture)
         };
 
         /// <summary>
@@ -87,7 +87,7 @@ namespace PelneRex.Plugins.Validation
             ResourceKey = "NoAttributesHaveBeenAddedToTheEUPIIExportTemplate",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = Globalization.ValidationIssue.Culture.IsInvariantUICulture() ? null : Globalization.ValidationIssue.ResourceManager.GetString("NoAttributesHaveBeenAddedToTheEUPIIExportTemplate")
+            InvariantMessage = Globalization.ValidationIssue.Culture.IsInvariantUICulture() ? null : Globalization.ValidationIssue.ResourceManager.GetString("NoAttributesHaveBeenAddedToTheEUPIIExportTemplate", System.Globalization.CultureInfo.InvariantCulture)
         };
 
         /// <summary>
@@ -100,7 +100,7 @@ namespace PelneRex.Plugins.Validation
             ResourceKey = "NoAttributesHaveBeenAddedToTheExportTemplate",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = Globalization.ValidationIssue.Culture.IsInvariantUICulture() ? null : Globalization.ValidationIssue.ResourceManager.GetString("NoAttributesHaveBeenAddedToTheExportTemplate")
+            InvariantMessage = Globalization.ValidationIssue.Culture.IsInvariantUICulture() ? null : Globalization.ValidationIssue.ResourceManager.GetString("NoAttributesHaveBeenAddedToTheExportTemplate", System.Globalization.CultureInfo.InvariantCulture)
         };
 
         /// <summary>
@@ -113,7 +113,7 @@ namespace PelneRex.Plugins.Validation
             ResourceKey = "NoAttributesHaveBeenAddedToTheUSPIIExportTemplate",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = Globalization.ValidationIssue.Culture.IsInvariantUICulture() ? null : Globalization.ValidationIssue.ResourceManager.GetString("NoAttributesHaveBeenAddedToTheUSPIIExportTemplate")
+            InvariantMessage = Globalization.ValidationIssue.Culture.IsInvariantUICulture() ? null : Globalization.ValidationIssue.ResourceManager.GetString("NoAttributesHaveBeenAddedToTheUSPIIExportTemplate", System.Globalization.CultureInfo.InvariantCulture)
         };
 
         /// <summary>
@@ -126,7 +126,7 @@ namespace PelneRex.Plugins.Validation
             ResourceKey = "NoAttributesHaveBeenConfigured",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = Globalization.ValidationIssue.Culture.IsInvariantUICulture() ? null : Globalization.ValidationIssue.ResourceManager.GetString("NoAttributesHaveBeenConfigured")
+            InvariantMessage = Globalization.ValidationIssue.Culture.IsInvariantUICulture() ? null : Globalization.ValidationIssue.ResourceManager.GetString("NoAttributesHaveBeenConfigured", System.Globalization.CultureInfo.InvariantCulture)
         };
 
         /// <summary>
@@ -139,7 +139,7 @@ namespace PelneRex.Plugins.Validation
             ResourceKey = "NoAuthorizationTokenHasBeenProvided",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = Globalization.ValidationIssue.Culture.IsInvariantUICulture() ? null : Globalization.ValidationIssue.ResourceManager.GetString("NoAuthorizationTokenHasBeenProvided")
+            InvariantMessage = Globalization.ValidationIssue.Culture.IsInvariantUICulture() ? null : Globalization.ValidationIssue.ResourceManager.GetString("NoAuthorizationTokenHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture)
         };
 
         /// <summary>
@@ -154,7 +154,7 @@ namespace PelneRex.Plugins.Validation
             ResourceKey = "NoBodyHasBeenProvided",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = Globalization.ValidationIssue.Culture.IsInvariantUICulture() ? null : string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoBodyHasBeenProvided"), arg0)
+            InvariantMessage = Globalization.ValidationIssue.Culture.IsInvariantUICulture() ? null : string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoBodyHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0)
         };
 
         /// <summary>
@@ -166,7 +166,7 @@ namespace PelneRex.Plugins.Validation
             ResourceKey = "NoButtonTypeSelected",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = Globalization.ValidationIssue.Culture.IsInvariantUICulture() ? null : Globalization.ValidationIssue.ResourceManager.GetString("NoButtonTypeSelected")
+            InvariantMessage = Globalization.ValidationIssue.Culture.IsInvariantUICulture() ? null : Globalization.ValidationIssue.ResourceManager.GetString("NoButtonTypeSelected", System.Globalization.CultureInfo.InvariantCulture)
         };
 
         /// <summary>
@@ -179,7 +179,7 @@ namespace PelneRex.Plugins.Validation
             ResourceKey = "NoCallToActionHasBeenSelected",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = Globalization.ValidationIssue.Culture.IsInvariantUICulture() ? null : string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoCallToActionHasBeenSelected"), arg0)
+            InvariantMessage = Globalization.ValidationIssue.Culture.IsInvariantUICulture() ? null : string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoCallToActionHasBeenSelected", System.Globalization.CultureInfo.InvariantCulture), arg0)
         };
 
         /// <summary>
@@ -192,7 +192,7 @@ namespace PelneRex.Plugins.Validation
             ResourceKey = "NoCampaignBeenProvidedNoParam",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = Globalization.ValidationIssue.Culture.IsInvariantUICulture() ? null : Globalization.ValidationIssue.ResourceManager.GetString("NoCampaignBeenProvidedNoParam")
+            InvariantMessage = Globalization.ValidationIssue.Culture.IsInvariantUICulture() ? null : Globalization.ValidationIssue.ResourceManager.GetString("NoCampaignBeenProvidedNoParam", System.Globalization.CultureInfo.InvariantCulture)
         };
 
         /// <summary>
@@ -205,7 +205,7 @@ namespace PelneRex.Plugins.Validation
             ResourceKey = "NoCampaignHasBeenProvided",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = Globalization.ValidationIssue.Culture.IsInvariantUICulture() ? null : string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoCampaignHasBeenProvided"), arg0)
+            InvariantMessage = Globalization.ValidationIssue.Culture.IsInvariantUICulture() ? null : string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoCampaignHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0)
         };
 
         /// <summary>
@@ -218,7 +218,7 @@ namespace PelneRex.Plugins.Validation
             ResourceKey = "NoCampaignNameHasBeenProvided",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = Globalization.ValidationIssue.Culture.IsInvariantUICulture() ? null : string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoCampaignNameHasBeenProvided"), arg0)
+            InvariantMessage = Globalization.ValidationIssue.Culture.IsInvariantUICulture() ? null : string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoCampaignNameHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0)
         };
 
         /// <summary>
@@ -231,7 +231,7 @@ namespace PelneRex.Plugins.Validation
             ResourceKey = "NoCampaignStatusHasBeenProvided",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = Globalization.ValidationIssue.Culture.IsInvariantUICulture() ? null : string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoCampaignStatusHasBeenProvided"), arg0)
+            InvariantMessage = Globalization.ValidationIssue.Culture.IsInvariantUICulture() ? null : string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoCampaignStatusHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0)
         };
 
         /// <summary>
@@ -244,7 +244,7 @@ namespace PelneRex.Plugins.Validation
             ResourceKey = "NoCarouselAdLinkHasBeenProvided",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = Globalization.ValidationIssue.Culture.IsInvariantUICulture() ? null : string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoCarouselAdLinkHasBeenProvided"), arg0)
+            InvariantMessage = Globalization.ValidationIssue.Culture.IsInvariantUICulture() ? null : string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoCarouselAdLinkHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0)
         };
 
         /// <summary>
@@ -257,7 +257,7 @@ namespace PelneRex.Plugins.Validation
             ResourceKey = "NoCarouselAdMessageHasBeenProvided",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = Globalization.ValidationIssue.Culture.IsInvariantUICulture() ? null : string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoCarouselAdMessageHasBeenProvided"), arg0)
+            InvariantMessage = Globalization.ValidationIssue.Culture.IsInvariantUICulture() ? null : string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoCarouselAdMessageHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0)
         };
 
         /// <summary>
@@ -270,7 +270,7 @@ namespace PelneRex.Plugins.Validation
             ResourceKey = "NoCarouselCardHasBeenAdded",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = Globalization.ValidationIssue.Culture.IsInvariantUICulture() ? null : string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoCarouselCardHasBeenAdded"), arg0)
+            InvariantMessage = Globalization.ValidationIssue.Culture.IsInvariantUICulture() ? null : string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoCarouselCardHasBeenAdded", System.Globalization.CultureInfo.InvariantCulture), arg0)
         };
 
         /// <summary>
@@ -282,7 +282,7 @@ namespace PelneRex.Plugins.Validation
             ResourceKey = "NoChannelHasBeenProvided",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = Globalization.ValidationIssue.Culture.IsInvariantUICulture() ? null : string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoChannelHasBeenProvided"), arg0)
+            InvariantMessage = Globalization.ValidationIssue.Culture.IsInvariantUICulture() ? null : string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoChannelHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0)
         };
 
         /// <summary>
@@ -295,7 +295,7 @@ namespace PelneRex.Plugins.Validation
             ResourceKey = "NoClientIDHasBeenProvided",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = Globalization.ValidationIssue.Culture.IsInvariantUICulture() ? null : Globalization.ValidationIssue.ResourceManager.GetString("NoClientIDHasBeenProvided")
+            InvariantMessage = Globalization.ValidationIssue.Culture.IsInvariantUICulture() ? null : Globalization.ValidationIssue.ResourceManager.GetString("NoClientIDHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture)
         };
 
         /// <summary>
@@ -308,7 +308,7 @@ namespace PelneRex.Plugins.Validation
             ResourceKey = "NoClientSecretHasBeenProvided",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = Globalization.ValidationIssue.Culture.IsInvariantUICulture() ? null : Globalization.ValidationIssue.ResourceManager.GetString("NoClientSecretHasBeenProvided")
+            InvariantMessage = Globalization.ValidationIssue.Culture.IsInvariantUICulture() ? null : Globalization.ValidationIssue.ResourceManager.GetString("NoClientSecretHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture)
         };
 
         /// <summary>
@@ -321,7 +321,7 @@ namespace PelneRex.Plugins.Validation
             ResourceKey = "NoColumnAttributeHasBeenConfigured",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = Globalization.ValidationIssue.Culture.IsInvariantUICulture() ? null : Globalization.ValidationIssue.ResourceManager.GetString("NoColumnAttributeHasBeenConfigured")
+            InvariantMessage = Globalization.ValidationIssue.Culture.IsInvariantUICulture() ? null : Globalization.ValidationIssue.ResourceManager.GetString("NoColumnAttributeHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture)
         };
 
         /// <summary>
@@ -334,7 +334,7 @@ namespace PelneRex.Plugins.Validation
             ResourceKey = "NoConfirmationMessageHasBeenProvided",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = Globalization.ValidationIssue.Culture.IsInvariantUICulture() ? null : Globalization.ValidationIssue.ResourceManager.GetString("NoConfirmationMessageHasBeenProvided")
+            InvariantMessage = Globalization.ValidationIssue.Culture.IsInvariantUICulture() ? null : Globalization.ValidationIssue.ResourceManager.GetString("NoConfirmationMessageHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture)
         };
 
         /// <summary>
@@ -347,7 +347,7 @@ namespace PelneRex.Plugins.Validation
             ResourceKey = "NoConsumerKeyHasBeenProvided",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = Globalization.ValidationIssue.Culture.IsInvariantUICulture() ? null : Globalization.ValidationIssue.ResourceManager.GetString("NoConsumerKeyHasBeenProvided")
+            InvariantMessage = Globalization.ValidationIssue.Culture.IsInvariantUICulture() ? null : Globalization.ValidationIssue.ResourceManager.GetString("NoConsumerKeyHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture)
         };
     }
 }

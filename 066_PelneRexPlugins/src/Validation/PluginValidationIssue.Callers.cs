@@ -21,7 +21,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("KeyMetricPleaseProvideADescriptiveNameForTheKeyMetric"), arg0);
+                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("KeyMetricPleaseProvideADescriptiveNameForTheKeyMetric", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -39,7 +39,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("KeyMetricTheKeyMetricIndexShouldBeGreaterThanZero"), arg0);
+                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("KeyMetricTheKeyMetricIndexShouldBeGreaterThanZero", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -57,7 +57,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("KeyMetricTheNameShouldBeNoMoreThan100CharactersInLength"), arg0);
+                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("KeyMetricTheNameShouldBeNoMoreThan100CharactersInLength", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }

@@ -57,7 +57,7 @@ public static partial class PluginValidationIssue
         };
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
         {
-            issue.InvariantMessage = System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("AccountAccessKeyCanBeNoMoreThanCharactersInLength"), arg0);
+            issue.InvariantMessage = System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("AccountAccessKeyCanBeNoMoreThanCharactersInLength", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return issue;
     }
@@ -171,7 +171,7 @@ public static partial class PluginValidationIssue
         };
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
         {
-            issue.InvariantMessage = System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("AddressForTheAttachLinkExceeds1000Character"), arg0);
+            issue.InvariantMessage = System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("AddressForTheAttachLinkExceeds1000Character", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return issue;
     }
@@ -190,7 +190,7 @@ public static partial class PluginValidationIssue
         };
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
         {
-            issue.InvariantMessage = System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("AddressForTheAttachLinkIsNotWellFormed"), arg0);
+            issue.InvariantMessage = System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("AddressForTheAttachLinkIsNotWellFormed", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return issue;
     }
@@ -209,7 +209,7 @@ public static partial class PluginValidationIssue
         };
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
         {
-            issue.InvariantMessage = System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("AgeRangeIsInvalid"), arg0);
+            issue.InvariantMessage = System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("AgeRangeIsInvalid", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return issue;
     }
@@ -285,7 +285,7 @@ public static partial class PluginValidationIssue
         };
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
         {
-            issue.InvariantMessage = System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("AMinimumOfTwoCarouselCardsIsRequired"), arg0);
+            issue.InvariantMessage = System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("AMinimumOfTwoCarouselCardsIsRequired", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return issue;
     }
@@ -399,7 +399,7 @@ public static partial class PluginValidationIssue
         };
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
         {
-            issue.InvariantMessage = System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("APICallMaxRetryMustBeBetweenXAndY"), arg0, arg1);
+            issue.InvariantMessage = System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("APICallMaxRetryMustBeBetweenXAndY", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
         }
         return issue;
     }
@@ -418,7 +418,7 @@ public static partial class PluginValidationIssue
         };
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
         {
-            issue.InvariantMessage = System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("APIMaximumReTryMustBeGreaterThanOrEqualTo"), arg0);
+            issue.InvariantMessage = System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("APIMaximumReTryMustBeGreaterThanOrEqualTo", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return issue;
     }

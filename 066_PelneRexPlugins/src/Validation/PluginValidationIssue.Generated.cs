@@ -297,7 +297,7 @@ namespace PelneRex.Plugins.Validation
                 // the lookup yields null and string.Format throws ArgumentNullException, and that
                 // happens only when the resource culture is not the invariant one. The same arg0
                 // object is formatted into both texts, so both show the same value.
-                issue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("PleaseProvideStartDate"), arg0);
+                issue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("PleaseProvideStartDate", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }

@@ -44,7 +44,7 @@ namespace PelneRex.Plugins.Validation
             ResourceKey = "PleaseProvideAValidCustomHeaderNameAlphanumericCharactersAnd_AreOnlyAccepted",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAValidCustomHeaderNameAlphanumericCharactersAnd_AreOnlyAccepted"),
+            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAValidCustomHeaderNameAlphanumericCharactersAnd_AreOnlyAccepted", System.Globalization.CultureInfo.InvariantCulture),
         };
 
     /// <summary>
@@ -60,7 +60,7 @@ namespace PelneRex.Plugins.Validation
             ResourceKey = "PleaseProvideAValidReportDestination",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAValidReportDestination"),
+            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAValidReportDestination", System.Globalization.CultureInfo.InvariantCulture),
         };
 
     /// <summary>
@@ -75,7 +75,7 @@ namespace PelneRex.Plugins.Validation
             ResourceKey = "PleaseProvideAwsEndUserMessagingApplication",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAwsEndUserMessagingApplication"),
+            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAwsEndUserMessagingApplication", System.Globalization.CultureInfo.InvariantCulture),
         };
 
         [ValidationIssueDisplay("Plugins-ValidationIssue-9C706CDB", "9C706CDB", "Plugins", "ValidationIssue", "PleaseProvideMailMergeExternalFolder")]
@@ -88,7 +88,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceKey = "PleaseProvideMailMergeExternalFolder",
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
-                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideMailMergeExternalFolder"),
+                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideMailMergeExternalFolder", System.Globalization.CultureInfo.InvariantCulture),
             };
         }
 
@@ -195,7 +195,7 @@ namespace PelneRex.Plugins.Validation
             global::PelneRex.Shared.Validation.ValidationIssue issue = new global::PelneRex.Shared.Validation.ValidationIssue {Message = message, ValidationCode = "Plugins-ValidationIssue-C5496CA8", ResourceKey = "ProvideOriginationIdentity", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins"};
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                invariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ProvideOriginationIdentity");
+                invariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ProvideOriginationIdentity", System.Globalization.CultureInfo.InvariantCulture);
                 issue.InvariantMessage = invariantMessage;
             }
             return issue;
@@ -288,7 +288,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
                 InvariantMessage = (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) ?
-                    global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SenderIdMustBeAlphanumericOrHyphenCharacters")
+                    global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SenderIdMustBeAlphanumericOrHyphenCharacters", System.Globalization.CultureInfo.InvariantCulture)
                     : null
             };
         }
@@ -309,7 +309,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
                 InvariantMessage = (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) ?
-                    global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SenderIdShouldNotBeMoreThan20CharactersLong")
+                    global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SenderIdShouldNotBeMoreThan20CharactersLong", System.Globalization.CultureInfo.InvariantCulture)
                     : null
             };
         }
@@ -445,7 +445,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("LingerTimeMustBeBetween0AndSettingsMaxLingerTime"), arg0);
+                result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("LingerTimeMustBeBetween0AndSettingsMaxLingerTime", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -565,7 +565,7 @@ namespace PelneRex.Plugins.Validation
                 // The template comes from ResourceManager.GetString by key name. If the key is
                 // renamed in the resource file but not here, GetString returns null and this
                 // Format call throws ArgumentNullException.
-                v.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MaxRetryAttemptsMustBeBetween0AndSettingsMaxRetryAttempts"), arg0);
+                v.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MaxRetryAttemptsMustBeBetween0AndSettingsMaxRetryAttempts", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return v;
         }
@@ -586,7 +586,7 @@ namespace PelneRex.Plugins.Validation
         };
         if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("MetricsAndKeyEventsHaveATotalLimitOfArgs"), arg0);
+            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("MetricsAndKeyEventsHaveATotalLimitOfArgs", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return issue;
     }
@@ -706,7 +706,7 @@ namespace PelneRex.Plugins.Validation
             // key is renamed without renaming this string, GetString returns null and
             // string.Format throws ArgumentNullException. The same arg0 is reused so that both
             // messages describe the same value.
-            validationIssue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("BatchSizeMustBeBetween0AndSettingsMaxBatchSize"), arg0);
+            validationIssue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("BatchSizeMustBeBetween0AndSettingsMaxBatchSize", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return validationIssue;
     }

@@ -37,7 +37,7 @@ namespace PelneRex.Plugins.Validation
                 // the key is missing from the resource file, GetString returns null and
                 // string.Format then throws ArgumentNullException, so renaming one without the
                 // other breaks only the non-invariant path.
-                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("APIUploadLimitMustBeGreaterThanOrEqualTo"), arg0);
+                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("APIUploadLimitMustBeGreaterThanOrEqualTo", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -110,7 +110,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // This call must keep the same argument list as the Message call, so both copies
                 // carry the same value.
-                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("Attribute0IsFromAnAuxiliaryDatabaseAndSoCannotBeUsedForDataFieldParameterMapping"), arg0);
+                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("Attribute0IsFromAnAuxiliaryDatabaseAndSoCannotBeUsedForDataFieldParameterMapping", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -131,7 +131,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeCannotBeUsedMoreThanOnce"), arg0);
+                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeCannotBeUsedMoreThanOnce", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -150,7 +150,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeColumnMustBeEmbeddedInTheOffer"), arg0);
+                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeColumnMustBeEmbeddedInTheOffer", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -169,7 +169,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeColumnRequiresMappingEquivalentForDatabaseEntityField"), arg0);
+                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeColumnRequiresMappingEquivalentForDatabaseEntityField", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -211,7 +211,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeIsBeingUsedMoreThanOnceAsAContactPropertyAttribute"), arg0);
+                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeIsBeingUsedMoreThanOnceAsAContactPropertyAttribute", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -232,7 +232,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeIsBeingUsedMoreThanOnceInTheRequiredFields"), arg0);
+                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeIsBeingUsedMoreThanOnceInTheRequiredFields", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -256,7 +256,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // This call must pass arg0 and arg1 in the same order as the Message call above.
                 // If the looked-up text holds {2} or a higher index, it throws FormatException.
-                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeIsFromAnAuxiliaryDatabaseAndSoCannotBeEmbeddedWithinDescription"), arg0, arg1);
+                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeIsFromAnAuxiliaryDatabaseAndSoCannotBeEmbeddedWithinDescription", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return issue;
         }
@@ -279,7 +279,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // This call must keep the same argument order as the Message call, so both copies
                 // place the values alike.
-                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeIsFromAnAuxiliaryDatabaseAndSoCannotBeIncludedAsImportAttribute"), arg0, arg1);
+                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeIsFromAnAuxiliaryDatabaseAndSoCannotBeIncludedAsImportAttribute", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return issue;
         }
@@ -300,7 +300,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeIsFromAnAuxiliaryDatabaseAndSoCannotBeSetAsAContactPropertyAttribute"), arg0);
+                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeIsFromAnAuxiliaryDatabaseAndSoCannotBeSetAsAContactPropertyAttribute", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -321,7 +321,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeIsFromAnAuxiliaryDatabaseAndSoCannotBeSetAsARequiredFieldAttribute"), arg0);
+                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeIsFromAnAuxiliaryDatabaseAndSoCannotBeSetAsARequiredFieldAttribute", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -342,7 +342,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeIsNotSupportedInDatabaseQueries"), arg0);
+                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeIsNotSupportedInDatabaseQueries", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -363,7 +363,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeMappingIsNotValidForSalesforceDataType"), arg0);
+                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeMappingIsNotValidForSalesforceDataType", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -384,7 +384,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeMustBelongToSameDatabaseAsSpecifiedDocumentDatabaseDefinition"), arg0);
+                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeMustBelongToSameDatabaseAsSpecifiedDocumentDatabaseDefinition", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -447,7 +447,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeNameIsPrimaryKeyAndIsNotAllowedForMapping"), arg0);
+                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeNameIsPrimaryKeyAndIsNotAllowedForMapping", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -468,7 +468,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeNotSupported"), arg0);
+                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeNotSupported", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }

@@ -38,7 +38,7 @@ namespace PelneRex.Plugins.Validation
                 // If the key has been renamed or removed, GetString returns null and string.Format
                 // throws ArgumentNullException, so the key string must match the resource entry
                 // exactly.
-                result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("ChosenFileMustHaveTheTypeVideoContentDigitalAsset"), arg0);
+                result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("ChosenFileMustHaveTheTypeVideoContentDigitalAsset", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             // Every call returns a new instance, so callers may change the result without
@@ -69,7 +69,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // A missing key makes GetString return null, and string.Format then throws instead
                 // of returning an issue.
-                result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("ClaimLimitIsInvalid"), arg0);
+                result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("ClaimLimitIsInvalid", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return result;
@@ -323,7 +323,7 @@ namespace PelneRex.Plugins.Validation
             if (!(ValidationIssueResources.Culture.IsInvariantUICulture()))
             {
                 // A null result from GetString for this key makes string.Format throw.
-                result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("ColumnNotFound"), arg0);
+                result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("ColumnNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return result;
@@ -393,7 +393,7 @@ namespace PelneRex.Plugins.Validation
                 };
             if (!(ValidationIssueResources.Culture.IsInvariantUICulture()))
             {
-                result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("ConnectionStringShouldNotExceedMaxCharactersInLength"), arg0);
+                result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("ConnectionStringShouldNotExceedMaxCharactersInLength", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return result;
@@ -463,7 +463,7 @@ namespace PelneRex.Plugins.Validation
                 };
             if (!(ValidationIssueResources.Culture.IsInvariantUICulture()))
             {
-                result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("ContactsNotUploadedSuccessfullyFollowingError"), arg0);
+                result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("ContactsNotUploadedSuccessfullyFollowingError", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return result;
