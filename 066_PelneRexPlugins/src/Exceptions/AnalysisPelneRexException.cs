@@ -103,9 +103,8 @@ namespace PelneRex.Plugins.Exceptions
             // it.
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Analysis.Culture))
             {
-                // GetString with no culture argument uses the current UI culture, not the Culture
-                // property tested above. The result can therefore be localized text, or null when
-                // the key is missing.
+                // GetString uses the invariant culture, not the Culture property tested above. The
+                // result can be null when the key is missing.
                 result.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToGenerateSelectionRuleFromCell", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is called last so that it sees the final code, key and invariant

@@ -87,8 +87,8 @@ namespace PelneRex.Plugins.Exceptions
             // the neutral text.
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Analysis.Culture))
             {
-                // GetString with no culture argument resolves against the thread's current UI
-                // culture rather than UserExceptions.Analysis.Culture. The key string must match
+                // GetString resolves against the invariant culture rather than
+                // UserExceptions.Analysis.Culture. The key string must match
                 // the property name read above.
                 ex.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("AddNewQueryFieldFail", System.Globalization.CultureInfo.InvariantCulture);
             }

@@ -70,8 +70,7 @@ namespace PelneRex.Plugins.Exceptions
 			// stay readable whatever the interface language is.
 			if (!PelneRexExceptions.Concrete5.Culture.IsInvariantUICulture())
 			{
-				// GetString with no culture uses the current UI culture, not the Culture property
-				// checked above.
+				// GetString uses the invariant culture, not the Culture property checked above.
 				pelneRexException.InvariantMessage = PelneRexExceptions.Concrete5.ResourceManager.GetString("FailedToCreateANewConcrete5ConnectorObject", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			// AddMetadata is called last so it sees the final code, key and invariant message.

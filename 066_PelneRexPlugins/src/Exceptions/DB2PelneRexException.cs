@@ -79,8 +79,7 @@ namespace PelneRex.Plugins.Exceptions
             // invariant text.
             if (!PelneRexExceptions.DB2.Culture.IsInvariantUICulture())
             {
-                // GetString with no culture argument is given here, so the lookup relies on the
-                // resource manager's own default culture rather than the Culture property read
+                // GetString is given the invariant culture here, not the Culture property read
                 // above.
                 exception.InvariantMessage = PelneRexExceptions.DB2.ResourceManager.GetString("AggregateAttributeTableRequiresAPrimaryKey", System.Globalization.CultureInfo.InvariantCulture);
             }

@@ -93,8 +93,7 @@ namespace PelneRex.Plugins.Exceptions
                         ResourceFileName = "Hive",
                         ResourceGroupName = "Plugins",
                         };
-            // Reads the same key through ResourceManager.GetString, which uses the invariant
-            // resources when no culture is passed.
+            // Reads the same key through ResourceManager.GetString in the invariant culture.
             if (!PelneRexExceptions.Hive.Culture.IsInvariantUICulture())
             {
                 result.InvariantMessage = PelneRexExceptions.Hive.ResourceManager.GetString("BulkInsertIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);

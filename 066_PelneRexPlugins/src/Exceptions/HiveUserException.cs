@@ -132,8 +132,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Hive.Culture))
             {
-                // GetString runs without an explicit culture here. The lookup goes through the
-                // ResourceManager's own culture fallback.
+                // GetString runs in the invariant culture here.
                 userException.InvariantMessage = UserExceptions.Hive.ResourceManager.GetString("ThisAttributeComparisonIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();

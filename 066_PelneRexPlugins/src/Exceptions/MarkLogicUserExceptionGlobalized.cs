@@ -26,8 +26,7 @@ namespace PelneRex.Plugins.Exceptions
             // otherwise Message already is the invariant text and InvariantMessage is left unset.
             if (!Globalization.UserExceptions.MarkLogic.Culture.IsInvariantUICulture())
             {
-                // ResourceManager.GetString without a culture resolves against the current UI
-                // culture, so the invariant text depends on that culture differing from Culture.
+                // ResourceManager.GetString resolves against the invariant culture.
                 e.InvariantMessage = Globalization.UserExceptions.MarkLogic.ResourceManager.GetString("AttributeComparisonIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<MarkLogicUserException>();

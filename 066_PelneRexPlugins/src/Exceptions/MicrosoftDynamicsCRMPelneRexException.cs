@@ -98,9 +98,8 @@ namespace PelneRex.Plugins.Exceptions
             // and InvariantMessage is left as the base type leaves it.
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                // GetString with no culture argument reads the current UI culture, not the Culture
-                // property of the resource class. The copy is only truly invariant when the
-                // current UI culture resolves to the invariant resources.
+                // GetString reads the invariant culture, not the Culture property of the resource
+                // class.
                 exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("AccessIsDenied", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();

@@ -87,8 +87,8 @@ namespace PelneRex.Plugins.Exceptions
             // text.
             if (!UserExceptions.OneDrive.Culture.IsInvariantUICulture())
             {
-                // GetString(name) with no culture resolves through ResourceManager's current UI
-                // culture, not through the Culture property tested above.
+                // GetString resolves through the invariant culture, not through the Culture
+                // property tested above.
                 ex.InvariantMessage = UserExceptions.OneDrive.ResourceManager.GetString("AuthorizingCodeHasFailed", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is called last, so it sees the final code and resource values.

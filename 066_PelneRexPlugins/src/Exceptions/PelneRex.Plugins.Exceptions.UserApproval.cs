@@ -102,9 +102,7 @@ namespace PelneRex.Plugins.Exceptions
             // already serves as the invariant text.
             if (!PelneRexExceptions.UserApproval.Culture.IsInvariantUICulture())
             {
-                // GetString with no culture argument uses the current UI culture rather than the
-                // invariant one; the result is invariant only if the neutral resources are what
-                // resolves.
+                // GetString uses the invariant culture.
                 ex.InvariantMessage = PelneRexExceptions.UserApproval.ResourceManager.GetString("FailedToCreateNewFileApproverUserGroupObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Metadata is added after InvariantMessage is set, so anything AddMetadata records can

@@ -88,9 +88,8 @@ namespace PelneRex.Plugins.Exceptions
             // stays unset.
             if (!Globalization.PelneRexExceptions.RSS.Culture.IsInvariantUICulture())
             {
-                // Looking up by key with no culture argument goes through the resource manager's
-                // default lookup, so the key string must match the resource property read above
-                // exactly.
+                // Looking up by key in the invariant culture goes through the resource manager, so
+                // the key string must match the resource property read above exactly.
                 exception.InvariantMessage = Globalization.PelneRexExceptions.RSS.ResourceManager.GetString("ChannelMustBeConfiguredWithAWebPublishSite", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is the last step so it sees the final code, key and neutral text.

@@ -100,7 +100,7 @@ namespace PelneRex.Plugins.Exceptions
             // a second lookup would be redundant.
             if (!global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.Culture.IsInvariantUICulture())
             {
-                // GetString here resolves through the resource manager without the Culture
+                // GetString here resolves in the invariant culture, not the Culture
                 // property, so it returns the neutral-language text rather than the localized one
                 // used for Message; support reads this text whatever language the user sees.
                 __exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("APICallWasNotAuthorized", System.Globalization.CultureInfo.InvariantCulture);

@@ -87,9 +87,8 @@ namespace PelneRex.Plugins.Exceptions
             // culture. Otherwise Message is already untranslated and InvariantMessage stays unset.
             if (!PelneRexExceptions.SharePoint.Culture.IsInvariantUICulture())
             {
-                // The lookup uses the key with no culture argument, which reads the resource for
-                // the current UI culture. The key string must match the property read for the
-                // message.
+                // The lookup uses the key in the invariant culture. The key string must match the
+                // property read for the message.
                 exceptionObject.InvariantMessage = PelneRexExceptions.SharePoint.ResourceManager.GetString("FailedToCreateANewSharePointConnectorObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Metadata is added last so it sees the final code and key rather than the constructor

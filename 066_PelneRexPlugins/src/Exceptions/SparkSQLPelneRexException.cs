@@ -82,9 +82,7 @@ namespace PelneRex.Plugins.Exceptions
             // otherwise InvariantMessage stays unset, because Message already holds that text.
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.SparkSQL.Culture))
             {
-                // GetString with no culture argument uses the thread's current UI culture rather
-                // than a fixed invariant culture, so this copy depends on how IsInvariantUICulture
-                // and Culture relate.
+                // GetString uses a fixed invariant culture.
                 ex.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.SparkSQL.ResourceManager.GetString("AggregateAttributeTableRequiresPrimaryKeyToBeConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is the last step, so it sees the final code and key instead of the

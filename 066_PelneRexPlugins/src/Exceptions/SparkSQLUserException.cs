@@ -82,7 +82,7 @@ namespace PelneRex.Plugins.Exceptions
             // InvariantMessage stays unset because Message already holds that text.
             if (!PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SparkSQL.Culture.IsInvariantUICulture())
             {
-                // ResourceManager.GetString with no culture argument reads the neutral resources,
+                // ResourceManager.GetString in the invariant culture reads the neutral resources,
                 // which give the English copy of the same key.
                 exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SparkSQL.ResourceManager.GetString("AttributeAggregateJoinNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }

@@ -69,7 +69,7 @@ public class Terradata15UserException : UserException
         // InvariantMessage is left as the base sets it.
         if (!Globalization.UserExceptions.Terradata15.Culture.IsInvariantUICulture())
         {
-            // GetString with no culture argument is expected to return the invariant text here.
+            // GetString with the invariant culture returns the invariant text here.
             ex.InvariantMessage = Globalization.UserExceptions.Terradata15.ResourceManager.GetString("MapAttributesMustBeBasedOnStringColumnsContainingValidJSON", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata<Terradata15UserException>();

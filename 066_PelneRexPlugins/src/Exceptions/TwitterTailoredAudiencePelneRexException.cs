@@ -107,9 +107,8 @@ namespace PelneRex.Plugins.Exceptions
             // appears in every factory below.
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                // GetString is called with no culture argument here, so ResourceManager resolves
-                // it against the current thread's UI culture, not the Culture property tested
-                // above.
+                // GetString is called with the invariant culture here, not the Culture property
+                // tested above.
                 exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("AnAccountIdIsRequired", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is called last, so it sees the final code and key and not the

@@ -85,7 +85,7 @@ ResourceGroupName = "Plugins"
             // is left unset.
             if (!UserExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                // GetString with no culture argument reads the neutral resources. The key string
+                // GetString with the invariant culture reads the neutral resources. The key string
                 // must stay identical to the ResourceKey above, or the lookup returns null.
                 ret.InvariantMessage = UserExceptions.TwitterTailoredAudience.ResourceManager.GetString("AccessTokenIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }

@@ -87,9 +87,8 @@ public class UmbracoPelneRexException : PelneRexException
 		// InvariantMessage is left unset and not duplicated.
 		if (PelneRexExceptions.Umbraco.Culture.IsInvariantUICulture() == false)
 		{
-			// GetString with no culture argument reads the current UI culture's resources and
-			// falls back to the neutral resources. The key string must match the property used
-			// above.
+			// GetString with the invariant culture reads the neutral resources. The key string
+			// must match the property used above.
 			exception.InvariantMessage = PelneRexExceptions.Umbraco.ResourceManager.GetString("ContentTypeApplicationJsonWasNotDefineInTheRequestHeader", System.Globalization.CultureInfo.InvariantCulture);
 		}
 

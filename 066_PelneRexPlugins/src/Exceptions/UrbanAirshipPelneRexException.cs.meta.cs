@@ -317,7 +317,7 @@ public class UrbanAirshipPelneRexException : PelneRexException
                 ResourceFileName = "UrbanAirship",
                 ResourceGroupName = "Plugins",
             };
-            // The resource string is looked up by name a second time, with no culture argument, to
+            // The resource string is looked up by name a second time, in the invariant culture, to
             // give a message that does not depend on the user's language. When the resource
             // culture is already invariant, InvariantMessage is never assigned here.
             if (!PelneRexExceptions.UrbanAirship.Culture.IsInvariantUICulture())

@@ -94,9 +94,7 @@ namespace PelneRex.Plugins.Exceptions
             // InvariantMessage stays unset.
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.WebDAM.Culture))
             {
-                // GetString without a culture argument uses the resource manager's current UI
-                // culture. This branch therefore depends on that resolving to the invariant
-                // resources.
+                // GetString with the invariant culture argument uses the invariant resources.
                 exception.InvariantMessage = PelneRexExceptions.WebDAM.ResourceManager.GetString("AccessTokenCouldNotBeGenerated", System.Globalization.CultureInfo.InvariantCulture);
             }
 

@@ -75,7 +75,7 @@ namespace PelneRex.Plugins.Exceptions
             // The initializer runs after the constructor, so these values replace the generic
             // "DynamicMessage" key and all-zero code.
             var e = new YellowbrickUserException(message) { ExceptionCode = "Plugins-Yellowbrick-7F8482E", ResourceKey = "AttributeAggregateJoinNotFound", ResourceFileName = "Yellowbrick", ResourceGroupName = "Plugins" };
-            // GetString without a culture resolves through the current UI culture, so this keeps a
+            // GetString resolves through the invariant culture, so this keeps a
             // second copy of the text next to the localized message. It is skipped when Culture is
             // already the invariant UI culture, because both copies would match.
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Yellowbrick.Culture))

@@ -65,7 +65,7 @@ namespace PelneRex.Plugins.Exceptions
             // The initializer runs after the constructor and overwrites its generic code and key;
             // keep it equal to the attribute above.
             var e = new YouTubeUserException(message) { ExceptionCode = "Plugins-YouTube-9E497279", ResourceKey = "YouTubeTemplateIsNotProvided", ResourceFileName = "YouTube", ResourceGroupName = "Plugins" };
-            // A second copy from the current UI culture is stored only when Culture is not the
+            // A second copy from the invariant culture is stored only when Culture is not the
             // invariant UI culture, since otherwise both copies would be the same.
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.YouTube.Culture))
             {

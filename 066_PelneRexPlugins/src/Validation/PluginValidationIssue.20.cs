@@ -27,9 +27,9 @@ namespace PelneRex.Plugins.Validation
             // culture. Otherwise it is left unset, and callers must cope with it being empty.
             if ((ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) == false))
             {
-                // GetString with no culture argument resolves against the thread's
-                // CurrentUICulture and returns null when the name is absent. This literal must
-                // match the resource name exactly, or InvariantMessage silently ends up null.
+                // GetString resolves against the invariant culture and returns null when the name
+                // is absent. This literal must match the resource name exactly, or
+                // InvariantMessage silently ends up null.
                 result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideConsumerKey", System.Globalization.CultureInfo.InvariantCulture);
                 // Both paths return the same new instance; the branch only decides whether
                 // InvariantMessage is set.

@@ -35,8 +35,8 @@ namespace PelneRex.Plugins.Validation
             {
                 // The lookup is by string, so this key must match the property read above and the
                 // ResourceKey. ResourceManager.GetString returns null for a key it cannot find.
-                // This overload takes no culture argument and resolves against the thread's
-                // current UI culture, not the Culture passed to the check above.
+                // This overload takes the invariant culture, not the Culture passed to the check
+                // above.
                 __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideImageFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
 
