@@ -77,7 +77,7 @@ namespace PelneRex.Plugins.Exceptions
             // localized text.
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AmazonSes.Culture))
             {
-                // GetString with no culture argument reads the invariant (neutral) resources, and
+                // GetString with the invariant culture reads the invariant (neutral) resources, and
                 // the same arg0 is formatted in so both texts carry the same detail.
                 ex.InvariantMessage = global::System.String.Format(PelneRexExceptions.AmazonSes.ResourceManager.GetString("ErrorCreatingEmailResultFolder", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }

@@ -87,7 +87,7 @@ namespace PelneRex.Plugins.Exceptions
             // leaving InvariantMessage null.
             if (!Globalization.UserExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                // GetString with no culture argument returns the neutral entry; a null result
+                // GetString with the invariant culture returns the neutral entry; a null result
                 // makes string.Format throw.
                 result.InvariantMessage = string.Format(Globalization.UserExceptions.CheetahDigital.ResourceManager.GetString("AttributeColumnWasNotFoundInTheListDataFieldMappings", System.Globalization.CultureInfo.InvariantCulture)!, arg0 /* {0} */);
             }

@@ -64,7 +64,7 @@ namespace PelneRex.Plugins.Exceptions
 			// otherwise Message already holds that text and InvariantMessage stays unset.
 			if (!PelneRexExceptions.Cloudinary.Culture.IsInvariantUICulture())
 			{
-				// GetString with no culture argument resolves against the current UI culture, not
+				// GetString resolves against the invariant culture, not
 				// the Culture property read above.
 				exception.InvariantMessage = string.Format(PelneRexExceptions.Cloudinary.ResourceManager.GetString("InvalidUriFormat0", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}

@@ -93,8 +93,8 @@ namespace PelneRex.Plugins.Exceptions
             // localized text.
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Listrak.Culture))
             {
-                // ResourceManager.GetString with no culture argument resolves against the current
-                // UI culture, not a fixed one; the same arg0 is formatted in again so both copies
+                // ResourceManager.GetString resolves against the invariant culture, not the current
+                // UI culture; the same arg0 is formatted in again so both copies
                 // carry the same detail.
                 ex.InvariantMessage = string.Format(PelneRexExceptions.Listrak.ResourceManager.GetString("AlreadyExistsInFileHeaders", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }

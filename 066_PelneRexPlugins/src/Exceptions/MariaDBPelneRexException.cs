@@ -125,7 +125,7 @@ public static MariaDBPelneRexException NoPrimaryKeyIsDefinedForTable(object arg0
     };
     if (!PelneRexExceptions.MariaDB.Culture.IsInvariantUICulture())
     {
-        // This reads the resource by key with no culture argument, which is how it yields the
+        // This reads the resource by key in the invariant culture, which is how it yields the
         // invariant text here.
         result.InvariantMessage = string.Format(PelneRexExceptions.MariaDB.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTable", System.Globalization.CultureInfo.InvariantCulture), arg0);
     }

@@ -140,8 +140,8 @@ public static MessentePelneRexException SMSSendingCouldNotBeExecutedOutgoingList
     };
     if (!PelneRexExceptions.Messente.Culture.IsInvariantUICulture())
     {
-        // This is the same format call, made against the resource looked up by key with no culture
-        // argument, which is how it yields the invariant text.
+        // This is the same format call, made against the resource looked up by key in the invariant
+        // culture, which is how it yields the invariant text.
         result.InvariantMessage = string.Format(PelneRexExceptions.Messente.ResourceManager.GetString("SMSSendingCouldNotBeExecutedOutgoingListPath0DoesNotExistsSendingWillBeTerminated", System.Globalization.CultureInfo.InvariantCulture), arg0);
     }
     return result.AddMetadata<MessentePelneRexException>();

@@ -84,7 +84,7 @@ namespace PelneRex.Plugins.Exceptions
 			// otherwise the message above already is the invariant text.
 			if (!UserExceptions.Presto.Culture.IsInvariantUICulture())
 			{
-				// GetString with no culture argument is used to obtain the untranslated text,
+				// GetString with the invariant culture is used to obtain the untranslated text,
 				// formatted with the same argument as the message.
 				result.InvariantMessage = String.Format(UserExceptions.Presto.ResourceManager.GetString("AttributeTypeDoesNotSupportGettingValues", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}

@@ -35,7 +35,7 @@ namespace PelneRex.Plugins.Validation
             // ValidationIssue gives it, and callers should expect it may be unset.
             if (PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) == false)
             {
-                // GetString is called without a culture argument, so this lookup does not go
+                // GetString is called with the invariant culture, so this lookup does not go
                 // through the Culture setting used by the typed accessor above. If it returns
                 // null, string.Format throws ArgumentNullException, so the key string must match
                 // an existing resource name exactly.

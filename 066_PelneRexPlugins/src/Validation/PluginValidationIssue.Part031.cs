@@ -702,7 +702,7 @@ namespace PelneRex.Plugins.Validation
         // culture. Otherwise Message already serves, and InvariantMessage stays unset.
         if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            // The key is looked up by name through ResourceManager with no culture passed. If the
+            // The key is looked up by name through ResourceManager in the invariant culture. If the
             // key is renamed without renaming this string, GetString returns null and
             // string.Format throws ArgumentNullException. The same arg0 is reused so that both
             // messages describe the same value.
