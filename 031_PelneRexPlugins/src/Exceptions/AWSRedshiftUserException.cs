@@ -99,7 +99,7 @@ namespace PelneRex.Plugins.Exceptions
             // stays unset.
             if (!UserExceptions.AWSRedshift.Culture.IsInvariantUICulture())
             {
-                // ResourceManager.GetString with no culture argument uses the current UI culture.
+                // ResourceManager.GetString uses the invariant culture.
                 // The key must match the ResourceKey set above, or a different text is stored.
                 ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AWSRedshift.ResourceManager.GetString("AggregateAttributeTableRequiresPrimaryConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }

@@ -65,8 +65,6 @@ namespace PelneRex.Plugins.Exceptions
             // unset.
             if (!UserExceptions.AzureSQLDatabase.Culture.IsInvariantUICulture())
             {
-                // GetString with no culture argument reads the resource for the current UI
-                // culture, not necessarily the invariant one.
                 exception.InvariantMessage = UserExceptions.AzureSQLDatabase.ResourceManager.GetString("AzureSQLMapAttributesMustBeBasedOnStringColumnsContainingValidJSON", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();

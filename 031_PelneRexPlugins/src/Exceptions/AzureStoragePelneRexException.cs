@@ -93,9 +93,9 @@ namespace PelneRex.Plugins.Exceptions
             // whatever the base class gives it.
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.AzureStorage.Culture))
             {
-                // GetString without a culture argument resolves through ResourceManager's own
-                // lookup rules. It does not use the Culture property checked above, so a change to
-                // that property alone does not change this text.
+                // GetString is called with the invariant culture. It does not use the Culture
+                // property checked above, so a change to that property alone does not change this
+                // text.
                 result.InvariantMessage = Globalization.PelneRexExceptions.AzureStorage.ResourceManager.GetString("CannotAddABlankMetadataKey", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata runs last so it sees the final code, key, file and group set by the

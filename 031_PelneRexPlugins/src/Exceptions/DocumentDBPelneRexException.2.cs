@@ -24,8 +24,6 @@ public partial class DocumentDBPelneRexException : PelneRexException
         // Message already holds that text.
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.DocumentDB.Culture))
         {
-            // The lookup is by key with no culture, so it follows the ResourceManager's own
-            // culture fallback.
             ex.InvariantMessage = PelneRexExceptions.DocumentDB.ResourceManager.GetString("DatabaseTransactionIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata<DocumentDBPelneRexException>();

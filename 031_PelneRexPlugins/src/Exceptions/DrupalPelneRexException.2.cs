@@ -23,8 +23,6 @@ public partial class DrupalPelneRexException : PelneRexException
         // The invariant copy is only stored when the culture is not invariant.
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Drupal.Culture))
         {
-            // The lookup is by key alone, so it relies on the ResourceManager's default culture
-            // fallback.
             ex.InvariantMessage = PelneRexExceptions.Drupal.ResourceManager.GetString("FailedToCreateANewDrupalConnectorObject", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata<DrupalPelneRexException>();

@@ -75,9 +75,8 @@ public class ExactTargetPelneRexException : PelneRexException
         // Message already holds the neutral text and a second lookup would repeat it.
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            // ResourceManager.GetString with no culture argument reads the current UI culture, not
-            // the resource class's Culture, so the "invariant" copy depends on the thread culture
-            // at throw time; both lookups must use the same key as ResourceKey above.
+            // ResourceManager.GetString reads the invariant culture, not the resource class's
+            // Culture; both lookups must use the same key as ResourceKey above.
             result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("AttributeParameterIsNotSupportedInDatabaseQueries", System.Globalization.CultureInfo.InvariantCulture);
         }
         // AddMetadata runs last, after every field is set, so whatever it attaches sees the final

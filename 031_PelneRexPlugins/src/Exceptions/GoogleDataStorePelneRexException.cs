@@ -84,10 +84,9 @@ public class GoogleDataStorePelneRexException : PelneRexException
 			ResourceFileName = "GoogleDataStore",
 			ResourceGroupName = "Plugins",
 		};
-		// The resource manager is asked for the same key with no culture argument, which resolves
-		// against the current UI culture rather than the resource class's Culture, so the copy may
-		// still be localized. The copy is stored only when the resource class's Culture is not
-		// invariant; otherwise InvariantMessage stays unset.
+		// The resource manager is asked for the same key in the invariant culture. The copy is stored
+		// only when the resource class's Culture is not invariant; otherwise InvariantMessage stays
+		// unset.
 		if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleDataStore.Culture)) {
 			e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("AtLeastOneGroupByAttributeIsRequired", System.Globalization.CultureInfo.InvariantCulture);
 		}

@@ -73,7 +73,7 @@ public class GoogleDrivePelneRexException : PelneRexException
 			ResourceGroupName = "Plugins",
 		};
 		// The invariant copy is set only when the resource culture is not invariant. GetString is
-		// called without a culture, so it resolves against the current UI culture.
+		// called with the invariant culture.
 		if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleDrive.Culture)) {
 			e.InvariantMessage = PelneRexExceptions.GoogleDrive.ResourceManager.GetString("FailedToCreateANewGoogleDriveConnectorObject", System.Globalization.CultureInfo.InvariantCulture);
 		}

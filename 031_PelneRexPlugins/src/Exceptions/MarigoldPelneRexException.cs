@@ -122,10 +122,6 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                // GetString is called without a culture, so it resolves through the
-                // ResourceManager's own lookup rather than PelneRexExceptions.Marigold.Culture;
-                // this line assumes that lookup yields the invariant text when the culture check
-                // above has passed.
                 exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("AtLeastOneCampaingnEmailMessageBodyIsRequired", System.Globalization.CultureInfo.InvariantCulture);
             }
 

@@ -92,9 +92,6 @@ public class OutboundDeliveryPelneRexException : PelneRexException
         // base type sets it.
         if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
         {
-            // The lookup passes only the name and no culture. The result follows the
-            // ResourceManager's rule for choosing a culture, not the Culture property tested
-            // above.
             x.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager.GetString("ClientIdNotFound", System.Globalization.CultureInfo.InvariantCulture);
         }
 

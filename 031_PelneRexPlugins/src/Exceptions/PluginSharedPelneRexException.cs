@@ -83,9 +83,6 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
         // keeps whatever the base type gives it.
         if (!PelneRexExceptions.PluginShared.Culture.IsInvariantUICulture())
         {
-            // ResourceManager.GetString without a culture argument resolves against the current UI
-            // culture, not the Culture property checked above, so this copy is invariant only if
-            // that thread culture is.
             result.InvariantMessage = PelneRexExceptions.PluginShared.ResourceManager.GetString("BufferSizeTooSmall", System.Globalization.CultureInfo.InvariantCulture);
         }
 

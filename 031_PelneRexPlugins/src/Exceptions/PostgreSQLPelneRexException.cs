@@ -91,9 +91,6 @@ namespace PelneRex.Plugins.Exceptions
             }
             else
             {
-                // GetString with no culture argument uses the current UI culture, not the resource
-                // class's Culture, so this copy follows whatever UI culture is active at throw
-                // time.
                 ret.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.PostgreSQL.ResourceManager.GetString("AggregateAttributeTableRequiresPrimaryKeyToBeConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             

@@ -80,9 +80,8 @@ namespace PelneRex.Plugins.Exceptions
             // one. In the invariant culture, Message already holds that text.
             if (!PelneRexExceptions.SurveyGizmo.Culture.IsInvariantUICulture())
             {
-                // GetString is called without a culture, so it resolves against the current UI
-                // culture. It does not use the Culture property checked above. Keep the key string
-                // equal to ResourceKey.
+                // GetString is called with the invariant culture. It does not use the Culture
+                // property checked above. Keep the key string equal to ResourceKey.
                 exception.InvariantMessage = PelneRexExceptions.SurveyGizmo.ResourceManager.GetString("AccountWasNotAbleToRetrieve", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Metadata is attached last, so it sees the final code and key set above.

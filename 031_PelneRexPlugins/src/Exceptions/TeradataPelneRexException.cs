@@ -63,7 +63,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceGroupName = "Plugins",
             };
             // InvariantMessage is filled only outside the invariant culture, and GetString here
-            // uses the current UI culture rather than the checked Culture.
+            // uses the invariant culture rather than the checked Culture.
             if (!PelneRexExceptions.Teradata.Culture.IsInvariantUICulture())
             {
                 exception.InvariantMessage = PelneRexExceptions.Teradata.ResourceManager.GetString("MapAttributesMustBeBasedOnStringColumnsContainingValidJSON", System.Globalization.CultureInfo.InvariantCulture);
