@@ -100,9 +100,8 @@ public class AcousticPelneRexException : PelneRexException
         // text.
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Acoustic.Culture))
         {
-            // ResourceManager.GetString with no culture argument resolves the template through the
-            // current UI culture, not the Culture property, so this string is not guaranteed to
-            // differ from the localized one.
+            // ResourceManager.GetString resolves the template through the invariant culture, not
+            // the Culture property.
             result.InvariantMessage = string.Format(PelneRexExceptions.Acoustic.ResourceManager.GetString("ErrorCodeAndHTTPRequestReturnsInvalidResponse", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
         }
         // The object initializer has already replaced the constructor defaults, so metadata is

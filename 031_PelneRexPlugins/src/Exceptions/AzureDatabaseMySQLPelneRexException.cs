@@ -68,7 +68,7 @@ public class AzureDatabaseMySQLPelneRexException : PelneRexException
         // InvariantMessage stays as the base type leaves it.
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AzureDatabaseMySQL.Culture))
         {
-            // GetString with no culture argument reads the neutral resource. The null-forgiving
+            // GetString with the invariant culture reads the neutral resource. The null-forgiving
             // operator assumes the key exists, so renaming a resource entry without updating this
             // string yields a null here.
             ex.InvariantMessage = PelneRexExceptions.AzureDatabaseMySQL.ResourceManager.GetString("AggregateAttributeTableRequiresPrimaryKeyToBeConfigured", System.Globalization.CultureInfo.InvariantCulture)!;

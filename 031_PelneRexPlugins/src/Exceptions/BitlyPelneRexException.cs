@@ -78,7 +78,7 @@ namespace PelneRex.Plugins.Exceptions
             // otherwise Message already is the invariant text and InvariantMessage is left unset.
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Bitly.Culture))
             {
-                // GetString without a culture argument is used here as the invariant lookup; the
+                // GetString with the invariant culture is used here as the invariant lookup; the
                 // same arg0 is formatted in so both messages carry identical values.
                 exception.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Bitly.ResourceManager.GetString("AutorizationError", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }

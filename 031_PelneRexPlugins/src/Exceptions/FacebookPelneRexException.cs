@@ -111,9 +111,9 @@ namespace PelneRex.Plugins.Exceptions
             // taken to be the default-language text.
             if (!Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                // This lookup passes no culture, so ResourceManager resolves it by its own rules
-                // instead of by the Culture property used for the message above. The same argument
-                // goes into both texts, so the two messages differ only in their template.
+                // This lookup passes the invariant culture instead of the Culture property used for
+                // the message above. The same argument goes into both texts, so the two messages
+                // differ only in their template.
                 formatted.InvariantMessage = string.Format(
                     Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("CannotFindFacebookAudienceID0", System.Globalization.CultureInfo.InvariantCulture)!, arg0);
             }

@@ -105,9 +105,9 @@ public class FacebookUserException : UserException
         // is invariant, Message is already that text and InvariantMessage is left unset.
         if (!Globalization.UserExceptions.Facebook.Culture.IsInvariantUICulture())
         {
-            // GetString is called without a culture, so the lookup falls back to the default
-            // resources. The key string must match the property name used above, or the invariant
-            // copy is formatted from a different or missing entry.
+            // GetString is called with the invariant culture. The key string must match the
+            // property name used above, or the invariant copy is formatted from a different or
+            // missing entry.
             exception.InvariantMessage = string.Format(Globalization.UserExceptions.Facebook.ResourceManager.GetString("AuthenticationWasNotSuccessfulDueToTheFollowingReason", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         // The object initializer has already overwritten the catch-all code and key that the base

@@ -78,9 +78,8 @@ namespace PelneRex.Plugins.Exceptions {
             // stays unset.
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.Culture))
             {
-                // The key is looked up again with no culture argument, so ResourceManager uses the
-                // current UI culture. The resulting text keeps the same placeholder and the same
-                // argument as Message.
+                // The key is looked up again in the invariant culture. The resulting text keeps the
+                // same placeholder and the same argument as Message.
                 exception.InvariantMessage = string.Format(
                     global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("AttributeColumnWasNotFoundInTheListDataFieldMappings", System.Globalization.CultureInfo.InvariantCulture),
                     arg0);

@@ -75,10 +75,9 @@ public class MongoDBPelneRexException : PelneRexException
         // InvariantMessage stays whatever the base class defaults it to.
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.MongoDB.Culture))
         {
-            // A lookup by key with no culture argument resolves against the current UI culture
-            // unless the resource manager falls back, so the key string must match a resource name
-            // exactly. The "!" suppresses the null warning but does not guard against a missing
-            // key.
+            // The lookup is by key in the invariant culture, so the key string must match a
+            // resource name exactly. The "!" suppresses the null warning but does not guard
+            // against a missing key.
             exception.InvariantMessage = PelneRexExceptions.MongoDB.ResourceManager.GetString("AggregateAttributeTableRequiresAPrimaryKeyToBeConfigured", System.Globalization.CultureInfo.InvariantCulture)!;
         }
         return exception.AddMetadata<MongoDBPelneRexException>();
