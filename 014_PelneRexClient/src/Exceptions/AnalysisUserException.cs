@@ -88,8 +88,8 @@ namespace PelneRex.Client.Exceptions
             // InvariantMessage keeps whatever value the base sets.
             if (!UserExceptions.Analysis.Culture.IsInvariantUICulture())
             {
-                // ResourceManager.GetString with no culture argument resolves against the current
-                // UI culture rather than the accessor's Culture. The key string must match the
+                // ResourceManager.GetString with the invariant culture resolves against the neutral
+                // resources rather than the accessor's Culture. The key string must match the
                 // accessor property used above, or GetString returns null.
                 __exception.InvariantMessage = UserExceptions.Analysis.ResourceManager.GetString("AddNewQueryFieldFail", System.Globalization.CultureInfo.InvariantCulture);
             }

@@ -112,10 +112,6 @@ namespace PelneRex.Client.Exceptions
             // case. Consumers must fall back to Message when InvariantMessage is absent.
             if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture())
             {
-                // ResourceManager.GetString with no culture argument resolves against the current
-                // UI culture, not the resource class's Culture property. The invariant text is
-                // only obtained if the key is missing from the localized set, or if the resource
-                // chain falls back to it.
                 e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("AnErrorOccurredWhileAttemptingToResetThePassword", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is the final step, after code, key and both messages are in place.

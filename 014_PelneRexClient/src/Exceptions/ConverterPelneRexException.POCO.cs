@@ -85,9 +85,6 @@ namespace PelneRex.Client.Exceptions
             // InvariantMessage stays unset.
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Converter.Culture))
             {
-                // ResourceManager.GetString with a key and no culture argument resolves against
-                // CurrentUICulture, not the Culture property tested above, so this text follows
-                // the thread's UI culture when the two differ.
                 e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Converter.ResourceManager.GetString("EnumTypeMustBeSpecified", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ConverterPelneRexException>();

@@ -111,8 +111,8 @@ namespace PelneRex.Client.Exceptions
             // text, and InvariantMessage stays unset.
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Execution.Culture))
             {
-                // GetString is called with the resource name only and no culture argument. The
-                // text comes from the ResourceManager's default lookup, which is independent of
+                // GetString is called with the resource name and the invariant culture. The
+                // text comes from the invariant lookup, which is independent of
                 // the localized property read above. If the key were missing, GetString would
                 // return null, and InvariantMessage would then be null.
                 pelneRexException.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString("AnalyzeDefinitionJobCompletedButNoResultsWereReturned", System.Globalization.CultureInfo.InvariantCulture);

@@ -101,8 +101,8 @@ public class InteractionDesignerUserException : UserException
         // would repeat it.
         if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture())
         {
-            // GetString is called with no culture argument. It therefore reads the resource set
-            // for the current UI culture, and the key string must match the resource entry
+            // GetString is called with the invariant culture. It therefore reads the resource set
+            // for the invariant culture, and the key string must match the resource entry
             // exactly. A renamed key returns null here and leaves no invariant text.
             exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.InteractionDesigner.ResourceManager.GetString("ActivityIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
         }

@@ -99,8 +99,8 @@ namespace PelneRex.Client.Exceptions
             // that culture is invariant, InvariantMessage is left unset here.
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.Culture))
             {
-                // This fetches the entry under the same key as ResourceKey, by name and without a
-                // culture argument. The key string must match the resource entry exactly; a
+                // This fetches the entry under the same key as ResourceKey, by name and in the
+                // invariant culture. The key string must match the resource entry exactly; a
                 // misspelled key makes GetString return null rather than throw.
                 ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.OfferDesigner.ResourceManager.GetString("FailedToAddNewPieceOfDigitalContentToCurrentOfferTemplate", System.Globalization.CultureInfo.InvariantCulture);
             }

@@ -71,9 +71,6 @@ namespace PelneRex.Client.Exceptions
             // be redundant.
             if (!Client.Exceptions.Globalization.UserExceptions.SelectionRuleDesigner.Culture.IsInvariantUICulture())
             {
-                // GetString with no culture argument uses the current UI culture unless the
-                // resource class is built otherwise; which text it returns depends on that
-                // generated class.
                 userException.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.SelectionRuleDesigner.ResourceManager.GetString("CannotDropSelectionRuleOntoItself", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException

@@ -82,7 +82,7 @@ namespace PelneRex.Client.Exceptions
             // second copy.
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                // GetString is called without a culture, so it resolves against the current UI
+                // GetString is called with the invariant culture, not the current UI
                 // culture. If the resource class's Culture is set, this copy can differ from
                 // Message. The key string must match the property used for Message on the line
                 // above, or the two texts will describe different errors.

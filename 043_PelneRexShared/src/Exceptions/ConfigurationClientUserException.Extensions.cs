@@ -60,9 +60,6 @@ public partial class ConfigurationClientUserException : UserException
         // copy is skipped and InvariantMessage is left unset.
         if (!ConfigurationClient.Culture.IsInvariantUICulture())
         {
-            // ResourceManager.GetString without a culture argument uses the current UI culture,
-            // not ConfigurationClient.Culture. The copy is therefore invariant only when the
-            // current UI culture resolves to the neutral resources.
             ex.InvariantMessage = ConfigurationClient.ResourceManager.GetString("AnErrorOccurredWhileUpdatingTheListOfValidationIssues", System.Globalization.CultureInfo.InvariantCulture);
         }
 

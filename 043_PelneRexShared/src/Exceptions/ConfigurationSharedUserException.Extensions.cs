@@ -52,7 +52,6 @@ public partial class ConfigurationSharedUserException : UserException
         // leaves InvariantMessage unset.
         if (!ConfigurationShared.Culture.IsInvariantUICulture())
         {
-            // GetString here uses the current UI culture, not ConfigurationShared.Culture.
             ex.InvariantMessage = ConfigurationShared.ResourceManager.GetString("ServerCouldBeContactedButPelneRexInteractionIsEitherNotInstalledOrConfiguredCorrectlyAsUnexpectedDataIsBeingReturnedPleaseCheckWhetherTheSQLServerInstanceRunningTheOperationalDatabasesIsRunningAndContactable", System.Globalization.CultureInfo.InvariantCulture);
         }
 

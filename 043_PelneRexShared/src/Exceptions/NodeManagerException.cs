@@ -74,9 +74,8 @@ public class NodeManagerException : PelneRexException
         // otherwise Message already holds the untranslated text and InvariantMessage stays unset.
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.NodeManager.Culture))
         {
-            // GetString is called with no culture, so it resolves through the resource manager's
-            // own lookup and not through the accessor's Culture property. That gives the
-            // untranslated text used for matching across languages.
+            // GetString is called with the invariant culture, not the accessor's Culture property.
+            // That gives the untranslated text used for matching across languages.
             result.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("ClientToInstallNotFound", System.Globalization.CultureInfo.InvariantCulture);
         }
         // AddMetadata runs last, after the code, key and invariant message are all set, so

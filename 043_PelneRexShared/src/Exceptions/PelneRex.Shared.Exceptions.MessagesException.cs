@@ -64,8 +64,6 @@ public class MessagesException : PelneRexException
         // because otherwise Message already holds that text and the property stays unset.
         if(!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Messages.Culture.IsInvariantUICulture())
         {
-            // GetString with no culture argument resolves through the current UI culture, not
-            // through Messages.Culture.
             e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Messages.ResourceManager.GetString("CurrentListIsNull", System.Globalization.CultureInfo.InvariantCulture);
         }
         // Metadata is added last so that it sees the final code, key and InvariantMessage.

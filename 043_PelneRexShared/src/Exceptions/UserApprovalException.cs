@@ -119,9 +119,8 @@ namespace PelneRex.Shared.Exceptions
             // localized message already is that text, so InvariantMessage is left unset.
             if (!PelneRexExceptions.UserApproval.Culture.IsInvariantUICulture())
             {
-                // GetString is called with no culture argument, so it resolves against the
-                // ResourceManager's default lookup rather than the localized Culture; the key must
-                // match ResourceKey above or the two texts describe different errors.
+                // GetString is called with the invariant culture rather than the localized Culture;
+                // the key must match ResourceKey above or the two texts describe different errors.
                 result.InvariantMessage = PelneRexExceptions.UserApproval.ResourceManager.GetString("FailedToCreateNewFileApproverUserGroupObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Metadata is added last, after the code, resource fields and invariant text are

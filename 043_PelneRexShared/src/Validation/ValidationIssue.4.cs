@@ -252,7 +252,7 @@ namespace PelneRex.Shared.Validation
 		public static ValidationIssue ChosenModelProjectIsCurrentlyInvalid()
 		{
 			// This is the typed resource property, looked up through the resource class's Culture.
-			// It can differ from the thread culture used by GetString below.
+			// It can differ from the invariant culture used by GetString below.
 			var message = Globalization.ValidationIssue.ChosenModelProjectIsCurrentlyInvalid;
 			var returnedItem = new ValidationIssue()
 			{

@@ -33,7 +33,7 @@ namespace PelneRex.Shared.Validation {
             // the invariant wording.
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                // GetString with only a name resolves against the thread's current UI culture, not
+                // GetString with the invariant culture resolves against the neutral resources, not
                 // the Culture property tested just above. The two lookups can therefore use
                 // different cultures. Returns null if the key is absent from every resource set on
                 // the fallback chain.
