@@ -74,8 +74,8 @@ namespace PelneRex.Client.Exceptions
                 ResourceFileName = nameof(Globalization.PelneRexExceptions.Page),
                 ResourceGroupName = "Client"
             };
-            // The check reads the culture of the resource class, not the thread's culture, so both
-            // lookups use the same culture setting.
+            // The check reads the culture of the resource class, not the thread's culture. The
+            // lookup below uses the invariant culture.
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
                 // The key must match FailedToCheckIfCurrentInteractionIsDirty exactly.

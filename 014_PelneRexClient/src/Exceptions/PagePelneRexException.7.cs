@@ -262,7 +262,7 @@ namespace PelneRex.Client.Exceptions
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.Culture))
             {
                 // This formats the invariant resource string with the same arg0 as the localized
-                // one. Any change to the placeholders in one resource file must be made in every
+                // one. Any change to the placeholders in the invariant resource file must be made in every
                 // culture's file, or String.Format throws here for non-invariant cultures only.
                 result.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToLoadTheConfigurationPagePlugin", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }

@@ -112,7 +112,7 @@ namespace PelneRex.Client.Validation
             if(!PelneRex.Client.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
                 // The same arg0 is formatted into the second copy, so both texts name the same
-                // file. A translation whose template lacks {0} silently drops the value, with no
+                // file. An invariant template that lacks {0} silently drops the value, with no
                 // exception.
                 issue.InvariantMessage = string.Format(PelneRex.Client.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoFileHasBeenSpecifiedWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }

@@ -96,12 +96,11 @@ namespace PelneRex.Shared.Exceptions
                 ResourceGroupName = "Shared"
             };
             // Here the message is formatted a second time, now from ResourceManager.GetString with
-            // no culture argument. That lookup resolves through the current UI culture, not
-            // through the culture set on PelneRexExceptions.Interactions. So when the resource
-            // class culture is set to a language other than the invariant one, the two lookups can
-            // differ. The localized text goes into Message and the untranslated text goes into
-            // InvariantMessage. When the check finds the invariant culture, InvariantMessage is
-            // left unset, because Message already holds the untranslated text.
+            // the invariant culture, not with the culture set on PelneRexExceptions.Interactions. So
+            // when the resource class culture is set to a language other than the invariant one, the
+            // two lookups can differ. The localized text goes into Message and the untranslated text
+            // goes into InvariantMessage. When the check finds the invariant culture, InvariantMessage
+            // is left unset, because Message already holds the untranslated text.
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
                 // The same arg0 must be passed here as in the localized call. The resource for

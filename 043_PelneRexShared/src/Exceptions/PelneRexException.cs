@@ -160,7 +160,7 @@ public class PelneRexException : Exception, IPelneRexException, IResource, IInva
 		// empty value as meaning "use Message".
 		if (!PelneRexExceptions.PelneRex.Culture.IsInvariantUICulture())
 		{
-			// GetString without a culture argument is expected to give the neutral, English text
+			// GetString with the invariant culture gives the neutral, English text
 			// here. If the key is missing it returns null, and string.Format then throws
 			// ArgumentNullException while the exception is being built.
 			ex.InvariantMessage = string.Format(PelneRexExceptions.PelneRex.ResourceManager.GetString("ArgumentException", System.Globalization.CultureInfo.InvariantCulture), arg0);

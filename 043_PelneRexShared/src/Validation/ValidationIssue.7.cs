@@ -309,7 +309,7 @@ public partial class ValidationIssue : IValidationIssue, IResource, IInvariantMe
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Shared",
         };
-        // The format string here comes from the key lookup, so a translation that drops or
+        // The format string here comes from the invariant lookup, so an invariant text that drops or
         // renumbers the placeholder can make this call throw even when Message succeeded.
         if (!ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAggregateValue", System.Globalization.CultureInfo.InvariantCulture), arg0);
