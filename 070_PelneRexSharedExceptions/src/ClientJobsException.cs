@@ -102,9 +102,6 @@ namespace PelneRex.Shared.Exceptions
             // This check is made on the resource class's Culture and not on the thread's culture.
             if (!PelneRexExceptions.ClientJobs.Culture.IsInvariantUICulture())
             {
-                // GetString is called without a culture argument here. That lookup gives the
-                // invariant text only under the condition this branch is entered in; the pattern
-                // relies on that.
                 exception.InvariantMessage = PelneRexExceptions.ClientJobs.ResourceManager.GetString("AttributeHasNotBeenSet", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ClientJobsException>();

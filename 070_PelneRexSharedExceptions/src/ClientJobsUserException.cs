@@ -83,7 +83,7 @@ namespace PelneRex.Shared.Exceptions
             // the invariant culture it is left as the base class sets it.
             if (!UserExceptions.ClientJobs.Culture.IsInvariantUICulture())
             {
-                // The text is fetched again by key with no culture argument. A renamed resource
+                // The text is fetched again by key in the invariant culture. A renamed resource
                 // key returns null here and is not caught at compile time.
                 exception.InvariantMessage = UserExceptions.ClientJobs.ResourceManager.GetString("AnonymousDatabasesCannotBeUsedWithTheDataViewer", System.Globalization.CultureInfo.InvariantCulture);
             }

@@ -93,9 +93,6 @@ namespace PelneRex.Shared.Exceptions
             // culture, Message already holds the invariant text and InvariantMessage stays unset.
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.ClusterShared.Culture))
             {
-                // GetString without a culture argument resolves against the current UI culture,
-                // not the resource class's Culture property. The invariant copy therefore depends
-                // on how those two relate.
                 result.InvariantMessage = PelneRexExceptions.ClusterShared.ResourceManager.GetString("ClientNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
 

@@ -93,9 +93,8 @@ namespace PelneRex.Shared.Exceptions
             // stays unset rather than duplicating it.
             if (!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture())
             {
-                // GetString is called without a culture, so it uses the resource manager's default
-                // lookup. The key string must match the property name read above, or the two texts
-                // will describe different entries.
+                // GetString is called with the invariant culture. The key string must match the
+                // property name read above, or the two texts will describe different entries.
                 ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("DecompressionHasTimedOut", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata runs last, after the code, key and invariant text are all set, so it

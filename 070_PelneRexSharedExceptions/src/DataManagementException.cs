@@ -112,8 +112,6 @@ namespace PelneRex.Shared.Exceptions
             // InvariantMessage is left as the base type sets it.
             if (!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataManagement.Culture.IsInvariantUICulture())
             {
-                    // This lookup passes no culture, so ResourceManager uses the thread's current
-                    // UI culture for it.
                     e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataManagement.ResourceManager.GetString("DMOAPIJobCompletedWithErrors", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Metadata is attached last, after every field is set.

@@ -87,7 +87,7 @@ namespace PelneRex.Shared.Exceptions
             // stays unset.
             if(!PelneRexExceptions.Decisions.Culture.IsInvariantUICulture())
             {
-                // GetString without a culture argument reads the neutral resources, giving the
+                // GetString with the invariant culture reads the neutral resources, giving the
                 // invariant text under the same key.
                 ex.InvariantMessage = PelneRexExceptions.Decisions.ResourceManager.GetString("CALLookupKeyShouldBeAnDatabaseColumnAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }

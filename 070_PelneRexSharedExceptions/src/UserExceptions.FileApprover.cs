@@ -95,8 +95,8 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             // InvariantMessage is filled only when the resource class's Culture is not an
             // invariant UI culture. Otherwise it stays unset, because Message already holds the
-            // untranslated text. GetString is called here without a culture argument, so the
-            // lookup follows the thread's current UI culture, not the Culture property that
+            // untranslated text. GetString is called here with the invariant culture, so the
+            // lookup follows neither the thread's current UI culture nor the Culture property that
             // produced the message.
             if ((UserExceptions.FileApprover.Culture.IsInvariantUICulture() == false))
             {

@@ -117,7 +117,7 @@ namespace PelneRex.Client.Exceptions
             // second copy is stored and InvariantMessage is left as the base sets it.
             if (!PelneRexExceptions.Wiki.Culture.IsInvariantUICulture())
             {
-                // GetString with no culture argument reads the invariant resource here, giving an
+                // GetString with the invariant culture reads the invariant resource here, giving an
                 // English copy for logs alongside the translated Message.
                 exception2.InvariantMessage = PelneRexExceptions.Wiki.ResourceManager.GetString("FailedToClearLinkedFiles", System.Globalization.CultureInfo.InvariantCulture);
             }

@@ -97,7 +97,7 @@ namespace PelneRex.Client.Exceptions
             // whatever the base type leaves in it.
             if (!PelneRexExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                // The lookup uses the plain resource name with no culture argument. The string
+                // The lookup uses the plain resource name in the invariant culture. The string
                 // must match ResourceKey and the property name exactly, or GetString finds
                 // nothing.
                 ex.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("AttributebuilderbandsAttributeBuilderIsBeingInitializedUsingSomethingOtherThanAttributebandsInstance", System.Globalization.CultureInfo.InvariantCulture);

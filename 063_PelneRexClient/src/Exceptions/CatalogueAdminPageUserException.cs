@@ -93,8 +93,8 @@ namespace PelneRex.Client.Exceptions
             // one; otherwise the message is already untranslated and InvariantMessage stays unset.
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.CatalogueAdminPage.Culture))
             {
-                // GetString with no culture argument reads the invariant resources only if
-                // ResourceManager falls back there; the key must match ResourceKey above.
+                // GetString with the invariant culture reads the invariant resources; the key must
+                // match ResourceKey above.
                 userException.InvariantMessage = UserExceptions.CatalogueAdminPage.ResourceManager.GetString("FailedToChooseSelectedDatabaseColumnAsNewPrimaryKey", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Metadata is added last so it reflects the code, key and invariant message set above.

@@ -99,7 +99,7 @@ namespace PelneRex.Client.Exceptions
             // and InvariantMessage is left unset.
             if ((ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Control.Culture) == false))
             {
-                // The lookup uses the key string with no culture argument, so the key must match
+                // The lookup uses the key string in the invariant culture, so the key must match
                 // the resource entry name exactly. If the key is missing, GetString yields null
                 // and InvariantMessage is null.
                 exception.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Control.ResourceManager.GetString("AddressProvidedIsNotValid", System.Globalization.CultureInfo.InvariantCulture);

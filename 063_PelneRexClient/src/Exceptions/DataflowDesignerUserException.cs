@@ -69,8 +69,6 @@ namespace PelneRex.Client.Exceptions
             // kept; for the invariant culture the displayed message already is that text.
             if (!Client.Exceptions.Globalization.UserExceptions.DataflowDesigner.Culture.IsInvariantUICulture())
             {
-                // GetString with no culture argument uses the current UI culture, not the
-                // invariant one, so this copy may match the displayed text.
                 e.InvariantMessage = Globalization.UserExceptions.DataflowDesigner.ResourceManager.GetString("AudienceBlockYouAreTryingToConnectToAlreadyHasParent", System.Globalization.CultureInfo.InvariantCulture);
             }
 

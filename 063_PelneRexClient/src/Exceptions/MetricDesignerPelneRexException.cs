@@ -89,9 +89,6 @@ namespace PelneRex.Client.Exceptions // Namespace must NOT vary by locale.
             // stays unset.
             if(!PelneRexExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                // GetString with no culture argument reads this entry in the current UI culture,
-                // which the branch guard has shown is not invariant; the invariant copy depends on
-                // what ResourceManager resolves here.
                 ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("ErrorOccurredWhileCopyingCurrentResultsToStringBuilderProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<MetricDesignerPelneRexException>();

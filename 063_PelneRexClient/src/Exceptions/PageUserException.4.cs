@@ -32,9 +32,6 @@ namespace PelneRex.Client.Exceptions
             // InvariantMessage is left unset, so readers must fall back to Message.
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                // ResourceManager.GetString with only a name resolves against the current thread's
-                // UI culture rather than the Culture property. The resulting text depends on how
-                // those two are set at the time of the call.
                 result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewEngagementGroup", System.Globalization.CultureInfo.InvariantCulture);
             }
             // The caller must use the object that AddMetadata returns, not the local result. This

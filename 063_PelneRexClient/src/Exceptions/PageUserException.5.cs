@@ -28,7 +28,7 @@ namespace PelneRex.Client.Exceptions
             // text read above already is the untranslated message.
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                // This lookup calls GetString with no culture argument. The key must be spelled
+                // This lookup calls GetString with the invariant culture. The key must be spelled
                 // exactly like ResourceKey, or InvariantMessage can come back null.
                 e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToFindCurrentFileContextWithinReportViewer", System.Globalization.CultureInfo.InvariantCulture);
             } return e.AddMetadata<PageUserException>();

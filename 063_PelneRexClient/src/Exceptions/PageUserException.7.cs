@@ -34,8 +34,8 @@ namespace PelneRex.Client.Exceptions
             // InvariantMessage keeps whatever value the constructor gave it.
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                // ResourceManager.GetString without a culture argument looks the key up for the
-                // current UI culture, not for Page.Culture. The key string must match the resource
+                // ResourceManager.GetString with the invariant culture looks the key up for that
+                // culture, not for Page.Culture. The key string must match the resource
                 // property read above character for character, or the lookup returns null.
                 ex.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToOpenSelectedScheduleView", System.Globalization.CultureInfo.InvariantCulture);
             }

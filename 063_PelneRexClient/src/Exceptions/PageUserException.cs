@@ -84,9 +84,8 @@ namespace PelneRex.Client.Exceptions
             // the generic defaults the constructor sets; dropping any one leaves that field at its
             // default, for example ExceptionCode stays "Client-Page-0000000".
             var exception = new PageUserException(actual) { ExceptionCode = "Client-Page-E5FC30E9", ResourceKey = "ActivityThatCreatedThisInstanceLogIsNotAudienceActivity", ResourceFileName = "Page", ResourceGroupName = "Client" };
-            // ResourceManager.GetString with no culture argument uses the current UI culture, not
-            // the invariant one, so whatever this returns rests on the resource lookup at the
-            // call; the flag set just above only decides whether the property is filled at all.
+            // ResourceManager.GetString here uses the invariant culture; the flag set just above only
+            // decides whether the property is filled at all.
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture)) exception.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ActivityThatCreatedThisInstanceLogIsNotAudienceActivity", System.Globalization.CultureInfo.InvariantCulture);
             // AddMetadata runs last so that it sees the final code, keys and InvariantMessage;
             // moving it above the initializer or the culture check would record the constructor's

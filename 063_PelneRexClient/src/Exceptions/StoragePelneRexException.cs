@@ -95,7 +95,7 @@ namespace PelneRex.Client.Exceptions
             // and no second lookup runs.
             if(!PelneRexExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                // The lookup is by key name with no culture argument passed. If the key is renamed
+                // The lookup is by key name in the invariant culture. If the key is renamed
                 // in the resources, this string must change with it, because the compiler does not
                 // check it.
                 ex.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("CurrentSessionHasNotBeenInitialisedOnTheDetailsPaneControl", System.Globalization.CultureInfo.InvariantCulture);

@@ -93,8 +93,8 @@ public class WikiUserException : UserException
         // message.
         if (!UserExceptions.Wiki.Culture.IsInvariantUICulture())
         {
-            // GetString without a culture argument resolves against the thread's current UI
-            // culture, not against Culture, so this copy can differ from the message taken above.
+            // GetString resolves against the invariant culture, not against Culture, so this
+            // copy can differ from the message taken above.
             ex.InvariantMessage = UserExceptions.Wiki.ResourceManager.GetString("FailedToLinkFileToThisWikiPage", System.Globalization.CultureInfo.InvariantCulture);
         }
         // Metadata is attached last, after code and key are final, so it sees the specific values

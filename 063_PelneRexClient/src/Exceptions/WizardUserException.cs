@@ -87,7 +87,7 @@ public class WizardUserException : UserException
         // Culture is set.
         if (!UserExceptions.Wizard.Culture.IsInvariantUICulture())
         {
-            // This lookup uses the thread's UI culture, while the message above used Culture; the
+            // This lookup uses the invariant culture, while the message above used Culture; the
             // two can differ.
             ex.InvariantMessage = UserExceptions.Wizard.ResourceManager.GetString("ErrorOccurredWhileSavingAudienceRequiredToExecuteThisInteraction", System.Globalization.CultureInfo.InvariantCulture);
         }
