@@ -77,7 +77,7 @@ namespace PelneRex.Shared.Exceptions
             // InvariantMessage is only assigned when the resource culture is not invariant.
             if (!UserExceptions.Configuration.Culture.IsInvariantUICulture())
             {
-                // The lookup is by key name with no culture argument. Renaming the resource entry
+                // The lookup is by key name in the invariant culture. Renaming the resource entry
                 // breaks this at runtime, not at build time.
                 exception.InvariantMessage = string.Format(UserExceptions.Configuration.ResourceManager.GetString("ConfigParameterNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }

@@ -78,9 +78,8 @@ namespace PelneRex.Shared.Exceptions
             // invariant text, so InvariantMessage stays unset.
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.Culture.IsInvariantUICulture())
             {
-                // ResourceManager.GetString with no culture argument resolves against the current
-                // UI culture, so this only differs from the localized message if the resource
-                // class's Culture and the thread's UI culture disagree.
+                // ResourceManager.GetString with the invariant culture reads the invariant
+                // resources, so this holds the untranslated text whatever the thread's UI culture.
                 ex.InvariantMessage = String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.ResourceManager.GetString("NamedDMExecutionServerIsNotActiveOrAvailableInDMEnvironment", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<InteractionCommandsException>();

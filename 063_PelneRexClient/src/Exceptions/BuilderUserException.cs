@@ -9,7 +9,7 @@ namespace PelneRex.Client.Exceptions
     /// Carries the user-facing errors for the attribute and criterion builder. Every instance has
     /// an exception code, a resource key, a resource file name and a resource group name. When the
     /// resource culture is not the invariant UI culture, a copy of the message from the
-    /// parameterless resource lookup is kept as well.
+    /// invariant-culture resource lookup is kept as well.
     /// </summary>
     public class BuilderUserException : UserException
     {
@@ -97,8 +97,8 @@ namespace PelneRex.Client.Exceptions
             // whatever value the base class gives it. Callers must allow for it being unset.
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                // This calls GetString with the key alone, so the text comes from the
-                // ResourceManager's default lookup and not from the Culture property used above.
+                // This calls GetString with the invariant culture, so the text comes from the
+                // invariant resources and not from the Culture property used above.
                 // The same arg0 is formatted in, so both messages describe the same item.
                 ex.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("ArgumentAtIndexWasNotSupplied", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }

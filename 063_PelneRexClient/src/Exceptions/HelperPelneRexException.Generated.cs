@@ -100,7 +100,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The same argument is formatted into the second lookup, so both messages describe
                 // the same value. A translation whose placeholders differ from the neutral text
-                // fails here only when the culture is not invariant.
+                // cannot make this line fail.
                 ex.InvariantMessage = string.Format(PelneRexExceptions.Helper.ResourceManager.GetString("AssemblyForThePluginCouldNotBeLoaded", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             // AddMetadata is called last so it captures the code, key and both messages as finally

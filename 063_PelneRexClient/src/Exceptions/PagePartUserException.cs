@@ -257,7 +257,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // This formats with the same arg0 as the localized message. If the looked-up
                 // resource text is null, string.Format throws ArgumentNullException, so this text
-                // must be present for every non-invariant culture that reaches this line.
+                // must be present in the invariant resources.
                 e.InvariantMessage = string.Format(UserExceptions.PagePart.ResourceManager.GetString("FailedToHandleDashboardContextChangeForItem", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<PagePartUserException>( );

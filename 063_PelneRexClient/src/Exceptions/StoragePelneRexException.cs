@@ -1004,8 +1004,8 @@ namespace PelneRex.Client.Exceptions
             };
             if(!PelneRexExceptions.Storage.Culture.IsInvariantUICulture())
             {
-                // The looked-up text is formatted with the same arguments. A translation that uses
-                // a different set of placeholders would fail here, not on the localized line.
+                // The invariant text is formatted with the same arguments. A translation that uses
+                // a different set of placeholders would fail on the localized line, not here.
                 ex.InvariantMessage = string.Format(PelneRexExceptions.Storage.ResourceManager.GetString("UnableToSetTheFileAttachmentForFile", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return ex.AddMetadata();
