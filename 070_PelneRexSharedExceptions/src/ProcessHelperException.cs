@@ -80,7 +80,7 @@ namespace PelneRex.Shared.Exceptions
             // thread's culture, to decide whether an invariant copy is needed.
             if ( !ExceptionExtensions.IsInvariantUICulture( PelneRexExceptions.ProcessHelper.Culture ) )
             {
-                // GetString with no culture argument reads through the ResourceManager; it returns
+                // GetString in the invariant culture reads through the ResourceManager; it returns
                 // null for a missing key, which would leave InvariantMessage null.
                 exception.InvariantMessage = PelneRexExceptions.ProcessHelper.ResourceManager.GetString( "DestinationFolderNotFound", System.Globalization.CultureInfo.InvariantCulture );
             }

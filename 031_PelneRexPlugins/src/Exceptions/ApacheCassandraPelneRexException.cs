@@ -147,8 +147,8 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!PelneRexExceptions.ApacheCassandra.Culture.IsInvariantUICulture())
             {
-                // The format string and the key come from the same resource entry, so a
-                // translation that drops {0} loses only the name, while one with {1} makes
+                // The format string and the key come from the same resource entry, so an
+                // invariant template that drops {0} loses only the name, while one with {1} makes
                 // string.Format throw FormatException.
                 exceptionInstance.InvariantMessage = string.Format(
                     PelneRexExceptions.ApacheCassandra.ResourceManager.GetString(

@@ -104,7 +104,7 @@ namespace PelneRex.Plugins.Exceptions
 
             // The invariant copy is looked up only when the message culture is not already
             // invariant; otherwise Message already holds that text and InvariantMessage stays
-            // unset. GetString is called without a culture, which is taken to resolve to invariant
+            // unset. GetString is called with the invariant culture, so it reads the invariant
             // resources here.
             if (!PelneRexExceptions.Twilio.Culture.IsInvariantUICulture())
             {

@@ -88,10 +88,6 @@ namespace PelneRex.Shared.Exceptions
             // lookup would only duplicate it and InvariantMessage stays unset.
             if (!UserExceptions.Interactions.Culture.IsInvariantUICulture())
             {
-                // ResourceManager.GetString without a culture argument resolves in the current UI
-                // culture, not explicitly in the invariant culture. The result matches the
-                // invariant text only to the extent the shown culture check makes the two lookups
-                // differ.
                 exception.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString(@"AddingThisAssetWouldCreateCircularReference", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata runs last, after code, key and invariant text are set, so any metadata

@@ -30,7 +30,7 @@ namespace PelneRex.Shared.Validation
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
                 // This is looked up with the same name as ResourceKey, through
-                // ResourceManager.GetString without a culture argument. The key lives in nameof,
+                // ResourceManager.GetString in the invariant culture. The key lives in nameof,
                 // so renaming this method changes the key looked up and breaks the lookup unless
                 // the resource entry is renamed too.
                 result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(DailyRecurrenceStartMinuteShouldBeBetween0And59), System.Globalization.CultureInfo.InvariantCulture);

@@ -123,9 +123,8 @@ public class DesignerUserException : UserException
         // not assigned.
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
-            // GetString without a culture argument resolves against the current UI culture of the
-            // thread, not against UserExceptions.Designer.Culture. It returns null when the key is
-            // absent.
+            // GetString with the invariant culture resolves against the invariant resources, not
+            // against UserExceptions.Designer.Culture. It returns null when the key is absent.
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
                 "ConnectionBetweenTwoElementsCouldNotBeMade", System.Globalization.CultureInfo.InvariantCulture);
         }

@@ -92,7 +92,7 @@ namespace PelneRex.Client.Exceptions
             // one; otherwise Message already holds that text and InvariantMessage is left unset.
             if(!Globalization.PelneRexExceptions.JourneyDesigner.Culture.IsInvariantUICulture())
             {
-                // GetString with only a name uses the current UI culture rather than Culture; the
+                // GetString uses the invariant culture rather than Culture; the
                 // nameof key must match the resource entry exactly or the lookup comes back empty.
                 exceptionToThrow.InvariantMessage = Globalization.PelneRexExceptions.JourneyDesigner.ResourceManager.GetString(nameof(FailedToApplyEngagementActivityInformationToPanel), System.Globalization.CultureInfo.InvariantCulture);
             }

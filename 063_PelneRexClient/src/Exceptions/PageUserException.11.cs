@@ -770,9 +770,8 @@ namespace PelneRex.Client.Exceptions
                 ResourceGroupName = "Client" };
             if (!Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                // The invariant copy is looked up by the same key as the localized message. A key
-                // present in only one resource culture still resolves through the resource
-                // manager's fallback to the neutral resources.
+                // The invariant copy is looked up by the same key as the localized message, and is
+                // read straight from the neutral resources.
                 e.InvariantMessage = Globalization.UserExceptions.Page.ResourceManager.GetString(
                     nameof(NoDashboardPartHasBeenAssignedToThisCellToConfigure), System.Globalization.CultureInfo.InvariantCulture);
             }

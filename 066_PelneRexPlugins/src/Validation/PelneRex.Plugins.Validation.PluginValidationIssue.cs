@@ -500,7 +500,7 @@ namespace PelneRex.Plugins.Validation
         
         /// <summary>
         /// Message comes from the typed property using the class's Culture. InvariantMessage comes
-        /// from GetString with no culture argument, so the two are read through different paths.
+        /// from GetString with the invariant culture, so the two are read through different paths.
         /// </summary>
         [global::PelneRex.Shared.Validation.ValidationIssueDisplay("Plugins-ValidationIssue-A4EA79C3", "A4EA79C3", "Plugins", "ValidationIssue", "ChannelIsNotConfiguredToExportToSelectedFiletype")]
         public static global::PelneRex.Shared.Validation.ValidationIssue ChannelIsNotConfiguredToExportToSelectedFiletype()

@@ -126,10 +126,9 @@ namespace PelneRex.Plugins.Validation
 		    var result = new ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-CD41E342", ResourceKey = "EndDateMustBeAtLeastOneDayAfterToday", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				// This lookup passes no culture, so ResourceManager picks the resource set by its
-				// own default rule rather than reading the Culture property that the check above
-				// tests. The format text can therefore differ from the one used for Message, while
-				// arg0 is the same in both.
+				// This lookup passes the invariant culture rather than the Culture property that
+				// the check above tests. The format text can therefore differ from the one used for
+				// Message, while arg0 is the same in both.
 				result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString(nameof(Validation.Globalization.ValidationIssue.EndDateMustBeAtLeastOneDayAfterToday), System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
 			return result;

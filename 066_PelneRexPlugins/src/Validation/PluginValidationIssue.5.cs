@@ -36,7 +36,7 @@ namespace PelneRex.Plugins.Validation
             // ValidationIssue gives it.
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                // GetString with no culture argument returns null for a key that is not in the
+                // GetString with the invariant culture returns null for a key that is not in the
                 // resource file. A method renamed without its resource therefore leaves a null
                 // InvariantMessage rather than throwing.
                 validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString(nameof(GoogleAdsCustomerMatchChannelRequiresAuthorizationToAccessGoogleAds), System.Globalization.CultureInfo.InvariantCulture);
