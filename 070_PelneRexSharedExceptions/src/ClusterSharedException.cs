@@ -93,10 +93,7 @@ namespace PelneRex.Shared.Exceptions
             // culture, Message already holds the invariant text and InvariantMessage stays unset.
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.ClusterShared.Culture))
             {
-                // GetString without a culture argument resolves against the current UI culture,
-                // not the resource class's Culture property. The invariant copy therefore depends
-                // on how those two relate.
-                result.InvariantMessage = PelneRexExceptions.ClusterShared.ResourceManager.GetString("ClientNotFound");
+                result.InvariantMessage = PelneRexExceptions.ClusterShared.ResourceManager.GetString("ClientNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             // AddMetadata is the last step, so it sees the final code, key and both messages.
@@ -122,7 +119,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // A null template from GetString makes string.Format throw ArgumentNullException
                 // here, so a missing resource key surfaces while the exception is being created.
-                result.InvariantMessage = string.Format(PelneRexExceptions.ClusterShared.ResourceManager.GetString("ConfigurationJobPluginCouldNotBeLoadedFromNoErrorInformationWasProvided"), arg0, arg1);
+                result.InvariantMessage = string.Format(PelneRexExceptions.ClusterShared.ResourceManager.GetString("ConfigurationJobPluginCouldNotBeLoadedFromNoErrorInformationWasProvided", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
 
             return result.AddMetadata();
@@ -144,7 +141,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.ClusterShared.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.ClusterShared.ResourceManager.GetString("DirectorySpecifiedDoesNotExist"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.ClusterShared.ResourceManager.GetString("DirectorySpecifiedDoesNotExist", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return result.AddMetadata();
@@ -166,7 +163,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.ClusterShared.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.ClusterShared.ResourceManager.GetString("DuplicateTokenFailed"), arg0, arg1);
+                result.InvariantMessage = string.Format(PelneRexExceptions.ClusterShared.ResourceManager.GetString("DuplicateTokenFailed", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
 
             return result.AddMetadata();
@@ -190,7 +187,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.ClusterShared.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.ClusterShared.ResourceManager.GetString("FailedToCopyFilesFromTo"), arg0, arg1);
+                result.InvariantMessage = string.Format(PelneRexExceptions.ClusterShared.ResourceManager.GetString("FailedToCopyFilesFromTo", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
 
             return result.AddMetadata();
@@ -212,7 +209,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.ClusterShared.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.ClusterShared.ResourceManager.GetString("FailedToCopyHelpFiles");
+                result.InvariantMessage = PelneRexExceptions.ClusterShared.ResourceManager.GetString("FailedToCopyHelpFiles", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata();
@@ -234,7 +231,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.ClusterShared.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.ClusterShared.ResourceManager.GetString("FailedToInitializePriorToResumingJobQueue");
+                result.InvariantMessage = PelneRexExceptions.ClusterShared.ResourceManager.GetString("FailedToInitializePriorToResumingJobQueue", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata();
@@ -256,7 +253,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.ClusterShared.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.ClusterShared.ResourceManager.GetString("FailedToLoadConfigurationJobPluginFrom"), arg0, arg1);
+                result.InvariantMessage = string.Format(PelneRexExceptions.ClusterShared.ResourceManager.GetString("FailedToLoadConfigurationJobPluginFrom", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
 
             return result.AddMetadata();
@@ -276,7 +273,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.ClusterShared.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.ClusterShared.ResourceManager.GetString("FailedToLoadJobQueue");
+                result.InvariantMessage = PelneRexExceptions.ClusterShared.ResourceManager.GetString("FailedToLoadJobQueue", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata();
@@ -298,7 +295,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.ClusterShared.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.ClusterShared.ResourceManager.GetString("FailedToReplaceParametersInRootXMLElement");
+                result.InvariantMessage = PelneRexExceptions.ClusterShared.ResourceManager.GetString("FailedToReplaceParametersInRootXMLElement", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata();
@@ -320,7 +317,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.ClusterShared.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.ClusterShared.ResourceManager.GetString("FailedToStartExecutingJobQueue");
+                result.InvariantMessage = PelneRexExceptions.ClusterShared.ResourceManager.GetString("FailedToStartExecutingJobQueue", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata();
@@ -341,7 +338,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.ClusterShared.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.ClusterShared.ResourceManager.GetString("LogonUserFailed"), arg0, arg1);
+                result.InvariantMessage = string.Format(PelneRexExceptions.ClusterShared.ResourceManager.GetString("LogonUserFailed", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
 
             return result.AddMetadata();

@@ -109,7 +109,7 @@ namespace PelneRex.Shared.Exceptions
                 // updating this literal makes GetString return null. string.Format then throws
                 // ArgumentNullException while the error object is being built, and the original
                 // failure is replaced by that one.
-                exception2.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("AnErrorOccurredWhileCreatingCreatingShareForFolderWithFormat"), arg0, arg1);
+                exception2.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("AnErrorOccurredWhileCreatingCreatingShareForFolderWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             // Metadata is added last, after code, key, file, group and InvariantMessage are all
             // set, so whatever AddMetadata records sees the final values.
@@ -138,7 +138,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // Without string.Format, a missing key just leaves InvariantMessage null instead
                 // of throwing.
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("ApplicationSettingsElementIsMissingFromTheInstalledNORTALIARealtimeAPIWebConfig");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("ApplicationSettingsElementIsMissingFromTheInstalledNORTALIARealtimeAPIWebConfig", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -162,7 +162,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The same argument is formatted into both copies, so the localized and invariant
                 // messages name the same plugin.
-                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("AssemblyForThePluginCouldNotBeLoadedWithFormat"), arg0);
+                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("AssemblyForThePluginCouldNotBeLoadedWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -185,7 +185,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // A key mismatch here yields a null InvariantMessage rather than an exception,
                 // because no formatting follows.
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("ConfigSectionsElementIsMissingFromTheInstalledNORTALIARealtimeAPIWebConfig");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("ConfigSectionsElementIsMissingFromTheInstalledNORTALIARealtimeAPIWebConfig", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -209,7 +209,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // Argument order must match the localized call above, or the two messages would
                 // swap the plugin and the location.
-                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("ConfigurationJobPlugin0CouldNotBeLoadedFrom1NoErrorInformationWasProvided"), arg0, arg1);
+                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("ConfigurationJobPlugin0CouldNotBeLoadedFrom1NoErrorInformationWasProvided", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exception.AddMetadata();
         }
@@ -231,7 +231,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("CouldNotConnectToTheServiceControlManager");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("CouldNotConnectToTheServiceControlManager", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -255,7 +255,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The invariant copy formats arg1 with the same current-culture rules, because
                 // string.Format is called without a format provider.
-                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("CouldNotDeleteServiceErrorCodeWithFormat"), arg0, arg1);
+                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("CouldNotDeleteServiceErrorCodeWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exception.AddMetadata();
         }
@@ -277,7 +277,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("CouldNotFindTheDomainAccountWithFormat"), arg0, arg1);
+                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("CouldNotFindTheDomainAccountWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exception.AddMetadata();
         }
@@ -298,7 +298,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("CouldNotOpenTheServiceToStartItWithFormat"), arg0);
+                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("CouldNotOpenTheServiceToStartItWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -320,7 +320,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("CouldNotOpenTheServiceToStopItWithFormat"), arg0);
+                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("CouldNotOpenTheServiceToStopItWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -342,7 +342,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("DirectorySpecifiedDoesNotExistWithFormat"), arg0);
+                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("DirectorySpecifiedDoesNotExistWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -364,7 +364,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("DuplicateTokenFailedWithFormat"), arg0, arg1);
+                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("DuplicateTokenFailedWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exception.AddMetadata();
         }
@@ -386,7 +386,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("ErrorExtractingSecurityDescriptorOfTheSharedPathErrorCodeWithFormat"), arg0, arg1);
+                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("ErrorExtractingSecurityDescriptorOfTheSharedPathErrorCodeWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exception.AddMetadata();
         }
@@ -407,7 +407,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("ErrorExtractingSecurityDescriptorOfTheSharedPathWithFormat"), arg0);
+                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("ErrorExtractingSecurityDescriptorOfTheSharedPathWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -429,7 +429,7 @@ namespace PelneRex.Shared.Exceptions
             exception2.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("ErrorLoadingFile");
+                exception2.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("ErrorLoadingFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata();
         }
@@ -450,7 +450,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedCallToChangeServiceConfig2SERVICE_CONFIG_DESCRIPTIONErrorCodeWithFormat"), arg0);
+                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedCallToChangeServiceConfig2SERVICE_CONFIG_DESCRIPTIONErrorCodeWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -472,7 +472,7 @@ namespace PelneRex.Shared.Exceptions
             exception2.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToApplyTheReadWriteDeletePermissionsToTheFolderWithFormat"), arg0);
+                exception2.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToApplyTheReadWriteDeletePermissionsToTheFolderWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception2.AddMetadata();
         }
@@ -494,7 +494,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToCreateShareForFolderReturnCodeWithFormat"), arg0, arg1, arg2);
+                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToCreateShareForFolderReturnCodeWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1, arg2);
             }
             return exception.AddMetadata();
         }
@@ -515,7 +515,7 @@ namespace PelneRex.Shared.Exceptions
             exception2.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToGetAConnectionToTheLocalNodeManagerAgentService");
+                exception2.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToGetAConnectionToTheLocalNodeManagerAgentService", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata();
         }
@@ -537,7 +537,7 @@ namespace PelneRex.Shared.Exceptions
             exception2.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToGetAConnectionToTheNodeManagerAgentServiceOnWithFormat"), arg0, arg1);
+                exception2.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToGetAConnectionToTheNodeManagerAgentServiceOnWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exception2.AddMetadata();
         }
@@ -558,7 +558,7 @@ namespace PelneRex.Shared.Exceptions
             exception2.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToGetTheClientConfigurationParametersAsXML");
+                exception2.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToGetTheClientConfigurationParametersAsXML", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata();
         }
@@ -580,7 +580,7 @@ namespace PelneRex.Shared.Exceptions
             exception2.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToGetTheConfigurationParametersAsXML");
+                exception2.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToGetTheConfigurationParametersAsXML", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata();
         }
@@ -602,7 +602,7 @@ namespace PelneRex.Shared.Exceptions
             exception2.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToGetTheField0FromTheListOfFieldsProvided"), arg0);
+                exception2.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToGetTheField0FromTheListOfFieldsProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception2.AddMetadata();
         }
@@ -626,7 +626,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // Both arguments are passed to the invariant copy too, so either resource text may
                 // use {1} without throwing.
-                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToInstallTheServiceErrorCodeWithFormat"), arg0, arg1);
+                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToInstallTheServiceErrorCodeWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exception.AddMetadata();
         }
@@ -648,7 +648,7 @@ namespace PelneRex.Shared.Exceptions
             exception2.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToLoadTheClientConfigurationParametersFromTheXMLProvided");
+                exception2.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToLoadTheClientConfigurationParametersFromTheXMLProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata();
         }
@@ -670,7 +670,7 @@ namespace PelneRex.Shared.Exceptions
             exception2.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToLoadTheCollection");
+                exception2.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToLoadTheCollection", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata();
         }
@@ -691,7 +691,7 @@ namespace PelneRex.Shared.Exceptions
             exception2.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToLoadTheConfigurationJobPluginFromWithFormat"), arg0, arg1);
+                exception2.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToLoadTheConfigurationJobPluginFromWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exception2.AddMetadata();
         }
@@ -713,7 +713,7 @@ namespace PelneRex.Shared.Exceptions
             exception2.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToLoadTheConfigurationParametersFromTheXMLProvided");
+                exception2.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToLoadTheConfigurationParametersFromTheXMLProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata();
         }
@@ -735,7 +735,7 @@ namespace PelneRex.Shared.Exceptions
             exception2.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToLoadTheJobQueue");
+                exception2.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToLoadTheJobQueue", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata();
         }
@@ -756,7 +756,7 @@ namespace PelneRex.Shared.Exceptions
             exception2.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToLoadThePluginFromWithFormat"), arg0, arg1);
+                exception2.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToLoadThePluginFromWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exception2.AddMetadata();
         }
@@ -778,7 +778,7 @@ namespace PelneRex.Shared.Exceptions
             exception2.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToOverwriteTheConnectionStringDetailsNameNewValueNewProviderNameWithFormat"), arg0, arg1, arg2);
+                exception2.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToOverwriteTheConnectionStringDetailsNameNewValueNewProviderNameWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1, arg2);
             }
             return exception2.AddMetadata();
         }
@@ -799,7 +799,7 @@ namespace PelneRex.Shared.Exceptions
             exception2.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToOverwriteTheServiceBaseAddress");
+                exception2.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToOverwriteTheServiceBaseAddress", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata();
         }
@@ -820,7 +820,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToQueryTheConfigOfService0UsingTheProvidedServiceHandle"), arg0);
+                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToQueryTheConfigOfService0UsingTheProvidedServiceHandle", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -842,7 +842,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToQueryTheStatusOfAServiceUsingTheProvidedServiceHandle");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToQueryTheStatusOfAServiceUsingTheProvidedServiceHandle", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -863,7 +863,7 @@ namespace PelneRex.Shared.Exceptions
             exception2.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToReplaceParametersInTheRootXMLElement");
+                exception2.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToReplaceParametersInTheRootXMLElement", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata();
         }
@@ -885,7 +885,7 @@ namespace PelneRex.Shared.Exceptions
             exception2.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToSaveTheCollection");
+                exception2.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToSaveTheCollection", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata();
         }
@@ -906,7 +906,7 @@ namespace PelneRex.Shared.Exceptions
             exception2.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToSetTheDescriptionForTheServiceWithFormat"), arg0);
+                exception2.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToSetTheDescriptionForTheServiceWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception2.AddMetadata();
         }
@@ -927,7 +927,7 @@ namespace PelneRex.Shared.Exceptions
             exception2.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToStartExecutingTheJobQueue");
+                exception2.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToStartExecutingTheJobQueue", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata();
         }
@@ -948,7 +948,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("LogonUserFailedWithFormat"), arg0, arg1);
+                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("LogonUserFailedWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exception.AddMetadata();
         }
@@ -970,7 +970,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("NoHttpClientCouldBeCreatedAsThereIsNoAccessTokenAvailableAndNoUsernamePasswordWasSuppliedToRetrieveANewOne");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("NoHttpClientCouldBeCreatedAsThereIsNoAccessTokenAvailableAndNoUsernamePasswordWasSuppliedToRetrieveANewOne", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -991,7 +991,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("PelneRexInteractionRealtimePropertiesSettingsElementIsMissingFromTheInstalledWebConfig");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("PelneRexInteractionRealtimePropertiesSettingsElementIsMissingFromTheInstalledWebConfig", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -1013,7 +1013,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("SectionGroupElementIsMissingFromTheInstalledNORTALIARealtimeAPIWebConfig");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("SectionGroupElementIsMissingFromTheInstalledNORTALIARealtimeAPIWebConfig", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -1034,7 +1034,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("ServiceCannotBeUninstalledAsItIsNotInstalledWithFormat"), arg0);
+                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("ServiceCannotBeUninstalledAsItIsNotInstalledWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -1055,7 +1055,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("ServiceIsNotInstalledToGetTheUsernameWithFormat"), arg0);
+                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("ServiceIsNotInstalledToGetTheUsernameWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -1076,7 +1076,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("ServiceStatusForCannotBeReturnedAsItIsNotInstalledWithFormat"), arg0);
+                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("ServiceStatusForCannotBeReturnedAsItIsNotInstalledWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -1098,7 +1098,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("SharedFolderWithGivenNameDoesNotExist");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("SharedFolderWithGivenNameDoesNotExist", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -1119,7 +1119,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("UnableToAllocateTheSERVICEDESCRIPTIONBuffer");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("UnableToAllocateTheSERVICEDESCRIPTIONBuffer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -1141,7 +1141,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("UnexpectedErrorSavingTheCollection");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("UnexpectedErrorSavingTheCollection", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }

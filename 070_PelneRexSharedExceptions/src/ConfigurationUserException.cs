@@ -77,9 +77,9 @@ namespace PelneRex.Shared.Exceptions
             // InvariantMessage is only assigned when the resource culture is not invariant.
             if (!UserExceptions.Configuration.Culture.IsInvariantUICulture())
             {
-                // The lookup is by key name with no culture argument. Renaming the resource entry
+                // The lookup is by key name in the invariant culture. Renaming the resource entry
                 // breaks this at runtime, not at build time.
-                exception.InvariantMessage = string.Format(UserExceptions.Configuration.ResourceManager.GetString("ConfigParameterNotFound"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.Configuration.ResourceManager.GetString("ConfigParameterNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<ConfigurationUserException>();
@@ -102,7 +102,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.Configuration.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(UserExceptions.Configuration.ResourceManager.GetString("ConfigurationParameterNotFound"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.Configuration.ResourceManager.GetString("ConfigurationParameterNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<ConfigurationUserException>();
@@ -121,7 +121,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.Configuration.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Configuration.ResourceManager.GetString("EncryptionHasNotBeenProperlyConfiguredOnThisServer");
+                exception.InvariantMessage = UserExceptions.Configuration.ResourceManager.GetString("EncryptionHasNotBeenProperlyConfiguredOnThisServer", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             // Metadata is added only after every field is assigned, so it reflects the final code
@@ -140,7 +140,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.Configuration.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Configuration.ResourceManager.GetString("GlobalFileOutputDirectoryHasNotBeenConfigured");
+                exception.InvariantMessage = UserExceptions.Configuration.ResourceManager.GetString("GlobalFileOutputDirectoryHasNotBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<ConfigurationUserException>();

@@ -93,10 +93,9 @@ namespace PelneRex.Shared.Exceptions
             // stays unset rather than duplicating it.
             if (!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture())
             {
-                // GetString is called without a culture, so it uses the resource manager's default
-                // lookup. The key string must match the property name read above, or the two texts
-                // will describe different entries.
-                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("DecompressionHasTimedOut");
+                // GetString is called with the invariant culture. The key string must match the
+                // property name read above, or the two texts will describe different entries.
+                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("DecompressionHasTimedOut", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata runs last, after the code, key and invariant text are all set, so it
             // sees the finished exception.
@@ -119,7 +118,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("EmptyExcelFileDetected");
+                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("EmptyExcelFileDetected", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<DataIntakeException>();
         }
@@ -140,7 +139,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("EmptyXmlFileDetected");
+                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("EmptyXmlFileDetected", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<DataIntakeException>();
         }
@@ -166,7 +165,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The same arg0 is formatted into the neutral template. Each language's template
                 // must therefore use only {0}, or the two messages fall out of step.
-                ex.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("FailedToRetrieveLatestDataProjectFileInstanceResultsForProjectID"), arg0);
+                ex.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("FailedToRetrieveLatestDataProjectFileInstanceResultsForProjectID", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<DataIntakeException>();
         }
@@ -187,7 +186,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("FailedToRetrieveLatestDataProjectLoadResultsForProjectID"), arg0);
+                ex.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("FailedToRetrieveLatestDataProjectLoadResultsForProjectID", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<DataIntakeException>();
         }
@@ -212,7 +211,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // Only the resource text is kept in neutral form. The inner exception's message
                 // stays in whatever language it was raised in.
-                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("FailedToSetTheFileOptionsToNewOptionsProvided");
+                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("FailedToSetTheFileOptionsToNewOptionsProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<DataIntakeException>();
         }
@@ -233,7 +232,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("FatalErrorOccurredDuringDecompressionIfPasswordProtectedCheckPasswordIsCorrect");
+                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("FatalErrorOccurredDuringDecompressionIfPasswordProtectedCheckPasswordIsCorrect", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<DataIntakeException>();
         }
@@ -256,7 +255,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("FileNotFound"), arg0);
+                ex.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("FileNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<DataIntakeException>();
         }
@@ -277,7 +276,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("InputSchemaIsNotAssigned");
+                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("InputSchemaIsNotAssigned", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<DataIntakeException>();
         }
@@ -298,7 +297,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("LatestProjectFileInstanceIsNullForProjectID"), arg0);
+                ex.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("LatestProjectFileInstanceIsNullForProjectID", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<DataIntakeException>();
         }
@@ -319,7 +318,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("MissingDataSourceParameterInConnectionString");
+                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("MissingDataSourceParameterInConnectionString", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<DataIntakeException>();
         }
@@ -340,7 +339,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("MissingInitialCatalogParameterInConnectionString");
+                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("MissingInitialCatalogParameterInConnectionString", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<DataIntakeException>();
         }
@@ -361,7 +360,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("MissingPasswordParameterInConnectionString");
+                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("MissingPasswordParameterInConnectionString", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<DataIntakeException>();
         }
@@ -382,7 +381,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("MissingUserIDParameterInConnectionString");
+                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("MissingUserIDParameterInConnectionString", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<DataIntakeException>();
         }
@@ -403,7 +402,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("NotSupportedExtension");
+                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("NotSupportedExtension", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<DataIntakeException>();
         }
@@ -424,7 +423,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("TableNameValidationFailed");
+                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("TableNameValidationFailed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<DataIntakeException>();
         }
@@ -445,7 +444,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("ThisLoadStrategyIsNotCurrentlySupported"), arg0);
+                ex.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("ThisLoadStrategyIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<DataIntakeException>();
         }
@@ -466,7 +465,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("UnexpectedErrorHitDuringDecompression");
+                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataIntake.ResourceManager.GetString("UnexpectedErrorHitDuringDecompression", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<DataIntakeException>();
         }

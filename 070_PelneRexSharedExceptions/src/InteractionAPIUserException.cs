@@ -107,7 +107,7 @@ namespace PelneRex.Shared.Exceptions
                 // This fetches the entry by key through the ResourceManager, not through the typed
                 // property. A missing or renamed key does not cause a compile error. It shows up
                 // only at run time, on this branch.
-                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("AbilityToDownloadExportFilesFromServerLocationIsCurrentlyDisabled");
+                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("AbilityToDownloadExportFilesFromServerLocationIsCurrentlyDisabled", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -124,7 +124,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("ActivityAssetDetailsNotFound");
+                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("ActivityAssetDetailsNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -152,7 +152,7 @@ namespace PelneRex.Shared.Exceptions
                 // If GetString returns null for this key, string.Format throws
                 // ArgumentNullException while the error is being built. The failure then surfaces
                 // instead of this user error.
-                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("AssemblyNotFound"), arg0);
+                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("AssemblyNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -168,7 +168,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("CannotDeleteCurrentLoggedInUserAccount");
+                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("CannotDeleteCurrentLoggedInUserAccount", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -190,7 +190,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("ClientNamedAlreadyExists"), arg0);
+                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("ClientNamedAlreadyExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -206,7 +206,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("ClientWithDatabaseSuffixAlreadyExists"), arg0);
+                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("ClientWithDatabaseSuffixAlreadyExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -222,7 +222,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("ConfigurationParameterDoesNotExist"), arg0);
+                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("ConfigurationParameterDoesNotExist", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -238,7 +238,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("CurrentLoggedInUsersAccountDetailsNoLongerExist");
+                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("CurrentLoggedInUsersAccountDetailsNoLongerExist", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -254,7 +254,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("DatabaseSuffixContainsIllegalCharacters"), arg0);
+                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("DatabaseSuffixContainsIllegalCharacters", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -270,7 +270,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("DuplicateMetadataKeysAreNotPermitted");
+                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("DuplicateMetadataKeysAreNotPermitted", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -286,7 +286,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("ErrorDecompressingFileOnArrival");
+                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("ErrorDecompressingFileOnArrival", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -302,7 +302,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("FailedToCreateNewUser");
+                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("FailedToCreateNewUser", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -318,7 +318,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("FailedToSendAnEmailToUserToResetTheirPassword");
+                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("FailedToSendAnEmailToUserToResetTheirPassword", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -334,7 +334,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("FileNotFound"), arg0);
+                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("FileNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -358,7 +358,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The same arguments are passed in the same order here, so the invariant text
                 // refers to the same two values as the localized message.
-                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("FileOfTypeNamedAlreadyExistsInDestinationFolder"), arg0, arg1);
+                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("FileOfTypeNamedAlreadyExistsInDestinationFolder", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -374,7 +374,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("FileSaveNotAttemptedBecauseOfErrorSavingPreviousFile");
+                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("FileSaveNotAttemptedBecauseOfErrorSavingPreviousFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -396,7 +396,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("FolderDoesNotExist");
+                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("FolderDoesNotExist", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -412,7 +412,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("FolderNoLongerExists");
+                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("FolderNoLongerExists", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -428,7 +428,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("GroupContainsUsersAndCannotBeDeleted"), arg0);
+                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("GroupContainsUsersAndCannotBeDeleted", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -444,7 +444,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("GroupIsASystemDefinedGroupAndCannotBeDeleted"), arg0);
+                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("GroupIsASystemDefinedGroupAndCannotBeDeleted", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -460,7 +460,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("GroupIsSystemDefinedGroupAndCannotBeUpdated"), arg0);
+                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("GroupIsSystemDefinedGroupAndCannotBeUpdated", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -480,7 +480,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("GroupWithIDDoesNotExistAndCannotBeDeleted"), arg0);
+                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("GroupWithIDDoesNotExistAndCannotBeDeleted", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -496,7 +496,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("GroupWithIDDoesNotExistAndCannotBeUpdated"), arg0);
+                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("GroupWithIDDoesNotExistAndCannotBeUpdated", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -512,7 +512,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("GroupWithNameAlreadyExists"), arg0);
+                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("GroupWithNameAlreadyExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -532,7 +532,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("LaterVersionOfThisFileIsAlreadyAvailable");
+                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("LaterVersionOfThisFileIsAlreadyAvailable", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -548,7 +548,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("NewConfigurationValueIsInvalid"), arg0);
+                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("NewConfigurationValueIsInvalid", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -564,7 +564,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("NoClientNameProvided");
+                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("NoClientNameProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -580,7 +580,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("NoDatabaseSuffixProvided");
+                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("NoDatabaseSuffixProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -600,7 +600,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("OnlyExistingSystemAdministratorsCanAddSystemAdministratorGroupToAnotherUser");
+                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("OnlyExistingSystemAdministratorsCanAddSystemAdministratorGroupToAnotherUser", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -616,7 +616,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("ParentFolderNotFound");
+                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("ParentFolderNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -632,7 +632,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("RoleIsAssociatedWithUsersAndCannotBeDeleted"), arg0);
+                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("RoleIsAssociatedWithUsersAndCannotBeDeleted", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -648,7 +648,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("RoleIsSystemDefinedRoleAndCannotBeDeleted"), arg0);
+                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("RoleIsSystemDefinedRoleAndCannotBeDeleted", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -664,7 +664,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("RoleWithIDDoesNotExistAndCannotBeDeleted"), arg0);
+                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("RoleWithIDDoesNotExistAndCannotBeDeleted", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -680,7 +680,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("RoleWithIDDoesNotExistAndCannotBeUpdated"), arg0);
+                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("RoleWithIDDoesNotExistAndCannotBeUpdated", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -696,7 +696,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("RoleWithNameAlreadyExists"), arg0);
+                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("RoleWithNameAlreadyExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -712,7 +712,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("SelectedAssetWasNotFound"), arg0);
+                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("SelectedAssetWasNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -728,7 +728,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("ServiceHostNameConfigurationIsMissing");
+                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("ServiceHostNameConfigurationIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -744,7 +744,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("SystemAdministratorsRoleMustContainSystemAdministratorsGroup");
+                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("SystemAdministratorsRoleMustContainSystemAdministratorsGroup", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -760,7 +760,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("ThisFileHasNoAssociatedFolder");
+                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("ThisFileHasNoAssociatedFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -776,7 +776,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("ThisFileIsNoLongerMarkedAsDeleted");
+                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("ThisFileIsNoLongerMarkedAsDeleted", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -792,7 +792,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("UnableToCopyFileAttachmentForFile"), arg0);
+                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("UnableToCopyFileAttachmentForFile", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -808,7 +808,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("UnableToDeleteAsItContainsOneOrMoreProductionWorkflows"), arg0);
+                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("UnableToDeleteAsItContainsOneOrMoreProductionWorkflows", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -824,7 +824,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("UnableToRollForwardFileAttachmentForFile"), arg0);
+                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("UnableToRollForwardFileAttachmentForFile", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -840,7 +840,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("UserAccountNoLongerExistsOnTheSystem");
+                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("UserAccountNoLongerExistsOnTheSystem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -860,7 +860,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("UserFolderCouldNotBeCreatedAsSystemConfigurationSettingUsersFolderIDHasNotBeenSet");
+                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("UserFolderCouldNotBeCreatedAsSystemConfigurationSettingUsersFolderIDHasNotBeenSet", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -876,7 +876,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("UsernameProvidedIsAlreadyBeingUsed");
+                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("UsernameProvidedIsAlreadyBeingUsed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -892,7 +892,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("UserRoleAlreadyExists");
+                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("UserRoleAlreadyExists", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -912,7 +912,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("UserRoleWithNameAlreadyExists"), arg0);
+                e.InvariantMessage = string.Format(UserExceptions.InteractionAPI.ResourceManager.GetString("UserRoleWithNameAlreadyExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -928,7 +928,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("WebContentHasNotYetBeenPublishedToTestOrProduction");
+                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("WebContentHasNotYetBeenPublishedToTestOrProduction", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -944,7 +944,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("YouCannotAssignTheClusterAdministrationPermissionToYourself");
+                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("YouCannotAssignTheClusterAdministrationPermissionToYourself", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }
@@ -965,7 +965,7 @@ namespace PelneRex.Shared.Exceptions
             e.ResourceGroupName = "Shared";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.InteractionAPI.Culture))
             {
-                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("YouCannotRevokeYourOwnClusterAdministrationPermission");
+                e.InvariantMessage = UserExceptions.InteractionAPI.ResourceManager.GetString("YouCannotRevokeYourOwnClusterAdministrationPermission", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<InteractionAPIUserException>();
         }

@@ -78,10 +78,9 @@ namespace PelneRex.Shared.Exceptions
             // invariant text, so InvariantMessage stays unset.
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.Culture.IsInvariantUICulture())
             {
-                // ResourceManager.GetString with no culture argument resolves against the current
-                // UI culture, so this only differs from the localized message if the resource
-                // class's Culture and the thread's UI culture disagree.
-                ex.InvariantMessage = String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.ResourceManager.GetString("NamedDMExecutionServerIsNotActiveOrAvailableInDMEnvironment"), arg0);
+                // ResourceManager.GetString with the invariant culture reads the invariant
+                // resources, so this holds the untranslated text whatever the thread's UI culture.
+                ex.InvariantMessage = String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.ResourceManager.GetString("NamedDMExecutionServerIsNotActiveOrAvailableInDMEnvironment", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<InteractionCommandsException>();
         }
@@ -102,7 +101,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.ResourceManager.GetString("NoAvailableMachineConnectionCouldNotBeEstablished");
+                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.ResourceManager.GetString("NoAvailableMachineConnectionCouldNotBeEstablished", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionCommandsException>();
         }
@@ -120,7 +119,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.ResourceManager.GetString("EVBEBEXCommandIsNull");
+                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.ResourceManager.GetString("EVBEBEXCommandIsNull", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionCommandsException>();
         }
@@ -138,7 +137,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.ResourceManager.GetString("EVBEBEXServerValueIsNull");
+                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.ResourceManager.GetString("EVBEBEXServerValueIsNull", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionCommandsException>();
         }
@@ -158,7 +157,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.ResourceManager.GetString("SFTPLoginFailed");
+                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.ResourceManager.GetString("SFTPLoginFailed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionCommandsException>();
         }
@@ -176,7 +175,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.ResourceManager.GetString("UnableToConnectToFTP");
+                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.ResourceManager.GetString("UnableToConnectToFTP", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionCommandsException>();
         }
@@ -194,7 +193,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.ResourceManager.GetString("UnableToConnectToSFTPHost");
+                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.ResourceManager.GetString("UnableToConnectToSFTPHost", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionCommandsException>();
         }

@@ -100,7 +100,7 @@ namespace PelneRex.Shared.Exceptions
                 // The string passed to GetString must be spelled exactly like the property used
                 // above. If the key were renamed in only one place, GetString would return null
                 // and InvariantMessage would be null.
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("AddingThisCriterionWillResultCircularReference");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("AddingThisCriterionWillResultCircularReference", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             // AddMetadata is called last, after the code, keys and InvariantMessage are all set.
@@ -132,7 +132,7 @@ namespace PelneRex.Shared.Exceptions
                 // This runs only for a non-invariant culture. The lookup key is a literal string,
                 // so renaming the resource entry needs a change here, in the property access and
                 // in the attribute.
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("AddingThisRuleWillCreateCircularReference");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("AddingThisRuleWillCreateCircularReference", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -158,7 +158,7 @@ namespace PelneRex.Shared.Exceptions
             // no second lookup is made.
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("AddingThisScorecardWillCreateCircularReference");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("AddingThisScorecardWillCreateCircularReference", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -182,7 +182,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("AddingThisSelectionRuleWillResultCircularReference");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("AddingThisSelectionRuleWillResultCircularReference", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -206,7 +206,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("AggregateAttributesCannotBeUsedAsComparison");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("AggregateAttributesCannotBeUsedAsComparison", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -235,7 +235,7 @@ namespace PelneRex.Shared.Exceptions
                 // The same arg0 is formatted into the invariant text, so both messages show the
                 // same value. If GetString returns null here, string.Format throws
                 // ArgumentNullException while the exception is still being built.
-                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("AreNoCrossDatabaseJoinsToSupportUseOfAttribute"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("AreNoCrossDatabaseJoinsToSupportUseOfAttribute", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata();
@@ -263,7 +263,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // arg0 is evaluated for display twice, once per template. An object whose ToString
                 // changes between calls could make the two messages differ.
-                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("ArgumentFoundIndex"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("ArgumentFoundIndex", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata();
@@ -287,7 +287,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("AttributeAggregateJoinFound");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("AttributeAggregateJoinFound", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -316,7 +316,7 @@ namespace PelneRex.Shared.Exceptions
                 // The invariant lookup and format follow the same rules as the localized one. A
                 // template error in only the invariant resource shows up only for non-invariant
                 // users.
-                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("AttributeContainsCircularReferenceItself"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("AttributeContainsCircularReferenceItself", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata();
@@ -340,7 +340,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("AttributeDoesReturnValueAndCannotUsedWithThisCriterionAttributeInRange");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("AttributeDoesReturnValueAndCannotUsedWithThisCriterionAttributeInRange", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -364,7 +364,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("AttributeDoesReturnValueAndSoCannotUsedThisContext");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("AttributeDoesReturnValueAndSoCannotUsedThisContext", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -388,7 +388,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("AttributeDoesReturnValueAndSoCannotUsedWithThisCriterionAttributeInList");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("AttributeDoesReturnValueAndSoCannotUsedWithThisCriterionAttributeInList", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -412,7 +412,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("AttributeDoesReturnValueCannotUsedWithThisCriterionNullSelection");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("AttributeDoesReturnValueCannotUsedWithThisCriterionNullSelection", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -436,7 +436,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("AttributeFolderBeenDeleted");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("AttributeFolderBeenDeleted", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -462,7 +462,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("AttributeHasNoLoadedValueList"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("AttributeHasNoLoadedValueList", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata();
@@ -486,7 +486,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("AttributeIsNotValidTypeToAddToTemplate");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("AttributeIsNotValidTypeToAddToTemplate", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -510,7 +510,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("AttributesHaveDataTypeMismatch");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("AttributesHaveDataTypeMismatch", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -538,7 +538,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // Both arguments are passed to the invariant template in the same order, so the
                 // two messages name the same values in the same slots.
-                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("AuxiliaryFilterBlockIsMissingACrossDatabaseJoinBetweenAnd"), arg0, arg1);
+                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("AuxiliaryFilterBlockIsMissingACrossDatabaseJoinBetweenAnd", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
 
             return exception.AddMetadata();
@@ -564,7 +564,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // A null arg0 or arg1 becomes an empty string in the output. Only a null template
                 // makes string.Format throw.
-                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("AuxiliaryFilterBlockIsMissingSimpleCrossDatabaseJoinBetween"), arg0, arg1);
+                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("AuxiliaryFilterBlockIsMissingSimpleCrossDatabaseJoinBetween", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
 
             return exception.AddMetadata();
@@ -588,7 +588,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("CannotFindValueForAttribute"), arg0, arg1);
+                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("CannotFindValueForAttribute", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
 
             return exception.AddMetadata();
@@ -611,7 +611,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("CannotOutputDataSampleSameTableResolutionTable");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("CannotOutputDataSampleSameTableResolutionTable", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -635,7 +635,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ComparisonAttributeDoesHaveValidDataTypeToCompareTo");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ComparisonAttributeDoesHaveValidDataTypeToCompareTo", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -659,7 +659,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ComparisonAttributeMustHaveDateTimeOrDataType");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ComparisonAttributeMustHaveDateTimeOrDataType", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -683,7 +683,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ConfigurationSettingAIStudioAPIAddressHasNotBeenSet");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ConfigurationSettingAIStudioAPIAddressHasNotBeenSet", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -707,7 +707,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ConfigurationSettingAIStudioAPICredentialsHasNotBeenSet");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ConfigurationSettingAIStudioAPICredentialsHasNotBeenSet", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -730,7 +730,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("CriterionWillOnlyWorkWithAttributesThatReturnString");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("CriterionWillOnlyWorkWithAttributesThatReturnString", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -753,7 +753,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("DataSamplerNoSamplingDefinitionProvided");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("DataSamplerNoSamplingDefinitionProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -777,7 +777,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ExportTemplateHasnoAttributesAssociatedWithIt");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ExportTemplateHasnoAttributesAssociatedWithIt", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -800,7 +800,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ForSQLServerMapAttributesMustBeBasedOnStringColumnsContainingValidJSON");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ForSQLServerMapAttributesMustBeBasedOnStringColumnsContainingValidJSON", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -823,7 +823,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ImportOfKeysFromAuxiliaryDatabaseTimedOut");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ImportOfKeysFromAuxiliaryDatabaseTimedOut", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -846,7 +846,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("InvalidNumberArgumentsFunction"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("InvalidNumberArgumentsFunction", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata();
@@ -869,7 +869,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("InvalidOverrideJoinCriterionMustJoinCriterionParent");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("InvalidOverrideJoinCriterionMustJoinCriterionParent", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -893,7 +893,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("JoinNotFoundBetween"), arg0, arg1);
+                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("JoinNotFoundBetween", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
 
             return exception.AddMetadata();
@@ -916,7 +916,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("LookupKeyWasNotFoundInDefinition"), arg0, arg1);
+                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("LookupKeyWasNotFoundInDefinition", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
 
             return exception.AddMetadata();
@@ -939,7 +939,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("LookupKeyWasNotFoundInDocumentDefinition"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("LookupKeyWasNotFoundInDocumentDefinition", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata();
@@ -962,7 +962,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("NoResolutionLevelBeenAssignedAttribute"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("NoResolutionLevelBeenAssignedAttribute", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata();
@@ -986,7 +986,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("QueryContainsReservedString"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("QueryContainsReservedString", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata();
@@ -1010,7 +1010,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("QueryContainsReservedStrings"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("QueryContainsReservedStrings", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata();
@@ -1033,7 +1033,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("QueueReadingHasBeenCancelled");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("QueueReadingHasBeenCancelled", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -1056,7 +1056,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("RequestAlreadyBeenMadeRetrieveValuesThisAttribute");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("RequestAlreadyBeenMadeRetrieveValuesThisAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -1080,7 +1080,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("RuleCannotBeAddedAsWillCauseCircularReference");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("RuleCannotBeAddedAsWillCauseCircularReference", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -1103,7 +1103,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ScheduleNoLongerBelongsThisService");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ScheduleNoLongerBelongsThisService", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -1126,7 +1126,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("SelectedCriterionIsNotCriteriaList");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("SelectedCriterionIsNotCriteriaList", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -1149,7 +1149,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("SelectionRuleCannotAddedToItself");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("SelectionRuleCannotAddedToItself", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -1173,7 +1173,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("StringSearchesAggregationAttributesCurrentlySupported");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("StringSearchesAggregationAttributesCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -1197,7 +1197,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("Table0RequiresPrimaryKeyToBeConfigured"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("Table0RequiresPrimaryKeyToBeConfigured", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata();
@@ -1220,7 +1220,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("TaskHasBeenSuspended");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("TaskHasBeenSuspended", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -1246,7 +1246,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The invariant text is formatted with the same current culture as the localized
                 // one. Numbers and dates inside it follow that culture's format.
-                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("TaskHasTimedOut"), arg0, arg1);
+                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("TaskHasTimedOut", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
 
             return exception.AddMetadata();
@@ -1269,7 +1269,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ThisAttributeComparisonCurrentlySupported");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ThisAttributeComparisonCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -1293,7 +1293,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ThisCriteriaListBelongsDifferentSourceDatabase");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ThisCriteriaListBelongsDifferentSourceDatabase", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -1316,7 +1316,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ThisCriterionBelongsDifferentSourceDatabase");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ThisCriterionBelongsDifferentSourceDatabase", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -1339,7 +1339,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ThisDatabaseDoesCurrentlySupportWordCountAnalysis");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ThisDatabaseDoesCurrentlySupportWordCountAnalysis", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -1362,7 +1362,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ThisSelectionRuleBelongsDifferentSourceDatabase");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ThisSelectionRuleBelongsDifferentSourceDatabase", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -1386,7 +1386,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("UnableConvertConstantDateTime");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("UnableConvertConstantDateTime", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -1409,7 +1409,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("UnableConvertConstantInteger");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("UnableConvertConstantInteger", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -1432,7 +1432,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("UnableConvertConstantNumber");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("UnableConvertConstantNumber", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -1455,7 +1455,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("UnableObtainLockRefreshColumnAnotherUserHaveRequestedRefreshSameTime");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("UnableObtainLockRefreshColumnAnotherUserHaveRequestedRefreshSameTime", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -1479,7 +1479,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("UnableParseJSONPleaseCheckSyntax");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("UnableParseJSONPleaseCheckSyntax", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -1502,7 +1502,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("UnableToFinAJoinFromTableToSupportCrossDatabaseJoinsForUseOfAttribute"), arg0, arg1);
+                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("UnableToFinAJoinFromTableToSupportCrossDatabaseJoinsForUseOfAttribute", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
 
             return exception.AddMetadata();
@@ -1526,7 +1526,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("UnableToFindJoinFromTableToSupportCrossDatabaseJoinToAttribute"), arg0, arg1);
+                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("UnableToFindJoinFromTableToSupportCrossDatabaseJoinToAttribute", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
 
             return exception.AddMetadata();
@@ -1549,7 +1549,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("UnableToFindJoinOnEitherDocumentLookupKeyOrAudienceResolutionKey");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("UnableToFindJoinOnEitherDocumentLookupKeyOrAudienceResolutionKey", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -1572,7 +1572,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("UnableToFindJoinOnEitherDocumentLookupKeyOrResolutionKeyForDefinition"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.QueryComponent.ResourceManager.GetString("UnableToFindJoinOnEitherDocumentLookupKeyOrResolutionKeyForDefinition", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata();
@@ -1595,7 +1595,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ValueListsOnlyUsedWithStringDataType");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("ValueListsOnlyUsedWithStringDataType", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -1618,7 +1618,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("VennAnalysisPanelOnlyCurrentlySupportsSets");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("VennAnalysisPanelOnlyCurrentlySupportsSets", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -1642,7 +1642,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!UserExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("YouCannotCompareAttributeToItself");
+                exception.InvariantMessage = UserExceptions.QueryComponent.ResourceManager.GetString("YouCannotCompareAttributeToItself", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();

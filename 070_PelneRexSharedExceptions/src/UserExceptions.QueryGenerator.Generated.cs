@@ -67,7 +67,7 @@ namespace PelneRex.Shared.Exceptions
 
     if (!QueryGenerator.Culture.IsInvariantUICulture())
     {
-      userException.InvariantMessage = String.Format(QueryGenerator.ResourceManager.GetString("AttributeTypeDoesNotSupportGetingValues"), arg0);
+      userException.InvariantMessage = String.Format(QueryGenerator.ResourceManager.GetString("AttributeTypeDoesNotSupportGetingValues", System.Globalization.CultureInfo.InvariantCulture), arg0);
     }
 
     return userException.AddMetadata<QueryGeneratorUserException>();
@@ -87,7 +87,7 @@ namespace PelneRex.Shared.Exceptions
 
     if (!QueryGenerator.Culture.IsInvariantUICulture())
     {
-      userException.InvariantMessage = QueryGenerator.ResourceManager.GetString("MapAttributeIsNotCurrentlySupportedWithThisDatabase");
+      userException.InvariantMessage = QueryGenerator.ResourceManager.GetString("MapAttributeIsNotCurrentlySupportedWithThisDatabase", System.Globalization.CultureInfo.InvariantCulture);
     }
 
     return userException.AddMetadata<QueryGeneratorUserException>();

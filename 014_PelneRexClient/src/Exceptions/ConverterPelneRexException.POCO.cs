@@ -85,10 +85,7 @@ namespace PelneRex.Client.Exceptions
             // InvariantMessage stays unset.
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Converter.Culture))
             {
-                // ResourceManager.GetString with a key and no culture argument resolves against
-                // CurrentUICulture, not the Culture property tested above, so this text follows
-                // the thread's UI culture when the two differ.
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Converter.ResourceManager.GetString("EnumTypeMustBeSpecified");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Converter.ResourceManager.GetString("EnumTypeMustBeSpecified", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ConverterPelneRexException>();
         }
@@ -106,7 +103,7 @@ namespace PelneRex.Client.Exceptions
             e.ResourceGroupName = "Client";
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Converter.Culture))
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Converter.ResourceManager.GetString("FailedToAddPersistanceStateDetailsToStringProvided");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Converter.ResourceManager.GetString("FailedToAddPersistanceStateDetailsToStringProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ConverterPelneRexException>();
         }
@@ -120,7 +117,7 @@ namespace PelneRex.Client.Exceptions
             e.ResourceGroupName = "Client";
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Converter.Culture))
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Converter.ResourceManager.GetString("TargetMustBeBoolean");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Converter.ResourceManager.GetString("TargetMustBeBoolean", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ConverterPelneRexException>();
         }
@@ -134,7 +131,7 @@ namespace PelneRex.Client.Exceptions
             e.ResourceGroupName = "Client";
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Converter.Culture))
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Converter.ResourceManager.GetString("TargetMustBeDouble");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Converter.ResourceManager.GetString("TargetMustBeDouble", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ConverterPelneRexException>();
         }
@@ -148,7 +145,7 @@ namespace PelneRex.Client.Exceptions
             e.ResourceGroupName = "Client";
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Converter.Culture))
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Converter.ResourceManager.GetString("TargetMustBeVisibility");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Converter.ResourceManager.GetString("TargetMustBeVisibility", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ConverterPelneRexException>();
         }
@@ -162,7 +159,7 @@ namespace PelneRex.Client.Exceptions
             e.ResourceGroupName = "Client";
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Converter.Culture))
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Converter.ResourceManager.GetString("ThisDataTypeIsNotSupported");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Converter.ResourceManager.GetString("ThisDataTypeIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ConverterPelneRexException>();
         }
@@ -176,7 +173,7 @@ namespace PelneRex.Client.Exceptions
             e.ResourceGroupName = "Client";
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Converter.Culture))
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Converter.ResourceManager.GetString("TypeMustBeForAnEnum");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Converter.ResourceManager.GetString("TypeMustBeForAnEnum", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ConverterPelneRexException>();
         }
@@ -190,7 +187,7 @@ namespace PelneRex.Client.Exceptions
             e.ResourceGroupName = "Client";
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Converter.Culture))
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Converter.ResourceManager.GetString("ValueMustBeOfTypeBoolean");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Converter.ResourceManager.GetString("ValueMustBeOfTypeBoolean", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ConverterPelneRexException>();
         }
@@ -209,7 +206,7 @@ namespace PelneRex.Client.Exceptions
             e.ResourceGroupName = "Client";
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Converter.Culture))
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Converter.ResourceManager.GetString("ValueMustBeOfTypeDatabaseKeys");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Converter.ResourceManager.GetString("ValueMustBeOfTypeDatabaseKeys", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ConverterPelneRexException>();
         }

@@ -85,7 +85,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The lookup uses the same key as ResourceKey. Renaming the resource entry means
                 // changing both strings and the attribute together.
-                ex.InvariantMessage = PelneRexExceptions.AWS.ResourceManager.GetString("CheckProvidedAWSCredentials");
+                ex.InvariantMessage = PelneRexExceptions.AWS.ResourceManager.GetString("CheckProvidedAWSCredentials", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Metadata is added last, so it sees the final code, key and messages rather than the
             // constructor defaults.
@@ -106,7 +106,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // string.Format throws if the resource entry has fewer arguments than its
                 // placeholders need, so the resource must keep exactly {0} and {1}.
-                ex.InvariantMessage = string.Format(PelneRexExceptions.AWS.ResourceManager.GetString("ErrorNumberOccurredWhenGettingFullFileDetails"), arg0, arg1);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.AWS.ResourceManager.GetString("ErrorNumberOccurredWhenGettingFullFileDetails", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return ex.AddMetadata<AWSPelneRexException>();
         }
@@ -122,7 +122,7 @@ namespace PelneRex.Plugins.Exceptions
             var ex = new AWSPelneRexException(string.Format(PelneRexExceptions.AWS.ErrorNumberOccurredWhenListingBucketsWithTheMessage, arg0, arg1)) { ExceptionCode = "Plugins-AWS-78AD327F", ResourceKey = "ErrorNumberOccurredWhenListingBucketsWithTheMessage", ResourceFileName = "AWS", ResourceGroupName = "Plugins" };
             if (!PelneRexExceptions.AWS.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.AWS.ResourceManager.GetString("ErrorNumberOccurredWhenListingBucketsWithTheMessage"), arg0, arg1);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.AWS.ResourceManager.GetString("ErrorNumberOccurredWhenListingBucketsWithTheMessage", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return ex.AddMetadata<AWSPelneRexException>();
         }
@@ -138,7 +138,7 @@ namespace PelneRex.Plugins.Exceptions
             var ex = new AWSPelneRexException(string.Format(PelneRexExceptions.AWS.ErrorNumberOccurredWhenListingObjectsWithMessage, arg0, arg1)) { ExceptionCode = "Plugins-AWS-B6EEB4B1", ResourceKey = "ErrorNumberOccurredWhenListingObjectsWithMessage", ResourceFileName = "AWS", ResourceGroupName = "Plugins" };
             if (!PelneRexExceptions.AWS.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.AWS.ResourceManager.GetString("ErrorNumberOccurredWhenListingObjectsWithMessage"), arg0, arg1);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.AWS.ResourceManager.GetString("ErrorNumberOccurredWhenListingObjectsWithMessage", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return ex.AddMetadata<AWSPelneRexException>();
         }
@@ -154,7 +154,7 @@ namespace PelneRex.Plugins.Exceptions
             var ex = new AWSPelneRexException(PelneRexExceptions.AWS.FailedToCreateNewAmazonWebServicesS3ConnectorObject, exception) { ExceptionCode = "Plugins-AWS-152CC524", ResourceKey = "FailedToCreateNewAmazonWebServicesS3ConnectorObject", ResourceFileName = "AWS", ResourceGroupName = "Plugins" };
             if (!PelneRexExceptions.AWS.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.AWS.ResourceManager.GetString("FailedToCreateNewAmazonWebServicesS3ConnectorObject");
+                ex.InvariantMessage = PelneRexExceptions.AWS.ResourceManager.GetString("FailedToCreateNewAmazonWebServicesS3ConnectorObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AWSPelneRexException>();
         }
@@ -170,7 +170,7 @@ namespace PelneRex.Plugins.Exceptions
             var ex = new AWSPelneRexException(string.Format(PelneRexExceptions.AWS.FolderPathDoesNotExists, arg0)) { ExceptionCode = "Plugins-AWS-E927BA23", ResourceKey = "FolderPathDoesNotExists", ResourceFileName = "AWS", ResourceGroupName = "Plugins" };
             if (!PelneRexExceptions.AWS.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.AWS.ResourceManager.GetString("FolderPathDoesNotExists"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.AWS.ResourceManager.GetString("FolderPathDoesNotExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<AWSPelneRexException>();
         }
@@ -184,7 +184,7 @@ namespace PelneRex.Plugins.Exceptions
             var ex = new AWSPelneRexException(PelneRexExceptions.AWS.NewFolderNotFound) { ExceptionCode = "Plugins-AWS-8420ECE1", ResourceKey = "NewFolderNotFound", ResourceFileName = "AWS", ResourceGroupName = "Plugins" };
             if (!PelneRexExceptions.AWS.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.AWS.ResourceManager.GetString("NewFolderNotFound");
+                ex.InvariantMessage = PelneRexExceptions.AWS.ResourceManager.GetString("NewFolderNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AWSPelneRexException>();
         }
@@ -198,7 +198,7 @@ namespace PelneRex.Plugins.Exceptions
             var ex = new AWSPelneRexException(PelneRexExceptions.AWS.RootFolderNotFound) { ExceptionCode = "Plugins-AWS-5DEF3947", ResourceKey = "RootFolderNotFound", ResourceFileName = "AWS", ResourceGroupName = "Plugins" };
             if (!PelneRexExceptions.AWS.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.AWS.ResourceManager.GetString("RootFolderNotFound");
+                ex.InvariantMessage = PelneRexExceptions.AWS.ResourceManager.GetString("RootFolderNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AWSPelneRexException>();
         }

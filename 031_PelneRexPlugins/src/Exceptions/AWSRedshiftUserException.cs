@@ -99,9 +99,9 @@ namespace PelneRex.Plugins.Exceptions
             // stays unset.
             if (!UserExceptions.AWSRedshift.Culture.IsInvariantUICulture())
             {
-                // ResourceManager.GetString with no culture argument uses the current UI culture.
+                // ResourceManager.GetString uses the invariant culture.
                 // The key must match the ResourceKey set above, or a different text is stored.
-                ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AWSRedshift.ResourceManager.GetString("AggregateAttributeTableRequiresPrimaryConfigured");
+                ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AWSRedshift.ResourceManager.GetString("AggregateAttributeTableRequiresPrimaryConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AWSRedshiftUserException>();
         }
@@ -126,7 +126,7 @@ namespace PelneRex.Plugins.Exceptions
             // InvariantMessage must allow for it being empty.
             if (!UserExceptions.AWSRedshift.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AWSRedshift.ResourceManager.GetString("AttributeAggregateJoinFound");
+                ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AWSRedshift.ResourceManager.GetString("AttributeAggregateJoinFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AWSRedshiftUserException>();
         }
@@ -150,7 +150,7 @@ namespace PelneRex.Plugins.Exceptions
             // wording.
             if (!UserExceptions.AWSRedshift.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AWSRedshift.ResourceManager.GetString("MapAttributesMustBeBasedOnStringColumnsContainingValidJSON");
+                ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AWSRedshift.ResourceManager.GetString("MapAttributesMustBeBasedOnStringColumnsContainingValidJSON", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<AWSRedshiftUserException>();
         }
@@ -175,7 +175,7 @@ namespace PelneRex.Plugins.Exceptions
                 // The same arg0 is formatted into the invariant template so both copies name the
                 // same table. string.Format throws if the key is missing and GetString returns
                 // null, so the key must exist in the resources.
-                ex.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AWSRedshift.ResourceManager.GetString("TableRequiresPrimaryKeyToBeConfiguredInOrderToExecuteOrLogic"), arg0);
+                ex.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AWSRedshift.ResourceManager.GetString("TableRequiresPrimaryKeyToBeConfiguredInOrderToExecuteOrLogic", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<AWSRedshiftUserException>();
         }

@@ -100,10 +100,9 @@ public class AcousticPelneRexException : PelneRexException
         // text.
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Acoustic.Culture))
         {
-            // ResourceManager.GetString with no culture argument resolves the template through the
-            // current UI culture, not the Culture property, so this string is not guaranteed to
-            // differ from the localized one.
-            result.InvariantMessage = string.Format(PelneRexExceptions.Acoustic.ResourceManager.GetString("ErrorCodeAndHTTPRequestReturnsInvalidResponse"), arg0, arg1);
+            // ResourceManager.GetString resolves the template through the invariant culture, not
+            // the Culture property.
+            result.InvariantMessage = string.Format(PelneRexExceptions.Acoustic.ResourceManager.GetString("ErrorCodeAndHTTPRequestReturnsInvalidResponse", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
         }
         // The object initializer has already replaced the constructor defaults, so metadata is
         // attached with the specific code and key, never with DynamicMessage.
@@ -131,7 +130,7 @@ public class AcousticPelneRexException : PelneRexException
         // ResourceManager, so both messages carry identical detail in their own language.
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Acoustic.Culture))
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.Acoustic.ResourceManager.GetString("ErrorExecutingExportJob"), arg0);
+            result.InvariantMessage = string.Format(PelneRexExceptions.Acoustic.ResourceManager.GetString("ErrorExecutingExportJob", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result.AddMetadata<AcousticPelneRexException>();
     }
@@ -155,7 +154,7 @@ public class AcousticPelneRexException : PelneRexException
         };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Acoustic.Culture))
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.Acoustic.ResourceManager.GetString("ExportJobHasBeenCancelled"), arg0);
+            result.InvariantMessage = string.Format(PelneRexExceptions.Acoustic.ResourceManager.GetString("ExportJobHasBeenCancelled", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result.AddMetadata<AcousticPelneRexException>();
     }
@@ -180,7 +179,7 @@ public class AcousticPelneRexException : PelneRexException
         {
             // When the key is absent from the resources, GetString returns null and
             // InvariantMessage is left null rather than throwing.
-            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("FailedToCalculateMailMergeContentHashcode");
+            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("FailedToCalculateMailMergeContentHashcode", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata<AcousticPelneRexException>();
     }
@@ -203,7 +202,7 @@ public class AcousticPelneRexException : PelneRexException
         };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Acoustic.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("FailedToConvertRowToAMailMergeRowFormat");
+            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("FailedToConvertRowToAMailMergeRowFormat", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata<AcousticPelneRexException>();
     }
@@ -226,7 +225,7 @@ public class AcousticPelneRexException : PelneRexException
         };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Acoustic.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("FailedToConvertRowToAMailMergeSRowFormat");
+            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("FailedToConvertRowToAMailMergeSRowFormat", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata<AcousticPelneRexException>();
     }
@@ -249,7 +248,7 @@ public class AcousticPelneRexException : PelneRexException
         };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Acoustic.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("FailedToCreateMailingList");
+            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("FailedToCreateMailingList", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata<AcousticPelneRexException>();
     }
@@ -272,7 +271,7 @@ public class AcousticPelneRexException : PelneRexException
         };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Acoustic.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("FailedToDeleteRemoteFiles");
+            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("FailedToDeleteRemoteFiles", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata<AcousticPelneRexException>();
     }
@@ -295,7 +294,7 @@ public class AcousticPelneRexException : PelneRexException
         };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Acoustic.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("FailedToParseAssetContentOnAGivenRow");
+            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("FailedToParseAssetContentOnAGivenRow", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata<AcousticPelneRexException>();
     }
@@ -316,7 +315,7 @@ public class AcousticPelneRexException : PelneRexException
         };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Acoustic.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("FailedToReConstructAssetContentOnAGivenRow");
+            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("FailedToReConstructAssetContentOnAGivenRow", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata<AcousticPelneRexException>();
     }
@@ -339,7 +338,7 @@ public class AcousticPelneRexException : PelneRexException
         };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Acoustic.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("FailedToReTagAllCustomFormattingFunctions");
+            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("FailedToReTagAllCustomFormattingFunctions", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata<AcousticPelneRexException>();
     }
@@ -362,7 +361,7 @@ public class AcousticPelneRexException : PelneRexException
         };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Acoustic.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("FailedToSearchCustomFormattingFunctions");
+            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("FailedToSearchCustomFormattingFunctions", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata<AcousticPelneRexException>();
     }
@@ -385,7 +384,7 @@ public class AcousticPelneRexException : PelneRexException
         };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Acoustic.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("FailedToTransferFileIntoFTP");
+            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("FailedToTransferFileIntoFTP", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata<AcousticPelneRexException>();
     }
@@ -411,7 +410,7 @@ public class AcousticPelneRexException : PelneRexException
         {
             // Formatting the invariant template can throw FormatException if its placeholders
             // disagree with the single argument supplied.
-            result.InvariantMessage = string.Format(PelneRexExceptions.Acoustic.ResourceManager.GetString("FailedToUnzipFileBecauseTheFileIsNoLongerAvailable"), arg0);
+            result.InvariantMessage = string.Format(PelneRexExceptions.Acoustic.ResourceManager.GetString("FailedToUnzipFileBecauseTheFileIsNoLongerAvailable", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result.AddMetadata<AcousticPelneRexException>();
     }
@@ -435,7 +434,7 @@ public class AcousticPelneRexException : PelneRexException
         };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Acoustic.Culture))
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.Acoustic.ResourceManager.GetString("HTTPRequestReturnsInvalidResponse"), arg0);
+            result.InvariantMessage = string.Format(PelneRexExceptions.Acoustic.ResourceManager.GetString("HTTPRequestReturnsInvalidResponse", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result.AddMetadata<AcousticPelneRexException>();
     }
@@ -458,7 +457,7 @@ public class AcousticPelneRexException : PelneRexException
         };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Acoustic.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("NoTemplateHasBeenGeneratedForMailMerge");
+            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("NoTemplateHasBeenGeneratedForMailMerge", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata<AcousticPelneRexException>();
     }
@@ -481,7 +480,7 @@ public class AcousticPelneRexException : PelneRexException
         };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Acoustic.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("NotExpectedHTTPResponseBody");
+            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("NotExpectedHTTPResponseBody", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata<AcousticPelneRexException>();
     }
@@ -504,7 +503,7 @@ public class AcousticPelneRexException : PelneRexException
         };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Acoustic.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("NoValidEmailAddressEsHaveBeenFoundInSeeds");
+            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("NoValidEmailAddressEsHaveBeenFoundInSeeds", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata<AcousticPelneRexException>();
     }
@@ -527,7 +526,7 @@ public class AcousticPelneRexException : PelneRexException
         };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Acoustic.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("PersonalizationTemplatesNotFound");
+            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("PersonalizationTemplatesNotFound", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata<AcousticPelneRexException>();
     }
@@ -550,7 +549,7 @@ public class AcousticPelneRexException : PelneRexException
         };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Acoustic.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("SomeOfTheEmailAddressesFoundInSeedsAreInvalid");
+            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("SomeOfTheEmailAddressesFoundInSeedsAreInvalid", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata<AcousticPelneRexException>();
     }
@@ -573,7 +572,7 @@ public class AcousticPelneRexException : PelneRexException
         };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Acoustic.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("UnableToSaveXMLFilesExternalContentProviderIsNotConfigured");
+            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("UnableToSaveXMLFilesExternalContentProviderIsNotConfigured", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata<AcousticPelneRexException>();
     }
@@ -596,7 +595,7 @@ public class AcousticPelneRexException : PelneRexException
         };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Acoustic.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("UnableToSaveXMLFilesExternalContentProviderNotFound");
+            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("UnableToSaveXMLFilesExternalContentProviderNotFound", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata<AcousticPelneRexException>();
     }
@@ -619,7 +618,7 @@ public class AcousticPelneRexException : PelneRexException
         };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Acoustic.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("XMLFilesExternalFolderIsNotConfigured");
+            result.InvariantMessage = PelneRexExceptions.Acoustic.ResourceManager.GetString("XMLFilesExternalFolderIsNotConfigured", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata<AcousticPelneRexException>();
     }

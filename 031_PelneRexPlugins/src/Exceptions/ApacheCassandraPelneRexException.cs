@@ -91,7 +91,7 @@ namespace PelneRex.Plugins.Exceptions
                 // invariant resources.
                 exceptionInstance.InvariantMessage = string.Format(
                     PelneRexExceptions.ApacheCassandra.ResourceManager.GetString(
-                    "NoPrimaryKeyIsDefinedForTableThisIsRequiredAsDatabaseDoesNotSupportSubQueries"),
+                    "NoPrimaryKeyIsDefinedForTableThisIsRequiredAsDatabaseDoesNotSupportSubQueries", System.Globalization.CultureInfo.InvariantCulture),
                     arg0);
             }
 
@@ -119,7 +119,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!PelneRexExceptions.ApacheCassandra.Culture.IsInvariantUICulture())
             {
                 exceptionInstance.InvariantMessage = PelneRexExceptions.ApacheCassandra.ResourceManager.GetString(
-                    "ResolutionLevelNotFound");
+                    "ResolutionLevelNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exceptionInstance.AddMetadata();
@@ -147,12 +147,12 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!PelneRexExceptions.ApacheCassandra.Culture.IsInvariantUICulture())
             {
-                // The format string and the key come from the same resource entry, so a
-                // translation that drops {0} loses only the name, while one with {1} makes
+                // The format string and the key come from the same resource entry, so an
+                // invariant template that drops {0} loses only the name, while one with {1} makes
                 // string.Format throw FormatException.
                 exceptionInstance.InvariantMessage = string.Format(
                     PelneRexExceptions.ApacheCassandra.ResourceManager.GetString(
-                    "TheResolutionKeyFieldForTheResolutionLevelIsNull"),
+                    "TheResolutionKeyFieldForTheResolutionLevelIsNull", System.Globalization.CultureInfo.InvariantCulture),
                     arg0);
             }
 

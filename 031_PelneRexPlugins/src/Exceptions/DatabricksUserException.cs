@@ -61,7 +61,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.Databricks.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Databricks.ResourceManager.GetString("AttributeAggregateJoinNotFound");
+                exception.InvariantMessage = UserExceptions.Databricks.ResourceManager.GetString("AttributeAggregateJoinNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -85,7 +85,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The same argument is substituted into the invariant template so both messages
                 // name the same value.
-                exception.InvariantMessage = string.Format(UserExceptions.Databricks.ResourceManager.GetString("AttributeTypeDoesNotSupportGettingValues"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.Databricks.ResourceManager.GetString("AttributeTypeDoesNotSupportGettingValues", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -105,7 +105,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.Databricks.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Databricks.ResourceManager.GetString("HoursInDateComparisonIsNotSupported");
+                exception.InvariantMessage = UserExceptions.Databricks.ResourceManager.GetString("HoursInDateComparisonIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -121,7 +121,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.Databricks.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Databricks.ResourceManager.GetString("MinutesInDateComparisonIsNotSupported");
+                exception.InvariantMessage = UserExceptions.Databricks.ResourceManager.GetString("MinutesInDateComparisonIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -137,7 +137,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.Databricks.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Databricks.ResourceManager.GetString("SecondsInDateComparisonIsNotSupported");
+                exception.InvariantMessage = UserExceptions.Databricks.ResourceManager.GetString("SecondsInDateComparisonIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -159,7 +159,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // A null resource lookup makes string.Format throw ArgumentNullException, so the
                 // key must exist in the invariant resource.
-                exception.InvariantMessage = string.Format(UserExceptions.Databricks.ResourceManager.GetString("TableRequiresPrimaryKeyToBeConfigured"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.Databricks.ResourceManager.GetString("TableRequiresPrimaryKeyToBeConfigured", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -179,7 +179,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.Databricks.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Databricks.ResourceManager.GetString("ThisAggregationAttributeComparisonIsNotCurrentlySupported");
+                exception.InvariantMessage = UserExceptions.Databricks.ResourceManager.GetString("ThisAggregationAttributeComparisonIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -195,7 +195,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.Databricks.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Databricks.ResourceManager.GetString("ThisAttributeComparisonIsNotCurrentlySupported");
+                exception.InvariantMessage = UserExceptions.Databricks.ResourceManager.GetString("ThisAttributeComparisonIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }

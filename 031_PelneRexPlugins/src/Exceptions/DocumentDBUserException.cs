@@ -65,7 +65,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!UserExceptions.DocumentDB.Culture.IsInvariantUICulture())
             {
                 // The invariant copy repeats the formatting so both texts show the same argument.
-                exception.InvariantMessage = string.Format(UserExceptions.DocumentDB.ResourceManager.GetString("AttributeTypeDoesNotSupportGetingValues"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.DocumentDB.ResourceManager.GetString("AttributeTypeDoesNotSupportGetingValues", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -85,7 +85,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.DocumentDB.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.DocumentDB.ResourceManager.GetString("NeitherDateComputationNorComparisonAreSupportedYetInAzureCosmosDB");
+                exception.InvariantMessage = UserExceptions.DocumentDB.ResourceManager.GetString("NeitherDateComputationNorComparisonAreSupportedYetInAzureCosmosDB", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -101,7 +101,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.DocumentDB.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.DocumentDB.ResourceManager.GetString("TheQueryIsNotSupportedInAzureCosmosDB");
+                exception.InvariantMessage = UserExceptions.DocumentDB.ResourceManager.GetString("TheQueryIsNotSupportedInAzureCosmosDB", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -121,7 +121,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.DocumentDB.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.DocumentDB.ResourceManager.GetString("ThisTypeOfAttributeComparisonIsNotCurrentlySupported");
+                exception.InvariantMessage = UserExceptions.DocumentDB.ResourceManager.GetString("ThisTypeOfAttributeComparisonIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }

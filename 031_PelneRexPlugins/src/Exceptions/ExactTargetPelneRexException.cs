@@ -75,10 +75,9 @@ public class ExactTargetPelneRexException : PelneRexException
         // Message already holds the neutral text and a second lookup would repeat it.
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            // ResourceManager.GetString with no culture argument reads the current UI culture, not
-            // the resource class's Culture, so the "invariant" copy depends on the thread culture
-            // at throw time; both lookups must use the same key as ResourceKey above.
-            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("AttributeParameterIsNotSupportedInDatabaseQueries");
+            // ResourceManager.GetString reads the invariant culture, not the resource class's
+            // Culture; both lookups must use the same key as ResourceKey above.
+            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("AttributeParameterIsNotSupportedInDatabaseQueries", System.Globalization.CultureInfo.InvariantCulture);
         }
         // AddMetadata runs last, after every field is set, so whatever it attaches sees the final
         // code, the key and the neutral message.
@@ -97,7 +96,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("DataExtensionWasNotCreated");
+            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("DataExtensionWasNotCreated", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -120,7 +119,7 @@ public class ExactTargetPelneRexException : PelneRexException
             // both texts name the same value; if the resource gains or loses a placeholder,
             // string.Format throws FormatException for a missing index here and in the constructor
             // argument above.
-            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("EmailNameWithPreviousExecutionsCannotBeUsed"), arg0);
+            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("EmailNameWithPreviousExecutionsCannotBeUsed", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result.AddMetadata();
     }
@@ -141,7 +140,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("EmailTemplateImageNotFound");
+            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("EmailTemplateImageNotFound", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -161,7 +160,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("EncryptedDataIsNotValid");
+            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("EncryptedDataIsNotValid", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -182,7 +181,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("ErrorImportingData"), arg0, arg1);
+            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("ErrorImportingData", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
         }
         return result.AddMetadata();
     }
@@ -199,7 +198,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("ErrorWasEncounteredDuringNoResultsOrErrorCodeWereReturned"), arg0, arg1);
+            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("ErrorWasEncounteredDuringNoResultsOrErrorCodeWereReturned", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
         }
         return result.AddMetadata();
     }
@@ -216,7 +215,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("ExactTargetCheckingEventType"), arg0, arg1);
+            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("ExactTargetCheckingEventType", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
         }
         return result.AddMetadata();
     }
@@ -237,7 +236,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("ExactTargetErrorWasEncounteredDuringStatusErrorCodeStatusMessageStatusCode"), arg0, arg1, arg2, arg3, arg4);
+            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("ExactTargetErrorWasEncounteredDuringStatusErrorCodeStatusMessageStatusCode", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1, arg2, arg3, arg4);
         }
         return result.AddMetadata();
     }
@@ -257,7 +256,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("ExactTargetErrorWithIDAndStatus"), arg0, arg1, arg2);
+            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("ExactTargetErrorWithIDAndStatus", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1, arg2);
         }
         return result.AddMetadata();
     }
@@ -280,7 +279,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("FailedToCreateANewChannelEmailDataTransferChannelObject");
+            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("FailedToCreateANewChannelEmailDataTransferChannelObject", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -297,7 +296,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("FailedToCreateANewChannelExactTargetEmailChannelObject");
+            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("FailedToCreateANewChannelExactTargetEmailChannelObject", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -314,7 +313,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("FailedToCreateANewExactTargetSMSChannelObject");
+            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("FailedToCreateANewExactTargetSMSChannelObject", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -335,7 +334,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("FailedToImportEmailStatesViaDataManagementFileImportJobVerifyIfDataManagementServerIsRunningAndProvidedAValidCredentials");
+            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("FailedToImportEmailStatesViaDataManagementFileImportJobVerifyIfDataManagementServerIsRunningAndProvidedAValidCredentials", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -352,7 +351,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("FileToDecryptNotFound");
+            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("FileToDecryptNotFound", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -372,7 +371,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("FileToEncryptNotFound");
+            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("FileToEncryptNotFound", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -389,7 +388,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("ImportTaskIdWasNotGenerated");
+            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("ImportTaskIdWasNotGenerated", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -409,7 +408,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("ImportTimedOut"), arg0, arg1);
+            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("ImportTimedOut", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
         }
         return result.AddMetadata();
     }
@@ -426,7 +425,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("NeitherEmailAddressNorSubscriberKeyIsConfigured");
+            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("NeitherEmailAddressNorSubscriberKeyIsConfigured", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -443,7 +442,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("NoDataImportTaskDetailsHaveBeenReceivedFromSalesforceMarketingCloud");
+            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("NoDataImportTaskDetailsHaveBeenReceivedFromSalesforceMarketingCloud", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -463,7 +462,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("NoEmailSendResultsFound"), arg0);
+            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("NoEmailSendResultsFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result.AddMetadata();
     }
@@ -480,7 +479,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("NoEncryptionKeyFoundInPublicKeyRing");
+            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("NoEncryptionKeyFoundInPublicKeyRing", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -500,7 +499,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("NoImportResultsFound"), arg0, arg1);
+            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("NoImportResultsFound", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
         }
         return result.AddMetadata();
     }
@@ -517,7 +516,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("NoImportSummaryRetrievedFromSalesforceMarketingCloud");
+            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("NoImportSummaryRetrievedFromSalesforceMarketingCloud", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -534,7 +533,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("NoPrivateKeyFoundInSecretKey");
+            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("NoPrivateKeyFoundInSecretKey", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -554,7 +553,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("NoRecordsWereImportedSuccessfullyToTheDataExtension"), arg0);
+            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("NoRecordsWereImportedSuccessfullyToTheDataExtension", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result.AddMetadata();
     }
@@ -571,7 +570,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("PrivateKeyWasNotProvided");
+            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("PrivateKeyWasNotProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -591,7 +590,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("RetrieveErrorFor"), arg0, arg1);
+            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("RetrieveErrorFor", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
         }
         return result.AddMetadata();
     }
@@ -608,7 +607,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("SalesforceMarketingCloudRetrievingSendMetricsFinishedWithAnErrorState"), arg0);
+            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("SalesforceMarketingCloudRetrievingSendMetricsFinishedWithAnErrorState", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result.AddMetadata();
     }
@@ -625,7 +624,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("SendClassificationNotFound"), arg0);
+            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("SendClassificationNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result.AddMetadata();
     }
@@ -642,7 +641,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("SendLogDataExtensionIsNotValid"), arg0);
+            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("SendLogDataExtensionIsNotValid", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result.AddMetadata();
     }
@@ -662,7 +661,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("SendLogDataExtensionTemplateNotFound"), arg0);
+            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("SendLogDataExtensionTemplateNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result.AddMetadata();
     }
@@ -679,7 +678,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("SMSActivityTimedOutAwaitingNotificationOfCompletion");
+            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("SMSActivityTimedOutAwaitingNotificationOfCompletion", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -696,7 +695,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("SMSSendFinishedWithErrors");
+            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("SMSSendFinishedWithErrors", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -713,7 +712,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("TestSendFinishedWithErrors");
+            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("TestSendFinishedWithErrors", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -730,7 +729,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("TestSendTimedOutAwaitingNotificationOfCompletion");
+            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("TestSendTimedOutAwaitingNotificationOfCompletion", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -750,7 +749,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("ThereWasAProblemWithThePrivateKeyRing");
+            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("ThereWasAProblemWithThePrivateKeyRing", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -770,7 +769,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("ThereWasAProblemWithThePublicKeyRing");
+            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("ThereWasAProblemWithThePublicKeyRing", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -787,7 +786,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("TimedoutWaitingForImagesToUpload");
+            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("TimedoutWaitingForImagesToUpload", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -807,7 +806,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("TimeoutHasOccurredWhenPollingRetrieveRequest"), arg0);
+            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("TimeoutHasOccurredWhenPollingRetrieveRequest", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result.AddMetadata();
     }
@@ -827,7 +826,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("UnableToGetResultOfStartingUnsubscriberDataExtractRequestIDAndStatus"), arg0, arg1);
+            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("UnableToGetResultOfStartingUnsubscriberDataExtractRequestIDAndStatus", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
         }
         return result.AddMetadata();
     }
@@ -844,7 +843,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("UnsubscribeImportTimedOut");
+            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("UnsubscribeImportTimedOut", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -861,7 +860,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("UnsubscribeImportWithErrors");
+            result.InvariantMessage = PelneRexExceptions.ExactTarget.ResourceManager.GetString("UnsubscribeImportWithErrors", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -881,7 +880,7 @@ public class ExactTargetPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("WaitingHasTimedoutWasNotFound"), arg0);
+            result.InvariantMessage = string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("WaitingHasTimedoutWasNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result.AddMetadata();
     }

@@ -84,12 +84,11 @@ public class GoogleDataStorePelneRexException : PelneRexException
 			ResourceFileName = "GoogleDataStore",
 			ResourceGroupName = "Plugins",
 		};
-		// The resource manager is asked for the same key with no culture argument, which resolves
-		// against the current UI culture rather than the resource class's Culture, so the copy may
-		// still be localized. The copy is stored only when the resource class's Culture is not
-		// invariant; otherwise InvariantMessage stays unset.
+		// The resource manager is asked for the same key in the invariant culture. The copy is stored
+		// only when the resource class's Culture is not invariant; otherwise InvariantMessage stays
+		// unset.
 		if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleDataStore.Culture)) {
-			e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("AtLeastOneGroupByAttributeIsRequired");
+			e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("AtLeastOneGroupByAttributeIsRequired", System.Globalization.CultureInfo.InvariantCulture);
 		}
 		// AddMetadata runs last, after every field is set, so it sees the final code, key and
 		// InvariantMessage.
@@ -118,7 +117,7 @@ public class GoogleDataStorePelneRexException : PelneRexException
 			// The template is looked up again through the resource manager and formatted with the
 			// same arg0, so both messages carry the same value. If GetString returns null,
 			// string.Format throws an ArgumentNullException.
-			e.InvariantMessage = string.Format(PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("CollectionName0DoesNotExistsWithFormat"), arg0);
+			e.InvariantMessage = string.Format(PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("CollectionName0DoesNotExistsWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
 		}
 		return e.AddMetadata();
 	}
@@ -139,7 +138,7 @@ public class GoogleDataStorePelneRexException : PelneRexException
 			ResourceGroupName = "Plugins",
 		};
 		if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleDataStore.Culture)) {
-			e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("DataStoreNamespaceDoesNotExists");
+			e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("DataStoreNamespaceDoesNotExists", System.Globalization.CultureInfo.InvariantCulture);
 		}
 		return e.AddMetadata();
 	}
@@ -166,7 +165,7 @@ public class GoogleDataStorePelneRexException : PelneRexException
 			ResourceGroupName = "Plugins",
 		};
 		if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleDataStore.Culture)) {
-			e.InvariantMessage = string.Format(PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("DataStoreNamespaceWithNameDoesNotExists"), arg0);
+			e.InvariantMessage = string.Format(PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("DataStoreNamespaceWithNameDoesNotExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
 		}
 		return e.AddMetadata();
 	}
@@ -187,7 +186,7 @@ public class GoogleDataStorePelneRexException : PelneRexException
 			ResourceGroupName = "Plugins",
 		};
 		if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleDataStore.Culture)) {
-			e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("GoogleProjectIdIsMissing");
+			e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("GoogleProjectIdIsMissing", System.Globalization.CultureInfo.InvariantCulture);
 		}
 		return e.AddMetadata();
 	}
@@ -213,7 +212,7 @@ public class GoogleDataStorePelneRexException : PelneRexException
 			ResourceGroupName = "Plugins",
 		};
 		if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleDataStore.Culture)) {
-			e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("MongoDBPluginDoesNotCurrentlySupportCountDistinctAggregations");
+			e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("MongoDBPluginDoesNotCurrentlySupportCountDistinctAggregations", System.Globalization.CultureInfo.InvariantCulture);
 		}
 		return e.AddMetadata();
 	}
@@ -234,7 +233,7 @@ public class GoogleDataStorePelneRexException : PelneRexException
 			ResourceGroupName = "Plugins",
 		};
 		if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleDataStore.Culture)) {
-			e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("OnlyNumericTypeValuesAreAllowed");
+			e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("OnlyNumericTypeValuesAreAllowed", System.Globalization.CultureInfo.InvariantCulture);
 		}
 		return e.AddMetadata();
 	}
@@ -255,7 +254,7 @@ public class GoogleDataStorePelneRexException : PelneRexException
 			ResourceGroupName = "Plugins",
 		};
 		if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleDataStore.Culture)) {
-			e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("OnlyScalarTypeValuesAreAllowed");
+			e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("OnlyScalarTypeValuesAreAllowed", System.Globalization.CultureInfo.InvariantCulture);
 		}
 		return e.AddMetadata();
 	}
@@ -276,7 +275,7 @@ public class GoogleDataStorePelneRexException : PelneRexException
 			ResourceGroupName = "Plugins",
 		};
 		if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleDataStore.Culture)) {
-			e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("OnlyScalarValuesAreAllowed");
+			e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("OnlyScalarValuesAreAllowed", System.Globalization.CultureInfo.InvariantCulture);
 		}
 		return e.AddMetadata();
 	}
@@ -299,7 +298,7 @@ public class GoogleDataStorePelneRexException : PelneRexException
 			ResourceGroupName = "Plugins",
 		};
 		if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleDataStore.Culture)) {
-			e.InvariantMessage = string.Format(PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("PropertyWithName0NotFound"), arg0);
+			e.InvariantMessage = string.Format(PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("PropertyWithName0NotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
 		}
 		return e.AddMetadata();
 	}
@@ -322,7 +321,7 @@ public class GoogleDataStorePelneRexException : PelneRexException
 			ResourceGroupName = "Plugins",
 		};
 		if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleDataStore.Culture)) {
-			e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("PropertyWithNamePropertyNameNotFound");
+			e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("PropertyWithNamePropertyNameNotFound", System.Globalization.CultureInfo.InvariantCulture);
 		}
 		return e.AddMetadata();
 	}
@@ -345,7 +344,7 @@ public class GoogleDataStorePelneRexException : PelneRexException
 			ResourceGroupName = "Plugins",
 		};
 		if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleDataStore.Culture)) {
-			e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("TheMongoDBPluginDoesNotCurrentlySupportCountDistinctAggregations");
+			e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("TheMongoDBPluginDoesNotCurrentlySupportCountDistinctAggregations", System.Globalization.CultureInfo.InvariantCulture);
 		}
 		return e.AddMetadata();
 	}
@@ -366,7 +365,7 @@ public class GoogleDataStorePelneRexException : PelneRexException
 			ResourceGroupName = "Plugins",
 		};
 		if (!Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleDataStore.Culture)) {
-			e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("UnexpectedDecisionRuleType");
+			e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("UnexpectedDecisionRuleType", System.Globalization.CultureInfo.InvariantCulture);
 		}
 		return e.AddMetadata();
 	}

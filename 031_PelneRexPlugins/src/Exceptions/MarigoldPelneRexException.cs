@@ -96,7 +96,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The invariant copy is formatted with the same argument as Message, so both texts
                 // name the same URI; only the template differs.
-                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("AnInvalidUniformResourceIdentifierURIIsDetected"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("AnInvalidUniformResourceIdentifierURIIsDetected", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             // AddMetadata runs last, after ExceptionCode, ResourceKey and InvariantMessage are
@@ -122,11 +122,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                // GetString is called without a culture, so it resolves through the
-                // ResourceManager's own lookup rather than PelneRexExceptions.Marigold.Culture;
-                // this line assumes that lookup yields the invariant text when the culture check
-                // above has passed.
-                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("AtLeastOneCampaingnEmailMessageBodyIsRequired");
+                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("AtLeastOneCampaingnEmailMessageBodyIsRequired", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -147,7 +143,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("AtLeastOneDataFieldOfEmailTypeMustBeConfigured");
+                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("AtLeastOneDataFieldOfEmailTypeMustBeConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -173,7 +169,7 @@ namespace PelneRex.Plugins.Exceptions
                 // If the invariant resource entry is missing, GetString returns null and
                 // string.Format throws ArgumentNullException, so a key rename must be done in the
                 // resource file, the property name and this string together.
-                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("AtLeastOneDataFieldOfTypeMustBeConfigured"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("AtLeastOneDataFieldOfTypeMustBeConfigured", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -196,7 +192,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("AttemptedToAccessAPathThatIsNotOnTheDisk"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("AttemptedToAccessAPathThatIsNotOnTheDisk", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -219,7 +215,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("AudienceFilterNotFound");
+                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("AudienceFilterNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -240,7 +236,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("BatchImportResultNotFound");
+                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("BatchImportResultNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -261,7 +257,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("CampaignNotFound");
+                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("CampaignNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -282,7 +278,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("CampaignStatDoesNotExists");
+                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("CampaignStatDoesNotExists", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -308,7 +304,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // Only the outer message gets an invariant copy; the inner exception's message is
                 // left in whatever language it was raised in.
-                pelneRexException.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("CouldNotEstablishSFTPFTPConnection");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("CouldNotEstablishSFTPFTPConnection", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return pelneRexException.AddMetadata<MarigoldPelneRexException>();
@@ -329,7 +325,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("CouldNotResolveSelectedFtpLocation");
+                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("CouldNotResolveSelectedFtpLocation", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -353,7 +349,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("DataField0IsMissing"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("DataField0IsMissing", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -376,7 +372,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("DataFieldIsMissing"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("DataFieldIsMissing", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -400,7 +396,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("DynamicAssetAttributesRequiresAtLeastReserveDataFieldSOfTypeString"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("DynamicAssetAttributesRequiresAtLeastReserveDataFieldSOfTypeString", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -421,7 +417,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("DynamicAssetsRequireUnmappedDataFieldsOfTypeLongStringForPersonalizedContent");
+                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("DynamicAssetsRequireUnmappedDataFieldsOfTypeLongStringForPersonalizedContent", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -442,7 +438,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("EmailOrPhoneDataFieldIsMissing");
+                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("EmailOrPhoneDataFieldIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -463,7 +459,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("EmailSubjectIsRequired");
+                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("EmailSubjectIsRequired", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -486,7 +482,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("SenderEmailDoesNotMatchAnySenderProfile"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("SenderEmailDoesNotMatchAnySenderProfile", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -507,7 +503,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("DynamicSenderEmailResolvesToMoreThanOneAddress"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("DynamicSenderEmailResolvesToMoreThanOneAddress", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -529,7 +525,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("EmailTemplateImageNotFound");
+                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("EmailTemplateImageNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -550,7 +546,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("ExportFileNotFound");
+                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("ExportFileNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -571,7 +567,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("FailedToCreateContentBlock"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("FailedToCreateContentBlock", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -592,7 +588,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("FailedToCreateDynamicBlockContentForDynamicAsset"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("FailedToCreateDynamicBlockContentForDynamicAsset", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -613,7 +609,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("FailedToCreateDynamicContentBlock"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("FailedToCreateDynamicContentBlock", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -638,7 +634,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
                 // Arguments are passed in the same order as for Message so the two texts agree.
-                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("FailedToCreateDynamicContentBlock0DatabaseEntityCouldNotBeFound"), arg0, arg1);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("FailedToCreateDynamicContentBlock0DatabaseEntityCouldNotBeFound", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -661,7 +657,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("FailedToCreateFilter");
+                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("FailedToCreateFilter", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -684,7 +680,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("FailedToCreateFilterWithArgs"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("FailedToCreateFilterWithArgs", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -705,7 +701,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("FailedToLoadMailMergeExternalProviderRootFolder");
+                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("FailedToLoadMailMergeExternalProviderRootFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -728,7 +724,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("FailedToLoadMailMergeExternalProviderRootFolderWithError0"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("FailedToLoadMailMergeExternalProviderRootFolderWithError0", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -749,7 +745,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("FailedToSendCampaign");
+                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("FailedToSendCampaign", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -770,7 +766,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("FailedToUploadImageAsset");
+                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("FailedToUploadImageAsset", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -791,7 +787,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("FieldNameNotFound"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("FieldNameNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -812,7 +808,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("MaximumDurationForFileImportReached");
+                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("MaximumDurationForFileImportReached", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -833,7 +829,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("NoEmailBodyHasBeenGenerated");
+                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("NoEmailBodyHasBeenGenerated", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -854,7 +850,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("NoLookupTableHasBeenSelected");
+                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("NoLookupTableHasBeenSelected", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -875,7 +871,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("NoRecordsWereImportedSuccessfully");
+                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("NoRecordsWereImportedSuccessfully", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -896,7 +892,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("NoTriggeredCampaignsHaveBeenGenerated");
+                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("NoTriggeredCampaignsHaveBeenGenerated", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -917,7 +913,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("PropertyMapInfoNotFound");
+                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("PropertyMapInfoNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -940,7 +936,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("SFTPFTPErrorFailedToDownloadFile");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("SFTPFTPErrorFailedToDownloadFile", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return pelneRexException.AddMetadata<MarigoldPelneRexException>();
@@ -963,7 +959,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                pelneRexException.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("SFTPFTPErrorFailedToListFiles");
+                pelneRexException.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("SFTPFTPErrorFailedToListFiles", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return pelneRexException.AddMetadata<MarigoldPelneRexException>();
@@ -984,7 +980,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("SMSCampaignMessageBodyIsRequired");
+                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("SMSCampaignMessageBodyIsRequired", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -1007,7 +1003,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("StatisticsForCampaignNotFound"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.Marigold.ResourceManager.GetString("StatisticsForCampaignNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -1030,7 +1026,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("UnableToSaveMailMergeContentNotConfigured");
+                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("UnableToSaveMailMergeContentNotConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();
@@ -1052,7 +1048,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("UnableToSaveMailMergeContentNotFound");
+                exception.InvariantMessage = PelneRexExceptions.Marigold.ResourceManager.GetString("UnableToSaveMailMergeContentNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldPelneRexException>();

@@ -78,11 +78,10 @@ namespace PelneRex.Plugins.Exceptions {
             // stays unset.
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.Culture))
             {
-                // The key is looked up again with no culture argument, so ResourceManager uses the
-                // current UI culture. The resulting text keeps the same placeholder and the same
-                // argument as Message.
+                // The key is looked up again in the invariant culture. The resulting text keeps the
+                // same placeholder and the same argument as Message.
                 exception.InvariantMessage = string.Format(
-                    global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("AttributeColumnWasNotFoundInTheListDataFieldMappings"),
+                    global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("AttributeColumnWasNotFoundInTheListDataFieldMappings", System.Globalization.CultureInfo.InvariantCulture),
                     arg0);
             }
 
@@ -106,7 +105,7 @@ namespace PelneRex.Plugins.Exceptions {
             {
                 // With no format call, a key missing from the resources leaves InvariantMessage
                 // null rather than throwing.
-                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("ExternalContentFolderMustBeSelected");
+                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("ExternalContentFolderMustBeSelected", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldUserException>();
@@ -125,7 +124,7 @@ namespace PelneRex.Plugins.Exceptions {
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("FailedToLoadImageFolder");
+                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("FailedToLoadImageFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldUserException>();
@@ -153,7 +152,7 @@ namespace PelneRex.Plugins.Exceptions {
                 // key. The parameterless factories have no such failure, since they pass the text
                 // through without formatting.
                 exception.InvariantMessage = string.Format(
-                    global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("FailedToLoadRootFolders0"),
+                    global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("FailedToLoadRootFolders0", System.Globalization.CultureInfo.InvariantCulture),
                     arg0);
             }
 
@@ -173,7 +172,7 @@ namespace PelneRex.Plugins.Exceptions {
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("MailMergeExternalFolderMustBeSelected");
+                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("MailMergeExternalFolderMustBeSelected", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldUserException>();
@@ -193,7 +192,7 @@ namespace PelneRex.Plugins.Exceptions {
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.Culture))
             {
                 exception.InvariantMessage = string.Format(
-                    global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("NestedDynamicContentIsNotSupportedForTypeEmailOffer"),
+                    global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("NestedDynamicContentIsNotSupportedForTypeEmailOffer", System.Globalization.CultureInfo.InvariantCulture),
                     arg0);
             }
 
@@ -213,7 +212,7 @@ namespace PelneRex.Plugins.Exceptions {
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("OnlyAttributeValuesAreSupportedForDynamicAssetContentSelection");
+                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("OnlyAttributeValuesAreSupportedForDynamicAssetContentSelection", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldUserException>();
@@ -232,7 +231,7 @@ namespace PelneRex.Plugins.Exceptions {
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("PleaseChooseFolder");
+                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("PleaseChooseFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldUserException>();
@@ -251,7 +250,7 @@ namespace PelneRex.Plugins.Exceptions {
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("PleaseSelectDatabaseEntity");
+                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("PleaseSelectDatabaseEntity", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldUserException>();
@@ -270,7 +269,7 @@ namespace PelneRex.Plugins.Exceptions {
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("PleaseSelectExternalContentFolder");
+                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("PleaseSelectExternalContentFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldUserException>();
@@ -289,7 +288,7 @@ namespace PelneRex.Plugins.Exceptions {
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("PleaseSelectMailMergeExternalFolder");
+                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("PleaseSelectMailMergeExternalFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldUserException>();
@@ -308,7 +307,7 @@ namespace PelneRex.Plugins.Exceptions {
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("PleaseSelectValidExternalContentFolder");
+                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("PleaseSelectValidExternalContentFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldUserException>();
@@ -327,7 +326,7 @@ namespace PelneRex.Plugins.Exceptions {
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("PleaseSpecifyValidJSONContent");
+                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("PleaseSpecifyValidJSONContent", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldUserException>();
@@ -346,7 +345,7 @@ namespace PelneRex.Plugins.Exceptions {
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("PropertyMapIsNotProvided");
+                exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("PropertyMapIsNotProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<MarigoldUserException>();
@@ -366,7 +365,7 @@ namespace PelneRex.Plugins.Exceptions {
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.Culture))
             {
                 exception.InvariantMessage = string.Format(
-                    global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("TableAssetsAreNotSupportedForTypeOfEmailOffer"),
+                    global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Marigold.ResourceManager.GetString("TableAssetsAreNotSupportedForTypeOfEmailOffer", System.Globalization.CultureInfo.InvariantCulture),
                     arg0);
             }
 

@@ -83,10 +83,7 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
         // keeps whatever the base type gives it.
         if (!PelneRexExceptions.PluginShared.Culture.IsInvariantUICulture())
         {
-            // ResourceManager.GetString without a culture argument resolves against the current UI
-            // culture, not the Culture property checked above, so this copy is invariant only if
-            // that thread culture is.
-            result.InvariantMessage = PelneRexExceptions.PluginShared.ResourceManager.GetString("BufferSizeTooSmall");
+            result.InvariantMessage = PelneRexExceptions.PluginShared.ResourceManager.GetString("BufferSizeTooSmall", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         // AddMetadata runs last, after the code, resource names and invariant message are set, so
@@ -110,7 +107,7 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
 
         if (!PelneRexExceptions.PluginShared.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.PluginShared.ResourceManager.GetString("CampaignListNameUsedToSendListrakEmailCampaign");
+            result.InvariantMessage = PelneRexExceptions.PluginShared.ResourceManager.GetString("CampaignListNameUsedToSendListrakEmailCampaign", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return result.AddMetadata();
@@ -135,7 +132,7 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
             // string.Format throws ArgumentNullException if GetString returns null for this key,
             // so the key must exist in the resource file or this factory fails instead of
             // returning an exception.
-            result.InvariantMessage = string.Format(PelneRexExceptions.PluginShared.ResourceManager.GetString("CannotAccessDisposedObject"), arg0);
+            result.InvariantMessage = string.Format(PelneRexExceptions.PluginShared.ResourceManager.GetString("CannotAccessDisposedObject", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
 
         return result.AddMetadata();
@@ -154,7 +151,7 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
 
         if (!PelneRexExceptions.PluginShared.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.PluginShared.ResourceManager.GetString("CannotReadRecordAtIndex"), arg0);
+            result.InvariantMessage = string.Format(PelneRexExceptions.PluginShared.ResourceManager.GetString("CannotReadRecordAtIndex", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
 
         return result.AddMetadata();
@@ -173,7 +170,7 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
 
         if (!PelneRexExceptions.PluginShared.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.PluginShared.ResourceManager.GetString("EnumerationVersionCheckFailed");
+            result.InvariantMessage = PelneRexExceptions.PluginShared.ResourceManager.GetString("EnumerationVersionCheckFailed", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return result.AddMetadata();
@@ -194,7 +191,7 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
 
         if (!PelneRexExceptions.PluginShared.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.PluginShared.ResourceManager.GetString("FailedToSetEncodingOriginalEncodingStringOriginalExceptionMessage"), arg0, arg1, arg2);
+            result.InvariantMessage = string.Format(PelneRexExceptions.PluginShared.ResourceManager.GetString("FailedToSetEncodingOriginalEncodingStringOriginalExceptionMessage", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1, arg2);
         }
 
         return result.AddMetadata();
@@ -213,7 +210,7 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
 
         if (!PelneRexExceptions.PluginShared.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.PluginShared.ResourceManager.GetString("FastHashIsFullAndCanTAddMoreKeys");
+            result.InvariantMessage = PelneRexExceptions.PluginShared.ResourceManager.GetString("FastHashIsFullAndCanTAddMoreKeys", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return result.AddMetadata();
@@ -232,7 +229,7 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
 
         if (!PelneRexExceptions.PluginShared.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.PluginShared.ResourceManager.GetString("FieldHeaderNotFound"), arg0);
+            result.InvariantMessage = string.Format(PelneRexExceptions.PluginShared.ResourceManager.GetString("FieldHeaderNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
 
         return result.AddMetadata();
@@ -251,7 +248,7 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
 
         if (!PelneRexExceptions.PluginShared.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.PluginShared.ResourceManager.GetString("FieldIndexOutOfRange"), arg0);
+            result.InvariantMessage = string.Format(PelneRexExceptions.PluginShared.ResourceManager.GetString("FieldIndexOutOfRange", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
 
         return result.AddMetadata();
@@ -272,7 +269,7 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
 
         if (!PelneRexExceptions.PluginShared.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.PluginShared.ResourceManager.GetString("MalformedCsvException"), arg0, arg1, arg2, arg3);
+            result.InvariantMessage = string.Format(PelneRexExceptions.PluginShared.ResourceManager.GetString("MalformedCsvException", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1, arg2, arg3);
         }
 
         return result.AddMetadata();
@@ -291,7 +288,7 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
 
         if (!PelneRexExceptions.PluginShared.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.PluginShared.ResourceManager.GetString("MissingFieldActionNotSupported"), arg0);
+            result.InvariantMessage = string.Format(PelneRexExceptions.PluginShared.ResourceManager.GetString("MissingFieldActionNotSupported", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
 
         return result.AddMetadata();
@@ -310,7 +307,7 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
 
         if (!PelneRexExceptions.PluginShared.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.PluginShared.ResourceManager.GetString("NoCurrentRecord");
+            result.InvariantMessage = PelneRexExceptions.PluginShared.ResourceManager.GetString("NoCurrentRecord", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return result.AddMetadata();
@@ -329,7 +326,7 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
 
         if (!PelneRexExceptions.PluginShared.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.PluginShared.ResourceManager.GetString("NoHeaders");
+            result.InvariantMessage = PelneRexExceptions.PluginShared.ResourceManager.GetString("NoHeaders", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return result.AddMetadata();
@@ -348,7 +345,7 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
 
         if (!PelneRexExceptions.PluginShared.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.PluginShared.ResourceManager.GetString("NotEnoughSpaceInArray");
+            result.InvariantMessage = PelneRexExceptions.PluginShared.ResourceManager.GetString("NotEnoughSpaceInArray", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return result.AddMetadata();
@@ -367,7 +364,7 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
 
         if (!PelneRexExceptions.PluginShared.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.PluginShared.ResourceManager.GetString("NumberOfBytesReadIsLessThanExpectedNumberOfBytesInAFile");
+            result.InvariantMessage = PelneRexExceptions.PluginShared.ResourceManager.GetString("NumberOfBytesReadIsLessThanExpectedNumberOfBytesInAFile", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return result.AddMetadata();
@@ -390,7 +387,7 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
         {
             // Only the message is rebuilt in the invariant language; the inner exception remains
             // shared between both messages.
-            result.InvariantMessage = string.Format(PelneRexExceptions.PluginShared.ResourceManager.GetString("ParseErrorActionInvalidInsideParseErrorEvent"), arg0);
+            result.InvariantMessage = string.Format(PelneRexExceptions.PluginShared.ResourceManager.GetString("ParseErrorActionInvalidInsideParseErrorEvent", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
 
         return result.AddMetadata();
@@ -412,7 +409,7 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
 
         if (!PelneRexExceptions.PluginShared.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.PluginShared.ResourceManager.GetString("ParseErrorActionNotSupported"), arg0);
+            result.InvariantMessage = string.Format(PelneRexExceptions.PluginShared.ResourceManager.GetString("ParseErrorActionNotSupported", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
 
         return result.AddMetadata();
@@ -431,7 +428,7 @@ public class PluginSharedPelneRexException : PelneRex.Shared.Exceptions.PelneRex
 
         if (!PelneRexExceptions.PluginShared.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRexExceptions.PluginShared.ResourceManager.GetString("ReaderClosed");
+            result.InvariantMessage = PelneRexExceptions.PluginShared.ResourceManager.GetString("ReaderClosed", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return result.AddMetadata();

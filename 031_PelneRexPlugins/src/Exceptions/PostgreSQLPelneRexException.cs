@@ -91,10 +91,7 @@ namespace PelneRex.Plugins.Exceptions
             }
             else
             {
-                // GetString with no culture argument uses the current UI culture, not the resource
-                // class's Culture, so this copy follows whatever UI culture is active at throw
-                // time.
-                ret.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.PostgreSQL.ResourceManager.GetString("AggregateAttributeTableRequiresPrimaryKeyToBeConfigured");
+                ret.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.PostgreSQL.ResourceManager.GetString("AggregateAttributeTableRequiresPrimaryKeyToBeConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             // Metadata is added only after the code and both messages are set, so it records the
@@ -117,7 +114,7 @@ namespace PelneRex.Plugins.Exceptions
             }
             else
             {
-                ret.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.PostgreSQL.ResourceManager.GetString("NoAttributeKeyValueIsSpecified");
+                ret.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.PostgreSQL.ResourceManager.GetString("NoAttributeKeyValueIsSpecified", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return ret.AddMetadata<PostgreSQLPelneRexException>();
@@ -138,7 +135,7 @@ namespace PelneRex.Plugins.Exceptions
             }
             else
             {
-                ret.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.PostgreSQL.ResourceManager.GetString("NoMapColumnIsSpecified");
+                ret.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.PostgreSQL.ResourceManager.GetString("NoMapColumnIsSpecified", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return ret.AddMetadata<PostgreSQLPelneRexException>();
@@ -164,7 +161,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The invariant copy is formatted with the same arg0 as Message, so both texts
                 // name the same table.
-                ret.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.PostgreSQL.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTable"), arg0);
+                ret.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.PostgreSQL.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTable", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             
             return ret.AddMetadata<PostgreSQLPelneRexException>();
@@ -190,7 +187,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // If the resource lookup returns null, string.Format throws ArgumentNullException
                 // here, after Message has already been built.
-                ret.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.PostgreSQL.ResourceManager.GetString("ResourceWithNameNotFound"), arg0);
+                ret.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.PostgreSQL.ResourceManager.GetString("ResourceWithNameNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             
             return ret.AddMetadata<PostgreSQLPelneRexException>();

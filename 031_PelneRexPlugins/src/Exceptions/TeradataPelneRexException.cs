@@ -63,10 +63,10 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceGroupName = "Plugins",
             };
             // InvariantMessage is filled only outside the invariant culture, and GetString here
-            // uses the current UI culture rather than the checked Culture.
+            // uses the invariant culture rather than the checked Culture.
             if (!PelneRexExceptions.Teradata.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.Teradata.ResourceManager.GetString("MapAttributesMustBeBasedOnStringColumnsContainingValidJSON");
+                exception.InvariantMessage = PelneRexExceptions.Teradata.ResourceManager.GetString("MapAttributesMustBeBasedOnStringColumnsContainingValidJSON", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<TeradataPelneRexException>();
         }
@@ -83,7 +83,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Teradata.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.Teradata.ResourceManager.GetString("NoAttributeKeyValueIsSpecified");
+                exception.InvariantMessage = PelneRexExceptions.Teradata.ResourceManager.GetString("NoAttributeKeyValueIsSpecified", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<TeradataPelneRexException>();
         }
@@ -100,7 +100,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Teradata.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.Teradata.ResourceManager.GetString("NoMapColumnIsSpecified");
+                exception.InvariantMessage = PelneRexExceptions.Teradata.ResourceManager.GetString("NoMapColumnIsSpecified", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<TeradataPelneRexException>();
         }
@@ -126,7 +126,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The key "OpenConnection" must match ResourceKey above. A mismatch makes
                 // GetString return null, and string.Format then throws ArgumentNullException.
-                exception2.InvariantMessage = string.Format(PelneRexExceptions.Teradata.ResourceManager.GetString("OpenConnection"), arg0);
+                exception2.InvariantMessage = string.Format(PelneRexExceptions.Teradata.ResourceManager.GetString("OpenConnection", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception2.AddMetadata<TeradataPelneRexException>();
         }
@@ -147,7 +147,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The invariant text is formatted with the same arg0 as Message, so both describe
                 // the same failure.
-                exception2.InvariantMessage = string.Format(PelneRexExceptions.Teradata.ResourceManager.GetString("PerformBulkInsert"), arg0);
+                exception2.InvariantMessage = string.Format(PelneRexExceptions.Teradata.ResourceManager.GetString("PerformBulkInsert", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception2.AddMetadata<TeradataPelneRexException>();
         }

@@ -58,7 +58,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // Assigned only when the resource culture is not invariant. Otherwise
                 // InvariantMessage keeps whatever value the base type gives it.
-                result.InvariantMessage = PelneRexExceptions.Yellowbrick.ResourceManager.GetString("AggregateAttributeTableRequiresPrimaryKeyToBeConfigured");
+                result.InvariantMessage = PelneRexExceptions.Yellowbrick.ResourceManager.GetString("AggregateAttributeTableRequiresPrimaryKeyToBeConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<YellowbrickPelneRexException>();
         }
@@ -79,7 +79,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The invariant text is formatted with the same argument, so both messages refer
                 // to the same table.
-                result.InvariantMessage = string.Format(PelneRexExceptions.Yellowbrick.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTable"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.Yellowbrick.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTable", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<YellowbrickPelneRexException>();
         }

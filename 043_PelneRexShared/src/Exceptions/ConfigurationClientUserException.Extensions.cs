@@ -60,10 +60,7 @@ public partial class ConfigurationClientUserException : UserException
         // copy is skipped and InvariantMessage is left unset.
         if (!ConfigurationClient.Culture.IsInvariantUICulture())
         {
-            // ResourceManager.GetString without a culture argument uses the current UI culture,
-            // not ConfigurationClient.Culture. The copy is therefore invariant only when the
-            // current UI culture resolves to the neutral resources.
-            ex.InvariantMessage = ConfigurationClient.ResourceManager.GetString("AnErrorOccurredWhileUpdatingTheListOfValidationIssues");
+            ex.InvariantMessage = ConfigurationClient.ResourceManager.GetString("AnErrorOccurredWhileUpdatingTheListOfValidationIssues", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         // AddMetadata is the last step so that it sees the final code, key and InvariantMessage.
@@ -89,7 +86,7 @@ public partial class ConfigurationClientUserException : UserException
         };
         if (!ConfigurationClient.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = ConfigurationClient.ResourceManager.GetString("FailedToRetrieveAnyResultsFromTheConnectivityTest");
+            ex.InvariantMessage = ConfigurationClient.ResourceManager.GetString("FailedToRetrieveAnyResultsFromTheConnectivityTest", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return ex.AddMetadata<ConfigurationClientUserException>();
@@ -118,7 +115,7 @@ public partial class ConfigurationClientUserException : UserException
         };
         if (!ConfigurationClient.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = ConfigurationClient.ResourceManager.GetString("FailedToRetrieveTheJSONConfigurationForTheSelectedQueueProviderAndCopyItToTheClipboard");
+            ex.InvariantMessage = ConfigurationClient.ResourceManager.GetString("FailedToRetrieveTheJSONConfigurationForTheSelectedQueueProviderAndCopyItToTheClipboard", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return ex.AddMetadata<ConfigurationClientUserException>();
@@ -143,7 +140,7 @@ public partial class ConfigurationClientUserException : UserException
         };
         if (!ConfigurationClient.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = ConfigurationClient.ResourceManager.GetString("FailedToShowTheBrowserForAuthentication");
+            ex.InvariantMessage = ConfigurationClient.ResourceManager.GetString("FailedToShowTheBrowserForAuthentication", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return ex.AddMetadata<ConfigurationClientUserException>();
@@ -168,7 +165,7 @@ public partial class ConfigurationClientUserException : UserException
         };
         if (!ConfigurationClient.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = ConfigurationClient.ResourceManager.GetString("FailedToStartTheConnectivityTestForTheSelectedProvider");
+            ex.InvariantMessage = ConfigurationClient.ResourceManager.GetString("FailedToStartTheConnectivityTestForTheSelectedProvider", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return ex.AddMetadata<ConfigurationClientUserException>();
@@ -193,7 +190,7 @@ public partial class ConfigurationClientUserException : UserException
         };
         if (!ConfigurationClient.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = ConfigurationClient.ResourceManager.GetString("FailedToTestTheAdditionalDatawarehouseConnectionStrings");
+            ex.InvariantMessage = ConfigurationClient.ResourceManager.GetString("FailedToTestTheAdditionalDatawarehouseConnectionStrings", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return ex.AddMetadata<ConfigurationClientUserException>();
@@ -219,7 +216,7 @@ public partial class ConfigurationClientUserException : UserException
         };
         if (!ConfigurationClient.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = ConfigurationClient.ResourceManager.GetString("PleaseChooseAProviderToCopyXMLConfigurationToTheClipboard");
+            ex.InvariantMessage = ConfigurationClient.ResourceManager.GetString("PleaseChooseAProviderToCopyXMLConfigurationToTheClipboard", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return ex.AddMetadata<ConfigurationClientUserException>();
@@ -248,7 +245,7 @@ public partial class ConfigurationClientUserException : UserException
         };
         if (!ConfigurationClient.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = ConfigurationClient.ResourceManager.GetString("ServerCouldBeContactedButPelneRexInteractionIsEitherNotInstalledOrConfiguredCorrectlyAsUnexpectedDataIsBeingReturnedPleaseCheckWhetherTheSQLServerInstanceRunningTheOperationalDatabasesIsRunningAndContactable");
+            ex.InvariantMessage = ConfigurationClient.ResourceManager.GetString("ServerCouldBeContactedButPelneRexInteractionIsEitherNotInstalledOrConfiguredCorrectlyAsUnexpectedDataIsBeingReturnedPleaseCheckWhetherTheSQLServerInstanceRunningTheOperationalDatabasesIsRunningAndContactable", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return ex.AddMetadata<ConfigurationClientUserException>();
@@ -272,7 +269,7 @@ public partial class ConfigurationClientUserException : UserException
         };
         if (!ConfigurationClient.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = ConfigurationClient.ResourceManager.GetString("TheSelectedQueueProviderDoesnTHaveAnyValidJSONConfiguration");
+            ex.InvariantMessage = ConfigurationClient.ResourceManager.GetString("TheSelectedQueueProviderDoesnTHaveAnyValidJSONConfiguration", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return ex.AddMetadata<ConfigurationClientUserException>();
@@ -296,7 +293,7 @@ public partial class ConfigurationClientUserException : UserException
         };
         if (!ConfigurationClient.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = ConfigurationClient.ResourceManager.GetString("TheUsernameOrPasswordIsIncorrectOrYouHaveLoggedInToThisServerUsingTheSameUsernameOnAnotherInstanceOfTheServerWorkbenchApplication");
+            ex.InvariantMessage = ConfigurationClient.ResourceManager.GetString("TheUsernameOrPasswordIsIncorrectOrYouHaveLoggedInToThisServerUsingTheSameUsernameOnAnotherInstanceOfTheServerWorkbenchApplication", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return ex.AddMetadata<ConfigurationClientUserException>();
@@ -320,7 +317,7 @@ public partial class ConfigurationClientUserException : UserException
         };
         if (!ConfigurationClient.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = ConfigurationClient.ResourceManager.GetString("UnableToAuthenticateTheUser");
+            ex.InvariantMessage = ConfigurationClient.ResourceManager.GetString("UnableToAuthenticateTheUser", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return ex.AddMetadata<ConfigurationClientUserException>();
@@ -353,7 +350,7 @@ public partial class ConfigurationClientUserException : UserException
             // carries the same value. If the resource is missing, GetString returns null and
             // string.Format throws ArgumentNullException.
             ex.InvariantMessage = string.Format(
-                ConfigurationClient.ResourceManager.GetString("UnableToAuthenticateTheUserFormat"),
+                ConfigurationClient.ResourceManager.GetString("UnableToAuthenticateTheUserFormat", System.Globalization.CultureInfo.InvariantCulture),
                 arg0);
         }
 
@@ -378,7 +375,7 @@ public partial class ConfigurationClientUserException : UserException
         };
         if (!ConfigurationClient.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = ConfigurationClient.ResourceManager.GetString("YourAccountHasNotBeenApprovedToLoginPleaseContactYourSystemAdministratorToGainAccess");
+            ex.InvariantMessage = ConfigurationClient.ResourceManager.GetString("YourAccountHasNotBeenApprovedToLoginPleaseContactYourSystemAdministratorToGainAccess", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return ex.AddMetadata<ConfigurationClientUserException>();
@@ -406,7 +403,7 @@ public partial class ConfigurationClientUserException : UserException
         };
         if (!ConfigurationClient.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = ConfigurationClient.ResourceManager.GetString("YourAccountIsCurrentlyLockedOutPleaseWaitBeforeTryingAgain");
+            ex.InvariantMessage = ConfigurationClient.ResourceManager.GetString("YourAccountIsCurrentlyLockedOutPleaseWaitBeforeTryingAgain", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return ex.AddMetadata<ConfigurationClientUserException>();

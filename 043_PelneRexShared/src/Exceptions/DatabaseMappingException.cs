@@ -71,7 +71,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.DatabaseMapping.Culture))
             {
-                ret.InvariantMessage = PelneRexExceptions.DatabaseMapping.ResourceManager.GetString("DecisionRuleDefinitionDoesNotSupportContactRules");
+                ret.InvariantMessage = PelneRexExceptions.DatabaseMapping.ResourceManager.GetString("DecisionRuleDefinitionDoesNotSupportContactRules", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata();
         }
@@ -88,7 +88,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.DatabaseMapping.Culture))
             {
-                ret.InvariantMessage = PelneRexExceptions.DatabaseMapping.ResourceManager.GetString("InvalidDataAdapterType");
+                ret.InvariantMessage = PelneRexExceptions.DatabaseMapping.ResourceManager.GetString("InvalidDataAdapterType", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata();
         }
@@ -116,7 +116,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // If the invariant resource lookup returns null, string.Format throws
                 // ArgumentNullException instead of producing this exception.
-                ret.InvariantMessage = string.Format(PelneRexExceptions.DatabaseMapping.ResourceManager.GetString("UnableToParseTheJSONDefinition"), arg0);
+                ret.InvariantMessage = string.Format(PelneRexExceptions.DatabaseMapping.ResourceManager.GetString("UnableToParseTheJSONDefinition", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ret.AddMetadata();
         }
@@ -137,7 +137,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.DatabaseMapping.Culture))
             {
-                ret.InvariantMessage = PelneRexExceptions.DatabaseMapping.ResourceManager.GetString("UnknownDatabaseAdapterType");
+                ret.InvariantMessage = PelneRexExceptions.DatabaseMapping.ResourceManager.GetString("UnknownDatabaseAdapterType", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata();
         }

@@ -96,12 +96,11 @@ namespace PelneRex.Shared.Exceptions
                 ResourceGroupName = "Shared"
             };
             // Here the message is formatted a second time, now from ResourceManager.GetString with
-            // no culture argument. That lookup resolves through the current UI culture, not
-            // through the culture set on PelneRexExceptions.Interactions. So when the resource
-            // class culture is set to a language other than the invariant one, the two lookups can
-            // differ. The localized text goes into Message and the untranslated text goes into
-            // InvariantMessage. When the check finds the invariant culture, InvariantMessage is
-            // left unset, because Message already holds the untranslated text.
+            // the invariant culture, not with the culture set on PelneRexExceptions.Interactions. So
+            // when the resource class culture is set to a language other than the invariant one, the
+            // two lookups can differ. The localized text goes into Message and the untranslated text
+            // goes into InvariantMessage. When the check finds the invariant culture, InvariantMessage
+            // is left unset, because Message already holds the untranslated text.
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
                 // The same arg0 must be passed here as in the localized call. The resource for
@@ -109,7 +108,7 @@ namespace PelneRex.Shared.Exceptions
                 // FormatException. If GetString returns null because the key is missing,
                 // string.Format throws ArgumentNullException. In that case no exception object is
                 // returned at all.
-                result.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("BroadcastChannelNotFoundID"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("BroadcastChannelNotFoundID", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -135,7 +134,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // GetString returns null if the key is absent. InvariantMessage is then left null,
                 // and nothing fails, unlike the formatted variants.
-                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("ChannelIsNotSubscriptionGroupChannel");
+                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("ChannelIsNotSubscriptionGroupChannel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -154,7 +153,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("ChannelNotFound"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("ChannelNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -173,7 +172,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("DataManagementFileImportIsNotSupportedByThisEmailChannel");
+                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("DataManagementFileImportIsNotSupportedByThisEmailChannel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -198,7 +197,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The arguments must be passed in the same order as in the localized call, so that
                 // both messages describe the same values.
-                result.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("ErrorInteractionRealtimeCache"), arg0, arg1);
+                result.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("ErrorInteractionRealtimeCache", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -217,7 +216,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("ErrorInteractionRealtimeCacheGettingToken"), arg0, arg1);
+                result.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("ErrorInteractionRealtimeCacheGettingToken", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -236,7 +235,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("ErrorInteractionRealtimeCacheGettingTokenNoTokenReceived");
+                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("ErrorInteractionRealtimeCacheGettingTokenNoTokenReceived", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -261,7 +260,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("ErrorSettingAttachmentForImage"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("ErrorSettingAttachmentForImage", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -280,7 +279,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("ExternalContentProviderForCachingImagesNotFound"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("ExternalContentProviderForCachingImagesNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -299,7 +298,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("ExternalContentProviderNotFound");
+                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("ExternalContentProviderNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -324,7 +323,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("FailedToBuildUpAssetSpecificDetailsForCampaign");
+                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("FailedToBuildUpAssetSpecificDetailsForCampaign", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -345,7 +344,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("FileNotFoundForWorkflowFormat"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("FileNotFoundForWorkflowFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -364,7 +363,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("FTPLocationNotFound");
+                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("FTPLocationNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -383,7 +382,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("ImageNotFound"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("ImageNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -402,7 +401,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("InvalidDynamicContentLevel");
+                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("InvalidDynamicContentLevel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -421,7 +420,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("MessageListInstanceNotFound");
+                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("MessageListInstanceNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -440,7 +439,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("NoCommandExecutorAvailable");
+                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("NoCommandExecutorAvailable", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -459,7 +458,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("NoCommandListenerHasBeenRegistered");
+                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("NoCommandListenerHasBeenRegistered", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -478,7 +477,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("NoDefaultDynamicContentFolderHasBeenConfigured");
+                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("NoDefaultDynamicContentFolderHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -497,7 +496,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("NoOfferContentReviewFolderHasBeenConfigured");
+                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("NoOfferContentReviewFolderHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -516,7 +515,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("NoPublishingWebSiteHasBeenSpecified");
+                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("NoPublishingWebSiteHasBeenSpecified", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -535,7 +534,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("NoWebSiteFolderHasBeenSpecifiedToPublishTo");
+                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("NoWebSiteFolderHasBeenSpecifiedToPublishTo", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -554,7 +553,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("NoWorkflowCommandHandlerHasBeenRegistered");
+                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("NoWorkflowCommandHandlerHasBeenRegistered", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -573,7 +572,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("OfferNotFound"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("OfferNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -592,7 +591,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("OfferTemplateNotFoundForChannel"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("OfferTemplateNotFoundForChannel", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -615,7 +614,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("OnlyWebPagesRealtimeContentInboundMessageListsAndOffersContainingWebChannelsCanBePublished");
+                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("OnlyWebPagesRealtimeContentInboundMessageListsAndOffersContainingWebChannelsCanBePublished", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -634,7 +633,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("PublishedFileNotFound"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("PublishedFileNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -653,7 +652,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("PublishedInstanceNotFound"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("PublishedInstanceNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -676,7 +675,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("PublishingWebSiteDoesNotHaveExternalContentProviderConfigured");
+                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("PublishingWebSiteDoesNotHaveExternalContentProviderConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -695,7 +694,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("PublishingWebSiteDoesNotHaveFTPLocationConfigured");
+                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("PublishingWebSiteDoesNotHaveFTPLocationConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -714,7 +713,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("PublishingWebSiteNotFound");
+                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("PublishingWebSiteNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -733,7 +732,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("PublishLocationTypeNotSupported");
+                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("PublishLocationTypeNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -752,7 +751,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("UnexpectedAudienceDefinitionType");
+                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("UnexpectedAudienceDefinitionType", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -771,7 +770,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("UnexpectedAudienceType");
+                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("UnexpectedAudienceType", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -790,7 +789,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("UnexpectedProcessType");
+                result.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("UnexpectedProcessType", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<InteractionsException>();
         }
@@ -809,7 +808,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Interactions.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("WorkflowFormatNotFound"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("WorkflowFormatNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<InteractionsException>();
         }

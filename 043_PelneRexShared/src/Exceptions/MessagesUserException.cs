@@ -86,7 +86,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The key string must match ResourceKey exactly. A mismatch would store a
                 // different or null text beside a correct code.
-                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.Messages.ResourceManager.GetString("CurrentVersionOfMessageListHasNotBeenApproved");
+                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.Messages.ResourceManager.GetString("CurrentVersionOfMessageListHasNotBeenApproved", System.Globalization.CultureInfo.InvariantCulture);
             }
             // The instance returned is the one AddMetadata gives back, so callers must throw the
             // return value.
@@ -107,7 +107,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRex.Shared.Exceptions.Globalization.UserExceptions.Messages.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.Messages.ResourceManager.GetString("NoDefaultDynamicContentFolderHasBeenConfigured");
+                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.Messages.ResourceManager.GetString("NoDefaultDynamicContentFolderHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -130,7 +130,7 @@ namespace PelneRex.Shared.Exceptions
                 // The same arg0 is formatted into the invariant text. string.Format throws
                 // ArgumentNullException if GetString returns null, so the
                 // "OfferHasNotBeenApproved" key must exist in the resources.
-                exception.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.Messages.ResourceManager.GetString("OfferHasNotBeenApproved"), arg0);
+                exception.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.Messages.ResourceManager.GetString("OfferHasNotBeenApproved", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }

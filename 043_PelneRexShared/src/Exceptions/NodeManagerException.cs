@@ -74,10 +74,9 @@ public class NodeManagerException : PelneRexException
         // otherwise Message already holds the untranslated text and InvariantMessage stays unset.
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.NodeManager.Culture))
         {
-            // GetString is called with no culture, so it resolves through the resource manager's
-            // own lookup and not through the accessor's Culture property. That gives the
-            // untranslated text used for matching across languages.
-            result.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("ClientToInstallNotFound");
+            // GetString is called with the invariant culture, not the accessor's Culture property.
+            // That gives the untranslated text used for matching across languages.
+            result.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("ClientToInstallNotFound", System.Globalization.CultureInfo.InvariantCulture);
         }
         // AddMetadata runs last, after the code, key and invariant message are all set, so
         // whatever it records reflects the final values.
@@ -100,7 +99,7 @@ public class NodeManagerException : PelneRexException
             // The same arguments are formatted into the untranslated template, so both messages
             // name the same server and port. For example, server "db01" and port 5432 appear in
             // each.
-            result.InvariantMessage = string.Format(PelneRexExceptions.NodeManager.ResourceManager.GetString("ClusterNodeNotFoundForServerAndPortWithFormat"), arg0, arg1);
+            result.InvariantMessage = string.Format(PelneRexExceptions.NodeManager.ResourceManager.GetString("ClusterNodeNotFoundForServerAndPortWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
         }
         return result.AddMetadata();
     }
@@ -117,7 +116,7 @@ public class NodeManagerException : PelneRexException
             .WithResourceGroupName("Shared");
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.NodeManager.Culture))
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.NodeManager.ResourceManager.GetString("ClusterNodeNotFoundForServerWithFormat"), arg0);
+            result.InvariantMessage = string.Format(PelneRexExceptions.NodeManager.ResourceManager.GetString("ClusterNodeNotFoundForServerWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result.AddMetadata();
     }
@@ -134,7 +133,7 @@ public class NodeManagerException : PelneRexException
             .WithResourceGroupName("Shared");
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.NodeManager.Culture))
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.NodeManager.ResourceManager.GetString("DeploymentFileShareCannotBeFound"), arg0);
+            result.InvariantMessage = string.Format(PelneRexExceptions.NodeManager.ResourceManager.GetString("DeploymentFileShareCannotBeFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result.AddMetadata();
     }
@@ -149,7 +148,7 @@ public class NodeManagerException : PelneRexException
             .WithResourceGroupName("Shared");
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.NodeManager.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("DeploymentFileShareHasNotBeenConfigured");
+            result.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("DeploymentFileShareHasNotBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -164,7 +163,7 @@ public class NodeManagerException : PelneRexException
             .WithResourceGroupName("Shared");
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.NodeManager.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("DeploymentInstanceIsNotCurrentlyPaused");
+            result.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("DeploymentInstanceIsNotCurrentlyPaused", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -179,7 +178,7 @@ public class NodeManagerException : PelneRexException
             .WithResourceGroupName("Shared");
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.NodeManager.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("DeploymentInstanceIsNotFound");
+            result.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("DeploymentInstanceIsNotFound", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -194,7 +193,7 @@ public class NodeManagerException : PelneRexException
             .WithResourceGroupName("Shared");
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.NodeManager.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("DeploymentWorkerIsCurrentlyBusy");
+            result.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("DeploymentWorkerIsCurrentlyBusy", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -211,7 +210,7 @@ public class NodeManagerException : PelneRexException
             .WithResourceGroupName("Shared");
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.NodeManager.Culture))
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.NodeManager.ResourceManager.GetString("DeploymentXMLFileFormatCannotBeFound"), arg0);
+            result.InvariantMessage = string.Format(PelneRexExceptions.NodeManager.ResourceManager.GetString("DeploymentXMLFileFormatCannotBeFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result.AddMetadata();
     }
@@ -228,7 +227,7 @@ public class NodeManagerException : PelneRexException
             .WithResourceGroupName("Shared");
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.NodeManager.Culture))
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.NodeManager.ResourceManager.GetString("ElementCannotBeFoundInTheDeploymentXMLWithFormat"), arg0);
+            result.InvariantMessage = string.Format(PelneRexExceptions.NodeManager.ResourceManager.GetString("ElementCannotBeFoundInTheDeploymentXMLWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result.AddMetadata();
     }
@@ -244,7 +243,7 @@ public class NodeManagerException : PelneRexException
             .WithResourceGroupName("Shared");
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.NodeManager.Culture))
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.NodeManager.ResourceManager.GetString("FailedToFindWorkflowAssociationForInteractionWithFormat"), arg0, arg1);
+            result.InvariantMessage = string.Format(PelneRexExceptions.NodeManager.ResourceManager.GetString("FailedToFindWorkflowAssociationForInteractionWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
         }
         return result.AddMetadata();
     }
@@ -259,7 +258,7 @@ public class NodeManagerException : PelneRexException
             .WithResourceGroupName("Shared");
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.NodeManager.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("InstallerIsCurrentlyBusy");
+            result.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("InstallerIsCurrentlyBusy", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -274,7 +273,7 @@ public class NodeManagerException : PelneRexException
             .WithResourceGroupName("Shared");
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.NodeManager.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("NodeEntryNotFound");
+            result.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("NodeEntryNotFound", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -289,7 +288,7 @@ public class NodeManagerException : PelneRexException
             .WithResourceGroupName("Shared");
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.NodeManager.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("NodeManagerInstanceIsNull");
+            result.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("NodeManagerInstanceIsNull", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -306,7 +305,7 @@ public class NodeManagerException : PelneRexException
             .WithResourceGroupName("Shared");
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.NodeManager.Culture))
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.NodeManager.ResourceManager.GetString("OperationalDatabaseTypeFormatIsNotValid"), arg0);
+            result.InvariantMessage = string.Format(PelneRexExceptions.NodeManager.ResourceManager.GetString("OperationalDatabaseTypeFormatIsNotValid", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result.AddMetadata();
     }
@@ -321,7 +320,7 @@ public class NodeManagerException : PelneRexException
             .WithResourceGroupName("Shared");
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.NodeManager.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("OperationalDatabaseTypeHasNotBeenConfigured");
+            result.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("OperationalDatabaseTypeHasNotBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -336,7 +335,7 @@ public class NodeManagerException : PelneRexException
             .WithResourceGroupName("Shared");
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.NodeManager.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("UnableToInstallTheClientAsTheStatusIsNotNotInstalled");
+            result.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("UnableToInstallTheClientAsTheStatusIsNotNotInstalled", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -351,7 +350,7 @@ public class NodeManagerException : PelneRexException
             .WithResourceGroupName("Shared");
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.NodeManager.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("UnableToParseTheClusterVersion");
+            result.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("UnableToParseTheClusterVersion", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -366,7 +365,7 @@ public class NodeManagerException : PelneRexException
             .WithResourceGroupName("Shared");
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.NodeManager.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("UnknownDeploymentOperation");
+            result.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("UnknownDeploymentOperation", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }

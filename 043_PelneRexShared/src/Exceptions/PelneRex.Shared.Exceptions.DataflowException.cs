@@ -95,7 +95,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The key string must match the resource name exactly. A mismatch makes GetString
                 // return null, which leaves InvariantMessage null rather than throwing.
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("BlockFilterResolutionKeyIsNull");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("BlockFilterResolutionKeyIsNull", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             // The metadata is attached after InvariantMessage is set, so anything it records sees
@@ -113,7 +113,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.CannotAddSampleWithSameNameToSampleList) { ExceptionCode = "Shared-Dataflow-8FA4CD3C", ResourceKey = "CannotAddSampleWithSameNameToSampleList", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("CannotAddSampleWithSameNameToSampleList");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("CannotAddSampleWithSameNameToSampleList", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -135,7 +135,7 @@ namespace PelneRex.Shared.Exceptions
                 // The same argument is formatted into the neutral template. Both texts therefore
                 // show the same value even though their wording differs by culture. A null
                 // template from GetString makes Format throw an ArgumentNullException.
-                exception.InvariantMessage = global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("CannotBuildSourceCodeDimensionBased"), arg0);
+                exception.InvariantMessage = global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("CannotBuildSourceCodeDimensionBased", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -153,7 +153,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ChannelContactKeyShouldBeAnAttributeColumn, arg0)) { ExceptionCode = "Shared-Dataflow-CC6F72DF", ResourceKey = "ChannelContactKeyShouldBeAnAttributeColumn", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("ChannelContactKeyShouldBeAnAttributeColumn"), arg0);
+                exception.InvariantMessage = global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("ChannelContactKeyShouldBeAnAttributeColumn", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -171,7 +171,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ChannelExecutionActivityReferencesDeprecatedConnectorPlugin, arg0)) { ExceptionCode = "Shared-Dataflow-7C5DE03A", ResourceKey = "ChannelExecutionActivityReferencesDeprecatedConnectorPlugin", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("ChannelExecutionActivityReferencesDeprecatedConnectorPlugin"), arg0);
+                exception.InvariantMessage = global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("ChannelExecutionActivityReferencesDeprecatedConnectorPlugin", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -188,7 +188,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ChannelExecutionFieldNotFoundInOfferHistoryTableObject, arg0)) { ExceptionCode = "Shared-Dataflow-BACB12E4", ResourceKey = "ChannelExecutionFieldNotFoundInOfferHistoryTableObject", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("ChannelExecutionFieldNotFoundInOfferHistoryTableObject"), arg0);
+                exception.InvariantMessage = global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("ChannelExecutionFieldNotFoundInOfferHistoryTableObject", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -204,7 +204,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.CompletedResultsNotFoundForWaterfallInstance) { ExceptionCode = "Shared-Dataflow-F767E980", ResourceKey = "CompletedResultsNotFoundForWaterfallInstance", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("CompletedResultsNotFoundForWaterfallInstance");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("CompletedResultsNotFoundForWaterfallInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -222,7 +222,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.DataflowReferencesDeprecatedConnectorPlugin, arg0)) { ExceptionCode = "Shared-Dataflow-3F1A88B2", ResourceKey = "DataflowReferencesDeprecatedConnectorPlugin", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("DataflowReferencesDeprecatedConnectorPlugin"), arg0);
+                exception.InvariantMessage = global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("DataflowReferencesDeprecatedConnectorPlugin", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -238,7 +238,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.DocumentAudienceMustSetToEmbeddedOnly) { ExceptionCode = "Shared-Dataflow-750C74C7", ResourceKey = "DocumentAudienceMustSetToEmbeddedOnly", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("DocumentAudienceMustSetToEmbeddedOnly");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("DocumentAudienceMustSetToEmbeddedOnly", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -254,7 +254,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.DocumentDefinitionIsMissingAudienceOutputParameter) { ExceptionCode = "Shared-Dataflow-35A9F934", ResourceKey = "DocumentDefinitionIsMissingAudienceOutputParameter", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("DocumentDefinitionIsMissingAudienceOutputParameter");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("DocumentDefinitionIsMissingAudienceOutputParameter", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -271,7 +271,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.EmbeddedAudienceHasFailed, arg0)) { ExceptionCode = "Shared-Dataflow-6DD37767", ResourceKey = "EmbeddedAudienceHasFailed", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("EmbeddedAudienceHasFailed"), arg0);
+                exception.InvariantMessage = global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("EmbeddedAudienceHasFailed", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -287,7 +287,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ExcelWorksheetNotFoundForWaterfallInstance) { ExceptionCode = "Shared-Dataflow-DF43D878", ResourceKey = "ExcelWorksheetNotFoundForWaterfallInstance", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("ExcelWorksheetNotFoundForWaterfallInstance");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("ExcelWorksheetNotFoundForWaterfallInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -305,7 +305,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ExternalContentConnectorWithIdNotFound, arg0)) { ExceptionCode = "Shared-Dataflow-E2E794F3", ResourceKey = "ExternalContentConnectorWithIdNotFound", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("ExternalContentConnectorWithIdNotFound"), arg0);
+                exception.InvariantMessage = global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("ExternalContentConnectorWithIdNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -326,7 +326,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // Only the fixed resource text is stored here; the inner exception's message is
                 // not folded into either the localized or the neutral text.
-                exception_.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("FailedToBuildUpAssetSpecificDetailsForProcessBatchCampaign");
+                exception_.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("FailedToBuildUpAssetSpecificDetailsForProcessBatchCampaign", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception_.AddMetadata<DataflowException>();
@@ -342,7 +342,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.FailedToImportKeysForAuxiliaryFilters) { ExceptionCode = "Shared-Dataflow-63A328B3", ResourceKey = "FailedToImportKeysForAuxiliaryFilters", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("FailedToImportKeysForAuxiliaryFilters");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("FailedToImportKeysForAuxiliaryFilters", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -358,7 +358,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.InvalidDataSamplerType) { ExceptionCode = "Shared-Dataflow-FCF1F82D", ResourceKey = "InvalidDataSamplerType", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("InvalidDataSamplerType");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("InvalidDataSamplerType", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -374,7 +374,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.MessageListIsMissing) { ExceptionCode = "Shared-Dataflow-7994B11F", ResourceKey = "MessageListIsMissing", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("MessageListIsMissing");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("MessageListIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -390,7 +390,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.NoAudienceIsConfigured) { ExceptionCode = "Shared-Dataflow-374B7B83", ResourceKey = "NoAudienceIsConfigured", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("NoAudienceIsConfigured");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("NoAudienceIsConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -406,7 +406,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.NoCommandInvokerFound) { ExceptionCode = "Shared-Dataflow-D2A54518", ResourceKey = "NoCommandInvokerFound", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("NoCommandInvokerFound");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("NoCommandInvokerFound", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -422,7 +422,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.NoExternalContentConnectorsHaveBeenConfigured) { ExceptionCode = "Shared-Dataflow-2B84424B", ResourceKey = "NoExternalContentConnectorsHaveBeenConfigured", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("NoExternalContentConnectorsHaveBeenConfigured");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("NoExternalContentConnectorsHaveBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -440,7 +440,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.OfferHistoryKeyFieldIsMissing, arg0)) { ExceptionCode = "Shared-Dataflow-B6123545", ResourceKey = "OfferHistoryKeyFieldIsMissing", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("OfferHistoryKeyFieldIsMissing"), arg0);
+                exception.InvariantMessage = global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("OfferHistoryKeyFieldIsMissing", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -456,7 +456,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.OutputDimensionFieldNotFoundInAudienceInputTable) { ExceptionCode = "Shared-Dataflow-7F008471", ResourceKey = "OutputDimensionFieldNotFoundInAudienceInputTable", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("OutputDimensionFieldNotFoundInAudienceInputTable");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("OutputDimensionFieldNotFoundInAudienceInputTable", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -472,7 +472,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ParentAudienceIsMissing) { ExceptionCode = "Shared-Dataflow-4056C52C", ResourceKey = "ParentAudienceIsMissing", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("ParentAudienceIsMissing");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("ParentAudienceIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -489,7 +489,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResolutionKeyNotFoundInPreDedupeOfferHistoryTable, arg0)) { ExceptionCode = "Shared-Dataflow-72034A3F", ResourceKey = "ResolutionKeyNotFoundInPreDedupeOfferHistoryTable", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("ResolutionKeyNotFoundInPreDedupeOfferHistoryTable"), arg0);
+                exception.InvariantMessage = global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("ResolutionKeyNotFoundInPreDedupeOfferHistoryTable", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -506,7 +506,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResultsInstanceNotFoundForInstance, arg0)) { ExceptionCode = "Shared-Dataflow-BD116AA8", ResourceKey = "ResultsInstanceNotFoundForInstance", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("ResultsInstanceNotFoundForInstance"), arg0);
+                exception.InvariantMessage = global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("ResultsInstanceNotFoundForInstance", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -522,7 +522,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.RollbackFailed) { ExceptionCode = "Shared-Dataflow-A6128AE9", ResourceKey = "RollbackFailed", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("RollbackFailed");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("RollbackFailed", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -538,7 +538,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.SuppressionRuleIsAnUnexpectedType) { ExceptionCode = "Shared-Dataflow-FF75AB93", ResourceKey = "SuppressionRuleIsAnUnexpectedType", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("SuppressionRuleIsAnUnexpectedType");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("SuppressionRuleIsAnUnexpectedType", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -554,7 +554,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.TestingExceptionHandling) { ExceptionCode = "Shared-Dataflow-551EB56E", ResourceKey = "TestingExceptionHandling", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("TestingExceptionHandling");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("TestingExceptionHandling", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -570,7 +570,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.TimedOutWaitingForRealtimeCacheImportBatchesToComplete) { ExceptionCode = "Shared-Dataflow-5A0C1E11", ResourceKey = "TimedOutWaitingForRealtimeCacheImportBatchesToComplete", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("TimedOutWaitingForRealtimeCacheImportBatchesToComplete");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("TimedOutWaitingForRealtimeCacheImportBatchesToComplete", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -586,7 +586,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.TransactionKeyColumnIsNull) { ExceptionCode = "Shared-Dataflow-81577376", ResourceKey = "TransactionKeyColumnIsNull", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("TransactionKeyColumnIsNull");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("TransactionKeyColumnIsNull", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -604,7 +604,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception_ = new DataflowException(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.UnableToCreateActionExportDirectory, exception) { ExceptionCode = "Shared-Dataflow-A3F6781D", ResourceKey = "UnableToCreateActionExportDirectory", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception_.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("UnableToCreateActionExportDirectory");
+                exception_.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("UnableToCreateActionExportDirectory", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception_.AddMetadata<DataflowException>();
@@ -620,7 +620,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.UnableToCreateExternalRootExportPath) { ExceptionCode = "Shared-Dataflow-BE9940EE", ResourceKey = "UnableToCreateExternalRootExportPath", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("UnableToCreateExternalRootExportPath");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("UnableToCreateExternalRootExportPath", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -638,7 +638,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.UnableToLocatedCopiedBlock0, arg0)) { ExceptionCode = "Shared-Dataflow-9C38BFA3", ResourceKey = "UnableToLocatedCopiedBlock0", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("UnableToLocatedCopiedBlock0"), arg0);
+                exception.InvariantMessage = global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("UnableToLocatedCopiedBlock0", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -656,7 +656,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.UnableToLocatedCopiedBlockOnName0, arg0)) { ExceptionCode = "Shared-Dataflow-1937A681", ResourceKey = "UnableToLocatedCopiedBlockOnName0", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("UnableToLocatedCopiedBlockOnName0"), arg0);
+                exception.InvariantMessage = global::System.String.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("UnableToLocatedCopiedBlockOnName0", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -674,7 +674,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.UnexpectedAudienceDefinitionType) { ExceptionCode = "Shared-Dataflow-43E83D5E", ResourceKey = "UnexpectedAudienceDefinitionType", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("UnexpectedAudienceDefinitionType");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("UnexpectedAudienceDefinitionType", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -692,7 +692,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.UnexpectedAudienceDefintionType) { ExceptionCode = "Shared-Dataflow-673D5241", ResourceKey = "UnexpectedAudienceDefintionType", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("UnexpectedAudienceDefintionType");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("UnexpectedAudienceDefintionType", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -708,7 +708,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.UnexpectedAudienceInstanceType) { ExceptionCode = "Shared-Dataflow-F42CEC68", ResourceKey = "UnexpectedAudienceInstanceType", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("UnexpectedAudienceInstanceType");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("UnexpectedAudienceInstanceType", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -724,7 +724,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.UnexpectedAudienceType) { ExceptionCode = "Shared-Dataflow-7A9C3405", ResourceKey = "UnexpectedAudienceType", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("UnexpectedAudienceType");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("UnexpectedAudienceType", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -740,7 +740,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.UnexpectedInputFilterRuleType) { ExceptionCode = "Shared-Dataflow-2F314FF5", ResourceKey = "UnexpectedInputFilterRuleType", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("UnexpectedInputFilterRuleType");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("UnexpectedInputFilterRuleType", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<DataflowException>();
@@ -756,7 +756,7 @@ namespace PelneRex.Shared.Exceptions
             DataflowException exception = new DataflowException(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.WaterfallFailedUnexpectedlyNoErrorReported) { ExceptionCode = "Shared-Dataflow-C9497D0F", ResourceKey = "WaterfallFailedUnexpectedlyNoErrorReported", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("WaterfallFailedUnexpectedlyNoErrorReported");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Dataflow.ResourceManager.GetString("WaterfallFailedUnexpectedlyNoErrorReported", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<DataflowException>();

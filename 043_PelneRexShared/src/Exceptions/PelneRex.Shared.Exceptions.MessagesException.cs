@@ -64,9 +64,7 @@ public class MessagesException : PelneRexException
         // because otherwise Message already holds that text and the property stays unset.
         if(!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Messages.Culture.IsInvariantUICulture())
         {
-            // GetString with no culture argument resolves through the current UI culture, not
-            // through Messages.Culture.
-            e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Messages.ResourceManager.GetString("CurrentListIsNull");
+            e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Messages.ResourceManager.GetString("CurrentListIsNull", System.Globalization.CultureInfo.InvariantCulture);
         }
         // Metadata is added last so that it sees the final code, key and InvariantMessage.
         return e.AddMetadata();
@@ -84,7 +82,7 @@ public class MessagesException : PelneRexException
         };
         if(!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Messages.Culture.IsInvariantUICulture())
         {
-            e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Messages.ResourceManager.GetString("ListStorageItemIsMissing");
+            e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Messages.ResourceManager.GetString("ListStorageItemIsMissing", System.Globalization.CultureInfo.InvariantCulture);
         }
         return e.AddMetadata();
     }
@@ -101,7 +99,7 @@ public class MessagesException : PelneRexException
         };
         if(!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Messages.Culture.IsInvariantUICulture())
         {
-            e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Messages.ResourceManager.GetString("MessageListIsNull");
+            e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Messages.ResourceManager.GetString("MessageListIsNull", System.Globalization.CultureInfo.InvariantCulture);
         }
         return e.AddMetadata();
     }
@@ -118,7 +116,7 @@ public class MessagesException : PelneRexException
         };
         if(!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Messages.Culture.IsInvariantUICulture())
         {
-            e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Messages.ResourceManager.GetString("NoCommandListenerHasBeenRegistered");
+            e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Messages.ResourceManager.GetString("NoCommandListenerHasBeenRegistered", System.Globalization.CultureInfo.InvariantCulture);
         }
         return e.AddMetadata();
     }
@@ -143,7 +141,7 @@ public class MessagesException : PelneRexException
         {
             // The same arguments are formatted into the invariant template, so both messages name
             // the same values.
-            e.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Messages.ResourceManager.GetString("UnableToAddMessageLimitSurplusForMessageID"), arg0, arg1);
+            e.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Messages.ResourceManager.GetString("UnableToAddMessageLimitSurplusForMessageID", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
         }
         return e.AddMetadata();
     }
@@ -160,7 +158,7 @@ public class MessagesException : PelneRexException
         };
         if(!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Messages.Culture.IsInvariantUICulture())
         {
-            e.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Messages.ResourceManager.GetString("UnableToGetMessageLimitForMessageID"), arg0, arg1);
+            e.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Messages.ResourceManager.GetString("UnableToGetMessageLimitForMessageID", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
         }
         return e.AddMetadata();
     }
@@ -184,7 +182,7 @@ public class MessagesException : PelneRexException
         {
             // When the resource culture is the invariant one, this formatting is skipped and only
             // Message is set.
-            e.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Messages.ResourceManager.GetString("UnableToSetMessageLimitsForMessageList"), arg0);
+            e.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Messages.ResourceManager.GetString("UnableToSetMessageLimitsForMessageList", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return e.AddMetadata();
     }

@@ -66,7 +66,7 @@ public class PlanningException : PelneRexException
         // because each resource file has its own Culture property.
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Planning.Culture))
         {
-            result.InvariantMessage = string.Format(PelneRexExceptions.Planning.ResourceManager.GetString("CollectingStateDataIsNotValidWhenOHCollectionModeIsToFalse"), arg0);
+            result.InvariantMessage = string.Format(PelneRexExceptions.Planning.ResourceManager.GetString("CollectingStateDataIsNotValidWhenOHCollectionModeIsToFalse", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result.AddMetadata();
     }
@@ -81,7 +81,7 @@ public class PlanningException : PelneRexException
             .WithResourceGroupName("Shared");
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Planning.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.Planning.ResourceManager.GetString("GetLinkedEndNodesDoesNotFilterFromWithinSameDefinition");
+            result.InvariantMessage = PelneRexExceptions.Planning.ResourceManager.GetString("GetLinkedEndNodesDoesNotFilterFromWithinSameDefinition", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }

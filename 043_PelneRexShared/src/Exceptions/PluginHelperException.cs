@@ -65,7 +65,7 @@ public class PluginHelperException : PelneRexException
         {
             // The untranslated copy is formatted with the same arguments but does not include the
             // inner exception's message.
-            result.InvariantMessage = string.Format(PelneRexExceptions.PluginHelper.ResourceManager.GetString("FailedToLoadPluginFrom"), arg0, arg1);
+            result.InvariantMessage = string.Format(PelneRexExceptions.PluginHelper.ResourceManager.GetString("FailedToLoadPluginFrom", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
         }
         return result.AddMetadata();
     }
@@ -84,7 +84,7 @@ public class PluginHelperException : PelneRexException
         // whether to keep an invariant copy.
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PluginHelper.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.PluginHelper.ResourceManager.GetString("PluginRequestedDoesNotExistInAssemblyProvided");
+            result.InvariantMessage = PelneRexExceptions.PluginHelper.ResourceManager.GetString("PluginRequestedDoesNotExistInAssemblyProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -99,7 +99,7 @@ public class PluginHelperException : PelneRexException
             .WithResourceGroupName("Shared");
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PluginHelper.Culture))
         {
-            result.InvariantMessage = PelneRexExceptions.PluginHelper.ResourceManager.GetString("PluginRequestedDoesNotMatchTypeProvided");
+            result.InvariantMessage = PelneRexExceptions.PluginHelper.ResourceManager.GetString("PluginRequestedDoesNotMatchTypeProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }

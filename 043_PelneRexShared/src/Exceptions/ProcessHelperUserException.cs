@@ -103,7 +103,7 @@ namespace PelneRex.Shared.Exceptions
                 // The lookup is by key string through ResourceManager directly, not through the
                 // typed property. It therefore depends on the key spelling, and it returns null if
                 // the key is absent from the resource file.
-                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("CurrentLoggedInUserAccountDetailsNoLongerExist");
+                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("CurrentLoggedInUserAccountDetailsNoLongerExist", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -125,7 +125,7 @@ namespace PelneRex.Shared.Exceptions
                 // The same arg0 is formatted into the neutral text, so both copies describe the
                 // same item. If only one of the two Format calls is changed, the messages will
                 // disagree.
-                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("FileCannotOverwriteItself"), arg0);
+                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("FileCannotOverwriteItself", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -144,7 +144,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("FileHasBeenDeletedPleaseRestoreFileBeforeSavingOrUseSaveAs"), arg0);
+                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("FileHasBeenDeletedPleaseRestoreFileBeforeSavingOrUseSaveAs", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -163,7 +163,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("FileIsCheckedOutByAnotherUser");
+                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("FileIsCheckedOutByAnotherUser", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -180,7 +180,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("FileNotFound");
+                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("FileNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -199,7 +199,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("FileNotMarkedAsDeleted"), arg0);
+                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("FileNotMarkedAsDeleted", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -218,7 +218,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("FileOfThisTypeWithTheSameNameAlreadyExistsInThisFolder");
+                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("FileOfThisTypeWithTheSameNameAlreadyExistsInThisFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -239,7 +239,7 @@ namespace PelneRex.Shared.Exceptions
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
                 // The neutral copy must receive arg0 and arg1 in the same order as Message above.
-                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("FileOfTypeNamedAlreadyExistsInDestinationFolder"), arg0, arg1);
+                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("FileOfTypeNamedAlreadyExistsInDestinationFolder", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -258,7 +258,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("FileWithSubTypeOfCannotOverwriteOneWithSubTypeOf"), arg0, arg1);
+                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("FileWithSubTypeOfCannotOverwriteOneWithSubTypeOf", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -277,7 +277,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("FolderAlreadyExistsWithTheName"), arg0);
+                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("FolderAlreadyExistsWithTheName", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -296,7 +296,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("FolderIsSystemFolderAndCannotBeMoved"), arg0);
+                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("FolderIsSystemFolderAndCannotBeMoved", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -314,7 +314,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("FolderNameContainsAnIllegalCharacter");
+                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("FolderNameContainsAnIllegalCharacter", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -333,7 +333,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("FolderNamedAlreadyExistsInDestinationFolder"), arg0);
+                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("FolderNamedAlreadyExistsInDestinationFolder", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -352,7 +352,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("InteractionIsATemplateAndCannotBeExecutedInProduction");
+                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("InteractionIsATemplateAndCannotBeExecutedInProduction", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -371,7 +371,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("InvalidAction");
+                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("InvalidAction", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -389,7 +389,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("IsNotApprovedToExecuteInProductionMode"), arg0);
+                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("IsNotApprovedToExecuteInProductionMode", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -408,7 +408,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("ItemNotFound");
+                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("ItemNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -425,7 +425,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("NoCheckedOutFileFound");
+                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("NoCheckedOutFileFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -442,7 +442,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("ParentFolderIsNotAvailableInSystem");
+                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("ParentFolderIsNotAvailableInSystem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -461,7 +461,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("SavingTheFileWillResultInCircularFileDependencySaveWasCancelled");
+                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("SavingTheFileWillResultInCircularFileDependencySaveWasCancelled", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -480,7 +480,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("UnableToCopyFileAttachmentForFile"), arg0);
+                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("UnableToCopyFileAttachmentForFile", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -499,7 +499,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("UnableToDeleteAsItContainsOneOrMoreProductionWorkflows"), arg0);
+                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("UnableToDeleteAsItContainsOneOrMoreProductionWorkflows", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -518,7 +518,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("UnableToOverwrite0AsItContainsOneOrMoreProductionWorkflows"), arg0);
+                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("UnableToOverwrite0AsItContainsOneOrMoreProductionWorkflows", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -537,7 +537,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("UnableToOverwriteAsItContainsHistoricalResults"), arg0);
+                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("UnableToOverwriteAsItContainsHistoricalResults", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -556,7 +556,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("UnableToOverwriteAsItWillCauseACircularReference"), arg0);
+                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("UnableToOverwriteAsItWillCauseACircularReference", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -576,7 +576,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("YouCannotCopyFolderIntoDescendantFolder"), arg0);
+                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("YouCannotCopyFolderIntoDescendantFolder", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -593,7 +593,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("YouCannotCopyFolderIntoItself"), arg0);
+                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("YouCannotCopyFolderIntoItself", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -611,7 +611,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("YouCannotMoveFileToRootFolder");
+                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("YouCannotMoveFileToRootFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -628,7 +628,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("YouCannotMoveFolderIntoDescendantFolder"), arg0);
+                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("YouCannotMoveFolderIntoDescendantFolder", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -645,7 +645,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("YouCannotMoveFolderIntoItself"), arg0);
+                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("YouCannotMoveFolderIntoItself", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -664,7 +664,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("YouCannotMoveFolderToTheFolderInWhichItCurrentlyExists");
+                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("YouCannotMoveFolderToTheFolderInWhichItCurrentlyExists", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -683,7 +683,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("YouDoNotHavePermissionToMoveFileFromItsCurrentLocation"), arg0);
+                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("YouDoNotHavePermissionToMoveFileFromItsCurrentLocation", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -700,7 +700,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("YouDoNotHavePermissionToMoveFolderFromItsCurrentLocation"), arg0);
+                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("YouDoNotHavePermissionToMoveFolderFromItsCurrentLocation", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -717,7 +717,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("YouDoNotHavePermissionToMoveFolderFromRootFolder"), arg0);
+                result.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("YouDoNotHavePermissionToMoveFolderFromRootFolder", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }
@@ -736,7 +736,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("YouDoNotHavePermissionToPerformThisTask");
+                result.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("YouDoNotHavePermissionToPerformThisTask", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<ProcessHelperUserException>();
         }

@@ -71,7 +71,7 @@ public class WorkflowInteractionException : PelneRexException
         // Otherwise it is left unset, and Message holds the only text.
         if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WorkflowInteraction.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WorkflowInteraction.ResourceManager.GetString("DataWorkflowNotFoundInTable");
+            result.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WorkflowInteraction.ResourceManager.GetString("DataWorkflowNotFoundInTable", System.Globalization.CultureInfo.InvariantCulture);
         }
         // AddMetadata is called last, after the code and resource fields are final, and each
         // factory returns what it returns.
@@ -96,7 +96,7 @@ public class WorkflowInteractionException : PelneRexException
         {
             // This must use the same arg0 and the same resource key as the Message line above, so
             // that both texts describe the same host.
-            result.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WorkflowInteraction.ResourceManager.GetString("InitialiseDataWorkflowActivityName"), arg0);
+            result.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WorkflowInteraction.ResourceManager.GetString("InitialiseDataWorkflowActivityName", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result.AddMetadata();
     }
@@ -113,7 +113,7 @@ public class WorkflowInteractionException : PelneRexException
         };
         if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WorkflowInteraction.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WorkflowInteraction.ResourceManager.GetString("InterimResultsReturnedAsNull");
+            result.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WorkflowInteraction.ResourceManager.GetString("InterimResultsReturnedAsNull", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -134,7 +134,7 @@ public class WorkflowInteractionException : PelneRexException
         };
         if (!PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WorkflowInteraction.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WorkflowInteraction.ResourceManager.GetString("NoReportingMetricsProvided");
+            result.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WorkflowInteraction.ResourceManager.GetString("NoReportingMetricsProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata();
     }
@@ -158,7 +158,7 @@ public class WorkflowInteractionException : PelneRexException
         {
             // This uses the same key and argument as the Message line, so both texts name the same
             // host ID.
-            result.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WorkflowInteraction.ResourceManager.GetString("WorkflowHostIDNotFound"), arg0);
+            result.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.WorkflowInteraction.ResourceManager.GetString("WorkflowHostIDNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result.AddMetadata();
     }

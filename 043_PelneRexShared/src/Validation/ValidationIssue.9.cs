@@ -33,11 +33,11 @@ namespace PelneRex.Shared.Validation {
             // the invariant wording.
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                // GetString with only a name resolves against the thread's current UI culture, not
+                // GetString with the invariant culture resolves against the neutral resources, not
                 // the Culture property tested just above. The two lookups can therefore use
                 // different cultures. Returns null if the key is absent from every resource set on
                 // the fallback chain.
-                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheLengthOfTheFacebookPageNameExceeds100Characters");
+                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheLengthOfTheFacebookPageNameExceeds100Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
             // The caller receives Message in the selected language for display. InvariantMessage,
             // when set, gives a culture-neutral copy for logs or matching, and ValidationCode
@@ -65,7 +65,7 @@ namespace PelneRex.Shared.Validation {
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheLicenseActivationCodeIsMissing");
+                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheLicenseActivationCodeIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -97,7 +97,7 @@ namespace PelneRex.Shared.Validation {
                 // yields null and string.Format then throws ArgumentNullException. Throwing here
                 // discards the issue entirely, even though Message above was already built without
                 // error.
-                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheLinkedNodeHasLinksToAnotherOrganizationNodeWhichIsNotCompatibleWithLinkedNode"), arg0, arg1);
+                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheLinkedNodeHasLinksToAnotherOrganizationNodeWhichIsNotCompatibleWithLinkedNode", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return result;
         }
@@ -119,7 +119,7 @@ namespace PelneRex.Shared.Validation {
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheListenerResolutionTableContainsIllegalCharacters");
+                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheListenerResolutionTableContainsIllegalCharacters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -145,7 +145,7 @@ namespace PelneRex.Shared.Validation {
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheListenerResolutionTableMustBeCharactersOrLess"), arg0);
+                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheListenerResolutionTableMustBeCharactersOrLess", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -167,7 +167,7 @@ namespace PelneRex.Shared.Validation {
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheListenerResolutionTableStartsWithANumericValue");
+                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheListenerResolutionTableStartsWithANumericValue", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -191,7 +191,7 @@ namespace PelneRex.Shared.Validation {
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheLowerValueOfARangeMustNotBeGreaterThanTheHigherValue");
+                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheLowerValueOfARangeMustNotBeGreaterThanTheHigherValue", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -213,7 +213,7 @@ namespace PelneRex.Shared.Validation {
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMaximumLengthOfTheOutputKeyFieldIs50Characters");
+                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMaximumLengthOfTheOutputKeyFieldIs50Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -235,7 +235,7 @@ namespace PelneRex.Shared.Validation {
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMaximumLengthOfTheOutputResultFieldIs50Characters");
+                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMaximumLengthOfTheOutputResultFieldIs50Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -257,7 +257,7 @@ namespace PelneRex.Shared.Validation {
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMaximumLengthOfThePostExecutionServiceNameIs1000Characters");
+                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMaximumLengthOfThePostExecutionServiceNameIs1000Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -279,7 +279,7 @@ namespace PelneRex.Shared.Validation {
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMaximumLengthOfTheRepositoryPathIs1000Characters");
+                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMaximumLengthOfTheRepositoryPathIs1000Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -301,7 +301,7 @@ namespace PelneRex.Shared.Validation {
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMaximumLengthPermittedForAColumnCSSStyleOverrideIs1000Characters");
+                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMaximumLengthPermittedForAColumnCSSStyleOverrideIs1000Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -323,7 +323,7 @@ namespace PelneRex.Shared.Validation {
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMaximumLengthPermittedForAHeaderCSSStyleOverrideIs1000Characters");
+                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMaximumLengthPermittedForAHeaderCSSStyleOverrideIs1000Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -345,7 +345,7 @@ namespace PelneRex.Shared.Validation {
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMaximumLengthPermittedForARowCSSStyleOverrideIs1000Characters");
+                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMaximumLengthPermittedForARowCSSStyleOverrideIs1000Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -367,7 +367,7 @@ namespace PelneRex.Shared.Validation {
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMaximumLengthPermittedForATableCSSStyleOverrideIs1000Characters");
+                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMaximumLengthPermittedForATableCSSStyleOverrideIs1000Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -391,7 +391,7 @@ namespace PelneRex.Shared.Validation {
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMaxSampleShouldBeAValueGreaterThanTheFinalSample");
+                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMaxSampleShouldBeAValueGreaterThanTheFinalSample", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -415,7 +415,7 @@ namespace PelneRex.Shared.Validation {
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMaxSampleShouldBeAValueGreaterThanZeroAndLessThanOrEqualTo100");
+                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMaxSampleShouldBeAValueGreaterThanZeroAndLessThanOrEqualTo100", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -441,7 +441,7 @@ namespace PelneRex.Shared.Validation {
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMessageAllocationLimitMustBeGreaterThanZero"), arg0);
+                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMessageAllocationLimitMustBeGreaterThanZero", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -468,7 +468,7 @@ namespace PelneRex.Shared.Validation {
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMessageContentForSlotContainsDynamicContentThatIsNotUsingRealtimeDecisions"), arg0, arg1);
+                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMessageContentForSlotContainsDynamicContentThatIsNotUsingRealtimeDecisions", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return result;
         }
@@ -494,7 +494,7 @@ namespace PelneRex.Shared.Validation {
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMessageContentForSlotIsInvalid"), arg0, arg1);
+                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMessageContentForSlotIsInvalid", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return result;
         }
@@ -520,7 +520,7 @@ namespace PelneRex.Shared.Validation {
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMessageDescriptionCannotExceed1000CharactersInLength"), arg0);
+                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMessageDescriptionCannotExceed1000CharactersInLength", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -546,7 +546,7 @@ namespace PelneRex.Shared.Validation {
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMessageEligibleToDateMustBeLaterThanTheEligibleFromDate"), arg0);
+                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMessageEligibleToDateMustBeLaterThanTheEligibleFromDate", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -572,7 +572,7 @@ namespace PelneRex.Shared.Validation {
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMessageListIsInvalid"), arg0);
+                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMessageListIsInvalid", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -594,7 +594,7 @@ namespace PelneRex.Shared.Validation {
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMessageListNameCannotExceed100CharactersInLength");
+                result.InvariantMessage = Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMessageListNameCannotExceed100CharactersInLength", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -620,7 +620,7 @@ namespace PelneRex.Shared.Validation {
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMessageNameCannotExceed100CharactersInLength"), arg0);
+                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMessageNameCannotExceed100CharactersInLength", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -652,7 +652,7 @@ namespace PelneRex.Shared.Validation {
                 // The invariant copy is formatted with the same three argument objects as Message,
                 // so both texts describe the same message, key and result. Only the surrounding
                 // wording and argument formatting may differ between the two.
-                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMetadataFieldMustBeProvidedWithAValueForOutput"), arg0, arg1, arg2);
+                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMetadataFieldMustBeProvidedWithAValueForOutput", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1, arg2);
             }
             return result;
         }
@@ -677,7 +677,7 @@ namespace PelneRex.Shared.Validation {
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMetaItemNameIsUsedMoreThanOnce"), arg0);
+                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMetaItemNameIsUsedMoreThanOnce", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -703,7 +703,7 @@ namespace PelneRex.Shared.Validation {
             };
             if (!Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMetaItemOfferHistoryNameIsUsedMoreThanOnce"), arg0);
+                result.InvariantMessage = string.Format(Validation.Globalization.ValidationIssue.ResourceManager.GetString("TheMetaItemOfferHistoryNameIsUsedMoreThanOnce", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }

@@ -116,7 +116,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // Both messages are formatted from the same condition so they report the same
                 // check.
-                exception.InvariantMessage = string.Format(PelneRexExceptions.XamlToHtmlParser.ResourceManager.GetString("AssertionError"), condition);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.XamlToHtmlParser.ResourceManager.GetString("AssertionError", System.Globalization.CultureInfo.InvariantCulture), condition);
             }
             return exception.AddMetadata<XamlToHtmlParserPelneRexException>();
         }
@@ -147,7 +147,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The key passed here must match the property name, including its lower-case
                 // letters after the first.
-                exception.InvariantMessage = PelneRexExceptions.XamlToHtmlParser.ResourceManager.GetString("GetnextcharacterMethodCalledAtEndOfStream");
+                exception.InvariantMessage = PelneRexExceptions.XamlToHtmlParser.ResourceManager.GetString("GetnextcharacterMethodCalledAtEndOfStream", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<XamlToHtmlParserPelneRexException>();
         }

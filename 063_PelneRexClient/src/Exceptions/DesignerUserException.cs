@@ -123,11 +123,10 @@ public class DesignerUserException : UserException
         // not assigned.
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
-            // GetString without a culture argument resolves against the current UI culture of the
-            // thread, not against UserExceptions.Designer.Culture. It returns null when the key is
-            // absent.
+            // GetString with the invariant culture resolves against the invariant resources, not
+            // against UserExceptions.Designer.Culture. It returns null when the key is absent.
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "ConnectionBetweenTwoElementsCouldNotBeMade");
+                "ConnectionBetweenTwoElementsCouldNotBeMade", System.Globalization.CultureInfo.InvariantCulture);
         }
         // AddMetadata is called last so that the code, key, file, group and InvariantMessage are
         // all set before it runs.
@@ -163,7 +162,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "ConnectionBetweenTwoElementsIsNotValid");
+                "ConnectionBetweenTwoElementsIsNotValid", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -198,7 +197,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToAddDesignedElementUsingContentProvided");
+                "FailedToAddDesignedElementUsingContentProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -233,7 +232,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToBuildUpDesignerdiagramObjectFromCanvas");
+                "FailedToBuildUpDesignerdiagramObjectFromCanvas", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -267,7 +266,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToCascadeAllElementsInDesigner");
+                "FailedToCascadeAllElementsInDesigner", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -301,7 +300,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToClearCanvas");
+                "FailedToClearCanvas", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -333,7 +332,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToClearSelectedElementsOnCanvas");
+                "FailedToClearSelectedElementsOnCanvas", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -365,7 +364,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToConstructDesignerconnection");
+                "FailedToConstructDesignerconnection", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -399,7 +398,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToConstructDesignerconnectionWithParentAndChildProvided");
+                "FailedToConstructDesignerconnectionWithParentAndChildProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -433,7 +432,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToCopyDesignerCanvasToClipboardAsImage");
+                "FailedToCopyDesignerCanvasToClipboardAsImage", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -465,7 +464,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToCopySelectedBlockToClipboard");
+                "FailedToCopySelectedBlockToClipboard", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -497,7 +496,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToDetermineIfObjectIsOnDesignerCanvasProvided");
+                "FailedToDetermineIfObjectIsOnDesignerCanvasProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -529,7 +528,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToDetermineWhetherConnectionIsValid");
+                "FailedToDetermineWhetherConnectionIsValid", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -561,7 +560,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToDetermineWhetherThisElementIsConnectedToSinkElementProvided");
+                "FailedToDetermineWhetherThisElementIsConnectedToSinkElementProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -593,7 +592,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToFindDesignerCanvasForThisConnector");
+                "FailedToFindDesignerCanvasForThisConnector", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -625,7 +624,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToFindElementThatIsWithinDistanceProvided");
+                "FailedToFindElementThatIsWithinDistanceProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -657,7 +656,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToForceConnectionBetweenTwoConnectors");
+                "FailedToForceConnectionBetweenTwoConnectors", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -689,7 +688,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToGetElementFromObjectProvided");
+                "FailedToGetElementFromObjectProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -721,7 +720,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToGetExtendedInformationAboutThisConnector");
+                "FailedToGetExtendedInformationAboutThisConnector", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -753,7 +752,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToGetNearestElementToLocationProvided");
+                "FailedToGetNearestElementToLocationProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -785,7 +784,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToHandleOnafterconnectionaddedForSinkProvided");
+                "FailedToHandleOnafterconnectionaddedForSinkProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -817,7 +816,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToHandleOnbeforeconnectionaddedForSinkProvided");
+                "FailedToHandleOnbeforeconnectionaddedForSinkProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -849,7 +848,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToHandleOnvisualdragoverEventOnDesignerCanvas");
+                "FailedToHandleOnvisualdragoverEventOnDesignerCanvas", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -881,7 +880,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToHandleOnvisualdropEventOnDesignerCanvas");
+                "FailedToHandleOnvisualdropEventOnDesignerCanvas", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -913,7 +912,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToLinkParentAndChildElements");
+                "FailedToLinkParentAndChildElements", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -945,7 +944,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToPasteItemsFromClipboard");
+                "FailedToPasteItemsFromClipboard", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -977,7 +976,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToRemoveDesignerConnection");
+                "FailedToRemoveDesignerConnection", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -1009,7 +1008,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToRemoveDesignerElementFromCanvas");
+                "FailedToRemoveDesignerElementFromCanvas", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -1050,7 +1049,7 @@ public class DesignerUserException : UserException
             // If GetString returns null for this key, string.Format throws ArgumentNullException
             // before AddMetadata is reached.
             ex.InvariantMessage = string.Format(UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToSearchForDesignerElementOnCanvasThatHasIdesignercontentThatSupportsIserializorWithIdOf"), arg0);
+                "FailedToSearchForDesignerElementOnCanvasThatHasIdesignercontentThatSupportsIserializorWithIdOf", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         // AddMetadata runs after both messages are formatted, so it sees the substituted text.
         ex.AddMetadata();
@@ -1083,7 +1082,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToUpdateAnchorPositionsForDesignerConnection");
+                "FailedToUpdateAnchorPositionsForDesignerConnection", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -1115,7 +1114,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToUpdateCanvasUsingDesignerDiagramObjectProvided");
+                "FailedToUpdateCanvasUsingDesignerDiagramObjectProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -1147,7 +1146,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "FailedToUpdateSelectionBasedOnRubberbandsBounds");
+                "FailedToUpdateSelectionBasedOnRubberbandsBounds", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -1179,7 +1178,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "NoContentWasProvidedToCreateNewDesignerElementOutOf");
+                "NoContentWasProvidedToCreateNewDesignerElementOutOf", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -1211,7 +1210,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "NoNeighourCornersFound");
+                "NoNeighourCornersFound", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -1245,7 +1244,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "OnlyDesignerElementsWithContentThatSupportsIdesignerconentCanHaveAttachedObject");
+                "OnlyDesignerElementsWithContentThatSupportsIdesignerconentCanHaveAttachedObject", System.Globalization.CultureInfo.InvariantCulture);
         }
         ex.AddMetadata();
         return ex;
@@ -1278,7 +1277,7 @@ public class DesignerUserException : UserException
         if (!UserExceptions.Designer.Culture.IsInvariantUICulture())
         {
             ex.InvariantMessage = UserExceptions.Designer.ResourceManager.GetString(
-                "ThisConnectionIsNotValid");
+                "ThisConnectionIsNotValid", System.Globalization.CultureInfo.InvariantCulture);
         }
         // This is the last step before returning, as in every factory. The caller receives a fully
         // initialized instance to throw or display.

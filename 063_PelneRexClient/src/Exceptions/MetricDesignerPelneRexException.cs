@@ -89,10 +89,7 @@ namespace PelneRex.Client.Exceptions // Namespace must NOT vary by locale.
             // stays unset.
             if(!PelneRexExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                // GetString with no culture argument reads this entry in the current UI culture,
-                // which the branch guard has shown is not invariant; the invariant copy depends on
-                // what ResourceManager resolves here.
-                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("ErrorOccurredWhileCopyingCurrentResultsToStringBuilderProvided");
+                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("ErrorOccurredWhileCopyingCurrentResultsToStringBuilderProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<MetricDesignerPelneRexException>();
         }
@@ -114,7 +111,7 @@ namespace PelneRex.Client.Exceptions // Namespace must NOT vary by locale.
             };
             if(!PelneRexExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("ExcelWorkerProcessHasCompletedWithoutErrorButNoFilenameWasReturned");
+                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("ExcelWorkerProcessHasCompletedWithoutErrorButNoFilenameWasReturned", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<MetricDesignerPelneRexException>();
         }
@@ -131,7 +128,7 @@ namespace PelneRex.Client.Exceptions // Namespace must NOT vary by locale.
             };
             if(!PelneRexExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToAddFulfillmentItemToToolboxAndInteraction");
+                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToAddFulfillmentItemToToolboxAndInteraction", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<MetricDesignerPelneRexException>();
         }
@@ -148,7 +145,7 @@ namespace PelneRex.Client.Exceptions // Namespace must NOT vary by locale.
             };
             if(!PelneRexExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToApplyExpandedNodeList");
+                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToApplyExpandedNodeList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<MetricDesignerPelneRexException>();
         }
@@ -165,7 +162,7 @@ namespace PelneRex.Client.Exceptions // Namespace must NOT vary by locale.
             };
             if(!PelneRexExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToCheckFirstSwitch");
+                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToCheckFirstSwitch", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<MetricDesignerPelneRexException>();
         }
@@ -192,7 +189,7 @@ namespace PelneRex.Client.Exceptions // Namespace must NOT vary by locale.
                 // The same three arguments are formatted into both texts so that Message and
                 // InvariantMessage describe the same failure; the argument order must match the
                 // placeholders in every translation of this resource.
-                ex.InvariantMessage = string.Format(PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToCopyMetricResultOverridesFor"), arg0, arg1, arg2);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToCopyMetricResultOverridesFor", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1, arg2);
             }
             return ex.AddMetadata<MetricDesignerPelneRexException>();
         }
@@ -219,7 +216,7 @@ namespace PelneRex.Client.Exceptions // Namespace must NOT vary by locale.
             {
                 // This must format the same arguments in the same order as the localized message
                 // above it, or the two texts disagree.
-                ex.InvariantMessage = string.Format(PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToCopyMetricResultOverridesTheMetricResultIsNull"), arg0, arg1);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToCopyMetricResultOverridesTheMetricResultIsNull", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return ex.AddMetadata<MetricDesignerPelneRexException>();
         }
@@ -236,7 +233,7 @@ namespace PelneRex.Client.Exceptions // Namespace must NOT vary by locale.
             };
             if(!PelneRexExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToRemoveFulfillmentItemFromToolboxAndInteraction");
+                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToRemoveFulfillmentItemFromToolboxAndInteraction", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<MetricDesignerPelneRexException>();
         }
@@ -253,7 +250,7 @@ namespace PelneRex.Client.Exceptions // Namespace must NOT vary by locale.
             };
             if(!PelneRexExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToReturnListOfExpandedNodes");
+                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToReturnListOfExpandedNodes", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<MetricDesignerPelneRexException>();
         }
@@ -270,7 +267,7 @@ namespace PelneRex.Client.Exceptions // Namespace must NOT vary by locale.
             };
             if(!PelneRexExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToStartUpdatingMetricTreeView");
+                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToStartUpdatingMetricTreeView", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<MetricDesignerPelneRexException>();
         }
@@ -287,7 +284,7 @@ namespace PelneRex.Client.Exceptions // Namespace must NOT vary by locale.
             };
             if(!PelneRexExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToUpdateChangerTextOnMetricchoicepanel");
+                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToUpdateChangerTextOnMetricchoicepanel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<MetricDesignerPelneRexException>();
         }
@@ -304,7 +301,7 @@ namespace PelneRex.Client.Exceptions // Namespace must NOT vary by locale.
             };
             if(!PelneRexExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToUpdateMetaeditboxControlUsingCurrentModeAndRestrictions");
+                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToUpdateMetaeditboxControlUsingCurrentModeAndRestrictions", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<MetricDesignerPelneRexException>();
         }
@@ -321,7 +318,7 @@ namespace PelneRex.Client.Exceptions // Namespace must NOT vary by locale.
             };
             if(!PelneRexExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToUpdateMetricgenericpanelAfterAttachedmetricChanged");
+                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToUpdateMetricgenericpanelAfterAttachedmetricChanged", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<MetricDesignerPelneRexException>();
         }
@@ -338,7 +335,7 @@ namespace PelneRex.Client.Exceptions // Namespace must NOT vary by locale.
             };
             if(!PelneRexExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToUpdateMetricResultsUsingCurrentSwitch");
+                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToUpdateMetricResultsUsingCurrentSwitch", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<MetricDesignerPelneRexException>();
         }
@@ -355,7 +352,7 @@ namespace PelneRex.Client.Exceptions // Namespace must NOT vary by locale.
             };
             if(!PelneRexExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToUpdateNavigationToolbox");
+                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToUpdateNavigationToolbox", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<MetricDesignerPelneRexException>();
         }
@@ -376,7 +373,7 @@ namespace PelneRex.Client.Exceptions // Namespace must NOT vary by locale.
             };
             if(!PelneRexExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToUpdatePlanResultsButNoErrorInformationWasProvided");
+                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToUpdatePlanResultsButNoErrorInformationWasProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<MetricDesignerPelneRexException>();
         }
@@ -397,7 +394,7 @@ namespace PelneRex.Client.Exceptions // Namespace must NOT vary by locale.
             };
             if(!PelneRexExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToUpdateSummaryGroupComboboxBasedOnAttachedMetric");
+                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToUpdateSummaryGroupComboboxBasedOnAttachedMetric", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<MetricDesignerPelneRexException>();
         }

@@ -76,7 +76,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // Same argument in the invariant format so both messages name the same attribute
                 // type.
-                exception.InvariantMessage = string.Format(UserExceptions.ActianVectorH.ResourceManager.GetString("AttributeTypeDoesNotSupportGetingValues"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.ActianVectorH.ResourceManager.GetString("AttributeTypeDoesNotSupportGetingValues", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<ActianVectorHUserException>();
         }
@@ -105,7 +105,7 @@ namespace PelneRex.Plugins.Exceptions
             // invariant one.
             if (!UserExceptions.ActianVectorH.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.ActianVectorH.ResourceManager.GetString("CannotOutputDataSampleToSameTableAsTheResolutionTable");
+                exception.InvariantMessage = UserExceptions.ActianVectorH.ResourceManager.GetString("CannotOutputDataSampleToSameTableAsTheResolutionTable", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ActianVectorHUserException>();
         }

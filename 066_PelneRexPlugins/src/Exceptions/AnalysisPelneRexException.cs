@@ -103,10 +103,9 @@ namespace PelneRex.Plugins.Exceptions
             // it.
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Analysis.Culture))
             {
-                // GetString with no culture argument uses the current UI culture, not the Culture
-                // property tested above. The result can therefore be localized text, or null when
-                // the key is missing.
-                result.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToGenerateSelectionRuleFromCell");
+                // GetString uses the invariant culture, not the Culture property tested above. The
+                // result can be null when the key is missing.
+                result.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToGenerateSelectionRuleFromCell", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is called last so that it sees the final code, key and invariant
             // message.
@@ -136,7 +135,7 @@ namespace PelneRex.Plugins.Exceptions
                 // The key string must match the resource property name used above. If the key is
                 // renamed in only one of the two places, the message and the invariant text will
                 // no longer describe the same error.
-                result.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToRenderCircleChart");
+                result.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToRenderCircleChart", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AnalysisPelneRexException>();
         }
@@ -157,7 +156,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Analysis.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToReturnListOfDefaultMapProfiles");
+                result.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToReturnListOfDefaultMapProfiles", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AnalysisPelneRexException>();
         }
@@ -181,7 +180,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Analysis.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToSetMapProfileOnThePanel");
+                result.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToSetMapProfileOnThePanel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AnalysisPelneRexException>();
         }
@@ -204,7 +203,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Analysis.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToUpdateChartUsingCurrentViewModelResults");
+                result.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToUpdateChartUsingCurrentViewModelResults", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AnalysisPelneRexException>();
         }
@@ -225,7 +224,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Analysis.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToUpdateCrosstabTableUsingLatestResults");
+                result.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToUpdateCrosstabTableUsingLatestResults", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AnalysisPelneRexException>();
         }
@@ -246,7 +245,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Analysis.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToUpdateDesignerBasedOnAttachedObjectChanging");
+                result.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToUpdateDesignerBasedOnAttachedObjectChanging", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AnalysisPelneRexException>();
         }
@@ -267,7 +266,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Analysis.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToUpdateListOfAggregations");
+                result.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToUpdateListOfAggregations", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AnalysisPelneRexException>();
         }
@@ -288,7 +287,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Analysis.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToUpdateListOfQueryFieldOverrides");
+                result.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToUpdateListOfQueryFieldOverrides", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AnalysisPelneRexException>();
         }
@@ -311,7 +310,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Analysis.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToUpdateMapFeatureLayerUsingProvidedFeatureSetResults");
+                result.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToUpdateMapFeatureLayerUsingProvidedFeatureSetResults", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AnalysisPelneRexException>();
         }
@@ -332,7 +331,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Analysis.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToUpdateMapProfileBeingEditedToBeReadyForSavingOrTesting");
+                result.InvariantMessage = PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToUpdateMapProfileBeingEditedToBeReadyForSavingOrTesting", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AnalysisPelneRexException>();
         }

@@ -91,7 +91,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.BoxDotCom.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.BoxDotCom.ResourceManager.GetString("AuthorizationFailed");
+                ex.InvariantMessage = PelneRexExceptions.BoxDotCom.ResourceManager.GetString("AuthorizationFailed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BoxDotComPelneRexException>();
         }
@@ -114,7 +114,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.BoxDotCom.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.BoxDotCom.ResourceManager.GetString("FailedToCreateANewBoxComConnectorObject");
+                ex.InvariantMessage = PelneRexExceptions.BoxDotCom.ResourceManager.GetString("FailedToCreateANewBoxComConnectorObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BoxDotComPelneRexException>();
         }
@@ -141,7 +141,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // Both texts are built with string.Format, so a literal brace in the resource text
                 // would need doubling, or formatting would fail.
-                ex.InvariantMessage = string.Format(PelneRexExceptions.BoxDotCom.ResourceManager.GetString("InvalidUriFormat"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.BoxDotCom.ResourceManager.GetString("InvalidUriFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             // AddMetadata is given the concrete type so the result can be thrown without a cast.
             return ex.AddMetadata<BoxDotComPelneRexException>();

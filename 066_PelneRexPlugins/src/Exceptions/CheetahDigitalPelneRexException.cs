@@ -99,7 +99,7 @@ namespace PelneRex.Plugins.Exceptions
                 // through the typed property. The string must therefore match the resource key
                 // exactly. If GetString returns null, string.Format throws ArgumentNullException
                 // here, which replaces the intended exception.
-                exception.InvariantMessage = string.Format(PelneRexExceptions.CheetahDigital.ResourceManager.GetString("AnInvalidUniformResourceIdentifierURIIsDetected"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.CheetahDigital.ResourceManager.GetString("AnInvalidUniformResourceIdentifierURIIsDetected", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -124,7 +124,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // A key that does not exist yields null here rather than an exception, because
                 // there is no string.Format call.
-                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("AtLeastOneCampaingnEmailMessageBodyIsRequired");
+                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("AtLeastOneCampaingnEmailMessageBodyIsRequired", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -142,7 +142,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("AtLeastOneDataFieldOfEmailTypeMustBeConfigured");
+                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("AtLeastOneDataFieldOfEmailTypeMustBeConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -166,7 +166,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The same argument is formatted into both messages, so the two texts differ only
                 // by language.
-                exception.InvariantMessage = string.Format(PelneRexExceptions.CheetahDigital.ResourceManager.GetString("AtLeastOneDataFieldOfTypeMustBeConfigured"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.CheetahDigital.ResourceManager.GetString("AtLeastOneDataFieldOfTypeMustBeConfigured", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -184,7 +184,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.CheetahDigital.ResourceManager.GetString("AttemptedToAccessAPathThatIsNotOnTheDisk"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.CheetahDigital.ResourceManager.GetString("AttemptedToAccessAPathThatIsNotOnTheDisk", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -206,7 +206,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("AudienceFilterNotFound");
+                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("AudienceFilterNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -224,7 +224,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("BatchImportResultNotFound");
+                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("BatchImportResultNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -242,7 +242,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("CampaignNotFound");
+                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("CampaignNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -260,7 +260,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("CampaignStatDoesNotExists");
+                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("CampaignStatDoesNotExists", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -286,7 +286,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // Only the message is localized here. The inner exception is the same object in
                 // both cases.
-                exception_temp.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("CouldNotEstablishSFTPFTPConnection");
+                exception_temp.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("CouldNotEstablishSFTPFTPConnection", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_temp.AddMetadata();
         }
@@ -304,7 +304,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("CouldNotResolveSelectedFtpLocaltion");
+                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("CouldNotResolveSelectedFtpLocaltion", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -322,7 +322,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.CheetahDigital.ResourceManager.GetString("DataField0IsMissing"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.CheetahDigital.ResourceManager.GetString("DataField0IsMissing", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -340,7 +340,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.CheetahDigital.ResourceManager.GetString("DataFieldIsMissing"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.CheetahDigital.ResourceManager.GetString("DataFieldIsMissing", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -362,7 +362,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.CheetahDigital.ResourceManager.GetString("DynamicAssetAttributesRequiresAtLeastReserveDataFieldSOfTypeString"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.CheetahDigital.ResourceManager.GetString("DynamicAssetAttributesRequiresAtLeastReserveDataFieldSOfTypeString", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -380,7 +380,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("DynamicAssetsRequireUnmappedDataFieldsOfTypeLongStringForPersonalizedContent");
+                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("DynamicAssetsRequireUnmappedDataFieldsOfTypeLongStringForPersonalizedContent", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -398,7 +398,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("EmailOrPhoneDataFieldIsMissing");
+                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("EmailOrPhoneDataFieldIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -416,7 +416,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("EmailSubjectIsRequired");
+                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("EmailSubjectIsRequired", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -437,7 +437,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("EmailTemplateImageNotFound");
+                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("EmailTemplateImageNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -455,7 +455,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("ExportFileNotFound");
+                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("ExportFileNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -473,7 +473,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.CheetahDigital.ResourceManager.GetString("FailedToCreateContentBlock"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.CheetahDigital.ResourceManager.GetString("FailedToCreateContentBlock", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -491,7 +491,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.CheetahDigital.ResourceManager.GetString("FailedToCreateDynamicBlockContentForDynamicAsset"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.CheetahDigital.ResourceManager.GetString("FailedToCreateDynamicBlockContentForDynamicAsset", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -509,7 +509,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.CheetahDigital.ResourceManager.GetString("FailedToCreateDynamicContentBlock"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.CheetahDigital.ResourceManager.GetString("FailedToCreateDynamicContentBlock", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -533,7 +533,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // Both arguments are passed in the same order as in the localized call above.
                 // Swapping them here would put values in the wrong slots of the second message.
-                exception.InvariantMessage = string.Format(PelneRexExceptions.CheetahDigital.ResourceManager.GetString("FailedToCreateDynamicContentBlock0DatabaseEntityCouldNotBeFound"), arg0, arg1);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.CheetahDigital.ResourceManager.GetString("FailedToCreateDynamicContentBlock0DatabaseEntityCouldNotBeFound", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exception.AddMetadata();
         }
@@ -551,7 +551,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("FailedToCreateFilter");
+                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("FailedToCreateFilter", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -573,7 +573,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.CheetahDigital.ResourceManager.GetString("FailedToCreateFilterWithArgs"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.CheetahDigital.ResourceManager.GetString("FailedToCreateFilterWithArgs", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -591,7 +591,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("FailedToUploadImageAsset");
+                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("FailedToUploadImageAsset", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -609,7 +609,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.CheetahDigital.ResourceManager.GetString("FieldNameNotFound"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.CheetahDigital.ResourceManager.GetString("FieldNameNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -630,7 +630,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("MaximumDurationForFileImportReached");
+                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("MaximumDurationForFileImportReached", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -648,7 +648,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("NoEmailBodyHasBeenGenerated");
+                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("NoEmailBodyHasBeenGenerated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -666,7 +666,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("NoLookupTableHasBeenSelected");
+                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("NoLookupTableHasBeenSelected", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -684,7 +684,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("NoRecordsWereImportedSuccessfully");
+                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("NoRecordsWereImportedSuccessfully", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -702,7 +702,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("NoTriggeredCampaignsHaveBeenGenerated");
+                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("NoTriggeredCampaignsHaveBeenGenerated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -724,7 +724,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception_temp.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("SFTPFTPErrorFailedToDownloadFile");
+                exception_temp.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("SFTPFTPErrorFailedToDownloadFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_temp.AddMetadata();
         }
@@ -745,7 +745,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception_temp.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("SFTPFTPErrorFailedToListFiles");
+                exception_temp.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("SFTPFTPErrorFailedToListFiles", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_temp.AddMetadata();
         }
@@ -763,7 +763,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("SMSCampaignMessageBodyIsRequired");
+                exception.InvariantMessage = PelneRexExceptions.CheetahDigital.ResourceManager.GetString("SMSCampaignMessageBodyIsRequired", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -785,7 +785,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.CheetahDigital.ResourceManager.GetString("StatisticsForCampaignNotFound"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.CheetahDigital.ResourceManager.GetString("StatisticsForCampaignNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }

@@ -87,9 +87,9 @@ namespace PelneRex.Plugins.Exceptions
             // leaving InvariantMessage null.
             if (!Globalization.UserExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                // GetString with no culture argument returns the neutral entry; a null result
+                // GetString with the invariant culture returns the neutral entry; a null result
                 // makes string.Format throw.
-                result.InvariantMessage = string.Format(Globalization.UserExceptions.CheetahDigital.ResourceManager.GetString("AttributeColumnWasNotFoundInTheListDataFieldMappings")!, arg0 /* {0} */);
+                result.InvariantMessage = string.Format(Globalization.UserExceptions.CheetahDigital.ResourceManager.GetString("AttributeColumnWasNotFoundInTheListDataFieldMappings", System.Globalization.CultureInfo.InvariantCulture)!, arg0 /* {0} */);
             }
             return result.AddMetadata();
         }
@@ -109,7 +109,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.UserExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(Globalization.UserExceptions.CheetahDigital.ResourceManager.GetString("NestedDynamicContentIsNotSupportedForTypeEmailOffer")!, arg0 /* {0} */);
+                result.InvariantMessage = string.Format(Globalization.UserExceptions.CheetahDigital.ResourceManager.GetString("NestedDynamicContentIsNotSupportedForTypeEmailOffer", System.Globalization.CultureInfo.InvariantCulture)!, arg0 /* {0} */);
             }
             return result.AddMetadata();
         }
@@ -129,7 +129,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // No formatting happens here, so a missing key leaves InvariantMessage null rather
                 // than throwing.
-                result.InvariantMessage = Globalization.UserExceptions.CheetahDigital.ResourceManager.GetString("OnlyAttributeValuesAreSupportedForDynamicAssetContentSelection");
+                result.InvariantMessage = Globalization.UserExceptions.CheetahDigital.ResourceManager.GetString("OnlyAttributeValuesAreSupportedForDynamicAssetContentSelection", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -147,7 +147,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.UserExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Globalization.UserExceptions.CheetahDigital.ResourceManager.GetString("PleaseSelectDatabaseEntity");
+                result.InvariantMessage = Globalization.UserExceptions.CheetahDigital.ResourceManager.GetString("PleaseSelectDatabaseEntity", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -165,7 +165,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.UserExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Globalization.UserExceptions.CheetahDigital.ResourceManager.GetString("PleaseSpecifyValidJSONContent");
+                result.InvariantMessage = Globalization.UserExceptions.CheetahDigital.ResourceManager.GetString("PleaseSpecifyValidJSONContent", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -183,7 +183,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.UserExceptions.CheetahDigital.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Globalization.UserExceptions.CheetahDigital.ResourceManager.GetString("PropertyMapIsNotProvided");
+                result.InvariantMessage = Globalization.UserExceptions.CheetahDigital.ResourceManager.GetString("PropertyMapIsNotProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -204,7 +204,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The '!' only silences the compiler; a missing key still throws inside
                 // string.Format.
-                result.InvariantMessage = string.Format(Globalization.UserExceptions.CheetahDigital.ResourceManager.GetString("TableAssetsAreNotSupportedForTypeOfEmailOffer")!, arg0 /* {0} */);
+                result.InvariantMessage = string.Format(Globalization.UserExceptions.CheetahDigital.ResourceManager.GetString("TableAssetsAreNotSupportedForTypeOfEmailOffer", System.Globalization.CultureInfo.InvariantCulture)!, arg0 /* {0} */);
             }
             return result.AddMetadata();
         }

@@ -71,7 +71,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!UserExceptions.ExactTargetPortfolio.Culture.IsInvariantUICulture())
             {
                 ex.InvariantMessage = string.Format(
-                    UserExceptions.ExactTargetPortfolio.ResourceManager.GetString("AFileWithTheNameAlreadyExists"),
+                    UserExceptions.ExactTargetPortfolio.ResourceManager.GetString("AFileWithTheNameAlreadyExists", System.Globalization.CultureInfo.InvariantCulture),
                     arg0);
             }
             return ex.AddMetadata<ExactTargetPortfolioUserException>();
@@ -97,7 +97,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!UserExceptions.ExactTargetPortfolio.Culture.IsInvariantUICulture())
             {
                 ex.InvariantMessage = string.Format(
-                    UserExceptions.ExactTargetPortfolio.ResourceManager.GetString("AFolderWithTheNameAlreadyExists"),
+                    UserExceptions.ExactTargetPortfolio.ResourceManager.GetString("AFolderWithTheNameAlreadyExists", System.Globalization.CultureInfo.InvariantCulture),
                     arg0);
             }
             return ex.AddMetadata<ExactTargetPortfolioUserException>();
@@ -118,7 +118,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.ExactTargetPortfolio.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.ExactTargetPortfolio.ResourceManager.GetString("FileNotFound");
+                ex.InvariantMessage = UserExceptions.ExactTargetPortfolio.ResourceManager.GetString("FileNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<ExactTargetPortfolioUserException>();
         }
@@ -136,7 +136,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.ExactTargetPortfolio.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.ExactTargetPortfolio.ResourceManager.GetString("OnlyEmptyFoldersCanBeDeleted");
+                ex.InvariantMessage = UserExceptions.ExactTargetPortfolio.ResourceManager.GetString("OnlyEmptyFoldersCanBeDeleted", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<ExactTargetPortfolioUserException>();
         }

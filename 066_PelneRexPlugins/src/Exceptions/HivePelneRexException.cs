@@ -72,7 +72,7 @@ namespace PelneRex.Plugins.Exceptions
                         };
             if (!PelneRexExceptions.Hive.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Hive.ResourceManager.GetString("AggregateAttributeTableRequiresAPrimaryKeyToBeConfigured");
+                result.InvariantMessage = PelneRexExceptions.Hive.ResourceManager.GetString("AggregateAttributeTableRequiresAPrimaryKeyToBeConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<HivePelneRexException>();    
         }
@@ -93,11 +93,10 @@ namespace PelneRex.Plugins.Exceptions
                         ResourceFileName = "Hive",
                         ResourceGroupName = "Plugins",
                         };
-            // Reads the same key through ResourceManager.GetString, which uses the invariant
-            // resources when no culture is passed.
+            // Reads the same key through ResourceManager.GetString in the invariant culture.
             if (!PelneRexExceptions.Hive.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Hive.ResourceManager.GetString("BulkInsertIsNotSupported");
+                result.InvariantMessage = PelneRexExceptions.Hive.ResourceManager.GetString("BulkInsertIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<HivePelneRexException>();    
         }
@@ -118,7 +117,7 @@ namespace PelneRex.Plugins.Exceptions
                         };
             if (!PelneRexExceptions.Hive.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Hive.ResourceManager.GetString("DatabaseTransactionIsNotSupported");
+                result.InvariantMessage = PelneRexExceptions.Hive.ResourceManager.GetString("DatabaseTransactionIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<HivePelneRexException>();    
         }
@@ -138,7 +137,7 @@ namespace PelneRex.Plugins.Exceptions
                         };
             if (!PelneRexExceptions.Hive.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Hive.ResourceManager.GetString("EitherIDENTITYOrSEQUENCEIsNotSupported");
+                result.InvariantMessage = PelneRexExceptions.Hive.ResourceManager.GetString("EitherIDENTITYOrSEQUENCEIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<HivePelneRexException>();    
         }
@@ -158,7 +157,7 @@ namespace PelneRex.Plugins.Exceptions
                         };
             if (!PelneRexExceptions.Hive.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Hive.ResourceManager.GetString("NoEndCommandMarkerFoundInTheQuery");
+                result.InvariantMessage = PelneRexExceptions.Hive.ResourceManager.GetString("NoEndCommandMarkerFoundInTheQuery", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<HivePelneRexException>();    
         }
@@ -182,7 +181,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!PelneRexExceptions.Hive.Culture.IsInvariantUICulture())
             {
                 // Uses the same argument as the localized message, so both mention the same table.
-                result.InvariantMessage = string.Format(PelneRexExceptions.Hive.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTable0ThisIsRequiredAsDatabaseDoesNotSupportSubQueries"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.Hive.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTable0ThisIsRequiredAsDatabaseDoesNotSupportSubQueries", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<HivePelneRexException>();    
         }
@@ -203,7 +202,7 @@ namespace PelneRex.Plugins.Exceptions
             // The invariant copy is skipped when the culture is already invariant.
             if (!PelneRexExceptions.Hive.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Hive.ResourceManager.GetString("ODBCCommandIsRequired");
+                result.InvariantMessage = PelneRexExceptions.Hive.ResourceManager.GetString("ODBCCommandIsRequired", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<HivePelneRexException>();    
         }

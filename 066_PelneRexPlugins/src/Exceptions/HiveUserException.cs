@@ -67,7 +67,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Hive.Culture))
             {
-                userException.InvariantMessage = UserExceptions.Hive.ResourceManager.GetString("AttributeAggregateJoinNotFound");
+                userException.InvariantMessage = UserExceptions.Hive.ResourceManager.GetString("AttributeAggregateJoinNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }
@@ -92,7 +92,7 @@ namespace PelneRex.Plugins.Exceptions
             // attached.
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Hive.Culture))
             {
-                userException.InvariantMessage = UserExceptions.Hive.ResourceManager.GetString("CannotOutputDataSampleToSameTableAsTheResolutionTable");
+                userException.InvariantMessage = UserExceptions.Hive.ResourceManager.GetString("CannotOutputDataSampleToSameTableAsTheResolutionTable", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }
@@ -114,7 +114,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Hive.Culture))
             {
-                userException.InvariantMessage = UserExceptions.Hive.ResourceManager.GetString("QueryGeneratedInTheContextOfExcludeIsNotYetSupportedInHive");
+                userException.InvariantMessage = UserExceptions.Hive.ResourceManager.GetString("QueryGeneratedInTheContextOfExcludeIsNotYetSupportedInHive", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }
@@ -132,9 +132,8 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Hive.Culture))
             {
-                // GetString runs without an explicit culture here. The lookup goes through the
-                // ResourceManager's own culture fallback.
-                userException.InvariantMessage = UserExceptions.Hive.ResourceManager.GetString("ThisAttributeComparisonIsNotCurrentlySupported");
+                // GetString runs in the invariant culture here.
+                userException.InvariantMessage = UserExceptions.Hive.ResourceManager.GetString("ThisAttributeComparisonIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }

@@ -86,7 +86,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The invariant text is formatted with the same arg0, so logs and the user-facing
                 // message carry the same file name.
-                exception.InvariantMessage = String.Format(PelneRexExceptions.Magento.ResourceManager.GetString("AFileWithTheNameAlreadyExists"), arg0);
+                exception.InvariantMessage = String.Format(PelneRexExceptions.Magento.ResourceManager.GetString("AFileWithTheNameAlreadyExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata();
@@ -108,7 +108,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!PelneRexExceptions.Magento.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.Magento.ResourceManager.GetString("DisallowedFileType");
+                exception.InvariantMessage = PelneRexExceptions.Magento.ResourceManager.GetString("DisallowedFileType", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -139,7 +139,7 @@ namespace PelneRex.Plugins.Exceptions
             // affect which message is chosen.
             if (!PelneRexExceptions.Magento.Culture.IsInvariantUICulture())
             {
-                exDotNet.InvariantMessage = PelneRexExceptions.Magento.ResourceManager.GetString("FailedToCreateANewMagentoConnectorObject");
+                exDotNet.InvariantMessage = PelneRexExceptions.Magento.ResourceManager.GetString("FailedToCreateANewMagentoConnectorObject", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exDotNet.AddMetadata();
@@ -161,7 +161,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!PelneRexExceptions.Magento.Culture.IsInvariantUICulture())
             {
-                exDotNet.InvariantMessage = PelneRexExceptions.Magento.ResourceManager.GetString("FailedToLoadFolderContents");
+                exDotNet.InvariantMessage = PelneRexExceptions.Magento.ResourceManager.GetString("FailedToLoadFolderContents", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exDotNet.AddMetadata();
@@ -183,7 +183,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!PelneRexExceptions.Magento.Culture.IsInvariantUICulture())
             {
-                exDotNet.InvariantMessage = PelneRexExceptions.Magento.ResourceManager.GetString("FailedToLoadRootFolder");
+                exDotNet.InvariantMessage = PelneRexExceptions.Magento.ResourceManager.GetString("FailedToLoadRootFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exDotNet.AddMetadata();
@@ -209,7 +209,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!PelneRexExceptions.Magento.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.Magento.ResourceManager.GetString("FailedToSearchFile");
+                exception.InvariantMessage = PelneRexExceptions.Magento.ResourceManager.GetString("FailedToSearchFile", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -235,7 +235,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!PelneRexExceptions.Magento.Culture.IsInvariantUICulture())
             {
-                exDotNet.InvariantMessage = PelneRexExceptions.Magento.ResourceManager.GetString("FailedToUploadFile");
+                exDotNet.InvariantMessage = PelneRexExceptions.Magento.ResourceManager.GetString("FailedToUploadFile", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exDotNet.AddMetadata();
@@ -261,7 +261,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!PelneRexExceptions.Magento.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.Magento.ResourceManager.GetString("FailedUploadFileFolderLongerExists");
+                exception.InvariantMessage = PelneRexExceptions.Magento.ResourceManager.GetString("FailedUploadFileFolderLongerExists", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -283,7 +283,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!PelneRexExceptions.Magento.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.Magento.ResourceManager.GetString("NoFolderExist");
+                exception.InvariantMessage = PelneRexExceptions.Magento.ResourceManager.GetString("NoFolderExist", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -311,7 +311,7 @@ namespace PelneRex.Plugins.Exceptions
                 // If this key were missing from the resources, String.Format would receive a null
                 // format string and throw. The failure would surface while building the error
                 // rather than where it was raised.
-                exception.InvariantMessage = String.Format(PelneRexExceptions.Magento.ResourceManager.GetString("RootFolderWithNameNotFound"), arg0);
+                exception.InvariantMessage = String.Format(PelneRexExceptions.Magento.ResourceManager.GetString("RootFolderWithNameNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata();

@@ -84,7 +84,7 @@ public static MariaDBPelneRexException NoAttributeKeyValueIsSpecified()
     // holds it and InvariantMessage stays unset.
     if (!PelneRexExceptions.MariaDB.Culture.IsInvariantUICulture())
     {
-        result.InvariantMessage = PelneRexExceptions.MariaDB.ResourceManager.GetString("NoAttributeKeyValueIsSpecified");
+        result.InvariantMessage = PelneRexExceptions.MariaDB.ResourceManager.GetString("NoAttributeKeyValueIsSpecified", System.Globalization.CultureInfo.InvariantCulture);
     }
     return result.AddMetadata<MariaDBPelneRexException>();
 }
@@ -103,7 +103,7 @@ public static MariaDBPelneRexException NoMapColumnIsSpecified()
     };
     if (!PelneRexExceptions.MariaDB.Culture.IsInvariantUICulture())
     {
-        result.InvariantMessage = PelneRexExceptions.MariaDB.ResourceManager.GetString("NoMapColumnIsSpecified");
+        result.InvariantMessage = PelneRexExceptions.MariaDB.ResourceManager.GetString("NoMapColumnIsSpecified", System.Globalization.CultureInfo.InvariantCulture);
     }
     return result.AddMetadata<MariaDBPelneRexException>();
 }
@@ -125,9 +125,9 @@ public static MariaDBPelneRexException NoPrimaryKeyIsDefinedForTable(object arg0
     };
     if (!PelneRexExceptions.MariaDB.Culture.IsInvariantUICulture())
     {
-        // This reads the resource by key with no culture argument, which is how it yields the
+        // This reads the resource by key in the invariant culture, which is how it yields the
         // invariant text here.
-        result.InvariantMessage = string.Format(PelneRexExceptions.MariaDB.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTable"), arg0);
+        result.InvariantMessage = string.Format(PelneRexExceptions.MariaDB.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTable", System.Globalization.CultureInfo.InvariantCulture), arg0);
     }
     // AddMetadata is applied last, so it sees the final code and key rather than the constructor
     // defaults.

@@ -26,9 +26,8 @@ namespace PelneRex.Plugins.Exceptions
             // otherwise Message already is the invariant text and InvariantMessage is left unset.
             if (!Globalization.UserExceptions.MarkLogic.Culture.IsInvariantUICulture())
             {
-                // ResourceManager.GetString without a culture resolves against the current UI
-                // culture, so the invariant text depends on that culture differing from Culture.
-                e.InvariantMessage = Globalization.UserExceptions.MarkLogic.ResourceManager.GetString("AttributeComparisonIsNotCurrentlySupported");
+                // ResourceManager.GetString resolves against the invariant culture.
+                e.InvariantMessage = Globalization.UserExceptions.MarkLogic.ResourceManager.GetString("AttributeComparisonIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<MarkLogicUserException>();
         }
@@ -48,7 +47,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The same arg0 is formatted into the invariant text so both copies describe the
                 // same value.
-                e.InvariantMessage = global::System.String.Format(Globalization.UserExceptions.MarkLogic.ResourceManager.GetString("AttributeTypeDoesNotSupportGettingValues"), arg0);
+                e.InvariantMessage = global::System.String.Format(Globalization.UserExceptions.MarkLogic.ResourceManager.GetString("AttributeTypeDoesNotSupportGettingValues", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<MarkLogicUserException>();
         }
@@ -64,7 +63,7 @@ namespace PelneRex.Plugins.Exceptions
             e.ResourceGroupName = "Plugins";
             if (!Globalization.UserExceptions.MarkLogic.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = Globalization.UserExceptions.MarkLogic.ResourceManager.GetString("ExportTemplateWithSortingAttributesIsNotYetSupported");
+                e.InvariantMessage = Globalization.UserExceptions.MarkLogic.ResourceManager.GetString("ExportTemplateWithSortingAttributesIsNotYetSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<MarkLogicUserException>();
         }

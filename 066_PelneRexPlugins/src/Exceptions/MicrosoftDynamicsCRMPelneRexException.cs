@@ -98,10 +98,9 @@ namespace PelneRex.Plugins.Exceptions
             // and InvariantMessage is left as the base type leaves it.
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                // GetString with no culture argument reads the current UI culture, not the Culture
-                // property of the resource class. The copy is only truly invariant when the
-                // current UI culture resolves to the invariant resources.
-                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("AccessIsDenied");
+                // GetString reads the invariant culture, not the Culture property of the resource
+                // class.
+                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("AccessIsDenied", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -117,7 +116,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("ActionFailed");
+                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("ActionFailed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -133,7 +132,7 @@ namespace PelneRex.Plugins.Exceptions
             exception0.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("AnErrorAsOccurredDuringDataSynchronizations");
+                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("AnErrorAsOccurredDuringDataSynchronizations", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception0.AddMetadata();
         }
@@ -149,7 +148,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("AreNoExportedBatchAvailable");
+                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("AreNoExportedBatchAvailable", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -165,7 +164,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("AuthenticationWasNotSuccessful");
+                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("AuthenticationWasNotSuccessful", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -186,7 +185,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("CampaignStatusNameWasNotProvided");
+                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("CampaignStatusNameWasNotProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -202,7 +201,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("CampaignWasNotFound");
+                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("CampaignWasNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -218,7 +217,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("ChannelIsNullOrInvalid");
+                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("ChannelIsNullOrInvalid", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -234,7 +233,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("ColumnNameNotFound");
+                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("ColumnNameNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -261,7 +260,7 @@ namespace PelneRex.Plugins.Exceptions
                 // The invariant template is formatted with the same arg0, so both messages name
                 // the same value. If GetString returns null here, string.Format throws
                 // ArgumentNullException, and that replaces this exception.
-                exception.InvariantMessage = string.Format(PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("ColumnNotFound"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("ColumnNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -277,7 +276,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("DataFieldTypeNotSupported"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("DataFieldTypeNotSupported", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -293,7 +292,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("EntityNameWasNotProvided");
+                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("EntityNameWasNotProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -309,7 +308,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("ExportedBatchResultWasNotProvided");
+                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("ExportedBatchResultWasNotProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -327,7 +326,7 @@ namespace PelneRex.Plugins.Exceptions
             exception0.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception0.InvariantMessage = string.Format(PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FailedToCreateCustomDataField"), arg0);
+                exception0.InvariantMessage = string.Format(PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FailedToCreateCustomDataField", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception0.AddMetadata();
         }
@@ -343,7 +342,7 @@ namespace PelneRex.Plugins.Exceptions
             exception0.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FailedToCreateDataFieldMappings");
+                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FailedToCreateDataFieldMappings", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception0.AddMetadata();
         }
@@ -359,7 +358,7 @@ namespace PelneRex.Plugins.Exceptions
             exception0.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FailedToCreateImportFile");
+                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FailedToCreateImportFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception0.AddMetadata();
         }
@@ -375,7 +374,7 @@ namespace PelneRex.Plugins.Exceptions
             exception0.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FailedToCreateImportMap");
+                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FailedToCreateImportMap", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception0.AddMetadata();
         }
@@ -391,7 +390,7 @@ namespace PelneRex.Plugins.Exceptions
             exception0.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FailedToExportCampaignMembers");
+                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FailedToExportCampaignMembers", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception0.AddMetadata();
         }
@@ -407,7 +406,7 @@ namespace PelneRex.Plugins.Exceptions
             exception0.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FailedToInitializeCSVExportBaseDirectory");
+                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FailedToInitializeCSVExportBaseDirectory", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception0.AddMetadata();
         }
@@ -423,7 +422,7 @@ namespace PelneRex.Plugins.Exceptions
             exception0.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FailedToRetrieveCampaign");
+                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FailedToRetrieveCampaign", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception0.AddMetadata();
         }
@@ -439,7 +438,7 @@ namespace PelneRex.Plugins.Exceptions
             exception0.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FailedToRetrieveCampaigns");
+                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FailedToRetrieveCampaigns", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception0.AddMetadata();
         }
@@ -455,7 +454,7 @@ namespace PelneRex.Plugins.Exceptions
             exception0.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FailedToRetrieveCampaignStatus");
+                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FailedToRetrieveCampaignStatus", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception0.AddMetadata();
         }
@@ -471,7 +470,7 @@ namespace PelneRex.Plugins.Exceptions
             exception0.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FailedToRetrieveDataFieldMappings");
+                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FailedToRetrieveDataFieldMappings", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception0.AddMetadata();
         }
@@ -491,7 +490,7 @@ namespace PelneRex.Plugins.Exceptions
             exception0.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FailedToRetrieveLeadStates");
+                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FailedToRetrieveLeadStates", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception0.AddMetadata();
         }
@@ -511,7 +510,7 @@ namespace PelneRex.Plugins.Exceptions
             exception0.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FailedToRetrieveLeadStatus");
+                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FailedToRetrieveLeadStatus", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception0.AddMetadata();
         }
@@ -527,7 +526,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FailedToUploadCampaign");
+                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FailedToUploadCampaign", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -543,7 +542,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FieldNameWasNotProvided");
+                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("FieldNameWasNotProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -559,7 +558,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("ImportFileWasSuccessfullyCreatedButColumnNameNotFoundInImportFile"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("ImportFileWasSuccessfullyCreatedButColumnNameNotFoundInImportFile", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -575,7 +574,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("LeadsourceNameWasNotProvided");
+                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("LeadsourceNameWasNotProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -591,7 +590,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("LeadStatusNameWasNotProvided");
+                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("LeadStatusNameWasNotProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -607,7 +606,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("LogicalFieldNameWasNotProvided");
+                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("LogicalFieldNameWasNotProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -623,7 +622,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("MaximumAttemptsForJobIdHasBeenReached"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("MaximumAttemptsForJobIdHasBeenReached", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -639,7 +638,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("MissingCSVFile");
+                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("MissingCSVFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -655,7 +654,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("MissingExportedCSVHeaders");
+                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("MissingExportedCSVHeaders", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -671,7 +670,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("NeitherSourceNorDataWarehouseInstanceIsMissing");
+                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("NeitherSourceNorDataWarehouseInstanceIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -687,7 +686,7 @@ namespace PelneRex.Plugins.Exceptions
             exception0.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("NewPicklistItemWasNotSuccessfullyCreatedFailedToGenerateCSVExportFile");
+                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("NewPicklistItemWasNotSuccessfullyCreatedFailedToGenerateCSVExportFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception0.AddMetadata();
         }
@@ -703,7 +702,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("NoCampaignStatusHasBeenConfiguredForSelectedChannel");
+                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("NoCampaignStatusHasBeenConfiguredForSelectedChannel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -719,7 +718,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("NoFieldDisplayNameHasBeenProvided");
+                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("NoFieldDisplayNameHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -735,7 +734,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("NoFieldNameHasBeenProvided");
+                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("NoFieldNameHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -751,7 +750,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("NoHeadersFoundInCSVFile");
+                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("NoHeadersFoundInCSVFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -767,7 +766,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("NoOutputHasBeenGeneratedFurtherExecutionsCannotBePerformed");
+                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("NoOutputHasBeenGeneratedFurtherExecutionsCannotBePerformed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -783,7 +782,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("PicklistNameWasNotProvided");
+                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("PicklistNameWasNotProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -799,7 +798,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("ProcessFailed");
+                exception.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("ProcessFailed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -815,7 +814,7 @@ namespace PelneRex.Plugins.Exceptions
             exception0.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.MicrosoftDynamicsCRM.Culture.IsInvariantUICulture())
             {
-                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("SomeHeadersInCSVAgainstSourceAreMissing");
+                exception0.InvariantMessage = PelneRexExceptions.MicrosoftDynamicsCRM.ResourceManager.GetString("SomeHeadersInCSVAgainstSourceAreMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception0.AddMetadata();
         }

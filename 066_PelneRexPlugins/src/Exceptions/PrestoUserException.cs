@@ -84,9 +84,9 @@ namespace PelneRex.Plugins.Exceptions
 			// otherwise the message above already is the invariant text.
 			if (!UserExceptions.Presto.Culture.IsInvariantUICulture())
 			{
-				// GetString with no culture argument is used to obtain the untranslated text,
+				// GetString with the invariant culture is used to obtain the untranslated text,
 				// formatted with the same argument as the message.
-				result.InvariantMessage = String.Format(UserExceptions.Presto.ResourceManager.GetString("AttributeTypeDoesNotSupportGettingValues"), arg0);
+				result.InvariantMessage = String.Format(UserExceptions.Presto.ResourceManager.GetString("AttributeTypeDoesNotSupportGettingValues", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
 			return result.AddMetadata();
 		}
@@ -104,7 +104,7 @@ namespace PelneRex.Plugins.Exceptions
 			};
 			if (!UserExceptions.Presto.Culture.IsInvariantUICulture())
 			{
-				result.InvariantMessage = UserExceptions.Presto.ResourceManager.GetString("ThisAttributeComparisonIsNotCurrentlySupported");
+				result.InvariantMessage = UserExceptions.Presto.ResourceManager.GetString("ThisAttributeComparisonIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return result.AddMetadata();
 		}

@@ -88,10 +88,9 @@ namespace PelneRex.Plugins.Exceptions
             // stays unset.
             if (!Globalization.PelneRexExceptions.RSS.Culture.IsInvariantUICulture())
             {
-                // Looking up by key with no culture argument goes through the resource manager's
-                // default lookup, so the key string must match the resource property read above
-                // exactly.
-                exception.InvariantMessage = Globalization.PelneRexExceptions.RSS.ResourceManager.GetString("ChannelMustBeConfiguredWithAWebPublishSite");
+                // Looking up by key in the invariant culture goes through the resource manager, so
+                // the key string must match the resource property read above exactly.
+                exception.InvariantMessage = Globalization.PelneRexExceptions.RSS.ResourceManager.GetString("ChannelMustBeConfiguredWithAWebPublishSite", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is the last step so it sees the final code, key and neutral text.
             return exception.AddMetadata();
@@ -109,7 +108,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.PelneRexExceptions.RSS.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Globalization.PelneRexExceptions.RSS.ResourceManager.GetString("EmptyStream");
+                exception.InvariantMessage = Globalization.PelneRexExceptions.RSS.ResourceManager.GetString("EmptyStream", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -128,7 +127,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.PelneRexExceptions.RSS.Culture.IsInvariantUICulture())
             {
-                message.InvariantMessage = Globalization.PelneRexExceptions.RSS.ResourceManager.GetString("FailedToCreateANewRSSChannelObject");
+                message.InvariantMessage = Globalization.PelneRexExceptions.RSS.ResourceManager.GetString("FailedToCreateANewRSSChannelObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return message.AddMetadata();
         }
@@ -150,7 +149,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The same arg0 is formatted into the neutral template so the two texts differ
                 // only in language.
-                exception.InvariantMessage = string.Format(Globalization.PelneRexExceptions.RSS.ResourceManager.GetString("FailedToExtractJsonResult"), arg0);
+                exception.InvariantMessage = string.Format(Globalization.PelneRexExceptions.RSS.ResourceManager.GetString("FailedToExtractJsonResult", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -169,7 +168,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.PelneRexExceptions.RSS.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(Globalization.PelneRexExceptions.RSS.ResourceManager.GetString("FailedToGetSubscribers"), arg0, arg1);
+                exception.InvariantMessage = string.Format(Globalization.PelneRexExceptions.RSS.ResourceManager.GetString("FailedToGetSubscribers", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exception.AddMetadata();
         }
@@ -188,7 +187,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.PelneRexExceptions.RSS.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(Globalization.PelneRexExceptions.RSS.ResourceManager.GetString("FailedToGetTotalNumberOfHits"), arg0, arg1);
+                exception.InvariantMessage = string.Format(Globalization.PelneRexExceptions.RSS.ResourceManager.GetString("FailedToGetTotalNumberOfHits", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exception.AddMetadata();
         }
@@ -205,7 +204,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.PelneRexExceptions.RSS.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Globalization.PelneRexExceptions.RSS.ResourceManager.GetString("FailedToRetrieveTheAuthenticationURL");
+                exception.InvariantMessage = Globalization.PelneRexExceptions.RSS.ResourceManager.GetString("FailedToRetrieveTheAuthenticationURL", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -222,7 +221,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.PelneRexExceptions.RSS.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Globalization.PelneRexExceptions.RSS.ResourceManager.GetString("PublishLocationTypeNotSupported");
+                exception.InvariantMessage = Globalization.PelneRexExceptions.RSS.ResourceManager.GetString("PublishLocationTypeNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -239,7 +238,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.PelneRexExceptions.RSS.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Globalization.PelneRexExceptions.RSS.ResourceManager.GetString("RSSTemplateIsNotOfTheCorrectType");
+                exception.InvariantMessage = Globalization.PelneRexExceptions.RSS.ResourceManager.GetString("RSSTemplateIsNotOfTheCorrectType", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -256,7 +255,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!Globalization.PelneRexExceptions.RSS.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Globalization.PelneRexExceptions.RSS.ResourceManager.GetString("XMLBecomesInvalidAfterRefactoring");
+                exception.InvariantMessage = Globalization.PelneRexExceptions.RSS.ResourceManager.GetString("XMLBecomesInvalidAfterRefactoring", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }

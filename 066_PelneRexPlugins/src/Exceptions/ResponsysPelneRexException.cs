@@ -100,10 +100,10 @@ namespace PelneRex.Plugins.Exceptions
             // a second lookup would be redundant.
             if (!global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.Culture.IsInvariantUICulture())
             {
-                // GetString here resolves through the resource manager without the Culture
+                // GetString here resolves in the invariant culture, not the Culture
                 // property, so it returns the neutral-language text rather than the localized one
                 // used for Message; support reads this text whatever language the user sees.
-                __exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("APICallWasNotAuthorized");
+                __exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("APICallWasNotAuthorized", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata runs only after every field is set, so the metadata it records reflects
             // this specific error rather than the constructor defaults.
@@ -123,7 +123,7 @@ namespace PelneRex.Plugins.Exceptions
             __exception.ResourceGroupName = "Plugins";
             if (!global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.Culture.IsInvariantUICulture())
             {
-                __exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("APIEndpointIsInvalidPleaseMakeSureYouHaveProvidedAValidCredentials");
+                __exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("APIEndpointIsInvalidPleaseMakeSureYouHaveProvidedAValidCredentials", System.Globalization.CultureInfo.InvariantCulture);
             }
             return __exception.AddMetadata();
         }
@@ -144,7 +144,7 @@ namespace PelneRex.Plugins.Exceptions
             __exception.ResourceGroupName = "Plugins";
             if (!global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.Culture.IsInvariantUICulture())
             {
-                __exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("CannotCreateProfileExtensionTableWithMoreThan30Attributes");
+                __exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("CannotCreateProfileExtensionTableWithMoreThan30Attributes", System.Globalization.CultureInfo.InvariantCulture);
             }
             return __exception.AddMetadata();
         }
@@ -162,7 +162,7 @@ namespace PelneRex.Plugins.Exceptions
             __exception.ResourceGroupName = "Plugins";
             if (!global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.Culture.IsInvariantUICulture())
             {
-                __exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("EmailTemplateImageNotFound");
+                __exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("EmailTemplateImageNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return __exception.AddMetadata();
         }
@@ -183,7 +183,7 @@ namespace PelneRex.Plugins.Exceptions
             __exception.ResourceGroupName = "Plugins";
             if (!global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.Culture.IsInvariantUICulture())
             {
-                __exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("FailedToCreateANewResponsysChannelObject");
+                __exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("FailedToCreateANewResponsysChannelObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return __exception.AddMetadata();
         }
@@ -201,7 +201,7 @@ namespace PelneRex.Plugins.Exceptions
             __exception.ResourceGroupName = "Plugins";
             if (!global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.Culture.IsInvariantUICulture())
             {
-                __exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("FailedToCreateFolderForEmailContent");
+                __exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("FailedToCreateFolderForEmailContent", System.Globalization.CultureInfo.InvariantCulture);
             }
             return __exception.AddMetadata();
         }
@@ -219,7 +219,7 @@ namespace PelneRex.Plugins.Exceptions
             __exception.ResourceGroupName = "Plugins";
             if (!global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.Culture.IsInvariantUICulture())
             {
-                __exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("FailedToCreateHtmlContent");
+                __exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("FailedToCreateHtmlContent", System.Globalization.CultureInfo.InvariantCulture);
             }
             return __exception.AddMetadata();
         }
@@ -237,7 +237,7 @@ namespace PelneRex.Plugins.Exceptions
             __exception.ResourceGroupName = "Plugins";
             if (!global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.Culture.IsInvariantUICulture())
             {
-                __exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("FailedToCreateTextContent");
+                __exception.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("FailedToCreateTextContent", System.Globalization.CultureInfo.InvariantCulture);
             }
             return __exception.AddMetadata();
         }
@@ -260,7 +260,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // Both the localized and the invariant text are formatted with the same arg0, so
                 // the two messages name the same document item and differ only in language.
-                __exception.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("FailedToRetrieveDocumentItemReason"), arg0);
+                __exception.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("FailedToRetrieveDocumentItemReason", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return __exception.AddMetadata();
         }
@@ -280,7 +280,7 @@ namespace PelneRex.Plugins.Exceptions
             __exception.ResourceGroupName = "Plugins";
             if (!global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.Culture.IsInvariantUICulture())
             {
-                __exception.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("FailedToRetrieveFolderReason"), arg0);
+                __exception.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("FailedToRetrieveFolderReason", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return __exception.AddMetadata();
         }
@@ -298,7 +298,7 @@ namespace PelneRex.Plugins.Exceptions
             __exception.ResourceGroupName = "Plugins";
             if (!global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.Culture.IsInvariantUICulture())
             {
-                __exception.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("FailedToRetrieveMediaItemReason"), arg0);
+                __exception.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("FailedToRetrieveMediaItemReason", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return __exception.AddMetadata();
         }
@@ -318,7 +318,7 @@ namespace PelneRex.Plugins.Exceptions
             __exception.ResourceGroupName = "Plugins";
             if (!global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.Culture.IsInvariantUICulture())
             {
-                __exception.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("ProfileExtensionWithName0WasNotCreated"), arg0);
+                __exception.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("ProfileExtensionWithName0WasNotCreated", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return __exception.AddMetadata();
         }
@@ -338,7 +338,7 @@ namespace PelneRex.Plugins.Exceptions
             __exception.ResourceGroupName = "Plugins";
             if (!global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.Culture.IsInvariantUICulture())
             {
-                __exception.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("UnableToResubscribeContactsToProfileList0"), arg0);
+                __exception.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("UnableToResubscribeContactsToProfileList0", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return __exception.AddMetadata();
         }
@@ -358,7 +358,7 @@ namespace PelneRex.Plugins.Exceptions
             __exception.ResourceGroupName = "Plugins";
             if (!global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.Culture.IsInvariantUICulture())
             {
-                __exception.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("UnableToUploadMembersOfProfileExtensionList0"), arg0);
+                __exception.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("UnableToUploadMembersOfProfileExtensionList0", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return __exception.AddMetadata();
         }
@@ -376,7 +376,7 @@ namespace PelneRex.Plugins.Exceptions
             __exception.ResourceGroupName = "Plugins";
             if (!global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.Culture.IsInvariantUICulture())
             {
-                __exception.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("UnableToUploadMembersOfProfileList0"), arg0);
+                __exception.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Responsys.ResourceManager.GetString("UnableToUploadMembersOfProfileList0", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return __exception.AddMetadata();
         }

@@ -51,7 +51,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SharePoint.Culture.IsInvariantUICulture())
             {
                 // The same arg0 fills the invariant template, so both copies name the same folder.
-                user.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SharePoint.ResourceManager.GetString("AFolderWithTheNameAlreadyExists"), arg0);
+                user.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SharePoint.ResourceManager.GetString("AFolderWithTheNameAlreadyExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return user.AddMetadata<SharePointUserException>();
@@ -66,7 +66,7 @@ namespace PelneRex.Plugins.Exceptions
             var user = new SharePointUserException(localized) { ExceptionCode = "Plugins-SharePoint-CD4167BA", ResourceKey = "OnlyEmptyFoldersCanBeDeleted", ResourceFileName = "SharePoint", ResourceGroupName = "Plugins" };
             if (!PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SharePoint.Culture.IsInvariantUICulture())
             {
-                user.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SharePoint.ResourceManager.GetString("OnlyEmptyFoldersCanBeDeleted");
+                user.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SharePoint.ResourceManager.GetString("OnlyEmptyFoldersCanBeDeleted", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return user.AddMetadata<SharePointUserException>();

@@ -82,10 +82,8 @@ namespace PelneRex.Plugins.Exceptions
             // otherwise InvariantMessage stays unset, because Message already holds that text.
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.SparkSQL.Culture))
             {
-                // GetString with no culture argument uses the thread's current UI culture rather
-                // than a fixed invariant culture, so this copy depends on how IsInvariantUICulture
-                // and Culture relate.
-                ex.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.SparkSQL.ResourceManager.GetString("AggregateAttributeTableRequiresPrimaryKeyToBeConfigured");
+                // GetString uses a fixed invariant culture.
+                ex.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.SparkSQL.ResourceManager.GetString("AggregateAttributeTableRequiresPrimaryKeyToBeConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is the last step, so it sees the final code and key instead of the
             // defaults.
@@ -102,7 +100,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The invariant copy is formatted with the same arguments, so both texts name the
                 // same objects.
-                ex.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.SparkSQL.ResourceManager.GetString("ErrorFoundWithJoinBetweenZeroAndOne"), arg0, arg1);
+                ex.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.SparkSQL.ResourceManager.GetString("ErrorFoundWithJoinBetweenZeroAndOne", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return ex.AddMetadata();
         }
@@ -115,7 +113,7 @@ namespace PelneRex.Plugins.Exceptions
             var ex = new SparkSQLPelneRexException(message) { ExceptionCode = "Plugins-SparkSQL-89870875", ResourceKey = "NoPrimaryKeyIsDefinedForTableThisIsRequiredAsDatabaseDoesNotSupportSubQueries", ResourceFileName = "SparkSQL", ResourceGroupName = "Plugins" };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.SparkSQL.Culture))
             {
-                ex.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.SparkSQL.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTableThisIsRequiredAsDatabaseDoesNotSupportSubQueries"), arg0);
+                ex.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.SparkSQL.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTableThisIsRequiredAsDatabaseDoesNotSupportSubQueries", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }
@@ -126,7 +124,7 @@ namespace PelneRex.Plugins.Exceptions
             var ex = new SparkSQLPelneRexException(message) { ExceptionCode = "Plugins-SparkSQL-474CB7BE", ResourceKey = "ThereAreNoResultsHaveBeenReturned", ResourceFileName = "SparkSQL", ResourceGroupName = "Plugins" };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.SparkSQL.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.SparkSQL.ResourceManager.GetString("ThereAreNoResultsHaveBeenReturned");
+                ex.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.SparkSQL.ResourceManager.GetString("ThereAreNoResultsHaveBeenReturned", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }

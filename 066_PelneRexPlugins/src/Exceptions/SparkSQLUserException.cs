@@ -82,9 +82,9 @@ namespace PelneRex.Plugins.Exceptions
             // InvariantMessage stays unset because Message already holds that text.
             if (!PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SparkSQL.Culture.IsInvariantUICulture())
             {
-                // ResourceManager.GetString with no culture argument reads the neutral resources,
+                // ResourceManager.GetString in the invariant culture reads the neutral resources,
                 // which give the English copy of the same key.
-                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SparkSQL.ResourceManager.GetString("AttributeAggregateJoinNotFound");
+                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SparkSQL.ResourceManager.GetString("AttributeAggregateJoinNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<SparkSQLUserException>();
         }
@@ -106,7 +106,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The same argument is formatted into the neutral text so the two messages differ
                 // only in language.
-                exception.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SparkSQL.ResourceManager.GetString("AttributeTypeDoesNotSupportGettingValues"), arg0);
+                exception.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SparkSQL.ResourceManager.GetString("AttributeTypeDoesNotSupportGettingValues", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<SparkSQLUserException>();
         }
@@ -126,7 +126,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SparkSQL.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SparkSQL.ResourceManager.GetString("HoursInDateComparisonIsNotSupported");
+                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SparkSQL.ResourceManager.GetString("HoursInDateComparisonIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<SparkSQLUserException>();
         }
@@ -144,7 +144,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SparkSQL.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SparkSQL.ResourceManager.GetString("MinutesInDateComparisonIsNotSupported");
+                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SparkSQL.ResourceManager.GetString("MinutesInDateComparisonIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<SparkSQLUserException>();
         }
@@ -162,7 +162,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SparkSQL.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SparkSQL.ResourceManager.GetString("SecondsInDateComparisonIsNotSupported");
+                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SparkSQL.ResourceManager.GetString("SecondsInDateComparisonIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<SparkSQLUserException>();
         }
@@ -181,7 +181,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SparkSQL.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SparkSQL.ResourceManager.GetString("TableRequiresPrimaryKeyToBeConfigured"), arg0);
+                exception.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SparkSQL.ResourceManager.GetString("TableRequiresPrimaryKeyToBeConfigured", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<SparkSQLUserException>();
         }
@@ -199,7 +199,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SparkSQL.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SparkSQL.ResourceManager.GetString("ThisAggregationAttributeComparisonIsNotCurrentlySupported");
+                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SparkSQL.ResourceManager.GetString("ThisAggregationAttributeComparisonIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<SparkSQLUserException>();
         }
@@ -217,7 +217,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SparkSQL.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SparkSQL.ResourceManager.GetString("ThisAttributeComparisonIsNotCurrentlySupported");
+                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SparkSQL.ResourceManager.GetString("ThisAttributeComparisonIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<SparkSQLUserException>();
         }

@@ -82,7 +82,7 @@ namespace PelneRex.Plugins.Exceptions
             // keep a language-neutral text; otherwise InvariantMessage is left unset.
             if (!PelneRexExceptions.SurveyMonkey.Culture.IsInvariantUICulture())
             {
-                e1.InvariantMessage = PelneRexExceptions.SurveyMonkey.ResourceManager.GetString("ConfiguredSurveyMonkeySubscriptionGroupChannelNotMatchToTheCurrentExecutingChannel");
+                e1.InvariantMessage = PelneRexExceptions.SurveyMonkey.ResourceManager.GetString("ConfiguredSurveyMonkeySubscriptionGroupChannelNotMatchToTheCurrentExecutingChannel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e1.AddMetadata();
         }
@@ -105,7 +105,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // Formatted with the same arguments as the displayed message so both copies
                 // describe the same failure.
-                e1.InvariantMessage = String.Format(PelneRexExceptions.SurveyMonkey.ResourceManager.GetString("ErrorGettingSurveyRespondentAnswersOnSurveyWithArgs"), arg0, arg1);
+                e1.InvariantMessage = String.Format(PelneRexExceptions.SurveyMonkey.ResourceManager.GetString("ErrorGettingSurveyRespondentAnswersOnSurveyWithArgs", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return e1.AddMetadata();
         }
@@ -123,7 +123,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.SurveyMonkey.Culture.IsInvariantUICulture())
             {
-                e1.InvariantMessage = String.Format(PelneRexExceptions.SurveyMonkey.ResourceManager.GetString("ErrorGettingSurveyWithArgs"), arg0, arg1);
+                e1.InvariantMessage = String.Format(PelneRexExceptions.SurveyMonkey.ResourceManager.GetString("ErrorGettingSurveyWithArgs", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return e1.AddMetadata();
         }
@@ -141,7 +141,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.SurveyMonkey.Culture.IsInvariantUICulture())
             {
-                e1.InvariantMessage = PelneRexExceptions.SurveyMonkey.ResourceManager.GetString("NoSurveyHasBeenConfigured");
+                e1.InvariantMessage = PelneRexExceptions.SurveyMonkey.ResourceManager.GetString("NoSurveyHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e1.AddMetadata();
         }
@@ -160,7 +160,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.SurveyMonkey.Culture.IsInvariantUICulture())
             {
-                e1.InvariantMessage = String.Format(PelneRexExceptions.SurveyMonkey.ResourceManager.GetString("SurveyMonkeySurveyWithIdDoesNotExists"), arg0);
+                e1.InvariantMessage = String.Format(PelneRexExceptions.SurveyMonkey.ResourceManager.GetString("SurveyMonkeySurveyWithIdDoesNotExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e1.AddMetadata();
         }
@@ -178,7 +178,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.SurveyMonkey.Culture.IsInvariantUICulture())
             {
-                e1.InvariantMessage = PelneRexExceptions.SurveyMonkey.ResourceManager.GetString("ThisChannelIsNotAuthorizeToUseSurveyMonkeyAPI");
+                e1.InvariantMessage = PelneRexExceptions.SurveyMonkey.ResourceManager.GetString("ThisChannelIsNotAuthorizeToUseSurveyMonkeyAPI", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e1.AddMetadata();
         }
@@ -198,7 +198,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.SurveyMonkey.Culture.IsInvariantUICulture())
             {
-                e1.InvariantMessage = String.Format(PelneRexExceptions.SurveyMonkey.ResourceManager.GetString("UnableToGetAccessToken"), arg0);
+                e1.InvariantMessage = String.Format(PelneRexExceptions.SurveyMonkey.ResourceManager.GetString("UnableToGetAccessToken", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e1.AddMetadata();
         }

@@ -107,10 +107,9 @@ namespace PelneRex.Plugins.Exceptions
             // appears in every factory below.
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                // GetString is called with no culture argument here, so ResourceManager resolves
-                // it against the current thread's UI culture, not the Culture property tested
-                // above.
-                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("AnAccountIdIsRequired");
+                // GetString is called with the invariant culture here, not the Culture property
+                // tested above.
+                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("AnAccountIdIsRequired", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is called last, so it sees the final code and key and not the
             // constructor defaults.
@@ -136,7 +135,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("APIConsumerKeyIsMissing");
+                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("APIConsumerKeyIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -160,7 +159,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("AudienceIdIsRequired");
+                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("AudienceIdIsRequired", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -184,7 +183,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("ChangesIdIsRequired");
+                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("ChangesIdIsRequired", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -220,7 +219,7 @@ namespace PelneRex.Plugins.Exceptions
                 // so both texts describe the same file. string.Format throws FormatException if a
                 // resource string asks for a placeholder index beyond {0}.
                 exception.InvariantMessage = string.Format(
-                    PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("CouldNotFindFile"),
+                    PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("CouldNotFindFile", System.Globalization.CultureInfo.InvariantCulture),
                     arg0);
             }
             return exception.AddMetadata();
@@ -245,7 +244,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("EffectiveAtWasNotProvided");
+                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("EffectiveAtWasNotProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -276,7 +275,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // Same argument, same order as the localised message, so the two copies agree.
                 exception.InvariantMessage = string.Format(
-                    PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("ErrorExecutingHTTPRequestOnEndpointNumberOfReTryAttemptsHasBeenReached"),
+                    PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("ErrorExecutingHTTPRequestOnEndpointNumberOfReTryAttemptsHasBeenReached", System.Globalization.CultureInfo.InvariantCulture),
                     arg0);
             }
             return exception.AddMetadata();
@@ -308,7 +307,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
                 exception.InvariantMessage = string.Format(
-                    PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("ErrorExecutingHTTPRequestOnEndpointStatusCodeReason"),
+                    PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("ErrorExecutingHTTPRequestOnEndpointStatusCodeReason", System.Globalization.CultureInfo.InvariantCulture),
                     arg0,
                     arg1,
                     arg2);
@@ -346,7 +345,7 @@ namespace PelneRex.Plugins.Exceptions
                 // The invariant copy must pass the same four arguments in the same order as the
                 // localised message above, or the two texts will disagree.
                 exception.InvariantMessage = string.Format(
-                    PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("ErrorUploadingTailoredAudienceUsersSuccessCountTotalCountAttemptWillReTryInSeconds"),
+                    PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("ErrorUploadingTailoredAudienceUsersSuccessCountTotalCountAttemptWillReTryInSeconds", System.Globalization.CultureInfo.InvariantCulture),
                     arg0,
                     arg1,
                     arg2,
@@ -374,7 +373,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("ExpiresAtWasNotProvided");
+                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("ExpiresAtWasNotProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -403,7 +402,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                pelnerexException.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("FailedToComputeHash");
+                pelnerexException.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("FailedToComputeHash", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pelnerexException.AddMetadata();
         }
@@ -430,7 +429,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                pelnerexException.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("FailedToCreateANewChannelTwitterTailoredAudienceChannelObject");
+                pelnerexException.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("FailedToCreateANewChannelTwitterTailoredAudienceChannelObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pelnerexException.AddMetadata();
         }
@@ -457,7 +456,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                pelnerexException.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("FailedToGenerateSigningSignatureParameters");
+                pelnerexException.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("FailedToGenerateSigningSignatureParameters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pelnerexException.AddMetadata();
         }
@@ -481,7 +480,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("FailedToInitializeResumableUpload");
+                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("FailedToInitializeResumableUpload", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -508,7 +507,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                pelnerexException.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("FailedToSetAccessTokenInformation");
+                pelnerexException.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("FailedToSetAccessTokenInformation", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pelnerexException.AddMetadata();
         }
@@ -539,7 +538,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
                 exception.InvariantMessage = string.Format(
-                    PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("IsNotValidFileLocationFormat"),
+                    PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("IsNotValidFileLocationFormat", System.Globalization.CultureInfo.InvariantCulture),
                     arg0);
             }
             return exception.AddMetadata();
@@ -564,7 +563,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("NoContentToUpload");
+                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("NoContentToUpload", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -588,7 +587,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("ParameterNameIsNullOrEmpty");
+                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("ParameterNameIsNullOrEmpty", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -618,7 +617,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
                 exception.InvariantMessage = string.Format(
-                    PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("ParameterWithNameAlreadyExists"),
+                    PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("ParameterWithNameAlreadyExists", System.Globalization.CultureInfo.InvariantCulture),
                     arg0);
             }
             return exception.AddMetadata();
@@ -643,7 +642,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("ProvideAtLeastOneExportAttributeMapping");
+                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("ProvideAtLeastOneExportAttributeMapping", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -673,7 +672,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
                 exception.InvariantMessage = string.Format(
-                    PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("SourceFileIsNotFound"),
+                    PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("SourceFileIsNotFound", System.Globalization.CultureInfo.InvariantCulture),
                     arg0);
             }
             return exception.AddMetadata();
@@ -698,7 +697,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("SourceFileIsRequired");
+                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("SourceFileIsRequired", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -722,7 +721,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("SourceTONFilePathIsRequired");
+                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("SourceTONFilePathIsRequired", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -752,7 +751,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
                 exception.InvariantMessage = string.Format(
-                    PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("TailoredAudienceCannotBeUsedAsItIsMarkedAsDeleted"),
+                    PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("TailoredAudienceCannotBeUsedAsItIsMarkedAsDeleted", System.Globalization.CultureInfo.InvariantCulture),
                     arg0);
             }
             return exception.AddMetadata();
@@ -777,7 +776,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("TailoredAudienceDataSourceFileIsRequiredToCompleteThisRequest");
+                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("TailoredAudienceDataSourceFileIsRequiredToCompleteThisRequest", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -801,7 +800,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("TailoredAudienceDataSourceFileMustBeExistingToCompleteThisRequest");
+                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("TailoredAudienceDataSourceFileMustBeExistingToCompleteThisRequest", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -825,7 +824,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("TailoredAudienceDoesNotExists");
+                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("TailoredAudienceDoesNotExists", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -856,7 +855,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
                 exception.InvariantMessage = string.Format(
-                    PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("TailoredAudienceDoesNotExistsOrFailedToCreate"),
+                    PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("TailoredAudienceDoesNotExistsOrFailedToCreate", System.Globalization.CultureInfo.InvariantCulture),
                     arg0);
             }
             return exception.AddMetadata();
@@ -881,7 +880,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("TailoredAudienceNameIsRequiredToCompleteThisRequest");
+                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("TailoredAudienceNameIsRequiredToCompleteThisRequest", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -911,7 +910,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
                 exception.InvariantMessage = string.Format(
-                    PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("TextValueCannotBeParsedWithEnumeration"),
+                    PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("TextValueCannotBeParsedWithEnumeration", System.Globalization.CultureInfo.InvariantCulture),
                     arg0,
                     arg1);
             }
@@ -937,7 +936,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("TheSelectedChannelInOfferActivityWorkflowMustBeTheSameChannelProvidedInTwitterTailoredAudienceOffer");
+                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("TheSelectedChannelInOfferActivityWorkflowMustBeTheSameChannelProvidedInTwitterTailoredAudienceOffer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -961,7 +960,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("TheTypeEnumMustNotBeNull");
+                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("TheTypeEnumMustNotBeNull", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -985,7 +984,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("TheTypeMustBeForAnEnum");
+                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("TheTypeMustBeForAnEnum", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -1015,7 +1014,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
                 exception.InvariantMessage = string.Format(
-                    PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("TwitterTailoredAudienceSendDescriptorFileCouldNotBeLocatedAt"),
+                    PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("TwitterTailoredAudienceSendDescriptorFileCouldNotBeLocatedAt", System.Globalization.CultureInfo.InvariantCulture),
                     arg0);
             }
             return exception.AddMetadata();
@@ -1044,7 +1043,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.TwitterTailoredAudience.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("UploadingCouldNotBeExecutedNoTailoredAudienceUsersHaveBeenProcessed");
+                exception.InvariantMessage = PelneRexExceptions.TwitterTailoredAudience.ResourceManager.GetString("UploadingCouldNotBeExecutedNoTailoredAudienceUsersHaveBeenProcessed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }

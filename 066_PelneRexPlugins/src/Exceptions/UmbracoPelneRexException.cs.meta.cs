@@ -87,10 +87,9 @@ public class UmbracoPelneRexException : PelneRexException
 		// InvariantMessage is left unset and not duplicated.
 		if (PelneRexExceptions.Umbraco.Culture.IsInvariantUICulture() == false)
 		{
-			// GetString with no culture argument reads the current UI culture's resources and
-			// falls back to the neutral resources. The key string must match the property used
-			// above.
-			exception.InvariantMessage = PelneRexExceptions.Umbraco.ResourceManager.GetString("ContentTypeApplicationJsonWasNotDefineInTheRequestHeader");
+			// GetString with the invariant culture reads the neutral resources. The key string
+			// must match the property used above.
+			exception.InvariantMessage = PelneRexExceptions.Umbraco.ResourceManager.GetString("ContentTypeApplicationJsonWasNotDefineInTheRequestHeader", System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		// Metadata is attached last, after the code, key and invariant text are set.
@@ -112,7 +111,7 @@ public class UmbracoPelneRexException : PelneRexException
 	
 		if (PelneRexExceptions.Umbraco.Culture.IsInvariantUICulture() == false)
 		{
-			exception.InvariantMessage = PelneRexExceptions.Umbraco.ResourceManager.GetString("ContentTypeMustBeApplicationJsonInTheRequestHeader");
+			exception.InvariantMessage = PelneRexExceptions.Umbraco.ResourceManager.GetString("ContentTypeMustBeApplicationJsonInTheRequestHeader", System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		return exception.AddMetadata();
@@ -137,7 +136,7 @@ public class UmbracoPelneRexException : PelneRexException
 	
 		if (PelneRexExceptions.Umbraco.Culture.IsInvariantUICulture() == false)
 		{
-			pelneRexException.InvariantMessage = PelneRexExceptions.Umbraco.ResourceManager.GetString("FailedToCreateNewUmbracoConnectorObject");
+			pelneRexException.InvariantMessage = PelneRexExceptions.Umbraco.ResourceManager.GetString("FailedToCreateNewUmbracoConnectorObject", System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		return pelneRexException.AddMetadata();
@@ -158,7 +157,7 @@ public class UmbracoPelneRexException : PelneRexException
 	
 		if (PelneRexExceptions.Umbraco.Culture.IsInvariantUICulture() == false)
 		{
-			exception.InvariantMessage = PelneRexExceptions.Umbraco.ResourceManager.GetString("FileIsEmpty");
+			exception.InvariantMessage = PelneRexExceptions.Umbraco.ResourceManager.GetString("FileIsEmpty", System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		return exception.AddMetadata();
@@ -179,7 +178,7 @@ public class UmbracoPelneRexException : PelneRexException
 	
 		if (PelneRexExceptions.Umbraco.Culture.IsInvariantUICulture() == false)
 		{
-			exception.InvariantMessage = PelneRexExceptions.Umbraco.ResourceManager.GetString("TheFileDoesNotExists");
+			exception.InvariantMessage = PelneRexExceptions.Umbraco.ResourceManager.GetString("TheFileDoesNotExists", System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		return exception.AddMetadata();
@@ -204,7 +203,7 @@ public class UmbracoPelneRexException : PelneRexException
 	
 		if (PelneRexExceptions.Umbraco.Culture.IsInvariantUICulture() == false)
 		{
-			exception.InvariantMessage = PelneRexExceptions.Umbraco.ResourceManager.GetString("ThePasswordIsNotProvidedInTheHeaderAsXRPIPassword");
+			exception.InvariantMessage = PelneRexExceptions.Umbraco.ResourceManager.GetString("ThePasswordIsNotProvidedInTheHeaderAsXRPIPassword", System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		return exception.AddMetadata();
@@ -225,7 +224,7 @@ public class UmbracoPelneRexException : PelneRexException
 	
 		if (PelneRexExceptions.Umbraco.Culture.IsInvariantUICulture() == false)
 		{
-			exception.InvariantMessage = PelneRexExceptions.Umbraco.ResourceManager.GetString("UnauthorizedAccess");
+			exception.InvariantMessage = PelneRexExceptions.Umbraco.ResourceManager.GetString("UnauthorizedAccess", System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		return exception.AddMetadata();
@@ -246,7 +245,7 @@ public class UmbracoPelneRexException : PelneRexException
 	
 		if (PelneRexExceptions.Umbraco.Culture.IsInvariantUICulture() == false)
 		{
-			exception.InvariantMessage = PelneRexExceptions.Umbraco.ResourceManager.GetString("UsersMembershipProviderEntryWasNotFound");
+			exception.InvariantMessage = PelneRexExceptions.Umbraco.ResourceManager.GetString("UsersMembershipProviderEntryWasNotFound", System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		return exception.AddMetadata();

@@ -80,7 +80,7 @@ public class UrbanAirshipPelneRexException : PelneRexException
 	
 		if (PelneRexExceptions.UrbanAirship.Culture.IsInvariantUICulture() == false)
 		{
-			pelneRexException.InvariantMessage = PelneRexExceptions.UrbanAirship.ResourceManager.GetString("AirshipRootFolderCannotBeRetrieved");
+			pelneRexException.InvariantMessage = PelneRexExceptions.UrbanAirship.ResourceManager.GetString("AirshipRootFolderCannotBeRetrieved", System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		return pelneRexException.AddMetadata();
@@ -105,7 +105,7 @@ public class UrbanAirshipPelneRexException : PelneRexException
 	
 		if (PelneRexExceptions.UrbanAirship.Culture.IsInvariantUICulture() == false)
 		{
-			pelneRexException.InvariantMessage = PelneRexExceptions.UrbanAirship.ResourceManager.GetString("ErrorBuildingAirshipNotificationUsers");
+			pelneRexException.InvariantMessage = PelneRexExceptions.UrbanAirship.ResourceManager.GetString("ErrorBuildingAirshipNotificationUsers", System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		return pelneRexException.AddMetadata();
@@ -138,7 +138,7 @@ public class UrbanAirshipPelneRexException : PelneRexException
 		{
 			// The key passed to GetString must be the same resource as the property used for the
 			// localized text, or the two messages will drift apart.
-			exception.InvariantMessage = string.Format(PelneRexExceptions.UrbanAirship.ResourceManager.GetString("FailedToDeleteFileDeleteItManually"),
+			exception.InvariantMessage = string.Format(PelneRexExceptions.UrbanAirship.ResourceManager.GetString("FailedToDeleteFileDeleteItManually", System.Globalization.CultureInfo.InvariantCulture),
 				arg0);
 		}
 
@@ -164,7 +164,7 @@ public class UrbanAirshipPelneRexException : PelneRexException
 	
 		if (PelneRexExceptions.UrbanAirship.Culture.IsInvariantUICulture() == false)
 		{
-			exception.InvariantMessage = PelneRexExceptions.UrbanAirship.ResourceManager.GetString("FailedToDeserializeJSONPayload");
+			exception.InvariantMessage = PelneRexExceptions.UrbanAirship.ResourceManager.GetString("FailedToDeserializeJSONPayload", System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		return exception.AddMetadata();
@@ -188,7 +188,7 @@ public class UrbanAirshipPelneRexException : PelneRexException
 	
 		if (PelneRexExceptions.UrbanAirship.Culture.IsInvariantUICulture() == false)
 		{
-			pelneRexException.InvariantMessage = PelneRexExceptions.UrbanAirship.ResourceManager.GetString("FailedToGetTrackingTable");
+			pelneRexException.InvariantMessage = PelneRexExceptions.UrbanAirship.ResourceManager.GetString("FailedToGetTrackingTable", System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		return pelneRexException.AddMetadata();
@@ -209,7 +209,7 @@ public class UrbanAirshipPelneRexException : PelneRexException
 	
 		if (PelneRexExceptions.UrbanAirship.Culture.IsInvariantUICulture() == false)
 		{
-			exception.InvariantMessage = PelneRexExceptions.UrbanAirship.ResourceManager.GetString("JSONPayloadIsMissingTheNotificationObject");
+			exception.InvariantMessage = PelneRexExceptions.UrbanAirship.ResourceManager.GetString("JSONPayloadIsMissingTheNotificationObject", System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		return exception.AddMetadata();
@@ -230,7 +230,7 @@ public class UrbanAirshipPelneRexException : PelneRexException
 	
 		if (PelneRexExceptions.UrbanAirship.Culture.IsInvariantUICulture() == false)
 		{
-			exception.InvariantMessage = PelneRexExceptions.UrbanAirship.ResourceManager.GetString("NoMailMergeHasBeenGeneratedSendingWillBeTerminated");
+			exception.InvariantMessage = PelneRexExceptions.UrbanAirship.ResourceManager.GetString("NoMailMergeHasBeenGeneratedSendingWillBeTerminated", System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		return exception.AddMetadata();
@@ -251,7 +251,7 @@ public class UrbanAirshipPelneRexException : PelneRexException
 	
 		if (PelneRexExceptions.UrbanAirship.Culture.IsInvariantUICulture() == false)
 		{
-			exception.InvariantMessage = PelneRexExceptions.UrbanAirship.ResourceManager.GetString("NoPushNotificationHasBeenSent");
+			exception.InvariantMessage = PelneRexExceptions.UrbanAirship.ResourceManager.GetString("NoPushNotificationHasBeenSent", System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		return exception.AddMetadata();
@@ -272,7 +272,7 @@ public class UrbanAirshipPelneRexException : PelneRexException
 	
 		if (PelneRexExceptions.UrbanAirship.Culture.IsInvariantUICulture() == false)
 		{
-			exception.InvariantMessage = PelneRexExceptions.UrbanAirship.ResourceManager.GetString("OfferContentIDIsMissing");
+			exception.InvariantMessage = PelneRexExceptions.UrbanAirship.ResourceManager.GetString("OfferContentIDIsMissing", System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		return exception.AddMetadata();
@@ -297,7 +297,7 @@ public class UrbanAirshipPelneRexException : PelneRexException
 	
 		if (PelneRexExceptions.UrbanAirship.Culture.IsInvariantUICulture() == false)
 		{
-			pelneRexException.InvariantMessage = PelneRexExceptions.UrbanAirship.ResourceManager.GetString("UrbanAirshipRootFolderCannotBeRetrieved");
+			pelneRexException.InvariantMessage = PelneRexExceptions.UrbanAirship.ResourceManager.GetString("UrbanAirshipRootFolderCannotBeRetrieved", System.Globalization.CultureInfo.InvariantCulture);
 		}
 
 		// Metadata is added only after InvariantMessage may have been set, so it sees the final
@@ -317,12 +317,12 @@ public class UrbanAirshipPelneRexException : PelneRexException
                 ResourceFileName = "UrbanAirship",
                 ResourceGroupName = "Plugins",
             };
-            // The resource string is looked up by name a second time, with no culture argument, to
+            // The resource string is looked up by name a second time, in the invariant culture, to
             // give a message that does not depend on the user's language. When the resource
             // culture is already invariant, InvariantMessage is never assigned here.
             if (!PelneRexExceptions.UrbanAirship.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.UrbanAirship.ResourceManager.GetString("FailedToCreateNewAirshipChannelObject");
+                result.InvariantMessage = PelneRexExceptions.UrbanAirship.ResourceManager.GetString("FailedToCreateNewAirshipChannelObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<UrbanAirshipPelneRexException>();
         }

@@ -94,10 +94,8 @@ namespace PelneRex.Plugins.Exceptions
             // InvariantMessage stays unset.
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.WebDAM.Culture))
             {
-                // GetString without a culture argument uses the resource manager's current UI
-                // culture. This branch therefore depends on that resolving to the invariant
-                // resources.
-                exception.InvariantMessage = PelneRexExceptions.WebDAM.ResourceManager.GetString("AccessTokenCouldNotBeGenerated");
+                // GetString with the invariant culture argument uses the invariant resources.
+                exception.InvariantMessage = PelneRexExceptions.WebDAM.ResourceManager.GetString("AccessTokenCouldNotBeGenerated", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             // Metadata is added only after code, key and invariant message are set, so it sees the
@@ -130,7 +128,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.WebDAM.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.WebDAM.ResourceManager.GetString("CannotAddBlankMetadata");
+                exception.InvariantMessage = PelneRexExceptions.WebDAM.ResourceManager.GetString("CannotAddBlankMetadata", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<WebDAMPelneRexException>();
@@ -160,7 +158,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.WebDAM.Culture))
             {
                 // This message has no placeholders, so the invariant copy needs no formatting.
-                exception2.InvariantMessage = PelneRexExceptions.WebDAM.ResourceManager.GetString("FailedToCreateANewWedamConnectorObject");
+                exception2.InvariantMessage = PelneRexExceptions.WebDAM.ResourceManager.GetString("FailedToCreateANewWedamConnectorObject", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception2.AddMetadata<WebDAMPelneRexException>();
@@ -191,7 +189,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The same argument is formatted into the invariant template, so both messages
                 // name the same request.
-                exception.InvariantMessage = System.String.Format(PelneRexExceptions.WebDAM.ResourceManager.GetString("HttpRequestHasFailed"), arg0);
+                exception.InvariantMessage = System.String.Format(PelneRexExceptions.WebDAM.ResourceManager.GetString("HttpRequestHasFailed", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<WebDAMPelneRexException>();
@@ -222,7 +220,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.WebDAM.Culture))
             {
-                exception.InvariantMessage = System.String.Format(PelneRexExceptions.WebDAM.ResourceManager.GetString("RequestFailedReceivedHTTP"), arg0);
+                exception.InvariantMessage = System.String.Format(PelneRexExceptions.WebDAM.ResourceManager.GetString("RequestFailedReceivedHTTP", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<WebDAMPelneRexException>();
@@ -254,7 +252,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // Formatting the invariant copy with the same argument keeps it identical in
                 // content to the localized one.
-                exception.InvariantMessage = System.String.Format(PelneRexExceptions.WebDAM.ResourceManager.GetString("RootFolderWithNameNotFound"), arg0);
+                exception.InvariantMessage = System.String.Format(PelneRexExceptions.WebDAM.ResourceManager.GetString("RootFolderWithNameNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<WebDAMPelneRexException>();

@@ -75,12 +75,12 @@ namespace PelneRex.Plugins.Exceptions
             // The initializer runs after the constructor, so these values replace the generic
             // "DynamicMessage" key and all-zero code.
             var e = new YellowbrickUserException(message) { ExceptionCode = "Plugins-Yellowbrick-7F8482E", ResourceKey = "AttributeAggregateJoinNotFound", ResourceFileName = "Yellowbrick", ResourceGroupName = "Plugins" };
-            // GetString without a culture resolves through the current UI culture, so this keeps a
+            // GetString resolves through the invariant culture, so this keeps a
             // second copy of the text next to the localized message. It is skipped when Culture is
             // already the invariant UI culture, because both copies would match.
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Yellowbrick.Culture))
             {
-                e.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Yellowbrick.ResourceManager.GetString("AttributeAggregateJoinNotFound");
+                e.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Yellowbrick.ResourceManager.GetString("AttributeAggregateJoinNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -101,7 +101,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The same arg0 goes into the second template, so both texts describe the same
                 // value.
-                e.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Yellowbrick.ResourceManager.GetString("AttributeTypeDoesNotSupportGetingValues"), arg0);
+                e.InvariantMessage = string.Format(global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Yellowbrick.ResourceManager.GetString("AttributeTypeDoesNotSupportGetingValues", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata();
         }
@@ -120,7 +120,7 @@ namespace PelneRex.Plugins.Exceptions
             var e = new YellowbrickUserException(message) { ExceptionCode = "Plugins-Yellowbrick-E64C8116", ResourceKey = "ResolutionLevelIsMissing", ResourceFileName = "Yellowbrick", ResourceGroupName = "Plugins" };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Yellowbrick.Culture))
             {
-                e.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Yellowbrick.ResourceManager.GetString("ResolutionLevelIsMissing");
+                e.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Yellowbrick.ResourceManager.GetString("ResolutionLevelIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -137,7 +137,7 @@ namespace PelneRex.Plugins.Exceptions
             var e = new YellowbrickUserException(message) { ExceptionCode = "Plugins-Yellowbrick-B7BE06B4", ResourceKey = "ThisAttributeComparisonIsNotCurrentlySupported", ResourceFileName = "Yellowbrick", ResourceGroupName = "Plugins" };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Yellowbrick.Culture))
             {
-                e.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Yellowbrick.ResourceManager.GetString("ThisAttributeComparisonIsNotCurrentlySupported");
+                e.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Yellowbrick.ResourceManager.GetString("ThisAttributeComparisonIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }

@@ -41,7 +41,7 @@ public static partial class PluginValidationIssue
                     // This lookup uses the literal key, not the property. If the string and the
                     // resource name drift apart, GetString returns null and string.Format then
                     // throws ArgumentNullException.
-                    result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoAdNameHasBeenProvided"), arg0);
+                    result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoAdNameHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
                 }
         
         return result;
@@ -65,7 +65,7 @@ public static partial class PluginValidationIssue
                 {
                     // Both texts are formatted with the same arg0, so every translation of this
                     // entry may use only the {0} placeholder.
-                    result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoAdPlacementSelected"), arg0);
+                    result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoAdPlacementSelected", System.Globalization.CultureInfo.InvariantCulture), arg0);
                 }
         
         return result;
@@ -91,7 +91,7 @@ public static partial class PluginValidationIssue
         
                 if (!ValidationIssueResources.Culture.IsInvariantUICulture())
                 {
-                    result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoAdSetNameHasBeenProvided"), arg0);
+                    result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoAdSetNameHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
                 }
         
         return result;
@@ -113,7 +113,7 @@ public static partial class PluginValidationIssue
         
                 if (!ValidationIssueResources.Culture.IsInvariantUICulture())
                 {
-                    result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoAdTextHasBeenProvided"), arg0);
+                    result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoAdTextHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
                 }
         
         return result;
@@ -139,7 +139,7 @@ public static partial class PluginValidationIssue
         
                 if (!ValidationIssueResources.Culture.IsInvariantUICulture())
                 {
-                    result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoAdTitleHasBeenProvided"), arg0);
+                    result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoAdTitleHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
                 }
         
         return result;
@@ -167,7 +167,7 @@ public static partial class PluginValidationIssue
                 {
                     // With no string.Format here, a key that does not match any resource does not
                     // throw. InvariantMessage just becomes null.
-                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAggregationHasBeenConfiguredToOrderResultsBy");
+                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAggregationHasBeenConfiguredToOrderResultsBy", System.Globalization.CultureInfo.InvariantCulture);
                 }
         
         return result;
@@ -189,7 +189,7 @@ public static partial class PluginValidationIssue
         
                 if (!ValidationIssueResources.Culture.IsInvariantUICulture())
                 {
-                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAggregationsHaveBeenSelected");
+                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAggregationsHaveBeenSelected", System.Globalization.CultureInfo.InvariantCulture);
                 }
         
         return result;
@@ -215,7 +215,7 @@ public static partial class PluginValidationIssue
         
                 if (!ValidationIssueResources.Culture.IsInvariantUICulture())
                 {
-                    result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoAndroidBodyBeenProvided"), arg0);
+                    result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoAndroidBodyBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
                 }
         
         return result;
@@ -241,7 +241,7 @@ public static partial class PluginValidationIssue
         
                 if (!ValidationIssueResources.Culture.IsInvariantUICulture())
                 {
-                    result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoAndroidFcmNotificationBodyHasBeenProvided"), arg0);
+                    result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoAndroidFcmNotificationBodyHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
                 }
         
         return result;
@@ -267,7 +267,7 @@ public static partial class PluginValidationIssue
         
                 if (!ValidationIssueResources.Culture.IsInvariantUICulture())
                 {
-                    result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoAndroidTitleBeenProvided"), arg0);
+                    result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoAndroidTitleBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
                 }
         
         return result;
@@ -293,7 +293,7 @@ public static partial class PluginValidationIssue
         
                 if (!ValidationIssueResources.Culture.IsInvariantUICulture())
                 {
-                    result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoAndroidTitleHasBeenProvided"), arg0);
+                    result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoAndroidTitleHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
                 }
         
         return result;
@@ -320,7 +320,7 @@ public static partial class PluginValidationIssue
         
                 if (!ValidationIssueResources.Culture.IsInvariantUICulture())
                 {
-                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAPIAccessKeyHasBeenProvided");
+                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAPIAccessKeyHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
                 }
         
         return result;
@@ -342,7 +342,7 @@ public static partial class PluginValidationIssue
         
                 if (!ValidationIssueResources.Culture.IsInvariantUICulture())
                 {
-                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAPIAccountNameHasBeenProvided");
+                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAPIAccountNameHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
                 }
         
         return result;
@@ -364,7 +364,7 @@ public static partial class PluginValidationIssue
         
                 if (!ValidationIssueResources.Culture.IsInvariantUICulture())
                 {
-                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAPIKeyHasBeenProvided");
+                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAPIKeyHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
                 }
         
         return result;
@@ -390,7 +390,7 @@ public static partial class PluginValidationIssue
         
                 if (!ValidationIssueResources.Culture.IsInvariantUICulture())
                 {
-                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAPIKeyProvided");
+                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAPIKeyProvided", System.Globalization.CultureInfo.InvariantCulture);
                 }
         
         return result;
@@ -412,7 +412,7 @@ public static partial class PluginValidationIssue
         
                 if (!ValidationIssueResources.Culture.IsInvariantUICulture())
                 {
-                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAPISecretHasBeenProvided");
+                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAPISecretHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
                 }
         
         return result;
@@ -438,7 +438,7 @@ public static partial class PluginValidationIssue
         
                 if (!ValidationIssueResources.Culture.IsInvariantUICulture())
                 {
-                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAPISecretKeyHasBeenProvided");
+                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAPISecretKeyHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
                 }
         
         return result;
@@ -460,7 +460,7 @@ public static partial class PluginValidationIssue
         
                 if (!ValidationIssueResources.Culture.IsInvariantUICulture())
                 {
-                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAPIURLHasBeenProvided");
+                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAPIURLHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
                 }
         
         return result;
@@ -482,7 +482,7 @@ public static partial class PluginValidationIssue
         
                 if (!ValidationIssueResources.Culture.IsInvariantUICulture())
                 {
-                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAppIdHasBeenProvided");
+                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAppIdHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
                 }
         
         return result;
@@ -511,7 +511,7 @@ public static partial class PluginValidationIssue
                 {
                     // A key written as "NoAppIdHasBeenProvidedUpperA" would not find this
                     // resource, and InvariantMessage would end up null.
-                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAppIDHasBeenProvidedUpperA");
+                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAppIDHasBeenProvidedUpperA", System.Globalization.CultureInfo.InvariantCulture);
                 }
         
         return result;
@@ -537,7 +537,7 @@ public static partial class PluginValidationIssue
         
                 if (!ValidationIssueResources.Culture.IsInvariantUICulture())
                 {
-                    result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoAppleIOSBodyBeenProvided"), arg0);
+                    result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoAppleIOSBodyBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
                 }
         
         return result;
@@ -563,7 +563,7 @@ public static partial class PluginValidationIssue
         
                 if (!ValidationIssueResources.Culture.IsInvariantUICulture())
                 {
-                    result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoAppleNotificationBodyHasBeenProvided"), arg0);
+                    result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoAppleNotificationBodyHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
                 }
         
         return result;
@@ -585,7 +585,7 @@ public static partial class PluginValidationIssue
         
                 if (!ValidationIssueResources.Culture.IsInvariantUICulture())
                 {
-                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAppPermissionHasBeenProvided");
+                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAppPermissionHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
                 }
         
         return result;
@@ -611,7 +611,7 @@ public static partial class PluginValidationIssue
         
                 if (!ValidationIssueResources.Culture.IsInvariantUICulture())
                 {
-                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoApprovalUserGroupsConfigured");
+                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoApprovalUserGroupsConfigured", System.Globalization.CultureInfo.InvariantCulture);
                 }
         
         return result;
@@ -633,7 +633,7 @@ public static partial class PluginValidationIssue
         
                 if (!ValidationIssueResources.Culture.IsInvariantUICulture())
                 {
-                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAppSecretHasBeenProvided");
+                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAppSecretHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
                 }
         
         return result;
@@ -659,7 +659,7 @@ public static partial class PluginValidationIssue
         
                 if (!ValidationIssueResources.Culture.IsInvariantUICulture())
                 {
-                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAppSecretHasBeenProvidedUpperA");
+                    result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoAppSecretHasBeenProvidedUpperA", System.Globalization.CultureInfo.InvariantCulture);
                 }
         
         return result;
@@ -685,7 +685,7 @@ public static partial class PluginValidationIssue
         
                 if (!ValidationIssueResources.Culture.IsInvariantUICulture())
                 {
-                    result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoAppStoreWebsiteURLHasBeenProvided"), arg0);
+                    result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoAppStoreWebsiteURLHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
                 }
         
         return result;

@@ -24,7 +24,7 @@ namespace PelneRex.Plugins.Validation
                 , ResourceFileName = "ValidationIssue"
                 , ResourceGroupName = "Plugins" };
             if ((PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture() == false)) {
-                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoLoginCustomerIdHasBeenProvided");
+                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoLoginCustomerIdHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -44,7 +44,7 @@ namespace PelneRex.Plugins.Validation
             ResourceKey = "PleaseProvideAValidCustomHeaderNameAlphanumericCharactersAnd_AreOnlyAccepted",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAValidCustomHeaderNameAlphanumericCharactersAnd_AreOnlyAccepted"),
+            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAValidCustomHeaderNameAlphanumericCharactersAnd_AreOnlyAccepted", System.Globalization.CultureInfo.InvariantCulture),
         };
 
     /// <summary>
@@ -60,7 +60,7 @@ namespace PelneRex.Plugins.Validation
             ResourceKey = "PleaseProvideAValidReportDestination",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAValidReportDestination"),
+            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAValidReportDestination", System.Globalization.CultureInfo.InvariantCulture),
         };
 
     /// <summary>
@@ -75,7 +75,7 @@ namespace PelneRex.Plugins.Validation
             ResourceKey = "PleaseProvideAwsEndUserMessagingApplication",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAwsEndUserMessagingApplication"),
+            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAwsEndUserMessagingApplication", System.Globalization.CultureInfo.InvariantCulture),
         };
 
         [ValidationIssueDisplay("Plugins-ValidationIssue-9C706CDB", "9C706CDB", "Plugins", "ValidationIssue", "PleaseProvideMailMergeExternalFolder")]
@@ -88,7 +88,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceKey = "PleaseProvideMailMergeExternalFolder",
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
-                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideMailMergeExternalFolder"),
+                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideMailMergeExternalFolder", System.Globalization.CultureInfo.InvariantCulture),
             };
         }
 
@@ -111,7 +111,7 @@ namespace PelneRex.Plugins.Validation
 			if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
                 // The literal key must equal the property name used for Message above.
-                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideSegmentRoleArn");
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideSegmentRoleArn", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			
 			return issue;
@@ -134,7 +134,7 @@ namespace PelneRex.Plugins.Validation
 
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AsyncReportRetryMustBeBetween1And100Only");
+            result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AsyncReportRetryMustBeBetween1And100Only", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result;
     }
@@ -159,7 +159,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheDataManagementResourceMap");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheDataManagementResourceMap", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return issue;
@@ -179,7 +179,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                message.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideValidRedirectURL");
+                message.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideValidRedirectURL", System.Globalization.CultureInfo.InvariantCulture);
             }
             return message;
         }
@@ -195,7 +195,7 @@ namespace PelneRex.Plugins.Validation
             global::PelneRex.Shared.Validation.ValidationIssue issue = new global::PelneRex.Shared.Validation.ValidationIssue {Message = message, ValidationCode = "Plugins-ValidationIssue-C5496CA8", ResourceKey = "ProvideOriginationIdentity", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins"};
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                invariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ProvideOriginationIdentity");
+                invariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ProvideOriginationIdentity", System.Globalization.CultureInfo.InvariantCulture);
                 issue.InvariantMessage = invariantMessage;
             }
             return issue;
@@ -220,7 +220,7 @@ namespace PelneRex.Plugins.Validation
             };
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture()) {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("RequestTimeoutMustBeBetween30And1800");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("RequestTimeoutMustBeBetween30And1800", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return validationIssue;
@@ -244,7 +244,7 @@ namespace PelneRex.Plugins.Validation
             };
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture()) {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("RetrievalPeriodWindowMustBeBetween1And10000Only");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("RetrievalPeriodWindowMustBeBetween1And10000Only", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return validationIssue;
@@ -270,7 +270,7 @@ namespace PelneRex.Plugins.Validation
             };
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture()) {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("SecretKeyExceedsMaximumCharacters");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("SecretKeyExceedsMaximumCharacters", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return validationIssue;
@@ -288,7 +288,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
                 InvariantMessage = (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) ?
-                    global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SenderIdMustBeAlphanumericOrHyphenCharacters")
+                    global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SenderIdMustBeAlphanumericOrHyphenCharacters", System.Globalization.CultureInfo.InvariantCulture)
                     : null
             };
         }
@@ -309,7 +309,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
                 InvariantMessage = (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) ?
-                    global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SenderIdShouldNotBeMoreThan20CharactersLong")
+                    global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SenderIdShouldNotBeMoreThan20CharactersLong", System.Globalization.CultureInfo.InvariantCulture)
                     : null
             };
         }
@@ -333,7 +333,7 @@ namespace PelneRex.Plugins.Validation
 		    };
 			if (!ValidationIssueResources.Culture.IsInvariantUICulture())
 			{
-				issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("TimeToLiveMustBeBetween1And10000");
+				issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("TimeToLiveMustBeBetween1And10000", System.Globalization.CultureInfo.InvariantCulture);
 			}
 		    return issue;
 		}
@@ -356,7 +356,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("EmptyAccessKey");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("EmptyAccessKey", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -379,7 +379,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("EmptyBoostrapServers");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("EmptyBoostrapServers", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -401,7 +401,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("EmptySecretKey");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("EmptySecretKey", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -423,7 +423,7 @@ namespace PelneRex.Plugins.Validation
         };
         if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookApiVersion20NoLongerSupportsUseExisting");
+            issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookApiVersion20NoLongerSupportsUseExisting", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -445,7 +445,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("LingerTimeMustBeBetween0AndSettingsMaxLingerTime"), arg0);
+                result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("LingerTimeMustBeBetween0AndSettingsMaxLingerTime", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -467,7 +467,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaximumApiCallRetryAttemptsMustBeBetween1And100Only");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaximumApiCallRetryAttemptsMustBeBetween1And100Only", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -489,7 +489,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaximumApiCallRetryDelayMustBeBetween1And600Only");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaximumApiCallRetryDelayMustBeBetween1And600Only", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -513,7 +513,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                v.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MaximumNumberOfRecipientsPerFileMustBeSetBetween10000And200000");
+                v.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MaximumNumberOfRecipientsPerFileMustBeSetBetween10000And200000", System.Globalization.CultureInfo.InvariantCulture);
             }
             return v;
         }
@@ -536,7 +536,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                v.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MaxPriceMustBeBetween1And10000");
+                v.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MaxPriceMustBeBetween1And10000", System.Globalization.CultureInfo.InvariantCulture);
             }
             return v;
         }
@@ -565,7 +565,7 @@ namespace PelneRex.Plugins.Validation
                 // The template comes from ResourceManager.GetString by key name. If the key is
                 // renamed in the resource file but not here, GetString returns null and this
                 // Format call throws ArgumentNullException.
-                v.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MaxRetryAttemptsMustBeBetween0AndSettingsMaxRetryAttempts"), arg0);
+                v.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MaxRetryAttemptsMustBeBetween0AndSettingsMaxRetryAttempts", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return v;
         }
@@ -586,7 +586,7 @@ namespace PelneRex.Plugins.Validation
         };
         if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("MetricsAndKeyEventsHaveATotalLimitOfArgs"), arg0);
+            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("MetricsAndKeyEventsHaveATotalLimitOfArgs", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return issue;
     }
@@ -609,7 +609,7 @@ namespace PelneRex.Plugins.Validation
         {
             // If the key is missing here, GetString returns null and InvariantMessage is simply
             // left null. This differs from the formatted factories, which throw in that case.
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MinimumApiCallRetryDelayMustBeBetween1And600Only");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MinimumApiCallRetryDelayMustBeBetween1And600Only", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -633,7 +633,7 @@ namespace PelneRex.Plugins.Validation
         };
         if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NewMarigoldPushNotificationTemplateNoPushNotificationMessageHasBeenProvided");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NewMarigoldPushNotificationTemplateNoPushNotificationMessageHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -668,7 +668,7 @@ namespace PelneRex.Plugins.Validation
                 // The lookup is by literal key name, so this string must match the resource entry
                 // and the property read above exactly. If the key is renamed only on the resource
                 // side, GetString returns null here, while the typed property read still compiles.
-                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AccessKeyExceedsMaximumCharacters");
+                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AccessKeyExceedsMaximumCharacters", System.Globalization.CultureInfo.InvariantCulture);
             }
             // A new instance is returned on every call, so callers may change it without affecting
             // other issues.
@@ -702,11 +702,11 @@ namespace PelneRex.Plugins.Validation
         // culture. Otherwise Message already serves, and InvariantMessage stays unset.
         if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            // The key is looked up by name through ResourceManager with no culture passed. If the
+            // The key is looked up by name through ResourceManager in the invariant culture. If the
             // key is renamed without renaming this string, GetString returns null and
             // string.Format throws ArgumentNullException. The same arg0 is reused so that both
             // messages describe the same value.
-            validationIssue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("BatchSizeMustBeBetween0AndSettingsMaxBatchSize"), arg0);
+            validationIssue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("BatchSizeMustBeBetween0AndSettingsMaxBatchSize", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return validationIssue;
     }
@@ -730,7 +730,7 @@ namespace PelneRex.Plugins.Validation
         };
         if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            validationIssue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("BoostrapServersExceedsMaximumCharacters");
+            validationIssue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("BoostrapServersExceedsMaximumCharacters", System.Globalization.CultureInfo.InvariantCulture);
         }
         return validationIssue;
     }
