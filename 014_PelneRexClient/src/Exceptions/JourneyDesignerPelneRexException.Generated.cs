@@ -82,10 +82,10 @@ namespace PelneRex.Client.Exceptions
             // InvariantMessage is left unset rather than holding a duplicate.
             if (!PelneRexExceptions.JourneyDesigner.Culture.IsInvariantUICulture())
             {
-                // GetString with no culture argument falls back to the resource file's neutral
+                // GetString with the invariant culture returns the resource file's neutral
                 // entry. It returns null if the key is missing, so a renamed resource leaves
                 // InvariantMessage empty without any error.
-                result.InvariantMessage = PelneRexExceptions.JourneyDesigner.ResourceManager.GetString("FailedToApplyEngagementActivityInformationToPanel");
+                result.InvariantMessage = PelneRexExceptions.JourneyDesigner.ResourceManager.GetString("FailedToApplyEngagementActivityInformationToPanel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -99,7 +99,7 @@ namespace PelneRex.Client.Exceptions
             var result = new JourneyDesignerPelneRexException(PelneRexExceptions.JourneyDesigner.FailedToApplySearchResultsToPanel, exception) { ExceptionCode = "Client-JourneyDesigner-9B366935", ResourceKey = "FailedToApplySearchResultsToPanel", ResourceFileName = "JourneyDesigner", ResourceGroupName = "Client" };
             if (!PelneRexExceptions.JourneyDesigner.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.JourneyDesigner.ResourceManager.GetString("FailedToApplySearchResultsToPanel");
+                result.InvariantMessage = PelneRexExceptions.JourneyDesigner.ResourceManager.GetString("FailedToApplySearchResultsToPanel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -114,7 +114,7 @@ namespace PelneRex.Client.Exceptions
             var result = new JourneyDesignerPelneRexException(PelneRexExceptions.JourneyDesigner.FailedToApplyStatusUpdatesToEngagementActivitiesWithinGroup, exception) { ExceptionCode = "Client-JourneyDesigner-EF3BB69D", ResourceKey = "FailedToApplyStatusUpdatesToEngagementActivitiesWithinGroup", ResourceFileName = "JourneyDesigner", ResourceGroupName = "Client" };
             if (!PelneRexExceptions.JourneyDesigner.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.JourneyDesigner.ResourceManager.GetString("FailedToApplyStatusUpdatesToEngagementActivitiesWithinGroup");
+                result.InvariantMessage = PelneRexExceptions.JourneyDesigner.ResourceManager.GetString("FailedToApplyStatusUpdatesToEngagementActivitiesWithinGroup", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -125,7 +125,7 @@ namespace PelneRex.Client.Exceptions
             var result = new JourneyDesignerPelneRexException(PelneRexExceptions.JourneyDesigner.FailedToRetrieveStatusUpdatesForAllEngagementActivitiesInEngagementGroup, exception) { ExceptionCode = "Client-JourneyDesigner-7B3FEF89", ResourceKey = "FailedToRetrieveStatusUpdatesForAllEngagementActivitiesInEngagementGroup", ResourceFileName = "JourneyDesigner", ResourceGroupName = "Client" };
             if (!PelneRexExceptions.JourneyDesigner.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.JourneyDesigner.ResourceManager.GetString("FailedToRetrieveStatusUpdatesForAllEngagementActivitiesInEngagementGroup");
+                result.InvariantMessage = PelneRexExceptions.JourneyDesigner.ResourceManager.GetString("FailedToRetrieveStatusUpdatesForAllEngagementActivitiesInEngagementGroup", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -140,7 +140,7 @@ namespace PelneRex.Client.Exceptions
             var result = new JourneyDesignerPelneRexException(PelneRexExceptions.JourneyDesigner.FailedToUpdateStatusForEngagementGroup, exception) { ExceptionCode = "Client-JourneyDesigner-483B47DA", ResourceKey = "FailedToUpdateStatusForEngagementGroup", ResourceFileName = "JourneyDesigner", ResourceGroupName = "Client" };
             if (!PelneRexExceptions.JourneyDesigner.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.JourneyDesigner.ResourceManager.GetString("FailedToUpdateStatusForEngagementGroup");
+                result.InvariantMessage = PelneRexExceptions.JourneyDesigner.ResourceManager.GetString("FailedToUpdateStatusForEngagementGroup", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
