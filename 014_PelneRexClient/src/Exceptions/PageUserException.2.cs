@@ -29,7 +29,7 @@ namespace PelneRex.Client.Exceptions
                 // The string passed to GetString must equal ResourceKey exactly.
                 // ResourceManager.GetString returns null for a key it cannot find, so a typo here
                 // leaves InvariantMessage null without raising any error.
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedStartAnAudienceSnapshotsRefresh");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedStartAnAudienceSnapshotsRefresh", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata runs last, after every property and the optional InvariantMessage are
             // set, so it sees the finished exception. The method returns its result, and callers
@@ -50,7 +50,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(_.FailedToAcceptSystemTaskChanges, exception) { ExceptionCode = "Client-Page-700FFD95", ResourceKey = "FailedToAcceptSystemTaskChanges", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!_.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAcceptSystemTaskChanges");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAcceptSystemTaskChanges", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -65,7 +65,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(_.FailedToAcceptTheChosenModel, exception) { ExceptionCode = "Client-Page-8C2C90F0", ResourceKey = "FailedToAcceptTheChosenModel", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!_.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAcceptTheChosenModel");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAcceptTheChosenModel", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -79,7 +79,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(_.FailedToActivateAllWorkflowTriggersInThisInteraction, exception) { ExceptionCode = "Client-Page-ABD1A73B", ResourceKey = "FailedToActivateAllWorkflowTriggersInThisInteraction", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!_.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToActivateAllWorkflowTriggersInThisInteraction");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToActivateAllWorkflowTriggersInThisInteraction", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -95,7 +95,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(_.FailedToActivateAudienceForTesting) { ExceptionCode = "Client-Page-AF47CD10", ResourceKey = "FailedToActivateAudienceForTesting", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!_.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToActivateAudienceForTesting");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToActivateAudienceForTesting", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -110,7 +110,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(_.FailedToActivateDataProjectAfterItHasBeenCreatedThisDataProjectCannotBeUsed, exception) { ExceptionCode = "Client-Page-FB07628D", ResourceKey = "FailedToActivateDataProjectAfterItHasBeenCreatedThisDataProjectCannotBeUsed", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!_.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToActivateDataProjectAfterItHasBeenCreatedThisDataProjectCannotBeUsed");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToActivateDataProjectAfterItHasBeenCreatedThisDataProjectCannotBeUsed", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -125,7 +125,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(_.FailedToActivateWorkflowTrigger, exception) { ExceptionCode = "Client-Page-249562B2", ResourceKey = "FailedToActivateWorkflowTrigger", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!_.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToActivateWorkflowTrigger");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToActivateWorkflowTrigger", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -139,7 +139,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(_.FailedToAddCellsUsingCurrentDimensionAndSelectedValues, exception) { ExceptionCode = "Client-Page-FA285041", ResourceKey = "FailedToAddCellsUsingCurrentDimensionAndSelectedValues", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!_.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAddCellsUsingCurrentDimensionAndSelectedValues");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAddCellsUsingCurrentDimensionAndSelectedValues", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -149,7 +149,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(_.FailedToAddChosenEngagementGroup, exception) { ExceptionCode = "Client-Page-51AD8147", ResourceKey = "FailedToAddChosenEngagementGroup", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!_.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAddChosenEngagementGroup");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAddChosenEngagementGroup", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -163,7 +163,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(_.FailedToAddFiller, exception) { ExceptionCode = "Client-Page-3F3DC2F1", ResourceKey = "FailedToAddFiller", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!_.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAddFiller");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAddFiller", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -173,7 +173,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(_.FailedToAddMetricToDesigner, exception) { ExceptionCode = "Client-Page-4D062923", ResourceKey = "FailedToAddMetricToDesigner", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!_.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAddMetricToDesigner");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAddMetricToDesigner", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -183,7 +183,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(_.FailedToAddNewActivityToCurrentInteraction, exception) { ExceptionCode = "Client-Page-DC9906B6", ResourceKey = "FailedToAddNewActivityToCurrentInteraction", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!_.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAddNewActivityToCurrentInteraction");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAddNewActivityToCurrentInteraction", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -193,7 +193,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(_.FailedToAddNewAdditionalGoalToThisLandingPage, exception) { ExceptionCode = "Client-Page-59F43942", ResourceKey = "FailedToAddNewAdditionalGoalToThisLandingPage", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!_.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAddNewAdditionalGoalToThisLandingPage");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAddNewAdditionalGoalToThisLandingPage", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -203,7 +203,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(_.FailedToAddNewBlockToAudience, exception) { ExceptionCode = "Client-Page-85CCC4C3", ResourceKey = "FailedToAddNewBlockToAudience", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!_.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAddNewBlockToAudience");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAddNewBlockToAudience", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -213,7 +213,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(_.FailedToAddNewBlockToEngagementWhiteboard, exception) { ExceptionCode = "Client-Page-63631DAB", ResourceKey = "FailedToAddNewBlockToEngagementWhiteboard", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!_.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAddNewBlockToEngagementWhiteboard");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAddNewBlockToEngagementWhiteboard", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -228,7 +228,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(_.FailedToAddNewCell, exception) { ExceptionCode = "Client-Page-F84F6D47", ResourceKey = "FailedToAddNewCell", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!_.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAddNewCell");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAddNewCell", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -245,7 +245,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(_.FailedToAddNewDimension, exception) { ExceptionCode = "Client-Page-36B88C1", ResourceKey = "FailedToAddNewDimension", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!_.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAddNewDimension");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAddNewDimension", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -255,7 +255,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(_.FailedToAddNewPanelToDesigner, exception) { ExceptionCode = "Client-Page-16A75B5D", ResourceKey = "FailedToAddNewPanelToDesigner", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!_.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAddNewPanelToDesigner");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAddNewPanelToDesigner", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -269,7 +269,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(_.FailedToAddSelectedFilesToListOfFilesToImport, exception) { ExceptionCode = "Client-Page-2F8A0366", ResourceKey = "FailedToAddSelectedFilesToListOfFilesToImport", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!_.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAddSelectedFilesToListOfFilesToImport");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAddSelectedFilesToListOfFilesToImport", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -283,7 +283,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(_.FailedToAddSelectedOrganizationNodeAsFilterToCurrentView, exception) { ExceptionCode = "Client-Page-F38BADC4", ResourceKey = "FailedToAddSelectedOrganizationNodeAsFilterToCurrentView", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!_.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAddSelectedOrganizationNodeAsFilterToCurrentView");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAddSelectedOrganizationNodeAsFilterToCurrentView", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -293,7 +293,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(_.FailedToApplyChangesToUserOptions, exception) { ExceptionCode = "Client-Page-8C6FED83", ResourceKey = "FailedToApplyChangesToUserOptions", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!_.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToApplyChangesToUserOptions");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToApplyChangesToUserOptions", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -307,7 +307,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(_.FailedToApplyConfigurationFromPagepartToContainer, exception) { ExceptionCode = "Client-Page-151EFCC2", ResourceKey = "FailedToApplyConfigurationFromPagepartToContainer", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!_.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToApplyConfigurationFromPagepartToContainer");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToApplyConfigurationFromPagepartToContainer", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -321,7 +321,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(_.FailedToAttachSelectedPlaninteractionToChosenParentPlan, exception) { ExceptionCode = "Client-Page-8AB0EBD7", ResourceKey = "FailedToAttachSelectedPlaninteractionToChosenParentPlan", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!_.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAttachSelectedPlaninteractionToChosenParentPlan");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToAttachSelectedPlaninteractionToChosenParentPlan", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -331,7 +331,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(_.FailedToBrowseToSpecifiedWikiPage, exception) { ExceptionCode = "Client-Page-F1BF63DA", ResourceKey = "FailedToBrowseToSpecifiedWikiPage", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!_.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToBrowseToSpecifiedWikiPage");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToBrowseToSpecifiedWikiPage", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -345,7 +345,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(_.FailedToCallUpImportDialog, exception) { ExceptionCode = "Client-Page-CE0F86D2", ResourceKey = "FailedToCallUpImportDialog", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!_.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCallUpImportDialog");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCallUpImportDialog", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -355,7 +355,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(_.FailedToCallUpMetadataEditor, exception) { ExceptionCode = "Client-Page-27F1CE83", ResourceKey = "FailedToCallUpMetadataEditor", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!_.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCallUpMetadataEditor");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCallUpMetadataEditor", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -369,7 +369,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(_.FailedToCallUpMetadataEditorForDefaultCell, exception) { ExceptionCode = "Client-Page-A4F7D589", ResourceKey = "FailedToCallUpMetadataEditorForDefaultCell", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!_.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCallUpMetadataEditorForDefaultCell");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCallUpMetadataEditorForDefaultCell", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -384,7 +384,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(_.FailedToCallUpPopupToEditSelectedAudienceSnapshot, exception) { ExceptionCode = "Client-Page-608C3ED3", ResourceKey = "FailedToCallUpPopupToEditSelectedAudienceSnapshot", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!_.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCallUpPopupToEditSelectedAudienceSnapshot");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCallUpPopupToEditSelectedAudienceSnapshot", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
