@@ -17,7 +17,7 @@ public partial class PageUserException
         // ResourceKey names the same resource entry for later lookup.
         var e = new PageUserException(UserExceptions.Page.FailedToRemoveSelectedAdditionalGoalFromThisLandingPage, exception) { ExceptionCode = "Client-Page-C54A8073", ResourceKey = "FailedToRemoveSelectedAdditionalGoalFromThisLandingPage", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!UserExceptions.Page.Culture.IsInvariantUICulture())
-            e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRemoveSelectedAdditionalGoalFromThisLandingPage")!;
+            e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRemoveSelectedAdditionalGoalFromThisLandingPage", System.Globalization.CultureInfo.InvariantCulture)!;
         return e.AddMetadata();
     }
 }
