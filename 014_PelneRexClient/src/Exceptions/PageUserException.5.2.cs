@@ -15,7 +15,7 @@ public partial class PageUserException
     {
         var e = new PageUserException(UserExceptions.Page.FailedToRemoveSelectedBlocksAndConnections, exception) { ExceptionCode = "Client-Page-CF0D1613", ResourceKey = "FailedToRemoveSelectedBlocksAndConnections", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!UserExceptions.Page.Culture.IsInvariantUICulture())
-            e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRemoveSelectedBlocksAndConnections")!;
+            e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRemoveSelectedBlocksAndConnections", System.Globalization.CultureInfo.InvariantCulture)!;
         // AddMetadata is called last, after every property is assigned, and its result is what
         // callers receive and throw.
         return e.AddMetadata();
