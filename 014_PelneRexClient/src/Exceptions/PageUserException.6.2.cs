@@ -17,7 +17,7 @@ public partial class PageUserException
         // The invariant text is fetched by key through ResourceManager. The null-forgiving
         // operator assumes the "Page" resources contain this key.
         if (!UserExceptions.Page.Culture.IsInvariantUICulture())
-            e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRemoveSelectedCell")!;
+            e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRemoveSelectedCell", System.Globalization.CultureInfo.InvariantCulture)!;
         return e.AddMetadata();
     }
 }
