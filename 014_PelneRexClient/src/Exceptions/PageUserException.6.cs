@@ -2,6 +2,7 @@ using PelneRex.Client.Exceptions.Globalization;
 using PelneRex.Shared;
 using PelneRex.Shared.Exceptions;
 using System;
+using System.Globalization;
 using System.Text;
 
 namespace PelneRex.Client.Exceptions
@@ -25,11 +26,11 @@ namespace PelneRex.Client.Exceptions
             // InvariantMessage stays unset.
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                // ResourceManager.GetString with no culture argument resolves against the
+                // ResourceManager.GetString with the invariant culture argument resolves against the
                 // invariant or neutral resources, not UserExceptions.Page.Culture. This gives a
                 // language-neutral message next to the localized one. The key string must match
                 // the resource property read on the line that builds the exception.
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToLinkThisWikiPageToSpecifiedFile");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToLinkThisWikiPageToSpecifiedFile", CultureInfo.InvariantCulture);
             }
             // AddMetadata runs last, after InvariantMessage is assigned, so any metadata it
             // records sees the final state of the exception. Its result is returned as the
@@ -43,7 +44,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(UserExceptions.Page.FailedToLoadAndViewFileProvided, exception) { ExceptionCode = "Client-Page-7CE3EEA1", ResourceKey = "FailedToLoadAndViewFileProvided", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToLoadAndViewFileProvided");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToLoadAndViewFileProvided", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -54,7 +55,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(UserExceptions.Page.FailedToLoadAudienceIntoDesigner, exception) { ExceptionCode = "Client-Page-1ECF1B03", ResourceKey = "FailedToLoadAudienceIntoDesigner", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToLoadAudienceIntoDesigner");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToLoadAudienceIntoDesigner", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -72,7 +73,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(UserExceptions.Page.FailedToLoadAudienceToViewThisInstance) { ExceptionCode = "Client-Page-2C799B4B", ResourceKey = "FailedToLoadAudienceToViewThisInstance", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToLoadAudienceToViewThisInstance");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToLoadAudienceToViewThisInstance", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -85,7 +86,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(UserExceptions.Page.FailedToLoadChosenExportTemplate) { ExceptionCode = "Client-Page-410DD684", ResourceKey = "FailedToLoadChosenExportTemplate", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToLoadChosenExportTemplate");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToLoadChosenExportTemplate", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -96,7 +97,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(UserExceptions.Page.FailedToLoadChosenParentPlanToAddSelectedPlanAsChild) { ExceptionCode = "Client-Page-13E31605", ResourceKey = "FailedToLoadChosenParentPlanToAddSelectedPlanAsChild", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToLoadChosenParentPlanToAddSelectedPlanAsChild");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToLoadChosenParentPlanToAddSelectedPlanAsChild", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -114,7 +115,7 @@ namespace PelneRex.Client.Exceptions
                 // string.Format throws ArgumentNullException when GetString returns null for a
                 // missing key. Unlike the plain factories, a missing invariant resource here fails
                 // the whole factory instead of leaving InvariantMessage null.
-                ex.InvariantMessage = string.Format(UserExceptions.Page.ResourceManager.GetString("FailedToLoadConfigurationPagePlugin"), arg0);
+                ex.InvariantMessage = string.Format(UserExceptions.Page.ResourceManager.GetString("FailedToLoadConfigurationPagePlugin", CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }
@@ -128,7 +129,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(UserExceptions.Page.FailedToLoadCurrentPlanOrInteraction, exception) { ExceptionCode = "Client-Page-C99BA49B", ResourceKey = "FailedToLoadCurrentPlanOrInteraction", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToLoadCurrentPlanOrInteraction");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToLoadCurrentPlanOrInteraction", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -139,7 +140,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(UserExceptions.Page.FailedToLoadDashboardPartIntoThisCell, exception) { ExceptionCode = "Client-Page-7210A2F5", ResourceKey = "FailedToLoadDashboardPartIntoThisCell", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToLoadDashboardPartIntoThisCell");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToLoadDashboardPartIntoThisCell", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -153,7 +154,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(UserExceptions.Page.FailedToLoadDesignerForSubscriptionGroup) { ExceptionCode = "Client-Page-F7684AFE", ResourceKey = "FailedToLoadDesignerForSubscriptionGroup", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToLoadDesignerForSubscriptionGroup");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToLoadDesignerForSubscriptionGroup", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -164,7 +165,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(UserExceptions.Page.FailedToLoadDroppedDashboardPart) { ExceptionCode = "Client-Page-88A1FBB1", ResourceKey = "FailedToLoadDroppedDashboardPart", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToLoadDroppedDashboardPart");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToLoadDroppedDashboardPart", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -175,7 +176,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(UserExceptions.Page.FailedToLoadEngagementActivityToViewThisEngagementActivityInstance) { ExceptionCode = "Client-Page-E04E12F3", ResourceKey = "FailedToLoadEngagementActivityToViewThisEngagementActivityInstance", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToLoadEngagementActivityToViewThisEngagementActivityInstance");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToLoadEngagementActivityToViewThisEngagementActivityInstance", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -186,7 +187,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(UserExceptions.Page.FailedToLoadEngagementGroup, exception) { ExceptionCode = "Client-Page-BF06312C", ResourceKey = "FailedToLoadEngagementGroup", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToLoadEngagementGroup");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToLoadEngagementGroup", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -197,7 +198,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(UserExceptions.Page.FailedToLoadInteraction, exception) { ExceptionCode = "Client-Page-9BEE451A", ResourceKey = "FailedToLoadInteraction", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToLoadInteraction");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToLoadInteraction", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -208,7 +209,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(UserExceptions.Page.FailedToLoadLatestAudienceUsedToGenerateThisAudienceInstance) { ExceptionCode = "Client-Page-22517399", ResourceKey = "FailedToLoadLatestAudienceUsedToGenerateThisAudienceInstance", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToLoadLatestAudienceUsedToGenerateThisAudienceInstance");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToLoadLatestAudienceUsedToGenerateThisAudienceInstance", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -219,7 +220,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(UserExceptions.Page.FailedToLoadThisItemsParent) { ExceptionCode = "Client-Page-4D120CC2", ResourceKey = "FailedToLoadThisItemsParent", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToLoadThisItemsParent");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToLoadThisItemsParent", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -230,7 +231,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(UserExceptions.Page.FailedToLoadWikiPageBeingViewed) { ExceptionCode = "Client-Page-82EB0060", ResourceKey = "FailedToLoadWikiPageBeingViewed", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToLoadWikiPageBeingViewed");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToLoadWikiPageBeingViewed", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -241,7 +242,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(UserExceptions.Page.FailedToLoadWorkflowToViewThisWorkflowInstance) { ExceptionCode = "Client-Page-F9F57F53", ResourceKey = "FailedToLoadWorkflowToViewThisWorkflowInstance", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToLoadWorkflowToViewThisWorkflowInstance");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToLoadWorkflowToViewThisWorkflowInstance", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -254,7 +255,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(UserExceptions.Page.FailedToMoveToNextSearchResultsPage, exception) { ExceptionCode = "Client-Page-CD9DBFD0", ResourceKey = "FailedToMoveToNextSearchResultsPage", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToMoveToNextSearchResultsPage");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToMoveToNextSearchResultsPage", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -265,7 +266,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(UserExceptions.Page.FailedToMoveToPreviousSearchResultsPage, exception) { ExceptionCode = "Client-Page-C6463710", ResourceKey = "FailedToMoveToPreviousSearchResultsPage", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToMoveToPreviousSearchResultsPage");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToMoveToPreviousSearchResultsPage", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -276,7 +277,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(UserExceptions.Page.FailedToNavigateToSpecifiedAdministrationNode, exception) { ExceptionCode = "Client-Page-166765F4", ResourceKey = "FailedToNavigateToSpecifiedAdministrationNode", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToNavigateToSpecifiedAdministrationNode");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToNavigateToSpecifiedAdministrationNode", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -287,7 +288,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(UserExceptions.Page.FailedToNavigateToWikiPage, exception) { ExceptionCode = "Client-Page-A6502B83", ResourceKey = "FailedToNavigateToWikiPage", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToNavigateToWikiPage");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToNavigateToWikiPage", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -300,7 +301,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(UserExceptions.Page.FailedToOpenAudienceInstance, exception) { ExceptionCode = "Client-Page-D0836951", ResourceKey = "FailedToOpenAudienceInstance", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToOpenAudienceInstance");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToOpenAudienceInstance", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -311,7 +312,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(UserExceptions.Page.FailedToOpenChosenMetric, exception) { ExceptionCode = "Client-Page-802F1D94", ResourceKey = "FailedToOpenChosenMetric", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToOpenChosenMetric");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToOpenChosenMetric", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -322,7 +323,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(UserExceptions.Page.FailedToOpenChosenRealtimeDecision, exception) { ExceptionCode = "Client-Page-6041D967", ResourceKey = "FailedToOpenChosenRealtimeDecision", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToOpenChosenRealtimeDecision");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToOpenChosenRealtimeDecision", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -333,7 +334,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(UserExceptions.Page.FailedToOpenExistingPlan, exception) { ExceptionCode = "Client-Page-B8E07B58", ResourceKey = "FailedToOpenExistingPlan", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToOpenExistingPlan");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToOpenExistingPlan", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -344,7 +345,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(UserExceptions.Page.FailedToOpenLatestAudienceSnapshotInstance, exception) { ExceptionCode = "Client-Page-8FA3325C", ResourceKey = "FailedToOpenLatestAudienceSnapshotInstance", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToOpenLatestAudienceSnapshotInstance");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToOpenLatestAudienceSnapshotInstance", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -355,7 +356,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(UserExceptions.Page.FailedToOpenSelectedScheduleView, exception) { ExceptionCode = "Client-Page-832C7481", ResourceKey = "FailedToOpenSelectedScheduleView", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToOpenSelectedScheduleView");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToOpenSelectedScheduleView", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -369,7 +370,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(UserExceptions.Page.FailedToOpenSpecifiedDashboard, exception) { ExceptionCode = "Client-Page-B01CD908", ResourceKey = "FailedToOpenSpecifiedDashboard", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToOpenSpecifiedDashboard");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToOpenSpecifiedDashboard", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
