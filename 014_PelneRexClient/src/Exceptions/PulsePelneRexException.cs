@@ -90,10 +90,10 @@ namespace PelneRex.Client.Exceptions
             // both can be shown or logged side by side.
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Pulse.Culture))
             {
-                // Calling GetString without a culture resolves through the ResourceManager using
-                // the current UI culture. The key string must stay identical to the property name
+                // Calling GetString with the invariant culture resolves through the ResourceManager
+                // to the invariant text. The key string must stay identical to the property name
                 // in the resources; a mismatch returns null and leaves InvariantMessage null.
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Pulse.ResourceManager.GetString("AnErrorOccurredWhileApplyingThePulseMessagePagepartConfiguration");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Pulse.ResourceManager.GetString("AnErrorOccurredWhileApplyingThePulseMessagePagepartConfiguration", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata runs last so that it sees the final code and keys. Its generic argument
             // must be this type.
@@ -106,7 +106,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PulsePelneRexException(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Pulse.AnErrorOccurredWhileOpeningThePulseMessagePagepartConfiguration, exception) { ExceptionCode = "Client-Pulse-CFFA94D4", ResourceKey = "AnErrorOccurredWhileOpeningThePulseMessagePagepartConfiguration", ResourceFileName = "Pulse", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Pulse.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Pulse.ResourceManager.GetString("AnErrorOccurredWhileOpeningThePulseMessagePagepartConfiguration");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Pulse.ResourceManager.GetString("AnErrorOccurredWhileOpeningThePulseMessagePagepartConfiguration", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PulsePelneRexException>();
         }
@@ -117,7 +117,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PulsePelneRexException(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Pulse.FailedToApplyTheConfigurationProvidedToThePulseMessagePagepart, exception) { ExceptionCode = "Client-Pulse-7A6B5B8C", ResourceKey = "FailedToApplyTheConfigurationProvidedToThePulseMessagePagepart", ResourceFileName = "Pulse", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Pulse.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Pulse.ResourceManager.GetString("FailedToApplyTheConfigurationProvidedToThePulseMessagePagepart");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Pulse.ResourceManager.GetString("FailedToApplyTheConfigurationProvidedToThePulseMessagePagepart", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PulsePelneRexException>();
         }
@@ -128,7 +128,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PulsePelneRexException(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Pulse.FailedToApplyTheCurrentConfigurationToThePulseMessagePagepartModel, exception) { ExceptionCode = "Client-Pulse-B786A649", ResourceKey = "FailedToApplyTheCurrentConfigurationToThePulseMessagePagepartModel", ResourceFileName = "Pulse", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Pulse.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Pulse.ResourceManager.GetString("FailedToApplyTheCurrentConfigurationToThePulseMessagePagepartModel");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Pulse.ResourceManager.GetString("FailedToApplyTheCurrentConfigurationToThePulseMessagePagepartModel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PulsePelneRexException>();
         }
@@ -139,7 +139,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PulsePelneRexException(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Pulse.FailedToDetermineIfTheCurrentUserCanDeleteTheSpecifiedPulse, exception) { ExceptionCode = "Client-Pulse-67E7E7C8", ResourceKey = "FailedToDetermineIfTheCurrentUserCanDeleteTheSpecifiedPulse", ResourceFileName = "Pulse", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Pulse.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Pulse.ResourceManager.GetString("FailedToDetermineIfTheCurrentUserCanDeleteTheSpecifiedPulse");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Pulse.ResourceManager.GetString("FailedToDetermineIfTheCurrentUserCanDeleteTheSpecifiedPulse", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PulsePelneRexException>();
         }
@@ -150,7 +150,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PulsePelneRexException(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Pulse.FailedToRegisterEventsForThePulseMessagePagePartModel, exception) { ExceptionCode = "Client-Pulse-1AEA078F", ResourceKey = "FailedToRegisterEventsForThePulseMessagePagePartModel", ResourceFileName = "Pulse", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Pulse.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Pulse.ResourceManager.GetString("FailedToRegisterEventsForThePulseMessagePagePartModel");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Pulse.ResourceManager.GetString("FailedToRegisterEventsForThePulseMessagePagePartModel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PulsePelneRexException>();
         }
@@ -161,7 +161,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PulsePelneRexException(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Pulse.FailedToShowThePulseMessageProvided, exception) { ExceptionCode = "Client-Pulse-C7F470D9", ResourceKey = "FailedToShowThePulseMessageProvided", ResourceFileName = "Pulse", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Pulse.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Pulse.ResourceManager.GetString("FailedToShowThePulseMessageProvided");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Pulse.ResourceManager.GetString("FailedToShowThePulseMessageProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PulsePelneRexException>();
         }
@@ -172,7 +172,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PulsePelneRexException(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Pulse.FailedToStartOrQueueTheNewRequestToLoadPulses, exception) { ExceptionCode = "Client-Pulse-E80B1465", ResourceKey = "FailedToStartOrQueueTheNewRequestToLoadPulses", ResourceFileName = "Pulse", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Pulse.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Pulse.ResourceManager.GetString("FailedToStartOrQueueTheNewRequestToLoadPulses");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Pulse.ResourceManager.GetString("FailedToStartOrQueueTheNewRequestToLoadPulses", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PulsePelneRexException>();
         }
@@ -183,7 +183,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PulsePelneRexException(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Pulse.FailedToUnregisterEventsForThePulseMessagePagePartModel, exception) { ExceptionCode = "Client-Pulse-C2A37C66", ResourceKey = "FailedToUnregisterEventsForThePulseMessagePagePartModel", ResourceFileName = "Pulse", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Pulse.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Pulse.ResourceManager.GetString("FailedToUnregisterEventsForThePulseMessagePagePartModel");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Pulse.ResourceManager.GetString("FailedToUnregisterEventsForThePulseMessagePagePartModel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PulsePelneRexException>();
         }
@@ -194,7 +194,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PulsePelneRexException(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Pulse.FailedToUpdateTheProfileImagesForThePulseMessageViewModelsProvided, exception) { ExceptionCode = "Client-Pulse-9C35340F", ResourceKey = "FailedToUpdateTheProfileImagesForThePulseMessageViewModelsProvided", ResourceFileName = "Pulse", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Pulse.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Pulse.ResourceManager.GetString("FailedToUpdateTheProfileImagesForThePulseMessageViewModelsProvided");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Pulse.ResourceManager.GetString("FailedToUpdateTheProfileImagesForThePulseMessageViewModelsProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PulsePelneRexException>();
         }
@@ -205,7 +205,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PulsePelneRexException(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Pulse.FailedToUpdateThePulseProfileImagesForTheCurrentListOfMessages, exception) { ExceptionCode = "Client-Pulse-A8CB67AC", ResourceKey = "FailedToUpdateThePulseProfileImagesForTheCurrentListOfMessages", ResourceFileName = "Pulse", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Pulse.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Pulse.ResourceManager.GetString("FailedToUpdateThePulseProfileImagesForTheCurrentListOfMessages");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Pulse.ResourceManager.GetString("FailedToUpdateThePulseProfileImagesForTheCurrentListOfMessages", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PulsePelneRexException>();
         }
@@ -220,7 +220,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PulsePelneRexException(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Pulse.PulsesCanOnlyBeLoadedUsingALoadMessagesRequestObject) { ExceptionCode = "Client-Pulse-4DA123E5", ResourceKey = "PulsesCanOnlyBeLoadedUsingALoadMessagesRequestObject", ResourceFileName = "Pulse", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Pulse.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Pulse.ResourceManager.GetString("PulsesCanOnlyBeLoadedUsingALoadMessagesRequestObject");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Pulse.ResourceManager.GetString("PulsesCanOnlyBeLoadedUsingALoadMessagesRequestObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PulsePelneRexException>();
         }
