@@ -96,10 +96,10 @@ namespace PelneRex.Client.Exceptions
             // invariant text, so InvariantMessage is left unset rather than duplicated.
             if (!UserExceptions.Pulse.Culture.IsInvariantUICulture())
             {
-                // Looked up with the ResourceManager's default culture, giving the
+                // Looked up with the invariant culture, giving the
                 // invariant-language text kept for support and logging next to the localized
                 // message.
-                e.InvariantMessage = UserExceptions.Pulse.ResourceManager.GetString("AttachmentCouldNotBeLoaded");
+                e.InvariantMessage = UserExceptions.Pulse.ResourceManager.GetString("AttachmentCouldNotBeLoaded", CultureInfo.InvariantCulture);
             }
             // AddMetadata is called last so it sees the final code, key and invariant message.
             return e.AddMetadata<PulseUserException>();
@@ -124,7 +124,7 @@ namespace PelneRex.Client.Exceptions
             // The invariant copy is only stored when the current culture differs from invariant.
             if (!UserExceptions.Pulse.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.Pulse.ResourceManager.GetString("FailedToAddAnAttachmentToThisMessage");
+                e.InvariantMessage = UserExceptions.Pulse.ResourceManager.GetString("FailedToAddAnAttachmentToThisMessage", CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PulseUserException>();
         }
@@ -145,7 +145,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Pulse.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.Pulse.ResourceManager.GetString("FailedToAddFileAsAttachmentToCurrentMessage");
+                e.InvariantMessage = UserExceptions.Pulse.ResourceManager.GetString("FailedToAddFileAsAttachmentToCurrentMessage", CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PulseUserException>();
         }
@@ -166,7 +166,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Pulse.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.Pulse.ResourceManager.GetString("FailedToCancelCurrentPendingPost");
+                e.InvariantMessage = UserExceptions.Pulse.ResourceManager.GetString("FailedToCancelCurrentPendingPost", CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PulseUserException>();
         }
@@ -186,7 +186,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Pulse.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.Pulse.ResourceManager.GetString("FailedToClearAttachmentsFromCurrentMessage");
+                e.InvariantMessage = UserExceptions.Pulse.ResourceManager.GetString("FailedToClearAttachmentsFromCurrentMessage", CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PulseUserException>();
         }
@@ -206,7 +206,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Pulse.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.Pulse.ResourceManager.GetString("FailedToCreateANewPulseUsingTheContentProvided");
+                e.InvariantMessage = UserExceptions.Pulse.ResourceManager.GetString("FailedToCreateANewPulseUsingTheContentProvided", CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PulseUserException>();
         }
@@ -226,7 +226,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Pulse.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.Pulse.ResourceManager.GetString("FailedToDeleteSelectedMessage");
+                e.InvariantMessage = UserExceptions.Pulse.ResourceManager.GetString("FailedToDeleteSelectedMessage", CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PulseUserException>();
         }
@@ -247,7 +247,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Pulse.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.Pulse.ResourceManager.GetString("FailedToLoadMoreMessagesFromServer");
+                e.InvariantMessage = UserExceptions.Pulse.ResourceManager.GetString("FailedToLoadMoreMessagesFromServer", CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PulseUserException>();
         }
@@ -264,7 +264,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Pulse.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.Pulse.ResourceManager.GetString("FailedToLoadNewMessagesFromServer");
+                e.InvariantMessage = UserExceptions.Pulse.ResourceManager.GetString("FailedToLoadNewMessagesFromServer", CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PulseUserException>();
         }
@@ -284,7 +284,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Pulse.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.Pulse.ResourceManager.GetString("FailedToPostNewMessage");
+                e.InvariantMessage = UserExceptions.Pulse.ResourceManager.GetString("FailedToPostNewMessage", CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PulseUserException>();
         }
@@ -301,7 +301,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Pulse.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.Pulse.ResourceManager.GetString("FailedToRefreshMessages");
+                e.InvariantMessage = UserExceptions.Pulse.ResourceManager.GetString("FailedToRefreshMessages", CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PulseUserException>();
         }
@@ -322,7 +322,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Pulse.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.Pulse.ResourceManager.GetString("FailedToRemoveSelectedAttachmentFromCurrentMessage");
+                e.InvariantMessage = UserExceptions.Pulse.ResourceManager.GetString("FailedToRemoveSelectedAttachmentFromCurrentMessage", CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PulseUserException>();
         }
@@ -339,7 +339,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Pulse.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.Pulse.ResourceManager.GetString("FailedToRemoveTheSelectedAttachmentFromThisMessage");
+                e.InvariantMessage = UserExceptions.Pulse.ResourceManager.GetString("FailedToRemoveTheSelectedAttachmentFromThisMessage", CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PulseUserException>();
         }
@@ -360,7 +360,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Pulse.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.Pulse.ResourceManager.GetString("FailedToShowPulseBrowserUsingConversationProvided");
+                e.InvariantMessage = UserExceptions.Pulse.ResourceManager.GetString("FailedToShowPulseBrowserUsingConversationProvided", CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PulseUserException>();
         }
@@ -377,7 +377,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Pulse.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.Pulse.ResourceManager.GetString("FailedToShowPulseBrowserWithLatestMessages");
+                e.InvariantMessage = UserExceptions.Pulse.ResourceManager.GetString("FailedToShowPulseBrowserWithLatestMessages", CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PulseUserException>();
         }
@@ -394,7 +394,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Pulse.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.Pulse.ResourceManager.GetString("FailedToShowPulseBrowserWithLatestMessagesRelatedToFileProvided");
+                e.InvariantMessage = UserExceptions.Pulse.ResourceManager.GetString("FailedToShowPulseBrowserWithLatestMessagesRelatedToFileProvided", CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PulseUserException>();
         }
@@ -414,7 +414,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Pulse.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.Pulse.ResourceManager.GetString("FailedToStartOrQueueNewRequestToLoadPulses");
+                e.InvariantMessage = UserExceptions.Pulse.ResourceManager.GetString("FailedToStartOrQueueNewRequestToLoadPulses", CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PulseUserException>();
         }
