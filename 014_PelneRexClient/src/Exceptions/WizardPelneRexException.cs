@@ -83,7 +83,7 @@ public class WizardPelneRexException : PelneRexException
         {
             // The same argument is formatted into the fallback text, so both versions name the
             // same panel; if the resource lookup returned null, string.Format would throw here.
-            ex.InvariantMessage = string.Format(Globalization.PelneRexExceptions.Wizard.ResourceManager.GetString("ActivityPanelXamlNameMustBeAbsoluteUriToBeLoaded"), arg0);
+            ex.InvariantMessage = string.Format(Globalization.PelneRexExceptions.Wizard.ResourceManager.GetString("ActivityPanelXamlNameMustBeAbsoluteUriToBeLoaded", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         // Metadata is attached after InvariantMessage is set so that it can include the fallback
         // text.
@@ -105,7 +105,7 @@ public class WizardPelneRexException : PelneRexException
         };
         if (!Globalization.PelneRexExceptions.Wizard.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = Globalization.PelneRexExceptions.Wizard.ResourceManager.GetString("FailedToAddWizardActivityProvided");
+            ex.InvariantMessage = Globalization.PelneRexExceptions.Wizard.ResourceManager.GetString("FailedToAddWizardActivityProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -123,7 +123,7 @@ public class WizardPelneRexException : PelneRexException
         };
         if (!Globalization.PelneRexExceptions.Wizard.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = Globalization.PelneRexExceptions.Wizard.ResourceManager.GetString("FailedToContinueToNextActivityInWizard");
+            ex.InvariantMessage = Globalization.PelneRexExceptions.Wizard.ResourceManager.GetString("FailedToContinueToNextActivityInWizard", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -143,7 +143,7 @@ public class WizardPelneRexException : PelneRexException
         };
         if (!Globalization.PelneRexExceptions.Wizard.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = Globalization.PelneRexExceptions.Wizard.ResourceManager.GetString("FailedToDetermineIfWizardChooserActivityCanComplete");
+            ex.InvariantMessage = Globalization.PelneRexExceptions.Wizard.ResourceManager.GetString("FailedToDetermineIfWizardChooserActivityCanComplete", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -161,7 +161,7 @@ public class WizardPelneRexException : PelneRexException
         };
         if (!Globalization.PelneRexExceptions.Wizard.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = Globalization.PelneRexExceptions.Wizard.ResourceManager.GetString("FailedToGoBackToPreviousActivityInWorkflow");
+            ex.InvariantMessage = Globalization.PelneRexExceptions.Wizard.ResourceManager.GetString("FailedToGoBackToPreviousActivityInWorkflow", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -179,7 +179,7 @@ public class WizardPelneRexException : PelneRexException
         };
         if (!Globalization.PelneRexExceptions.Wizard.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = Globalization.PelneRexExceptions.Wizard.ResourceManager.GetString("FailedToInitializeWorkflowPanel");
+            ex.InvariantMessage = Globalization.PelneRexExceptions.Wizard.ResourceManager.GetString("FailedToInitializeWorkflowPanel", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -201,7 +201,7 @@ public class WizardPelneRexException : PelneRexException
         {
             // The fallback is formatted with the same argument as the localized message, so both
             // texts describe the same URI.
-            ex.InvariantMessage = string.Format(Globalization.PelneRexExceptions.Wizard.ResourceManager.GetString("NoWizardActivityPanelCouldBeLoadedFromXamlUri"), arg0);
+            ex.InvariantMessage = string.Format(Globalization.PelneRexExceptions.Wizard.ResourceManager.GetString("NoWizardActivityPanelCouldBeLoadedFromXamlUri", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return ex.AddMetadata();
     }
