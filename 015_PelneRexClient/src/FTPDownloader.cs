@@ -68,9 +68,16 @@ namespace PelneRex.Client
                             };
                         }
 
-                        // AutoConnect tries connection settings until one succeeds, so the FTPS
-                        // settings above form the starting profile.
-                        ftpClient.AutoConnect();
+                        // FTPS connects with the settings above as given; other locations let
+                        // AutoConnect try connection settings until one succeeds.
+                        if (ftpLocation.FTPProtocol == FtpProtocolType.FTPS)
+                        {
+                            ftpClient.Connect();
+                        }
+                        else
+                        {
+                            ftpClient.AutoConnect();
+                        }
                         ftpClient.DownloadFile(localPath, remotePath);
                     }
                 }
