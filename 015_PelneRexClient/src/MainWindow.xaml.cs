@@ -1833,6 +1833,7 @@ namespace PelneRex.Client
                     {
                         tabItem.CloseTab();
                     }
+                    this.IsForceCloseTabsActive = false;
 
                     // close all windows.
                     var ownedWindows = this.OwnedWindows;
