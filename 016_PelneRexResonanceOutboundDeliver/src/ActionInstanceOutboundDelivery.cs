@@ -340,6 +340,9 @@ namespace PelneRex.Resonance.OutboundDelivery
             {
                 var processInstanceTestFulfillment = (IProcessInstanceDataflow)ProcessInstance;
                 _contentHelper = new ExportHelper(processInstanceTestFulfillment.QueryGenerator, ExportDetails.Template) { ChannelExecutionID = ChannelExecutionID };
+                var testChannel = (ChannelOutboundDelivery)((ActionChannelExecution)ProcessAction).Channel;
+                _startTag = testChannel.StartTag;
+                _endTag = testChannel.EndTag;
                 string mailMergeId;
                 BuildTestMailMerge(previewParameters, contactAddresses, out mailMergeId);
             }
@@ -951,7 +954,7 @@ namespace PelneRex.Resonance.OutboundDelivery
 
                                 // Each text column is emitted as xml_to_line_text with the column
                                 // width, so the template can pad or cut the value to that width.
-                                string xmlTag = $"{{{{xml_to_line_text({column.TextColumnLength}, {rowSetVar}, '{attributeOnCol}'}}}}";
+                                string xmlTag = $"{{{{xml_to_line_text({column.TextColumnLength}, {rowSetVar}, '{attributeOnCol}')}}}}";
 
                                 line.Append(xmlTag);
 
@@ -1874,14 +1877,15 @@ namespace PelneRex.Resonance.OutboundDelivery
                             contentFileName = outputWriter.GetFileName(contentPath);
                             var fileTypeName = contentFileName;
 
-                            // The content file is sent first, then the source file. Only the error
-                            // from the second send decides the local fallback, and the original
+                            // The content file is sent first, then the source file. An error from
+                            // either send decides the local fallback, and the original
                             // file names are then restored.
                             contentFileName = GetUniqueFTPFileName(ftpLocation, outputExportFolderPath, contentFileName);
 
                             // Copy the files to the SFTP location.
                             var sendSFTPCommand = ftpLocation.GetSendToSFTPCommand(outputWriter, contentFileName, outputExportFolderPath, contentPath, false, true);
                             ProcessInstance.RequestCommand(sendSFTPCommand, out createSFTPDirectoryEx);
+                            var contentSendEx = createSFTPDirectoryEx;
                             LogCurrentActivity(string.Format(PelneRex.Plugins.Globalization.Shared.MovedToPath, contentFileName, ftpLocation.AddRootFolder(outputExportFolderPath)));
 
                             var sourceFileType = sourceFileName;
@@ -1889,6 +1893,7 @@ namespace PelneRex.Resonance.OutboundDelivery
 
                             var sendSFTPCommand2 = ftpLocation.GetSendToSFTPCommand(outputWriter, sourceFileName, outputExportFolderPath, sourcePath, true, true);
                             ProcessInstance.RequestCommand(sendSFTPCommand2, out createSFTPDirectoryEx);
+                            createSFTPDirectoryEx = createSFTPDirectoryEx ?? contentSendEx;
                             LogCurrentActivity(string.Format(PelneRex.Plugins.Globalization.Shared.MovedToPath, sourceFileName, ftpLocation.AddRootFolder(outputExportFolderPath)));
 
                             if (createSFTPDirectoryEx != null)
@@ -1968,6 +1973,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                         {
                             // Copy the file to the remote location.
                             var contentFileName1 = contentFileName;
+                            var contentFileCopied = false;
                             try
                             {
                                 contentFileName = eCPContentManagementConnector.GetUniqueFileName(eCPRootExportFolder, contentFileName);
@@ -1978,6 +1984,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                                     false) as ContentManagementFileItem;
 
                                 LogCurrentActivity(string.Format(PelneRex.Plugins.Globalization.Shared.MovedToPath, contentFileName, outputExportFolderPath));
+                                contentFileCopied = true;
                             }
                             catch (Exception ex)
                             {
@@ -1988,6 +1995,10 @@ namespace PelneRex.Resonance.OutboundDelivery
                             var sourceFileName1 = sourceFileName;
                             try
                             {
+                                if (!contentFileCopied)
+                                {
+                                    throw OutboundDeliveryPelneRexException.WithMessage("Failed to export content. Template file was not transferred");
+                                }
                                 sourceFileName = eCPContentManagementConnector.GetUniqueFileName(eCPRootExportFolder, sourceFileName);
                                 eCPSourceFileItem = outputWriter.CopyFileToECP(eCPContentManagementConnector,
                                     eCPRootExportFolder,
