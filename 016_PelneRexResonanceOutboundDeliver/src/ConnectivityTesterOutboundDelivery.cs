@@ -57,9 +57,12 @@ public class ConnectivityTesterOutboundDelivery : ConnectivityTesterDataExtract
         // or no URL is set, there is no callback service to test.
         if (!channel.ImportStatesViaDM && !string.IsNullOrEmpty(channel.WebServiceURL))
         {
-            // This call overwrites overallResult, so a failure from the base checks is lost if the
-            // callback test passes.
-            results.AddRange(PerformConnectivityTest(connectionStrings.OperationDatabase, out overallResult));
+            // The callback result only replaces overallResult when the base checks were operational.
+            results.AddRange(PerformConnectivityTest(connectionStrings.OperationDatabase, out var callbackResult));
+            if (overallResult == eConnectivityResult.Operational)
+            {
+                overallResult = callbackResult;
+            }
         }
 
         return results;
