@@ -98,9 +98,9 @@ namespace PelneRex.Resonance.OutboundDelivery
                         this._template.CustomHeaderTextBuilder.SetContext(customHeaderContext);
                         var text = this._template.CustomHeaderTextBuilder.Text;
                         this._textWriter.Write(text);
-                        // The newline is written only when a column header line follows. A single
-                        // header needs no separator, because the first data row supplies its own.
-                        if (this.IsHeaderRowRequired(append: false))
+                        // The newline ends the custom header unless HeaderRow is set without a
+                        // column header line (JSON), where the first data row supplies its own.
+                        if (this.IsHeaderRowRequired(append: false) || !this._template.ExportSettings.HeaderRow)
                         {
                             this._textWriter.Write(this._newLine);
                         }
@@ -134,8 +134,9 @@ namespace PelneRex.Resonance.OutboundDelivery
                     this.ExportProcess(data);
                 }
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                LoggerHelper.HandleException(e, "Business Error");
                 if (this._textWriter != null)
                 {
                     try
@@ -146,7 +147,9 @@ namespace PelneRex.Resonance.OutboundDelivery
                     {
                         LoggerHelper.HandleException(e2, "Business Error");
                     }
+                    this._textWriter = null;
                 }
+                throw;
             }
         }
 
@@ -231,8 +234,9 @@ namespace PelneRex.Resonance.OutboundDelivery
 
                 this.Status = ExportStatus.Completed;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                LoggerHelper.HandleException(ex, "Business Error");
                 if (this._textWriter != null)
                 {
                     try
@@ -244,6 +248,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                         LoggerHelper.HandleException(e, "Business Error");
                     }
                 }
+                throw;
             }
         }
 
@@ -563,10 +568,12 @@ namespace PelneRex.Resonance.OutboundDelivery
                             s = s.TrimStart('"');
                             s = s.TrimEnd('"');
                         }
-                        // Only Environment.NewLine sequences are escaped as \n. Other line breaks
-                        // are left as they are.
+                        // Backslashes are escaped first. Environment.NewLine sequences are escaped
+                        // as \n, and any other control character as a \u escape.
+                        s = s.Replace("\\", "\\\\");
                         s = s.Replace(Environment.NewLine, "\\n");
                         s = s.Replace("\"", "\\\"");
+                        s = string.Concat(s.Select(c => char.IsControl(c) ? "\\u" + ((int)c).ToString("x4", CultureInfo.InvariantCulture) : c.ToString()));
                         if (removeQuotes)
                         {
                             s = $"\"{s}\"";
@@ -625,7 +632,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                         var valStr = " ";
                         if (searchedAttribute.Ordinal >= 0)
                         {
-                            valStr = this.GetValueString(values[searchedAttribute.Ordinal], attType, culture, removeNonPrintables, searchedAttribute.FormatString);
+                            valStr = this.GetValueString(item.FieldValue, attType, culture, removeNonPrintables, searchedAttribute.FormatString);
                         }
 
                         tw.Write(GetFixedWidthString(valStr, searchedAttribute.Length, searchedAttribute.TextAllignment, searchedAttribute.Padding, searchedAttribute.Gap));
@@ -757,15 +764,15 @@ namespace PelneRex.Resonance.OutboundDelivery
                     {
                         if (val is double)
                         {
-                            retString = ((double)val).ToString(attributeFormatString);
+                            retString = ((double)val).ToString(attributeFormatString, culture);
                         }
                         else
                         {
-                            retString = ((decimal)val).ToString(attributeFormatString);
+                            retString = ((decimal)val).ToString(attributeFormatString, culture);
                         }
                     }
                     else
-                        retString = $"{val:#0.00}";
+                        retString = string.Format(culture, "{0:#0.00}", val);
 
                     if (this._template.ExportSettings.WrapAllFieldsInQuotes)
                     {
@@ -795,7 +802,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                 {
                     // Numbers use the format string directly. Other types go through a composite
                     // format "{0:fmt}". Without a format, ToString is used, and null stays null.
-                    valueString = !string.IsNullOrWhiteSpace(attributeFormatString) ? (val is decimal ? ((decimal)val).ToString(attributeFormatString) : (val is double ? ((double)val).ToString(attributeFormatString) : (val is int ? ((int)val).ToString(attributeFormatString) : (val is byte ? ((byte)val).ToString(attributeFormatString) : string.Format("{0:" + attributeFormatString + '}', val))))) : val?.ToString();
+                    valueString = !string.IsNullOrWhiteSpace(attributeFormatString) ? (val is decimal ? ((decimal)val).ToString(attributeFormatString, culture) : (val is double ? ((double)val).ToString(attributeFormatString, culture) : (val is int ? ((int)val).ToString(attributeFormatString, culture) : (val is byte ? ((byte)val).ToString(attributeFormatString, culture) : string.Format(culture, "{0:" + attributeFormatString + '}', val))))) : val?.ToString();
                 }
 
                 if (this._template.ExportSettings.WrapAllFieldsInQuotes)
