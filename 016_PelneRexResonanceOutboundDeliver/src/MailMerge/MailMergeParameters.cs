@@ -31,6 +31,10 @@ namespace PelneRex.Resonance.OutboundDelivery.MailMerge
             if (!string.IsNullOrEmpty(funcDefinition) && funcDefinition.Length > 0)
             {
                 var bracktStartIndex = funcDefinition.IndexOf('(');
+                if (bracktStartIndex < 0)
+                {
+                    bracktStartIndex = funcDefinition.Length;
+                }
                 // A definition that starts with '(' gets no name and no parameters.
                 if (bracktStartIndex != 0)
                 {
