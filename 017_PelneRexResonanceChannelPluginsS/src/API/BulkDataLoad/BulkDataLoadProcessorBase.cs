@@ -443,9 +443,8 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce.API.BulkDataLoad
         {
             try
             {
-                // This follows the same path as CloseJob and sends the "Closed" state, so the job
-                // is closed and not aborted.
-                return DoTerminateJob(user, jobId);
+                // This follows the same path as CloseJob but sends the "Aborted" state.
+                return DoTerminateJob(user, jobId, "Aborted");
             }
             catch (WebException webex)
             {
@@ -502,6 +501,11 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce.API.BulkDataLoad
 
         private JobInfo DoTerminateJob(LoginInfo user, string jobId)
         {
+            return DoTerminateJob(user, jobId, "Closed");
+        }
+
+        private JobInfo DoTerminateJob(LoginInfo user, string jobId, string state)
+        {
             var jobTerminator = this.GetJobTerminatorStrategy();
 
             if (user == null)
@@ -519,8 +523,8 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce.API.BulkDataLoad
                 throw PelneRexException.ArgumentNullException("jobTerminator");
             }
 
-            // Both close and abort go through here with the fixed state "Closed".
-            return jobTerminator.CloseJob(user, jobId, "Closed");
+            // Both close and abort go through here with the requested state.
+            return jobTerminator.CloseJob(user, jobId, state);
         }
     }
 }
