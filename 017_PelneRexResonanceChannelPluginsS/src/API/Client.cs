@@ -476,9 +476,9 @@ public class Client
                                                 }
                                                 else if (mappings.DataType == ColumnDataType.DateTime)
                                                 {
-                                                    // Lower-case "z" gives the hour offset without
-                                                    // minutes, for example 2024-03-05T14:07:09+1.
-                                                    rowValue = dtCol.ToString("yyyy-MM-ddTHH:mm:ssz");
+                                                    // "zzz" gives the hour and minute offset, for
+                                                    // example 2024-03-05T14:07:09+01:00.
+                                                    rowValue = dtCol.ToString("yyyy-MM-ddTHH:mm:sszzz");
                                                 }
                                                 else if (mappings.DataType == ColumnDataType.Time)
                                                 {
@@ -1037,6 +1037,8 @@ public class Client
                     {
                         LoggerHelper.HandleException(exception, "Business Error");
                     }
+
+                    throw SalesforcePelneRexException.BatchMonitoringRetriesHaveReachedItsMaximumLimit();
                 }
             }
 
@@ -1325,6 +1327,9 @@ public class Client
                                 // A file with fewer than 8000 remaining rows is written as its own
                                 // part, so each XML file's leftover rows start a new CSV.
                                 fileCounter++;
+                                rowCounter = 0;
+                                isColumnAdded = true;
+                                content = new StringBuilder(128);
                             }
                         }
                     }
@@ -1549,7 +1554,7 @@ public class Client
 
     /// <summary>
     /// Writes the task rows as CSV using the DataTable column names as headers, then inserts them
-    /// as Task records. Values are written unquoted, so a comma inside a value shifts the columns.
+    /// as Task records. Values are written quoted, with embedded quotes doubled.
     /// </summary>
     public string BulkUploadTask(DataTable leadActivityHistoryDataTable)
     {
@@ -1598,7 +1603,7 @@ public class Client
 
             foreach (DataColumn column in leadActivityHistoryDataTable.Columns)
             {
-                content.AppendFormat("{0},", dataRow[column.ColumnName]);
+                content.AppendFormat("\"{0}\",", Convert.ToString(dataRow[column.ColumnName]).Replace("\"", "\"\""));
             }
 
             if (content.ToString().EndsWith(","))
@@ -2021,11 +2026,10 @@ public class Client
                 rec.Status.Equals(campaign.Status, StringComparison.InvariantCultureIgnoreCase));
             if (campaignExists != null)
             {
-                // DateTime.Parse throws when the matched campaign has no start or end date; the
-                // catch then returns an empty id.
-                var sfStartDate = DateTime.Parse(campaignExists.StartDate);
-                var sfEndDate = DateTime.Parse(campaignExists.EndDate);
-                if (campaign.StartDate.HasValue && campaign.EndDate.HasValue &&
+                // A matched campaign without a start or end date is not reused.
+                if (DateTime.TryParse(campaignExists.StartDate, out var sfStartDate) &&
+                    DateTime.TryParse(campaignExists.EndDate, out var sfEndDate) &&
+                    campaign.StartDate.HasValue && campaign.EndDate.HasValue &&
                     sfStartDate.ToShortDateString() == campaign.StartDate.Value.ToShortDateString() &&
                     sfEndDate.ToShortDateString() == campaign.EndDate.Value.ToShortDateString())
                 {
