@@ -871,9 +871,10 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                         exceptionInFinally.HandleException();
                     }
                 }
-                // The fulfillment-activity pass runs second and reuses alSqlCmds. That is safe
-                // because the first finally block has already run the commands from the
-                // data-transfer pass.
+                // The fulfillment-activity pass runs second and reuses alSqlCmds. The list is
+                // reset first, because the first finally block has already run the commands
+                // from the data-transfer pass.
+                alSqlCmds = new List<String>();
                 try
                 {
                     try
@@ -881,8 +882,8 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                         if (activeFulfillmentActivities.Any())
                         {
                             // This overwrites alSqlCmds with this pass's own commands. If the pass
-                            // throws before this line, the finally block below runs the
-                            // data-transfer commands a second time.
+                            // throws before this line, the list stays empty and the finally block
+                            // below runs nothing.
                             SalesforceHelper.Instance.BuildCampaignMembersLookUpTable(this, databaseObjects, activeFulfillmentActivities, client, out String salesForceMemberTable, out alSqlCmds);
                             SalesforceHelper.Instance.UpdateSalesforceData(this, client, salesForceMemberTable, activeFulfillmentActivities, taskDetails, databaseObjects, connectionStrings.OperationDatabase);
                             SalesforceHelper.Instance.ImportSalesforceData(this, client, databaseObjects, connectionStrings.OperationDatabase, databaseObjects.QueryGenerator, activeFulfillmentActivities, taskDetails, salesForceMemberTable, out List<Exception> errorExceptions);
