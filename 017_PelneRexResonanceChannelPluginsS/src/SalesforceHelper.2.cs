@@ -557,6 +557,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                 string eventName = "Contact";
                 string fulfillmentStatus = "Contact";
                 DateTime timestamp = DateTime.Now;
+                bool isBatchInsertFailed = false;
 
                 // The state table must exist before any bulk insert into it.
                 databaseObjects.QueryGenerator.GetQueryStrings_CreateTable(channelExecution, dataTable, string.Empty, string.Empty);
@@ -592,9 +593,10 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                     }
 
                     // columnOrder is declared inside the loop, so it is rebuilt for every stream.
+                    // It holds the mapped columns that follow the fixed ones and the status.
                     if (columnOrder == null)
                     {
-                        columnOrder = updateResults.Columns.OfType<DataColumn>().Where((val, position) => columns.Select(a => a.ColumnName).Contains(val.ColumnName)).ToArray();
+                        columnOrder = updateResults.Columns.OfType<DataColumn>().Skip(isIncludeLeadStatus ? 4 : 3).ToArray();
                     }
 
                     while (!reader.EndOfStream)
@@ -636,8 +638,9 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
 
                                 // parts is refreshed only when the header has a last-modified
                                 // column. Otherwise it keeps its earlier value, or stays null,
-                                // which disables the contact update.
-                                parts = fields.Where((val, position) => columns.Select(a => a.Ordinal).Contains(position)).ToArray();
+                                // which disables the contact update. The mapped values follow
+                                // LastModifiedDate, in the order of the mapped columns.
+                                parts = fields.Where((val, position) => position > sfFieldHeaderInfo.LastModifiedDatePosition).ToArray();
                             }
 
                             // lastSubscribe becomes the timestamp of the last processed row, not
@@ -681,7 +684,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                             }
 
                             // Result rows are cleared after the insert whether or not it succeeds.
-                            // A failed batch is recorded in errors and then dropped.
+                            // A failed batch is recorded in errors and the sync date is not advanced.
                             if (total > MAX_BATCH_SIZE)
                             {
                                 try
@@ -691,6 +694,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                                 catch (Exception ex)
                                 {
                                     errors.Add(ex);
+                                    isBatchInsertFailed = true;
                                 }
                                 finally
                                 {
@@ -803,7 +807,10 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                 }
 
                 // update Last Execution
-                SetLastSyncDate(elemDetails, "lastSynch", lastSubscribe);
+                if (!isBatchInsertFailed)
+                {
+                    SetLastSyncDate(elemDetails, "lastSynch", lastSubscribe);
+                }
             }
             catch (Exception ex)
             {
