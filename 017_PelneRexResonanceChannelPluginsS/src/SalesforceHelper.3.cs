@@ -249,6 +249,10 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                         var rpChannelExecutionId = sfIdRpExeIdMatch.Value;
                         // SingleOrDefault throws if two records share an execution id.
                         var record = dcRecords.Where(r => r.ExecutionId == rpChannelExecutionId).SingleOrDefault();
+                        if (record is null)
+                        {
+                          continue;
+                        }
 
                         // Counts are kept per workflow association id, one for each matched
                         // execution mapping. They feed the "Updated Records" metric later.
@@ -280,7 +284,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                               // must keep that position so the following member values line up.
                               if (isUpdatedFieldAvailable)
                               {
-                                rowValues.Add(leadStatus);
+                                rowValues.Add(lastModifiedDate);
                               }
                               for (int i = 0; i < memberFields.Length; i++)
                               {
