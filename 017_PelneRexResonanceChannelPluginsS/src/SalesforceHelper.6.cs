@@ -205,6 +205,9 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                 {
                     var row = ((DataRow)dataRow).ItemArray;
                     var channelExecId = int.Parse(row[2].ToString());
+                    resolutionKey = string.Empty;
+                    tableName = string.Empty;
+                    schema = string.Empty;
                     
                     var asd = definitionsCache.Where(c => c.Key == channelExecId).Select(c => c.Value).SingleOrDefault();
                     if (asd != null)
