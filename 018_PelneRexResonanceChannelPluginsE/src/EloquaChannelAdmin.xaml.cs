@@ -613,7 +613,7 @@ namespace  PelneRex.Resonance.ChannelPlugins.Eloqua
         {
             try
             {
-                if (e.Result is Exception ex)
+                if (e.Error is Exception ex)
                 {
                     throw new EloquaUserException("Failed to load email folders", ex);
                 }
@@ -784,7 +784,7 @@ namespace  PelneRex.Resonance.ChannelPlugins.Eloqua
         {
             try
             {
-                if (e.Result is Exception ex)
+                if (e.Error is Exception ex)
                 {
                     throw new EloquaUserException("Failed to load campaign folders", ex);
                 }
@@ -988,7 +988,7 @@ namespace  PelneRex.Resonance.ChannelPlugins.Eloqua
         {
             try
             {
-                if (e.Result is Exception ex)
+                if (e.Error is Exception ex)
                 {
                     throw new EloquaUserException("Failed to load dynamic content folders", ex);
                 }
