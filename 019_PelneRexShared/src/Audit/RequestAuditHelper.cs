@@ -403,7 +403,7 @@ namespace PelneRex.Shared.Audit
                     return;
                 }
 
-                var auditStartDate = realNextAuditEndDate.AddMonths(-1);
+                var auditStartDate = lastAuditEndDate.Value.AddDays(1);
 
                 // Build the CSV attachment
                 var csvLines = new List<string>();
