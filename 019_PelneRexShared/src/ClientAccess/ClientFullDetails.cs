@@ -600,11 +600,11 @@ namespace PelneRex.Shared.ClientAccess
                         issues.Add("If a PII Vault schema is configured, it should be different to the data warehouse write schema schema");
                     // This comparison uses plain string Equals, which is case-sensitive. The
                     // comparisons above ignore case.
-                    if (AdditionalReadSchema.Any(s => PIIVaultSchema.Equals(s.Schema)))
+                    if (AdditionalReadSchema != null && AdditionalReadSchema.Any(s => PIIVaultSchema.Equals(s.Schema)))
                         issues.Add("If a PII Vault schema is configured, it should be different to any configured additional read schema");
                 }
 
-                if( AdditionalReadSchema.Any(s => String.IsNullOrWhiteSpace(s.Schema)))
+                if( AdditionalReadSchema != null && AdditionalReadSchema.Any(s => String.IsNullOrWhiteSpace(s.Schema)))
                 {
                     issues.Add("Blank additional read-only schemas are not permitted");
                 }
