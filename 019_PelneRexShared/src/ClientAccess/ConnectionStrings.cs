@@ -110,12 +110,13 @@ namespace PelneRex.Shared.ClientAccess
         public ConnectionStrings Clone()
         {
             // The lists AdditionalSchema and AdditionalDataWarehouseConnections are shared by
-            // reference, not copied. OperationalDatabaseType is not carried into the clone, so it
-            // keeps its default value.
+            // reference, not copied. OperationalDatabaseType is carried into the clone like the
+            // other values.
             return new ConnectionStrings
             {
                 ClientID = this.ClientID,
                 ClientName = this.ClientName,
+                OperationalDatabaseType = this.OperationalDatabaseType,
                 AuditDatabase = this.AuditDatabase,
                 ClientAccess = this.ClientAccess,
                 DataWarehouse = this.DataWarehouse,
