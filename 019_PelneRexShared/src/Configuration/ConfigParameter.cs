@@ -718,14 +718,14 @@ namespace PelneRex.Shared.Configuration
                     }
                     if (ValidationParameters.Attribute(eValidationParameters.MinValue.ToString()) != null)
                     {
-                        if (Convert.ToDecimal(Value) < Convert.ToInt32(ValidationParameters.Attribute(eValidationParameters.MinValue.ToString()).Value))
+                        if ((!(Value is string) || decimal.TryParse((string)Value, out _)) && Convert.ToDecimal(Value) < Convert.ToInt32(ValidationParameters.Attribute(eValidationParameters.MinValue.ToString()).Value))
                         {
                             issues.Add(ValidationIssue.ValueMustBeGreaterThanOrEqualTo0(ValidationParameters.Attribute(eValidationParameters.MinValue.ToString()).Value));
                         }
                     }
                     if (ValidationParameters.Attribute(eValidationParameters.MaxValue.ToString()) != null)
                     {
-                        if (Convert.ToDecimal(Value) > Convert.ToInt32(ValidationParameters.Attribute(eValidationParameters.MaxValue.ToString()).Value))
+                        if ((!(Value is string) || decimal.TryParse((string)Value, out _)) && Convert.ToDecimal(Value) > Convert.ToInt32(ValidationParameters.Attribute(eValidationParameters.MaxValue.ToString()).Value))
                         {
                             issues.Add(ValidationIssue.ValueMustBeLessThanOrEqualTo(ValidationParameters.Attribute(eValidationParameters.MaxValue.ToString()).Value));
                         }
