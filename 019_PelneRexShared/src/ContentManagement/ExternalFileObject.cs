@@ -457,7 +457,7 @@ namespace PelneRex.Shared.ContentManagement
 
         /// <summary>
         /// Same case-insensitive gathering as GetRegionLanguageCodes, but when references exist it
-        /// also replaces the reference list with an empty one.
+        /// also replaces the reference list with a new list holding the same references.
         /// </summary>
         public List<string> GetNestedRegionLanguageCodes()
         {
@@ -470,6 +470,7 @@ namespace PelneRex.Shared.ContentManagement
                     List<ISerializor> nestedEmbeddedAssetVariants = new List<ISerializor>();
                     foreach (var fileReference in _FileReferences)
                     {
+                        nestedEmbeddedAssetVariants.Add(fileReference);
                         var digitalContent = fileReference as IDigitalContent;
                         if (digitalContent != null)
                         {
