@@ -414,8 +414,7 @@ namespace PelneRex.Shared.ContentManagement.FTP
                 if (currentSubFolder == null) return;
 
                 // Deletes the deepest folder that matches the path, with all its contents. When a
-                // segment is missing, GetFolderFromRelativePath stops at the last folder it found,
-                // and that folder is deleted.
+                // segment is missing, GetFolderFromRelativePath returns null and nothing is deleted.
                 DeleteFolderPath(GetFolderFromRelativePath(currentSubFolder, subDirectories.Skip(1).ToList()));
 
                 // currentSubFolder was picked by a case-insensitive name match with the first
@@ -600,9 +599,9 @@ namespace PelneRex.Shared.ContentManagement.FTP
                 var searchResults = new SearchResults
                 {
                     CurrentPage = searchRequest.CurrentPage,
-                    NumberOfPages = (int)Math.Floor((Convert.ToDouble(fileResults.Count) / pagesSize)),
+                    NumberOfPages = (int)Math.Ceiling((Convert.ToDouble(fileResults.Count) / pagesSize)),
                     PageSize = pagesSize,
-                    TotalNumberOfFiles = results.Count,
+                    TotalNumberOfFiles = fileResults.Count,
                     Results = results
                 };
 
@@ -718,9 +717,9 @@ namespace PelneRex.Shared.ContentManagement.FTP
                 {
                     var fileCreated = content.CreatedDateTime ?? dateLastAccessed;
                     var currentFolderFullPath = folder.FullPath + '/' + content.Name;
-                    // This URL is built from the file name alone, not its folder path, unlike the
-                    // URLs in GetFolderContents.
-                    files.Add(CreateFileItem(folder, content.Name, content.Name, currentFolderFullPath, PublicUrl + "/" + content.Name, GetFileSubType(content.Name.Split('.').Last()), fileCreated));
+                    // This URL is built from the full folder path, like the URLs in
+                    // GetFolderContents.
+                    files.Add(CreateFileItem(folder, content.Name, content.Name, currentFolderFullPath, (PublicUrl.EndsWith('/') ? PublicUrl : PublicUrl + "/") + currentFolderFullPath.TrimStart('/'), GetFileSubType(content.Name.Split('.').Last()), fileCreated));
                 }
             }
 
@@ -854,20 +853,21 @@ namespace PelneRex.Shared.ContentManagement.FTP
 
             var contents = GetFolderContents(folder, false, new List<string>()).ToList();
 
-            // A folder with no subfolders ends the walk there, even if path segments remain.
+            // A folder with no subfolders ends the walk with null when path segments remain.
             if (!contents.Any())
-                return folder;
+                return null;
 
+            ContentManagementFolderItem match = null;
             foreach (var content in contents)
             {
                 var firstSubFolder = subDirectories.FirstOrDefault();
                 // When several entries match case-insensitively, the last one wins. If none match,
-                // the current folder is returned.
+                // null is returned.
                 if (!String.IsNullOrEmpty(firstSubFolder) && firstSubFolder.Equals(content.Name, StringComparison.InvariantCultureIgnoreCase))
-                    folder = GetFolderFromRelativePath(content as ContentManagementFolderItem, subDirectories.Skip(1).ToList());
+                    match = GetFolderFromRelativePath(content as ContentManagementFolderItem, subDirectories.Skip(1).ToList());
             }
 
-            return folder;
+            return match;
         }
 
         private ContentManagementFolderItem CreateFolderItem(string name, string fullPath,
