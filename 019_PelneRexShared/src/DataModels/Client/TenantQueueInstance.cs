@@ -286,15 +286,18 @@ namespace PelneRex.Shared.DataModels.Client
 
                             // Reloads our row so a concurrent delete shows up before we mark it
                             // running.
-                            op_WorkflowQueue workflow = _queueContext.WorkflowQueues.Where(tck => tck.TaskID == _ticketID).FirstOrDefault();
-                            if ((workflow == null))
+                            using (var runContext = ContextHelper.GetClientOpsContext(_opsConnectionString, false, false))
                             {
-                                throw WorkflowInteractionUserException.TicketTaskLongerAvailable(_taskName);
+                                op_WorkflowQueue workflow = runContext.WorkflowQueues.Where(tck => tck.TaskID == _ticketID).FirstOrDefault();
+                                if ((workflow == null))
+                                {
+                                    throw WorkflowInteractionUserException.TicketTaskLongerAvailable(_taskName);
+                                }
+                                workflow.IsRunning = true;
+                                workflow.DateKeepAlive = System.DateTime.UtcNow;
+                                runContext.SubmitChanges();
+                                return true;
                             }
-                            workflow.IsRunning = true;
-                            workflow.DateKeepAlive = System.DateTime.UtcNow;
-                            _queueContext.SubmitChanges();
-                            return true;
                         }
                         else
                         {
