@@ -40,7 +40,7 @@ namespace PelneRex.Shared.DataModels.Cluster
                 }
                 foreach (var entry in ex.Entries)
                 {
-                    object databaseValues = null;
+                    object databaseValues = entry.GetDatabaseValues()?.ToObject();
                     if (databaseValues != null)
                     {
                         var entityEntry = Entry(databaseValues);
