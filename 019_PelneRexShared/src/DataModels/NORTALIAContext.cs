@@ -69,24 +69,27 @@ namespace PelneRex.Shared.DataModels {
                                         selectCommand.Transaction = transaction;
                                         object selectResult = selectCommand.ExecuteScalar();
 
-                                        // Only Int32 and Int64 columns are handled; any other type
-                                        // or a missing row (null) leaves both values at zero, and
-                                        // the update below then writes zero.
+                                        // Int32 is read directly; any other numeric type is
+                                        // converted to Int64, and a missing row (null) fails the
+                                        // attempt instead of writing zero.
+                                        if(selectResult == null) {
+                                            throw new InvalidOperationException($"No seed row found for type '{type}'.");
+                                        }
                                         if(selectResult is Int32 && selectResult != null) {
                                             // The sum is unchecked int arithmetic, so near
                                             // int.MaxValue it wraps to a negative value while
                                             // NextSeedLong stays correct.
                                             result.NextSeedInt = (int)selectResult + numberOfSeeds;
                                             result.NextSeedLong = (long)Convert.ToInt64(selectResult) + numberOfSeeds;
-                                        } else if(selectResult is Int64 && selectResult != null) {
+                                        } else {
                                             // NextSeedInt is filled only when the sum stays below
                                             // int.MaxValue; for example a stored 2,147,483,000
                                             // plus 1,000 leaves it at zero and only NextSeedLong
                                             // carries the value.
-                                            if((long)selectResult < (int.MaxValue - numberOfSeeds)) {
+                                            if(Convert.ToInt64(selectResult) < (int.MaxValue - numberOfSeeds)) {
                                                 result.NextSeedInt = (int)Convert.ToInt32(selectResult) + numberOfSeeds;
                                             }
-                                            result.NextSeedLong = (long)selectResult + numberOfSeeds;
+                                            result.NextSeedLong = Convert.ToInt64(selectResult) + numberOfSeeds;
                                         }
                                     }
 
@@ -193,14 +196,17 @@ namespace PelneRex.Shared.DataModels {
                                         selectCommand.Transaction = transaction;
                                         object selectResult = selectCommand.ExecuteScalar();
 
+                                        if(selectResult == null) {
+                                            throw new InvalidOperationException($"No seed row found for type '{type}'.");
+                                        }
                                         if(selectResult is Int32 && selectResult != null) {
                                             result.NextSeedInt = (int)selectResult + numberOfSeeds;
                                             result.NextSeedLong = (long)Convert.ToInt64(selectResult) + numberOfSeeds;
-                                        } else if(selectResult is Int64 && selectResult != null) {
-                                            if((long)selectResult < (int.MaxValue - numberOfSeeds)) {
+                                        } else {
+                                            if(Convert.ToInt64(selectResult) < (int.MaxValue - numberOfSeeds)) {
                                                 result.NextSeedInt = (int)Convert.ToInt32(selectResult) + numberOfSeeds;
                                             }
-                                            result.NextSeedLong = (long)selectResult + numberOfSeeds;
+                                            result.NextSeedLong = Convert.ToInt64(selectResult) + numberOfSeeds;
                                         }
                                         // Set on every successful select, so the caller knows how
                                         // many values precede NextSeedLong.
