@@ -68,9 +68,10 @@ public static class PulseContextExtensions
     }
     catch (Exception exception)
     {
-      // Any failure, including a database error, is logged and yields null, so the caller treats
-      // tracing as off.
+      // Any failure, including a database error, is logged and yields the current identifier, so
+      // the caller keeps it for the next check.
       LoggerHelper.HandleException(exception);
+      return currentDiagnosticID;
     }
     return null;
   }
