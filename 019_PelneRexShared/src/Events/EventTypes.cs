@@ -12,9 +12,11 @@ namespace PelneRex.Shared.Events
     /// <summary>
     /// Saveable set of event choices; any list change or child edit marks the whole set edited.
     /// </summary>
+    [DataContract]
     public class EventTypes : PersistanceObjectBase
     {
         private ObservableCollection<EventType> _events;
+        private readonly List<IPersistanceObject> _hookedItems = new List<IPersistanceObject>();
 
         [DataMember(Order = 1)]
         public ObservableCollection<EventType> Events
@@ -39,6 +41,7 @@ namespace PelneRex.Shared.Events
                     {
                         item.PropertyChanged -= item_PropertyChanged;
                     }
+                    _hookedItems.Clear();
                 }
                 _events = value;
                 if (_events != null)
@@ -49,6 +52,7 @@ namespace PelneRex.Shared.Events
                     foreach (var item in _events.Cast<IPersistanceObject>())
                     {
                         item.PropertyChanged += item_PropertyChanged;
+                        _hookedItems.Add(item);
                     }
                 }
                 RaisePropertyChanged(nameof(Events));
@@ -76,20 +80,35 @@ namespace PelneRex.Shared.Events
         {
             // Every collection change marks this set edited, including Reset, Move and Replace.
             PropogateEditStatus();
-            // Only Add and Remove adjust item hooks; Replace and Reset leave old items subscribed
-            // and new items unhooked.
-            if (e.Action == NotifyCollectionChangedAction.Add)
+            // Old items are unhooked and new items hooked; Reset rehooks the current contents.
+            if (e.Action == NotifyCollectionChangedAction.Reset)
             {
-                foreach (var item in e.NewItems.Cast<IPersistanceObject>())
+                foreach (var item in _hookedItems)
+                {
+                    item.PropertyChanged -= item_PropertyChanged;
+                }
+                _hookedItems.Clear();
+                foreach (var item in _events.Cast<IPersistanceObject>())
                 {
                     item.PropertyChanged += item_PropertyChanged;
+                    _hookedItems.Add(item);
                 }
+                return;
             }
-            else if (e.Action == NotifyCollectionChangedAction.Remove)
+            if (e.OldItems != null)
             {
                 foreach (var item in e.OldItems.Cast<IPersistanceObject>())
                 {
                     item.PropertyChanged -= item_PropertyChanged;
+                    _hookedItems.Remove(item);
+                }
+            }
+            if (e.NewItems != null)
+            {
+                foreach (var item in e.NewItems.Cast<IPersistanceObject>())
+                {
+                    item.PropertyChanged += item_PropertyChanged;
+                    _hookedItems.Add(item);
                 }
             }
         }
