@@ -53,10 +53,10 @@ namespace PelneRex.Shared
             }
             else
             {
-                DirectoryPath = Path.Combine(args?.OutputWriter?.FileOutputPath, args?.RelativePath);
+                DirectoryPath = Path.Combine(args?.OutputWriter?.FileOutputPath ?? string.Empty, args?.RelativePath ?? string.Empty);
             }
             // FullFilePath is fixed here, so changing args later does not move the file.
-            FullFilePath = Path.Combine(DirectoryPath, args?.FileName);
+            FullFilePath = Path.Combine(DirectoryPath, args?.FileName ?? string.Empty);
         }
     }
 }
