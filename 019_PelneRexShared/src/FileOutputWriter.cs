@@ -44,9 +44,8 @@ namespace PelneRex.Shared
         {
             FileOutputWriter outputWriter = new FileOutputWriter();
             outputWriter.Initialize(null);
-            // ClusterConfiguration is dereferenced here without a null check, unlike in
-            // Initialize.
-            string directory = AppSettingsConfig.ClusterConfiguration.FileOutput.Directory;
+            // ClusterConfiguration may be absent here, as Initialize allows.
+            string directory = AppSettingsConfig.ClusterConfiguration?.FileOutput.Directory;
             if (directory != null)
             {
                 outputWriter.OverwriteFilePath(directory);
@@ -351,9 +350,9 @@ namespace PelneRex.Shared
         {
             try
             {
-                // Uses System.IO Path.Combine rather than the file manager's Combine, so cloud
-                // separators are not applied. A null FileOutputPath makes it throw.
-                _fileManager.CreateDirectory(Path.Combine(FileOutputPath, relativePath));
+                // Combines through the file manager, so the backend's separators are applied.
+                // With an empty base, the relative path itself is created.
+                _fileManager.CreateDirectory(CombineWithBase(relativePath));
             }
             catch (Exception ex)
             {
