@@ -72,9 +72,11 @@ namespace PelneRex.Shared
 
         public override async Task FlushAsync()
         {
-            // Called before any write, _writer is null and awaiting the null result throws a
-            // NullReferenceException.
-            await _writer?.FlushAsync();
+            // Called before any write, _writer is null and there is nothing to flush.
+            if (_writer != null)
+            {
+                await _writer.FlushAsync();
+            }
         }
 
         public override void Dispose()
