@@ -147,8 +147,7 @@ public class HealthMonitor
                     break;
 
                 case eSystemHealth.AttentionRequired:
-                    minimumHealth = eSystemHealth.AttentionRequired;
-                    break;
+                    return eSystemHealth.AttentionRequired;
             }
         }
 
