@@ -294,6 +294,7 @@ namespace PelneRex.Shared.HealthCheck
             /* Dispose any existing performance counter */
             if (InternalCounter != null)
                 InternalCounter.Close();
+            InternalCounter = null;
 
             try
             {
@@ -383,6 +384,8 @@ namespace PelneRex.Shared.HealthCheck
                 // read in InitialiseCounter is discarded. Rate-based counters return 0 on their
                 // first read.
                 LastValue = InternalCounter.NextValue();
+                LastRequestFailed = false;
+                LastFailureMessage = null;
 
                 return LastValue;
             }
