@@ -20,6 +20,9 @@ namespace PelneRex.Shared.Personalization
         
         private OrderedCollection<DashboardColumnDefiniton> _ColumnDefinitions;
 
+        // Items each collection held after its last change, so a reset can tell which items left.
+        private readonly Dictionary<object, List<IPersistanceObject>> _ChildSnapshots = new Dictionary<object, List<IPersistanceObject>>();
+
         /// <summary>
         /// Each setter hooks CollectionChanged, so assigning through the properties instead of the
         /// fields is what turns on grid maintenance.
@@ -56,6 +59,7 @@ namespace PelneRex.Shared.Personalization
                     if (_Cells != null)
                     {
                         _Cells.CollectionChanged += _peristenceObject_CollectionChanged;
+                        _ChildSnapshots[_Cells] = _Cells.Cast<IPersistanceObject>().ToList();
                     }
 
                     RaisePropertyChanged("Cells");
@@ -88,6 +92,7 @@ namespace PelneRex.Shared.Personalization
                     if (_RowDefinitions != null)
                     {
                         _RowDefinitions.CollectionChanged += _peristenceObject_CollectionChanged;
+                        _ChildSnapshots[_RowDefinitions] = _RowDefinitions.Cast<IPersistanceObject>().ToList();
                     }
                     
                     RaisePropertyChanged("RowDefinitions");
@@ -116,6 +121,7 @@ namespace PelneRex.Shared.Personalization
                     if (_ColumnDefinitions != null)
                     {
                         _ColumnDefinitions.CollectionChanged += _peristenceObject_CollectionChanged;
+                        _ChildSnapshots[_ColumnDefinitions] = _ColumnDefinitions.Cast<IPersistanceObject>().ToList();
                     }
                     RaisePropertyChanged("ColumnDefinitions");
                 }
@@ -197,11 +203,25 @@ namespace PelneRex.Shared.Personalization
 
         /// <summary>
         /// Dispatches by item type because the same handler serves all three collections. Reset and
-        /// Replace actions only reach the common steps at the end.
+        /// Replace actions are handled as a removal followed by an addition.
         /// </summary>
         private void _peristenceObject_CollectionChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e)
         {
-            if (e.Action==System.Collections.Specialized.NotifyCollectionChangedAction.Add&&e.NewItems!=null)
+            if (e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Replace || e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Reset)
+            {
+                bool isReplace = e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Replace;
+                var current = ((System.Collections.IEnumerable)sender).Cast<IPersistanceObject>().ToList();
+                List<IPersistanceObject> before;
+                _ChildSnapshots.TryGetValue(sender, out before);
+                before = before ?? new List<IPersistanceObject>();
+                var removed = isReplace && e.OldItems != null ? e.OldItems.Cast<IPersistanceObject>().ToList() : before.Where(i => !current.Contains(i)).ToList();
+                var added = isReplace && e.NewItems != null ? e.NewItems.Cast<IPersistanceObject>().ToList() : current.Where(i => !before.Contains(i)).ToList();
+                if (removed.Count > 0)
+                    _peristenceObject_CollectionChanged(sender, new System.Collections.Specialized.NotifyCollectionChangedEventArgs(System.Collections.Specialized.NotifyCollectionChangedAction.Remove, removed.OrderByDescending(GetDefinitionIndex).ToList()));
+                if (added.Count > 0)
+                    _peristenceObject_CollectionChanged(sender, new System.Collections.Specialized.NotifyCollectionChangedEventArgs(System.Collections.Specialized.NotifyCollectionChangedAction.Add, added.OrderBy(GetDefinitionIndex).ToList()));
+            }
+            else if (e.Action==System.Collections.Specialized.NotifyCollectionChangedAction.Add&&e.NewItems!=null)
             {
                 foreach (IPersistanceObject item in e.NewItems)
                 {
@@ -261,6 +281,7 @@ namespace PelneRex.Shared.Personalization
 
 
             // Runs for every action so the save state, CanAddNewCell and validation stay current.
+            _ChildSnapshots[sender] = ((System.Collections.IEnumerable)sender).Cast<IPersistanceObject>().ToList();
             PropogateEditStatus();
             RaisePropertyChanged("CanAddNewCell");
             ValidationStateChanged();
@@ -356,6 +377,15 @@ namespace PelneRex.Shared.Personalization
 
                 throw;
             }
+        }
+
+        private static int GetDefinitionIndex(IPersistanceObject item)
+        {
+            if (item is DashboardColumnDefiniton)
+                return ((DashboardColumnDefiniton)item).Index;
+            if (item is DashboardRowDefiniton)
+                return ((DashboardRowDefiniton)item).Index;
+            return 0;
         }
 
         private void OnCellAdded(DashboardCell cell)
