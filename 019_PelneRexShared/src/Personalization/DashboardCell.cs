@@ -175,10 +175,13 @@ namespace PelneRex.Shared.Personalization
                 {
                     return false;
                 }
-                // Checks only the first row of the cell; other rows it spans are not tested.
-                if (ParentDashboard.GetCell(ColumnIndex + ColumnSpan,RowIndex) != null)
+                // Checks every row the cell spans.
+                for (int index = RowIndex; index < RowIndex + RowSpan; index++)
                 {
-                    return false;
+                    if (ParentDashboard.GetCell(ColumnIndex + ColumnSpan,index) != null)
+                    {
+                        return false;
+                    }
                 }
                 return true;
             }
@@ -196,9 +199,12 @@ namespace PelneRex.Shared.Personalization
                 {
                     return false;
                 }
-                if (ParentDashboard.GetCell(ColumnIndex,RowIndex + RowSpan) != null)
+                for (int i = ColumnIndex; i < ColumnIndex + ColumnSpan; i++)
                 {
-                    return false;
+                    if (ParentDashboard.GetCell(i,RowIndex + RowSpan) != null)
+                    {
+                        return false;
+                    }
                 }
                 return true;
             }
