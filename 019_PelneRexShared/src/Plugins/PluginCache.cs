@@ -35,7 +35,19 @@ namespace PelneRex.Shared.Plugins
             set
             {
                 if (_clientAccessConnectionString == value) return;
-                _clientAccessConnectionString = value;
+                lock (_assemblies)
+                {
+                    _clientAccessConnectionString = value;
+                    var failed = new List<string>();
+                    foreach (var entry in _assemblies)
+                    {
+                        if (entry.Value == null) failed.Add(entry.Key);
+                    }
+                    foreach (var key in failed)
+                    {
+                        _assemblies.Remove(key);
+                    }
+                }
             }
         }
 
@@ -118,7 +130,7 @@ namespace PelneRex.Shared.Plugins
                     Trace.TraceError(e.Message + Environment.NewLine + e.ToString());
                 }
 
-                // A failed lookup is cached as null, so that name is never retried even after
+                // A failed lookup is cached as null, so that name is not retried until
                 // ConnectionString changes.
                 _assemblies.Add(args.Name, assemblyFromCache);
 
