@@ -7,8 +7,8 @@ using System.ComponentModel;
 namespace PelneRex.Shared.Queues
 {
     /// <summary>
-    /// Queue message body written as JSON by hand. Names and values are inserted without escaping,
-    /// so a quote or backslash in them produces invalid JSON.
+    /// Queue message body written as JSON by hand. Names and values are escaped, so a quote or
+    /// backslash in them stays valid JSON.
     /// </summary>
     public class QueuePackage
     {
@@ -43,7 +43,7 @@ namespace PelneRex.Shared.Queues
         {
             var builder = new StringBuilder(64);
 
-            builder.Append($"{{\"TriggerAlias\":\"{TriggerAlias}\"");
+            builder.Append($"{{\"TriggerAlias\":\"{EscapeJson(TriggerAlias)}\"");
             return GetCoreJson(builder);
         }
 
@@ -55,7 +55,7 @@ namespace PelneRex.Shared.Queues
         {
             if (string.IsNullOrWhiteSpace(SendAddress) == false)
             {
-                builder.Append($",\"SendAddress\":\"{SendAddress}\"");
+                builder.Append($",\"SendAddress\":\"{EscapeJson(SendAddress)}\"");
             }
 
             // Entries with a blank name or value are skipped. If all are skipped, this still
@@ -76,7 +76,7 @@ namespace PelneRex.Shared.Queues
                             builder.Append(",");
                         }
 
-                        builder.Append($"\"{kvp.Name}\":\"{kvp.Value}\"");
+                        builder.Append($"\"{EscapeJson(kvp.Name)}\":\"{EscapeJson(kvp.Value)}\"");
                         togglePara = false;
                     }
                 }
@@ -114,7 +114,7 @@ namespace PelneRex.Shared.Queues
                                     builder.Append(",");
                                 }
 
-                                builder.Append($"\"{kvp.Name}\":\"{kvp.Value}\"");
+                                builder.Append($"\"{EscapeJson(kvp.Name)}\":\"{EscapeJson(kvp.Value)}\"");
                                 toggleNa = false;
                             }
                         }
@@ -130,6 +130,23 @@ namespace PelneRex.Shared.Queues
 
             builder.Append("}");
             return builder.ToString();
+        }
+
+        private static string EscapeJson(string text)
+        {
+            var sb = new StringBuilder();
+            foreach (var c in text ?? string.Empty)
+            {
+                switch (c)
+                {
+                    case '"': sb.Append("\\\""); break;
+                    case '\\': sb.Append("\\\\"); break;
+                    default:
+                        if (c < ' ') sb.Append($"\\u{(int)c:x4}"); else sb.Append(c);
+                        break;
+                }
+            }
+            return sb.ToString();
         }
     }
 
