@@ -125,6 +125,15 @@ namespace PelneRex.Shared.RealtimeProfile
             new AdditionalCacheKeyValue(){Key = "MemoryDBPassword", Value = ""}
         };
 
+        public AdditionalCache()
+        {
+            foreach (var item in _additionalCacheSettings)
+            {
+                item.ParentCache = this;
+            }
+            _additionalCacheSettings.CollectionChanged += _additionalCacheSettings_CollectionChanged;
+        }
+
         /// <summary>
         /// Settings lists are saved with the cache, and edits propagate save status up.
         /// </summary>
