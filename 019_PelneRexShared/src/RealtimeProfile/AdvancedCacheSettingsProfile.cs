@@ -14,9 +14,17 @@ namespace PelneRex.Shared.RealtimeProfile
         [ParentSerializorObject]
         public RealtimeProfile ParentRTProfile { get; set; }
 
+        public AdvancedCacheSettingsProfile()
+        {
+            _additionalCaches.CollectionChanged += _additionalCaches_CollectionChanged;
+            _cacheDataMaps.CollectionChanged += _cacheDataMaps_CollectionChanged;
+            foreach (var map in _cacheDataMaps)
+                map.ParentCacheSettingsProfile = this;
+        }
+
         /// <summary>
         /// The starting collection is assigned to the field directly, so the setter never runs for
-        /// it and no CollectionChanged handler is attached until a new collection is set.
+        /// it; the constructor attaches its CollectionChanged handler.
         /// </summary>
         private ObservableCollection<AdditionalCache> _additionalCaches = new ObservableCollection<AdditionalCache>();
         [SerializorProperty("adC", PropogateSaveStatus = true)]
