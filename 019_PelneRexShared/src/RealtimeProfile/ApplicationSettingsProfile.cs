@@ -39,8 +39,8 @@ namespace PelneRex.Shared.RealtimeProfile
 
             // Assigning through the property attaches the collection handler. The single default
             // mapping is added inside the initialiser, before the handler is attached, so its
-            // parent is not set by this constructor.
-            ParameterToDataMappings = new ObservableCollection<ParameterToDataMappingProfile>() { new ParameterToDataMappingProfile ()};
+            // parent is set directly here.
+            ParameterToDataMappings = new ObservableCollection<ParameterToDataMappingProfile>() { new ParameterToDataMappingProfile () { ParentSettingsProfile = this } };
         }
 
         [ParentSerializorObject]
