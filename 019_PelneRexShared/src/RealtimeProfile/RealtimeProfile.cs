@@ -50,7 +50,7 @@ namespace PelneRex.Shared.RealtimeProfile
             // so switching RealtimeCacheType later finds its keys already present. The validator
             // below looks these entries up by exact Key text, so renaming a key here means
             // changing the matching lookup as well. The items are part of the collection before
-            // the setter attaches its handler, so no Add event sets their ParentRTProfile here.
+            // the setter attaches its handler, so their ParentRTProfile is set after it.
             this.RealtimeCacheSettings = new ObservableCollection<KeyValueProfile>()
             {
                 new KeyValueProfile()
@@ -252,6 +252,10 @@ namespace PelneRex.Shared.RealtimeProfile
                     Value = ""
                 }
             };
+            foreach (KeyValueProfile seededSetting in this.RealtimeCacheSettings)
+            {
+                seededSetting.ParentRTProfile = this;
+            }
             this.AdvancedCacheSettings = new AdvancedCacheSettingsProfile();
             // Starts empty. The setter attaches the change handler, so plugins added later are
             // linked back to this profile.
