@@ -30,10 +30,10 @@ namespace PelneRex.Shared.RealtimeProfile
             _persistLkupHash = false;
             _sendRespToDB = false;
             _respTableName = "";
-            // Starts with one default lookup, but the field is set directly, so that lookup gets
-            // no parent link and the collection has no change handler until RecoLookups is
-            // assigned.
-            _recoLookups = new ObservableCollection<RecoLookup> { new RecoLookup() };
+            // Starts with one default lookup. The field is set directly, so the lookup gets its
+            // parent link here and the change handler is attached here.
+            _recoLookups = new ObservableCollection<RecoLookup> { new RecoLookup() { ParentRecoProfile = this } };
+            _recoLookups.CollectionChanged += new NotifyCollectionChangedEventHandler(_recoLookups_CollectionChanged);
         }
 
         /* Parent Property of RecommendationProfile. */
@@ -179,9 +179,10 @@ namespace PelneRex.Shared.RealtimeProfile
             _refreshMins = 10;
             _dfltResponse = "";
             _dBParam = "ResponseParameter";
-            // Starts with one default field without a parent link, because the backing field is
-            // set directly.
-            _additionalFields = new ObservableCollection<RecoAdditionalFields> { new RecoAdditionalFields() };
+            // Starts with one default field. The backing field is set directly, so the field gets
+            // its parent link and the change handler here.
+            _additionalFields = new ObservableCollection<RecoAdditionalFields> { new RecoAdditionalFields() { ParentLookup = this } };
+            _additionalFields.CollectionChanged += new NotifyCollectionChangedEventHandler(_additionalFields_CollectionChanged);
         }
 
         /* Parent Property of RecoLookup. */
