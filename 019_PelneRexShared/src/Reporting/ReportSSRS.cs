@@ -122,8 +122,10 @@ namespace PelneRex.Shared.Reporting
 					{
 						try
 						{
-							// Names and values are appended without escaping.
-							builder.Append(String.Format("&{0}={1}", parameter.Name, parameter.Value));
+							// Names and values are escaped as URL data.
+							builder.Append(String.Format("&{0}={1}",
+								Uri.EscapeDataString(Convert.ToString(parameter.Name) ?? String.Empty),
+								Uri.EscapeDataString(Convert.ToString(parameter.Value) ?? String.Empty)));
 						}
 						catch (Exception)
 						{
