@@ -27,9 +27,9 @@ namespace PelneRex.Shared.Reporting
 		{
 			get
 			{
-				// Parameters are appended to the stored URL on every read, so the stored value and
-				// the returned value differ whenever parameters exist.
-				var builder = new StringBuilder(_ReportURL);
+				// Parameters are appended to the stored URL on read unless the stored URL already
+				// ends with them, so the stored value and the returned value may differ.
+				var builder = new StringBuilder();
 				foreach (var parameter in this.Parameters)
 				{
 					try
@@ -40,7 +40,10 @@ namespace PelneRex.Shared.Reporting
 					{
 					}
 				}
-				return builder.ToString();
+				var suffix = builder.ToString();
+				if (_ReportURL != null && _ReportURL.EndsWith(suffix, StringComparison.Ordinal))
+					return _ReportURL;
+				return _ReportURL + suffix;
 			}
 			set
 			{
