@@ -51,6 +51,7 @@ namespace PelneRex.Shared.Security
 
                 // Remove any existing token info, because it seems to be undone...
                 SessionTokens.Remove(tokenKey, out var _);
+                DataModels.Client.APIAccessToken? previousRow = null;
 
                 // First we check if we already have the token in the database.
                 for (int attempt = 0; attempt < _getRetries; attempt++)
@@ -99,6 +100,7 @@ namespace PelneRex.Shared.Security
                             {
                                 // Force the task to wait.
                                 Thread.Sleep(100);
+                                attempt--;
                                 continue;
                             }
                         }
@@ -142,6 +144,15 @@ namespace PelneRex.Shared.Security
                                             throw new Exception($"Access token record updated by another process. Trying again");
                                         }
                                     }
+
+                                    previousRow = new DataModels.Client.APIAccessToken
+                                    {
+                                        TokenKey = tokenKey,
+                                        AccessToken = newDbTokenInfo.AccessToken,
+                                        RefreshToken = newDbTokenInfo.RefreshToken,
+                                        Acquired = newDbTokenInfo.Acquired,
+                                        Expiry = newDbTokenInfo.Expiry,
+                                    };
 
                                     // The machine name, encrypted, is written as the refresh token
                                     // to mark the row as locked by this machine.
@@ -194,11 +205,21 @@ namespace PelneRex.Shared.Security
                 {
                     // The delegate runs again on each save retry, so it can be asked for a token
                     // more than once.
-                    var newToken = acquireToken(args);
+                    AccessTokenInfo newToken;
+                    try
+                    {
+                        newToken = acquireToken(args);
+                    }
+                    catch
+                    {
+                        RestoreLockedRow(tokenKey, previousRow);
+                        throw;
+                    }
 
                     // An empty or expired result ends Get at once, without retrying.
                     if (newToken.IsEmptyOrExpired)
                     {
+                        RestoreLockedRow(tokenKey, previousRow);
                         throw new PelneRexException("Unable to acquire new token");
                     }
 
@@ -260,6 +281,28 @@ namespace PelneRex.Shared.Security
             {
                 LoggerHelper.HandleException(ex);
                 throw;
+            }
+        }
+
+        private void RestoreLockedRow(string tokenKey, DataModels.Client.APIAccessToken? previousRow)
+        {
+            if (previousRow == null)
+            {
+                return;
+            }
+            var marker = Resonance.Web.Shared.Security.EncryptionHelper.Encrypt(Environment.MachineName, _key, false);
+            using (var context = ContextHelper.GetClientOpsContext(_connectionString))
+            {
+                var dbTokenInfo = context.APIAccessTokens.FirstOrDefault(t => t.TokenKey == tokenKey);
+                if (dbTokenInfo == null || dbTokenInfo.RefreshToken != marker)
+                {
+                    return;
+                }
+                dbTokenInfo.AccessToken = previousRow.AccessToken;
+                dbTokenInfo.RefreshToken = previousRow.RefreshToken;
+                dbTokenInfo.Acquired = previousRow.Acquired;
+                dbTokenInfo.Expiry = previousRow.Expiry;
+                context.SaveChanges();
             }
         }
     }
