@@ -23,6 +23,7 @@ public class TokenBucketRateLimiter
     public DateTime LastCheckUtcTimestamp { get; private set; }
     public DateTime NextResetUtcTimestamp { get; private set; }
 
+    private readonly object _syncRoot = new object();
     private long _availableTokens;
     /// <summary>
     /// Counts calls granted since the spacing window last restarted. It is kept only in memory, so
@@ -88,40 +89,45 @@ public class TokenBucketRateLimiter
     /// <returns>True or False.</returns>
     public bool CanPerformAction()
     {
-        // The elapsed time is truncated to whole seconds, so 6.9 seconds counts as 6.
-        var intervalInSecondsFromLastCheckUtcTimestamp = (long)(DateTime.UtcNow - LastCheckUtcTimestamp).TotalSeconds;
-
-        // Once strictly more than the spacing has passed, the spacing window restarts from now.
-        // LastCheckUtcTimestamp moves only here, so the refill test below also waits for such a
-        // call.
-        if (intervalInSecondsFromLastCheckUtcTimestamp > IntervalInSecondsPerRequest)
+        lock (_syncRoot)
         {
-            _usedTokenCount = 0;
-            LastCheckUtcTimestamp = DateTime.UtcNow;
-        }
+            // The elapsed time is truncated to whole seconds, so 6.9 seconds counts as 6.
+            var intervalInSecondsFromLastCheckUtcTimestamp = (long)(DateTime.UtcNow - LastCheckUtcTimestamp).TotalSeconds;
 
-        // A refill happens only when the bucket is empty and the last restart is past the reset
-        // time. The reset time moves on by one interval from its previous value, not from now.
-        if (_availableTokens <= 0 && LastCheckUtcTimestamp > NextResetUtcTimestamp)
-        {
-            _usedTokenCount = 0;
-            _availableTokens = RequestCount;
-            NextResetUtcTimestamp = NextResetUtcTimestamp.AddSeconds(IntervalInSeconds);
-        }
-        else if (_availableTokens <= 0 || (_usedTokenCount > 0 && intervalInSecondsFromLastCheckUtcTimestamp < IntervalInSecondsPerRequest))
-        {
-            // The call is denied when the bucket is empty, or when a call was already granted less
-            // than the spacing ago. An elapsed time exactly equal to the spacing is let through.
-            return false;
-        }
+            // Once at least the spacing has passed, the spacing window restarts from now.
+            // LastCheckUtcTimestamp moves only here, so the refill test below also waits for such a
+            // call.
+            if (intervalInSecondsFromLastCheckUtcTimestamp >= IntervalInSecondsPerRequest)
+            {
+                _usedTokenCount = 0;
+                LastCheckUtcTimestamp = DateTime.UtcNow;
+            }
 
-        // The token is taken before saving. If the save throws, the in-memory count stays lowered
-        // and the caller gets the exception rather than true.
-        _availableTokens--;
-        _usedTokenCount += 1;
-        UpdateCallRateLimitingConfiguration();
+            // A refill happens only when the bucket is empty and the last restart is past the reset
+            // time. The reset time moves on by one interval from its previous value, or from the
+            // last restart when that would still leave it in the past.
+            if (_availableTokens <= 0 && LastCheckUtcTimestamp > NextResetUtcTimestamp)
+            {
+                _usedTokenCount = 0;
+                _availableTokens = RequestCount;
+                var nextResetUtcTimestamp = NextResetUtcTimestamp.AddSeconds(IntervalInSeconds);
+                NextResetUtcTimestamp = nextResetUtcTimestamp > LastCheckUtcTimestamp ? nextResetUtcTimestamp : LastCheckUtcTimestamp.AddSeconds(IntervalInSeconds);
+            }
+            else if (_availableTokens <= 0 || (_usedTokenCount > 0 && intervalInSecondsFromLastCheckUtcTimestamp < IntervalInSecondsPerRequest))
+            {
+                // The call is denied when the bucket is empty, or when a call was already granted less
+                // than the spacing ago. An elapsed time exactly equal to the spacing is let through.
+                return false;
+            }
 
-        return true;
+            // The token is taken before saving. If the save throws, the in-memory count stays lowered
+            // and the caller gets the exception rather than true.
+            _availableTokens--;
+            _usedTokenCount += 1;
+            UpdateCallRateLimitingConfiguration();
+
+            return true;
+        }
     }
 
     /// <summary>
