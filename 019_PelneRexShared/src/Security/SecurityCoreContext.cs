@@ -499,7 +499,7 @@ namespace PelneRex.Shared.Security
                         IsActive = grp.IsActive,
                         IsSystemDefined = grp.IsSystemDefined,
                         LinkedHierarchyID = grp.LinkedHierarchyID,
-                        LinkedNodeID = grp.LinkedHierarchyID,
+                        LinkedNodeID = grp.LinkedNodeID,
                         Name = grp.Name,
                         PermissionsInGroups = new List<PermissionsInGroup>()
                     };
@@ -565,7 +565,7 @@ namespace PelneRex.Shared.Security
                         IsActive = grp.IsActive,
                         IsSystemDefined = grp.IsSystemDefined,
                         LinkedHierarchyID = grp.LinkedHierarchyID,
-                        LinkedNodeID = grp.LinkedHierarchyID,
+                        LinkedNodeID = grp.LinkedNodeID,
                         Name = grp.Name,
                         PermissionsInGroups = new List<PermissionsInGroup>()
                     };
