@@ -1400,8 +1400,10 @@ namespace PelneRex.Shared.Serialization {
             // **
             // ** Check if we already have a cache of the properties in the lookup dictionary, which
             // ** is a lot quicker than scanning with reflection.
-            if (_serializorPropertyLookup.ContainsKey(type)) {
-                return _serializorPropertyLookup[type];
+            lock (_serializorPropertyLookup) {
+                if (_serializorPropertyLookup.ContainsKey(type)) {
+                    return _serializorPropertyLookup[type];
+                }
             }
             var colProperties = new List<SerializorPropertyInfo>();
             // **
@@ -1426,7 +1428,7 @@ namespace PelneRex.Shared.Serialization {
             var colPropertiesInOrder = colProperties.OrderBy(inf => inf.Order).ToList<SerializorPropertyInfo>();
             // The cache is filled outside the lock and checked again inside it, so two threads
             // that build the same type's list race harmlessly and both get the first stored list.
-            // The read at the top runs without the lock, so it can overlap a write from another
+            // The read at the top also takes the lock, so it never overlaps a write from another
             // thread.
             lock (_serializorPropertyLookup) {
                 if (_serializorPropertyLookup.ContainsKey(type)) {
@@ -1711,6 +1713,14 @@ namespace PelneRex.Shared.Serialization {
         /// properties; deeper objects only follow primary references.
         /// </summary>
         private static Boolean HasCircularDependencies(ISerializor obj, ISerializor topObject) {
+            return HasCircularDependencies(obj, topObject, new HashSet<ISerializor>());
+        }
+
+        private static Boolean HasCircularDependencies(ISerializor obj, ISerializor topObject, HashSet<ISerializor> path) {
+            // Objects on the current path; meeting one of them again is a cycle.
+            if (!path.Add(obj)) {
+                return true;
+            }
             // ** Get the dynamic dependent objects for this object.
             var colDDO = new List<DynamicDependendObject>();
             // The top object is scanned as the outer most object, so every marked property counts,
@@ -1722,11 +1732,12 @@ namespace PelneRex.Shared.Serialization {
                 if ((item.SerializorObject == topObject) || (item.SerializorObject != null && topObject!= null && item.SerializorObject.ID == topObject.ID)) {
                     return true;
                 }
-                var rv = HasCircularDependencies(item.SerializorObject, topObject);
+                var rv = HasCircularDependencies(item.SerializorObject, topObject, path);
                 if (rv) {
                     return true;
                 }
             }
+            path.Remove(obj);
             return false;
         }
 
