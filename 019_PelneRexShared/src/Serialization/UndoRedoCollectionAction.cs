@@ -123,9 +123,19 @@ namespace PelneRex.Shared.Serialization
                         switch (this.ActionArgs.Action)
                         {
                             case NotifyCollectionChangedAction.Add:
+                                int insertIndex = this.ActionArgs.NewStartingIndex;
                                 foreach (T newItem in this.ActionArgs.NewItems)
                                 {
-                                    this.Collection.Add(newItem);
+                                    // Each added item goes back at its original index, or at the
+                                    // end if that index is unknown or past the current end.
+                                    if (insertIndex >= 0 && insertIndex <= this.Collection.Count)
+                                    {
+                                        this.Collection.Insert(insertIndex++, newItem);
+                                    }
+                                    else
+                                    {
+                                        this.Collection.Add(newItem);
+                                    }
                                 }
                                 break;
                             case NotifyCollectionChangedAction.Remove:
