@@ -102,11 +102,15 @@ namespace PelneRex.Shared.Serialization
 
             _actions.Add(action);
 
-            // Trimming keeps IDs above _currentIndex - 100; the new action has no ID yet, so it
-            // stays in the list either way.
+            // Trimming keeps the newest 100 entries, the new action included, and renumbers them
+            // by position.
             if (_actions.Count > 100)
             {
-                _actions = _actions.Where(a => a.ActionID > _currentIndex - 100).ToList();
+                _actions = _actions.Skip(_actions.Count - 100).ToList();
+                for (int i = 0; i < _actions.Count; i++)
+                {
+                    _actions[i].ActionID = i + 1;
+                }
             }
 
             // IDs are set after any trim, so the new action's ID equals the list count.
