@@ -441,6 +441,7 @@ namespace PelneRex.Shared.SessionStorage
 
         public static FileStorageItemWithDependencies GetObjectCollectionFileWithDependencies(string connection, string assemblyQualifiedTypeName, string userName, bool applyPermissions, bool getAttributeLoadState = false, bool isClusterCollection = false)
         {
+            StorageDataContext dataContext = null;
             try
             {
                 var collectionType = Type.GetType(assemblyQualifiedTypeName);
@@ -450,9 +451,7 @@ namespace PelneRex.Shared.SessionStorage
                 }
 
                 // With applyPermissions the context is opened for userName, so the lookup may
-                // filter by that user's access. The context is only disposed on the path that
-                // creates the file.
-                StorageDataContext dataContext = null;
+                // filter by that user's access. The context is disposed when the method exits.
                 if (!applyPermissions)
                 {
                     dataContext = new StorageDataContext(connection);
@@ -499,7 +498,6 @@ namespace PelneRex.Shared.SessionStorage
                     {
                         FileItem = dataContext.GetFileItem(adminFileObj)
                     };
-                    dataContext.Dispose();
                 }
                 else if (adminFile.FileItem.Details != null)
                 {
@@ -514,6 +512,10 @@ namespace PelneRex.Shared.SessionStorage
             {
                 LoggerHelper.HandleException(ex, "Business Error");
                 throw;
+            }
+            finally
+            {
+                dataContext?.Dispose();
             }
         }
 
@@ -553,7 +555,7 @@ namespace PelneRex.Shared.SessionStorage
                     // LastUpdated takes the file's DateModified in UTC, so callers can pass it
                     // back to IsUpdateAvailable.
                     objectCollection = (ISerializationCollection)fileObj.GetFileObject(new List<DependentObject>(), false, true);
-                    objectCollection.LastUpdated = fileObj.DateModified.ToUniversalTime();
+                    objectCollection.LastUpdated = DateTime.SpecifyKind(fileObj.DateModified, DateTimeKind.Utc);
                 }
 
                 // Runs on both paths, so a collection from either source has its save status
@@ -578,7 +580,7 @@ namespace PelneRex.Shared.SessionStorage
                 {
                     FileStorageItem fileObj = await GetObjectCollectionFileAsync(dataContext, collectionType.AssemblyQualifiedName, isClusterCollection);
                     objectCollection = (ISerializationCollection)fileObj.GetFileObject(new List<DependentObject>(), false, true);
-                    objectCollection.LastUpdated = fileObj.DateModified.ToUniversalTime();
+                    objectCollection.LastUpdated = DateTime.SpecifyKind(fileObj.DateModified, DateTimeKind.Utc);
                 }
 
                 objectCollection.PropogateSaveStatus();
@@ -659,21 +661,23 @@ namespace PelneRex.Shared.SessionStorage
         {
             try
             {
-                var dataContext = new StorageDataContext(connection);
-                File fileObj = dataContext.GetFile(AdministrationFolderID, collectionType.Name);
-                if (fileObj == null)
+                using (var dataContext = new StorageDataContext(connection))
                 {
-                    return false;
-                }
-                else if (!currentUpdateTime.HasValue)
-                {
+                    File fileObj = dataContext.GetFile(AdministrationFolderID, collectionType.Name);
+                    if (fileObj == null)
+                    {
+                        return false;
+                    }
+                    else if (!currentUpdateTime.HasValue)
+                    {
+                        return true;
+                    }
+                    else if (currentUpdateTime == fileObj.DateModified)
+                    {
+                        return false;
+                    }
                     return true;
                 }
-                else if (currentUpdateTime == fileObj.DateModified)
-                {
-                    return false;
-                }
-                return true;
             }
             catch (Exception ex)
             {
