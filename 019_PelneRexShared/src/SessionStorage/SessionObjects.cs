@@ -1613,6 +1613,10 @@ namespace PelneRex.Shared.SessionStorage
                             // A nested match is detached from its parent and stops being orphaned.
                             existingItem.ParentFolder = null;
                             existingItem.IsOrphaned = false;
+                            lock (StorageObjects)
+                            {
+                                StorageObjects.Add(existingItem);
+                            }
                         }
                     }
                     else
