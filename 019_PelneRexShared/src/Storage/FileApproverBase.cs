@@ -416,7 +416,7 @@ namespace PelneRex.Shared.Storage
 				else
 				{
 					// Update the state to WaitingForApproval
-					if (file.ApprovalState == ApprovalState.NotApproved)
+					if (file.ApprovalState == ApprovalState.NotApproved || file.ApprovalState == ApprovalState.ApprovalDenied)
 					{
 						file.ApprovalState = ApprovalState.WaitingForApproval;
 					}
