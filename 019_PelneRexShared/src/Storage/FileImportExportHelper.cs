@@ -1447,7 +1447,7 @@ public partial class FileImportExportHelper
                 AddAuditItem(_destinationAuditDatabaseConnection, _operationalDatabaseConnection, auditItem);
 
                 //Check and export attachments
-                var attachmentFile = ExportFileAttachment(dependency, dataContextSource, baseDirectory);
+                var attachmentFile = ExportFileAttachment(outputWriter, dependency, dataContextSource, baseDirectory);
                 if (!string.IsNullOrEmpty(attachmentFile))
                 {
                     exportedFiles.Add(attachmentFile);
@@ -1491,7 +1491,7 @@ public partial class FileImportExportHelper
             AddAuditItem(_destinationAuditDatabaseConnection, _operationalDatabaseConnection, auditItemToo);
 
             //Check and export attachments
-            var attachmentFileToo = ExportFileAttachment(fileWithDeps.FileItem, dataContextSource, baseDirectory);
+            var attachmentFileToo = ExportFileAttachment(outputWriter, fileWithDeps.FileItem, dataContextSource, baseDirectory);
             if (!string.IsNullOrEmpty(attachmentFileToo))
             {
                 exportedFiles.Add(attachmentFileToo);
@@ -1835,17 +1835,20 @@ public partial class FileImportExportHelper
     /// Method to export a files attachment
     /// </summary>
     /// <returns>Null if not required</returns>
-    private string? ExportFileAttachment(FileStorageItem file, StorageDataContext dataContextSource, string exportDirectory)
+    private string? ExportFileAttachment(FileOutputWriter outputWriter, FileStorageItem file, StorageDataContext dataContextSource, string exportDirectory)
     {
         try
         {
             //If the file is selected and attachment is not loaded
             if(file.AttachmentState == AttachmentLoadState.AttachmentNotLoaded)
             {
-                //Export file to file system
+                //Export file through the output writer
                 var fileName = string.Format("{0}.rpa", file.ID);
-                var attachmentPath = Path.Combine(exportDirectory, fileName);
-                System.IO.File.WriteAllBytes(attachmentPath, dataContextSource.RetreiveFileAttachment(file.ID));
+                var attachmentPath = outputWriter.Combine(exportDirectory, fileName);
+                using(var writeStream = outputWriter.OpenWriteStream(attachmentPath))
+                {
+                    writeStream.Write(dataContextSource.RetreiveFileAttachment(file.ID));
+                }
                 return fileName;
             }
             return null;
@@ -2702,7 +2705,7 @@ public partial class FileImportExportHelper
                     }
                 }
             }
-            else if (fileType == "Interaction" || fileType == "Journey Group")
+            else if (fileType == "Interaction" || fileType == "Journey Group" || fileType == "Engagement Group")
             {
                 //Modify CommandIDs
                 var cmds = elemDetails.Descendants("p").Where(e => e.Attribute("esCMDID") != null).ToList();
