@@ -61,7 +61,12 @@ namespace System.Xml.Linq
             }
             for (var i = startIndex; i < sLength; i++)
             {
-                if (IsLegalXmlChar(s[i]))
+                if (char.IsSurrogatePair(s, i))
+                {
+                    returnMe.Append(s, i, 2);
+                    i++;
+                }
+                else if (IsLegalXmlChar(s[i]))
                 {
                     returnMe.Append(s[i]);
                 }
@@ -82,6 +87,11 @@ namespace System.Xml.Linq
                 var ln = s.Length;
                 for (var i = startIndex; i < ln; i++)
                 {
+                    if (char.IsSurrogatePair(s, i))
+                    {
+                        i++;
+                        continue;
+                    }
                     if (!IsLegalXmlChar(s[i]))
                     {
                         return i;
@@ -108,8 +118,8 @@ namespace System.Xml.Linq
                 return c == 9 || c == 10 || c == 13;
             }
             // Surrogates (55296–57343), 65534 and 65535 are rejected. A char can never exceed
-            // 65535, so the last test is always false, and both halves of a surrogate pair get
-            // dropped.
+            // 65535, so the last test is always false. Well-formed surrogate pairs are kept by the
+            // string-level callers, which check pairs before calling this method.
             return (c >= 57344 && c <= 65533) || c > 65535;
         }
         public class XmlTextWriterIgnoreInvalidChars : XmlTextWriter
