@@ -79,6 +79,10 @@ public static partial class TableSearchHelper
                             //this is needed when checking if the value is empty
                             //Must be nullable in case it throws an error on conversion
                             propertyOrFieldConv = Expression.Convert(propertyOrField, typeof(Guid?));
+                            if (crit.Value == null)
+                            {
+                                constant = Expression.Constant(null, typeof(Guid?));
+                            }
                         }
                         else
                         {
