@@ -159,16 +159,16 @@ public static partial class TableSearchHelper
 							retQ = retQ.OrderByDescending(Expression.Lambda<Func<T, int>>(propertyOrFieldOrderConv, pe));
 						}
 						break;
-					// There is no Guid branch, so a Guid order field falls to the string lambda.
+					// Other field types, including Guid and string, are ordered through an object lambda.
 					default:
-						propertyOrFieldOrderConv = propertyOrFieldOrder;
+						propertyOrFieldOrderConv = Expression.Convert(propertyOrFieldOrder, typeof(object));
 						if (orderAscending)
 						{
-							retQ = retQ.OrderBy(Expression.Lambda<Func<T, string>>(propertyOrFieldOrderConv, pe));
+							retQ = retQ.OrderBy(Expression.Lambda<Func<T, object>>(propertyOrFieldOrderConv, pe));
 						}
 						else
 						{
-							retQ = retQ.OrderByDescending(Expression.Lambda<Func<T, string>>(propertyOrFieldOrderConv, pe));
+							retQ = retQ.OrderByDescending(Expression.Lambda<Func<T, object>>(propertyOrFieldOrderConv, pe));
 						}
 						break;
 				}
