@@ -131,9 +131,8 @@ namespace PelneRex.Shared.TaskManager
                 else if (ScheduledMinute != value)
                 {
                     var now = DateTime.Now;
-                    // The hour is read straight from the stored value, not through ToLocalTime as
-                    // the getter does.
-                    _systemScheduleTime = new DateTime(now.Year, now.Month, now.Day, _systemScheduleTime.Value.Hour, value.Value, 0, DateTimeKind.Local);
+                    // The hour is read through ToLocalTime, as the getter does.
+                    _systemScheduleTime = new DateTime(now.Year, now.Month, now.Day, _systemScheduleTime.Value.ToLocalTime().Hour, value.Value, 0, DateTimeKind.Local);
                     RaisePropertyChanged("ScheduledMinute");
                 }
             }
