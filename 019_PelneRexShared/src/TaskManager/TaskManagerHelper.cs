@@ -411,16 +411,26 @@ namespace PelneRex.Shared.TaskManager
 
                     foreach (SystemTask systemTask in editedTasks)
                     {
-                        if (UpdateTask(dataContext,systemTask,now) != null)
+                        Task updatedTask = UpdateTask(dataContext,systemTask,now);
+                        if (updatedTask != null)
                         {
                             try
                             {
-                                // An audit entry is still attempted after a failed save.
+                                // An audit entry is written only after a successful save.
                                 dataContext.SaveChanges();
                             }
                             catch (Exception ex)
                             {
                                 LoggerHelper.HandleException(ex,"Business Error");
+                                try
+                                {
+                                    dataContext.Entry(updatedTask).Reload();
+                                }
+                                catch (Exception reloadEx)
+                                {
+                                    LoggerHelper.HandleException(reloadEx,"Business Error");
+                                }
+                                continue;
                             }
 
                             try
