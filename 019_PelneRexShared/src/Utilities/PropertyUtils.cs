@@ -39,8 +39,8 @@ public class PropertyUtils
     }
 
     /// <summary>
-    /// Copies every public property whose name also exists on the destination; properties missing
-    /// there are skipped, and the first failure stops the copy.
+    /// Copies every public property whose name also exists as a writable property on the destination;
+    /// properties missing or get-only there are skipped, and the first failure stops the copy.
     /// </summary>
     public static void CopyProperties(object sourceObject, object destObject)
     {
@@ -52,7 +52,7 @@ public class PropertyUtils
             foreach (var item in srcProp)
             {
                 PropertyInfo? propToSet = destObject.GetType().GetProperty(item.Name);
-                if (propToSet != null)
+                if (propToSet != null && propToSet.CanWrite)
                 {
                     try
                     {
