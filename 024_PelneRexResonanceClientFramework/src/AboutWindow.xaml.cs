@@ -154,7 +154,7 @@ namespace PelneRex.Resonance.ClientFramework
                 this._serverName = value;
                 if (this.serverTextBlock != null)
                 {
-                    this.serverTextBlock.Content = UserSettingsHelper.ApplicationTitle + " " + Client.Globalization.Shared.Server;
+                    this.serverTextBlock.Content = string.IsNullOrEmpty(this._serverName) ? UserSettingsHelper.ApplicationTitle + " " + Client.Globalization.Shared.ServerNotConnected : $"{UserSettingsHelper.ApplicationTitle} {Client.Globalization.Shared.Server} - {this._serverName}";
                 }
 
                 this.RaisePropertyChanged(nameof(ServerName));
