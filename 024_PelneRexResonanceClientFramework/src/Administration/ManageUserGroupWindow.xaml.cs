@@ -469,8 +469,8 @@ namespace PelneRex.Resonance.ClientFramework.Administration
                         case MessageBoxResult.Yes:
                             // Saving from the close prompt runs the same path as Finish. If
                             // Control_ApplyChanges throws, the exception reaches Window_Closing,
-                            // the handler reports it there, and the close goes ahead because
-                            // e.Cancel stays false.
+                            // the handler reports it there, and the close is cancelled so the
+                            // edits stay open.
                             Control_ApplyChanges();
                             return true;
                     }
@@ -533,6 +533,7 @@ namespace PelneRex.Resonance.ClientFramework.Administration
             }
             catch (Exception ex)
             {
+                e.Cancel = true;
                 AppMessageExceptionHandler.HandleUIException(ex, "UI Policy");
             }
         }
