@@ -833,6 +833,7 @@ namespace PelneRex.Resonance.ClientFramework.Administration
                 Mouse.OverrideCursor = Cursors.Wait;
 
                 var userPushResults = new List<User>();
+                bool hasWarnings = false;
 
                 // Users are added one at a time. A null response throws and stops the loop, so
                 // earlier users stay added.
@@ -847,6 +848,8 @@ namespace PelneRex.Resonance.ClientFramework.Administration
                     {
                         if (response.UserMessages?.Any() ?? false)
                         {
+                            userPushResults.Add(response.CreatedUser);
+                            hasWarnings = true;
                             UIHelper.SetWarningStatusBarText(
                                 string.Format(
                                     Shared.NewUserCreatedSuccessfullyWithFollowingWarningsWithFormat,
@@ -854,9 +857,8 @@ namespace PelneRex.Resonance.ClientFramework.Administration
                         }
                         else
                         {
-                            // Only users added without warnings are counted, so the status text
-                            // can read, for example, "2 of 3 users successfully added" when one
-                            // returned warnings.
+                            // Users added with or without warnings are all counted; the summary
+                            // status text is shown only when none returned warnings.
                             userPushResults.Add(response.CreatedUser);
                         }
                     }
@@ -866,7 +868,10 @@ namespace PelneRex.Resonance.ClientFramework.Administration
                     }
                 }
 
-                UIHelper.SetStatusBarText(userPushResults.Count.ToString() + " of " + selectedUsers.Count.ToString() + " users successfully added");
+                if (!hasWarnings)
+                {
+                    UIHelper.SetStatusBarText(userPushResults.Count.ToString() + " of " + selectedUsers.Count.ToString() + " users successfully added");
+                }
 
                 this.UpdateUserPermissions();
                 this.UserListRefreshRequired = true;
