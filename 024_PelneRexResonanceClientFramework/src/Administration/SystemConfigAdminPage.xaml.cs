@@ -430,6 +430,8 @@ namespace PelneRex.Resonance.ClientFramework.Administration
                     };
                     BindingOperations.ClearBinding(valueTextBox, TextBox.TextProperty);
                     BindingOperations.ClearBinding(valueMaskedEditor, RadMaskedNumericInput.ValueProperty);
+                    valueMaskedEditor.ClearValue(MaskedInputExtensions.MinimumProperty);
+                    valueMaskedEditor.ClearValue(MaskedInputExtensions.MaximumProperty);
                     BindingOperations.ClearBinding(textMaskedEditor, RadMaskedTextInput.ValueProperty);
                     BindingOperations.ClearBinding(credLoginTextBox, TextBox.TextProperty);
                     BindingOperations.ClearBinding(valueCheckBox, CheckBox.IsCheckedProperty);
