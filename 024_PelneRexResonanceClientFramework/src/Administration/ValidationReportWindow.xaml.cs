@@ -393,9 +393,8 @@ public partial class ValidationReportWindow : Window, INotifyPropertyChanged
 					CollectionViewHelper.ApplySorting(AttributeFiles,
 						new List<SortDescription> { new SortDescription("Name", ListSortDirection.Ascending), new SortDescription("TableName", ListSortDirection.Ascending), new SortDescription("ColumnName", ListSortDirection.Ascending) });
 
-					// The refreshing flag is cleared only on a non-empty result; on the empty and
-					// error paths it stays true, so the commands that require it to be false stay
-					// disabled.
+					// The refreshing flag is cleared here on a non-empty result; the empty and
+					// error paths clear it in the catch blocks below.
 					IsRefreshingAttributeList = false;
 					UIHelper.ScrollListViewToTop(attributeFilesListBox, false);
 				}
@@ -410,6 +409,7 @@ public partial class ValidationReportWindow : Window, INotifyPropertyChanged
 		}
 		catch (ControlPelneRexException)
 		{
+			IsRefreshingAttributeList = false;
 			if (!string.IsNullOrEmpty(SearchText))
 			{
 				attributeFilesWaitOverlay.ShowFailureMessage(PelneRex.Client.Globalization.Shared.FailedToFindAnyColumnAttributesWith + " '" + SearchText + "'");
@@ -421,6 +421,7 @@ public partial class ValidationReportWindow : Window, INotifyPropertyChanged
 		}
 		catch (Exception exception)
 		{
+			IsRefreshingAttributeList = false;
 			attributeFilesWaitOverlay.ShowFailureMessage(PelneRex.Client.Globalization.Shared.FailedToLoadListOfAttributes);
 			AppMessageExceptionHandler.HandleUIException(exception, "UI Policy");
 		}
