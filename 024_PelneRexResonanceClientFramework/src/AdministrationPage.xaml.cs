@@ -178,6 +178,12 @@ namespace PelneRex.Resonance.ClientFramework
             {
                 Mouse.OverrideCursor = Cursors.Wait;
 
+                if (e.Error != null)
+                {
+                    PelneRex.Shared.AppMessageExceptionHandler.HandleUIException(ClientPelneRexException.FailedToInitializeConfigurationPage(e.Error), "UI Policy");
+                    return;
+                }
+
                 ObservableCollection<AdminTreeViewItem> navNodes = new ObservableCollection<AdminTreeViewItem>();
 
                 if (AdminPagePlugins != null)
