@@ -142,9 +142,13 @@ namespace PelneRex.Resonance.ClientFramework.AttachedProperties
         public static readonly DependencyProperty AutoScrollToCurrentItemProperty =
             DependencyProperty.RegisterAttached("AutoScrollToCurrentItem", typeof(bool), typeof(ListBoxAssistant), new UIPropertyMetadata(false, OnAutoScrollToCurrentItemChanged));
 
+        // Holds the CurrentChanged handler created for each ListBox so the same instance can be removed later.
+        private static readonly DependencyProperty AutoScrollHandlerProperty =
+            DependencyProperty.RegisterAttached("AutoScrollHandler", typeof(EventHandler), typeof(ListBoxAssistant), new PropertyMetadata(null));
+
         /// <summary>
-        /// A new lambda is created on each call, so the -= branch never matches the handler added
-        /// earlier and turning the setting off does not unsubscribe it.
+        /// The handler is created once per ListBox and stored, so the -= branch removes the same
+        /// instance that was added earlier.
         /// </summary>
         public static void OnAutoScrollToCurrentItemChanged(DependencyObject s, DependencyPropertyChangedEventArgs e)
         {
@@ -154,9 +158,9 @@ namespace PelneRex.Resonance.ClientFramework.AttachedProperties
                 if (collectionView != null)
                 {
                     var autoScroll = (bool)e.NewValue;
-                    EventHandler? eventHandler = null;
+                    EventHandler? eventHandler = (EventHandler?)listBox.GetValue(AutoScrollHandlerProperty);
 
-                    eventHandler = (s1, e2) =>
+                    eventHandler ??= (s1, e2) =>
                     {
                         // Reads CurrentPosition dynamically from the ItemCollection, which gives
                         // the current-item index of the view.
@@ -165,6 +169,7 @@ namespace PelneRex.Resonance.ClientFramework.AttachedProperties
 
                     if (autoScroll)
                     {
+                        listBox.SetValue(AutoScrollHandlerProperty, eventHandler);
                         collectionView.CurrentChanged += eventHandler;
                     }
                     else
