@@ -71,9 +71,12 @@ namespace PelneRex.Resonance.ClientFramework.AttachedProperties
                 if (block == null)
                     return;
 
-                // A null value leaves the previous inlines in place instead of clearing them.
+                // A null value clears the previous inlines and leaves the block blank.
                 if (e.NewValue == null)
+                {
+                    block.Inlines.Clear();
                     return;
+                }
 
                 // Cleared before parsing, so an empty string leaves the block blank, since
                 // TryParseUrl then returns false.
@@ -140,10 +143,12 @@ namespace PelneRex.Resonance.ClientFramework.AttachedProperties
             if (sender is Hyperlink linkClick)
             {
                 // The stored text is the raw match, which for a bare "www" match has no scheme;
-                // shell execute then decides how to open it.
+                // such a match is given "http://" so shell execute opens it as a web address.
                 var url = linkClick.CommandParameter as string;
                 if (url != null)
                 {
+                    if (!url.StartsWith("http://", StringComparison.OrdinalIgnoreCase) && !url.StartsWith("https://", StringComparison.OrdinalIgnoreCase))
+                        url = "http://" + url;
                     try
                     {
                         var psi = new System.Diagnostics.ProcessStartInfo()
