@@ -47,9 +47,8 @@ namespace PelneRex.Resonance.ClientFramework.Controls
             var textEditor = sender as TextEditor;
             if (textEditor?.Document != null)
             {
-                // Writing the property raises OnTextBindingChanged, which writes the same text
-                // back; the property system raises no further change when the value is equal,
-                // which ends the loop.
+                // Writing the property raises OnTextBindingChanged, which leaves the document
+                // alone when its text already matches the new value.
                 TextBinding = textEditor.Document.Text;
             }
         }
@@ -66,7 +65,10 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                 var newText = e.NewValue as string;
                 if (newText != null)
                 {
-                    textEditor.Document.Text = newText;
+                    if (textEditor.Document.Text != newText)
+                    {
+                        textEditor.Document.Text = newText;
+                    }
                 }
                 else
                 {
