@@ -84,8 +84,9 @@ namespace PelneRex.Resonance.ClientFramework.Controls
 
         /// <summary>
         /// This handler is registered for both DashboardProperty and GridModeProperty. When
-        /// GridMode changes, OldValue and NewValue are DashboardGridMode values, so neither pattern
-        /// check matches and only the rebuild runs. The event subscription is left as it was.
+        /// GridMode changes, OldValue and NewValue are DashboardGridMode values, so neither dashboard
+        /// check matches; edit bars of a previous editor mode are cleared and the rebuild runs. The
+        /// event subscription is left as it was.
         /// </summary>
         static void OnDashboardChanged(System.Windows.DependencyObject sender, System.Windows.DependencyPropertyChangedEventArgs e)
         {
@@ -108,6 +109,12 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                     // that follows this assignment from subscribing a second time, which would
                     // rebuild twice for each change.
                     grid._eventsRegistered = true;
+                }
+
+                if (e.OldValue is DashboardGridMode oldMode &&
+                    (oldMode == DashboardGridMode.ColumnEditors || oldMode == DashboardGridMode.RowEditors))
+                {
+                    grid.Children.Clear();
                 }
 
                 grid.UpdateLayoutGrid();
