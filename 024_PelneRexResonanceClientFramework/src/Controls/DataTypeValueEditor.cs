@@ -240,6 +240,27 @@ namespace PelneRex.Resonance.ClientFramework.Controls
             // because any ColumnDataType change before this point was ignored.
             this._isTemplateApplied = true;
             SetColumnDataType(this.ColumnDataType);
+
+            if (_numericEditor != null)
+            {
+                if (IsPropertySet(IsNullableProperty))
+                {
+                    Telerik.Windows.Controls.MaskedInput.MaskedInputExtensions.SetAllowNull(_numericEditor, this.IsNullable);
+                }
+                if (IsPropertySet(MinValueInclusiveProperty))
+                {
+                    Telerik.Windows.Controls.MaskedInput.MaskedInputExtensions.SetMinimum(_numericEditor, this.MinValueInclusive);
+                }
+                if (IsPropertySet(MaxValueInclusiveProperty))
+                {
+                    Telerik.Windows.Controls.MaskedInput.MaskedInputExtensions.SetMaximum(_numericEditor, this.MaxValueInclusive);
+                }
+            }
+        }
+
+        private bool IsPropertySet(DependencyProperty property)
+        {
+            return DependencyPropertyHelper.GetValueSource(this, property).BaseValueSource != BaseValueSource.Default;
         }
 
         /// <summary>
@@ -270,12 +291,12 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                     // Date, DateTime and Time all map to DateTime. Switching between them leaves
                     // ValueType unchanged and fires no callback, so the picker's input mode is set
                     // here instead.
-                    _dateEditor.InputMode = Telerik.Windows.Controls.InputMode.DatePicker;
+                    if (_dateEditor != null) _dateEditor.InputMode = Telerik.Windows.Controls.InputMode.DatePicker;
                     this.SetCurrentValue(DateTimeWatermarkContentProperty, PelneRex.Client.Globalization.Shared.EnterDate);
                     break;
                 case DatabaseObjects.ColumnDataType.DateTime:
                     valueType = typeof(DateTime);
-                    _dateEditor.InputMode = Telerik.Windows.Controls.InputMode.DateTimePicker;
+                    if (_dateEditor != null) _dateEditor.InputMode = Telerik.Windows.Controls.InputMode.DateTimePicker;
                     this.SetCurrentValue(DateTimeWatermarkContentProperty, PelneRex.Client.Globalization.Shared.EnterDatetime);
                     break;
                 case DatabaseObjects.ColumnDataType.Double:
@@ -346,7 +367,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                 case DatabaseObjects.ColumnDataType.Time:
                     valueType = typeof(DateTime);
                     this.SetCurrentValue(DateTimeWatermarkContentProperty, PelneRex.Client.Globalization.Shared.EnterTime);
-                    _dateEditor.InputMode = Telerik.Windows.Controls.InputMode.DateTimePicker;
+                    if (_dateEditor != null) _dateEditor.InputMode = Telerik.Windows.Controls.InputMode.TimePicker;
                     break;
             }
 
