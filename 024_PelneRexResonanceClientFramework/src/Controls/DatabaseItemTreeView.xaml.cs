@@ -147,12 +147,15 @@ namespace PelneRex.Resonance.ClientFramework.Controls
             }
             set
             {
-                // Any change rebuilds the visible tables at once. Unlike DisplayMode, this setter
-                // does not first check that DatabaseTables has been supplied.
+                // Any change rebuilds the visible tables at once. Like DisplayMode, this setter
+                // first checks that DatabaseTables has been supplied.
                 if (this._TargetTable != value)
                 {
                     this._TargetTable = value;
-                    this.UpdateVisibleTables();
+                    if (DatabaseTables != null)
+                    {
+                        this.UpdateVisibleTables();
+                    }
                     this.RaisePropertyChanged("TargetTable");
                 }
             }
