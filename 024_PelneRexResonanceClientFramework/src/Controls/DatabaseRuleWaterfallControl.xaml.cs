@@ -286,7 +286,8 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                         // Job has ended.
                         if (latestResults.Results is Process.ClientJobs.SelectionRuleWaterfallResults waterfallResults)
                         {
-                            if (latestResults.Summary.Status == ClientJobs.ClientJobStatus.Failed)
+                            if (latestResults.Summary.Status == ClientJobs.ClientJobStatus.Failed
+                                || latestResults.Summary.Status == ClientJobs.ClientJobStatus.Completed)
                             {
                                 this.WaterfallResultsJobID = null;
                                 this.IsRefreshing = false;
@@ -310,8 +311,8 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                 // are enabled.
                 CommandManager.InvalidateRequerySuggested();
 
-                // The timer only runs again while a job ID is held. Clearing the ID after a
-                // failure ends the polling.
+                // The timer only runs again while a job ID is held. Clearing the ID when the job
+                // ends stops the polling.
                 if (this.WaterfallResultsJobID != null)
                 {
                     // Polling backs off after each round. The first poll comes 0.5 s after the job
