@@ -214,9 +214,10 @@ namespace PelneRex.Resonance.ClientFramework.Controls
         /// <summary>
         /// This runs on a background thread, so it must not read dependency properties or touch the
         /// UI. It works only from the job ID argument and the session captured in the constructor.
-        /// If the job type does not match, the status is neither Completed nor Running, or the
-        /// results are missing or of another type, e.Result stays null and the completion handler
-        /// applies nothing.
+        /// A Failed waterfall job yields details with a summary and no results. If the job type
+        /// does not match, the status is not Completed, Running or Failed, or the results are
+        /// missing or of another type, e.Result stays null and the completion handler applies
+        /// nothing.
         /// </summary>
         private void RefreshWorker_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -244,6 +245,14 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                             };
                         }
                     }
+                }
+                else if (summary.JobType == "Selection rule waterfall" &&
+                    summary.Status == ClientJobStatus.Failed)
+                {
+                    e.Result = new ClientJobDetails
+                    {
+                        Summary = summary
+                    };
                 }
             }
         }
@@ -279,6 +288,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                     }
                     else if (jobDetails.Summary.Status == ClientJobStatus.Failed)
                     {
+                        this.WaterfallResultsJobID = null;
                         this.IsRefreshing = false;
                     }
                 }
@@ -294,8 +304,8 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                 CommandManager.InvalidateRequerySuggested();
 
                 // Polling goes on as long as a job ID is held. This includes runs that threw or
-                // returned no result, so a job whose status is not Completed keeps being polled at
-                // 5 s.
+                // returned no result, so a job whose status is not Completed or Failed keeps being
+                // polled at 5 s.
                 if (this.WaterfallResultsJobID.HasValue)
                 {
                     // Refresh again a little less often.
