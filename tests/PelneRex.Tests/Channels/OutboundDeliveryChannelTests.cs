@@ -1,4 +1,7 @@
 using PelneRex.Resonance.OutboundDelivery;
+using PelneRex.Resonance.Process.Interactions.Channels;
+using PelneRex.Shared.ClientAccess;
+using PelneRex.Shared.HealthCheck;
 using PelneRex.Shared.Plugins;
 using PelneRex.Tests.Plugins;
 using Xunit;
@@ -36,5 +39,19 @@ public class OutboundDeliveryChannelTests
 
         Assert.False(new WebHelper(channel).TestCallbackService(channel, out var error));
         Assert.Null(error);
+    }
+
+    [Fact]
+    public void Failed_export_target_check_is_not_hidden_by_a_passing_callback_service()
+    {
+        using var server = new LoopbackServer(_ => (200, "OK"));
+        var channel = Channel(server.Url);
+        channel.ImportStatesViaDM = false;
+        channel.TargetFileConfiguration.ExtractLocationType = eExtractLocation.FTPServer;
+
+        var items = new ConnectivityTesterOutboundDelivery(channel).PerformConnectivityTest(new ConnectionStrings(), out var overall);
+
+        Assert.Equal(eConnectivityResult.Error, overall);
+        Assert.Contains(items, i => i.Message == "No FTP location has been configured");
     }
 }
