@@ -1,5 +1,9 @@
+using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.OutboundDelivery;
+using PelneRex.Resonance.OutboundDelivery.MailMerge;
 using PelneRex.Resonance.Process.Interactions.Channels;
+using PelneRex.Resonance.Shared;
+using PelneRex.Shared;
 using PelneRex.Shared.ClientAccess;
 using PelneRex.Shared.HealthCheck;
 using PelneRex.Shared.Plugins;
@@ -53,5 +57,22 @@ public class OutboundDeliveryChannelTests
 
         Assert.Equal(eConnectivityResult.Error, overall);
         Assert.Contains(items, i => i.Message == "No FTP location has been configured");
+    }
+
+    [Fact]
+    public void Fixed_width_export_writes_each_fields_value()
+    {
+        var output = Directory.CreateTempSubdirectory().FullName;
+        var template = new ExportTemplate { OutputFormat = OutputFormat.FixedWidth };
+        template.ExportSettings.HeaderRow = false;
+        template.ExportSettings.DelimiterTextQualifier = TextQualifier.None;
+        var helper = new ExportHelper(null, template) { ChannelExecutionID = 7 };
+
+        helper.ExportStart(new FileOutputWriter(new FileSystemFileManager(), PelneRex.Shared.Configuration.Security.CloudProvider.None, output),
+            Path.Combine(output, "od.txt"), new List<ContentData> { new("Surname", ColumnDataType.String, "Murphy", "%%", "%%") }, 1);
+        helper.ExportEnd();
+
+        Assert.Equal("Murphy7", File.ReadAllText(helper.ExportSourcePath).TrimEnd());
+        Directory.Delete(output, true);
     }
 }
