@@ -786,6 +786,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Salesforce
                         catch (Exception ex)
                         {
                             errors.Add(ex);
+                            isBatchInsertFailed = true;
                         }
                         finally
                         {
