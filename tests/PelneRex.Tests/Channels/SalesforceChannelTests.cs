@@ -108,6 +108,21 @@ public class SalesforceChannelTests
     }
 
     [Fact]
+    public void Task_upload_keeps_a_value_with_a_comma_and_quotes_in_its_column()
+    {
+        LoopbackServer? server = null;
+        using var listener = server = new LoopbackServer(r => Salesforce(r, server!.Url));
+        var tasks = new DataTable();
+        tasks.Columns.Add("Subject");
+        tasks.Columns.Add("WhoId");
+        tasks.Rows.Add("Call, then \"mail\"", "00Q1");
+
+        Assert.Equal("750", SignedInClient(server.Url, Directory.CreateTempSubdirectory().FullName).BulkUploadTask(tasks));
+
+        Assert.Equal("Subject,WhoId\n\"Call, then \"\"mail\"\"\",\"00Q1\"", server.Requests.Single(r => r.PathAndQuery == "/services/async/52.0/job/750/batch" && r.Method == "POST").Body.ReplaceLineEndings("\n").TrimEnd());
+    }
+
+    [Fact]
     public void Refused_job_is_thrown_with_the_exception_code_the_bulk_service_answers()
     {
         var folder = Directory.CreateTempSubdirectory().FullName;
