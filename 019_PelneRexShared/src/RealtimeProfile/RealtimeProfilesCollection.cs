@@ -134,6 +134,17 @@ namespace PelneRex.Shared.RealtimeProfile
                 AdvancedCacheSettings = new AdvancedCacheSettingsProfile(),
                 RealtimePlugins = new ObservableCollection<PluginsProfile>()
             });
+            // The sample's seeded settings and mapping are in their collections before the setters
+            // attach the handlers, so their parent links are set here.
+            var sample = (RealtimeProfile)this.Objects[this.Objects.Count - 1];
+            foreach (KeyValueProfile seededSetting in sample.RealtimeCacheSettings)
+            {
+                seededSetting.ParentRTProfile = sample;
+            }
+            foreach (ParameterToDataMappingProfile mapping in sample.AppSettings.ParameterToDataMappings)
+            {
+                mapping.ParentSettingsProfile = sample.AppSettings;
+            }
         }
     }
 }
