@@ -1,5 +1,6 @@
 using System.Collections.ObjectModel;
 using PelneRex.Shared.RealtimeProfile;
+using PelneRex.Shared.Reporting;
 using PelneRex.Shared.Serialization;
 using Xunit;
 
@@ -43,5 +44,16 @@ public class SerializationTests
 
         var copy = new PasswordEncryptor { EncryptedPassword = password.EncryptedPassword };
         Assert.Equal("s3cret", copy.GetDecryptedPassword());
+    }
+
+    [Fact]
+    public void Report_url_keeps_its_parameters_once_after_a_round_trip_through_xml()
+    {
+        var report = new ReportStorageItem { Name = "Sales", ReportURL = "https://reports.example/view?id=1" };
+        report.Parameters.Add(new ReportParameter { Name = "region", DisplayName = "Region", Value = "north" });
+
+        var back = Deserializor.Deserialize<ReportStorageItem>(report.GetXML());
+
+        Assert.Equal("https://reports.example/view?id=1&region=north", back.ReportURL);
     }
 }
