@@ -14,8 +14,8 @@ namespace PelneRex.Shared.RealtimeProfile
     {
         private string _pluginName = Globalization.Shared.CustomPluginName;
         /// <summary>
-        /// Field initializers bypass the setters, so this default factory gets no ParentProfile
-        /// link until Factory is assigned.
+        /// Field initializers bypass the setters, so the constructor links this default factory
+        /// to this profile.
         /// </summary>
         private PluginFactoryProfileConfig _factory = new PluginFactoryProfileConfig();
         /// <summary>
@@ -35,14 +35,25 @@ namespace PelneRex.Shared.RealtimeProfile
             }
         };
         /// <summary>
-        /// This default list is assigned to the field, not through the setter, so no
-        /// CollectionChanged handler is attached until PluginSettings is assigned.
+        /// This default list is assigned to the field, not through the setter, so the constructor
+        /// attaches its CollectionChanged handler.
         /// </summary>
         private ObservableCollection<PluginSettingsConfig> _pluginSettings = new ObservableCollection<PluginSettingsConfig>()
         {
             new PluginSettingsConfig()
         };
         private bool _isPreDecision;
+
+        public PluginsProfile()
+        {
+            _factory.ParentProfile = this;
+            _pluginType.ParentProfile = this;
+            foreach (var filter in _pluginType.PluginFilters)
+                filter.ParentPluginType = _pluginType;
+            _pluginSettings.CollectionChanged += _pluginSettings_CollectionChanged;
+            foreach (var setting in _pluginSettings)
+                setting.ParentPluginsProfile = this;
+        }
 
         [ParentSerializorObject]
         public RealtimeProfile ParentRTProfile { get; set; }
@@ -254,8 +265,7 @@ namespace PelneRex.Shared.RealtimeProfile
     {
         private string _pluginTypeName = "Predecision";
         /// <summary>
-        /// Assigned to the field, so no handler is attached to this default list until
-        /// PluginFilters is set.
+        /// Assigned to the field, so the constructor attaches the handler to this default list.
         /// </summary>
         private ObservableCollection<PluginContextFilter> _pluginFilters = new ObservableCollection<PluginContextFilter>
         {
@@ -265,6 +275,13 @@ namespace PelneRex.Shared.RealtimeProfile
             }
         };
         private PluginContentFilter _filterOperator;
+
+        public PluginTypeProfileConfig()
+        {
+            _pluginFilters.CollectionChanged += _pluginFilters_CollectionChanged;
+            foreach (var filter in _pluginFilters)
+                filter.ParentPluginType = this;
+        }
 
         [ParentSerializorObject]
         public PluginsProfile ParentProfile { get; set; }
