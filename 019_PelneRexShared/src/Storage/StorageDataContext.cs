@@ -783,7 +783,7 @@ namespace PelneRex.Shared.Storage
         {
             var item = GetFileItem(file, includeRelationships: false, includePermissions: false);
             var collection = (ISerializationCollection)item.GetFileObject(new List<DependentObject>(), false, true);
-            collection.LastUpdated = file.DateModified.ToUniversalTime();
+            collection.LastUpdated = DateTime.SpecifyKind(file.DateModified, DateTimeKind.Utc);
             return collection;
         }
 
