@@ -84,7 +84,7 @@ namespace PelneRex.Shared.TaskManager
                 {
                     var now = DateTime.Now;
                     // Keeps the existing minute and rebuilds on today's date.
-                    _systemScheduleTime = new DateTime(now.Year, now.Month, now.Day, value.Value, _systemScheduleTime.Value.Minute, 0, DateTimeKind.Local);
+                    _systemScheduleTime = new DateTime(now.Year, now.Month, now.Day, value.Value, _systemScheduleTime.Value.ToLocalTime().Minute, 0, DateTimeKind.Local);
                     RaisePropertyChanged("ScheduledHour");
                 }
             }
