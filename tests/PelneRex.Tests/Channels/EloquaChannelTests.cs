@@ -5,7 +5,9 @@ using PelneRex.Plugins.Exceptions;
 using PelneRex.Resonance.ChannelPlugins.Eloqua;
 using PelneRex.Resonance.ChannelPlugins.Eloqua.Api.DataContracts;
 using PelneRex.Shared;
+using PelneRex.Shared.DataModels;
 using PelneRex.Shared.Plugins;
+using PelneRex.Shared.Security;
 using PelneRex.Shared.Serialization;
 using PelneRex.Tests.Plugins;
 using PelneRex.Tests.Shared;
@@ -72,6 +74,30 @@ public class EloquaChannelTests
         var error = Assert.Throws<EloquaPelneRexException>(() => EloquaHelper.DeployTransactionalEmail(channel, Deployment(), out _));
 
         Assert.Contains("Email deployment 'NORTALIA-Send-7' failed", error.Message);
+    }
+
+    [Fact]
+    public void Stored_refresh_token_is_used_again_after_a_token_refresh_that_failed()
+    {
+        using var tenant = new TestTenant();
+        var refreshFails = false;
+        using var server = new LoopbackServer(r => r.PathAndQuery != "/auth/oauth2/token" ? (201, "{\"id\":\"55\",\"status\":\"normal\"}")
+            : refreshFails ? (400, "{}") : Token(r));
+        var channel = SignedInChannel(tenant, server.Url);
+        EloquaHelper.DeployTransactionalEmail(channel, Deployment(), out _);
+        using (var ops = ContextHelper.GetClientOpsContext(tenant.Connections.OperationDatabase, false))
+        {
+            ops.APIAccessTokens.Single().Expiry = DateTime.Now.AddMinutes(-1);
+            ops.SaveChanges();
+        }
+        APIAccessTokenPool.SessionTokens.Clear();
+
+        refreshFails = true;
+        Assert.ThrowsAny<Exception>(() => EloquaHelper.DeployTransactionalEmail(channel, Deployment(), out _));
+        refreshFails = false;
+        EloquaHelper.DeployTransactionalEmail(channel, Deployment(), out _);
+
+        Assert.Equal("refresh-2", (string?)JObject.Parse(server.Requests[^2].Body)["refresh_token"]);
     }
 
     [Fact]
