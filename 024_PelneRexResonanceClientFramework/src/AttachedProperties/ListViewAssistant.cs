@@ -98,6 +98,10 @@ namespace PelneRex.Resonance.ClientFramework.AttachedProperties
         public static readonly DependencyProperty AutoScrollToCurrentItemProperty =
             DependencyProperty.RegisterAttached("AutoScrollToCurrentItem", typeof(bool), typeof(ListViewAssistant), new UIPropertyMetadata(false, OnAutoScrollToCurrentItemChanged));
 
+        // Holds the CurrentChanged handler created for each ListBox so the same instance can be removed later.
+        private static readonly DependencyProperty AutoScrollHandlerProperty =
+            DependencyProperty.RegisterAttached("AutoScrollHandler", typeof(EventHandler), typeof(ListViewAssistant), new PropertyMetadata(null));
+
         public static void OnAutoScrollToCurrentItemChanged(DependencyObject s, DependencyPropertyChangedEventArgs e)
         {
             // Accepts any ListBox, ListView included; other elements make collectionView null and
@@ -107,16 +111,17 @@ namespace PelneRex.Resonance.ClientFramework.AttachedProperties
             if (collectionView != null)
             {
                 var autoScroll = (bool)e.NewValue;
-                EventHandler? eventHandler = null;
-                // A fresh lambda on each call means -= cannot remove the one added before, so
-                // disabling leaves auto-scroll subscribed.
-                eventHandler = (s1, e2) =>
+                // The handler is created once per ListBox and stored, so -= removes the one added
+                // before.
+                EventHandler? eventHandler = (EventHandler?)listBox!.GetValue(AutoScrollHandlerProperty);
+                eventHandler ??= (s1, e2) =>
                 {
                     OnAutoScrollToCurrentItem(listBox!, ((dynamic)listBox!.Items).CurrentPosition);
                 };
 
                 if (autoScroll)
                 {
+                    listBox.SetValue(AutoScrollHandlerProperty, eventHandler);
                     collectionView.CurrentChanged += eventHandler;
                 }
                 else
