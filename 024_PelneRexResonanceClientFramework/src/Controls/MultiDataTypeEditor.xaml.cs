@@ -244,9 +244,8 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                 case ColumnDataType.Time:
                     valueType = typeof(DateTime);
                     this.SetCurrentValue(DateTimeWatermarkContentProperty, PelneRex.Client.Globalization.Shared.EnterTime);
-                    // Time is edited with the date-and-time input mode. Only the watermark differs
-                    // from Datetime.
-                    dateEditor.InputMode = Telerik.Windows.Controls.InputMode.DateTimePicker;
+                    // Time is edited with the time-only input mode.
+                    dateEditor.InputMode = Telerik.Windows.Controls.InputMode.TimePicker;
                     break;
             }
 
