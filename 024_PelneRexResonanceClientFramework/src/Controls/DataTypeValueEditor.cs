@@ -304,12 +304,12 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                     // With the automatic mask, FormatString "n6" shows six decimals with group
                     // separators. In an en-US culture, 1234.5 displays as 1,234.500000.
                     mask = "#10.6";
-                    if (this.IsMaskAutomatic)
+                    if (this._numericEditor != null && this.IsMaskAutomatic)
                     {
                         this._numericEditor.Mask = mask;
                         this._numericEditor.FormatString = "n6";
                     }
-                    else if (!string.IsNullOrEmpty(this.Mask))
+                    else if (this._numericEditor != null && !string.IsNullOrEmpty(this.Mask))
                     {
                         // A manual mask clears FormatString. If Mask is empty, the numeric part
                         // keeps whatever mask and format it had before.
@@ -320,12 +320,12 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                 case DatabaseObjects.ColumnDataType.Decimal:
                     valueType = typeof(decimal);
                     mask = "#10.2";
-                    if (this.IsMaskAutomatic)
+                    if (this._numericEditor != null && this.IsMaskAutomatic)
                     {
                         this._numericEditor.Mask = mask;
                         this._numericEditor.FormatString = "n2";
                     }
-                    else if (!string.IsNullOrEmpty(this.Mask))
+                    else if (this._numericEditor != null && !string.IsNullOrEmpty(this.Mask))
                     {
                         this._numericEditor.Mask = this.Mask;
                         this._numericEditor.FormatString = null;
@@ -334,7 +334,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                 case DatabaseObjects.ColumnDataType.Integer:
                     valueType = typeof(int);
                     mask = "#10";
-                    if (this.IsMaskAutomatic)
+                    if (this._numericEditor != null && this.IsMaskAutomatic)
                     {
                         _numericEditor.Mask = mask;
                         _numericEditor.FormatString = "n0";
@@ -342,7 +342,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                         // mask leaves any earlier maximum in place.
                         _numericEditor.SetValue(Telerik.Windows.Controls.MaskedInput.MaskedInputExtensions.MaximumProperty, int.MaxValue);
                     }
-                    else if (!String.IsNullOrEmpty(this.Mask))
+                    else if (this._numericEditor != null && !String.IsNullOrEmpty(this.Mask))
                     {
                         this._numericEditor.Mask = this.Mask;
                         this._numericEditor.FormatString = null;
