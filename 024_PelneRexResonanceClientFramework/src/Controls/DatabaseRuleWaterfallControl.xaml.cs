@@ -220,8 +220,8 @@ namespace PelneRex.Resonance.ClientFramework.Controls
 
         /// <summary>
         /// This runs on a worker thread and must not touch dependency properties. Every early
-        /// return leaves e.Result null, so the completion handler applies nothing and only re-arms
-        /// the timer.
+        /// return but that of a failed job without results leaves e.Result null, so the completion
+        /// handler applies nothing and only re-arms the timer.
         /// </summary>
         private void RefreshWorker_DoWork(object sender, DoWorkEventArgs e)
         {
@@ -247,6 +247,11 @@ namespace PelneRex.Resonance.ClientFramework.Controls
             var jobElement = ClientJobService.GetClientJobResults(id, 1, false);
             if (jobElement == null)
             {
+                // A failed job may have stored no results; its summary alone ends the polling.
+                if (summary.Status == ClientJobs.ClientJobStatus.Failed)
+                {
+                    e.Result = new Execution.ClientJobDetails { Summary = summary };
+                }
                 return;
             }
 
@@ -284,7 +289,8 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                         || latestResults.Summary.Status == ClientJobs.ClientJobStatus.Failed)
                     {
                         // Job has ended.
-                        if (latestResults.Results is Process.ClientJobs.SelectionRuleWaterfallResults waterfallResults)
+                        if (latestResults.Results is Process.ClientJobs.SelectionRuleWaterfallResults
+                            || latestResults.Summary.Status == ClientJobs.ClientJobStatus.Failed)
                         {
                             if (latestResults.Summary.Status == ClientJobs.ClientJobStatus.Failed
                                 || latestResults.Summary.Status == ClientJobs.ClientJobStatus.Completed)
