@@ -90,11 +90,10 @@ namespace PelneRex.Client.Exceptions
             // the localized text already is the invariant text.
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.EngagementGroupDesigner.Culture))
             {
-                // GetString without a culture argument uses the current UI culture, which matches
-                // the invariant text only when that culture resolves to the neutral resources; the
+                // GetString with the invariant culture returns the neutral resources' text; the
                 // key passed here must equal ResourceKey set above.
                 __e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.EngagementGroupDesigner.ResourceManager
-                    .GetString("FailedToRemoveSelectedContactFilter");
+                    .GetString("FailedToRemoveSelectedContactFilter", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             // AddMetadata is applied last so it sees the final code and resource fields set on the
@@ -120,7 +119,7 @@ namespace PelneRex.Client.Exceptions
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.EngagementGroupDesigner.Culture))
             {
                 __e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.EngagementGroupDesigner.ResourceManager
-                    .GetString("FailedToShowAddContactFilterDialog");
+                    .GetString("FailedToShowAddContactFilterDialog", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return __e.AddMetadata();
@@ -144,7 +143,7 @@ namespace PelneRex.Client.Exceptions
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.EngagementGroupDesigner.Culture))
             {
                 __e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.EngagementGroupDesigner.ResourceManager
-                    .GetString("OnlySelectionRulesDataflowsOffersAndInteractionsCanBeUsedToCreateNewContactRules");
+                    .GetString("OnlySelectionRulesDataflowsOffersAndInteractionsCanBeUsedToCreateNewContactRules", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return __e.AddMetadata();

@@ -51,7 +51,7 @@ namespace PelneRex.Plugins.Validation
 
                 // GetString returns null when the key is absent from the resources it finds, and
                 // that null is stored as is.
-                validationIssue.InvariantMessage = resourceManager.GetString("TheCustomSuppressionTableNameTwilioSMSSuppressionIsSameWithTheSuppressionTableUsedForAllTwilioChannels");
+                validationIssue.InvariantMessage = resourceManager.GetString("TheCustomSuppressionTableNameTwilioSMSSuppressionIsSameWithTheSuppressionTableUsedForAllTwilioChannels", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             // Every call constructs a new instance, so a caller can change its properties without
@@ -77,7 +77,7 @@ namespace PelneRex.Plugins.Validation
             {
                 ResourceManager resourceManager = ValidationIssueResources.ResourceManager;
 
-                validationIssue.InvariantMessage = resourceManager.GetString("TheDomainLength");
+                validationIssue.InvariantMessage = resourceManager.GetString("TheDomainLength", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return validationIssue;
@@ -105,7 +105,7 @@ namespace PelneRex.Plugins.Validation
             {
                 ResourceManager resourceManager = ValidationIssueResources.ResourceManager;
 
-                validationIssue.InvariantMessage = resourceManager.GetString("TheEUPIIExportTemplateCannotUseAnAuxiliaryDatabaseResolutionLevel");
+                validationIssue.InvariantMessage = resourceManager.GetString("TheEUPIIExportTemplateCannotUseAnAuxiliaryDatabaseResolutionLevel", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return validationIssue;
@@ -140,7 +140,7 @@ namespace PelneRex.Plugins.Validation
                 // current thread culture to render it, so a number or date in arg0 reads the same
                 // in Message and InvariantMessage. A null entry from GetString makes this call
                 // throw ArgumentNullException rather than store null.
-                validationIssue.InvariantMessage = string.Format(resourceManager.GetString("TheEUPIIExportTemplateSHeaderRowValue0IsNotSupported"), arg0);
+                validationIssue.InvariantMessage = string.Format(resourceManager.GetString("TheEUPIIExportTemplateSHeaderRowValue0IsNotSupported", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return validationIssue;
@@ -168,7 +168,7 @@ namespace PelneRex.Plugins.Validation
             {
                 ResourceManager resourceManager = ValidationIssueResources.ResourceManager;
 
-                validationIssue.InvariantMessage = string.Format(resourceManager.GetString("TheEUPIIExportTemplateSHeaderRowValuesMustContainTheValue"), arg0);
+                validationIssue.InvariantMessage = string.Format(resourceManager.GetString("TheEUPIIExportTemplateSHeaderRowValuesMustContainTheValue", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return validationIssue;
@@ -195,7 +195,7 @@ namespace PelneRex.Plugins.Validation
             {
                 ResourceManager resourceManager = ValidationIssueResources.ResourceManager;
 
-                validationIssue.InvariantMessage = resourceManager.GetString("TheExportTemplateCanOnlyUseDelimitedFormat");
+                validationIssue.InvariantMessage = resourceManager.GetString("TheExportTemplateCanOnlyUseDelimitedFormat", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return validationIssue;
@@ -223,7 +223,7 @@ namespace PelneRex.Plugins.Validation
             {
                 ResourceManager resourceManager = ValidationIssueResources.ResourceManager;
 
-                validationIssue.InvariantMessage = string.Format(resourceManager.GetString("TheExportTemplateSHeaderRowValue0IsNotSupported"), arg0);
+                validationIssue.InvariantMessage = string.Format(resourceManager.GetString("TheExportTemplateSHeaderRowValue0IsNotSupported", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return validationIssue;
@@ -247,7 +247,7 @@ namespace PelneRex.Plugins.Validation
             {
                 ResourceManager resourceManager = ValidationIssueResources.ResourceManager;
 
-                validationIssue.InvariantMessage = string.Format(resourceManager.GetString("TheExportTemplateSHeaderRowValuesMustContainTheValue"), arg0);
+                validationIssue.InvariantMessage = string.Format(resourceManager.GetString("TheExportTemplateSHeaderRowValuesMustContainTheValue", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return validationIssue;
@@ -275,7 +275,7 @@ namespace PelneRex.Plugins.Validation
             {
                 ResourceManager resourceManager = ValidationIssueResources.ResourceManager;
 
-                validationIssue.InvariantMessage = resourceManager.GetString("TheFileImportTimeoutShouldBeMoreThamZero");
+                validationIssue.InvariantMessage = resourceManager.GetString("TheFileImportTimeoutShouldBeMoreThamZero", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return validationIssue;
@@ -299,7 +299,7 @@ namespace PelneRex.Plugins.Validation
             {
                 ResourceManager resourceManager = ValidationIssueResources.ResourceManager;
 
-                validationIssue.InvariantMessage = resourceManager.GetString("TheHostURLFormatIsNotValid");
+                validationIssue.InvariantMessage = resourceManager.GetString("TheHostURLFormatIsNotValid", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return validationIssue;
@@ -328,7 +328,7 @@ namespace PelneRex.Plugins.Validation
             {
                 ResourceManager resourceManager = ValidationIssueResources.ResourceManager;
 
-                validationIssue.InvariantMessage = resourceManager.GetString("TheMaxSendThresholdValueAllowedIs1To10");
+                validationIssue.InvariantMessage = resourceManager.GetString("TheMaxSendThresholdValueAllowedIs1To10", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return validationIssue;
@@ -356,7 +356,7 @@ namespace PelneRex.Plugins.Validation
             {
                 ResourceManager resourceManager = ValidationIssueResources.ResourceManager;
 
-                validationIssue.InvariantMessage = resourceManager.GetString("ThePasswordShouldBeNoMoreThan100InLength");
+                validationIssue.InvariantMessage = resourceManager.GetString("ThePasswordShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return validationIssue;
@@ -384,7 +384,7 @@ namespace PelneRex.Plugins.Validation
             {
                 ResourceManager resourceManager = ValidationIssueResources.ResourceManager;
 
-                validationIssue.InvariantMessage = string.Format(resourceManager.GetString("ThePictureURLIsNotWellFormed"), arg0);
+                validationIssue.InvariantMessage = string.Format(resourceManager.GetString("ThePictureURLIsNotWellFormed", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return validationIssue;
@@ -412,7 +412,7 @@ namespace PelneRex.Plugins.Validation
             {
                 ResourceManager resourceManager = ValidationIssueResources.ResourceManager;
 
-                validationIssue.InvariantMessage = string.Format(resourceManager.GetString("ThePictureURLMustBeNoMoreThan1000Characters"), arg0);
+                validationIssue.InvariantMessage = string.Format(resourceManager.GetString("ThePictureURLMustBeNoMoreThan1000Characters", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return validationIssue;
@@ -436,7 +436,7 @@ namespace PelneRex.Plugins.Validation
             {
                 ResourceManager resourceManager = ValidationIssueResources.ResourceManager;
 
-                validationIssue.InvariantMessage = resourceManager.GetString("TheSelectedChannelInOfferActivityWorkflowMustBeTheSameChannelProvidedInTwitterTailoredAudienceOffer");
+                validationIssue.InvariantMessage = resourceManager.GetString("TheSelectedChannelInOfferActivityWorkflowMustBeTheSameChannelProvidedInTwitterTailoredAudienceOffer", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return validationIssue;
@@ -464,7 +464,7 @@ namespace PelneRex.Plugins.Validation
             {
                 ResourceManager resourceManager = ValidationIssueResources.ResourceManager;
 
-                validationIssue.InvariantMessage = resourceManager.GetString("TheSenderSPhoneNumberMustBeginWithASign");
+                validationIssue.InvariantMessage = resourceManager.GetString("TheSenderSPhoneNumberMustBeginWithASign", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return validationIssue;
@@ -492,7 +492,7 @@ namespace PelneRex.Plugins.Validation
             {
                 ResourceManager resourceManager = ValidationIssueResources.ResourceManager;
 
-                validationIssue.InvariantMessage = resourceManager.GetString("TheSendExportTimeoutShouldBeMoreThamZero");
+                validationIssue.InvariantMessage = resourceManager.GetString("TheSendExportTimeoutShouldBeMoreThamZero", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return validationIssue;
@@ -520,7 +520,7 @@ namespace PelneRex.Plugins.Validation
             {
                 ResourceManager resourceManager = ValidationIssueResources.ResourceManager;
 
-                validationIssue.InvariantMessage = string.Format(resourceManager.GetString("TheTitleForTheAttachLinkExceeds200Characters"), arg0);
+                validationIssue.InvariantMessage = string.Format(resourceManager.GetString("TheTitleForTheAttachLinkExceeds200Characters", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return validationIssue;
@@ -547,7 +547,7 @@ namespace PelneRex.Plugins.Validation
             {
                 ResourceManager resourceManager = ValidationIssueResources.ResourceManager;
 
-                validationIssue.InvariantMessage = resourceManager.GetString("TheToDateMustBeLaterThanTheFromDate");
+                validationIssue.InvariantMessage = resourceManager.GetString("TheToDateMustBeLaterThanTheFromDate", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return validationIssue;
@@ -575,7 +575,7 @@ namespace PelneRex.Plugins.Validation
             {
                 ResourceManager resourceManager = ValidationIssueResources.ResourceManager;
 
-                validationIssue.InvariantMessage = resourceManager.GetString("TheUSPIIExportTemplateCannotUseAnAuxiliaryDatabaseResolutionLevel");
+                validationIssue.InvariantMessage = resourceManager.GetString("TheUSPIIExportTemplateCannotUseAnAuxiliaryDatabaseResolutionLevel", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return validationIssue;
@@ -603,7 +603,7 @@ namespace PelneRex.Plugins.Validation
             {
                 ResourceManager resourceManager = ValidationIssueResources.ResourceManager;
 
-                validationIssue.InvariantMessage = string.Format(resourceManager.GetString("TheUSPIIExportTemplateSHeaderRowValue0IsNotSupported"), arg0);
+                validationIssue.InvariantMessage = string.Format(resourceManager.GetString("TheUSPIIExportTemplateSHeaderRowValue0IsNotSupported", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return validationIssue;
@@ -627,7 +627,7 @@ namespace PelneRex.Plugins.Validation
             {
                 ResourceManager resourceManager = ValidationIssueResources.ResourceManager;
 
-                validationIssue.InvariantMessage = string.Format(resourceManager.GetString("TheUSPIIExportTemplateSHeaderRowValuesMustContainTheValue"), arg0);
+                validationIssue.InvariantMessage = string.Format(resourceManager.GetString("TheUSPIIExportTemplateSHeaderRowValuesMustContainTheValue", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return validationIssue;
@@ -655,7 +655,7 @@ namespace PelneRex.Plugins.Validation
             {
                 ResourceManager resourceManager = ValidationIssueResources.ResourceManager;
 
-                validationIssue.InvariantMessage = resourceManager.GetString("TheWelcomeMessageMustBeNoMoreThan100CharactersInLength");
+                validationIssue.InvariantMessage = resourceManager.GetString("TheWelcomeMessageMustBeNoMoreThan100CharactersInLength", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return validationIssue;
@@ -679,7 +679,7 @@ namespace PelneRex.Plugins.Validation
             {
                 ResourceManager resourceManager = ValidationIssueResources.ResourceManager;
 
-                validationIssue.InvariantMessage = resourceManager.GetString("ThisChannelWasAuthorizedWithADeprecatedVersionOfTheFacebookApiResetTheAuthenticationToken");
+                validationIssue.InvariantMessage = resourceManager.GetString("ThisChannelWasAuthorizedWithADeprecatedVersionOfTheFacebookApiResetTheAuthenticationToken", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return validationIssue;
