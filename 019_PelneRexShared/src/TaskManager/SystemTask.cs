@@ -84,7 +84,7 @@ namespace PelneRex.Shared.TaskManager
                 {
                     var now = DateTime.Now;
                     // Keeps the existing minute and rebuilds on today's date.
-                    _systemScheduleTime = new DateTime(now.Year, now.Month, now.Day, value.Value, _systemScheduleTime.Value.Minute, 0, DateTimeKind.Local);
+                    _systemScheduleTime = new DateTime(now.Year, now.Month, now.Day, value.Value, _systemScheduleTime.Value.ToLocalTime().Minute, 0, DateTimeKind.Local);
                     RaisePropertyChanged("ScheduledHour");
                 }
             }
@@ -131,9 +131,8 @@ namespace PelneRex.Shared.TaskManager
                 else if (ScheduledMinute != value)
                 {
                     var now = DateTime.Now;
-                    // The hour is read straight from the stored value, not through ToLocalTime as
-                    // the getter does.
-                    _systemScheduleTime = new DateTime(now.Year, now.Month, now.Day, _systemScheduleTime.Value.Hour, value.Value, 0, DateTimeKind.Local);
+                    // The hour is read through ToLocalTime, as the getter does.
+                    _systemScheduleTime = new DateTime(now.Year, now.Month, now.Day, _systemScheduleTime.Value.ToLocalTime().Hour, value.Value, 0, DateTimeKind.Local);
                     RaisePropertyChanged("ScheduledMinute");
                 }
             }

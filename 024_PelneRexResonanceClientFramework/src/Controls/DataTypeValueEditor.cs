@@ -240,6 +240,27 @@ namespace PelneRex.Resonance.ClientFramework.Controls
             // because any ColumnDataType change before this point was ignored.
             this._isTemplateApplied = true;
             SetColumnDataType(this.ColumnDataType);
+
+            if (_numericEditor != null)
+            {
+                if (IsPropertySet(IsNullableProperty))
+                {
+                    Telerik.Windows.Controls.MaskedInput.MaskedInputExtensions.SetAllowNull(_numericEditor, this.IsNullable);
+                }
+                if (IsPropertySet(MinValueInclusiveProperty))
+                {
+                    Telerik.Windows.Controls.MaskedInput.MaskedInputExtensions.SetMinimum(_numericEditor, this.MinValueInclusive);
+                }
+                if (IsPropertySet(MaxValueInclusiveProperty))
+                {
+                    Telerik.Windows.Controls.MaskedInput.MaskedInputExtensions.SetMaximum(_numericEditor, this.MaxValueInclusive);
+                }
+            }
+        }
+
+        private bool IsPropertySet(DependencyProperty property)
+        {
+            return DependencyPropertyHelper.GetValueSource(this, property).BaseValueSource != BaseValueSource.Default;
         }
 
         /// <summary>
@@ -270,12 +291,12 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                     // Date, DateTime and Time all map to DateTime. Switching between them leaves
                     // ValueType unchanged and fires no callback, so the picker's input mode is set
                     // here instead.
-                    _dateEditor.InputMode = Telerik.Windows.Controls.InputMode.DatePicker;
+                    if (_dateEditor != null) _dateEditor.InputMode = Telerik.Windows.Controls.InputMode.DatePicker;
                     this.SetCurrentValue(DateTimeWatermarkContentProperty, PelneRex.Client.Globalization.Shared.EnterDate);
                     break;
                 case DatabaseObjects.ColumnDataType.DateTime:
                     valueType = typeof(DateTime);
-                    _dateEditor.InputMode = Telerik.Windows.Controls.InputMode.DateTimePicker;
+                    if (_dateEditor != null) _dateEditor.InputMode = Telerik.Windows.Controls.InputMode.DateTimePicker;
                     this.SetCurrentValue(DateTimeWatermarkContentProperty, PelneRex.Client.Globalization.Shared.EnterDatetime);
                     break;
                 case DatabaseObjects.ColumnDataType.Double:
@@ -283,12 +304,12 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                     // With the automatic mask, FormatString "n6" shows six decimals with group
                     // separators. In an en-US culture, 1234.5 displays as 1,234.500000.
                     mask = "#10.6";
-                    if (this.IsMaskAutomatic)
+                    if (this._numericEditor != null && this.IsMaskAutomatic)
                     {
                         this._numericEditor.Mask = mask;
                         this._numericEditor.FormatString = "n6";
                     }
-                    else if (!string.IsNullOrEmpty(this.Mask))
+                    else if (this._numericEditor != null && !string.IsNullOrEmpty(this.Mask))
                     {
                         // A manual mask clears FormatString. If Mask is empty, the numeric part
                         // keeps whatever mask and format it had before.
@@ -299,12 +320,12 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                 case DatabaseObjects.ColumnDataType.Decimal:
                     valueType = typeof(decimal);
                     mask = "#10.2";
-                    if (this.IsMaskAutomatic)
+                    if (this._numericEditor != null && this.IsMaskAutomatic)
                     {
                         this._numericEditor.Mask = mask;
                         this._numericEditor.FormatString = "n2";
                     }
-                    else if (!string.IsNullOrEmpty(this.Mask))
+                    else if (this._numericEditor != null && !string.IsNullOrEmpty(this.Mask))
                     {
                         this._numericEditor.Mask = this.Mask;
                         this._numericEditor.FormatString = null;
@@ -313,7 +334,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                 case DatabaseObjects.ColumnDataType.Integer:
                     valueType = typeof(int);
                     mask = "#10";
-                    if (this.IsMaskAutomatic)
+                    if (this._numericEditor != null && this.IsMaskAutomatic)
                     {
                         _numericEditor.Mask = mask;
                         _numericEditor.FormatString = "n0";
@@ -321,7 +342,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                         // mask leaves any earlier maximum in place.
                         _numericEditor.SetValue(Telerik.Windows.Controls.MaskedInput.MaskedInputExtensions.MaximumProperty, int.MaxValue);
                     }
-                    else if (!String.IsNullOrEmpty(this.Mask))
+                    else if (this._numericEditor != null && !String.IsNullOrEmpty(this.Mask))
                     {
                         this._numericEditor.Mask = this.Mask;
                         this._numericEditor.FormatString = null;
@@ -346,7 +367,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                 case DatabaseObjects.ColumnDataType.Time:
                     valueType = typeof(DateTime);
                     this.SetCurrentValue(DateTimeWatermarkContentProperty, PelneRex.Client.Globalization.Shared.EnterTime);
-                    _dateEditor.InputMode = Telerik.Windows.Controls.InputMode.DateTimePicker;
+                    if (_dateEditor != null) _dateEditor.InputMode = Telerik.Windows.Controls.InputMode.TimePicker;
                     break;
             }
 

@@ -1,4 +1,11 @@
+using PelneRex.Resonance.DatabaseObjects;
 using PelneRex.Resonance.OutboundDelivery;
+using PelneRex.Resonance.OutboundDelivery.MailMerge;
+using PelneRex.Resonance.Process.Interactions.Channels;
+using PelneRex.Resonance.Shared;
+using PelneRex.Shared;
+using PelneRex.Shared.ClientAccess;
+using PelneRex.Shared.HealthCheck;
 using PelneRex.Shared.Plugins;
 using PelneRex.Tests.Plugins;
 using Xunit;
@@ -36,5 +43,36 @@ public class OutboundDeliveryChannelTests
 
         Assert.False(new WebHelper(channel).TestCallbackService(channel, out var error));
         Assert.Null(error);
+    }
+
+    [Fact]
+    public void Failed_export_target_check_is_not_hidden_by_a_passing_callback_service()
+    {
+        using var server = new LoopbackServer(_ => (200, "OK"));
+        var channel = Channel(server.Url);
+        channel.ImportStatesViaDM = false;
+        channel.TargetFileConfiguration.ExtractLocationType = eExtractLocation.FTPServer;
+
+        var items = new ConnectivityTesterOutboundDelivery(channel).PerformConnectivityTest(new ConnectionStrings(), out var overall);
+
+        Assert.Equal(eConnectivityResult.Error, overall);
+        Assert.Contains(items, i => i.Message == "No FTP location has been configured");
+    }
+
+    [Fact]
+    public void Fixed_width_export_writes_each_fields_value()
+    {
+        var output = Directory.CreateTempSubdirectory().FullName;
+        var template = new ExportTemplate { OutputFormat = OutputFormat.FixedWidth };
+        template.ExportSettings.HeaderRow = false;
+        template.ExportSettings.DelimiterTextQualifier = TextQualifier.None;
+        var helper = new ExportHelper(null, template) { ChannelExecutionID = 7 };
+
+        helper.ExportStart(new FileOutputWriter(new FileSystemFileManager(), PelneRex.Shared.Configuration.Security.CloudProvider.None, output),
+            Path.Combine(output, "od.txt"), new List<ContentData> { new("Surname", ColumnDataType.String, "Murphy", "%%", "%%") }, 1);
+        helper.ExportEnd();
+
+        Assert.Equal("Murphy7", File.ReadAllText(helper.ExportSourcePath).TrimEnd());
+        Directory.Delete(output, true);
     }
 }
