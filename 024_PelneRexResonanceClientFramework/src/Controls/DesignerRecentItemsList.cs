@@ -166,6 +166,12 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                         .OrderByDescending(recentItem => recentItem.DateAdded)
                         .ToList());
                 }
+                else if (RecentItems != null)
+                {
+                    SetCurrentValue(AllowedRecentItemsProperty, RecentItems
+                        .OrderByDescending(recentItem => recentItem.DateAdded)
+                        .ToList());
+                }
             }
             catch (Exception ex)
             {
