@@ -311,8 +311,8 @@ namespace PelneRex.Resonance.ClientFramework.Controls
         {
             try
             {
-                // The pins are copied into a list first because RemoveGeofencePoint changes the
-                // layer's Items while the loop runs.
+                // The pins are copied into a list first because the loop changes the layer's
+                // Items while it runs.
                 List<Telerik.Windows.Controls.Map.MapPinPoint> removeItems = geofencePointLayer.Items.Cast<FrameworkElement>()
                                    .Where(item => item is Telerik.Windows.Controls.Map.MapPinPoint)
                                    .Select(item => (Telerik.Windows.Controls.Map.MapPinPoint)item)
@@ -320,7 +320,15 @@ namespace PelneRex.Resonance.ClientFramework.Controls
 
                 foreach (var item in removeItems)
                 {
-                    this.RemoveGeofencePoint(item);
+                    if (clearDecisionAttributePoints)
+                    {
+                        this.RemoveGeofencePoint(item);
+                    }
+                    else
+                    {
+                        this.geofencePointLayer.Items.Remove(item);
+                        this.RemoveGeofencePointMouseEvents(item);
+                    }
                 }
 
                 if (this.GeofencePolygon != null && this.geofencePolyLayer.Items.Contains(this.GeofencePolygon))
@@ -555,7 +563,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
             }
             catch (Exception ex)
             {
-                throw new ControlUserException("Failed to start a new search on the map", ex);
+                AppMessageExceptionHandler.HandleUIException(new ControlUserException("Failed to start a new search on the map", ex), "UI Policy");
             }
             finally
             {
