@@ -105,6 +105,11 @@ public class MultiDataEditorGridViewColumn : GridViewDataColumn
         }
         else if (dataItem is CellCodeRow cellCodeRow)
         {
+            if (!(cellCodeRow.DimensionValues?.Count > ColumnIndex))
+            {
+                return base.CreateCellEditElement(cell, dataItem);
+            }
+
             var result = new ContentControl()
             {
                 Content = cellCodeRow.DimensionValues[ColumnIndex],
@@ -206,7 +211,7 @@ public class MultiDataEditorGridViewColumn : GridViewDataColumn
                 var cellCodeRow = editingElement.DataContext as CellCodeRow;
                 // Cell-code rows open the dropdown whenever the entry at ColumnIndex is non-null,
                 // with no subtype check.
-                if (cellCodeRow != null && cellCodeRow.DimensionValues != null && cellCodeRow.DimensionValues[ColumnIndex] != null)
+                if (cellCodeRow != null && cellCodeRow.DimensionValues?.Count > ColumnIndex && cellCodeRow.DimensionValues[ColumnIndex] != null)
                 {
                     var editBox = editingElement.FindChildByType<PopupPanelComboBox>();
                     if (editBox != null)
