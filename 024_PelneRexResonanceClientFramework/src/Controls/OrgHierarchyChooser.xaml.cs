@@ -70,7 +70,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
 
                 // The tree edits a copy, so Cancel leaves the bound collection untouched. Only OK
                 // publishes it.
-                this.orgTreeView.SelectedNodes = new ObservableCollection<IOrganizationNode>(this.SelectedNodes);
+                this.orgTreeView.SelectedNodes = this.SelectedNodes != null ? new ObservableCollection<IOrganizationNode>(this.SelectedNodes) : new ObservableCollection<IOrganizationNode>();
 
                 // HierarchyCount is set before opening because the Opened handler reads it.
                 this.hierarchyPopup.IsOpen = true;
