@@ -373,9 +373,8 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                 this.MinWidth = wouldOverflowMaxWidth ? promptString.MaxTextWidth : promptString.Width;
                 this.MinHeight = promptString.Height;
 
-                // The geometry is built at the origin, so with right alignment the control is
-                // shifted left by the full layout width; for example MaxWidth 200 gives an X
-                // offset of -200.
+                // The geometry is built at the origin and the control already spans the full
+                // layout width, so right-aligned glyphs sit at its right edge with no X offset.
                 if (wouldOverflowMaxWidth)
                 {
                     // The transform is reused across rebuilds rather than allocated on each
@@ -384,7 +383,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                     {
                         this._rightAlignRenderOffset = new TranslateTransform();
                     }
-                    this._rightAlignRenderOffset.X = -promptString.MaxTextWidth;
+                    this._rightAlignRenderOffset.X = 0;
                     this.RenderTransform = this._rightAlignRenderOffset;
                 }
                 else
