@@ -18,7 +18,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
             new UIPropertyMetadata(0));
 
         /// <summary>
-        /// A null default cannot become a Thickness value; the constructor assigns the padding
+        /// The default is an empty Thickness; the constructor assigns the padding
         /// actually used.
         /// </summary>
         public static readonly DependencyProperty InnerPaddingProperty =
@@ -26,7 +26,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                 "InnerPadding",
                 typeof(Thickness),
                 typeof(PasswordBoxEx),
-                new PropertyMetadata(null));
+                new PropertyMetadata(default(Thickness)));
         public Thickness InnerPadding
         {
             get
