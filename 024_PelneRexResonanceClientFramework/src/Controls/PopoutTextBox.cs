@@ -365,7 +365,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                 var transformToDevice = PresentationSource.FromVisual(this).CompositionTarget.TransformFromDevice;
                 // The cursor position comes from Windows Forms in device pixels and is converted
                 // to device-independent units for Left and Top.
-                Point mousePositionDevice = transformToDevice.Transform(this.GetMousePosition());
+                Point mousePositionDevice = this.GetMousePosition();
 
                 double posX = mousePositionDevice.X;
                 double posY = mousePositionDevice.Y;
@@ -373,19 +373,20 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                 // Assumes the editor is at most 550 units square; for example at a factor of 1.5
                 // the window is kept 825 units from the right and bottom edges.
                 double maxHeightAndWidthScaled = 550 * dpiFactor;
-                // Only Width and Height of the working area are compared, so the clamp treats the
-                // monitor as starting at zero.
-                if ((posX + maxHeightAndWidthScaled) > monitorWorkingArea.Width)
+                // The right and bottom edges of the working area are compared, so the clamp
+                // respects the monitor's position on the desktop.
+                if ((posX + maxHeightAndWidthScaled) > monitorWorkingArea.Right)
                 {
-                    posX = monitorWorkingArea.Width - maxHeightAndWidthScaled;
+                    posX = monitorWorkingArea.Right - maxHeightAndWidthScaled;
                 }
-                if (posY + maxHeightAndWidthScaled > monitorWorkingArea.Height)
+                if (posY + maxHeightAndWidthScaled > monitorWorkingArea.Bottom)
                 {
-                    posY = monitorWorkingArea.Height - maxHeightAndWidthScaled;
+                    posY = monitorWorkingArea.Bottom - maxHeightAndWidthScaled;
                 }
 
-                textBoxWnd.Left = posX;
-                textBoxWnd.Top = posY;
+                Point positionIndependent = transformToDevice.Transform(new Point(posX, posY));
+                textBoxWnd.Left = positionIndependent.X;
+                textBoxWnd.Top = positionIndependent.Y;
 
                 textBoxWnd.Show();
             }
