@@ -121,6 +121,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                     // This clears any image remembered from the previous selection. Otherwise a
                     // late result for an older Smart Asset could still match and be shown.
                     r.LoadingSerializorObject = null;
+                    r.QueuedItem = null;
 
                     PreviewWorkerItem si = new PreviewWorkerItem();
                     var imageFile = e.NewValue as ImageContentFile;
@@ -381,7 +382,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                             this.PreviewImageSource = null;
                         }
                     }
-                    else
+                    else if (QueuedItem != null)
                     {
                         this.PreviewImageSource = null;
                     }
