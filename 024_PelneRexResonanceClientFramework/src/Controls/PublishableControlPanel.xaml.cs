@@ -403,13 +403,12 @@ namespace PelneRex.Resonance.ClientFramework.Controls
 
                         // Protect against multiple concurrent refreshes (which result in some corruption of the grid data)
                         // by ignoring any refresh results if we know a new one is coming (almost instantly).
-                        if (!this._isRefreshPending && latestStatus != null)
+                        if (!this._isRefreshPending)
                         {
-                            // A null result leaves the previous status shown instead of clearing
-                            // it.
+                            // A null result clears the previous status.
                             this.LatestPublishedStatus = latestStatus;
                         }
-                    } while (this._isRefreshPending);
+                    } while (this._isRefreshPending && this.PublishableObject != null);
 
                     this.IsRefreshingLatestStatus = false;
                 }
