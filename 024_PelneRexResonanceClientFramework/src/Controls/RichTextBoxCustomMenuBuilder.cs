@@ -75,7 +75,13 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                 var caretPosition = RadRichTextBox.Document.CaretPosition.GetIndexInCurrentSpanBox();
                 // The caret lies after an opening marker in this box, so the field runs from that
                 // marker forward until a closing marker is found.
-                if (currentLayoutBox.Text.Contains("({") && start < caretPosition)
+                if (currentLayoutBox.Text.Contains("({") && start < caretPosition && end > start && (end + 1) >= caretPosition)
+                {
+                    // Both markers lie in this box around the caret, so the field is taken whole.
+                    mergeFieldStr.Append(currentLayoutBox.Text[start..(end + 2)]);
+                    addFooter = true;
+                }
+                else if (currentLayoutBox.Text.Contains("({") && start < caretPosition)
                 {
                     mergeFieldStr.Append(currentLayoutBox.Text[start..]);
                     var forward = new DocumentPosition(RadRichTextBox.Document.CaretPosition);
