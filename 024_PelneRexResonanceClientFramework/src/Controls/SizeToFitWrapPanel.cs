@@ -401,7 +401,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                                     {
                                         child.Arrange(new Rect(actualX, actualY, normalChildWidth * 2, child.DesiredSize.Height));
                                         columnsFilled += 2;
-                                        columnWidth = normalChildWidth * 2;
+                                        columnWidth = childWidth * 2;
                                         lastChildMeasureOverride = 2;
                                     }
                                     else
@@ -429,7 +429,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                                         rowHeight = 0;
                                         child.Arrange(new Rect(actualX, actualY, normalChildWidth * 2, child.DesiredSize.Height));
                                         columnsFilled = 2;
-                                        columnWidth = normalChildWidth * 2;
+                                        columnWidth = childWidth * 2;
                                         lastChildMeasureOverride = 2;
                                     }
                                     break;
