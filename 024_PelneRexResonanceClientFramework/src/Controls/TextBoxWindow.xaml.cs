@@ -232,7 +232,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
         {
             try
             {
-                this.Close();
+                this.UnregisterAllEventsAndClose();
             }
             catch (Exception ex)
             {
@@ -253,7 +253,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                     this.SetCurrentValue(TextProperty, this.multiLineTextBox.Text);
                 }
                 this.ParentPopoutTextBox.SetCurrentValue(PopoutTextBox.TextProperty, this.Text);
-                this.Close();
+                this.UnregisterAllEventsAndClose();
             }
             catch (Exception ex)
             {
