@@ -40,9 +40,8 @@ namespace PelneRex.Resonance.ClientFramework.Converters
                     desiredHeight = (double)o;
                     if (values[1] is long || values[1] is decimal || values[1] is double)
                     {
-                        // A decimal maximum is not accepted here, so a decimal max returns 0.0
-                        // even though line 112 checks for it.
-                        if (values[2] is long || values[2] is double)
+                        // A decimal maximum is accepted here and converted to long below.
+                        if (values[2] is long || values[2] is decimal || values[2] is double)
                         {
                             o = values[1];
                             double value;
@@ -56,7 +55,7 @@ namespace PelneRex.Resonance.ClientFramework.Converters
                                 {
                                     double maxValue;
                                     maxValue = (double)o;
-                                    var result = (value / maxValue);
+                                    var result = maxValue == 0 ? 0.0 : (value / maxValue);
                                     return (result * (desiredHeight - MinSize)) + MinSize;
                                 }
                             }
@@ -84,7 +83,7 @@ namespace PelneRex.Resonance.ClientFramework.Converters
                             }
                             // The cast to double keeps the ratio fractional. Long division would
                             // truncate every bar below the maximum to MinSize.
-                            var result2 = (double)newValue / newMaxValue;
+                            var result2 = newMaxValue == 0 ? 0.0 : (double)newValue / newMaxValue;
                             return (result2 * (desiredHeight - MinSize)) + MinSize;
                         }
                     }
