@@ -41,7 +41,7 @@ namespace PelneRex.Resonance.ClientFramework.Converters
                 double param = double.Parse(parameter.ToString(), CultureInfo.InvariantCulture);
 
                 //modifier code start
-                hlsColor.L *= param;
+                hlsColor.L = Math.Min(1.0, hlsColor.L * param);
                 //modifier code end
                 return HlsToRgb(hlsColor);
             }
