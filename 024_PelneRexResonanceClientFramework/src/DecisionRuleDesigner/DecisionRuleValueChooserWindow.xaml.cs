@@ -33,11 +33,12 @@ namespace PelneRex.Resonance.ClientFramework.DecisionRuleDesigner
                 new PropertyMetadata(false));
 
         /// <summary>
-        /// The constructor does not assign editAttribute; EditAttribute must be set separately.
+        /// The constructor assigns editAttribute to EditAttribute.
         /// </summary>
         public DecisionRuleValueChooserWindow(IDecisionAttribute editAttribute)
         {
             this.InitializeComponent();
+            this.EditAttribute = editAttribute;
         }
 
         public IDecisionAttribute EditAttribute
