@@ -49,7 +49,7 @@ namespace PelneRex.Resonance.ClientFramework.Designer
 
             IsSelectedProperty = DependencyProperty.Register("IsSelected", typeof(Boolean), typeof(DesignerElement),
                 new PropertyMetadata((Boolean)false, new PropertyChangedCallback(OnIsSelectedChanged)));
-            IsCollapsedProperty = DependencyProperty.Register("IsCollapsed", typeof(Boolean), typeof(DesignerElement), new PropertyMetadata((Boolean)false));
+            IsCollapsedProperty = DependencyProperty.Register("IsCollapsed", typeof(Boolean), typeof(DesignerElement), new PropertyMetadata((Boolean)false, new PropertyChangedCallback(OnIsCollapsedChanged)));
             IsDragConnectionOverProperty = DependencyProperty.Register("IsDragConnectionOver", typeof(Boolean), typeof(DesignerElement), new FrameworkPropertyMetadata((Boolean)false));
             HasConnectorsProperty = DependencyProperty.Register("HasConnectors", typeof(Boolean), typeof(DesignerElement), new FrameworkPropertyMetadata((Boolean)true));
             IsReadOnlyProperty = DependencyProperty.Register("IsReadOnly", typeof(Boolean), typeof(DesignerElement), new FrameworkPropertyMetadata((Boolean)false));
@@ -587,10 +587,9 @@ namespace PelneRex.Resonance.ClientFramework.Designer
         {
             get
             {
-                // This is a hard cast, so it throws when Content is set but is not
-                // IDesignerContent, and returns null only when Content is null. Callers below
-                // check for null, so content of another type makes them throw.
-                return (IDesignerContent)this.Content;
+                // Returns null when Content is null or is not IDesignerContent. Callers below
+                // check for null, so content of another type takes their default branch.
+                return this.Content as IDesignerContent;
             }
         }
 
@@ -725,8 +724,8 @@ namespace PelneRex.Resonance.ClientFramework.Designer
         }
 
         /// <summary>
-        /// No metadata in the static constructor wires this callback to IsCollapsedProperty, so
-        /// setting IsCollapsed does not call it.
+        /// The metadata in the static constructor wires this callback to IsCollapsedProperty, so
+        /// setting IsCollapsed calls it.
         /// </summary>
         private static void OnIsCollapsedChanged(DependencyObject obj, DependencyPropertyChangedEventArgs args)
         {
