@@ -57,7 +57,7 @@ namespace PelneRex.Resonance.ClientFramework.Designer
                     designerElementInfo.ElementType = DesignerElementType.Note;
                     designerElementInfo.Tag = new XElement(
                         "designerNote",
-                        new XAttribute("text", note.Text),
+                        new XAttribute("text", note.Text ?? string.Empty),
                         new XAttribute("textAlignment", note.TextAlignment),
                         new XAttribute("fontSize", note.FontSize),
                         new XAttribute("fontFamily", new FontFamilyConverter().ConvertToString(note.FontFamily)!),
