@@ -150,11 +150,12 @@ namespace PelneRex.Resonance.ClientFramework.DigitalContent
         /// </summary>
         protected List<ContentCell> GetSharedContentCells()
         {
-            if (TopLevelTextContent != null)
+            var htmlContent = TopLevelTextContent as HTMLContent;
+            if (htmlContent != null)
             {
-                // The cast assumes the top-level content is HTMLContent, and any other type gives
-                // a null here. Cells whose shared region name is blank are left out.
-                return (from cell in (TopLevelTextContent as HTMLContent).ContentLayout.Cells
+                // Only HTMLContent has a layout, so any other type gives an empty list.
+                // Cells whose shared region name is blank are left out.
+                return (from cell in htmlContent.ContentLayout.Cells
                         where cell.IsSharedRegion && !string.IsNullOrWhiteSpace(cell.SharedRegionName)
                         orderby cell.SharedRegionName
                         select cell).ToList();
