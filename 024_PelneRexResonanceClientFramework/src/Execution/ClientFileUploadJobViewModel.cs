@@ -47,7 +47,7 @@ namespace PelneRex.Resonance.ClientFramework.Execution
                         {
                             // The file stays open only for the upload. Closing it before the
                             // folder refresh releases the handle.
-                            using (var fs = new FileStream(typedResults.SourceFileName, FileMode.Open))
+                            using (var fs = new FileStream(typedResults.SourceFileName, FileMode.Open, FileAccess.Read, FileShare.Read))
                             {
                                 // The WPF client can still upload directly to the cloud.
                                 var args = new ExternalFileArguments
