@@ -8,6 +8,7 @@ using PelneRex.Shared.Serialization;
 using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
+using System.Runtime.ExceptionServices;
 using System.Windows;
 using System.Windows.Input;
 using System.Windows.Threading;
@@ -276,11 +277,20 @@ namespace PelneRex.Resonance.ClientFramework.Execution
                     _pollingTimer.Stop();
 
                     IClientJobViewModel? executableJob = null;
+                    Exception? statusError = null;
                     foreach (var job in this.MonitoredJobs)
                     {
                         // This status call is synchronous and runs for every monitored job until a
                         // runnable one is found. It happens on the dispatcher thread.
-                        job.JobSummary = ClientJobService.GetClientJobStatus(job.JobSummary.JobID);
+                        try
+                        {
+                            job.JobSummary = ClientJobService.GetClientJobStatus(job.JobSummary.JobID);
+                        }
+                        catch (Exception statusEx)
+                        {
+                            statusError ??= statusEx;
+                            continue;
+                        }
                         if (job.JobStatus == ClientJobViewModelStatus.PostActivityWaitingExecution)
                         {
                             // The worker runs one job at a time, so only the first waiting job
@@ -290,6 +300,11 @@ namespace PelneRex.Resonance.ClientFramework.Execution
                             executableJob = job;
                             break;
                         }
+                    }
+
+                    if (statusError != null)
+                    {
+                        ExceptionDispatchInfo.Capture(statusError).Throw();
                     }
 
                     // Reset retry count on successful operation
