@@ -67,7 +67,11 @@ namespace PelneRex.Resonance.ClientFramework.Execution
             // back to the helper that raised the event.
             try
             {
-                PercentComplete = e.BytesRead / e.Length;
+                // The opening report has length 0; the percentage scale matches the file download job.
+                if (e.Length > 0)
+                {
+                    PercentComplete = 100.0 * e.BytesRead / e.Length;
+                }
             }
             catch (Exception ex)
             {
@@ -112,6 +116,7 @@ namespace PelneRex.Resonance.ClientFramework.Execution
                             if (!string.IsNullOrEmpty(ExportFileWithPath))
                             {
                                 var diagnosticDataExportDownloadHelper = new FileIOHelper(currentSession);
+                                DownloadHelper = diagnosticDataExportDownloadHelper;
                                 diagnosticDataExportDownloadHelper.ClusterDownload(diagnosticsDataExportResult.ExportFileName, ExportFileWithPath);
                                 // After a successful download, the view-results entry is
                                 // relabelled with the open-folder text and icon.
