@@ -144,7 +144,7 @@ namespace PelneRex.Resonance.ClientFramework.Explorers
         DependencyProperty.Register("ApplyTestParameters",
                                        typeof(Boolean),
                                        typeof(DataViewerExplorer),
-                                        new PropertyMetadata(null));
+                                        new PropertyMetadata(false));
         public Boolean ApplyTestParameters
         {
             get => (Boolean)GetValue(ApplyTestParametersProperty);
@@ -415,20 +415,22 @@ namespace PelneRex.Resonance.ClientFramework.Explorers
                             var tsvRowValueToOutput = new StringBuilder(128);
 
                             var i = 0;
-                            // The datatype is read once per row from the first view attribute, and
-                            // the same value is used to convert every value in that row.
-                            var datatype = (ColumnDataType)attributeNameConverter.Convert(this.LatestSearchResult.AttributeGroup.ViewAttributes[i].ID, typeof(ColumnDataType), "datatype", CultureInfo.CurrentUICulture);
 
                             foreach (var value in row.Values)
                             {
+                                // The datatype is read from the view attribute of the same column
+                                // and used to convert that column's value.
+                                var datatype = (ColumnDataType)attributeNameConverter.Convert(this.LatestSearchResult.AttributeGroup.ViewAttributes[i].ID, typeof(ColumnDataType), "datatype", CultureInfo.CurrentUICulture);
+
                                 if (csvRowValueToOutput.Length > 0)
                                 {
                                     csvRowValueToOutput.Append(",");
                                 }
-                                if (tsvRowValueToOutput.Length > 0)
+                                if (i > 0)
                                 {
                                     tsvRowValueToOutput.Append("\t");
                                 }
+                                i++;
 
                                 if (value?.Value != null)
                                 {
