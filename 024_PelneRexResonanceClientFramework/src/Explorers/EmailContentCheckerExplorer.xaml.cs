@@ -41,6 +41,7 @@ namespace PelneRex.Resonance.ClientFramework.Explorers
         private int? _selectedJobID;
         private List<EmailContentCheckerResult> _checkerResults;
         private bool _isLoadingPreviewThumbnails;
+        private InboxPreviewResult? _pendingPreviewSelection;
 
         #region Constructors
         public EmailContentCheckerExplorer(ClientSession currentSession, Guid emailTemplateID)
@@ -407,8 +408,14 @@ namespace PelneRex.Resonance.ClientFramework.Explorers
             try
             {
                 var selected = this.inboxResultsListBox.SelectedItem as InboxPreviewResult;
-                if (selected == null || _loadPreviewsThumbNails.IsBusy)
+                if (selected == null)
                 {
+                    return;
+                }
+
+                if (_loadPreviewsThumbNails.IsBusy)
+                {
+                    _pendingPreviewSelection = selected;
                     return;
                 }
 
@@ -471,6 +478,15 @@ namespace PelneRex.Resonance.ClientFramework.Explorers
             try
             {
                 this.IsLoadingPreviewThumbnails = false;
+                if (_pendingPreviewSelection != null)
+                {
+                    var pending = _pendingPreviewSelection;
+                    _pendingPreviewSelection = null;
+                    this.IsLoadingPreviewThumbnails = true;
+                    _loadPreviewsThumbNails.RunWorkerAsync(pending);
+                    return;
+                }
+
                 if (e.Error != null)
                 {
                     throw e.Error;
