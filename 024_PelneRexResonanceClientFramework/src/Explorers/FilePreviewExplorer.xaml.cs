@@ -77,10 +77,10 @@ namespace PelneRex.Resonance.ClientFramework.Explorers
         }
 
         /// <summary>
-        /// Registered with a null default, although an int property needs an int default. It caps
+        /// Registered with the default int value as its default. It caps
         /// how many file lines ApplyFilePreviewText copies into the preview text.
         /// </summary>
-        public static readonly DependencyProperty MaxNumberOfRowsProperty = DependencyProperty.Register("MaxNumberOfRows", typeof(int), typeof(FilePreviewExplorer), new PropertyMetadata(null));
+        public static readonly DependencyProperty MaxNumberOfRowsProperty = DependencyProperty.Register("MaxNumberOfRows", typeof(int), typeof(FilePreviewExplorer), new PropertyMetadata(default(int)));
 
         public int MaxNumberOfRows
         {
