@@ -55,18 +55,12 @@ namespace PelneRex.Resonance.ClientFramework
         }
 
         /// <summary>
-        /// Hashes every flag and the folder ID, so two items that Equals matches through one shared
-        /// flag can still hash differently.
+        /// Returns a single value for every item, because Equals can match items through a shared
+        /// flag or a shared folder ID alone, so no flag or ID can be hashed consistently.
         /// </summary>
         public override int GetHashCode()
         {
-            return HashCode.Combine(
-                this.FolderStorageItem?.ID,
-                this.IsSearchResults,
-                this.IsSpecialUserFolder,
-                this.IsRecycleBin,
-                this.IsRecentItems,
-                this.IsFavouriteItems);
+            return 0;
         }
     }
 }
