@@ -52,7 +52,7 @@ public class ClientPluginHelper
                 TaskControlOption taskOption = task.Options.Where(taskOption => taskOption.Key.Equals(optionName, System.StringComparison.InvariantCultureIgnoreCase)).FirstOrDefault();
                 if (taskOption != null)
                 {
-                    OpenTask(ClientSessionHelper.ClientPageHost, taskOption);
+                    OpenTask(pageHost, taskOption);
                 }
                 else
                 {
