@@ -7,6 +7,7 @@ using System.Net.Http;
 using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Threading;
 
 namespace PelneRex.Resonance.ClientFramework.Helpers
 {
@@ -47,18 +48,23 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                         connector.ApiKey.ClearTextPassword = DigitalContentService.GetLocalisedPassword(connector.ApiKey);
                         connector.ApiKey.UseKeyVaultSecret = false;
 
-                        var response = await connector.GenerateContentAsync(prompt);
+                        try
+                        {
+                            var response = await connector.GenerateContentAsync(prompt);
 
-                        // After the request the stored password is reset from the last value and
-                        // the clear text masked, so the key is not left exposed on the shared
-                        // connector. If the request throws, these steps are skipped.
-                        connector.ApiKey.EncryptedPassword = connector.ApiKey.LastValue;
-                        connector.ApiKey.SetClearTextMask();
-                        connector.ApiKey.UseKeyVaultSecret = useDecryptedPassword;
-                        // Propagates the save status after the temporary key changes.
-                        connectors.PropogateSaveStatus();
-
-                        return response;
+                            return response;
+                        }
+                        finally
+                        {
+                            // After the request the stored password is reset from the last value and
+                            // the clear text masked, so the key is not left exposed on the shared
+                            // connector. These steps also run if the request throws.
+                            connector.ApiKey.EncryptedPassword = connector.ApiKey.LastValue;
+                            connector.ApiKey.SetClearTextMask();
+                            connector.ApiKey.UseKeyVaultSecret = useDecryptedPassword;
+                            // Propagates the save status after the temporary key changes.
+                            connectors.PropogateSaveStatus();
+                        }
                     }
                 }
 
@@ -108,8 +114,9 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
             contextMenu.Items.Add(replaceTextItem);
             contextMenu.Items.Add(insertAtCursorPositionItem);
 
-            // If the menu is closed without choosing an item the task never completes and the
-            // caller waits indefinitely.
+            // If the menu is closed without choosing an item the task is cancelled. The
+            // cancellation is queued after the deferred item click so a chosen item still wins.
+            contextMenu.Closed += (s, e) => contextMenu.Dispatcher.BeginInvoke(DispatcherPriority.Background, new Action(() => tcs.TrySetCanceled()));
             Application.Current.Dispatcher.Invoke(() => contextMenu.IsOpen = true);
 
             var inputType = await tcs.Task;
