@@ -753,6 +753,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                             request.RequestUri = new Uri(textContent.FileURL);
                             using (HttpResponseMessage response = client.Send(request))
                             {
+                                response.EnsureSuccessStatusCode();
                                 textContent.CachedContent = new StreamReader(response.Content.ReadAsStream()).ReadToEnd();
                             }
                         }
