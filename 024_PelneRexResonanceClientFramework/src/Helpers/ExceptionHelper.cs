@@ -69,6 +69,10 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                 {
                     return PelneRexException.WithMessage(fex.Message);
                 }
+                else if (fex.Detail.Details == null)
+                {
+                    return PelneRexException.WithMessage(fex.Detail.ErrorMessage);
+                }
                 else
                 {
                     // The ?.Value reads give null when the attribute is absent rather than
@@ -96,6 +100,11 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
 
                     // The raw details XML travels with the rebuilt exception so callers can read
                     // extra attributes.
+                    if (exception == null)
+                    {
+                        return PelneRexException.WithMessage(fex.Detail.ErrorMessage);
+                    }
+
                     exception.Details = fex.Detail.Details;
 
                     return exception;
@@ -136,6 +145,11 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                 exception = CreateUserException(Assembly.Load(assm), typ, message);
             }
 
+            if (exception == null)
+            {
+                return PelneRexException.WithMessage(message);
+            }
+
             exception.Details = xml;
 
             return exception;
@@ -170,6 +184,11 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                         Assembly.Load(assm),
                         typ,
                         serviceFault.ErrorMessage);
+                }
+
+                if (exception == null)
+                {
+                    return PelneRexException.WithMessage(serviceFault.ErrorMessage);
                 }
 
                 exception.Details = serviceFault.Details;
