@@ -137,9 +137,9 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                         // Upscaling shouldn't be performed; no sense making the thumbnail
                         // larger than the original.
                         file.ThumbNail = image;
-                        // The thumbnail bytes share the full image's format here, which may not be
-                        // PNG even though GetThumbnailImage decodes them as PNG.
-                        file.ImageThumbnailStream = file.ImageStream;
+                        // The thumbnail bytes are saved as PNG, matching how GetThumbnailImage
+                        // decodes them.
+                        file.ImageThumbnailStream = DigitalAssetHelper.SaveImageStream(image, ImageAssetFormat.png);
                     }
                     else
                     {
