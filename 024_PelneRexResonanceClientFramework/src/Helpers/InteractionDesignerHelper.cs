@@ -27,10 +27,12 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                 double currentLeftMargin = double.PositiveInfinity;
                 foreach (IDesignerElement designerElement in canvas.DesignerElements)
                 {
-                    // Canvas.GetTop returns NaN when no top was set, and Math.Min then yields NaN,
-                    // so every later position would become NaN.
+                    // Canvas.GetTop returns NaN when no top was set; such an element is drawn at 0,
+                    // so NaN is read as 0 to keep Math.Min from yielding NaN.
                     double elementTopMargin = Canvas.GetTop((UIElement)designerElement);
                     double elementLeftMargin = Canvas.GetLeft((UIElement)designerElement);
+                    if (double.IsNaN(elementTopMargin)) elementTopMargin = 0;
+                    if (double.IsNaN(elementLeftMargin)) elementLeftMargin = 0;
                     currentTopMargin = Math.Min(currentTopMargin, elementTopMargin);
                     currentLeftMargin = Math.Min(currentLeftMargin, elementLeftMargin);
                 }
@@ -42,6 +44,8 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                 {
                     double elementTopMargin = Canvas.GetTop((UIElement)designerElement);
                     double elementLeftMargin = Canvas.GetLeft((UIElement)designerElement);
+                    if (double.IsNaN(elementTopMargin)) elementTopMargin = 0;
+                    if (double.IsNaN(elementLeftMargin)) elementLeftMargin = 0;
                     Canvas.SetTop((UIElement)designerElement, elementTopMargin + requiredTopShift);
                     Canvas.SetLeft((UIElement)designerElement, elementLeftMargin + requiredLeftShift);
                 }
