@@ -199,7 +199,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
             var regionLanguageCodes = new List<RegionCodeListItem>();
             if (sourceContent is ITextContent textContent)
             {
-                var availableRegionCodes = textContent.AvailableRegionCodes;
+                var availableRegionCodes = textContent.AvailableRegionCodes ?? new List<RegionCodeListItem>();
 
                 var regions = GetRegionLanguageCodeListItems(textContent.GetRegionLanguageCodes(true), availableRegionCodes, textContent).ToList();
 
@@ -385,9 +385,10 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                                             string localisationName = regionCodes[assetPosition];
 
                                             //Set variant value for each column
-                                            if (availableVariants.Contains(localisationName))
+                                            var matchedName = availableVariants.FirstOrDefault(v => v.Equals(localisationName, StringComparison.OrdinalIgnoreCase));
+                                            if (matchedName != null)
                                             {
-                                                var variant = asset.Variants.FirstOrDefault(v => v.Name == localisationName);
+                                                var variant = asset.Variants.FirstOrDefault(v => v.Name == matchedName);
                                                 if (variant != null)
                                                 {
                                                     var content = variant.Content;
@@ -547,11 +548,15 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                     foreach (var variant in asset.Variants)
                     {
                         var variantValue = variant.Content;
-                        // A variant without content is skipped entirely, so later values shift
-                        // left one column.
+                        // A variant without content is written as an empty cell, so later values
+                        // stay in their columns.
                         if (variantValue != null)
                         {
                             assetRow = $"{assetRow}{variantValue.Content},";
+                        }
+                        else
+                        {
+                            assetRow = $"{assetRow},";
                         }
                     }
 
