@@ -42,10 +42,11 @@ public partial class StringHelper
                 StringBuilder stringBuilder = new StringBuilder(128);
                 foreach (string value2 in array)
                 {
-                    // Lines are joined with no separator, so "a\nb" becomes "ba" and the line
-                    // breaks are gone from the result.
-                    stringBuilder.Append(value2);
+                    // Lines are joined with '\n', so "a\nb" becomes "b\na".
+                    stringBuilder.Append(value2).Append('\n');
                 }
+
+                stringBuilder.Length--;
 
                 return stringBuilder.ToString();
             }
@@ -93,7 +94,7 @@ public partial class StringHelper
             folderSearchText = string.Empty;
             // Lookbehind and lookahead keep the braces and prefix out of the captured value. The
             // two named groups show which kind of filter matched.
-            Regex regex = new Regex("(?<tag>(?<=\\{tagname:)[^\\(\\)]+(?=\\}))|(?<folder>(?<=\\{foldername:)[^\\(\\)]+(?=\\}))");
+            Regex regex = new Regex("(?<tag>(?<=\\{tagname:)[^\\(\\)\\}]+(?=\\}))|(?<folder>(?<=\\{foldername:)[^\\(\\)\\}]+(?=\\}))");
             MatchCollection matchCollection = regex.Matches(searchText);
             string text = string.Empty;
             string text2 = string.Empty;
