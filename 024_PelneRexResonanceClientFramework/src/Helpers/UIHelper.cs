@@ -458,15 +458,17 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                         {
                             AppMessageExceptionHandler.HandleUIException(x);
                         }
-                        // The busy flag is cleared only on a completed document. If drawing throws
-                        // before this line, the outer catch reports the error but the flag stays
-                        // set, and later capture requests return false.
+                        // The busy flag is cleared here on a completed document. If drawing throws
+                        // before this line, the outer catch reports the error, disposes the browser
+                        // and clears the flag.
                         IsBrowserBusy = false;
                     }
                 }
             }
             catch (Exception x)
             {
+                (sender as System.Windows.Forms.WebBrowser)?.Dispose();
+                IsBrowserBusy = false;
                 AppMessageExceptionHandler.HandleUIException(x);
             }
         }
@@ -1537,7 +1539,7 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
                     // LastIndexOf with a start index looks for a match ending at or before that
                     // index. Searching back from a caret of 0 gives -1, and an empty text box
                     // never gets here.
-                    index = textbox.Text.LastIndexOf(findText, startIndex, StringComparison.CurrentCultureIgnoreCase);
+                    index = startIndex < 0 ? -1 : textbox.Text.LastIndexOf(findText, startIndex, StringComparison.CurrentCultureIgnoreCase);
                 }
 
                 textbox.Focus();
@@ -2028,11 +2030,10 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
             {
                 return "Yesterday";
             }
-            else if (age.TotalDays < 7)
+            else if ((now.Date - dateTime.Date).Days is > 1 and < 7)
             {
-                // TotalDays is a fractional double, so the text can look like "2.5416d ago". A
-                // future date makes age negative and also lands in this branch.
-                return $"{age.TotalDays}d ago";
+                // Whole calendar days are shown. Future dates do not land in this branch.
+                return $"{(now.Date - dateTime.Date).Days}d ago";
             }
             else if (dateTime.Year == now.Year)
             {
