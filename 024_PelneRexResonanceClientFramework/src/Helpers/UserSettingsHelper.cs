@@ -266,18 +266,22 @@ namespace PelneRex.Resonance.ClientFramework.Helpers
         {
             try
             {
-                // This always reads SearchToolboxDefaults, even for defaults saved with
-                // isContentSearch set, which go under ContentSearchToolboxDefaults.
-                var setting = currentSession.UserSettings.GetSetting(SearchToolboxDefaults);
-                if (setting != null && setting.ObjectCollection != null)
+                // SearchToolboxDefaults is read first. A page with no entry there is then looked
+                // up in ContentSearchToolboxDefaults, where content search defaults are saved.
+                foreach (var settingName in new[] { SearchToolboxDefaults, ContentSearchToolboxDefaults })
                 {
-                    // Cast throws if the collection holds any other type, and the catch then
-                    // returns null. A page with no saved entry also gives null.
-                    return setting.ObjectCollection.Cast<SearchToolboxDefault>().Where(
-                        item => string.Compare(item.PageName, hostPageName, true) == 0).FirstOrDefault();
+                    var setting = currentSession.UserSettings.GetSetting(settingName);
+                    if (setting != null && setting.ObjectCollection != null)
+                    {
+                        // Cast throws if the collection holds any other type, and the catch then
+                        // returns null. A page with no saved entry in either setting gives null.
+                        var match = setting.ObjectCollection.Cast<SearchToolboxDefault>().Where(
+                            item => string.Compare(item.PageName, hostPageName, true) == 0).FirstOrDefault();
+                        if (match != null)
+                            return match;
+                    }
                 }
-                else
-                    return null;
+                return null;
 
             }
             catch
