@@ -270,7 +270,7 @@ namespace PelneRex.Resonance.ClientFramework.OfferDesigner
                         this.previewParamsListView.ItemsSource = newPreviewParams;
 
                         if (this.SourceContent is ITextContentContainer textContentContainer)
-                            this.TextPreview = textContentContainer.GetUserPreview(new TextPreviewParameters(newPreviewParams, new List<EmbeddedImageURL>(), this.DateFormat) { ApplyRegionLanguageCode = true });
+                            this.TextPreview = textContentContainer.GetTextPreview(new TextPreviewParameters(newPreviewParams, new List<EmbeddedImageURL>(), this.DateFormat) { ApplyRegionLanguageCode = true });
                         else
                             this.TextPreview = string.Empty;
                     }
