@@ -135,7 +135,12 @@ namespace PelneRex.Resonance.ClientFramework.PageParts
                         if (newValue)
                         {
                             recentItemsPagePart.modifiedRadioButton.IsChecked = true;
+                            recentItemsPagePart._suppressEvents = false;
                             await recentItemsPagePart.UpdateRecentlyCreatedItems();
+                            if (recentItemsPagePart.IsViewingRecentlyCreated != newValue)
+                            {
+                                return;
+                            }
                         }
                         else
                         {
@@ -151,7 +156,7 @@ namespace PelneRex.Resonance.ClientFramework.PageParts
                     }
                     finally
                     {
-                        // Cleared in finally so that a failed refresh cannot leave the radio
+                        // Cleared in finally so that a failure cannot leave the radio
                         // buttons ignoring the user for good.
                         recentItemsPagePart._suppressEvents = false;
                     }
