@@ -161,6 +161,7 @@ namespace PelneRex.Resonance.ClientFramework.Pulses
         {
             try
             {
+                _disallowClose = false;
                 Storyboard sb = (Storyboard)Resources["fadeOutWindow"];
                 sb.Begin(this.mainGrid);
             }
@@ -242,8 +243,8 @@ namespace PelneRex.Resonance.ClientFramework.Pulses
                     }
                     else
                     {
-                        // The window closes only when no fade-in happened since the last completed
-                        // fade-out; otherwise the flag is cleared and the window stays.
+                        // The window closes only when no fade-in happened since this fade-out
+                        // began; otherwise the flag is cleared and the window stays.
                         if (!_disallowClose)
                         {
                             Close();
