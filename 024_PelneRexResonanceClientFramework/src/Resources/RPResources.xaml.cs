@@ -2,6 +2,7 @@ using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
+using System.Windows.Threading;
 using PelneRex.Shared;
 
 namespace PelneRex.Resonance.ClientFramework.Resources
@@ -39,8 +40,19 @@ namespace PelneRex.Resonance.ClientFramework.Resources
                     _treeViewScrollViewer = treeView.Template.FindName("_tv_scrollviewer_", treeView) as ScrollViewer;
                     if (_treeViewScrollViewer != null)
                     {
+                        _treeViewScrollViewer.ScrollChanged -= new ScrollChangedEventHandler(TreeViewScrollViewerScrollChanged);
                         _treeViewScrollViewer.ScrollChanged += new ScrollChangedEventHandler(TreeViewScrollViewerScrollChanged);
                         _treeViewResetHorizScroll = true;
+                        ScrollViewer armedScrollViewer = _treeViewScrollViewer;
+                        //disarm after layout in case no scroll change follows
+                        armedScrollViewer.Dispatcher.BeginInvoke(DispatcherPriority.Background, new Action(() =>
+                        {
+                            armedScrollViewer.ScrollChanged -= new ScrollChangedEventHandler(TreeViewScrollViewerScrollChanged);
+                            if (_treeViewScrollViewer == armedScrollViewer)
+                            {
+                                _treeViewResetHorizScroll = false;
+                            }
+                        }));
                         //cature the current scroll position
                         _treeViewHorizScrollPos = _treeViewScrollViewer.HorizontalOffset;
                     }
