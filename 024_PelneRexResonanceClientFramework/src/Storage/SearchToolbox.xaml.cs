@@ -889,6 +889,14 @@ namespace PelneRex.Resonance.ClientFramework.Storage
 
                     if (SearchResultGroups != null)
                     {
+                        foreach (SearchResultGroupViewModel oldGroup in SearchResultGroups)
+                        {
+                            foreach (SearchResultItemViewModel oldItem in oldGroup.Items)
+                            {
+                                oldItem.UnregisterEvents();
+                            }
+                        }
+
                         SearchResultGroups.Clear();
                     }
                     else
@@ -1009,7 +1017,7 @@ namespace PelneRex.Resonance.ClientFramework.Storage
         {
             try
             {
-                foreach (SearchResultGroupViewModel searchGroup in SearchResultGroups)
+                foreach (SearchResultGroupViewModel searchGroup in SearchResultGroups ?? Enumerable.Empty<SearchResultGroupViewModel>())
                 {
                     // figure out if these files are in the current search results, and if so update the search result items
                     List<SearchResultItemViewModel> searchResultItemsMatchingEvent = searchGroup.Items.Where(searchResultItem => (searchResultItem.StorageItem as FileStorageItem).VersionControlID == serializorObject.StorageItem.VersionControlID).ToList();
@@ -1639,18 +1647,20 @@ namespace PelneRex.Resonance.ClientFramework.Storage
         {
             try
             {
-                // This search starts before the subtype list is rebuilt, so it reads the subtype
-                // box as it was. The rebuild then selects index 0 under the ignore flag and does
-                // not search again.
-                if (!_ignoreSelectedEvent)
-                {
-                    StartSearch();
-                }
+                // The subtype list is rebuilt before the search, so the search reads the subtype
+                // filter of the new file type. The rebuild clears the ignore flag, so the flag is
+                // read beforehand.
+                bool ignoreSelection = _ignoreSelectedEvent;
 
                 // This runs whether or not the event is being ignored, so subtypes track every
                 // file type change, including the programmatic ones made in
                 // UpdateFileTypeFilterComboBox.
                 UpdateFileSubTypeFilterComboBox();
+
+                if (!ignoreSelection)
+                {
+                    StartSearch();
+                }
             }
             catch (Exception exception)
             {
