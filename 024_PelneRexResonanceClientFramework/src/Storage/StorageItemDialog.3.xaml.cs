@@ -182,7 +182,7 @@ namespace PelneRex.Resonance.ClientFramework.Storage
                     foreach (object currentItem in control.Items)
                     {
                         ItemsControl itemToSearchWithin = (ItemsControl)control.ItemContainerGenerator.ContainerFromItem(currentItem);
-                        if (itemToSearchWithin.HasItems)
+                        if (itemToSearchWithin != null && itemToSearchWithin.HasItems)
                         {
                             itemToLookFor = GetTreeViewItem(itemToSearchWithin, item);
                             if (itemToLookFor != null)
