@@ -397,9 +397,8 @@ namespace PelneRex.Resonance.ClientFramework.Storage
                     {
                         this.createFromTemplateMenuItem.Visibility = Visibility.Collapsed;
                         this.createFromTemplateSeparator.Visibility = Visibility.Collapsed;
-                        // The multi-selection path sets filesContextMenu visibility only here, in
-                        // the deleted case. In the other case it keeps the value from the last
-                        // opening.
+                        // The multi-selection path sets filesContextMenu visibility here and in
+                        // the other case below.
                         this.filesContextMenu.Visibility = Visibility.Visible;
                         this.configureAttributeMenuItem.Visibility = Visibility.Collapsed;
                         this.copyContentTagMenuItem.Visibility = Visibility.Collapsed;
@@ -433,6 +432,7 @@ namespace PelneRex.Resonance.ClientFramework.Storage
                         }
                         this.createFromTemplateMenuItem.Visibility = Visibility.Collapsed;
                         this.createFromTemplateSeparator.Visibility = Visibility.Collapsed;
+                        this.filesContextMenu.Visibility = Visibility.Visible;
                         this.configureAttributeMenuItem.Visibility = Visibility.Collapsed;
                         this.copyContentTagMenuItem.Visibility = Visibility.Collapsed;
                         this.securityMenuItem.Visibility = Visibility.Collapsed;
