@@ -911,8 +911,6 @@ namespace PelneRex.Resonance.ClientFramework.Storage
                     this.RootViewModel = new FolderViewModel(
                         CurrentSession.SessionObjects.StorageObjects,
                         null);
-                    this.RootViewModel.RequestViewModelChildren += OnRequestViewModelChildrenEvent;
-                    this.RootViewModel.AfterViewModelChanged += OnAfterViewModelChanged;
                     (this.RootViewModel as FolderViewModel)?.ReregisterEvents();
                     this.UpdateRootViewModel();
                 }
