@@ -137,8 +137,8 @@ public class BlockMetadataViewModel : INotifyPropertyChanged
 
     private static bool IsBlankValue(object? value)
     {
-        if (value is null) return true;
-        // An empty string counts as blank; other values, including DBNull.Value, do not.
+        if (value is null || value is System.DBNull) return true;
+        // An empty string and DBNull.Value count as blank; other values do not.
         if (value is string s) return s.Length == 0;
         return false;
     }
@@ -164,7 +164,7 @@ public class BlockMetadataViewModel : INotifyPropertyChanged
             // Lookup order is override, then parent item, then this item; managed lists at any
             // level resolve through ResolveManagedListValue so a ComboBox gets a ListItem rather
             // than a raw value.
-            var metaDataItem = this.MetaDataOverrides.GetMetadataListItem(this.MetaItem);
+            var metaDataItem = this.MetaDataOverrides?.GetMetadataListItem(this.MetaItem);
 
             // If an override that is a list exists, find the actual matching
             // list item so the item, label and value matches correctly.
@@ -204,7 +204,7 @@ public class BlockMetadataViewModel : INotifyPropertyChanged
             var newOverride = false;
             // With no override yet, this item itself is edited and then added to the override
             // list, so the first edit creates the override.
-            var overrideParam = this.MetaDataOverrides.GetMetadataListItem(this.MetaItem);
+            var overrideParam = this.MetaDataOverrides?.GetMetadataListItem(this.MetaItem);
             if (overrideParam == null)
             {
                 overrideParam = this.MetaItem;
@@ -238,7 +238,7 @@ public class BlockMetadataViewModel : INotifyPropertyChanged
 
             if (newOverride)
             {
-                this.MetaDataOverrides.AddMetadataListItem(overrideParam);
+                this.MetaDataOverrides?.AddMetadataListItem(overrideParam);
             }
 
             // Only FilterValue is raised here; other views rely on their own notifications.
