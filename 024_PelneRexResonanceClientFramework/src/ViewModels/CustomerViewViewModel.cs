@@ -85,6 +85,7 @@ namespace PelneRex.Resonance.ClientFramework.ViewModels
                             this.Children.Remove(child);
                         }
                         break;
+                    case NotifyCollectionChangedAction.Replace:
                     case NotifyCollectionChangedAction.Reset:
                         // A plain Reset carries no old or new items, so these branches only apply
                         // to events that supply them.
