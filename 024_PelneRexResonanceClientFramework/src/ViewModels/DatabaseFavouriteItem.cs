@@ -149,16 +149,15 @@ namespace PelneRex.Resonance.ClientFramework.ViewModels
                 var tableName = XMLHelper.GetAttributeValue(element, "TableName");
                 var databaseCatalog = session.GetCatalog(databaseID);
 
-                // If no table in the catalog matches, databaseTable is null and a column lookup
-                // below throws; a table favourite is left with a null DatabaseItem and an empty
-                // name.
+                // If no table in the catalog matches, databaseTable is null and a table or column
+                // favourite is left with a null DatabaseItem and an empty name.
                 var databaseTable = databaseCatalog.Where(item => item.Schema.Equals(schemaName, StringComparison.InvariantCultureIgnoreCase) && item.TableName.Equals(tableName, StringComparison.InvariantCultureIgnoreCase)).FirstOrDefault();
                 // Any type value other than "Column", including a missing one, is loaded as a
                 // table.
                 if (databaseItemType == "Column")
                 {
                     var columnName = XMLHelper.GetAttributeValue(element, "ColumnName");
-                    DatabaseItem = databaseTable.GetColumn(columnName);
+                    DatabaseItem = databaseTable != null ? databaseTable.GetColumn(columnName) : null;
                 }
                 else
                 {
