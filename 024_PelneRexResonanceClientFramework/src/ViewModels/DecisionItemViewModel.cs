@@ -138,6 +138,7 @@ public class DecisionItemViewModel : INotifyPropertyChanged, IDatabaseRuleItemVi
     }
 
     private IDecisionItem? _attachedDecisionItem;
+    private OrderedCollection<IDecisionItem>? _watchedRuleItems;
     public IDecisionItem? AttachedDecisionItem
     {
         get
@@ -162,6 +163,7 @@ public class DecisionItemViewModel : INotifyPropertyChanged, IDatabaseRuleItemVi
                     {
                         decisionRuleAssociation.DecisionRule.DecisionItems.CollectionChanged -= DecisionItems_CollectionChanged;
                     }
+                    _watchedRuleItems = null;
                 }
                 else if (_attachedDecisionItem is DecisionAttributeEventState decisionAttributeEventState)
                 {
@@ -178,6 +180,7 @@ public class DecisionItemViewModel : INotifyPropertyChanged, IDatabaseRuleItemVi
                         decisionRuleAssociation.DecisionRule.DecisionItems != null)
                     {
                         decisionRuleAssociation.DecisionRule.DecisionItems.CollectionChanged += DecisionItems_CollectionChanged;
+                        _watchedRuleItems = decisionRuleAssociation.DecisionRule.DecisionItems;
                     }
                 }
                 else if (_attachedDecisionItem is DecisionAttributeEventState decisionAttributeEventState)
@@ -922,12 +925,20 @@ public class DecisionItemViewModel : INotifyPropertyChanged, IDatabaseRuleItemVi
             if (viewModel.Children != null)
             {
                 var toRemove = viewModel.Children.ToList();
-                foreach (var child in toRemove)
+                try
                 {
-                    if (child is DecisionItemViewModel castChild)
+                    viewModel.SuppressChildrenCollectionChangedEvent = true;
+                    foreach (var child in toRemove)
                     {
-                        viewModel.RemoveViewModel(viewModel.Children, castChild);
+                        if (child is DecisionItemViewModel castChild)
+                        {
+                            viewModel.RemoveViewModel(viewModel.Children, castChild);
+                        }
                     }
+                }
+                finally
+                {
+                    viewModel.SuppressChildrenCollectionChangedEvent = false;
                 }
             }
             viewModel.IsSelected = false;
@@ -948,6 +959,17 @@ public class DecisionItemViewModel : INotifyPropertyChanged, IDatabaseRuleItemVi
                 e.PropertyName == nameof(DecisionRuleAssociation.DecisionRule))
             {
                 var rule = (this.AttachedDecisionItem as DecisionRuleAssociation)!.DecisionRule;
+                if (_watchedRuleItems != null)
+                {
+                    _watchedRuleItems.CollectionChanged -= DecisionItems_CollectionChanged;
+                    _watchedRuleItems = null;
+                }
+                if ((this.AttachedDecisionItem as DecisionRuleAssociation)!.IsGroup &&
+                    rule != null && rule.DecisionItems != null)
+                {
+                    _watchedRuleItems = rule.DecisionItems;
+                    _watchedRuleItems.CollectionChanged += DecisionItems_CollectionChanged;
+                }
                 if (rule == null)
                 {
                     try
