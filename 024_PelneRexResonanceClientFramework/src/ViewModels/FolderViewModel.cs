@@ -605,7 +605,8 @@ namespace PelneRex.Resonance.ClientFramework.ViewModels
 
 
         /// <summary>
-        /// Reconciles the children with folder.Contents by reference equality, not by ID. Stale
+        /// Reconciles the children with folder.Contents, or with the root folder collection when
+        /// this node has one, by reference equality, not by ID. Stale
         /// children are detached and removed, then missing items are added.
         /// </summary>
         public void ReSyncChildren()
@@ -615,9 +616,11 @@ namespace PelneRex.Resonance.ClientFramework.ViewModels
                 if (StorageItem != null && StorageItem is FolderStorageItem)
                 {
                     var folder = (FolderStorageItem)StorageItem;
+                    IEnumerable<IStorageItem> contents = _rootFolders != null ? (IEnumerable<IStorageItem>)_rootFolders : folder.Contents.Cast<IStorageItem>();
+                    object contentsLock = _rootFolders != null ? (object)_rootFolders : folder.Contents;
                     var childrenToRemove = Children.Where(childViewModel =>
-                        ((childViewModel is FolderViewModel) && !folder.Contents.Contains((childViewModel as FolderViewModel).StorageItem))
-                        || ((childViewModel is FileViewModel) && !folder.Contents.Contains((childViewModel as FileViewModel).StorageItem))
+                        ((childViewModel is FolderViewModel) && !contents.Contains((childViewModel as FolderViewModel).StorageItem))
+                        || ((childViewModel is FileViewModel) && !contents.Contains((childViewModel as FileViewModel).StorageItem))
                         ).ToList();
 
                     foreach (var childRemoved in childrenToRemove)
@@ -637,7 +640,7 @@ namespace PelneRex.Resonance.ClientFramework.ViewModels
 
                     // This query is lazy and only runs inside the lock below. That means it reads
                     // the list of children as it stands after the removals.
-                    var childrenAdded = folder.Contents.Where(storageItem =>
+                    var childrenAdded = contents.Where(storageItem =>
                         (storageItem is FolderStorageItem && !Children.Where(childViewModel => childViewModel is FolderViewModel)
                             .Select(childViewModel => (childViewModel as FolderViewModel)?.StorageItem)
                             .Contains(storageItem))
@@ -645,7 +648,7 @@ namespace PelneRex.Resonance.ClientFramework.ViewModels
                             .Select(childViewModel => (childViewModel as FileViewModel)?.StorageItem)
                             .Contains(storageItem)));
 
-                    lock (folder.Contents)
+                    lock (contentsLock)
                     {
                         foreach (var child in childrenAdded)
                         {
