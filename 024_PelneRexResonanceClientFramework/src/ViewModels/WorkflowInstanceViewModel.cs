@@ -136,9 +136,10 @@ namespace PelneRex.Resonance.ClientFramework.ViewModels
                 LoadActivities(interaction, workflowInfo);
             }
 
-            // A completed run is measured up to the current time, not to its last event. The start
+            // A completed run with no recorded last event is measured up to the current time. The start
             // must lie in the past, so the result is never negative.
             if (WorkflowInfo.Status == WorkflowInstanceStatus.Completed &&
+                WorkflowInfo.LastEvent == null &&
                 WorkflowInfo.Initialised != null &&
                 WorkflowInfo.Initialised.Value < DateTime.Now)
             {
