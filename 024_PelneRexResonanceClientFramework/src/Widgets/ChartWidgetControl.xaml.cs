@@ -488,8 +488,10 @@ namespace PelneRex.Resonance.ClientFramework.Widgets
         {
             try
             {
+                bool wasFiltered = this.ExecutionKey != null || this.AdditionalFilter != null || this.ChartOverrideMessage != null;
                 this.ExecutionKey = null;
                 this.AdditionalFilter = null;
+                this.ChartOverrideMessage = null;
 
                 if (this.ThisWidget.IsInPreviewMode == false &&
                     context != null)
@@ -530,6 +532,11 @@ namespace PelneRex.Resonance.ClientFramework.Widgets
                             this.Refresh();
                         }
                     }
+                }
+
+                if (wasFiltered && this.ExecutionKey == null && this.AdditionalFilter == null && this.ChartOverrideMessage == null)
+                {
+                    this.Refresh();
                 }
             }
             catch (Exception ex)
