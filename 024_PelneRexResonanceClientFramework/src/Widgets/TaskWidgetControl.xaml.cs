@@ -613,7 +613,7 @@ namespace PelneRex.Resonance.ClientFramework.Widgets
                         return;
                     }
                 }
-                else if (e.StorageItem != null)
+                else if (e.StorageItem != null && !(e.StorageItem is FileStorageItem))
                 {
                     e.Cancel = true;
                     return;
