@@ -61,7 +61,11 @@ namespace PelneRex.Resonance.ClientFramework.Widgets
                 }
             }
 
-            // Dereferences the container after the checks above, so a null container throws here.
+            // Without a container there is no item to measure from, so the panel origin is used.
+            if (container == null)
+            {
+                return new Point(0, 0);
+            }
             return container.TransformToVisual(panel).Transform(new Point(0, 0));
         }
     }
