@@ -215,6 +215,10 @@ namespace PelneRex.Resonance.ClientFramework.Wiki
             {
                 throw ClientPelneRexException.FailedToCallUpThePopupToChooseAnExternalURLToLinkToTheCurrentFile(exp);
             }
+            finally
+            {
+                Mouse.OverrideCursor = null;
+            }
         }
 
         /// <summary>
