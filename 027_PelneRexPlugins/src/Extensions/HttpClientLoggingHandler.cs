@@ -177,7 +177,12 @@ public class HttpClientLoggingHandler : MessageProcessingHandler, IPluginTrace
         memoryStream.Position = 0;
 
         // Change the content instance for the response
+        var originalContent = response.Content;
         response.Content = new StreamContent(memoryStream);
+        foreach (var header in originalContent.Headers)
+        {
+            response.Content.Headers.TryAddWithoutValidation(header.Key, header.Value);
+        }
 
         // Responses whose request carries no ClientId option are returned without being traced,
         // unlike requests, which are always traced.
