@@ -37,6 +37,11 @@ public static class TraceLogExtension
     {
         try
         {
+            if (channel?.TraceEnabled != true)
+            {
+                return;
+            }
+
             // With no stream, the content is empty, so the response trace has no Raw Content
             // section.
             if (streamContent == null)
