@@ -9,35 +9,43 @@ namespace PelneRex.Plugins.Helpers;
 /// </summary>
 public static class ExternalContentProviderImageHelper {
     public static Stream GetImageStream(string fileExtension, Stream sourceStream) {
-        // Empty or undecodable input is handed back as the same stream, which the caller still
-        // owns.
+        // Empty, undecodable or unencodable input is handed back as the same stream, which the
+        // caller still owns.
         if (sourceStream.Length == 0) {
             return sourceStream;
         }
 
-        using var decodedBitmap = SKBitmap.Decode(sourceStream);
+        // Wrapped so that decoding leaves the caller's stream open to be handed back.
+        using var decodedBitmap = SKBitmap.Decode(new SKManagedStream(sourceStream, false));
         
         if (decodedBitmap == null) {
             return sourceStream;    
         }
 
         var encodedImage = new MemoryStream();
+        bool encoded;
 
         // encode bitmap to the specific format
         switch (fileExtension) {
             case ".jpg":
             case ".jpeg":
-                decodedBitmap.Encode(encodedImage, SKEncodedImageFormat.Jpeg, 100);
+                encoded = decodedBitmap.Encode(encodedImage, SKEncodedImageFormat.Jpeg, 100);
                 break;
             case ".bmp":
-                decodedBitmap.Encode(encodedImage, SKEncodedImageFormat.Bmp, 100);
+                encoded = decodedBitmap.Encode(encodedImage, SKEncodedImageFormat.Bmp, 100);
                 break;
             case ".gif":
-                decodedBitmap.Encode(encodedImage, SKEncodedImageFormat.Gif, 100);
+                encoded = decodedBitmap.Encode(encodedImage, SKEncodedImageFormat.Gif, 100);
                 break;
             default:
-                decodedBitmap.Encode(encodedImage, SKEncodedImageFormat.Png, 100);
+                encoded = decodedBitmap.Encode(encodedImage, SKEncodedImageFormat.Png, 100);
                 break;
+        }
+
+        if (!encoded) {
+            encodedImage.Dispose();
+            sourceStream.Position = 0;
+            return sourceStream;
         }
 
         // Rewound so the caller can read the encoded bytes from the start.
