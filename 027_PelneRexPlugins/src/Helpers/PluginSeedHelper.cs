@@ -102,9 +102,9 @@ namespace PelneRex.Plugins.Helpers
 
                         if (instanceContactKey is not null)
                         {
-                            if (seed.ContainsAttribute(instanceContactKey.VersionControlID, instanceContactKey.Name))
+                            if (seed.ContainsAttribute(instanceContactKey.VersionControlID, instanceContactKey.DatabaseColumnName))
                             {
-                                var val = seed.GetValue(instanceContactKey.VersionControlID, instanceContactKey.Name);
+                                var val = seed.GetValue(instanceContactKey.VersionControlID, instanceContactKey.DatabaseColumnName);
                                 if (val is string contact)
                                 {
                                     contacts.Add(contact);
