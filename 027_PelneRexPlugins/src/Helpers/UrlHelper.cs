@@ -35,7 +35,7 @@ public static class UrlHelper
         
         // Shortens by the extra UTF-8 bytes: a 10-char string of 13 bytes is cut to 7 chars. The
         // result is not guaranteed to fit in the original character count as bytes.
-        byteCount = retVal.Length - (byteCount - retVal.Length);
+        byteCount = Math.Max(0, retVal.Length - (byteCount - retVal.Length));
         retVal = retVal[..byteCount];
 
         return retVal;
