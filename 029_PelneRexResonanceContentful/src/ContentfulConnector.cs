@@ -28,6 +28,7 @@ namespace PelneRex.Resonance.Contentful
         private const string ContentTypeFolderName = "Content Types";
 
         private IContentfulAPIClient? _executionAPIClient = null;
+        private string? _executionAPIClientKey = null;
 
         private PasswordEncryptor? _accessToken;
         private PasswordEncryptor? _DeliveryAPIKey;
@@ -159,12 +160,14 @@ namespace PelneRex.Resonance.Contentful
         {
             get
             {
-                if (_executionAPIClient != null)
+                var clientKey = string.Join("|", AccessToken.EncryptedPassword, DeliveryAPIKey.EncryptedPassword, PreviewAPIKey.EncryptedPassword, SpaceId, EnvironmentId);
+                if (_executionAPIClient != null && _executionAPIClientKey == clientKey)
                 {
                     return _executionAPIClient;
                 }
                 _executionAPIClient = (IContentfulAPIClient)PluginHelper.GetClass(ExecutionAssembly, ExecutionClass);
                 _executionAPIClient.Initialize(AccessToken, DeliveryAPIKey, PreviewAPIKey, SpaceId, EnvironmentId);
+                _executionAPIClientKey = clientKey;
                 return _executionAPIClient;
             }
         }
@@ -204,7 +207,7 @@ namespace PelneRex.Resonance.Contentful
                     var contentTypeID = parts[0];
                     var contentID = parts[1];
                     var fieldID = parts[2];
-                    var field = ContentfulServiceProvider.GetContentField(contentTypeID, contentID, fieldID, null);
+                    var field = ContentfulServiceProvider.GetContentField(contentTypeID, contentID, fieldID, parts.Length > 3 ? int.Parse(parts[3]) : (int?)null);
                     if (field != null)
                     {
                         return GetFileItem(fileItem.ParentFolder, field);
@@ -222,8 +225,9 @@ namespace PelneRex.Resonance.Contentful
 
         /// <summary>
         /// A reference media field's <c>ExternalID</c> is a
-        /// <c>"contentTypeId-entryId-fieldId"</c> composite, so it splits into exactly three
-        /// parts on dashes. IDs using the <c>::</c> separator are not media field IDs.
+        /// <c>"contentTypeId-entryId-fieldId"</c> composite (with a numeric list index appended
+        /// for list items), so it splits into three or four parts on dashes. IDs using the
+        /// <c>::</c> separator are not media field IDs.
         /// </summary>
         internal static bool IsMediaFieldId(string? externalId)
         {
@@ -231,7 +235,8 @@ namespace PelneRex.Resonance.Contentful
             {
                 return false;
             }
-            return externalId.Split('-').Length == 3;
+            var idParts = externalId.Split('-');
+            return idParts.Length == 3 || (idParts.Length == 4 && int.TryParse(idParts[3], out _));
         }
 
         /// <summary>
@@ -292,7 +297,7 @@ namespace PelneRex.Resonance.Contentful
                     // Reference field: resolve the current field URL rather than using
                     // the value stored on the fileObject.
                     var parts = fileObject.ExternalID!.Split('-');
-                    var field = ContentfulServiceProvider.GetContentField(parts[0], parts[1], parts[2], null);
+                    var field = ContentfulServiceProvider.GetContentField(parts[0], parts[1], parts[2], parts.Length > 3 ? int.Parse(parts[3]) : (int?)null);
                     if (field != null && !string.IsNullOrWhiteSpace(field.URL))
                     {
                         url = "https:" + field.URL;
@@ -440,6 +445,10 @@ namespace PelneRex.Resonance.Contentful
                         // Store the reference-field identity so the current field value can be
                         // resolved at read time; IsMediaFieldId tells it apart from asset IDs.
                         file.ExternalID = $"{fieldItem.ContentTypeID}-{fieldItem.EntryID}-{fieldItem.FieldID}";
+                        if (fieldItem.IsList && fieldItem.ArrayIndex != null)
+                        {
+                            file.ExternalID += $"-{fieldItem.ArrayIndex!.Value}";
+                        }
                         break;
                     default:
                         file.SubTypeName = "Text";
@@ -633,7 +642,7 @@ namespace PelneRex.Resonance.Contentful
                 var searchResults = new SearchResults
                 {
                     CurrentPage = searchRequest.CurrentPage,
-                    NumberOfPages = (int)Math.Floor(Convert.ToDouble(totalItems) / pagesSize),
+                    NumberOfPages = (int)Math.Ceiling(Convert.ToDouble(totalItems) / pagesSize),
                     PageSize = pagesSize,
                     TotalNumberOfFiles = totalItems,
                     Results = files
