@@ -34,6 +34,9 @@ namespace PelneRex.Azure.Client.AzureNotificationHub
         // read-only field for the background worker that loads the registered tags.
         private readonly BackgroundWorker _notificationHubBackgroundWorker;
 
+        // true while the previous channel is being restored after the user declined the change.
+        private bool _isRestoringChannel;
+
         /// <summary>
         /// The sync to hub routed command.
         /// </summary>
@@ -298,7 +301,7 @@ namespace PelneRex.Azure.Client.AzureNotificationHub
                     // an initial channel never prompts and never clears tags.
                     if (this.OfferTemplate is WindowsAzurePostTemplate template)
                     {
-                        if (e.RemovedItems.Count > 0 && template.RegisteredTags.Any())
+                        if (!this._isRestoringChannel && e.RemovedItems.Count > 0 && template.RegisteredTags.Any())
                         {
                             // Tags belong to a particular channel. Keeping them after switching
                             // channels would mix tags from two hubs, so the user must confirm the
@@ -317,7 +320,15 @@ namespace PelneRex.Azure.Client.AzureNotificationHub
                             else
                             {
                                 // the user does not want to continue with the changes...!
-                                comboBox.SelectedItem = e.RemovedItems[0];
+                                this._isRestoringChannel = true;
+                                try
+                                {
+                                    comboBox.SelectedItem = e.RemovedItems[0];
+                                }
+                                finally
+                                {
+                                    this._isRestoringChannel = false;
+                                }
                                 // The previous channel is restored and the tags are kept
                                 // unchanged.
                                 return;
