@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using PelneRex.Plugins.Exceptions.Globalization;
 using PelneRex.Shared;
 using PelneRex.Shared.Exceptions;
@@ -59,12 +60,12 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceFileName = "UrbanAirship",
                 ResourceGroupName = "Plugins",
             };
-            // The resource string is looked up by name a second time, with no culture argument, to
+            // The resource string is looked up by name a second time, with the invariant culture, to
             // give a message that does not depend on the user's language. When the resource
             // culture is already invariant, InvariantMessage is never assigned here.
             if (!PelneRexExceptions.UrbanAirship.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.UrbanAirship.ResourceManager.GetString("FailedToCreateNewAirshipChannelObject");
+                result.InvariantMessage = PelneRexExceptions.UrbanAirship.ResourceManager.GetString("FailedToCreateNewAirshipChannelObject", CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<UrbanAirshipPelneRexException>();
         }
