@@ -1,3 +1,4 @@
+using System.Globalization;
 using PelneRex.Shared;
 using PelneRex.Shared.Validation;
 using IssueResources = PelneRex.Plugins.Validation.Globalization.ValidationIssue;
@@ -40,9 +41,9 @@ namespace PelneRex.Plugins.Validation
             // being unset.
             if (!IssueResources.Culture.IsInvariantUICulture())
             {
-                // GetString looks the text up by key and is given no culture argument. The key
+                // GetString looks the text up by key in the invariant culture. The key
                 // string must equal the property name, which nameof guarantees.
-                message = IssueResources.ResourceManager.GetString(nameof(IssueResources.NoAttributesHaveBeenAddedToTheUSPIIExportTemplate));
+                message = IssueResources.ResourceManager.GetString(nameof(IssueResources.NoAttributesHaveBeenAddedToTheUSPIIExportTemplate), CultureInfo.InvariantCulture);
                 resultIssue.InvariantMessage = message;
             }
             return resultIssue;
@@ -67,7 +68,7 @@ namespace PelneRex.Plugins.Validation
             // for a non-invariant culture.
             if (!IssueResources.Culture.IsInvariantUICulture())
             {
-                message = IssueResources.ResourceManager.GetString(nameof(IssueResources.NoAuthorizationTokenHasBeenProvided));
+                message = IssueResources.ResourceManager.GetString(nameof(IssueResources.NoAuthorizationTokenHasBeenProvided), CultureInfo.InvariantCulture);
                 resultIssue.InvariantMessage = message;
             }
             return resultIssue;
@@ -97,7 +98,7 @@ namespace PelneRex.Plugins.Validation
                 // The text found by key is formatted with the same arg0, so both messages describe
                 // the same item. If GetString returns null, string.Format throws
                 // ArgumentNullException instead of producing a message.
-                message = IssueResources.ResourceManager.GetString(nameof(IssueResources.NoBodyHasBeenProvided));
+                message = IssueResources.ResourceManager.GetString(nameof(IssueResources.NoBodyHasBeenProvided), CultureInfo.InvariantCulture);
                 // Formatting is repeated for the second template rather than reusing
                 // resultMessage, because the two templates can differ in wording and in where {0}
                 // sits.
@@ -124,7 +125,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!IssueResources.Culture.IsInvariantUICulture())
             {
-                message = IssueResources.ResourceManager.GetString(nameof(IssueResources.NoButtonTypeSelected));
+                message = IssueResources.ResourceManager.GetString(nameof(IssueResources.NoButtonTypeSelected), CultureInfo.InvariantCulture);
                 resultIssue.InvariantMessage = message;
             }
             return resultIssue;
@@ -149,7 +150,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!IssueResources.Culture.IsInvariantUICulture())
             {
-                message = IssueResources.ResourceManager.GetString(nameof(IssueResources.NoCallToActionHasBeenSelected));
+                message = IssueResources.ResourceManager.GetString(nameof(IssueResources.NoCallToActionHasBeenSelected), CultureInfo.InvariantCulture);
                 resultMessage = string.Format(message, arg0);
                 resultIssue.InvariantMessage = resultMessage;
             }
@@ -174,7 +175,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!IssueResources.Culture.IsInvariantUICulture())
             {
-                message = IssueResources.ResourceManager.GetString(nameof(IssueResources.NoCampaignBeenProvidedNoParam));
+                message = IssueResources.ResourceManager.GetString(nameof(IssueResources.NoCampaignBeenProvidedNoParam), CultureInfo.InvariantCulture);
                 resultIssue.InvariantMessage = message;
             }
             return resultIssue;
@@ -199,7 +200,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!IssueResources.Culture.IsInvariantUICulture())
             {
-                message = IssueResources.ResourceManager.GetString(nameof(IssueResources.NoCampaignHasBeenProvided));
+                message = IssueResources.ResourceManager.GetString(nameof(IssueResources.NoCampaignHasBeenProvided), CultureInfo.InvariantCulture);
                 resultMessage = string.Format(message, arg0);
                 resultIssue.InvariantMessage = resultMessage;
             }
@@ -224,7 +225,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!IssueResources.Culture.IsInvariantUICulture())
             {
-                message = IssueResources.ResourceManager.GetString(nameof(IssueResources.NoCampaignNameHasBeenProvided));
+                message = IssueResources.ResourceManager.GetString(nameof(IssueResources.NoCampaignNameHasBeenProvided), CultureInfo.InvariantCulture);
                 resultMessage = string.Format(message, arg0);
                 resultIssue.InvariantMessage = resultMessage;
             }
@@ -249,7 +250,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!IssueResources.Culture.IsInvariantUICulture())
             {
-                message = IssueResources.ResourceManager.GetString(nameof(IssueResources.NoCampaignStatusHasBeenProvided));
+                message = IssueResources.ResourceManager.GetString(nameof(IssueResources.NoCampaignStatusHasBeenProvided), CultureInfo.InvariantCulture);
                 resultMessage = string.Format(message, arg0);
                 resultIssue.InvariantMessage = resultMessage;
             }
@@ -273,7 +274,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!IssueResources.Culture.IsInvariantUICulture())
             {
-                message = IssueResources.ResourceManager.GetString(nameof(IssueResources.NoCarouselAdLinkHasBeenProvided));
+                message = IssueResources.ResourceManager.GetString(nameof(IssueResources.NoCarouselAdLinkHasBeenProvided), CultureInfo.InvariantCulture);
                 resultMessage = string.Format(message, arg0);
                 resultIssue.InvariantMessage = resultMessage;
             }
@@ -297,7 +298,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!IssueResources.Culture.IsInvariantUICulture())
             {
-                message = IssueResources.ResourceManager.GetString(nameof(IssueResources.NoCarouselAdMessageHasBeenProvided));
+                message = IssueResources.ResourceManager.GetString(nameof(IssueResources.NoCarouselAdMessageHasBeenProvided), CultureInfo.InvariantCulture);
                 resultMessage = string.Format(message, arg0);
                 resultIssue.InvariantMessage = resultMessage;
             }
@@ -322,7 +323,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!IssueResources.Culture.IsInvariantUICulture())
             {
-                message = IssueResources.ResourceManager.GetString(nameof(IssueResources.NoCarouselCardHasBeenAdded));
+                message = IssueResources.ResourceManager.GetString(nameof(IssueResources.NoCarouselCardHasBeenAdded), CultureInfo.InvariantCulture);
                 resultMessage = string.Format(message, arg0);
                 resultIssue.InvariantMessage = resultMessage;
             }
@@ -347,7 +348,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!IssueResources.Culture.IsInvariantUICulture())
             {
-                message = IssueResources.ResourceManager.GetString(nameof(IssueResources.NoChannelHasBeenProvided));
+                message = IssueResources.ResourceManager.GetString(nameof(IssueResources.NoChannelHasBeenProvided), CultureInfo.InvariantCulture);
                 resultMessage = string.Format(message, arg0);
                 resultIssue.InvariantMessage = resultMessage;
             }
@@ -370,7 +371,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!IssueResources.Culture.IsInvariantUICulture())
             {
-                message = IssueResources.ResourceManager.GetString(nameof(IssueResources.NoClientIDHasBeenProvided));
+                message = IssueResources.ResourceManager.GetString(nameof(IssueResources.NoClientIDHasBeenProvided), CultureInfo.InvariantCulture);
                 resultIssue.InvariantMessage = message;
             }
             return resultIssue;
@@ -392,7 +393,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!IssueResources.Culture.IsInvariantUICulture())
             {
-                message = IssueResources.ResourceManager.GetString(nameof(IssueResources.NoClientSecretHasBeenProvided));
+                message = IssueResources.ResourceManager.GetString(nameof(IssueResources.NoClientSecretHasBeenProvided), CultureInfo.InvariantCulture);
                 resultIssue.InvariantMessage = message;
             }
             return resultIssue;
@@ -414,7 +415,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!IssueResources.Culture.IsInvariantUICulture())
             {
-                message = IssueResources.ResourceManager.GetString(nameof(IssueResources.NoConfirmationMessageHasBeenProvided));
+                message = IssueResources.ResourceManager.GetString(nameof(IssueResources.NoConfirmationMessageHasBeenProvided), CultureInfo.InvariantCulture);
                 resultIssue.InvariantMessage = message;
             }
             return resultIssue;
@@ -436,7 +437,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!IssueResources.Culture.IsInvariantUICulture())
             {
-                message = IssueResources.ResourceManager.GetString(nameof(IssueResources.NoConsumerKeyHasBeenProvided));
+                message = IssueResources.ResourceManager.GetString(nameof(IssueResources.NoConsumerKeyHasBeenProvided), CultureInfo.InvariantCulture);
                 resultIssue.InvariantMessage = message;
             }
             return resultIssue;
@@ -458,7 +459,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!IssueResources.Culture.IsInvariantUICulture())
             {
-                message = IssueResources.ResourceManager.GetString(nameof(IssueResources.NoConsumerSecretHasBeenProvided));
+                message = IssueResources.ResourceManager.GetString(nameof(IssueResources.NoConsumerSecretHasBeenProvided), CultureInfo.InvariantCulture);
                 resultIssue.InvariantMessage = message;
             }
             return resultIssue;
@@ -480,7 +481,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!IssueResources.Culture.IsInvariantUICulture())
             {
-                message = IssueResources.ResourceManager.GetString(nameof(IssueResources.NoContentHasBeenConfigured));
+                message = IssueResources.ResourceManager.GetString(nameof(IssueResources.NoContentHasBeenConfigured), CultureInfo.InvariantCulture);
                 resultIssue.InvariantMessage = message;
             }
             return resultIssue;
@@ -505,7 +506,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!IssueResources.Culture.IsInvariantUICulture())
             {
-                message = IssueResources.ResourceManager.GetString(nameof(IssueResources.NoCorrectCallToActionHasBeenSelected));
+                message = IssueResources.ResourceManager.GetString(nameof(IssueResources.NoCorrectCallToActionHasBeenSelected), CultureInfo.InvariantCulture);
                 resultMessage = string.Format(message, arg0);
                 resultIssue.InvariantMessage = resultMessage;
             }
@@ -528,7 +529,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!IssueResources.Culture.IsInvariantUICulture())
             {
-                message = IssueResources.ResourceManager.GetString(nameof(IssueResources.NoCredentialsHasBeenProvided));
+                message = IssueResources.ResourceManager.GetString(nameof(IssueResources.NoCredentialsHasBeenProvided), CultureInfo.InvariantCulture);
                 resultIssue.InvariantMessage = message;
             }
             return resultIssue;
@@ -553,7 +554,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!IssueResources.Culture.IsInvariantUICulture())
             {
-                message = IssueResources.ResourceManager.GetString(nameof(IssueResources.NoCustomAudienceHasBeenSelected));
+                message = IssueResources.ResourceManager.GetString(nameof(IssueResources.NoCustomAudienceHasBeenSelected), CultureInfo.InvariantCulture);
                 resultMessage = string.Format(message, arg0);
                 resultIssue.InvariantMessage = resultMessage;
             }
@@ -577,7 +578,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!IssueResources.Culture.IsInvariantUICulture())
             {
-                message = IssueResources.ResourceManager.GetString(nameof(IssueResources.NoCustomAudienceIsSelected));
+                message = IssueResources.ResourceManager.GetString(nameof(IssueResources.NoCustomAudienceIsSelected), CultureInfo.InvariantCulture);
                 resultIssue.InvariantMessage = message;
             }
             return resultIssue;
@@ -599,7 +600,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!IssueResources.Culture.IsInvariantUICulture())
             {
-                message = IssueResources.ResourceManager.GetString(nameof(IssueResources.NoCustomerIdHasBeenProvided));
+                message = IssueResources.ResourceManager.GetString(nameof(IssueResources.NoCustomerIdHasBeenProvided), CultureInfo.InvariantCulture);
                 resultIssue.InvariantMessage = message;
             }
             return resultIssue;
@@ -623,7 +624,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!IssueResources.Culture.IsInvariantUICulture())
             {
-                message = IssueResources.ResourceManager.GetString(nameof(IssueResources.NoDataExtensionNameHasBeenProvided));
+                message = IssueResources.ResourceManager.GetString(nameof(IssueResources.NoDataExtensionNameHasBeenProvided), CultureInfo.InvariantCulture);
                 resultMessage = string.Format(message, arg0);
                 resultIssue.InvariantMessage = resultMessage;
             }
@@ -650,7 +651,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // As in every parameterised issue, a missing key makes the following Format call
                 // throw rather than leaving InvariantMessage empty.
-                message = IssueResources.ResourceManager.GetString(nameof(IssueResources.NoDescriptionForCarouselCardHasBeenProvided));
+                message = IssueResources.ResourceManager.GetString(nameof(IssueResources.NoDescriptionForCarouselCardHasBeenProvided), CultureInfo.InvariantCulture);
                 resultMessage = string.Format(message, arg0);
                 resultIssue.InvariantMessage = resultMessage;
             }
