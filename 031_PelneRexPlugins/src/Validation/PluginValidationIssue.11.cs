@@ -42,7 +42,7 @@ namespace PelneRex.Plugins.Validation
                 // The lookup uses the key as a string, so it silently drifts if the resource is
                 // renamed without updating this literal. If GetString returns null for a missing
                 // key, string.Format throws ArgumentNullException, and the issue is never created.
-                result.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoDescriptionForTheRSSItemSHasBeenProvided"), arg0);
+                result.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoDescriptionForTheRSSItemSHasBeenProvided", global::System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             // Every factory returns a new instance, so callers may mutate the result without
             // affecting other issues.
@@ -68,7 +68,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // The key literal here must stay in step with both ResourceKey and the property
                 // read on the formatting line.
-                result.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoDescriptionHasBeenProvided"), arg0);
+                result.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoDescriptionHasBeenProvided", global::System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -93,7 +93,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // Message and InvariantMessage can differ in the formatting of arg0 as well as in
                 // the wording, because both calls use the ambient culture for the argument.
-                result.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoDetailsHaveBeenProvided"), arg0);
+                result.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoDetailsHaveBeenProvided", global::System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -121,7 +121,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // Assigned directly from GetString, so this value can be null if the key is absent
                 // from the resource set.
-                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoDeveloperTokenHasBeenProvided");
+                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoDeveloperTokenHasBeenProvided", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -145,7 +145,7 @@ namespace PelneRex.Plugins.Validation
             // consumers will see the untranslated copy only for some issues.
             if (!(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture).IsInvariantUICulture())
             {
-                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoDomainHasBeenProvided");
+                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoDomainHasBeenProvided", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -169,7 +169,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // The literal must match the attribute's nameof value. A typo here compiles but
                 // yields a null untranslated copy.
-                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoDoubleOptInConfirmationMessageHasBeenProvided");
+                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoDoubleOptInConfirmationMessageHasBeenProvided", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -187,7 +187,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture).IsInvariantUICulture())
             {
-                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoDoubleOptInInitialMessageHasBeenProvided");
+                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoDoubleOptInInitialMessageHasBeenProvided", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -209,7 +209,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture).IsInvariantUICulture())
             {
-                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoDoubleOptInInvalidResponsesHasBeenProvided");
+                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoDoubleOptInInvalidResponsesHasBeenProvided", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -231,7 +231,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture).IsInvariantUICulture())
             {
-                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoDuplicateOptInMessageHasBeenProvided");
+                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoDuplicateOptInMessageHasBeenProvided", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -255,7 +255,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // Formats the untranslated text with the same arg0 instance as Message, so both
                 // copies refer to the same item.
-                result.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoEmailNameHasBeenProvided"), arg0);
+                result.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoEmailNameHasBeenProvided", global::System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -277,7 +277,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture).IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoEventHasBeenSelected"), arg0);
+                result.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoEventHasBeenSelected", global::System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -298,7 +298,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture).IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoExistingAdSetHasBeenSelected"), arg0);
+                result.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoExistingAdSetHasBeenSelected", global::System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -320,7 +320,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture).IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoExistingCampaignHasBeenSelected"), arg0);
+                result.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoExistingCampaignHasBeenSelected", global::System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -344,7 +344,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // Only the key string links this copy to the resource. Compile-time checking
                 // covers the property read above, not this literal.
-                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoExportTemplateHasBeenConfigured");
+                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoExportTemplateHasBeenConfigured", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -365,7 +365,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture).IsInvariantUICulture())
             {
-                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoExternalFolderHasBeenProvided");
+                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoExternalFolderHasBeenProvided", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -387,7 +387,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture).IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoFacebookActionHasBeenConfigured"), arg0);
+                result.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoFacebookActionHasBeenConfigured", global::System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -409,7 +409,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture).IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoFacebookActionLinkHasBeenProvided"), arg0);
+                result.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoFacebookActionLinkHasBeenProvided", global::System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -427,7 +427,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture).IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoFacebookActionNameHasBeenProvided"), arg0);
+                result.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoFacebookActionNameHasBeenProvided", global::System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -449,7 +449,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture).IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoFacebookChannelHasBeenSelected"), arg0);
+                result.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoFacebookChannelHasBeenSelected", global::System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -467,7 +467,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture).IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoFacebookMarketingChannelHasBeenSelected"), arg0);
+                result.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoFacebookMarketingChannelHasBeenSelected", global::System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -489,7 +489,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture).IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoFacebookMessengerBodyBeenProvided"), arg0);
+                result.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoFacebookMessengerBodyBeenProvided", global::System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -511,7 +511,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture).IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoFacebookMessengerNotificationBodyHasBeenProvided"), arg0);
+                result.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoFacebookMessengerNotificationBodyHasBeenProvided", global::System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -533,7 +533,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture).IsInvariantUICulture())
             {
-                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoFacebookPageHasBeenConfigured");
+                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoFacebookPageHasBeenConfigured", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -555,7 +555,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture).IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoFacebookPageHasBeenProvided"), arg0);
+                result.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoFacebookPageHasBeenProvided", global::System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -577,7 +577,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture).IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoFacebookPageHasBeenSelected"), arg0);
+                result.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoFacebookPageHasBeenSelected", global::System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -601,7 +601,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // A missing key leaves InvariantMessage null here rather than throwing, unlike the
                 // formatted variant.
-                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoFacebookPageHasBeenSelectedWithoutParameter");
+                result.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoFacebookPageHasBeenSelectedWithoutParameter", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
