@@ -28,7 +28,7 @@ namespace PelneRex.Plugins.Validation {
                 // The key passed to GetString must match the property name used above, character
                 // for character. If GetString returns null, string.Format throws
                 // ArgumentNullException instead of producing a message.
-                validationIssue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoLinkedInStatusUpdateHasBeenProvided"), arg0);
+                validationIssue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoLinkedInStatusUpdateHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             // Every call returns a new instance, so callers can change it without affecting other
             // issues.
@@ -50,7 +50,7 @@ namespace PelneRex.Plugins.Validation {
             if ((PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture() == false)) {
                 // This uses the same key as the property read above, so both texts come from one
                 // resource entry.
-                validationIssue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoLinkForTheCarouselCardHasBeenProvided"), arg0);
+                validationIssue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoLinkForTheCarouselCardHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return validationIssue;
         }
@@ -69,7 +69,7 @@ namespace PelneRex.Plugins.Validation {
                 , ResourceFileName = "ValidationIssue"
                 , ResourceGroupName = "Plugins" };
             if ((PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture() == false)) {
-                validationIssue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoLinkForTheRSSItemSHasBeenProvided"), arg0);
+                validationIssue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoLinkForTheRSSItemSHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return validationIssue;
         }
@@ -88,7 +88,7 @@ namespace PelneRex.Plugins.Validation {
                 , ResourceFileName = "ValidationIssue"
                 , ResourceGroupName = "Plugins" };
             if ((PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture() == false)) {
-                validationIssue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoLinkHasBeenProvided"), arg0);
+                validationIssue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoLinkHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return validationIssue;
         }
@@ -110,7 +110,7 @@ namespace PelneRex.Plugins.Validation {
             if ((PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture() == false)) {
                 // When GetString finds no entry it returns null, and that null is stored as the
                 // InvariantMessage without any exception.
-                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoLinkURLHasBeenConfigured");
+                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoLinkURLHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -129,7 +129,7 @@ namespace PelneRex.Plugins.Validation {
                 , ResourceFileName = "ValidationIssue"
                 , ResourceGroupName = "Plugins" };
             if ((PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture() == false)) {
-                validationIssue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoLocationHasBeenProvided"), arg0);
+                validationIssue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoLocationHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return validationIssue;
         }
@@ -148,7 +148,7 @@ namespace PelneRex.Plugins.Validation {
                 , ResourceFileName = "ValidationIssue"
                 , ResourceGroupName = "Plugins" };
             if ((PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture() == false)) {
-                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoLoginCustomerIdHasBeenProvided");
+                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoLoginCustomerIdHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -166,7 +166,7 @@ namespace PelneRex.Plugins.Validation {
                 , ResourceFileName = "ValidationIssue"
                 , ResourceGroupName = "Plugins" };
             if ((PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture() == false)) {
-                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoLookupTableHasBeenSelected");
+                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoLookupTableHasBeenSelected", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -186,7 +186,7 @@ namespace PelneRex.Plugins.Validation {
                 , ResourceFileName = "ValidationIssue"
                 , ResourceGroupName = "Plugins" };
             if ((PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture() == false)) {
-                validationIssue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoMessageContentHasBeenProvided"), arg0);
+                validationIssue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoMessageContentHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return validationIssue;
         }
@@ -203,7 +203,7 @@ namespace PelneRex.Plugins.Validation {
                 , ResourceFileName = "ValidationIssue"
                 , ResourceGroupName = "Plugins" };
             if ((PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture() == false)) {
-                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoMessageNameHasBeenProvided");
+                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoMessageNameHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -220,7 +220,7 @@ namespace PelneRex.Plugins.Validation {
                 , ResourceFileName = "ValidationIssue"
                 , ResourceGroupName = "Plugins" };
             if ((PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture() == false)) {
-                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoMessageOptInTypeHasBeenProvided");
+                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoMessageOptInTypeHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -239,7 +239,7 @@ namespace PelneRex.Plugins.Validation {
                 , ResourceFileName = "ValidationIssue"
                 , ResourceGroupName = "Plugins" };
             if ((PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture() == false)) {
-                validationIssue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoMessageProvided"), arg0);
+                validationIssue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoMessageProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return validationIssue;
         }
@@ -257,7 +257,7 @@ namespace PelneRex.Plugins.Validation {
                 , ResourceFileName = "ValidationIssue"
                 , ResourceGroupName = "Plugins" };
             if ((PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture() == false)) {
-                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoMessageTextHasBeenProvided");
+                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoMessageTextHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -275,7 +275,7 @@ namespace PelneRex.Plugins.Validation {
                 , ResourceFileName = "ValidationIssue"
                 , ResourceGroupName = "Plugins" };
             if ((PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture() == false)) {
-                validationIssue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoNameForCarouselCardHasBeenProvided"), arg0);
+                validationIssue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoNameForCarouselCardHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return validationIssue;
         }
@@ -292,7 +292,7 @@ namespace PelneRex.Plugins.Validation {
                 , ResourceFileName = "ValidationIssue"
                 , ResourceGroupName = "Plugins" };
             if ((PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture() == false)) {
-                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoNextKeywordHasBeenProvided");
+                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoNextKeywordHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -311,7 +311,7 @@ namespace PelneRex.Plugins.Validation {
                 , ResourceFileName = "ValidationIssue"
                 , ResourceGroupName = "Plugins" };
             if ((PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture() == false)) {
-                validationIssue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoObjectiveHasBeenSelected"), arg0);
+                validationIssue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoObjectiveHasBeenSelected", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return validationIssue;
         }
@@ -328,7 +328,7 @@ namespace PelneRex.Plugins.Validation {
                 , ResourceFileName = "ValidationIssue"
                 , ResourceGroupName = "Plugins" };
             if ((PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture() == false)) {
-                validationIssue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoOfferHasBeenSelected"), arg0);
+                validationIssue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoOfferHasBeenSelected", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return validationIssue;
         }
@@ -348,7 +348,7 @@ namespace PelneRex.Plugins.Validation {
                 , ResourceFileName = "ValidationIssue"
                 , ResourceGroupName = "Plugins" };
             if ((PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture() == false)) {
-                validationIssue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoOfferOptionHasBeenSelected"), arg0);
+                validationIssue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoOfferOptionHasBeenSelected", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return validationIssue;
         }
@@ -365,7 +365,7 @@ namespace PelneRex.Plugins.Validation {
                 , ResourceFileName = "ValidationIssue"
                 , ResourceGroupName = "Plugins" };
             if ((PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture() == false)) {
-                validationIssue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoOfferTitleHasBeenProvided"), arg0);
+                validationIssue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoOfferTitleHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return validationIssue;
         }
@@ -382,7 +382,7 @@ namespace PelneRex.Plugins.Validation {
                 , ResourceFileName = "ValidationIssue"
                 , ResourceGroupName = "Plugins" };
             if ((PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture() == false)) {
-                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoOfflineEventIsSelected");
+                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoOfflineEventIsSelected", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -399,7 +399,7 @@ namespace PelneRex.Plugins.Validation {
                 , ResourceFileName = "ValidationIssue"
                 , ResourceGroupName = "Plugins" };
             if ((PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture() == false)) {
-                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoOptInErrorMessageHasBeenProvided");
+                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoOptInErrorMessageHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -416,7 +416,7 @@ namespace PelneRex.Plugins.Validation {
                 , ResourceFileName = "ValidationIssue"
                 , ResourceGroupName = "Plugins" };
             if ((PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture() == false)) {
-                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoOptInInvalidAgeMessageHasBeenProvided");
+                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoOptInInvalidAgeMessageHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -433,7 +433,7 @@ namespace PelneRex.Plugins.Validation {
                 , ResourceFileName = "ValidationIssue"
                 , ResourceGroupName = "Plugins" };
             if ((PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture() == false)) {
-                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoOptInMinimumAgeHasBeenProvided");
+                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoOptInMinimumAgeHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -450,7 +450,7 @@ namespace PelneRex.Plugins.Validation {
                 , ResourceFileName = "ValidationIssue"
                 , ResourceGroupName = "Plugins" };
             if ((PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture() == false)) {
-                validationIssue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoPagePostHasBeenSelected"), arg0);
+                validationIssue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoPagePostHasBeenSelected", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return validationIssue;
         }
@@ -468,7 +468,7 @@ namespace PelneRex.Plugins.Validation {
                 , ResourceFileName = "ValidationIssue"
                 , ResourceGroupName = "Plugins" };
             if ((PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture() == false)) {
-                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoPasswordHasBeenProvided");
+                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoPasswordHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -485,7 +485,7 @@ namespace PelneRex.Plugins.Validation {
                 , ResourceFileName = "ValidationIssue"
                 , ResourceGroupName = "Plugins" };
             if ((PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture() == false)) {
-                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoPasswordProvided");
+                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoPasswordProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -504,7 +504,7 @@ namespace PelneRex.Plugins.Validation {
                 , ResourceFileName = "ValidationIssue"
                 , ResourceGroupName = "Plugins" };
             if ((PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture() == false)) {
-                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoPermissionScopeHasBeenProvided");
+                validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoPermissionScopeHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
