@@ -1,3 +1,4 @@
+using System.Globalization;
 using PelneRex.Shared;
 using PelneRex.Shared.Validation;
 using ValidationIssue = PelneRex.Plugins.Validation.Globalization.ValidationIssue;
@@ -53,7 +54,7 @@ namespace PelneRex.Plugins.Validation
                 // GetString goes through the ResourceManager by key rather than through the
                 // culture-bound property. The key comes from nameof, so it cannot drift from the
                 // property used for Message.
-                issue.InvariantMessage = ValidationIssue.ResourceManager.GetString(nameof(ValidationIssue.PleaseProvideDatabaseEntity));
+                issue.InvariantMessage = ValidationIssue.ResourceManager.GetString(nameof(ValidationIssue.PleaseProvideDatabaseEntity), CultureInfo.InvariantCulture);
             }
             // The issue is returned to the caller and is not cached or shared between calls.
             return issue;
@@ -83,7 +84,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = ValidationIssue.ResourceManager.GetString(nameof(ValidationIssue.PleaseProvideDataFieldMapping));
+                issue.InvariantMessage = ValidationIssue.ResourceManager.GetString(nameof(ValidationIssue.PleaseProvideDataFieldMapping), CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -108,7 +109,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = ValidationIssue.ResourceManager.GetString(nameof(ValidationIssue.PleaseProvideDeepLink));
+                issue.InvariantMessage = ValidationIssue.ResourceManager.GetString(nameof(ValidationIssue.PleaseProvideDeepLink), CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -133,7 +134,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = ValidationIssue.ResourceManager.GetString(nameof(ValidationIssue.PleaseProvideEffectiveAt));
+                issue.InvariantMessage = ValidationIssue.ResourceManager.GetString(nameof(ValidationIssue.PleaseProvideEffectiveAt), CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -162,7 +163,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = ValidationIssue.ResourceManager.GetString(nameof(ValidationIssue.PleaseProvideEitherAnIdentityOrTag));
+                issue.InvariantMessage = ValidationIssue.ResourceManager.GetString(nameof(ValidationIssue.PleaseProvideEitherAnIdentityOrTag), CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -187,7 +188,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = ValidationIssue.ResourceManager.GetString(nameof(ValidationIssue.PleaseProvideEmailProfileIdentifier));
+                issue.InvariantMessage = ValidationIssue.ResourceManager.GetString(nameof(ValidationIssue.PleaseProvideEmailProfileIdentifier), CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -216,7 +217,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = ValidationIssue.ResourceManager.GetString(nameof(ValidationIssue.PleaseProvideEmailProfileName));
+                issue.InvariantMessage = ValidationIssue.ResourceManager.GetString(nameof(ValidationIssue.PleaseProvideEmailProfileName), CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -241,7 +242,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = ValidationIssue.ResourceManager.GetString(nameof(ValidationIssue.PleaseProvideEncryptionPrivateKey));
+                issue.InvariantMessage = ValidationIssue.ResourceManager.GetString(nameof(ValidationIssue.PleaseProvideEncryptionPrivateKey), CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -279,7 +280,7 @@ namespace PelneRex.Plugins.Validation
                 // The null-forgiving operator only silences the compiler warning. If GetString
                 // returned null, string.Format would throw ArgumentNullException instead of
                 // producing a message.
-                issue.InvariantMessage = string.Format(ValidationIssue.ResourceManager.GetString(nameof(ValidationIssue.PleaseProvideEndDate))!, arg0);
+                issue.InvariantMessage = string.Format(ValidationIssue.ResourceManager.GetString(nameof(ValidationIssue.PleaseProvideEndDate), CultureInfo.InvariantCulture)!, arg0);
             }
             return issue;
         }
@@ -304,7 +305,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = ValidationIssue.ResourceManager.GetString(nameof(ValidationIssue.PleaseProvideEventName));
+                issue.InvariantMessage = ValidationIssue.ResourceManager.GetString(nameof(ValidationIssue.PleaseProvideEventName), CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -329,7 +330,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = ValidationIssue.ResourceManager.GetString(nameof(ValidationIssue.PleaseProvideExportedEventPath));
+                issue.InvariantMessage = ValidationIssue.ResourceManager.GetString(nameof(ValidationIssue.PleaseProvideExportedEventPath), CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -358,7 +359,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = ValidationIssue.ResourceManager.GetString(nameof(ValidationIssue.PleaseProvideExportFTPLocation));
+                issue.InvariantMessage = ValidationIssue.ResourceManager.GetString(nameof(ValidationIssue.PleaseProvideExportFTPLocation), CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -387,7 +388,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = ValidationIssue.ResourceManager.GetString(nameof(ValidationIssue.PleaseProvideFeedPressAPIKey));
+                issue.InvariantMessage = ValidationIssue.ResourceManager.GetString(nameof(ValidationIssue.PleaseProvideFeedPressAPIKey), CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -412,7 +413,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = ValidationIssue.ResourceManager.GetString(nameof(ValidationIssue.PleaseProvideFieldMapsIdentifier));
+                issue.InvariantMessage = ValidationIssue.ResourceManager.GetString(nameof(ValidationIssue.PleaseProvideFieldMapsIdentifier), CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -437,7 +438,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = ValidationIssue.ResourceManager.GetString(nameof(ValidationIssue.PleaseProvideFileTransferActivityName));
+                issue.InvariantMessage = ValidationIssue.ResourceManager.GetString(nameof(ValidationIssue.PleaseProvideFileTransferActivityName), CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -462,7 +463,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = ValidationIssue.ResourceManager.GetString(nameof(ValidationIssue.PleaseProvideFolderForBatchImport));
+                issue.InvariantMessage = ValidationIssue.ResourceManager.GetString(nameof(ValidationIssue.PleaseProvideFolderForBatchImport), CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -491,7 +492,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = ValidationIssue.ResourceManager.GetString(nameof(ValidationIssue.PleaseProvideFTPServerHostAddress));
+                issue.InvariantMessage = ValidationIssue.ResourceManager.GetString(nameof(ValidationIssue.PleaseProvideFTPServerHostAddress), CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -520,7 +521,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = ValidationIssue.ResourceManager.GetString(nameof(ValidationIssue.PleaseProvideGlobalID));
+                issue.InvariantMessage = ValidationIssue.ResourceManager.GetString(nameof(ValidationIssue.PleaseProvideGlobalID), CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -548,7 +549,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = ValidationIssue.ResourceManager.GetString(nameof(ValidationIssue.PleaseProvideGoogleAnalyticsClientID));
+                issue.InvariantMessage = ValidationIssue.ResourceManager.GetString(nameof(ValidationIssue.PleaseProvideGoogleAnalyticsClientID), CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -577,7 +578,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = ValidationIssue.ResourceManager.GetString(nameof(ValidationIssue.PleaseProvideGoogleAnalyticsClientSecret));
+                issue.InvariantMessage = ValidationIssue.ResourceManager.GetString(nameof(ValidationIssue.PleaseProvideGoogleAnalyticsClientSecret), CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -602,7 +603,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = ValidationIssue.ResourceManager.GetString(nameof(ValidationIssue.PleaseProvideHostname));
+                issue.InvariantMessage = ValidationIssue.ResourceManager.GetString(nameof(ValidationIssue.PleaseProvideHostname), CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -630,7 +631,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = ValidationIssue.ResourceManager.GetString(nameof(ValidationIssue.PleaseProvideHostNameOrIpAddress));
+                issue.InvariantMessage = ValidationIssue.ResourceManager.GetString(nameof(ValidationIssue.PleaseProvideHostNameOrIpAddress), CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -658,7 +659,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = ValidationIssue.ResourceManager.GetString(nameof(ValidationIssue.PleaseProvideIBMMarketingCloudFTPServerAddress));
+                issue.InvariantMessage = ValidationIssue.ResourceManager.GetString(nameof(ValidationIssue.PleaseProvideIBMMarketingCloudFTPServerAddress), CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -686,7 +687,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = ValidationIssue.ResourceManager.GetString(nameof(ValidationIssue.PleaseProvideIBMMarketingCloudWebServiceAddress));
+                issue.InvariantMessage = ValidationIssue.ResourceManager.GetString(nameof(ValidationIssue.PleaseProvideIBMMarketingCloudWebServiceAddress), CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -715,7 +716,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = ValidationIssue.ResourceManager.GetString(nameof(ValidationIssue.PleaseProvideImageFolder));
+                issue.InvariantMessage = ValidationIssue.ResourceManager.GetString(nameof(ValidationIssue.PleaseProvideImageFolder), CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -744,7 +745,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = ValidationIssue.ResourceManager.GetString(nameof(ValidationIssue.PleaseProvideImageFolderName));
+                issue.InvariantMessage = ValidationIssue.ResourceManager.GetString(nameof(ValidationIssue.PleaseProvideImageFolderName), CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -773,7 +774,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = ValidationIssue.ResourceManager.GetString(nameof(ValidationIssue.PleaseProvideImportFileTransferActivityName));
+                issue.InvariantMessage = ValidationIssue.ResourceManager.GetString(nameof(ValidationIssue.PleaseProvideImportFileTransferActivityName), CultureInfo.InvariantCulture);
             }
             return issue;
         }
