@@ -1,4 +1,5 @@
 using System.Text;
+using System.Globalization;
 using System.Runtime.CompilerServices;
 using PelneRex.Shared.Validation;
 using PelneRex.Shared;
@@ -41,7 +42,7 @@ namespace PelneRex.Plugins.Validation
                 // The lookup uses the key as a plain string, so renaming the resource entry
                 // without changing this literal makes GetString return null here. This fails
                 // quietly rather than at compile time.
-                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideRedirectUri");
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideRedirectUri", CultureInfo.InvariantCulture);
 			}
 			
 			// Every call builds a new issue object, so callers can change the returned instance
@@ -71,7 +72,7 @@ namespace PelneRex.Plugins.Validation
 			if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
                 // The literal key must equal the property name used for Message above.
-                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideRedirectUrl");
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideRedirectUrl", CultureInfo.InvariantCulture);
 			}
 			
 			return issue;
@@ -94,7 +95,7 @@ namespace PelneRex.Plugins.Validation
 			{
                 // The literal key must equal the property name used for Message above. A mismatch
                 // gives a null InvariantMessage.
-                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideRootFolderName");
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideRootFolderName", CultureInfo.InvariantCulture);
 			}
 			
 			return issue;
@@ -116,7 +117,7 @@ namespace PelneRex.Plugins.Validation
 			if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
                 // The literal key must equal the property name used for Message above.
-                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideSecondaryPassword");
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideSecondaryPassword", CultureInfo.InvariantCulture);
 			}
 			
 			return issue;
@@ -141,7 +142,7 @@ namespace PelneRex.Plugins.Validation
 			if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
                 // The literal key must equal the property name used for Message above.
-                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideSegmentRoleArn");
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideSegmentRoleArn", CultureInfo.InvariantCulture);
 			}
 			
 			return issue;
@@ -163,7 +164,7 @@ namespace PelneRex.Plugins.Validation
 			if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
                 // The literal key must equal the property name used for Message above.
-                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideSendDataExtensionTemplateName");
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideSendDataExtensionTemplateName", CultureInfo.InvariantCulture);
 			}
 			
 			return issue;
@@ -185,7 +186,7 @@ namespace PelneRex.Plugins.Validation
 			if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
                 // The literal key must equal the property name used for Message above.
-                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideSendingDomain");
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideSendingDomain", CultureInfo.InvariantCulture);
 			}
 			
 			return issue;
@@ -208,7 +209,7 @@ namespace PelneRex.Plugins.Validation
 			{
                 // The literal key must equal the property name used for Message above, including
                 // the upper-case "URL".
-                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideServerURL");
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideServerURL", CultureInfo.InvariantCulture);
 			}
 			
 			return issue;
@@ -231,7 +232,7 @@ namespace PelneRex.Plugins.Validation
 			{
                 // The literal key must equal the property name used for Message above, including
                 // the upper-case "ID".
-                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideServiceID");
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideServiceID", CultureInfo.InvariantCulture);
 			}
 			
 			return issue;
@@ -254,7 +255,7 @@ namespace PelneRex.Plugins.Validation
 			{
                 // The literal key must equal the property name used for Message above, including
                 // the upper-case "URL".
-                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideServiceURL");
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideServiceURL", CultureInfo.InvariantCulture);
 			}
 			
 			return issue;
@@ -276,7 +277,7 @@ namespace PelneRex.Plugins.Validation
 			if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
                 // The literal key must equal the property name used for Message above.
-                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideSomeContent");
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideSomeContent", CultureInfo.InvariantCulture);
 			}
 			
 			return issue;
@@ -298,7 +299,7 @@ namespace PelneRex.Plugins.Validation
 			if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
                 // The literal key must equal the property name used for Message above.
-                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideSSH2Key");
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideSSH2Key", CultureInfo.InvariantCulture);
 			}
 			
 			return issue;
@@ -331,7 +332,7 @@ namespace PelneRex.Plugins.Validation
                 // describe the same value. If the "PleaseProvideStartDate" key is missing from the
                 // resources, GetString returns null and string.Format throws
                 // ArgumentNullException, so the key must stay in step with the resource entry.
-                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideStartDate"), arg0);
+                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideStartDate", CultureInfo.InvariantCulture), arg0);
 			}
 			
 			return issue;
@@ -353,7 +354,7 @@ namespace PelneRex.Plugins.Validation
 			if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
                 // The literal key must equal the property name used for Message above.
-                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideStorageAccount");
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideStorageAccount", CultureInfo.InvariantCulture);
 			}
 			
 			return issue;
@@ -375,7 +376,7 @@ namespace PelneRex.Plugins.Validation
 			if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
                 // The literal key must equal the property name used for Message above.
-                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideSubdomain");
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideSubdomain", CultureInfo.InvariantCulture);
 			}
 			
 			return issue;
@@ -401,7 +402,7 @@ namespace PelneRex.Plugins.Validation
 			if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
                 // The literal key must equal the property name used for Message above.
-                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideSubscriberKeyAttributeColumnWhenRecipientEmailDeduplicationIsDisabled");
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideSubscriberKeyAttributeColumnWhenRecipientEmailDeduplicationIsDisabled", CultureInfo.InvariantCulture);
 			}
 			
 			return issue;
@@ -423,7 +424,7 @@ namespace PelneRex.Plugins.Validation
 			if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
                 // The literal key must equal the property name used for Message above.
-                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideSubscriberListID");
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideSubscriberListID", CultureInfo.InvariantCulture);
 			}
 			
 			return issue;
@@ -446,7 +447,7 @@ namespace PelneRex.Plugins.Validation
 			{
                 // The literal key must equal the property name used for Message above, including
                 // the casing of "Id".
-                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideSubscriptionId");
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideSubscriptionId", CultureInfo.InvariantCulture);
 			}
 			
 			return issue;
@@ -471,7 +472,7 @@ namespace PelneRex.Plugins.Validation
 			if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
                 // The literal key must equal the property name used for Message above.
-                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTableNameToWhichSalesforceDataToBeImported");
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTableNameToWhichSalesforceDataToBeImported", CultureInfo.InvariantCulture);
 			}
 			
 			return issue;
@@ -496,7 +497,7 @@ namespace PelneRex.Plugins.Validation
 			if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
                 // The literal key must equal the property name used for Message above.
-                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTextContent");
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTextContent", CultureInfo.InvariantCulture);
 			}
 			
 			return issue;
@@ -521,7 +522,7 @@ namespace PelneRex.Plugins.Validation
 			if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
                 // The literal key must equal the property name used for Message above.
-                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheAccessKey");
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheAccessKey", CultureInfo.InvariantCulture);
 			}
 			
 			return issue;
@@ -543,7 +544,7 @@ namespace PelneRex.Plugins.Validation
 			if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
                 // The literal key must equal the property name used for Message above.
-                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheAccessToken");
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheAccessToken", CultureInfo.InvariantCulture);
 			}
 			
 			return issue;
@@ -568,7 +569,7 @@ namespace PelneRex.Plugins.Validation
 			if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
                 // The literal key must equal the property name used for Message above.
-                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheAccountId");
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheAccountId", CultureInfo.InvariantCulture);
 			}
 			
 			return issue;
@@ -590,7 +591,7 @@ namespace PelneRex.Plugins.Validation
 			if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
                 // The literal key must equal the property name used for Message above.
-                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheAccountSID");
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheAccountSID", CultureInfo.InvariantCulture);
 			}
 			
 			return issue;
@@ -612,7 +613,7 @@ namespace PelneRex.Plugins.Validation
 			if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
                 // The literal key must equal the property name used for Message above.
-                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheAcousticFTPServerAddress");
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheAcousticFTPServerAddress", CultureInfo.InvariantCulture);
 			}
 			
 			return issue;
@@ -634,7 +635,7 @@ namespace PelneRex.Plugins.Validation
 			if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
                 // The literal key must equal the property name used for Message above.
-                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheAcousticHostServerURL");
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheAcousticHostServerURL", CultureInfo.InvariantCulture);
 			}
 			
 			return issue;
@@ -659,7 +660,7 @@ namespace PelneRex.Plugins.Validation
 			if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
                 // The literal key must equal the property name used for Message above.
-                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheAcousticWebServiceAddress");
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheAcousticWebServiceAddress", CultureInfo.InvariantCulture);
 			}
 			
 			return issue;
