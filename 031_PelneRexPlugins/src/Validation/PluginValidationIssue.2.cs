@@ -41,7 +41,7 @@ public static partial class PluginValidationIssue
             // read for Message. A rename that updates only one of them still compiles. Missing
             // keys make ResourceManager.GetString return null, so InvariantMessage would silently
             // be null.
-            result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("APIURLShouldBeNoMoreThan1000InLength");
+            result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("APIURLShouldBeNoMoreThan1000InLength", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         // A new instance is returned on each call, so callers may modify it without affecting
         // other reports.
@@ -66,7 +66,7 @@ public static partial class PluginValidationIssue
 
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AppIdCannotExceed100Characters");
+            result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AppIdCannotExceed100Characters", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return result;
     }
@@ -88,7 +88,7 @@ public static partial class PluginValidationIssue
 
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AsyncReportRetryMustBeBetween1And100Only");
+            result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AsyncReportRetryMustBeBetween1And100Only", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return result;
     }
@@ -114,7 +114,7 @@ public static partial class PluginValidationIssue
             // A key missing from the resources makes GetString return null, and string.Format then
             // throws ArgumentNullException. So a typo in this key string fails every time the
             // issue is built outside the invariant culture, but never inside it.
-            result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("Attribute0IsFromAnAuxiliaryDatabaseAndSoCannotBeUsedForDataFieldParameterMapping"), arg0);
+            result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("Attribute0IsFromAnAuxiliaryDatabaseAndSoCannotBeUsedForDataFieldParameterMapping", global::System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result;
     }
@@ -138,7 +138,7 @@ public static partial class PluginValidationIssue
         {
             // Same template and argument as Message, looked up by key, so the formatted invariant
             // and localized texts carry the same attribute value.
-            result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeCannotBeUsedMoreThanOnce"), arg0);
+            result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeCannotBeUsedMoreThanOnce", global::System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result;
     }
@@ -158,7 +158,7 @@ public static partial class PluginValidationIssue
 
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeColumnMustBeEmbeddedInTheOffer"), arg0);
+            result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeColumnMustBeEmbeddedInTheOffer", global::System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result;
     }
@@ -180,7 +180,7 @@ public static partial class PluginValidationIssue
 
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeColumnRequiresMappingEquivalentForDatabaseEntityField"), arg0);
+            result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeColumnRequiresMappingEquivalentForDatabaseEntityField", global::System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result;
     }
@@ -202,7 +202,7 @@ public static partial class PluginValidationIssue
 
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeHasConstantValueAndIsNotSupported");
+            result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeHasConstantValueAndIsNotSupported", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return result;
     }
@@ -224,7 +224,7 @@ public static partial class PluginValidationIssue
 
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeIsBeingUsedMoreThanOnceAsAContactPropertyAttribute"), arg0);
+            result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeIsBeingUsedMoreThanOnceAsAContactPropertyAttribute", global::System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result;
     }
@@ -246,7 +246,7 @@ public static partial class PluginValidationIssue
 
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeIsBeingUsedMoreThanOnceInTheRequiredFields"), arg0);
+            result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeIsBeingUsedMoreThanOnceInTheRequiredFields", global::System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result;
     }
@@ -272,7 +272,7 @@ public static partial class PluginValidationIssue
             // The same two arguments, in the same order, as for Message. The invariant and
             // localized texts must describe the same values, so a change to one call must be made
             // to both.
-            result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeIsFromAnAuxiliaryDatabaseAndSoCannotBeEmbeddedWithinDescription"), arg0, arg1);
+            result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeIsFromAnAuxiliaryDatabaseAndSoCannotBeEmbeddedWithinDescription", global::System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
         }
         return result;
     }
@@ -296,7 +296,7 @@ public static partial class PluginValidationIssue
         {
             // This throws like the other formatted lookups if the key is absent from the
             // resources.
-            result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeIsFromAnAuxiliaryDatabaseAndSoCannotBeIncludedAsImportAttribute"), arg0, arg1);
+            result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeIsFromAnAuxiliaryDatabaseAndSoCannotBeIncludedAsImportAttribute", global::System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
         }
         return result;
     }
@@ -318,7 +318,7 @@ public static partial class PluginValidationIssue
 
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeIsFromAnAuxiliaryDatabaseAndSoCannotBeSetAsAContactPropertyAttribute"), arg0);
+            result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeIsFromAnAuxiliaryDatabaseAndSoCannotBeSetAsAContactPropertyAttribute", global::System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result;
     }
@@ -339,7 +339,7 @@ public static partial class PluginValidationIssue
 
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeIsFromAnAuxiliaryDatabaseAndSoCannotBeSetAsARequiredFieldAttribute"), arg0);
+            result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeIsFromAnAuxiliaryDatabaseAndSoCannotBeSetAsARequiredFieldAttribute", global::System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result;
     }
@@ -359,7 +359,7 @@ public static partial class PluginValidationIssue
 
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeIsNotSupportedInDatabaseQueries"), arg0);
+            result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeIsNotSupportedInDatabaseQueries", global::System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result;
     }
@@ -380,7 +380,7 @@ public static partial class PluginValidationIssue
 
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeMappingIsNotValidForSalesforceDataType"), arg0);
+            result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeMappingIsNotValidForSalesforceDataType", global::System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result;
     }
@@ -401,7 +401,7 @@ public static partial class PluginValidationIssue
 
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeNameIsPrimaryKeyAndIsNotAllowedForMapping"), arg0);
+            result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeNameIsPrimaryKeyAndIsNotAllowedForMapping", global::System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result;
     }
@@ -423,7 +423,7 @@ public static partial class PluginValidationIssue
 
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeNotSupported"), arg0);
+            result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeNotSupported", global::System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result;
     }
@@ -445,7 +445,7 @@ public static partial class PluginValidationIssue
 
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeParameterIsNotSupportedInDatabaseQueries");
+            result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AttributeParameterIsNotSupportedInDatabaseQueries", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return result;
     }
@@ -467,7 +467,7 @@ public static partial class PluginValidationIssue
 
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AuthenticationIsRequired");
+            result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AuthenticationIsRequired", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return result;
     }
@@ -487,7 +487,7 @@ public static partial class PluginValidationIssue
 
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AuthorizationRequired");
+            result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AuthorizationRequired", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return result;
     }
@@ -509,7 +509,7 @@ public static partial class PluginValidationIssue
 
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AWebPublishSiteIsRequiredForAFacebookBroadcastWithImageAssets");
+            result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("AWebPublishSiteIsRequiredForAFacebookBroadcastWithImageAssets", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return result;
     }
@@ -531,7 +531,7 @@ public static partial class PluginValidationIssue
 
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("BaseURIShouldBeNoMoreThan1000InLength");
+            result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("BaseURIShouldBeNoMoreThan1000InLength", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return result;
     }
@@ -553,7 +553,7 @@ public static partial class PluginValidationIssue
 
         if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("BaseURLShouldBeNoMoreThan1000InLength");
+            result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("BaseURLShouldBeNoMoreThan1000InLength", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return result;
     }
