@@ -37,10 +37,10 @@ namespace PelneRex.Plugins.Validation
             // it, so consumers must tolerate it being unset.
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                // The lookup is by the string key, with no culture argument. A key that does not
+                // The lookup is by the string key, under the invariant culture. A key that does not
                 // exist in the resources yields null here instead of an exception, which leaves
                 // InvariantMessage null.
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheAPIAccountPassword");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheAPIAccountPassword", global::System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return issue;
@@ -65,7 +65,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheAPIAccountUsername");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheAPIAccountUsername", global::System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return issue;
@@ -90,7 +90,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheAPIBaseURL");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheAPIBaseURL", global::System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return issue;
@@ -111,7 +111,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheAPIKey");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheAPIKey", global::System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return issue;
@@ -132,7 +132,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheAPISecret");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheAPISecret", global::System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return issue;
@@ -153,7 +153,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheAPIServiceURL");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheAPIServiceURL", global::System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return issue;
@@ -178,7 +178,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheAPIURL");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheAPIURL", global::System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return issue;
@@ -199,7 +199,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheAPIUser");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheAPIUser", global::System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return issue;
@@ -220,7 +220,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheAppId");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheAppId", global::System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return issue;
@@ -241,7 +241,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheAttributeForCustomData");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheAttributeForCustomData", global::System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return issue;
@@ -262,7 +262,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheAudienceListName");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheAudienceListName", global::System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return issue;
@@ -287,7 +287,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheBaseURL");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheBaseURL", global::System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return issue;
@@ -312,7 +312,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheCallbackServiceURL");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheCallbackServiceURL", global::System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return issue;
@@ -333,7 +333,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheCallbackURL");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheCallbackURL", global::System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return issue;
@@ -354,7 +354,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheClientId");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheClientId", global::System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return issue;
@@ -375,7 +375,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheCloudName");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheCloudName", global::System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return issue;
@@ -396,7 +396,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheConfigurationSet");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheConfigurationSet", global::System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return issue;
@@ -421,7 +421,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheConnectionString");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheConnectionString", global::System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return issue;
@@ -442,7 +442,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheCountryAttribute");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheCountryAttribute", global::System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return issue;
@@ -463,7 +463,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheCountryCodeAttribute");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheCountryCodeAttribute", global::System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return issue;
@@ -489,7 +489,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheCUsername");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheCUsername", global::System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return issue;
@@ -510,7 +510,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheCustomAudienceName");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheCustomAudienceName", global::System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return issue;
@@ -536,7 +536,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheCustomAudienceNameFormat");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheCustomAudienceNameFormat", global::System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return issue;
@@ -562,7 +562,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheDataExtensionKey");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheDataExtensionKey", global::System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return issue;
@@ -596,7 +596,7 @@ namespace PelneRex.Plugins.Validation
                 // That makes a missing resource fail loudly on this path, whereas the plain
                 // builders simply store null. The key literal must stay identical to the one on
                 // the attribute and in ResourceKey.
-                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheDataExtensionNameFormat"), arg0);
+                issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheDataExtensionNameFormat", global::System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return issue;
@@ -621,7 +621,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheDataManagementResourceMap");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheDataManagementResourceMap", global::System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return issue;
@@ -646,7 +646,7 @@ namespace PelneRex.Plugins.Validation
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheDatasetID");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheDatasetID", global::System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return issue;
