@@ -97,7 +97,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
         // Whether to include selected channel metrics with the chooser
         public static readonly DependencyProperty IncludeSelectedChannelMetricsProperty =
             DependencyProperty.Register("IncludeSelectedChannelMetrics", typeof(bool), typeof(FulfillmentStateChooser),
-                new PropertyMetadata(null));
+                new PropertyMetadata(false));
         public bool IncludeSelectedChannelMetrics
         {
             get { return (bool)GetValue(IncludeSelectedChannelMetricsProperty); }
