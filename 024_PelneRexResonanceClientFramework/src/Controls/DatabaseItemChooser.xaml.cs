@@ -142,7 +142,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
             nameof(ShowTargetTable),
             typeof(bool),
             typeof(DatabaseItemChooser),
-            new UIPropertyMetadata(null));
+            new UIPropertyMetadata(false));
         public bool ShowTargetTable
         {
             get { return (bool)GetValue(ShowTargetTableProperty); }
