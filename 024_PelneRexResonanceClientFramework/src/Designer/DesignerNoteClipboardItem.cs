@@ -36,7 +36,7 @@ namespace PelneRex.Resonance.ClientFramework.Designer
                         Size = new Size(parent.Width, parent.Height),
                         Tag = new XElement(
                             "designerNote",
-                            new XAttribute("text", note.Text!),
+                            new XAttribute("text", note.Text ?? string.Empty),
                             new XAttribute("textAlignment", note.TextAlignment)),
                     };
 
