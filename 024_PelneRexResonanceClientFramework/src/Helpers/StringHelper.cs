@@ -66,7 +66,7 @@ public partial class StringHelper
             // This strips any existing {tagname:...} or {foldername:...} filter before the new tag
             // filter is added, so repeated calls never stack tag filters. A folder filter is
             // dropped and is not put back.
-            Regex regex = new Regex("\\{tagname:[^\\(\\)]+\\}|\\{foldername:[^\\(\\)]+\\}");
+            Regex regex = new Regex("\\{tagname:[^\\(\\)\\}]+\\}|\\{foldername:[^\\(\\)\\}]+\\}");
             string input = regex.Replace(searchText, string.Empty);
             StringBuilder stringBuilder = new StringBuilder(input.Trim());
             // searchText and tagSearchText must not be null: Replace and Trim would throw, and the
