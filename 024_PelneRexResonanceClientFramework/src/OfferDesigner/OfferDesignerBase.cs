@@ -415,7 +415,7 @@ namespace PelneRex.Resonance.ClientFramework.OfferDesigner
                                         1) works one beyond the end of lines that contain text, but
                                         2) returns -1 on empty lines
                                      */
-                                    if (lineLength == 0 || lineText == "\\r\\n" || lineText == "\\r" || lineText == "\\n")
+                                    if (lineLength == 0 || lineText == "\r\n" || lineText == "\r" || lineText == "\n")
                                     {
                                         textbox.CaretIndex = preCaret;
                                     }
