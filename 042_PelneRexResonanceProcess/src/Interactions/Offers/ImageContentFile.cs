@@ -221,11 +221,15 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                 {
                     aspectToUse = heightAspectRatio;
                 }
-                // An image already smaller than 100 px on both sides reuses the original bytes. At
-                // exactly 100 the scale is 1, so the image is still resized.
+                // An image already smaller than 100 px on both sides is saved as PNG at its own
+                // size, since thumbnail bytes are read as PNG. At exactly 100 the scale is 1, so
+                // the image is still resized.
                 if (aspectToUse > 1)
                 {
-                    ImageThumbnailStream = _imageStream;
+                    using (SKData data = image.Encode(SKEncodedImageFormat.Png, 100))
+                    {
+                        ImageThumbnailStream = data.ToArray();
+                    }
                 }
                 else
                 {
