@@ -394,15 +394,18 @@ namespace PelneRex.Resonance.ClientFramework.Storage
             {
                 // _ignoreSelectedEvent suppresses searches while the filters are changed from
                 // code. The file type filter searches only when there is search text, whereas the
-                // subtype filter searches regardless of it.
-                if (_ignoreSelectedEvent == false && !string.IsNullOrEmpty(SearchText))
+                // subtype filter searches regardless of it. The flag is read before the subtype
+                // rebuild, which clears it.
+                bool ignoreSelection = _ignoreSelectedEvent;
+                // The subtype list and the filters-applied flag are refreshed even while events
+                // are ignored, so they follow the current file type in every case. The search runs
+                // after the rebuild, so it reads the subtype filter of the new file type.
+                UpdateFileSubTypeFilterComboBox();
+                UpdateHasSearchFiltersApplied();
+                if (ignoreSelection == false && !string.IsNullOrEmpty(SearchText))
                 {
                     StartSearch();
                 }
-                // The subtype list and the filters-applied flag are refreshed even while events
-                // are ignored, so they follow the current file type in every case.
-                UpdateFileSubTypeFilterComboBox();
-                UpdateHasSearchFiltersApplied();
             }
             catch (Exception ex)
             {
