@@ -2028,7 +2028,10 @@ namespace PelneRex.Resonance.ClientFramework.Storage
                 if (this.RootViewModel != null)
                 {
                     // Loaded re-attaches the handlers that Unloaded removes, because the control
-                    // can be unloaded and loaded again with the same root.
+                    // can be unloaded and loaded again with the same root. They are removed first,
+                    // as OnRootViewModelChanged has already attached them on the first load.
+                    this.RootViewModel.RequestViewModelChildren -= OnRequestViewModelChildrenEvent;
+                    this.RootViewModel.AfterViewModelChanged -= OnAfterViewModelChanged;
                     this.RootViewModel.RequestViewModelChildren += OnRequestViewModelChildrenEvent;
                     this.RootViewModel.AfterViewModelChanged += OnAfterViewModelChanged;
                     (this.RootViewModel as FolderViewModel)?.ReregisterEvents();
