@@ -324,7 +324,7 @@ public class BlockMetadataViewModel : INotifyPropertyChanged
             }
 
             var newOverride = false;
-            var overrideParam = this.MetaDataOverrides.GetMetadataListItem(this.MetaItem);
+            var overrideParam = this.MetaDataOverrides?.GetMetadataListItem(this.MetaItem);
             if (overrideParam == null)
             {
                 overrideParam = this.MetaItem;
@@ -338,7 +338,7 @@ public class BlockMetadataViewModel : INotifyPropertyChanged
 
             if (newOverride)
             {
-                this.MetaDataOverrides.AddMetadataListItem(overrideParam);
+                this.MetaDataOverrides?.AddMetadataListItem(overrideParam);
             }
 
             this.RaisePropertyChanged(nameof(this.ManualValueText));
@@ -353,7 +353,7 @@ public class BlockMetadataViewModel : INotifyPropertyChanged
     /// </summary>
     private void StoreBlankSelection()
     {
-        var overrideParam = this.MetaDataOverrides.GetMetadataListItem(this.MetaItem);
+        var overrideParam = this.MetaDataOverrides?.GetMetadataListItem(this.MetaItem);
         var newOverride = overrideParam == null;
         overrideParam ??= this.MetaItem;
 
@@ -361,7 +361,7 @@ public class BlockMetadataViewModel : INotifyPropertyChanged
 
         if (newOverride)
         {
-            this.MetaDataOverrides.AddMetadataListItem(overrideParam!);
+            this.MetaDataOverrides?.AddMetadataListItem(overrideParam!);
         }
 
         this.RaisePropertyChanged(nameof(this.ManualValueText));
