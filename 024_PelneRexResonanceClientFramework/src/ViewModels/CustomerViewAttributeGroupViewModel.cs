@@ -80,6 +80,7 @@ namespace PelneRex.Resonance.ClientFramework.ViewModels
                             this.Children.Remove(child);
                         }
                         break;
+                    case NotifyCollectionChangedAction.Replace:
                     case NotifyCollectionChangedAction.Reset:
                         // These lists are usually null on Reset; when present they are applied as
                         // a remove followed by an add.
