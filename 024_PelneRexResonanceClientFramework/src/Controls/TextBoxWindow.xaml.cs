@@ -473,7 +473,7 @@ namespace PelneRex.Resonance.ClientFramework.Controls
                             // On a line with glyphs the caret goes after the nearest character so
                             // that text lands at the end of the line. On an empty line it stays at
                             // the nearest index.
-                            if (lineLength == 0 || lineText == "\\r\\n" || lineText == "\\r" || lineText == "\\n")
+                            if (lineLength == 0 || lineText == "\r\n" || lineText == "\r" || lineText == "\n")
                             {
                                 // The line is empty or doesn't have any glyphs. Place insertion point at the closest char.
                                 box.CaretIndex = index;
