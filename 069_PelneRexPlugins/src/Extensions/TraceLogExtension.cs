@@ -48,6 +48,11 @@ public static class TraceLogExtension
 
         try
         {
+            if (channel?.TraceEnabled != true)
+            {
+                return;
+            }
+
             // Without a stream the response is traced with no body and nothing is read.
             if (streamContent is null)
             {
