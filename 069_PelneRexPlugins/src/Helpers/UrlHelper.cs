@@ -53,7 +53,7 @@ namespace PelneRex.Plugins.Helpers
 
             // The extra byte count is taken off the character length; for example, 10 chars that
             // need 14 bytes are cut to 6 chars.
-            actualLength = result.Length - (actualLength - result.Length);
+            actualLength = Math.Max(0, result.Length - (actualLength - result.Length));
             result = result.Substring(0, actualLength);
             return result;
         }
