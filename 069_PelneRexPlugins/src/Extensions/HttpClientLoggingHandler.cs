@@ -112,7 +112,12 @@ public class HttpClientLoggingHandler : MessageProcessingHandler, IPluginTrace
         memoryStream.Position = 0;
         // Replacing the content keeps the body readable after it has been consumed here; the
         // stream is rewound first so the caller reads from the start.
+        var originalContent = response.Content;
         response.Content = new StreamContent(memoryStream);
+        foreach (var header in originalContent.Headers)
+        {
+            response.Content.Headers.TryAddWithoutValidation(header.Key, header.Value);
+        }
 
         // Only responses to requests that went through RetryableHttpClient carry the client id;
         // others are returned without being traced.
