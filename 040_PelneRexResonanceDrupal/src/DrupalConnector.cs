@@ -398,7 +398,7 @@ public class DrupalConnector : ContentManagementConnectorBase
             return new SearchResults
             {
                 CurrentPage = searchRequest.CurrentPage,
-                NumberOfPages = (int)Math.Floor((double)(Convert.ToDouble(searchResults.Count) / pagesSize)),
+                NumberOfPages = (int)Math.Ceiling((double)(Convert.ToDouble(searchResults.Count) / pagesSize)),
                 PageSize = pagesSize,
                 TotalNumberOfFiles = results!.Count,
                 Results = results,

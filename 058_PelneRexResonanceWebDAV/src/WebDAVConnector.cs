@@ -322,7 +322,7 @@ public class WebDAVConnector : ContentManagementConnectorBase
             return new SearchResults
             {
                 CurrentPage = searchRequest.CurrentPage,
-                NumberOfPages = (int)Math.Floor(Convert.ToDouble(results.Count) / pagesSize),
+                NumberOfPages = (int)Math.Ceiling(Convert.ToDouble(results.Count) / pagesSize),
                 PageSize = pagesSize,
                 TotalNumberOfFiles = skipResults.Count,
                 Results = skipResults

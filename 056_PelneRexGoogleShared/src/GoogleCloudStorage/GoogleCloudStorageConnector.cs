@@ -745,7 +745,7 @@ public class GoogleCloudStorageConnector : ContentManagementConnectorBase
             return new SearchResults
             {
                 CurrentPage = searchRequest.CurrentPage,
-                NumberOfPages = (int)Math.Floor(Convert.ToDouble(resultFilesCollection.Count) / pagesSize),
+                NumberOfPages = (int)Math.Ceiling(Convert.ToDouble(resultFilesCollection.Count) / pagesSize),
                 PageSize = pagesSize,
                 TotalNumberOfFiles = resultCollection.Count,
                 Results = resultCollection
