@@ -59,4 +59,27 @@ public class PluginHelperTests
             Trace.Listeners.Remove(listener);
         }
     }
+
+    [Fact]
+    public async Task Logging_handler_keeps_the_response_content_type_so_the_body_decodes_with_its_charset()
+    {
+        var socket = new TcpListener(IPAddress.Loopback, 0);
+        socket.Start();
+        var url = $"http://127.0.0.1:{((IPEndPoint)socket.LocalEndpoint).Port}/api/";
+        socket.Stop();
+        using var server = new HttpListener();
+        server.Prefixes.Add(url);
+        server.Start();
+        using var client = new HttpClient(new HttpClientLoggingHandler());
+        var send = client.GetAsync(url);
+        var context = await server.GetContextAsync();
+        context.Response.ContentType = "text/plain; charset=iso-8859-1";
+        var body = Encoding.Latin1.GetBytes("caf\u00e9");
+        await context.Response.OutputStream.WriteAsync(body);
+        context.Response.Close();
+        using var response = await send;
+
+        Assert.Equal("text/plain", response.Content.Headers.ContentType?.MediaType);
+        Assert.Equal("caf\u00e9", await response.Content.ReadAsStringAsync());
+    }
 }
