@@ -5,6 +5,7 @@ using System.Text;
 using PelneRex.Plugins.Extensions;
 using PelneRex.Plugins.Helpers;
 using PelneRex.Shared.Exceptions;
+using SkiaSharp;
 using Xunit;
 
 namespace PelneRex.Tests.Plugins;
@@ -81,5 +82,19 @@ public class PluginHelperTests
 
         Assert.Equal("text/plain", response.Content.Headers.ContentType?.MediaType);
         Assert.Equal("caf\u00e9", await response.Content.ReadAsStringAsync());
+    }
+
+    [Fact]
+    public void Image_asked_for_as_gif_is_not_handed_back_empty()
+    {
+        using var bitmap = new SKBitmap(2, 2);
+        bitmap.Erase(SKColors.Red);
+        var source = new MemoryStream();
+        bitmap.Encode(source, SKEncodedImageFormat.Png, 100);
+        source.Position = 0;
+
+        var image = ExternalContentProviderImageHelper.GetImageStream(".gif", source);
+
+        Assert.NotNull(SKBitmap.Decode(image));
     }
 }
