@@ -97,4 +97,14 @@ public class PluginHelperTests
 
         Assert.NotNull(SKBitmap.Decode(image));
     }
+
+    [Fact]
+    public void Url_of_mostly_multi_byte_characters_is_trimmed_not_thrown_on()
+    {
+        var url = "https://\u4f8b.jp/" + new string('\u3042', 20) + "?id=1";
+
+        var trimmed = UrlHelper.TrimUrlQuery(url);
+
+        Assert.StartsWith(trimmed, url);
+    }
 }
