@@ -110,4 +110,16 @@ public sealed class WebDAVConnectorTests : IDisposable
             Assert.Equal("sea", _files["/Docs/c.txt"]);
         }
     }
+
+    [Fact]
+    public void Search_with_fewer_files_than_a_page_reports_one_page()
+    {
+        var connector = new WebDAVConnector { ServerURL = _url };
+        var docs = (ContentManagementFolderItem)Assert.Single(connector.GetRootFolders(false));
+
+        var found = connector.SearchLibrary(new SearchRequest { SearchString = "b", CurrentPage = 1 }, docs, 20);
+
+        Assert.Single(found.Results);
+        Assert.Equal(1, found.NumberOfPages);
+    }
 }
