@@ -5,6 +5,7 @@ using System.Text;
 using PelneRex.Plugins.Extensions;
 using PelneRex.Plugins.Helpers;
 using PelneRex.Shared.Exceptions;
+using SkiaSharp;
 using Xunit;
 
 namespace PelneRex.Tests.Plugins;
@@ -58,5 +59,52 @@ public class PluginHelperTests
         {
             Trace.Listeners.Remove(listener);
         }
+    }
+
+    [Fact]
+    public async Task Logging_handler_keeps_the_response_content_type_so_the_body_decodes_with_its_charset()
+    {
+        var socket = new TcpListener(IPAddress.Loopback, 0);
+        socket.Start();
+        var url = $"http://127.0.0.1:{((IPEndPoint)socket.LocalEndpoint).Port}/api/";
+        socket.Stop();
+        using var server = new HttpListener();
+        server.Prefixes.Add(url);
+        server.Start();
+        using var client = new HttpClient(new HttpClientLoggingHandler());
+        var send = client.GetAsync(url);
+        var context = await server.GetContextAsync();
+        context.Response.ContentType = "text/plain; charset=iso-8859-1";
+        var body = Encoding.Latin1.GetBytes("caf\u00e9");
+        await context.Response.OutputStream.WriteAsync(body);
+        context.Response.Close();
+        using var response = await send;
+
+        Assert.Equal("text/plain", response.Content.Headers.ContentType?.MediaType);
+        Assert.Equal("caf\u00e9", await response.Content.ReadAsStringAsync());
+    }
+
+    [Fact]
+    public void Image_asked_for_as_gif_is_not_handed_back_empty()
+    {
+        using var bitmap = new SKBitmap(2, 2);
+        bitmap.Erase(SKColors.Red);
+        var source = new MemoryStream();
+        bitmap.Encode(source, SKEncodedImageFormat.Png, 100);
+        source.Position = 0;
+
+        var image = ExternalContentProviderImageHelper.GetImageStream(".gif", source);
+
+        Assert.NotNull(SKBitmap.Decode(image));
+    }
+
+    [Fact]
+    public void Url_of_mostly_multi_byte_characters_is_trimmed_not_thrown_on()
+    {
+        var url = "https://\u4f8b.jp/" + new string('\u3042', 20) + "?id=1";
+
+        var trimmed = UrlHelper.TrimUrlQuery(url);
+
+        Assert.StartsWith(trimmed, url);
     }
 }
