@@ -16,7 +16,8 @@ public static class ExternalContentProviderImageHelper {
         }
 
         // Wrapped so that decoding leaves the caller's stream open to be handed back.
-        using var decodedBitmap = SKBitmap.Decode(new SKManagedStream(sourceStream, false));
+        using var managedStream = new SKManagedStream(sourceStream, false);
+        using var decodedBitmap = SKBitmap.Decode(managedStream);
         
         if (decodedBitmap == null) {
             return sourceStream;    
