@@ -2,6 +2,7 @@ namespace PelneRex.Plugins.Validation;
 
 using PelneRex.Shared;
 using PelneRex.Shared.Validation;
+using System.Globalization;
 using System.Resources;
 using System.Runtime.CompilerServices;
 
@@ -30,7 +31,7 @@ public static partial class PluginValidationIssue
             // The key is passed as a literal string and is not checked at compile time. If it is
             // renamed in the resource file, GetString returns null and InvariantMessage silently
             // becomes null.
-            __instance.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheDirectoryPath");
+            __instance.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheDirectoryPath", CultureInfo.InvariantCulture);
         }
         return __instance;
     }
@@ -43,7 +44,7 @@ public static partial class PluginValidationIssue
         {
             // This key must match ResourceKey "PleaseProvideTheDomain" exactly. A mismatch yields
             // a null InvariantMessage rather than an error.
-            __instance.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheDomain");
+            __instance.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheDomain", CultureInfo.InvariantCulture);
         }
         return __instance;
     }
@@ -54,7 +55,7 @@ public static partial class PluginValidationIssue
         var __instance = new ValidationIssue { Message = __result, ValidationCode = "Plugins-ValidationIssue-AF45E40C", ResourceKey = "PleaseProvideTheEmailAddress", ResourceFileName = "ValidationIssue", ResourceGroupName="Plugins"};
         if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            __instance.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheEmailAddress");
+            __instance.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheEmailAddress", CultureInfo.InvariantCulture);
         }
         return __instance;
     }
@@ -65,7 +66,7 @@ public static partial class PluginValidationIssue
         var __instance = new ValidationIssue { Message = __result, ValidationCode = "Plugins-ValidationIssue-DDEF3520", ResourceKey = "PleaseProvideTheEmailAddressAttribute", ResourceFileName = "ValidationIssue", ResourceGroupName="Plugins"};
         if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            __instance.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheEmailAddressAttribute");
+            __instance.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheEmailAddressAttribute", CultureInfo.InvariantCulture);
         }
         return __instance;
     }
@@ -76,7 +77,7 @@ public static partial class PluginValidationIssue
         var __instance = new ValidationIssue { Message = __result, ValidationCode = "Plugins-ValidationIssue-2F9B89A0", ResourceKey = "PleaseProvideTheEmailEventsSharedFolder", ResourceFileName = "ValidationIssue", ResourceGroupName="Plugins"};
         if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            __instance.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheEmailEventsSharedFolder");
+            __instance.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheEmailEventsSharedFolder", CultureInfo.InvariantCulture);
         }
         return __instance;
     }
@@ -93,7 +94,7 @@ public static partial class PluginValidationIssue
             // If GetString returns null because the key is missing, string.Format throws
             // ArgumentNullException instead of leaving InvariantMessage null. This differs from
             // the argument-free factories.
-            __instance.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheEmailNameFormat"), arg0);
+            __instance.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheEmailNameFormat", CultureInfo.InvariantCulture), arg0);
         }
         return __instance;
     }
@@ -104,7 +105,7 @@ public static partial class PluginValidationIssue
         var __instance = new ValidationIssue { Message = __result, ValidationCode = "Plugins-ValidationIssue-F0AEFCC7", ResourceKey = "PleaseProvideTheEmailUnsubscribe", ResourceFileName = "ValidationIssue", ResourceGroupName="Plugins"};
         if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            __instance.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheEmailUnsubscribe");
+            __instance.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheEmailUnsubscribe", CultureInfo.InvariantCulture);
         }
         return __instance;
     }
@@ -115,7 +116,7 @@ public static partial class PluginValidationIssue
         var __instance = new ValidationIssue { Message = __result, ValidationCode = "Plugins-ValidationIssue-144B7C5D", ResourceKey = "PleaseProvideTheEndTag", ResourceFileName = "ValidationIssue", ResourceGroupName="Plugins"};
         if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            __instance.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheEndTag");
+            __instance.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheEndTag", CultureInfo.InvariantCulture);
         }
         return __instance;
     }
@@ -126,7 +127,7 @@ public static partial class PluginValidationIssue
         var __instance = new ValidationIssue { Message = __result, ValidationCode = "Plugins-ValidationIssue-75DAAE14", ResourceKey = "PleaseProvideTheEUPIIExportTemplate", ResourceFileName = "ValidationIssue", ResourceGroupName="Plugins"};
         if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            __instance.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheEUPIIExportTemplate");
+            __instance.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheEUPIIExportTemplate", CultureInfo.InvariantCulture);
         }
         return __instance;
     }
@@ -137,7 +138,7 @@ public static partial class PluginValidationIssue
         var __instance = new ValidationIssue { Message = __result, ValidationCode = "Plugins-ValidationIssue-AC67E02F", ResourceKey = "PleaseProvideTheEventNameAttribute", ResourceFileName = "ValidationIssue", ResourceGroupName="Plugins"};
         if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            __instance.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheEventNameAttribute");
+            __instance.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheEventNameAttribute", CultureInfo.InvariantCulture);
         }
         return __instance;
     }
@@ -148,7 +149,7 @@ public static partial class PluginValidationIssue
         var __instance = new ValidationIssue { Message = __result, ValidationCode = "Plugins-ValidationIssue-4A958685", ResourceKey = "PleaseProvideTheEventTimeAttribute", ResourceFileName = "ValidationIssue", ResourceGroupName="Plugins"};
         if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            __instance.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheEventTimeAttribute");
+            __instance.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheEventTimeAttribute", CultureInfo.InvariantCulture);
         }
         return __instance;
     }
@@ -159,7 +160,7 @@ public static partial class PluginValidationIssue
         var __instance = new ValidationIssue { Message = __result, ValidationCode = "Plugins-ValidationIssue-4ACFE8F7", ResourceKey = "PleaseProvideTheExternalFolder", ResourceFileName = "ValidationIssue", ResourceGroupName="Plugins"};
         if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            __instance.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheExternalFolder");
+            __instance.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheExternalFolder", CultureInfo.InvariantCulture);
         }
         return __instance;
     }
@@ -170,7 +171,7 @@ public static partial class PluginValidationIssue
         var __instance = new ValidationIssue { Message = __result, ValidationCode = "Plugins-ValidationIssue-36E8AB3E", ResourceKey = "PleaseProvideTheFacebookAppID", ResourceFileName = "ValidationIssue", ResourceGroupName="Plugins"};
         if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            __instance.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheFacebookAppID");
+            __instance.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheFacebookAppID", CultureInfo.InvariantCulture);
         }
         return __instance;
     }
@@ -181,7 +182,7 @@ public static partial class PluginValidationIssue
         var __instance = new ValidationIssue { Message = __result, ValidationCode = "Plugins-ValidationIssue-FFB1613A", ResourceKey = "PleaseProvideTheFacebookPageID", ResourceFileName = "ValidationIssue", ResourceGroupName="Plugins"};
         if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            __instance.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheFacebookPageID");
+            __instance.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheFacebookPageID", CultureInfo.InvariantCulture);
         }
         return __instance;
     }
@@ -192,7 +193,7 @@ public static partial class PluginValidationIssue
         var __instance = new ValidationIssue { Message = __result, ValidationCode = "Plugins-ValidationIssue-67C1FFA5", ResourceKey = "PleaseProvideTheFieldNameForCustomData", ResourceFileName = "ValidationIssue", ResourceGroupName="Plugins"};
         if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            __instance.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheFieldNameForCustomData");
+            __instance.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheFieldNameForCustomData", CultureInfo.InvariantCulture);
         }
         return __instance;
     }
@@ -203,7 +204,7 @@ public static partial class PluginValidationIssue
         var __instance = new ValidationIssue { Message = __result, ValidationCode = "Plugins-ValidationIssue-5F7EBA55", ResourceKey = "PleaseProvideTheFirstName", ResourceFileName = "ValidationIssue", ResourceGroupName="Plugins"};
         if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            __instance.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheFirstName");
+            __instance.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheFirstName", CultureInfo.InvariantCulture);
         }
         return __instance;
     }
@@ -214,7 +215,7 @@ public static partial class PluginValidationIssue
         var __instance = new ValidationIssue { Message = __result, ValidationCode = "Plugins-ValidationIssue-ABB91419", ResourceKey = "PleaseProvideTheFirstNameAttribute", ResourceFileName = "ValidationIssue", ResourceGroupName="Plugins"};
         if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            __instance.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheFirstNameAttribute");
+            __instance.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheFirstNameAttribute", CultureInfo.InvariantCulture);
         }
         return __instance;
     }
@@ -225,7 +226,7 @@ public static partial class PluginValidationIssue
         var __instance = new ValidationIssue { Message = __result, ValidationCode = "Plugins-ValidationIssue-FF518A25", ResourceKey = "PleaseProvideTheFTPServerAddress", ResourceFileName = "ValidationIssue", ResourceGroupName="Plugins"};
         if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            __instance.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheFTPServerAddress");
+            __instance.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheFTPServerAddress", CultureInfo.InvariantCulture);
         }
         return __instance;
     }
@@ -236,7 +237,7 @@ public static partial class PluginValidationIssue
         var __instance = new ValidationIssue { Message = __result, ValidationCode = "Plugins-ValidationIssue-EADFCDD8", ResourceKey = "PleaseProvideTheGoogleAnalyticsAccountProfileID", ResourceFileName = "ValidationIssue", ResourceGroupName="Plugins"};
         if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            __instance.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheGoogleAnalyticsAccountProfileID");
+            __instance.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheGoogleAnalyticsAccountProfileID", CultureInfo.InvariantCulture);
         }
         return __instance;
     }
@@ -247,7 +248,7 @@ public static partial class PluginValidationIssue
         var __instance = new ValidationIssue { Message = __result, ValidationCode = "Plugins-ValidationIssue-2935A129", ResourceKey = "PleaseProvideTheGoogleAnalyticsWebPropertyID", ResourceFileName = "ValidationIssue", ResourceGroupName="Plugins"};
         if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            __instance.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheGoogleAnalyticsWebPropertyID");
+            __instance.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheGoogleAnalyticsWebPropertyID", CultureInfo.InvariantCulture);
         }
         return __instance;
     }
@@ -258,7 +259,7 @@ public static partial class PluginValidationIssue
         var __instance = new ValidationIssue { Message = __result, ValidationCode = "Plugins-ValidationIssue-99F54EBE", ResourceKey = "PleaseProvideTheGroupID", ResourceFileName = "ValidationIssue", ResourceGroupName="Plugins"};
         if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            __instance.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheGroupID");
+            __instance.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheGroupID", CultureInfo.InvariantCulture);
         }
         return __instance;
     }
@@ -269,7 +270,7 @@ public static partial class PluginValidationIssue
         var __instance = new ValidationIssue { Message = __result, ValidationCode = "Plugins-ValidationIssue-E64E3203", ResourceKey = "PleaseProvideTheHostURL", ResourceFileName = "ValidationIssue", ResourceGroupName="Plugins"};
         if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            __instance.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheHostURL");
+            __instance.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheHostURL", CultureInfo.InvariantCulture);
         }
         return __instance;
     }
@@ -280,7 +281,7 @@ public static partial class PluginValidationIssue
         var __instance = new ValidationIssue { Message = __result, ValidationCode = "Plugins-ValidationIssue-90A34E4D", ResourceKey = "PleaseProvideTheKeyword", ResourceFileName = "ValidationIssue", ResourceGroupName="Plugins"};
         if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            __instance.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheKeyword");
+            __instance.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheKeyword", CultureInfo.InvariantCulture);
         }
         return __instance;
     }
@@ -291,7 +292,7 @@ public static partial class PluginValidationIssue
         var __instance = new ValidationIssue { Message = __result, ValidationCode = "Plugins-ValidationIssue-16149585", ResourceKey = "PleaseProvideTheLastName", ResourceFileName = "ValidationIssue", ResourceGroupName="Plugins"};
         if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            __instance.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheLastName");
+            __instance.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheLastName", CultureInfo.InvariantCulture);
         }
         return __instance;
     }
@@ -302,7 +303,7 @@ public static partial class PluginValidationIssue
         var __instance = new ValidationIssue { Message = __result, ValidationCode = "Plugins-ValidationIssue-C089FE39", ResourceKey = "PleaseProvideTheLastNameAttribute", ResourceFileName = "ValidationIssue", ResourceGroupName="Plugins"};
         if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            __instance.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheLastNameAttribute");
+            __instance.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheLastNameAttribute", CultureInfo.InvariantCulture);
         }
         return __instance;
     }
@@ -313,7 +314,7 @@ public static partial class PluginValidationIssue
         var __instance = new ValidationIssue { Message = __result, ValidationCode = "Plugins-ValidationIssue-F60C2FA9", ResourceKey = "PleaseProvideTheLimitedDataUseField", ResourceFileName = "ValidationIssue", ResourceGroupName="Plugins"};
         if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            __instance.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheLimitedDataUseField");
+            __instance.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheLimitedDataUseField", CultureInfo.InvariantCulture);
         }
         return __instance;
     }
@@ -326,7 +327,7 @@ public static partial class PluginValidationIssue
         var __instance = new ValidationIssue { Message = __result, ValidationCode = "Plugins-ValidationIssue-4583D779", ResourceKey = "PleaseProvideTheLimitedDataUseFieldWhenUSStateIsProvided", ResourceFileName = "ValidationIssue", ResourceGroupName="Plugins"};
         if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            __instance.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheLimitedDataUseFieldWhenUSStateIsProvided");
+            __instance.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideTheLimitedDataUseFieldWhenUSStateIsProvided", CultureInfo.InvariantCulture);
         }
         return __instance;
     }
