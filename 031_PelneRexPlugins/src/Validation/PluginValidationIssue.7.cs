@@ -31,13 +31,13 @@ namespace PelneRex.Plugins.Validation
             // its default, so callers must allow for it being unset.
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                // GetString is called here without a culture argument, so the resource manager
-                // resolves the key against the thread's current UI culture, not against the
-                // Culture property tested above. If the key is missing from every resource set,
+                // GetString is called here with the invariant culture, so the resource manager
+                // resolves the key against the invariant resources, not against the thread's
+                // current UI culture. If the key is missing from every resource set,
                 // GetString returns null, and string.Format then throws ArgumentNullException
                 // instead of returning an issue. The string literal must therefore match the
                 // resource name exactly, the same name used for ResourceKey.
-                result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("LifetimeBudgetIsSmall"), arg0);
+                result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("LifetimeBudgetIsSmall", global::System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -59,7 +59,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("LingerTimeMustBeBetween0AndSettingsMaxLingerTime"), arg0);
+                result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("LingerTimeMustBeBetween0AndSettingsMaxLingerTime", global::System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -81,7 +81,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("LinkAddressIsNotWellFormed"), arg0);
+                result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("LinkAddressIsNotWellFormed", global::System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -105,7 +105,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("LinkAddressMustBeNoMoreThan1000Characters"), arg0);
+                result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("LinkAddressMustBeNoMoreThan1000Characters", global::System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -127,7 +127,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("LinkCaptionMustBeNoMoreThan200Characters"), arg0);
+                result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("LinkCaptionMustBeNoMoreThan200Characters", global::System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -149,7 +149,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("LinkDescriptionMustBeNoMoreThan420Characters"), arg0);
+                result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("LinkDescriptionMustBeNoMoreThan420Characters", global::System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -177,7 +177,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // Without string.Format, a missing key here gives a null InvariantMessage rather
                 // than an exception.
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("LinkedInChannelIsWaitingForTheAuthorizationPin");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("LinkedInChannelIsWaitingForTheAuthorizationPin", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -198,7 +198,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("LinkedInChannelRequiresAuthorizationToAccessALinkedInAccount");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("LinkedInChannelRequiresAuthorizationToAccessALinkedInAccount", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -220,7 +220,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("LinkNameMustBeNoMoreThan200Characters"), arg0);
+                result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("LinkNameMustBeNoMoreThan200Characters", global::System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -242,7 +242,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("LinkURLIsNotWellFormed");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("LinkURLIsNotWellFormed", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -264,7 +264,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("LoginPermissionListContainsDuplicates");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("LoginPermissionListContainsDuplicates", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -286,7 +286,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("LongAccountName");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("LongAccountName", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -308,7 +308,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("LongCodeShouldBeNoMoreThan100InLength");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("LongCodeShouldBeNoMoreThan100InLength", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -330,7 +330,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MarketingSendProfileShouldBeNoMoreThan100InLength");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MarketingSendProfileShouldBeNoMoreThan100InLength", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -352,7 +352,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaxBidValueIsRequired"), arg0);
+                result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaxBidValueIsRequired", global::System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -374,7 +374,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaxBidValueMustBeLessThanOrEqualTheBudgetAmount"), arg0);
+                result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaxBidValueMustBeLessThanOrEqualTheBudgetAmount", global::System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -397,7 +397,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaxImportFileCountGreaterThanOrEqualTo10");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaxImportFileCountGreaterThanOrEqualTo10", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -419,7 +419,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaxImportFileCountMustBeGreaterThanZero");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaxImportFileCountMustBeGreaterThanZero", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -441,7 +441,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaximumAgeMustBe65"), arg0);
+                result.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaximumAgeMustBe65", global::System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -463,7 +463,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaximumApiCallRetryAttemptsMustBeBetween1And100Only");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaximumApiCallRetryAttemptsMustBeBetween1And100Only", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -485,7 +485,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaximumApiCallRetryDelayMustBeBetween1And600Only");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaximumApiCallRetryDelayMustBeBetween1And600Only", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -507,7 +507,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaximumLengthOfTheDeliveryStateNameIs100Characters");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaximumLengthOfTheDeliveryStateNameIs100Characters", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -529,7 +529,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaximumLengthOfTheImportFolderPathIs1000Characters");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaximumLengthOfTheImportFolderPathIs1000Characters", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -551,7 +551,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaximumLengthOfTheImportJobRepositoryPathIs1000Characters");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaximumLengthOfTheImportJobRepositoryPathIs1000Characters", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -573,7 +573,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaximumLengthOfTheStateDatabaseFieldNameIs50Characters");
+                result.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("MaximumLengthOfTheStateDatabaseFieldNameIs50Characters", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
