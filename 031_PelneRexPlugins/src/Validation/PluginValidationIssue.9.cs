@@ -2,6 +2,7 @@ namespace PelneRex.Plugins.Validation;
 
 using System;
 using System.Collections.Immutable;
+using System.Globalization;
 using PelneRex.Shared.Validation;
 using PelneRex.Shared;
 
@@ -38,9 +39,9 @@ public static partial class PluginValidationIssue
             // The key is passed as a literal string, so it must spell the resource property name
             // exactly. If the key is absent, GetString returns null and string.Format then throws
             // ArgumentNullException instead of producing a message. This call goes through
-            // ResourceManager with no culture argument, which is a different path from the
+            // ResourceManager with the invariant culture, which is a different path from the
             // property read above.
-            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("MetricPleaseProvideGoogleAnalyticsNameForTheMetric"), arg0);
+            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("MetricPleaseProvideGoogleAnalyticsNameForTheMetric", CultureInfo.InvariantCulture), arg0);
         }
         // The issue is returned without being recorded anywhere. Each call produces a new,
         // independent instance.
@@ -64,7 +65,7 @@ public static partial class PluginValidationIssue
         {
             // This uses the same key literal as the ResourceKey in the initializer. Both copies
             // must stay identical to the property name used on line 35.
-            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("MetricPleaseProvideNameForTheMetric"), arg0);
+            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("MetricPleaseProvideNameForTheMetric", CultureInfo.InvariantCulture), arg0);
         }
         return issue;
     }
@@ -86,7 +87,7 @@ public static partial class PluginValidationIssue
         {
             // string.Format is called with the same arg0 as on line 53, so both messages report
             // the same limit value.
-            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("MetricsAndConversionsHasTotalLimitOfArgs"), arg0);
+            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("MetricsAndConversionsHasTotalLimitOfArgs", CultureInfo.InvariantCulture), arg0);
         }
         return issue;
     }
@@ -107,7 +108,7 @@ public static partial class PluginValidationIssue
         };
         if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("MetricsAndKeyEventsHaveATotalLimitOfArgs"), arg0);
+            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("MetricsAndKeyEventsHaveATotalLimitOfArgs", CultureInfo.InvariantCulture), arg0);
         }
         return issue;
     }
@@ -127,7 +128,7 @@ public static partial class PluginValidationIssue
         };
         if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("MetricSGoogleAnalyticsNameIsReferencedMoreThanOnce"), arg0);
+            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("MetricSGoogleAnalyticsNameIsReferencedMoreThanOnce", CultureInfo.InvariantCulture), arg0);
         }
         return issue;
     }
@@ -147,7 +148,7 @@ public static partial class PluginValidationIssue
         };
         if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("MetricTheGoogleAnalyticsNameMustOnlyContainAlphanumericCharacters"), arg0);
+            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("MetricTheGoogleAnalyticsNameMustOnlyContainAlphanumericCharacters", CultureInfo.InvariantCulture), arg0);
         }
         return issue;
     }
@@ -168,7 +169,7 @@ public static partial class PluginValidationIssue
         };
         if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("MetricTheNameShouldBeNoMoreThan100CharactersInLength"), arg0);
+            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("MetricTheNameShouldBeNoMoreThan100CharactersInLength", CultureInfo.InvariantCulture), arg0);
         }
         return issue;
     }
@@ -188,7 +189,7 @@ public static partial class PluginValidationIssue
         };
         if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("MinimumAgeMustBe13"), arg0);
+            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("MinimumAgeMustBe13", CultureInfo.InvariantCulture), arg0);
         }
         return issue;
     }
@@ -211,7 +212,7 @@ public static partial class PluginValidationIssue
         {
             // If the key is missing here, GetString returns null and InvariantMessage is simply
             // left null. This differs from the formatted factories, which throw in that case.
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MinimumApiCallRetryDelayMustBeBetween1And600Only");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MinimumApiCallRetryDelayMustBeBetween1And600Only", CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -231,7 +232,7 @@ public static partial class PluginValidationIssue
         };
         if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("MinimumOfThreeImagesAreRequired"), arg0);
+            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("MinimumOfThreeImagesAreRequired", CultureInfo.InvariantCulture), arg0);
         }
         return issue;
     }
@@ -251,7 +252,7 @@ public static partial class PluginValidationIssue
         };
         if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("MinimumReturnOnAdvertisingSpendMustBeAtLeast100"), arg0);
+            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("MinimumReturnOnAdvertisingSpendMustBeAtLeast100", CultureInfo.InvariantCulture), arg0);
         }
         return issue;
     }
@@ -271,7 +272,7 @@ public static partial class PluginValidationIssue
         };
         if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MultipleBccEmailAddressesAreNotSupportedUsingSmtpApi");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MultipleBccEmailAddressesAreNotSupportedUsingSmtpApi", CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -292,7 +293,7 @@ public static partial class PluginValidationIssue
         };
         if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NameNoFacebookActionNameHasBeenProvided"), arg0);
+            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NameNoFacebookActionNameHasBeenProvided", CultureInfo.InvariantCulture), arg0);
         }
         return issue;
     }
@@ -312,7 +313,7 @@ public static partial class PluginValidationIssue
         };
         if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NewAzurePushDirectNotificationTemplateNoPushNotificationMessageHasBeenProvided");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NewAzurePushDirectNotificationTemplateNoPushNotificationMessageHasBeenProvided", CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -336,7 +337,7 @@ public static partial class PluginValidationIssue
         };
         if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NewMarigoldPushNotificationTemplateNoPushNotificationMessageHasBeenProvided");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NewMarigoldPushNotificationTemplateNoPushNotificationMessageHasBeenProvided", CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -358,7 +359,7 @@ public static partial class PluginValidationIssue
         {
             // The missing-key behaviour is the same as on line 171: InvariantMessage becomes null,
             // and no exception is thrown.
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoAccountSIDHasBeenProvided");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoAccountSIDHasBeenProvided", CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -376,7 +377,7 @@ public static partial class PluginValidationIssue
         };
         if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoAdAccountHasBeenProvided");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoAdAccountHasBeenProvided", CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -396,7 +397,7 @@ public static partial class PluginValidationIssue
         };
         if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoAddressForTheAttachLinkHasBeenProvided"), arg0);
+            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoAddressForTheAttachLinkHasBeenProvided", CultureInfo.InvariantCulture), arg0);
         }
         return issue;
     }
@@ -416,7 +417,7 @@ public static partial class PluginValidationIssue
         };
         if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoAdNameHasBeenProvided"), arg0);
+            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoAdNameHasBeenProvided", CultureInfo.InvariantCulture), arg0);
         }
         return issue;
     }
@@ -436,7 +437,7 @@ public static partial class PluginValidationIssue
         };
         if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoAdPlacementSelected"), arg0);
+            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoAdPlacementSelected", CultureInfo.InvariantCulture), arg0);
         }
         return issue;
     }
@@ -460,7 +461,7 @@ public static partial class PluginValidationIssue
         };
         if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoAdSetNameHasBeenProvided"), arg0);
+            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoAdSetNameHasBeenProvided", CultureInfo.InvariantCulture), arg0);
         }
         return issue;
     }
@@ -480,7 +481,7 @@ public static partial class PluginValidationIssue
         };
         if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoAdTextHasBeenProvided"), arg0);
+            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoAdTextHasBeenProvided", CultureInfo.InvariantCulture), arg0);
         }
         return issue;
     }
@@ -500,7 +501,7 @@ public static partial class PluginValidationIssue
         };
         if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoAdTitleHasBeenProvided"), arg0);
+            issue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoAdTitleHasBeenProvided", CultureInfo.InvariantCulture), arg0);
         }
         return issue;
     }
@@ -521,7 +522,7 @@ public static partial class PluginValidationIssue
         {
             // If this lookup misses, InvariantMessage remains null. Consumers should not assume it
             // is populated even in a non-invariant culture.
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoAggregationHasBeenConfiguredToOrderResultsBy");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoAggregationHasBeenConfiguredToOrderResultsBy", CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -541,7 +542,7 @@ public static partial class PluginValidationIssue
         };
         if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
         {
-            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoAggregationsHaveBeenSelected");
+            issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoAggregationsHaveBeenSelected", CultureInfo.InvariantCulture);
         }
         return issue;
     }
