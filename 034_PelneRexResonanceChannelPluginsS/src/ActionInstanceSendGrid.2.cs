@@ -185,6 +185,7 @@ public partial class ActionInstanceSendGrid : ActionInstanceChannelExecutionTemp
             {
                 totalSeedsFound++;
                 var fields = new List<EmailData>();
+                var invalidSeedCountBefore = invalidSeedContact + invalidSeedSender;
 
                 if (this.HasDataflowTemplate)
                 {
@@ -334,8 +335,8 @@ public partial class ActionInstanceSendGrid : ActionInstanceChannelExecutionTemp
                         item.Value));
                 fields.AddRange(mergeFields);
 
-                // Add mergefield to batch when there are 1 or more fields.
-                if (fields.Any())
+                // Add mergefield to batch when there are 1 or more fields and the seed addresses are valid.
+                if (fields.Any() && invalidSeedContact + invalidSeedSender == invalidSeedCountBefore)
                 {
                     batchedMergeFields.Add(new DataSourceRow(fields, true));
                 }
