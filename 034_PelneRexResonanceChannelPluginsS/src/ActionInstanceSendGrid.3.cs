@@ -654,7 +654,11 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
 
                 foreach (var dynamicContents in dynamicContent.ContentList)
                 {
-                    GetFormat(dynamicContents.Content, attribute);
+                    var nestedFormat = GetFormat(dynamicContents.Content, attribute);
+                    if (nestedFormat != null)
+                    {
+                        return nestedFormat;
+                    }
                 }
 
                 return null;
