@@ -322,6 +322,8 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
                         // deleted, so no partial batch is left for the import step to pick up.
                         if (!PerformProgressCheck())
                         {
+                            sampler.CloseReader();
+                            sampler = null;
                             if (Directory.Exists(clientPath))
                                 SendGridHelper.DeleteDirectory(clientPath);
                             return;
