@@ -111,7 +111,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
                     // whether this row is grouped by sender; a null here sends the row to the
                     // shared asset list instead.
                     var dynamicSenderAttributes = emailDataFields.Where(s => s.IsDynamicSenderMailAddress || s.IsDynamicReplyToName || s.IsDynamicBccEmailAddress);
-                    var senderEmailAddress = dynamicSenderAttributes.Select(s => s.FieldValueAsText).FirstOrDefault();
+                    var senderEmailAddress = dynamicSenderAttributes.OrderByDescending(s => s.IsDynamicSenderMailAddress).Select(s => s.FieldValueAsText).FirstOrDefault();
 
                     if (senderEmailAddress != null)
                     {
