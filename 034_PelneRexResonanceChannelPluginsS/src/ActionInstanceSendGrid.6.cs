@@ -103,7 +103,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
                                     data.Rows.Add(recipient);
                                     mailMergeOutputHashToMailMerge.Add(outputHash, data);
 
-                                    if (assets.Assets?.Any() != false)
+                                    if (assets.Assets?.Any() == true)
                                     {
                                         data.Assets = new Dictionary<string, string>();
                                         foreach (var asset in assets.Assets)
@@ -147,7 +147,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
                                 // first value for a key wins.
                                 mailMergeOutputHashToMailMerge[outputHash].Rows.Add(recipient);
 
-                                if (assets.Assets?.Any() != false)
+                                if (assets.Assets?.Any() == true)
                                 {
                                     foreach (var asset in assets.Assets)
                                     {
@@ -399,7 +399,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
                     {
                         if (assetPositionsLoaded[k].Contains(key))
                         {
-                            assetPositionsLoaded[k] = content1;
+                            assetPositionsLoaded[k] = assetPositionsLoaded[k].Replace(key, content1);
                         }
                     }
 
@@ -447,7 +447,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
                     {
                         if (assets[k].Contains(key))
                         {
-                            assets[k] = content1;
+                            assets[k] = assets[k].Replace(key, content1);
                         }
                     }
 
