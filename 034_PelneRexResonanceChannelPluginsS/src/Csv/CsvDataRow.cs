@@ -50,13 +50,16 @@ public class CsvDataRow
     public override string ToString()
     {
         var buffer = new StringBuilder(128);
+        var first = true;
 
         foreach (var kvp in _columnsDictionary)
         {
-            if (buffer.Length > 0)
+            if (!first)
             {
                 buffer.Append(",");
             }
+
+            first = false;
 
             // A column that was never set appends nothing here but still gets its separating
             // comma.
