@@ -18,7 +18,7 @@ public class CsvFieldInfo
         var str = Value + string.Empty;
         str = str.Trim();
 
-        if (!str.Contains('\r') && !str.Contains('\n'))
+        if (!str.Contains(',') && !str.Contains('"') && !str.Contains('\r') && !str.Contains('\n'))
         {
             return str;
         }
@@ -26,6 +26,6 @@ public class CsvFieldInfo
         str = str.Replace("\r", "");
         str = str.Replace("\n", " ");
         
-        return str;
+        return "\"" + str.Replace("\"", "\"\"") + "\"";
     }
 }
