@@ -75,7 +75,7 @@ public class CsvFileGenerator
             throw SendGridPelneRexException.AnInvalidUniformResourceIdentifierDetected(absoluteUri);
         }
 
-        var directoryPath = absoluteUri.ToString();
+        var directoryPath = absoluteUri.IsAbsoluteUri ? absoluteUri.LocalPath : absoluteUri.ToString();
 
         if (!Directory.Exists(directoryPath))
         {
