@@ -111,6 +111,7 @@ public sealed class EmailEventsImporter
 
             // light up 10 threads to get file streams from files and merge them into two master tables
             var fileObjects = new List<ExternalFileObject>();
+            bool anyBatchProcessed = false;
             foreach (var unProcessedFile in unProcessedFiles)
             {
                 var file = unProcessedFile as ContentManagementFileItem;
@@ -134,6 +135,7 @@ public sealed class EmailEventsImporter
                         ProcessEventFileStreams(eventFileStreams, out IEnumerable<string> processedFiles);
                         // delete all processed files
                         DeleteProcessedFiles(processedFiles, rootFolderName);
+                        anyBatchProcessed = true;
 
                     }
                 }
@@ -154,7 +156,7 @@ public sealed class EmailEventsImporter
             }
 
 
-            return false;
+            return anyBatchProcessed;
         }
         catch ( Exception exception )
         {
