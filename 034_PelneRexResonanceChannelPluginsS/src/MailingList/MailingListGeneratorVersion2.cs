@@ -110,11 +110,16 @@ internal sealed class MailingListGeneratorVersion2 : MailingListGeneratorBase
                         var receivers = new List<string>();
                         foreach (var row in personalizedGroupEmail?.Rows)
                         {
+                            if (!row.CachedFields.OfType<EmailData>().Any(f => f.IsRecipient && !string.IsNullOrEmpty(f.FieldValueAsText)))
+                            {
+                                continue;
+                            }
+
                             // find columns from results that match the placeholder columns
                             var columnValue = row.CachedFields.OfType<EmailData>().Where(f => f.FieldName == column)
                                 .Select(f => f.FieldValueAsText).FirstOrDefault();
                             // A missing field still adds an empty value, so position i always
-                            // belongs to row i.
+                            // belongs to the i-th row that has a recipient.
                             substitutionValues.Add(columnValue ?? string.Empty);
 
                             // the receiver check
