@@ -28,8 +28,8 @@ public class RateLimiterRequest
     }
 
     /// <summary>
-    /// Allowed while requests remain. When none remain, RateLimitReset is taken as ticks, and a
-    /// reset of 0 refuses the call.
+    /// Allowed while requests remain. When none remain, RateLimitReset is taken as the Unix time
+    /// (seconds) at which the limit resets, and the call is refused until that time has passed.
     /// </summary>
     public bool CanPerformRequest()
     {
@@ -38,7 +38,7 @@ public class RateLimiterRequest
             return true;
         }
 
-        var diffTime = DateTime.Now.AddTicks(this.RateLimit.RateLimitReset) - DateTime.Now;
-        return diffTime.TotalMinutes > 0;
+        var diffTime = Utils.UnixTimestampToDateTime(this.RateLimit.RateLimitReset) - DateTime.UtcNow;
+        return diffTime.TotalMinutes <= 0;
     }
 }
