@@ -89,12 +89,12 @@ public sealed class MailSenderService
                 throw new SendGridPelneRexException("Recipient X-SMTPAPI header is missing");
             }
 
-            // Only for HTML-only mail is the header JSON rewritten in indented, multi-line form.
+            // Only for HTML-only mail is the header JSON rewritten, kept on a single line.
             // In every other case the compact form is sent.
             if (!string.IsNullOrEmpty(recipientConfig) && !string.IsNullOrEmpty(htmlBody) && string.IsNullOrEmpty(textBody))
             {
                 var smtpApi = Newtonsoft.Json.Linq.JObject.Parse(recipientConfig);
-                recipientConfig = smtpApi.ToString(Newtonsoft.Json.Formatting.Indented);
+                recipientConfig = smtpApi.ToString(Newtonsoft.Json.Formatting.None);
             }
 
             using var message = new MailMessage();
