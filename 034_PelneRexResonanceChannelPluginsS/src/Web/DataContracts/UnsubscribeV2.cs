@@ -2,6 +2,7 @@ using System.Runtime.Serialization;
 
 namespace PelneRex.Resonance.ChannelPlugins.SendGrid.Web.DataContracts;
 
+[DataContract]
 public class UnsubscribeV2
 { 
     [DataMember(Name = "email")]
