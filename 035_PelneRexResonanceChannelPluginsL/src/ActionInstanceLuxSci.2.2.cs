@@ -178,7 +178,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                     // The ID joins the attribute name with the first five hex digits of the
                     // format's ID. The same attribute with two different formats then becomes two
                     // separate per-recipient blocks.
-                    var dynamicContentId = LuxSciHelper.ReformatAttributeName(customFormat + contentFormat.ID.ToString("n").Substring(0, 5) + "_attr");
+                    var dynamicContentId = LuxSciHelper.ReformatAttributeName(customFormat + (contentFormat == null ? string.Empty : contentFormat.ID.ToString("n").Substring(0, 5)) + "_attr");
 
                     // The first registration of an ID wins, and later identical tags reuse it.
                     if (DynamicContentList.All(rec => rec.ContentId != dynamicContentId))
@@ -857,7 +857,10 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                     }
                 }
 
-                builder.Append("{% endif %}");
+                if (!first)
+                {
+                    builder.Append("{% endif %}");
+                }
                 builder.Append(AssetEndTag);
 
                 // A nested dynamic block returns its markup so the enclosing block contains it.
