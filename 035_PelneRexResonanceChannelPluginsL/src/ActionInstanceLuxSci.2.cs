@@ -1035,7 +1035,10 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                 }
 
                 // Close the if.
-                outputMsg.Append("{% endif %}");
+                if (!isFirstCondition)
+                {
+                    outputMsg.Append("{% endif %}");
+                }
                 outputMsg.Append(AssetEndTag);
 
                 if (isNestedAssetTable)
