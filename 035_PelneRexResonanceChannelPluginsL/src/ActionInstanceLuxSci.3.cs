@@ -105,7 +105,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
             {
                 string newAttributeSwitchName = $"{attributeSwitchName}_{suffix++}";
 
-                if (!ContainsAttributeSwitchValue(_dynamicContentAttributeSwitches, nestedAssets, dynamicContentID,attributeSwitchName))
+                if (!ContainsAttributeSwitchValue(_dynamicContentAttributeSwitches, nestedAssets, dynamicContentID,newAttributeSwitchName))
                 {
                     attributeSwitchName = newAttributeSwitchName;
                     if (_dynamicContentAttributeSwitches.ContainsKey(attributeSwitch.AttributeStaticID))
