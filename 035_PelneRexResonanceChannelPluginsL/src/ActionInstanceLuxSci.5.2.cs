@@ -369,7 +369,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                                     // An empty preview value becomes null whatever its type. The
                                     // type conversions below apply only to non-empty text, and
                                     // each keeps the raw value when parsing fails.
-                                    if (String.IsNullOrEmpty(param.PreviewValue.ToString()))
+                                    if (String.IsNullOrEmpty(param.PreviewValue?.ToString()))
                                     {
                                         offerPreviewValue = null;
                                     }
@@ -809,7 +809,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
 
                                     if (offer.SenderNameAttribute.DatabaseColumnName.Equals(fieldName))
                                     {
-                                        seedFromName = previewValue.ToString();
+                                        seedFromName = previewValue?.ToString();
                                     }
                                 }
 
