@@ -375,7 +375,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                                 if (attrForParam is not null)
                                 {
                                     var noNarrowingConversionDataType = attrForParam.DataType;
-                                    if (string.IsNullOrEmpty(param.PreviewValue.ToString()))
+                                    if (string.IsNullOrEmpty(param.PreviewValue?.ToString()))
                                     {
                                         valueOfParam = null;
                                     }
@@ -458,7 +458,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                             }
 
                             // Static headers use their configured value. Attribute-bound headers
-                            // use the row value, or the placeholder "[Column]" when the value is
+                            // not already added use the row value, or the placeholder "[Column]" when the value is
                             // missing or empty. For example, an empty Region gives "[Region]".
                             if (channel.CustomHeaders!.Any())
                             {
@@ -471,6 +471,10 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                                             CustomHeaderName = header.CustomHeaderName,
                                             CustomHeaderValue = header.CustomHeaderValue
                                         });
+                                        continue;
+                                    }
+                                    if (customHeaders.Any(rec => rec.CustomHeaderName == header.CustomHeaderName))
+                                    {
                                         continue;
                                     }
                                     var emptyFieldMapped = $"[{header.CustomHeaderField.DatabaseColumnName}]";
@@ -744,7 +748,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                                     }
                                     if (offerTemplate.SenderNameAttribute.DatabaseColumnName.Equals(fieldName))
                                     {
-                                        seedName = seededValue!.ToString();
+                                        seedName = seededValue?.ToString();
                                     }
                                 }
 
