@@ -426,26 +426,29 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci {
                             // whole wave is awaited before the next dequeue. The completion marker
                             // flushes any partial wave.
                             if (sendTaskList.Count >= maxDegreeOfParallelism || isCompleted) {
-                                await Task.WhenAll(sendTaskList);
-                                foreach (var task in sendTaskList) {
-                                    // This cast holds only because every task added to the list
-                                    // comes from ExecuteSend returning a SendRequest.
-                                    var sendResult = await (Task<SendRequest>)task;
-                                    result.ContactSent += sendResult.RecipientCounter;
-                                    success += sendResult.SuccessCount;
-                                    error += sendResult.ErrorCount;
+                                try {
+                                    await Task.WhenAll(sendTaskList);
+                                } finally {
+                                    foreach (var task in sendTaskList.Where(t => t.IsCompletedSuccessfully)) {
+                                        // This cast holds only because every task added to the list
+                                        // comes from ExecuteSend returning a SendRequest.
+                                        var sendResult = await (Task<SendRequest>)task;
+                                        result.ContactSent += sendResult.RecipientCounter;
+                                        success += sendResult.SuccessCount;
+                                        error += sendResult.ErrorCount;
 
-                                    if (sendResult.Logs.Count != 0) {
-                                        // keeping track of the first encountered error log messages
-                                        if (result.SendTaskErrorLogMessages.Count < 5) {
-                                            foreach (var entry in sendResult.Logs) {
-                                                result.SendTaskErrorLogMessages.Add(entry);
+                                        if (sendResult.Logs.Count != 0) {
+                                            // keeping track of the first encountered error log messages
+                                            if (result.SendTaskErrorLogMessages.Count < 5) {
+                                                foreach (var entry in sendResult.Logs) {
+                                                    result.SendTaskErrorLogMessages.Add(entry);
+                                                }
                                             }
+                                            parameters.UpdateLog?.Report(string.Join(Environment.NewLine, sendResult.Logs));
                                         }
-                                        parameters.UpdateLog?.Report(string.Join(Environment.NewLine, sendResult.Logs));
                                     }
+                                    sendTaskList.Clear();
                                 }
-                                sendTaskList.Clear();
                             }
                         } catch (Exception ex) {
                             result.TotalErrors++;
