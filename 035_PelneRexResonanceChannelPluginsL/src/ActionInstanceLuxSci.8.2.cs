@@ -584,7 +584,7 @@ using PelneRex.Resonance.DatabaseObjects;
                     var keyList = assets.Keys.ToList();
                     foreach (var rootKey in keyList.Where(rootKey => assets[rootKey].Contains(key)))
                     {
-                        assets[rootKey] = assetData;
+                        assets[rootKey] = assets[rootKey].Replace(key, assetData);
                     }
 
                     content = content.Replace(key, ReConstructAssets(assetData, assets));
