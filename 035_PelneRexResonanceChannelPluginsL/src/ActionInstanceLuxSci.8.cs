@@ -584,7 +584,7 @@ public partial class ActionInstanceLuxSci : ActionInstanceChannelExecutionBase
                 {
                     if (extractPayloads[assetKey].Contains(asset))
                     {
-                        extractPayloads[assetKey] = content1;
+                        extractPayloads[assetKey] = extractPayloads[assetKey].Replace(asset, content1);
                     }
                 }
 
@@ -628,7 +628,7 @@ public partial class ActionInstanceLuxSci : ActionInstanceChannelExecutionBase
                 {
                     if (assets[assetKey].Contains(asset))
                     {
-                        assets[assetKey] = content1;
+                        assets[assetKey] = assets[assetKey].Replace(asset, content1);
                     }
                 }
 
