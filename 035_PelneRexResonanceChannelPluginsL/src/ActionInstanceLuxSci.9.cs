@@ -171,7 +171,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                         {
                             Name = "Contact",
                             EmailAddress = targetEmailAddress?.Value?.ToString(),
-                            RpContactId = targetContact?.Value.ToString()
+                            RpContactId = targetContact?.Value?.ToString()
                         });
                         // Skip this contact member and retrieve the next one.
                         dataSamplerToList = ReadNextRow(
@@ -269,7 +269,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                     headerFixed = true;
                     step = 12;
                     // Fix by #881 - adding this after, so it does not remove the custom header requiring attribute.
-                    if (channel.CustomHeaders.Any()) {
+                    if (channel.CustomHeaders?.Any() ?? false) {
                         foreach (PelneRex.Resonance.ChannelPlugins.LuxSci.Model.CustomHeader customHeader in channel.CustomHeaders) {
                             if (!customHeader.UseAttribute) {
                                 customHeaders.Add(new CustomHeader { CustomHeaderName = customHeader.CustomHeaderName, CustomHeaderValue = customHeader.CustomHeaderValue });
