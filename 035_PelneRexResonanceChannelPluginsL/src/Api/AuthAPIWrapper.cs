@@ -12,10 +12,9 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci.Api
         private ChannelLuxSci? _channel;
 
         /// <summary>
-        /// Static, so it is shared by every instance; the last InitializeUser call sets the key
-        /// used for all signatures.
+        /// Per instance; InitializeUser sets the key used for this instance's signatures.
         /// </summary>
-        private static SensitiveText _apiSecretKey = new SensitiveText(string.Empty);
+        private SensitiveText _apiSecretKey = new SensitiveText(string.Empty);
         private SensitiveText _apiToken = new SensitiveText(string.Empty);
         private string _userName = string.Empty;
         private SensitiveText _password = new SensitiveText(string.Empty);
@@ -84,7 +83,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci.Api
             return GetHmacSignature(textToSign);
         }
 
-        private static string GetHmacSignature(string textToSign)
+        private string GetHmacSignature(string textToSign)
         {
             byte[] key = Encoding.UTF8.GetBytes(_apiSecretKey.ToString());
             string stringHash;
