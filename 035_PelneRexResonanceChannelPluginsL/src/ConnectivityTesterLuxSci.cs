@@ -50,7 +50,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                     .GetResult();
                 // A null profile or a null services list counts as a pass, so only a known list
                 // that lacks "smtp" gives Caution.
-                if (luxSciProfile is not null and { Services: var services } && !services.Contains("smtp"))
+                if (luxSciProfile is not null and { Services: { } services } && !services.Contains("smtp"))
                 {
                     connectToLuxSciServiceTest.Result = eConnectivityResult.Warning;
                     connectToLuxSciServiceTest.Message = PelneRex.Plugins.Globalization.Shared.UserIsAuthenticatedButNoSMTPServicePermissionToSendEmail;
