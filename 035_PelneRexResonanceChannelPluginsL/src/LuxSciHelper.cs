@@ -675,6 +675,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
 
                 // Report error encountered during POST request
                 jobRequest.AddErrorLogs($"Error encountered while polling LuxSci for job ID {jobRequest.JobId} completion for '{jobRequest.Event}' event. {ex.Message}");
+                jobRequest.IsFailed = true;
 
                 return jobRequest;
             }
@@ -779,6 +780,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
 
                 // Report error encountered during POST request
                 jobRequest.AddErrorLogs($"Failed to request async report for {jobRequest.Event}. {ex.Message}");
+                jobRequest.IsFailed = true;
 
                 return jobRequest;
             }
@@ -1093,7 +1095,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                 {
                     // Copies only the result rows whose EventID is not already in the persist
                     // table, so running this again does not duplicate states.
-                    string persistStatesSavingSql = string.Format("INSERT INTO {0}.{2} SELECT * FROM {0}.{1} a1 WHERE NOT EXISTS (SELECT {3} FROM {2} a2 WHERE a2.{3} = a1.{3})",
+                    string persistStatesSavingSql = string.Format("INSERT INTO {0}.{2} SELECT * FROM {0}.{1} a1 WHERE NOT EXISTS (SELECT {3} FROM {0}.{2} a2 WHERE a2.{3} = a1.{3})",
                         queryGenerator.GetDatabaseObjectIndentifier(queryGenerator.WriteSchema),
                         queryGenerator.GetDatabaseObjectIndentifier(resultsTable.TableName),
                         queryGenerator.GetDatabaseObjectIndentifier(persistStateTableName),
@@ -1298,7 +1300,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                     var ftpPath = $"{args.Destination.Directory}/{jobRequest.FileName}";
 
                     // The path is set and the job marked completed before the download; if the
-                    // download throws, the error is logged but the job stays completed.
+                    // download throws, the job is marked failed and the remote file is kept.
                     jobRequest.DowloadReportPath = $"resource://{args.Channel.DataManagementResourceMap}/{actFileName}";
                     jobRequest.IsCompleted = true;
                     destination = ftpPath;
@@ -1323,7 +1325,8 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                     LoggerHelper.HandleException(ex, "Business Error");
 
                     // Add error to the list
-                    jobRequest.AddErrorLogs(ex.Message);
+                    MarkFailed(jobRequest, ex.Message);
+                    destination = string.Empty;
                 }
 
                 // dont delete file if doing override export
