@@ -151,10 +151,10 @@ public class EmailReportData
         get
         {
             object spam = GetData("spam");
-            // Only a boxed int of 1 counts; a string "1" or a long 1 reads as false.
-            if (spam is int intSpam)
+            // Only a boxed int or long of 1 counts; a string "1" reads as false.
+            if (spam is int || spam is long)
             {
-                return intSpam == 1;
+                return Convert.ToInt64(spam) == 1;
             }
 
             return false;
@@ -209,12 +209,13 @@ public class EmailReportData
         {
             object automatedScanCode = GetData("automated_open_code");
             object automatedScanService = GetData("automated_open_service");
-            // -200 marks "no parsed code". A failed TryParse resets this to 0, so an unparsable
-            // code also gets a numbered label.
+            // -200 marks "no parsed code". An unparsable code keeps -200 and is returned as its
+            // raw value.
             int autoScanCode = -200;
 
-            if (automatedScanCode != null && int.TryParse(automatedScanCode.ToString(), out autoScanCode))
+            if (automatedScanCode != null && int.TryParse(automatedScanCode.ToString(), out int parsedScanCode))
             {
+                autoScanCode = parsedScanCode;
                 if (LuxSciHelper.MachineOpensDictionary.ContainsKey(autoScanCode))
                 {
                     return LuxSciHelper.MachineOpensDictionary[autoScanCode];
