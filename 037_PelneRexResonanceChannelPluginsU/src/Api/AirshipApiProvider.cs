@@ -218,7 +218,7 @@ public class AirshipApiProvider
     {
         var uriBuilder = new UriBuilder(apiServiceUrl);
         // Path.Combine returns the second argument unchanged when that argument starts with '/'.
-        uriBuilder.Path = Path.Combine(uriBuilder.Path, endpoint);
+        uriBuilder.Path = Path.Combine(uriBuilder.Path, endpoint.TrimStart('/'));
 
         if (!string.IsNullOrWhiteSpace(queryStrings))
         {
