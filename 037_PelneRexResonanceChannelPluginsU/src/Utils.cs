@@ -97,12 +97,11 @@ namespace PelneRex.Resonance.ChannelPlugins.UrbanAirship
                          match => ((char)
                             int.Parse(match.Groups["Value"].Value, NumberStyles.HexNumber)).ToString()
                      );
-            // Every remaining backslash is removed, including the extra one left by the doubled
-            // escape and any backslash that was literal text.
-            return value.Replace(@"\", string.Empty);
+            // The doubled escape is consumed by the regex; any backslash that was literal text is kept.
+            return value;
         }
 
-        [System.Text.RegularExpressions.GeneratedRegex(@"\\u(?<Value>[a-zA-Z0-9]{4})")]
+        [System.Text.RegularExpressions.GeneratedRegex(@"\\{1,2}u(?<Value>[a-zA-Z0-9]{4})")]
         private static partial Regex DecodeNonAsciiCharRegex();  
     }
 }
