@@ -482,10 +482,11 @@ namespace PelneRex.Resonance.ChannelPlugins.Acoustic
                     return;
                 }
 
-                // Only the root ID and root folder are cleared here. XmlFileExternalFolder and the
-                // formatted name keep their values.
+                // The root ID, root folder, chosen folder and formatted name are cleared together.
                 acousticChannel.XmlFileExternalFolderId = null;
                 acousticChannel.XmlFileExternalRootFolder = null;
+                acousticChannel.XmlFileExternalFolder = null;
+                acousticChannel.XmlFileExternalFolderFormattedName = null;
             }
             catch (System.Exception err)
             {
