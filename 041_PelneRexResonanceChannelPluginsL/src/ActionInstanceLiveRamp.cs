@@ -154,8 +154,8 @@ namespace PelneRex.Resonance.ChannelPlugins.LiveRamp
                         {
                             ISerializor expTemplate = dbContext.GetSerializationObject(channelDataExtract.ExportTemplate.ID, true, (SessionObjects)null, false, (Guid?)null);
                             // The assignment happens only when the loaded object is an
-                            // ExportTemplate whose id differs from the current one.
-                            if (expTemplate is ExportTemplate exportTemplate && expTemplate.ID != channelDataExtract.ExportTemplate.ID)
+                            // ExportTemplate.
+                            if (expTemplate is ExportTemplate exportTemplate)
                             {
                                 channelDataExtract.ExportTemplate = exportTemplate;
                             }
