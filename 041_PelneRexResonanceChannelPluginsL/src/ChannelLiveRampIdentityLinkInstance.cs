@@ -93,8 +93,12 @@ namespace PelneRex.Resonance.ChannelPlugins.LiveRamp
                         {
                             builder = ch.TargetFileConfiguration.FileNameTextBuilder;
                         }
-                        // If the channel does not require a mask, builder is still null here and
-                        // is passed to TranslateMask as null.
+                        else
+                        {
+                            builder = ch.TargetFileConfiguration.FileNameTextBuilder ?? this._liveRampSubscriptionGroup.FileNameTextBuilder;
+                        }
+                        // If the channel does not require a mask, the channel's builder is used
+                        // when set, otherwise the subscription group's builder.
                         var fn = this.TranslateMask(builder);
                         return ch.CleanFileNameForChannel(fn);
                     }
