@@ -63,7 +63,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LiveRamp
                             overallResult = eConnectivityResult.Fail;
                         }
                     }
-                    catch (AggregateException ex)
+                    catch (Exception ex)
                     {
                         directoryTest.Message = ex.GetBaseException().Message;
                         directoryTest.Result = eConnectivityResult.Fail;
