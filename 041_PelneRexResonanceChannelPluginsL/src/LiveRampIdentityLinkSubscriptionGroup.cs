@@ -50,10 +50,9 @@ namespace PelneRex.Resonance.ChannelPlugins.LiveRamp
                 "[Audience ID]",
                 "[TEST]"));
 
-            // Assigned to the field, not the property, so this first collection has no
-            // CollectionChanged handler. Only a collection assigned through DestinationAccounts is
-            // watched.
-            _destinationAccounts = new ObservableCollection<DestinationAccount>();
+            // Assigned through the property, so this first collection also gets the
+            // CollectionChanged handler.
+            DestinationAccounts = new ObservableCollection<DestinationAccount>();
         }
 
         public override string SubTypeName => "LiveRampIdentityLink";
@@ -171,13 +170,23 @@ namespace PelneRex.Resonance.ChannelPlugins.LiveRamp
                 if (_destinationAccounts != null)
                 {
                     _destinationAccounts.CollectionChanged -= _destinationAccounts_CollectionChanged;
+                    foreach (DestinationAccount item in _destinationAccounts)
+                    {
+                        UnmonitorChildObjectEditStatusEvents(item);
+                    }
                 }
                 _destinationAccounts = value;
                 if (_destinationAccounts != null)
                 {
                     _destinationAccounts.CollectionChanged += _destinationAccounts_CollectionChanged;
+                    foreach (DestinationAccount item in _destinationAccounts)
+                    {
+                        MonitorChildObjectEditStatusEvents(item);
+                    }
                 }
                 RaisePropertyChanged(nameof(DestinationAccounts));
+
+                ValidationStateChanged();
             }
         }
   
