@@ -412,11 +412,11 @@ public abstract class BlockBase : CommonObjectBase, IBlock
         {
             try
             {
-                // The clone is made by serializing this block with the source process as
-                // parameter, not with targetProcess.
+                // The clone is made by serializing this block with targetProcess as
+                // parameter.
                 var clone = (IBlock)CopySerializorObject(true, true, new Dictionary<string, object>(), new Dictionary<string, object>()
             {
-                { "process", Process },
+                { "process", targetProcess },
             }, false);
 
                 // The clone is detached, with no parent and no children, so only this block itself
