@@ -160,11 +160,6 @@ namespace PelneRex.Resonance.Process.Base.ProcessInstance
                         nextInstance.CurrentState = ProcessState.Paused;
                         ProcessInstance.CurrentState = ProcessState.Paused;
                     }
-                    else if ( ProcessInstance.StopRequested && ( !ProcessInstance.CanStop ) )
-                    {
-                        LogCurrentActivity( "Unable to stop  as requested, roll back is not supported at this point" );
-                        ProcessInstance.CurrentState = ProcessState.Playing;
-                    }
                     else if ( ProcessInstance.StopRequested && ProcessInstance.CanStop )
                     {
                         LogCurrentActivity( "Stop requested before playing next block " + nextBlock.Name );
@@ -173,6 +168,12 @@ namespace PelneRex.Resonance.Process.Base.ProcessInstance
                     }
                     else
                     {
+                        if ( ProcessInstance.StopRequested && ( !ProcessInstance.CanStop ) )
+                        {
+                            LogCurrentActivity( "Unable to stop  as requested, roll back is not supported at this point" );
+                            ProcessInstance.CurrentState = ProcessState.Playing;
+                        }
+
                         // Rollback settings are captured before Play, so Rollback in the catch
                         // below can restore them.
                         nextInstance.StoreRollbackSettings();
