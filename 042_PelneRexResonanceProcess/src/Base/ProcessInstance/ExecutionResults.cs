@@ -155,6 +155,7 @@ namespace PelneRex.Resonance.Process.Base.ProcessInstance
             {
                 oItem.Value = sValue;
                 oItem.Category = category;
+                oItem.FieldTypeInt = iFieldType;
             }
 
             return oItem;
@@ -363,6 +364,7 @@ namespace PelneRex.Resonance.Process.Base.ProcessInstance
             {
                 oItem.Value = sValue;
                 oItem.Category = category;
+                oItem.FieldTypeInt = iFieldType;
             }
 
             return oItem;
