@@ -574,6 +574,11 @@ namespace PelneRex.Resonance.Process.Base.ProcessInstance
                         }
 
                         PlayInstance(BlockInstance);
+                        if (CurrentState == ProcessState.Paused)
+                        {
+                            return;
+                        }
+
                         // The next sibling is looked up from the block just played using Order
                         // plus one. A gap in Order values ends the level early.
                         MainChild = BlockInstance.ProcessBlock.Parent!.Children.GetItemOnOrder(BlockInstance.ProcessBlock.Order + 1);
@@ -1059,13 +1064,13 @@ namespace PelneRex.Resonance.Process.Base.ProcessInstance
             get
             {
                 // Example: with WorkflowAssociationInstanceID 42 and output path C:\out\WFAI42,
-                // the name is "\WFAI42" and the check looks for a "\\WFAI42" or "/\WFAI42" ending.
+                // the name is "\WFAI42" and the check looks for a "\WFAI42" or "/WFAI42" ending.
                 // The path is returned unchanged unless it literally ends that way.
                 string ownerDirectoryDescriptor = "\\WFAI";
                 string wfaiFolderName = ownerDirectoryDescriptor + string.Format("{0}", WorkflowAssociationInstanceID.ToString());
                 string? outputPath = OutputWriter?.FileOutputPath;
                 // check if the wfai folder has been appended to the path already by checking if the path ends with the wfai folder name
-                if (!string.IsNullOrWhiteSpace(outputPath) && (outputPath.EndsWith("\\" + wfaiFolderName) || outputPath.EndsWith("/" + wfaiFolderName)))
+                if (!string.IsNullOrWhiteSpace(outputPath) && (outputPath.EndsWith(wfaiFolderName) || outputPath.EndsWith("/" + wfaiFolderName.TrimStart('\\'))))
                 {
                     // remove the wfai folder name from the path to get the base output directory
                     return outputPath.Substring(0, outputPath.Length - wfaiFolderName.Length);
