@@ -260,11 +260,11 @@ public class JoinsAuditJob : ClientJobBase
                         }
                     }
 
-                    // Unlike the simple-join query above, this filter does not check Table1 for
-                    // null, so a multiple join without Table1 throws here. The per-database catch
-                    // then swaps this database's section for the error line.
+                    // Like the simple-join query above, this filter skips multiple joins whose
+                    // Table1 is null.
                     foreach (TableJoinMultiple tableJoinMultiple in joins
                         .Where(j => j is TableJoinMultiple &&
+                            j.Table1 != null &&
                             !j.IsAuxiliaryToPrimaryJoin &&
                             j.Table1!.DatabaseID == databaseID)
                         .OrderBy(j => j.Name)
@@ -288,11 +288,10 @@ public class JoinsAuditJob : ClientJobBase
 
                     if (td.DatabaseObjects.QueryGenerator.IsIndexingSupported)
                     {
-                        // Indexes are read through the caller's connectionDetails and not through
-                        // td. For a database other than the main one, the lookup uses the main
-                        // connection with that database's schema list.
-                        var existingIndexes = connectionDetails.DatabaseObjects.DatabaseMapping.GetAllColumnIndexes(
-                            connectionDetails.DatabaseObjects.DatabaseAccess,
+                        // Indexes are read through td, so each database's indexes come from that
+                        // database with its own schema list.
+                        var existingIndexes = td.DatabaseObjects.DatabaseMapping.GetAllColumnIndexes(
+                            td.DatabaseObjects.DatabaseAccess,
                             schemas);
                         if (existingIndexes != null)
                         {
