@@ -149,9 +149,8 @@ public class UpdateModelAttributesJob: ClientJobBase
                         {
                             validFileIdForVersionIdentifier = file.VersionControlID;
                         }
-                        // Adapters are created once, for the first attribute's DatabaseID, and
-                        // reused for all later attributes.
-                        db ??= DatabaseAdapterFactory.CreateDatabaseObjects(
+                        // Adapters are created for each attribute's own DatabaseID.
+                        db = DatabaseAdapterFactory.CreateDatabaseObjects(
                             connectionDetails.ConnectionStrings,
                             dataWarehouseTimeout: dataWarehouseQueryTimeout,
                             databaseID: a.DatabaseID,
