@@ -532,7 +532,10 @@ namespace PelneRex.Resonance.Process.ClientJobs
                                 {
                                     try
                                     {
-                                        _importQueue.TryAdd(batchDataTable, TimeSpan.FromMinutes(60));
+                                        if (!_importQueue.TryAdd(batchDataTable, TimeSpan.FromMinutes(60)))
+                                        {
+                                            throw new TimeoutException();
+                                        }
                                     }
                                     catch (Exception)
                                     {
@@ -571,7 +574,10 @@ namespace PelneRex.Resonance.Process.ClientJobs
                 {
                     try
                     {
-                        _importQueue.TryAdd(batchDataTable, TimeSpan.FromMinutes(30));
+                        if (!_importQueue.TryAdd(batchDataTable, TimeSpan.FromMinutes(30)))
+                        {
+                            throw new TimeoutException();
+                        }
                     }
                     catch (Exception)
                     {
@@ -875,9 +881,9 @@ namespace PelneRex.Resonance.Process.ClientJobs
                 }
                 return output;
             }
-            if (column.DataType == typeof(decimal))
+            if (column.DataType == typeof(double))
             {
-                if (!decimal.TryParse(value, out var output))
+                if (!double.TryParse(value, out var output))
                 {
                     return DBNull.Value;
                 }
