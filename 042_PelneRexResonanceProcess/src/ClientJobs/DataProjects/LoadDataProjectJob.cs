@@ -712,7 +712,7 @@ namespace PelneRex.Resonance.Process.ClientJobs.DataProjects
                 using (var clientAuditContext = ContextHelper.GetClientAuditContext(connectionDetails.ConnectionStrings.AuditDatabase))
                 {
                     var databaseHelper = DataProjectOpsDatabaseContextHelperBase.Create(clientAuditContext);
-                    IQueryable<ValidationDetail> validationResultDetails = databaseHelper.GetValidationDetails(auditSchemaName, "ValidationDetail", $"{this.Definition.Project.Instance}");
+                    IQueryable<ValidationDetail> validationResultDetails = databaseHelper.GetValidationDetails(auditSchemaName, "ValidationDetail", this._result.ValidationInstanceID.ToString());
 
                     if (validationResultDetails != null)
                     {
@@ -776,7 +776,7 @@ namespace PelneRex.Resonance.Process.ClientJobs.DataProjects
                             if (anyFixed != 0)
                             {
                                 // Reset validation results
-                                var validationResults = databaseHelper.GetValidationResult(auditSchemaName, "ValidationResult", this.Definition.Project.ProjectID.ToString()).FirstOrDefault();
+                                var validationResults = databaseHelper.GetValidationResult(auditSchemaName, "ValidationResult", this._result.ValidationInstanceID.ToString()).FirstOrDefault();
                                 if (validationResults != null)
                                 {
                                     // Example: 5 failures with 3 widened fields leaves 2.
