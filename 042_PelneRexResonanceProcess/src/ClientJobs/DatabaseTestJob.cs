@@ -108,7 +108,7 @@ namespace PelneRex.Resonance.Process.ClientJobs
                             if (connectionDetails.DatabaseObjects.IsDocumentDatabaseMode == false)
                             {
                                 connectionDetails.DatabaseObjects.DatabaseAccess.IsRetryEnabled = false;
-                                var connectionStringsToTest = new List<string>();
+                                var connectionStringsToTest = connectionDetails.ConnectionStrings.AdditionalDataWarehouseConnections;
                                 if (connectionStringsToTest != null)
                                 {
                                     var errorBuilder = new StringBuilder(256);
