@@ -121,9 +121,8 @@ namespace PelneRex.Resonance.Process.ClientJobs
             get
             {
                 System.Collections.Generic.List<string> result = base.ValidationIssues;
-                // ExportDefinition is dereferenced without a null check, so validating a
-                // definition without one throws instead of reporting an issue.
-                if ((this._exportDefinition.HasDataSelected == false))
+                // A missing ExportDefinition is reported as no data selected.
+                if ((this._exportDefinition == null) || (this._exportDefinition.HasDataSelected == false))
                 {
                     result.Add((string)(PelneRex.Shared.Validation.ValidationIssue.NoDataSelectedForExport()));
                 }
