@@ -82,12 +82,16 @@ namespace PelneRex.Resonance.Process.ClientJobs
                         }
                     }
                     
+                    if (memoryStreamFromDB == null)
+                    {
+                        throw new FileNotFoundException("No stored file or attachment content was found.", Definition.FileNameIncludingExtension);
+                    }
+
                     // Attached only around the upload so the connector's command requests are
                     // routed through this job.
                     conn.OnCommandRequest += connector_OnCommandRequest;
 
-                    // When no bytes were found, nothing is uploaded but results are still returned
-                    // as if the upload happened.
+                    // Bytes are known to be present at this point.
                     if (memoryStreamFromDB != null)
                     {
                         conn.UploadFileStream(Definition.ExternalFolder, Definition.FileNameIncludingExtension, memoryStreamFromDB, Definition.IsPubliclyAccessible);
