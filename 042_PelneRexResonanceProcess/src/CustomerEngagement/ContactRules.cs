@@ -333,7 +333,7 @@ namespace PelneRex.Resonance.Process.CustomerEngagement
                 // aggregate count.
                 if (this._Operator == ChannelCountOperator.LessThanOrEqualTo && this._Count == 0)
                 {
-                    rule.AddCriteria(offerRule);
+                    rule.AddCriteria(offerRule).InclusionRule = PelneRex.Resonance.SelectionRules.InclusionRule.Exclude;
                 }
                 else if (
                     (this._Operator == ChannelCountOperator.LessThan && this.Count == 1) ||
@@ -358,8 +358,7 @@ namespace PelneRex.Resonance.Process.CustomerEngagement
                             this._Count,
                             PelneRex.Resonance.DatabaseObjects.ColumnDataType.Integer));
 
-                    // LessThanOrEqualTo with a nonzero Count matches no case here, so the
-                    // comparison keeps its default operator.
+                    // Each count operator maps to the matching comparison operator.
                     switch (this._Operator)
                     {
                         case ChannelCountOperator.MoreThan:
@@ -371,13 +370,16 @@ namespace PelneRex.Resonance.Process.CustomerEngagement
                         case ChannelCountOperator.EqualTo:
                             comparison.Operator = PelneRex.Resonance.SelectionRules.CriterionOperator.EqualTo;
                             break;
+                        case ChannelCountOperator.LessThanOrEqualTo:
+                            comparison.Operator = PelneRex.Resonance.SelectionRules.CriterionOperator.LessThanEqualTo;
+                            break;
                     }
 
                     rule.AddCriterion(comparison);
 
                     // A record with no offer history has no aggregate row, so an OR branch keeps
-                    // records absent from the negative list for "less than".
-                    if (this._Operator == ChannelCountOperator.LessThan)
+                    // records absent from the negative list for "less than" and "at most".
+                    if (this._Operator == ChannelCountOperator.LessThan || this._Operator == ChannelCountOperator.LessThanOrEqualTo)
                     {
                         var negativeSubRule = new PelneRex.Resonance.SelectionRules.CriteriaList("Exclude for less than", definition.ResolutionLevel.DefaultTable);
                         negativeSubRule.Add(negativeFilter).InclusionRule = PelneRex.Resonance.SelectionRules.InclusionRule.Exclude;
