@@ -92,7 +92,8 @@ namespace PelneRex.Resonance.Process.CustomerEngagement
 
                 // The template file is stored only when the first activity is a batch dataflow
                 // activity.
-                if (workflowAssociation.Workflow != null
+                if (firstWorkflow != null
+                    && workflowAssociation.Workflow != null
                     && workflowAssociation.Workflow.Activities.Any()
                     && workflowAssociation.Workflow.Activities.First() is BatchDataflowActivity)
                 {
