@@ -25,10 +25,10 @@ namespace PelneRex.Resonance.Process.DataIntake.Analysis
         private FileSchema headerSchema = null;
 		private int _lineCount = 0;
 		/// <summary>
-		/// This counter is static, so every analyzer instance in the process shares it and it is
-		/// never reset by Initialize or AnalyzeFileSchema.
+		/// This counter belongs to the analyzer instance and is reset when AnalyzeFileSchema
+		/// starts.
 		/// </summary>
-		private static int _RecordsParsed = 0;
+		private int _RecordsParsed = 0;
 
         #endregion
 
@@ -149,7 +149,7 @@ namespace PelneRex.Resonance.Process.DataIntake.Analysis
 
 				// The first analysed line, with no header yet, builds the schema; this covers line
 				// counts 0 and 1 so a direct call without AnalyzeFileSchema still works.
-				if ((headerSchema == null) && (this._lineCount <= 1))
+				if ((headerSchema == null) && ((this._lineCount <= 1) || (File.Schema == null)))
 				{
 					File.Schema = AnalyzeFirstLine(values, _Options);
 				}
@@ -296,6 +296,8 @@ namespace PelneRex.Resonance.Process.DataIntake.Analysis
 		/// <param name="connectionDetails"></param>
 		public override void AnalyzeFileSchema(string fullPath, FileInstance fileInstance, DatabaseConnectionDetails connectionDetails)
 		{
+			StreamReader reader = null;
+			TextFieldParser fields = null;
 			try
 			{
 				File = fileInstance;
@@ -303,14 +305,15 @@ namespace PelneRex.Resonance.Process.DataIntake.Analysis
 				// The options are taken from the file instance so the analysis uses the caller's
 				// delimiter and header settings.
 				_Options = options; // we are doing analysis
+				_RecordsParsed = 0;
 
 				// make sure we fail at the minimum level, not the max as a percentage
 				int minNumberOfFailures = FileAnalyzerHelper.MinimumNumberOfFailures(connectionDetails);
 				double maxNumberOfFailures = Convert.ToDouble(FileAnalyzerHelper.MaximumFailurePercentage(connectionDetails)) / 100.0;
 				int lineCount = 0; // count the number of data lines, not header rows, we need this for the percentage calculation
 
-				var reader = new StreamReader(fullPath);
-                var fields = new TextFieldParser(reader);
+				reader = new StreamReader(fullPath);
+                fields = new TextFieldParser(reader);
 
                 fields.TextFieldType = FieldType.Delimited;
                 if (string.IsNullOrEmpty(options.Delimiter))
@@ -364,7 +367,7 @@ namespace PelneRex.Resonance.Process.DataIntake.Analysis
 									{
 										throw DataIntakeUserException.FirstLineOfThisFileIsNotParseableWithOptionsSelected();
 									}
-									if (Failures > minNumberOfFailures && Failures > (recordsParsed * maxNumberOfFailures))
+									if (Failures > minNumberOfFailures && Failures > (lineCount * maxNumberOfFailures))
 									{
 										throw DataIntakeUserException.ErrorsWereFoundAfterAnalyzingRecords(Failures, recordsParsed);
 									}
@@ -405,6 +408,13 @@ namespace PelneRex.Resonance.Process.DataIntake.Analysis
 			{
 				LoggerHelper.HandleException(ex, "Business Exception Policy");
 				throw;
+			}
+			finally
+			{
+				if (fields != null)
+					fields.Close();
+				if (reader != null)
+					reader.Close();
 			}
         }
 
