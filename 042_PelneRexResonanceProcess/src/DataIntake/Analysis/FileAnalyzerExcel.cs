@@ -26,10 +26,10 @@ namespace PelneRex.Resonance.Process.DataIntake.Analysis
         /// </summary>
         public const string ErrorMsg = "<<Error>>";
         /// <summary>
-        /// Static, so the parsed-value count is shared by every instance and accumulates across
-        /// analyses in the same process until something resets it.
+        /// Held per instance, so the parsed-value count belongs to this analyzer and accumulates
+        /// across its own analyses.
         /// </summary>
-        private static int _RecordsParsed;
+        private int _RecordsParsed;
         /// <summary>
         /// Static as well, so setting the worksheet name on one analyzer changes it for all
         /// instances.
@@ -441,7 +441,7 @@ namespace PelneRex.Resonance.Process.DataIntake.Analysis
                 }
                 catch
                 {
-
+                    throw;
                 }
                 if (firstSheetData != null)
                 {
