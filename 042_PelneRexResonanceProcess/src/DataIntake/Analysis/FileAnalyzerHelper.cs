@@ -1099,9 +1099,10 @@ namespace PelneRex.Resonance.Process.DataIntake.Analysis
                 return false;
             }
 
-            // Allows only letters, digits, space, hyphen and underscore, because the name is
-            // placed inside square brackets in a SELECT statement.
-            Regex invalidCharsRegex = new Regex(@"^[0-9a-zA-Z \-_]+$");
+            // Allows only letters, digits, space, hyphen and underscore, with the optional
+            // leading quote and trailing dollar sign and quote that the driver reports, because
+            // the name is placed inside square brackets in a SELECT statement.
+            Regex invalidCharsRegex = new Regex(@"^'?[0-9a-zA-Z \-_]+\$?'?$");
 
             return invalidCharsRegex.Match(worksheetName).Success;
         }
