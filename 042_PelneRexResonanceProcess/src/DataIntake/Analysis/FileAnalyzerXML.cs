@@ -26,10 +26,10 @@ namespace PelneRex.Resonance.Process.DataIntake.Analysis
         private FileOptionsXML _Options;
         private String _DefaultTable = "";
         /// <summary>
-        /// The count is static, so it is shared by every instance and never reset here. It counts
-        /// individual values, not rows: it rises once per field.
+        /// The count belongs to this instance and is reset at the start of each file analysis. It
+        /// counts rows: it rises once per analysed row.
         /// </summary>
-        private static int _RecordsParsed;
+        private int _RecordsParsed;
         private string[] _FirstLine;
         private bool _IsFirstLine;
         #endregion
@@ -135,6 +135,7 @@ namespace PelneRex.Resonance.Process.DataIntake.Analysis
                 if (!isSetRow)
                 {
                     int cellInTable = 0;
+                    _RecordsParsed++;
                     while (firstLine.Count() > 1)
                     {
                         if (this._Options.TrimFields)
@@ -145,7 +146,6 @@ namespace PelneRex.Resonance.Process.DataIntake.Analysis
                         {
                             currentSchema.Fields[cellInTable].Expand(firstLine[cellInTable]);
                         }
-                        _RecordsParsed++;
                         cellInTable++;
                     }
                 }
@@ -185,6 +185,7 @@ namespace PelneRex.Resonance.Process.DataIntake.Analysis
                 FileOptionsXML options = (FileOptionsXML)fileInstance.Options;
                 File.Options = options;
                 this._Options = options;
+                _RecordsParsed = 0;
 
                 int minFailure = FileAnalyzerHelper.MinimumNumberOfFailures(connectionDetails);
                 // The setting is a whole percentage, so dividing by 100 turns it into a fraction.
@@ -251,7 +252,8 @@ namespace PelneRex.Resonance.Process.DataIntake.Analysis
 
                 try
                 {
-                    foreach (DataRow line in ds.Tables[0].Rows)
+                    DataTable sourceTable = (String.IsNullOrEmpty(_Options.DefaultTable) ? null : ds.Tables[_Options.DefaultTable]) ?? ds.Tables[0];
+                    foreach (DataRow line in sourceTable.Rows)
                     {
                         lineNumber++;
 
@@ -297,7 +299,9 @@ namespace PelneRex.Resonance.Process.DataIntake.Analysis
                     }
                 }
                 catch
-                { }
+                {
+                    throw;
+                }
                 if (ds != null)
                 {
                     ds.Dispose();
@@ -408,7 +412,10 @@ namespace PelneRex.Resonance.Process.DataIntake.Analysis
 
                 // The chosen table and the analyser name are stored in the options, so the later
                 // load reads the same table.
-                _Options.DefaultTable = _DefaultTable;
+                if (!String.IsNullOrEmpty(_DefaultTable))
+                {
+                    _Options.DefaultTable = _DefaultTable;
+                }
                 _Options.Name = AnalyzerType;
 
                 Confidence = AnalyzerConfidence.Definite;
@@ -444,8 +451,8 @@ namespace PelneRex.Resonance.Process.DataIntake.Analysis
                     {
                         schema.Fields.Add(new FileField(value));
                     }
-                    _RecordsParsed++;
                 }
+                _RecordsParsed++;
                 return schema;
             }
             catch (Exception ex)
@@ -473,8 +480,8 @@ namespace PelneRex.Resonance.Process.DataIntake.Analysis
                     {
                         currentSchema.Fields[i].Expand(values[i]);
                     }
-                    _RecordsParsed++;
                 }
+                _RecordsParsed++;
                 return currentSchema;
             }
             catch (Exception ex)
