@@ -39,7 +39,7 @@ namespace PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement.Blo
             config.Add(new XAttribute("allow_newlines_in_fields", AllowNewLinesInFields ? 1 : 0));
             // The whole CSV text is stored as one attribute; XElement escapes quotes and newlines
             // when written.
-            config.Add(new XAttribute("data", this.Data));
+            config.Add(new XAttribute("data", this.Data ?? ""));
             config.Add(new XAttribute("name", $"CsvInput{this.BlockID}"));
             // An empty string is written instead of null because XAttribute rejects a null value.
             config.Add(new XAttribute("notes", String.IsNullOrEmpty(Notes) ? "" : Notes));
