@@ -61,10 +61,10 @@ namespace PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement.Blo
 
             var config = DataManagementJob.CreateNode("m", "config", selectNode);
             config.Add(new XAttribute("name", String.Format("Select{0}", this.BlockID)));
-            // Fields not listed in SELECT_FIELDS are still passed through, since
-            // SELECT_UNSPECIFIED is 1 and SELECT_ALL is 0.
+            // Fields not listed in SELECT_FIELDS are dropped, since
+            // SELECT_UNSPECIFIED is 0 and SELECT_ALL is 0.
             config.Add(new XAttribute("SELECT_ALL", "0"));
-            config.Add(new XAttribute("SELECT_UNSPECIFIED", "1"));
+            config.Add(new XAttribute("SELECT_UNSPECIFIED", "0"));
             config.Add(new XAttribute("notes", String.IsNullOrEmpty(Notes) ? "" : Notes));
             config.Add(new XAttribute("version", "4.4.8.1"));
 
