@@ -34,25 +34,25 @@ namespace PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement
             var parameters = connectionString.Split(';');
             foreach (var parameter in parameters)
             {
-                // A value containing '=' splits into more than two parts and is ignored, as are
-                // entries without '='. Keys are compared exactly, including case and spaces.
-                var pair = parameter.Split('=');
+                // Only the first '=' separates key from value; entries without '=' are ignored.
+                // Keys are compared ignoring case and surrounding spaces.
+                var pair = parameter.Split(new[] { '=' }, 2);
 
                 if (pair.Length == 2)
                 {
                     // Switch stetement for key
-                    switch (pair[0])
+                    switch (pair[0].Trim().ToLowerInvariant())
                     {
-                        case "Data Source":
+                        case "data source":
                             Server = pair[1];
                             break;
-                        case "Initial Catalog":
+                        case "initial catalog":
                             Database = pair[1];
                             break;
-                        case "User ID":
+                        case "user id":
                             UserName = pair[1];
                             break;
-                        case "Password":
+                        case "password":
                             Password = pair[1];
                             break;
                     }
