@@ -157,11 +157,16 @@ namespace PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement
                 allowAutoUpdates = (fileDefinition.Options as FileOptionsExcel).AllowAutoUpdates;
             }
 
-            // Field checks are attached to numberRecords for every field in the declared schema,
-            // including excluded ones. The expressions refer to DatabaseName, so that column must
+            // Field checks are attached to numberRecords for every field in the declared schema
+            // that is not excluded. The expressions refer to DatabaseName, so that column must
             // exist in the numbered output.
             foreach (FileField field in fileDefinition.Schema.Fields)
             {
+                if (field.IsExcluded)
+                {
+                    continue;
+                }
+
                 AddFieldValidation(field, numberRecords, mergeEnd, allowAutoUpdates);
 
                 if (field.IsKey)
@@ -169,7 +174,7 @@ namespace PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement
                     string message = string.Format("\"Null (Empty) values found in key field: [{0}]\"", field.DisplayName);
                     // The filter passes rows whose key is present. The "No" path of the filter
                     // carries the rows that fail, so it catches a key that is null or only blanks.
-                    string expression = String.Format("!IsNull({0}) OR Length(Trim({0})) > 0", field.DatabaseName);
+                    string expression = String.Format("!IsNull({0}) AND Length(Trim({0})) > 0", field.DatabaseName);
                     AddValidation(expression, message, field, numberRecords, mergeEnd);
                 }
             }
@@ -664,7 +669,7 @@ namespace PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement
                     {
                         dbout.Insert = true;
                         dbout.Update = false;
-                        dbout.InsertCondition = "RP_DATAINTAKE_ACTION=\"I\"";
+                        dbout.InsertCondition = fileDefinition.Schema.Strategy == LoadStrategy.AlwaysInsert ? string.Empty : "RP_DATAINTAKE_ACTION=\"I\"";
                     }
                     break;
                     case LoadStrategy.UpdateOnly:
