@@ -94,9 +94,9 @@ namespace PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement.Mac
 			base.OutputSchema.Fields.Add(fileField8);
 			FileField fileField9 = new FileField();
 			fileField9.Type = FileField.FieldType.DateTime;
-			// This format uses uppercase "YYYY", unlike the lowercase year in the brand step's
+			// This format uses lowercase "yyyy", like the lowercase year in the brand step's
 			// format.
-			fileField9.Format = "M/d/YYYY H:m:s.fff";
+			fileField9.Format = "M/d/yyyy H:m:s.fff";
 			fileField9.IsNullable = false;
 			fileField9.DisplayName = "FieldClassificationTime";
 			base.OutputSchema.Fields.Add(fileField9);
