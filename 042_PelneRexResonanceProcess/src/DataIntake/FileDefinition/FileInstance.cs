@@ -293,11 +293,11 @@ namespace PelneRex.Resonance.Process.DataIntake.FileDefinition
         {
             try
             {
-                // Only a change of options type, for example from delimited to fixed width, swaps
-                // the options and flags the schema for reanalysis. New options of the same type
-                // are discarded, not assigned. A null Options, argument or Schema ends in the
-                // wrapped exception.
-                if (Options.GetType() != newFileOptions.GetType())
+                // A change of options, for example from delimited to fixed width or to another
+                // delimiter, swaps the options and flags the schema for reanalysis. Options equal
+                // to the current ones are left in place. A null Options, argument or Schema ends
+                // in the wrapped exception.
+                if (Options.GetType() != newFileOptions.GetType() || !Options.Equals(newFileOptions))
                 {
                     Options = newFileOptions;
                     Schema.IsAnalysisRequired = true;
