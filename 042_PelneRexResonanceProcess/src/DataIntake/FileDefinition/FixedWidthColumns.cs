@@ -79,7 +79,7 @@ namespace PelneRex.Resonance.Process.DataIntake.FileDefinition
                 this.Where(col => (col.StartPosition == position)).
                         FirstOrDefault();
 
-            if (column == null)
+            if (column == null || column.Order < 2)
             {
                 throw DataIntakeUserException.NoColumnToRemoveAtThisPosition();
             }
