@@ -39,9 +39,9 @@ namespace PelneRex.Resonance.Process.DataIntake.Packaging
             windowsScriptHostProcess.StartInfo.WorkingDirectory = fileToDecompress.Directory.FullName;
             windowsScriptHostProcess.StartInfo.ErrorDialog = false;
             windowsScriptHostProcess.Start();
-            // Standard output is read to the end before waiting, so a full output pipe cannot
+            // Standard output is read in the background while waiting, so a full output pipe cannot
             // block the archiver.
-            windowsScriptHostProcess.StandardOutput.ReadToEnd();
+            windowsScriptHostProcess.StandardOutput.ReadToEndAsync();
             windowsScriptHostProcess.WaitForExit(timeOut);
 
             // The timeout is in milliseconds; a process still running after it is killed and
