@@ -146,15 +146,16 @@ namespace PelneRex.Resonance.Process.DataIntake.Project
                 FileInfo[] filesInTargetDir = destinationFile.Directory.GetFiles();
                 foreach (FileInfo file in filesInTargetDir)
                 {
+                    if (string.Equals(file.FullName, fileToMove.FullName, StringComparison.OrdinalIgnoreCase)) continue;
                     file.Delete();
                 }
             }
 
             if (fileToMove.Exists)
             {
-                // Overwrite is still needed because the source may already sit in the target
-                // folder. It would then have been deleted just above, and the Exists check reads a
-                // cached state.
+                // The source may already sit in the target folder. It is then kept by the
+                // clearing above and is not copied onto itself.
+                if (!string.Equals(fileToMove.FullName, destinationFile.FullName, StringComparison.OrdinalIgnoreCase))
                 File.Copy(fileToMove.FullName, destinationFile.FullName, true); //backup directory needs to overwrite the file if it is there
 
             }
@@ -191,12 +192,14 @@ namespace PelneRex.Resonance.Process.DataIntake.Project
                 FileInfo[] filesInTargetDir = destinationFile.Directory.GetFiles();
                 foreach (FileInfo file in filesInTargetDir)
                 {
+                    if (string.Equals(file.FullName, fileToMove.FullName, StringComparison.OrdinalIgnoreCase)) continue;
                     file.Delete();
                 }
             }
 
             if (fileToMove.Exists)
             {
+                if (!string.Equals(fileToMove.FullName, destinationFile.FullName, StringComparison.OrdinalIgnoreCase))
                 File.Copy(fileToMove.FullName, destinationFile.FullName, true); //backup directory needs to overwrite the file if it is there
 
             }
