@@ -69,8 +69,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                     }
 
                     // A block already under a kept block is skipped; a kept block under this one
-                    // is replaced by it. Only the first match is handled, so two kept descendants
-                    // leave one behind.
+                    // is replaced by it, and every such kept descendant is removed.
                     var requiresAdd = true; //found = false; requires add = true
                     IBlock? foundBlock = null;
                     // ToList snapshots the list so the later Remove runs on the live list.
@@ -83,8 +82,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                         }
                         else if (activity.GetChildBlock(addedAct.ID) != null)
                         {
-                            foundBlock = addedAct;
-                            break;
+                            _blocks.Remove(addedAct);
                         }
                     }
 
