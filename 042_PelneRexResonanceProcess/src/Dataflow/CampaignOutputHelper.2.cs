@@ -247,7 +247,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                             // because of the way the output samplers set resolution level name, we need to replace the resolution level if alot of the values are different otherwise it throws DuplicateName exceptions
                             resolutionLevels.Remove(existing);
                             resolutionLevels.Add(outputDef.ResolutionLevel);
-                            outputDef.ResolutionLevel.PersistanceState = ePersistanceState.Deleted;
+                            existing.PersistanceState = ePersistanceState.Deleted;
                             editedResLevels = true;
                         }
 
@@ -344,7 +344,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                     !joins.JoinExists(outputDefinition.OfferTable.TableName, contactTable.TableName))
                 {
                     var join = new TableJoinSimple(outputDefinition.OfferTable, contactTable);
-                    if (string.IsNullOrEmpty(resTable.PrimaryKey))
+                    if (string.IsNullOrEmpty(resTable?.PrimaryKey))
                     {
                         join.AddJoinKeyPair(outputDefinition.OfferTable.GetColumn(outputDefinition.ResolutionLevel.ResolutionKey.ColumnName), contactTable.GetColumn(outputDefinition.ResolutionLevel.ResolutionKey.ColumnName));
                     }
