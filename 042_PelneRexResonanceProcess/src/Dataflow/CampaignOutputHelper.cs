@@ -415,10 +415,12 @@ namespace PelneRex.Resonance.Process.Dataflow
                     {
                         // Simply inform users of the issues
                         collectiveIssues.Add(ValidationIssue.ErrorWasEncounteredValidatingWithFormat(outputDefinition.Name, exception.Message));
+                        LoggerHelper.HandleException(exception, "Business Error");
                     }
-                    catch (Exception)
+                    catch (Exception exception)
                     {
                         collectiveIssues.Add(ValidationIssue.ErrorWasEncounteredValidatingPleaseSeeTheServerLogsForMoreDetailWithFormat(outputDefinition.Name));
+                        LoggerHelper.HandleException(exception, "Business Error");
                     }
 
                     // Joins are saved even if a later step threw, as long as an earlier step in
