@@ -118,7 +118,7 @@ namespace PelneRex.Resonance.Process.Dataflow
         }
 
         /// <summary>
-        /// Only Add and Remove are mirrored. Replace, Move and Reset leave the mirror list
+        /// Add, Remove and Reset are mirrored. Replace and Move leave the mirror list
         /// unchanged.
         /// </summary>
         void SelectedValues_CollectionChanged(object sender, System.Collections.Specialized.NotifyCollectionChangedEventArgs e)
@@ -160,6 +160,28 @@ namespace PelneRex.Resonance.Process.Dataflow
                     foreach (CellCodeDimensionValue seat in seats)
                     {
                         seat.Value = DefaultSelectedValue;
+                    }
+                }
+            }
+            else if (e.Action == System.Collections.Specialized.NotifyCollectionChangedAction.Reset)
+            {
+                var removed = _selectedValuesIncludingDefault.Where(v => v != _defaultSelectedValue && !_selectedValues.Contains(v)).ToList();
+                foreach (AttributeConstant oldItem in removed)
+                {
+                    oldItem.PropertyChanged -= item_PropertyChanged;
+                    _selectedValuesIncludingDefault.Remove(oldItem);
+                }
+
+                if (ParentTemplate != null)
+                {
+                    foreach (CellCodeRow row in ParentTemplate.Cells)
+                    {
+                        CellCodeDimensionValue seat = row.DimensionValues.Where(dV => dV.Dimension == this).FirstOrDefault();
+
+                        if (seat != null && removed.Contains(seat.Value))
+                        {
+                            seat.Value = DefaultSelectedValue;
+                        }
                     }
                 }
             }
