@@ -98,16 +98,26 @@ namespace PelneRex.Resonance.Process.Dataflow
                 {
                     return;
                 }
-                // Only collection changes are unhooked here; items already in the old collection
-                // keep their subscriptions.
+                // Collection changes and item edits are unhooked from the old collection and
+                // hooked to the new one.
                 if (_dimensionValues != null)
                 {
                     _dimensionValues.CollectionChanged -= new System.Collections.Specialized.NotifyCollectionChangedEventHandler(_DimensionValues_CollectionChanged);
+                    foreach (CellCodeDimensionValue item in _dimensionValues)
+                    {
+                        item.PropertyChanged -= new System.ComponentModel.PropertyChangedEventHandler(item_PropertyChanged);
+                        UnmonitorChildObjectEditStatusEvents(item);
+                    }
                 }
                 _dimensionValues = value;
                 if (_dimensionValues != null)
                 {
                     _dimensionValues.CollectionChanged += new System.Collections.Specialized.NotifyCollectionChangedEventHandler(_DimensionValues_CollectionChanged);
+                    foreach (CellCodeDimensionValue item in _dimensionValues)
+                    {
+                        item.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(item_PropertyChanged);
+                        MonitorChildObjectEditStatusEvents(item);
+                    }
                 }
                 RaisePropertyChanged("DimensionValues");
             }
@@ -190,7 +200,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                 RaisePropertyChanged("SamplingRule");
 
                 // Notify parent template that we've got a change so it can confirm duplicate flags.
-                CellTemplate?.UpdateDuplicateFlags(Order + 1);
+                CellTemplate?.UpdateDuplicateFlags(Order);
 
                 ValidationStateChanged();
             }
