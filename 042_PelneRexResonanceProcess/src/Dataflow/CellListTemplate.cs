@@ -1441,7 +1441,7 @@ namespace PelneRex.Resonance.Process.Dataflow
                         }
                         // The column name and sample field compare ignoring case, by lowering
                         // both.
-                        if (this._OutputDataflowDefinition != null && attrDim.Attribute.DatabaseColumnName.ToLower() == this._OutputDataflowDefinition.SampleNameField.ToLower())
+                        if (this._OutputDataflowDefinition != null && attrDim.Attribute != null && attrDim.Attribute.DatabaseColumnName.ToLower() == this._OutputDataflowDefinition.SampleNameField.ToLower())
                         {
                             issues.Add(ValidationIssue.AudienceSegmentFieldCannotBeUsedAsADimensionInACellList(_OutputDataflowDefinition.SampleNameField));
                         }
