@@ -40,6 +40,10 @@ namespace PelneRex.Resonance.Process.Dataflow
             {
                 // Adds the base parameters to the list the definition returns. Whether repeated
                 // reads keep growing the same list depends on that getter.
+                if (OutputDefinition == null)
+                {
+                    return base.UserParameters;
+                }
                 var plist = OutputDefinition.UserParameters;
                 plist.AddRange(base.UserParameters, true);
                 return plist;
