@@ -401,10 +401,13 @@ public class DataflowTemplateDefinition : DatabaseObjects.ConfigurationCollectio
                 {
                     // The table object is renamed in place. PerformPostCopyFinalization copies the
                     // level first, so that a copy does not rename the source's table.
-                    this._ResolutionLevel.DefaultTable.TableName = _OperationalResolutionTableName;
+                    var tableName = String.IsNullOrWhiteSpace(_OperationalResolutionTableName)
+                        ? this._ResolutionLevel.DefaultTable.TableName
+                        : _OperationalResolutionTableName;
+                    this._ResolutionLevel.DefaultTable.TableName = tableName;
                     this._ResolutionLevel.ID = this.OperationalResolutionID;
-                    this._ResolutionLevel.Name = _OperationalResolutionTableName;
-                    this._ResolutionLevel.Description = String.Format("This resolution level is linked to audience definition '{0}' for the listener resolution table '{1}", this.Name, _OperationalResolutionTableName);
+                    this._ResolutionLevel.Name = tableName;
+                    this._ResolutionLevel.Description = String.Format("This resolution level is linked to audience definition '{0}' for the listener resolution table '{1}", this.Name, tableName);
                 }
             }
         }
