@@ -717,10 +717,8 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessAction
         }
 
         /// <summary>
-        /// The copy shares the channel, filter, template, seed group list, schedule and decision
-        /// maker with this action rather than duplicating them. OfferID, OfferChannelID,
-        /// ExecutionContext, the multi-action and control-group flags and the metadata overrides
-        /// are not copied, so the copy keeps its constructor defaults for them.
+        /// The copy shares the channel, filter, template, seed group list, schedule, decision
+        /// maker and metadata overrides with this action rather than duplicating them.
         /// </summary>
         public override IAction Copy()
         {
@@ -729,6 +727,12 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessAction
             copy.Channel = Channel;
             copy.OfferFilter = OfferFilter;
             copy.OfferName = OfferName;
+            copy.OfferID = OfferID;
+            copy.OfferChannelID = OfferChannelID;
+            copy.ExecutionContext = ExecutionContext;
+            copy.IsMultiActionActivity = IsMultiActionActivity;
+            copy.IsGlobalControlGroup = IsGlobalControlGroup;
+            copy.MetadataOverides = MetadataOverides;
             copy.OfferTemplate = OfferTemplate;
             copy.SeedGroups = SeedGroups;
             copy.DeliverySchedule = DeliverySchedule;
