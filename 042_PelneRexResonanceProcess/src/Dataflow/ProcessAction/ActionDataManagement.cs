@@ -46,13 +46,14 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessAction
         }
 
         /// <summary>
-        /// Only base state is copied here; DMProject and VariableOverrides stay unset on the new
-        /// action.
+        /// Copies base state together with DMProject and VariableOverrides onto the new action.
         /// </summary>
         public override IAction Copy()
         {
             ActionDataManagement dmt = new ActionDataManagement();
             CopyBase(dmt);
+            dmt.DMProject = this.DMProject;
+            dmt.VariableOverrides = this.VariableOverrides == null ? null : new List<ParameterBasic>(this.VariableOverrides);
 
             return dmt;
         }
