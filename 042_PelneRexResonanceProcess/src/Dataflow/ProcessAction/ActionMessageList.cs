@@ -13,7 +13,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessAction
     public class ActionMessageList : ActionDataflowsBase
     {
         /// <summary>
-        /// The static ID is the one value Copy carries over besides base state.
+        /// Copy carries over the static ID, file ID and auto-enable setting besides base state.
         /// </summary>
         private Guid _MessageListStaticID;
         private Guid _FileID;
@@ -75,8 +75,8 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessAction
         }
 
         /// <summary>
-        /// Copy keeps base state and MessageListStaticID; FileID, AutoEnable and CurrentList keep
-        /// their defaults on the new action.
+        /// Copy keeps base state, MessageListStaticID, FileID and AutoEnable; CurrentList keeps
+        /// its default on the new action.
         /// </summary>
         public override IAction Copy()
         {
@@ -84,6 +84,8 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessAction
             CopyBase(newAction);
 
             newAction.MessageListStaticID = this._MessageListStaticID;
+            newAction.FileID = this._FileID;
+            newAction.AutoEnable = this._AutoEnable;
             return newAction;
         }
 
