@@ -152,7 +152,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessBlock
 
             // The join check applies only to selection-rule mode and only when the session holds a
             // join list; without one, no missing-join issue is reported.
-            if (!this._IsDocumentDatabaseFilter && this.Filter != null
+            if (!this._IsDocumentDatabaseFilter && this.Filter != null && this.Filter.DatabaseTable != null
                 && sessionObjects.ContainsSerializationCollection(typeof(TableJoinList)))
             {
                 var res = this.GetBlockResolutionLevel();
