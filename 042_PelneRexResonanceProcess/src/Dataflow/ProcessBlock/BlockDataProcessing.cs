@@ -281,8 +281,18 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessBlock
                         // over into the new project's variables.
                         _ParameterOverrides.Clear();
                         SetLocalParameters();
-                        // Outputs go back to just the default output; the bands collection itself
-                        // is not cleared here.
+                        // Outputs go back to just the default output, and the bands of the old
+                        // project are cleared.
+                        if (_Bands != null)
+                        {
+                            foreach (var band in _Bands)
+                            {
+                                band.PropertyChanged -= Item_PropertyChanged;
+                            }
+
+                            _Bands.Clear();
+                        }
+
                         this._BlockOutputs.Clear();
                         this._BlockOutputs.Add(_DefaultOutput);
                     }
