@@ -610,7 +610,8 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessBlock
                 {
                     var deduplicationRule = GetBlockDeduplicationRule();
                     if (this.Process != null && this.Process is DataflowTemplate && ((DataflowTemplate)this.Process).OutputDefinition != null &&
-                        ((DataflowTemplate)this.Process).OutputDefinition.KeyAttributes.Where(attr => attr.DatabaseColumnName.ToLower() == ResolutionKeyOverride.DatabaseColumnName.ToLower()).Any() == false)
+                        (((DataflowTemplate)this.Process).OutputDefinition.KeyAttributes == null ||
+                        ((DataflowTemplate)this.Process).OutputDefinition.KeyAttributes.Where(attr => attr.DatabaseColumnName != null && attr.DatabaseColumnName.ToLower() == ResolutionKeyOverride.DatabaseColumnName.ToLower()).Any() == false))
                     {
                         list.Add(ValidationIssue.TheDeduplicationKeyOverrideIsNotSetUpInTheAudienceDefinition(blockName));
                     }
