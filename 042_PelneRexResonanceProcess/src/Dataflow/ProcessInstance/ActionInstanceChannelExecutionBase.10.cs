@@ -103,6 +103,7 @@ public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanc
 
                 var action = (ActionChannelExecution)this.ProcessAction;
                 return action.Channel.GetFileExportTemplate(this.ProcessInstance.OperationalDatabase.ConnectionString, audienceDefinition, joins,
+                    action.OfferTemplate == null ? new OrderedCollection<ExportAttribute>() :
                     action.OfferTemplate.GetContentAttributeList(templateResolutionLevel,
                         audienceDefinition, this.ProcessInstance.QueryGenerator),
                         this._attrRPContactID,
