@@ -186,9 +186,8 @@ public abstract partial class ActionInstanceChannelExecutionBase : ActionInstanc
             }            
 
             // Deduplication on the contact key runs unless the channel disables it or no contact
-            // key is set. Note that channel is dereferenced here without a null check, unlike the
-            // checks above.
-            if (!channel.DisableContactKeyDedupe && this.InstanceContactKey != null)
+            // key is set. When no channel is set, nothing disables it.
+            if ((channel == null || !channel.DisableContactKeyDedupe) && this.InstanceContactKey != null)
             {
                 this.UpdateProgress("Deduplicating contacts", ProgressStatus.InProgress, "", 0);
 
