@@ -108,6 +108,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
 				if (processInstance.IsSandBox == false && this.IsFirstExecutionID == true && this.IsTaskRequired("RealtimeInitialize") == true)
 				{
 					this.InitializeOutboundRealtime();
+					this.RegisterTaskComplete("RealtimeInitialize");
 				}
 
 				if (this.IsTaskRequired("ImportContactKey"))
