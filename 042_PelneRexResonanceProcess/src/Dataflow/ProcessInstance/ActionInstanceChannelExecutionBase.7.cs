@@ -535,6 +535,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     }
                     catch (Exception)
                     {
+                        throw;
                     }
                 }
                 else
