@@ -476,9 +476,8 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                         if (triggerMessages.Messages.Any() == false)
                         {
                             // When no messages remain, any buffered resolution INSERTs are
-                            // executed here only if concurrent identity inserts are supported.
-                            // Otherwise they are not executed on this early-return path.
-                            if (queryStrings.Any() && this.ProcessInstance.QueryGenerator.IsConcurrentInsertToIdentitySupported)
+                            // executed here before the early return.
+                            if (queryStrings.Any())
                             {
                                 this.ProcessInstance.MainDatabase.Execute(queryStrings, allowRetry: true);
                             }
