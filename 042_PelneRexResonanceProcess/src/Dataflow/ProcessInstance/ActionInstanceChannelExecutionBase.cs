@@ -384,7 +384,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 // Go through all of the embedded links to replace the links with a UID
 
                 // First create a copy of the list and then sort by length descending to avoid parent replacements replacing child href's with same split
-                List<EmbeddedLink> embeddedLinks = textContent.EmbeddedLinks.OrderByDescending(l => l.Address.Length).ToList();
+                List<EmbeddedLink> embeddedLinks = textContent.EmbeddedLinks.OrderByDescending(l => l.Address?.Length ?? 0).ToList();
 
                 // Maps each GUID placeholder to the final address it stands for. Keys are new
                 // GUIDs, so Add never meets a duplicate key even when two links share an address.
@@ -622,7 +622,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
             }
 
             // segments is decoded here because it is encoded in the uri creation Uri.AbsolutePath in constructor
-            linkAddress = DecodeLinkAddressSegments(linkAddress);
+            linkAddress = DecodeLinkAddressSegments(segmentsPath == uri.LocalPath ? linkAddress : new UriBuilder(linkAddress) { Path = segmentsPath }.Uri.AbsoluteUri);
             if (hasParams)
             {
                 // The query is re-attached decoded, with its replacements applied. It is not
