@@ -633,14 +633,6 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     queueResult.TotalRecordsQueued += successCount;
                     queueResult.ErrorCount += errorCount;
 
-                    //remove errored rows from the total processed
-                    if (queueResult.ErrorCount > 0 &&
-                        queueResult.TotalRecordsQueued >= queueResult.ErrorCount)
-                    {
-                        queueResult.TotalRecordsQueued = queueResult.TotalRecordsQueued -
-                            queueResult.ErrorCount;
-                    }
-
                     // One generation signal is sent per rendered batch. Each signal makes the
                     // sender drain the provider queue once.
                     _personalizeContentGenerationQueue.Enqueue(new PersonalizeContentGenerationArgs() { IsCompleted = false });
