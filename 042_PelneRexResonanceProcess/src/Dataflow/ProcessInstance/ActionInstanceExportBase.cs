@@ -56,7 +56,7 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
 
                         if (refreshedExportTemplate != null &&
                             refreshedExportTemplate is Shared.ExportTemplate &&
-                            refreshedExportTemplate.ID != chda.ExportTemplate.ID)
+                            refreshedExportTemplate.ID == chda.ExportTemplate.ID)
                         {
                             chda.ExportTemplate = (Shared.ExportTemplate)refreshedExportTemplate;
 
@@ -705,8 +705,17 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
                 }
                 catch (Exception ex)
                 {
-                    // But if it doesn't (e.g. settings have changed, then the below will clean it up
+                    // If it doesn't, the temp file is removed and the export stops, so the unencrypted file is never delivered
                     LoggerHelper.HandleException(new Exception($"Error deleting file post pgp encryption", ex), "Business Error");
+                    try
+                    {
+                        ProcessInstance.OutputWriter.DeleteFile(tempEncryptedPath);
+                    }
+                    catch (Exception)
+                    {
+                        // ignored
+                    }
+                    throw;
                 }
 
                 LogCurrentActivity("Encryption complete");
@@ -999,6 +1008,8 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
                                 throw ftpEx;
                             }
                             locationType = Process.Base.ProcessInstance.AssetLocation.ResonanceServer;
+                            exportPath = ProcessInstance.OutputWriter.CombineWithBase(
+                                RelativeExportFilePath);
                         }
                         else
                         {
@@ -1326,7 +1337,7 @@ public abstract class ActionInstanceExportBase : ActionInstanceChannelExecutionB
             // create instance asset
             if (channel?.TargetFileConfiguration?.IsZipRequired == true)
             {
-                var folderPath = Path.GetDirectoryName(upFullExportPath);
+                var folderPath = exportPath;
                 Assets.Add(
                     new Process.Base.ProcessInstance.InstanceAsset()
                     {
