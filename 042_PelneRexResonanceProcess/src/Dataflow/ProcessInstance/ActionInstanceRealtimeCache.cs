@@ -332,9 +332,9 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     {
                         parallel = true;
                         this.LogCurrentActivity(String.Format(Shared.PreparingToImportOverThreadsWithFormat, maximumThreadCount));
-                        // The semaphore is a static field, so it is shared by every instance of
-                        // this class in the process. Each parallel run replaces it with a new one
-                        // sized to its own thread count.
+                        // The semaphore is an instance field, so it is not shared with other
+                        // instances of this class in the process. Each parallel run replaces it
+                        // with a new one sized to its own thread count.
                         _semaphore = new SemaphoreSlim(maximumThreadCount);
                         // This bounds how many batches sit in memory at once. For example, 8
                         // threads allow up to 32 queued batches of batchSize records each. Only 8
@@ -874,7 +874,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
             }
         }
 
-        private static SemaphoreSlim _semaphore;
+        private SemaphoreSlim _semaphore;
 
         private void LogResults(
             ref int rowsCount,
