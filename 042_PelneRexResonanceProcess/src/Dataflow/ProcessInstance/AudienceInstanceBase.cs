@@ -664,6 +664,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 {
                     // Outputs whose block has no instance in this run are left out of the summary
                     // entirely, not listed with 0.
+                    if (output.ProcessBlock == null) { continue; }
                     IBlockInstanceAudience instance = (IBlockInstanceAudience)GetInstanceByTemplateID(output.ProcessBlock.ID);
 
                     long count = 0;
