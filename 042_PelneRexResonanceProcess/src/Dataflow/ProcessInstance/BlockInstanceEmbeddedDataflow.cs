@@ -178,15 +178,23 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                                 newSampler.AddUniqueID = true;
                                 // An empty or default unique ID makes the sampler generate
                                 // "RP_UniqueID" and records that name on the instance; any other
-                                // name reuses that existing column.
-                                if (campInst.UniqueID == "" || campInst.UniqueID == "RP_UniqueID")
+                                // name reuses that column when present, or else generates it under that name.
+                                if (string.IsNullOrEmpty(campInst.UniqueID) || campInst.UniqueID == "RP_UniqueID")
                                 {
                                     campInst.UniqueID = "RP_UniqueID";
                                     newSampler.UniqueIDName = campInst.UniqueID;
                                 }
                                 else
                                 {
-                                    newSampler.OverrideUniqueID = inputAttributeGroup.GetColumnAttribute(campInst.UniqueID).Column;
+                                    var uniqueIdAttr = inputAttributeGroup.GetColumnAttribute(campInst.UniqueID);
+                                    if (uniqueIdAttr != null)
+                                    {
+                                        newSampler.OverrideUniqueID = uniqueIdAttr.Column;
+                                    }
+                                    else
+                                    {
+                                        newSampler.UniqueIDName = campInst.UniqueID;
+                                    }
                                 }
 
                                 DedupeApplied = true;
