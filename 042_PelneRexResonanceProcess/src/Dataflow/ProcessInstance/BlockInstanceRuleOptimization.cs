@@ -187,22 +187,25 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 // Joins history to the lookup on process ID, SlotID and TP_Key, and counts rows
                 // per slot name and slot value. History rows whose SlotID has no lookup row are
                 // left out of the counts.
-                foreach (DataRow row in database.GetDatatable(String.Format("SELECT {4}, {5}, {7} FROM {8}.{0} tp,{8}.{1} lk WHERE tp.{2} = lk.{2} AND tp.{3} = lk.{3} AND tp.{6} = lk.{6} GROUP BY {4}, {5} ORDER BY {4}, {5}",
+                foreach (DataRow row in database.GetDatatable(String.Format("SELECT {4}, {5}, {7} FROM {8}.{0} tp,{8}.{1} lk WHERE tp.{2} = lk.{2} AND tp.{3} = lk.{3} AND tp.{6} = lk.{6} AND tp.{2} = {9} AND tp.{6} = '{10}' GROUP BY {4}, {5} ORDER BY {4}, {5}",
                     queryGenerator.GetDatabaseObjectIndentifier(cascadeRuleBlock.Definition.HistoryTableName),
                     queryGenerator.GetDatabaseObjectIndentifier(cascadeRuleBlock.Definition.SlotLookupTableName),
                     queryGenerator.GetDatabaseObjectIndentifier(cascadeRuleBlock.CampaignProcess.OutputDefinition.ProcessIDField),
                     queryGenerator.GetDatabaseObjectIndentifier("SlotID"),
                     queryGenerator.GetDatabaseObjectIndentifier("SlotName"),
-                    queryGenerator.GetDatabaseObjectIndentifier("SlotValue"), queryGenerator.GetDatabaseObjectIndentifier("TP_Key"), queryGenerator.RenameSelectReturnValue(ProcessInstance.QueryGenerator.StandardCountSyntax + "(*)", "TotalCount"), queryGenerator.GetDatabaseObjectIndentifier(queryGenerator.WriteSchema)), conn).Rows)
+                    queryGenerator.GetDatabaseObjectIndentifier("SlotValue"), queryGenerator.GetDatabaseObjectIndentifier("TP_Key"), queryGenerator.RenameSelectReturnValue(ProcessInstance.QueryGenerator.StandardCountSyntax + "(*)", "TotalCount"), queryGenerator.GetDatabaseObjectIndentifier(queryGenerator.WriteSchema),
+                    ((DataflowInstance)ProcessInstance).InstanceID.ToString(), EscapeSqlValue(cascadeRuleBlock.Definition.Key)), conn).Rows)
                 {
                     // The slot value goes into the first additional value.
                     // PopulateAdditionalReportingTables reads it back from index 0.
                     resultset.AddRow(row["SlotName"].ToString(), Convert.ToInt64(row["TotalCount"]), new List<String> { row["SlotValue"].ToString() });
                 }
+
+                conn.Close();
             }
             catch (Exception e)
             {
-                // Only the failure path closes the connection here. Errors raised by Close are
+                // The failure path closes the connection here. Errors raised by Close are
                 // ignored so the original exception is the one rethrown.
                 if (conn != null)
                 {
