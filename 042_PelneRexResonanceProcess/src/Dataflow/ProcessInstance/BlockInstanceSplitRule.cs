@@ -442,7 +442,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     "d",
                     queries,
                     new List<DataSamplerIndex>());
-                this.ProcessInstance.QueryGenerator.GetQueryString_DropColumn(this.ProcessInstance.QueryGenerator.WriteSchema, samplerTable.TableName, "Deselect");
+                queries.Add(this.ProcessInstance.QueryGenerator.GetQueryString_DropColumn(this.ProcessInstance.QueryGenerator.WriteSchema, samplerTable.TableName, "Deselect"));
 
                 queries.AddRange(tidyUpQueries);
                 // The override below is empty, so calls through the virtual member do nothing. The
