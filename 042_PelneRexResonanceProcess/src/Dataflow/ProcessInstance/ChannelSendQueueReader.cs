@@ -302,6 +302,7 @@ public class ChannelSendQueueReader
                 {
                     ex.HandleException();
                     result.QueueException = ex;
+                    canContinue = false;
                 }
             }
         }
