@@ -134,12 +134,12 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 if (MaximumIterationsPerContact.HasValue)
                 {
                     var iterationCapFilter = ContactTable.GetAsEmptySelection("Iteration cap");
-                    // The cap is written as a GreaterThan comparison on the contact's current
+                    // The cap is written as a LessThan comparison on the contact's current
                     // iteration against MaximumIterationsPerContact.
                     iterationCapFilter.AddCriterion(new CriterionAttributeComparison(
                         new AttributeColumn(contactIterationColumn),
                         new AttributeConstant(MaximumIterationsPerContact.Value, ColumnDataType.Integer),
-                        CriterionOperator.GreaterThan));
+                        CriterionOperator.LessThan));
                     filters.Add(iterationCapFilter);
                 }
                 var updateColumns = new List<string> { iterationColumn };
