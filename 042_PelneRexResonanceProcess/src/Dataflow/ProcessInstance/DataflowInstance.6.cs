@@ -355,6 +355,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     }
                     catch (Exception)
                     {
+                        throw;
                     }
                 }
                 // The bulk insert runs at once against MainDatabase, unlike the queued Queries, so
