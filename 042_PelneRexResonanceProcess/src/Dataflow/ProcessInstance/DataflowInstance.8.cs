@@ -359,8 +359,8 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
         public void ExportValidationSamples()
         {
             // This is declared outside the try so that the finally block can release the last
-            // context taken. A new context is taken for every output, and only the final one is
-            // released here.
+            // context taken. A new context is taken for every output, the previous one is
+            // released first, and only the final one is released here.
             CommandInvokerContext? contextdb = null;
 
             try
@@ -563,6 +563,8 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     var filePath = OutputWriter.CombineWithBase(dataFolder, fileName);
                     var relativeFolderPath = OutputWriter.CombineWithBase(dataFolder);
 
+                    if (contextdb != null)
+                        ReleaseCommandInvokerContext(contextdb);
                     contextdb = GetCommandInvokerContext();
 
                     // The sampler writes at most contentProviderSize rows, taken from the whole
@@ -641,6 +643,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
 
                     #region Record Assets
 
+                    var assetFolderPath = folderPath;
                     var ftpHost = string.Empty;
                     var ftpUserName = string.Empty;
                     PasswordEncryptor? ftpPassword = null;
@@ -661,7 +664,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                             // The root folder is added only after the file has been sent, so the
                             // asset's path includes the FTP root while the upload call used the
                             // path relative to it.
-                            folderPath = ftpLocation.AddRootFolder(folderPath);
+                            assetFolderPath = ftpLocation.AddRootFolder(folderPath);
                             ftpProtocol = ftpLocation.FTPProtocol;
                             ftpEncryption = ftpLocation.EncryptionType;
                         }
@@ -670,7 +673,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     Assets.Add(new InstanceAsset()
                     {
                         Name = string.Format("{0} Audience Validation", oPut.SampleName),
-                        FolderPath = folderPath,
+                        FolderPath = assetFolderPath,
                         FileName = OutputWriter.GetFileName(filePath),
                         LocationType = assetLocation,
                         FTPHost = ftpHost,
