@@ -87,6 +87,8 @@ public class OfferDataSampler
                         _preDedupeCount = 0;
                         _actionInstance.LogCurrentActivity(string.Format(Shared.CountBeforeDeduplicationWithFormat, dbr.PreDedupeCount.ToString()));
 
+                        _databaseReader.FinalizeRead();
+
                         // cleanup create temporary tables
                         try
                         {
