@@ -722,14 +722,14 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                             // below ignores that flag.
                             return aiActionChEx.GetOutputFilterDocDB(
                                 fulfillmentInputs[0].InputFulfillmentStates.ToList(),
-                                IsSandBox,
+                                isSandBox,
                                 recordLevelWait,
                                 useInflightOfferHistory);
                         }
 
                         return aiActionChEx.GetOutputFilter(
                             fulfillmentInputs[0].InputFulfillmentStates.ToList(),
-                            IsSandBox,
+                            isSandBox,
                             recordLevelWait);
                     }
 
@@ -749,7 +749,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     {
                         // get the source
                         IActionInstance ai = null;
-                        if (fulfillmentInputs[0].SerializedUIActivityID != Guid.Empty)
+                        if (fInput.SerializedUIActivityID != Guid.Empty)
                         {
                             ai =
                             ActionInstances
@@ -776,7 +776,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                             // get the filter out
                             if (IsDocumentDatabase)
                             {
-                                DocumentDatabaseDecision ddSource = aiActionChEx.GetOutputFilterDocDB(fInput.InputFulfillmentStates.ToList(), IsSandBox, recordLevelWait, useInflightOfferHistory);
+                                DocumentDatabaseDecision ddSource = aiActionChEx.GetOutputFilterDocDB(fInput.InputFulfillmentStates.ToList(), isSandBox, recordLevelWait, useInflightOfferHistory);
                                 // The first matched channel supplies the document definition and
                                 // catalog ID for the combined decision. Later channels are added
                                 // as OR branches under that same definition.
@@ -797,7 +797,7 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                             }
                             else
                             {
-                                SelectionRule ruleSource = aiActionChEx.GetOutputFilter(fInput.InputFulfillmentStates.ToList(), IsSandBox, recordLevelWait);
+                                SelectionRule ruleSource = aiActionChEx.GetOutputFilter(fInput.InputFulfillmentStates.ToList(), isSandBox, recordLevelWait);
                                 // The first source becomes the first criterion and fixes the
                                 // resolution level of the combined rule. Each later criterion is
                                 // joined with OR. Example: channels A and B give "A-states OR
@@ -868,14 +868,14 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
         {
             try
             {
-                // Each action is paired with the first action instance of the same name. Every
-                // instance is cast to ActionChannelExecution for the comparison.
+                // Each action is paired with the first action instance of the same name.
+                // Instances whose action is not an ActionChannelExecution are passed over.
                 foreach (var action in actions)
                 {
                     IActionInstanceChannelExecution aiActionChEx = null;
                     foreach (var ai in ActionInstances)
                     {
-                        if (((ai.ProcessAction) as ActionChannelExecution).Name == action.Name)
+                        if (ai.ProcessAction is ActionChannelExecution aiAction && aiAction.Name == action.Name)
                         {
                             aiActionChEx = (IActionInstanceChannelExecution)ai;
                             break;
@@ -987,8 +987,8 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 IActionInstanceChannelExecution aiActionChEx = null;
                 foreach (var ai in ActionInstances)
                 {
-                    if (ai is ActionChannelExecution
-                        && ai.Name == action.Name)
+                    if (ai is IActionInstanceChannelExecution
+                        && ai.ProcessAction.Name == action.Name)
                     {
                         aiActionChEx = (IActionInstanceChannelExecution)ai;
                         break;
