@@ -102,14 +102,16 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
                     {
                         // The first row of Output counts is taken as the record total.
                         allAvailableRecords = portResultSet.Rows[0].Value;
-                        ((DocumentAudienceInstance)ProcessInstance).AddContactUniverseCount(allAvailableRecords);
                     }
                     else
                     {
                         // When no counts were stored, the filter is rerun on a fresh context to
                         // count the records.
                         var exeContext = ((DocumentAudienceInstance)ProcessInstance).GetDocumentDatabaseExecutionContext();
-                        exeContext.AddFilterRule(((BlockDocFilter)ProcessBlock).Filter);
+                        if (((BlockDocFilter)ProcessBlock).EvaluationMode == DecisionRuleEvaluation.RuleIsPassed)
+                            exeContext.AddFilterRule(((BlockDocFilter)ProcessBlock).Filter);
+                        else
+                            exeContext.AddFilterExclusionRule(((BlockDocFilter)ProcessBlock).Filter);
                         allAvailableRecords = exeContext.GetCount();
                     }
 
