@@ -426,6 +426,7 @@ namespace PelneRex.Resonance.Process.DocumentAudiences
                             ParameterID = DocumentDatabaseCatalogHelper.ElemOutputName,
                             Operator = DecisionAttributeStringOperator.IsEqualTo
                         };
+                        stepNameCondition.Values.Add(new DecisionStringValue { Value = blkOutput.SampleName });
                         countCiteriaDecision.DecisionItems.Add(progNameCondition);
                         countCiteriaDecision.DecisionItems.Add(stepNameCondition);
                         executionContext.AddFilterRule(stagingDecision);
