@@ -390,11 +390,11 @@ public class DocumentAudienceInstance : AudienceInstanceBase
                         if (inheritedOutputResult != null)
                         {
                             var distantNode = inheritedOutputResult.GetRow(sampleName);
-                            // The block ID is read from the second extra value. Rows with fewer
-                            // than two extra values keep the current output ID.
-                            if (distantNode != null && distantNode.AdditionalRowValues.Count > 1)
+                            // The block ID is read from the first extra value. Rows with no
+                            // extra values keep the current output ID.
+                            if (distantNode != null && distantNode.AdditionalRowValues.Count > 0)
                             {
-                                blockIdValue = distantNode.AdditionalRowValues[1];
+                                blockIdValue = distantNode.AdditionalRowValues[0];
                             }
                         }
                     }
