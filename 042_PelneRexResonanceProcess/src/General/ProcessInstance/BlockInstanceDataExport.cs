@@ -307,8 +307,9 @@ namespace PelneRex.Resonance.Process.General.ProcessInstance
 
                             try
                             {
-                                // Only the main output file is copied to the content provider, not
-                                // the summary.
+                                // The summary and the main output file are both copied to the
+                                // content provider.
+                                outputWriter.CopyFileToECP(destination, basePath, _dataExport.ExportSummaryFilePath, Path.GetFileName(_dataExport.ExportSummaryFilePath), false);
                                 eCPFileItem = outputWriter.CopyFileToECP(destination, basePath, _dataExport.OutputFilePath, Path.GetFileName(_dataExport.OutputFilePath), false);
 
                                 LogCurrentActivity(string.Format(PelneRex.Shared.Globalization.Shared.FilesAreAvailableInTheECPFolderWithFormat, relativeBasePath));
