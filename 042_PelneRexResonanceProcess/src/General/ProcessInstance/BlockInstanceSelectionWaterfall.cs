@@ -1521,9 +1521,12 @@ public class BlockInstanceSelectionWaterfall : BlockInstanceBase
                         isPrecededByCriteria = false;
                     }
 
-                    // This is set after the recursive call, so each nested list receives the count
-                    // of the sibling before it, not its own.
-                    resolutionCountForCriterion = criteriaCount;
+                    // In resolution-counts-only mode this is set after the recursive call, so each
+                    // nested list receives the count of the sibling before it, not its own.
+                    if (BlockWaterfall.ResolutionCountsOnly)
+                    {
+                        resolutionCountForCriterion = criteriaCount;
+                    }
                 }
 
                 isFirstCriteria = false;
