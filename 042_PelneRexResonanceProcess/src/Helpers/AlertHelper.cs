@@ -24,8 +24,11 @@ namespace PelneRex.Resonance.Process.Helpers
                 if (dflow != null && AlertTextBuilder != null)
                 {
                     var context = WorkflowAssociation.GetTextContext(GetAlertArgs(dflow, alertName));
-                    AlertTextBuilder.SetContext(context);
-                    return AlertTextBuilder.Text;
+                    lock (AlertTextBuilder)
+                    {
+                        AlertTextBuilder.SetContext(context);
+                        return AlertTextBuilder.Text;
+                    }
                 }
                 else
                 {
@@ -46,8 +49,11 @@ namespace PelneRex.Resonance.Process.Helpers
                 if (dflow != null && AlertTextBuilder != null)
                 {
                     var context = WorkflowAssociation.GetTextContext(GetAlertArgs(dflow, alertName));
-                    AlertTextBuilder.SetContext(context);
-                    return AlertTextBuilder.Text;
+                    lock (AlertTextBuilder)
+                    {
+                        AlertTextBuilder.SetContext(context);
+                        return AlertTextBuilder.Text;
+                    }
                 }
                 else
                 {
