@@ -81,7 +81,7 @@ namespace PelneRex.Resonance.Process.Helpers
                 case CriterionOperator.Like:
                     // Tests whether the filter value contains the paragraph value, not the
                     // reverse: filter "Spring Sale" matches paragraph "sale".
-                    if (value.Contains(compareTo, StringComparison.OrdinalIgnoreCase))
+                    if (compareTo != null && value.Contains(compareTo, StringComparison.OrdinalIgnoreCase))
                     {
                         return depFile;
                     }
