@@ -421,7 +421,12 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
         /// </summary>
         public override void SetDependencyFileItems(List<FileStorageItem> deps)
         {
-            // This assumes the template and its attribute list are not null.
+            // Nothing is attached when the template or its attribute list is null.
+            if (this.ExportTemplate?.Attributes == null)
+            {
+                return;
+            }
+
             foreach (ExportAttribute attr in this.ExportTemplate.Attributes)
             {
                 // Only attributes without storage are filled in, so storage that is already
