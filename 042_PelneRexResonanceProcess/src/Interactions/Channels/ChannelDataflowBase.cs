@@ -962,11 +962,10 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
                                     if (this.PersistanceState == ePersistanceState.Edited ||
                                         this.PersistanceState == ePersistanceState.Added)
                                     {
-                                        // The gate here is PersistStateImportData, not
-                                        // DataManagementImportFileEnabled. A channel that imports
-                                        // files without persisting state is never compared on
-                                        // import table name.
-                                        if (this.PersistStateImportData &&
+                                        // The gate here is DataManagementImportFileEnabled, so a
+                                        // channel that imports files is compared on import table
+                                        // name whether or not it persists state.
+                                        if (this.DataManagementImportFileEnabled &&
                                             ((ISerializor)oChannel).ID != this.ID &&
                                             !hasErrored)
                                         {
@@ -1446,12 +1445,12 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
                             //update my name
                             int tempCount = 2;
                             string newName = $"{attr.Attribute.Name}_{tempCount}";
-                            identicalFieldNameExportAttr = attributes.FirstOrDefault(a => newName.Equals(a.Attribute.Name, StringComparison.InvariantCultureIgnoreCase));
+                            identicalFieldNameExportAttr = attributes.FirstOrDefault(a => a.Attribute != null && newName.Equals(a.Attribute.Name, StringComparison.InvariantCultureIgnoreCase));
                             while (identicalFieldNameExportAttr != null)
                             {
                                 tempCount++;
                                 newName = $"{attr.Attribute.Name}_{tempCount}";
-                                identicalFieldNameExportAttr = attributes.FirstOrDefault(a => newName.Equals(a.Attribute.Name, StringComparison.InvariantCultureIgnoreCase));
+                                identicalFieldNameExportAttr = attributes.FirstOrDefault(a => a.Attribute != null && newName.Equals(a.Attribute.Name, StringComparison.InvariantCultureIgnoreCase));
                             }
 
                             // This renames the shared attribute object itself, so the caller's
@@ -1486,12 +1485,12 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
                                         //update my name
                                         int tempCount = 2;
                                         string newName = $"{attr.Attribute.Name}_{tempCount}";
-                                        identicalFieldNameExportAttr = attributes.FirstOrDefault(a => newName.Equals(a.Attribute.Name, StringComparison.InvariantCultureIgnoreCase));
+                                        identicalFieldNameExportAttr = attributes.FirstOrDefault(a => a.Attribute != null && newName.Equals(a.Attribute.Name, StringComparison.InvariantCultureIgnoreCase));
                                         while (identicalFieldNameExportAttr != null)
                                         {
                                             tempCount++;
                                             newName = $"{attr.Attribute.Name}_{tempCount}";
-                                            identicalFieldNameExportAttr = attributes.FirstOrDefault(a => newName.Equals(a.Attribute.Name, StringComparison.InvariantCultureIgnoreCase));
+                                            identicalFieldNameExportAttr = attributes.FirstOrDefault(a => a.Attribute != null && newName.Equals(a.Attribute.Name, StringComparison.InvariantCultureIgnoreCase));
                                         }
 
                                         attr.Attribute.Name = newName;
