@@ -300,7 +300,7 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
 
                     // Reads "now" in the client zone, so the comparison below is made against the
                     // client's wall clock, not the server's.
-                    DateTime CurrentLocalTime = TimeZoneInfo.ConvertTimeBySystemTimeZoneId(DateTime.Now, _clientTimeZone);
+                    DateTime CurrentLocalTime = TimeZoneInfo.ConvertTime(DateTime.Now, TimeZoneConverter.TZConvert.GetTimeZoneInfo(_clientTimeZone));
                     // Only a minute strictly later than the scheduled one rolls over; at exactly
                     // the scheduled minute today's time is still returned. Example: scheduled
                     // 09:15, client time 09:15 keeps today, 09:16 moves to tomorrow.
