@@ -398,6 +398,7 @@ public abstract class ChannelEmailBase : ChannelDataflowBase, IChannelEmail
                                     // percent-encoded in the URL will not match and stays in
                                     // place. Both the "?" and "&" forms are tried because the
                                     // parameter may be first or later in the query.
+                                    URL = URL.Replace($"?{key}={queryParams[key]}&", "?");
                                     URL = URL.Replace($"?{key}={queryParams[key]}", "");
                                     URL = URL.Replace($"&{key}={queryParams[key]}", "");
                                 }
