@@ -49,7 +49,7 @@ namespace PelneRex.Resonance.Process.Interactions.Channels
             // it.
             if (channel is ChannelDataExtract dataExtractChannel)
             {
-                if (dataExtractChannel.TargetFileConfiguration.ExtractLocationType == eExtractLocation.DatabaseTable)
+                if (dataExtractChannel.TargetFileConfiguration?.ExtractLocationType == eExtractLocation.DatabaseTable)
                 {
                     // Database is always OK.
                     var dbItem = new ConnectivityTestItem
