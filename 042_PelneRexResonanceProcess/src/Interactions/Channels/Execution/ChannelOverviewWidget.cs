@@ -453,9 +453,14 @@ namespace PelneRex.Resonance.Process.Interactions.Channels.Execution
                 // Channel is set before ReportMetrics, so the clear on a channel change empties
                 // the old list, not the incoming one.
                 this.Channel = mailstatus.Channel;
-                // Takes the other widget's collection itself, not a copy, so both widgets then
-                // hold the same list.
-                this.ReportMetrics = mailstatus.ReportMetrics;
+                // Takes copies of the other widget's series into a new list, so each widget keeps
+                // its own list.
+                var sourceMetrics = mailstatus.ReportMetrics.ToList();
+                this.ReportMetrics = new OrderedCollection<ReportMetricSeries>();
+                foreach (var metric in sourceMetrics)
+                {
+                    this.ReportMetrics.Add(metric.Clone());
+                }
                 this.FilterResultsOnSpecificChannel = mailstatus.FilterResultsOnSpecificChannel;
                 this.FilterOnInteractionID = mailstatus.FilterOnInteractionID;
                 this.FilterOnOfferID = mailstatus.FilterOnOfferID;
