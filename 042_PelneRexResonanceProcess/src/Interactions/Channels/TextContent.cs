@@ -156,15 +156,24 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
             }
             foreach (Match match in EmbeddedLinkRegex().Matches(content))
             {
-                if (match.Value != null && match.Value.ToLower().StartsWith("http") && !list.Where(l => l.OriginalAddress == match.Value).Any()) // match starting with http 
+                string value = match.Value;
+                if (value != null && value.StartsWith("("))
+                {
+                    value = value.Substring(1);
+                    if (value.EndsWith(")"))
+                    {
+                        value = value.Substring(0, value.Length - 1);
+                    }
+                }
+                if (value != null && value.ToLower().StartsWith("http") && !list.Where(l => l.OriginalAddress == value).Any()) // match starting with http 
                 {
                     list.Add(
                         new EmbeddedLink()
                         {
-                            Address = match.Value.TrimEnd('/'),
-                            Alias = match.Value.TrimEnd('/'),
-                            OriginalAddress = match.Value,
-                            Text = match.Value.TrimEnd('/')
+                            Address = value.TrimEnd('/'),
+                            Alias = value.TrimEnd('/'),
+                            OriginalAddress = value,
+                            Text = value.TrimEnd('/')
                         });
                 }
             }
