@@ -107,6 +107,7 @@ namespace PelneRex.Resonance.Process.Interactions.Commands
         {
             // Every disabled channel is collected before failing, so the user sees all of them at
             // once rather than one per run.
+            bool channelsDisabled = false;
             try
             {
                 List<string> errors = new List<string>();
@@ -129,6 +130,7 @@ namespace PelneRex.Resonance.Process.Interactions.Commands
 
                 if (errors.Count > 0)
                 {
+                    channelsDisabled = true;
                     // One summary warning is logged first, then each individual reason is logged
                     // again inside the loop below.
                     LoggerHelper.Log($"Fulfillment '{proc.Name}' validation failed — disabled channels detected",
@@ -197,7 +199,13 @@ namespace PelneRex.Resonance.Process.Interactions.Commands
             {
                 LoggerHelper.HandleException(exception, "Business Error");
                 // An unexpected error during validation is logged and treated as valid, so the run
-                // continues instead of being blocked by the check itself.
+                // continues instead of being blocked by the check itself, unless disabled channels
+                // were already found; then the step is suspended as above.
+                if (channelsDisabled)
+                {
+                    response.ResponseStatus = this._commandState.IsTest ? ExecutionStatus.Completed : SuspendedResponse;
+                    return false;
+                }
                 return true;
             }
         }
