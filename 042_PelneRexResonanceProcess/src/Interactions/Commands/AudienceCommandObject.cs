@@ -831,10 +831,11 @@ public class AudienceCommandObject : DataflowCommandBase
 
             return true;
         }
-        catch (Exception)
+        catch (Exception ex)
         {
-            // Any failure is treated as valid, so the run continues.
-            return true;
+            // Any failure is logged and rethrown, so the run does not continue.
+            LoggerHelper.HandleException(ex);
+            throw;
         }
     }
 
