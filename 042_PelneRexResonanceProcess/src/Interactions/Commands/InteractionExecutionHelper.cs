@@ -305,10 +305,9 @@ namespace PelneRex.Resonance.Process.Interactions.Commands
                         eventNotification.Subject = objectType + " Failure - " + primaryDescription;
                         eventNotification.Description = objectType + " has failed with the following details";
 
-                        // activityItem is dereferenced without a null check. The failure alert
-                        // therefore needs the event to have resolved to an activity, whether
-                        // through an activity instance ID or through the association lookup.
-                        if (activityItem.ActivityType != null)
+                        // Activity rows are added only when the event resolved to an activity,
+                        // whether through an activity instance ID or through the association lookup.
+                        if (activityItem?.ActivityType != null)
                         {
                             eventNotification.Details.Add("Activity type", activityItem.ActivityType);
                             eventNotification.Details.Add("Activity name", activityItem.ActivityName);
@@ -319,7 +318,7 @@ namespace PelneRex.Resonance.Process.Interactions.Commands
                                 eventNotification.Details.Add("Audience name", activityItem.ProcessName);
                             }
                         }
-                        else
+                        else if (activityItem != null)
                         {
                             eventNotification.Details.Add("Audience name", activityItem.ProcessName);
                         }
