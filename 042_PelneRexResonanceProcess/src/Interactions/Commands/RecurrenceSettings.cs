@@ -143,9 +143,9 @@ public class RecurrenceSettings : SerializorBase
         get { return _completionDate?.ToLocalTime(); }
         set
         {
-            // This compares the incoming value with the stored UTC value, so an equal local time
-            // still counts as a change and is reassigned.
-            if (_completionDate == value) { return; }
+            // This compares the incoming value, converted to UTC, with the stored UTC value, so an
+            // equal time is a no-op.
+            if (_completionDate == value?.ToUniversalTime()) { return; }
             if (value == null)
             {
                 _completionDate = null;
