@@ -908,7 +908,7 @@ namespace PelneRex.Resonance.Process.Interactions.ExecutionWindows
                                        clientEnterDate.Subtract(clientTestDate).TotalDays <= 8)
                     {
                         // Set test date at the beginning of the day.
-                        clientEnterDate = clientEnterDate.AddDays(1);
+                        clientEnterDate = clientEnterDate.AddDays(1).Date;
                     }
 
                     // NOTE: Leaving out any time, hour, or date ranges is by design
