@@ -161,11 +161,11 @@ public class ListSynchItem
             }
 
             // Reaching here with OutputResults empty and no matching first channel still
-            // dereferences CurrentStatus.
-            if (CurrentStatus!.Status == WorkflowInstanceStatus.WaitingForTrigger ||
-                CurrentStatus!.Status == WorkflowInstanceStatus.WaitingNextTrigger ||
-                CurrentStatus!.Status == WorkflowInstanceStatus.TriggerDeactivated ||
-                CurrentStatus!.Status == WorkflowInstanceStatus.DeactivationRequested)
+            // checks CurrentStatus, which may be null.
+            if (CurrentStatus?.Status == WorkflowInstanceStatus.WaitingForTrigger ||
+                CurrentStatus?.Status == WorkflowInstanceStatus.WaitingNextTrigger ||
+                CurrentStatus?.Status == WorkflowInstanceStatus.TriggerDeactivated ||
+                CurrentStatus?.Status == WorkflowInstanceStatus.DeactivationRequested)
             {
                 // use output of most recent execution if nothing is running
                 var recent = this.RecentResults.OrderByDescending(r => r.CompletionTimeUTC)
