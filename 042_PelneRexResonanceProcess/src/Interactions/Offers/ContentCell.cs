@@ -261,9 +261,9 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
             }
             set
             {
-                if (_content == null && !string.IsNullOrEmpty(value))
+                if (!string.IsNullOrEmpty(value))
                 {
-                    _content = new HTMLContent()
+                    Content = new HTMLContent()
                     {
                         Content = value,
                         ContentLayout = null
@@ -393,9 +393,12 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                 {
                     return false;
                 }
-                if (Layout.GetCell(ColumnIndex + ColumnSpan, RowIndex) != null)
+                for (int r = RowIndex; r < RowIndex + RowSpan; r++)
                 {
-                    return false;
+                    if (Layout.GetCell(ColumnIndex + ColumnSpan, r) != null)
+                    {
+                        return false;
+                    }
                 }
                 return true;
             }
@@ -413,9 +416,12 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                 {
                     return false;
                 }
-                if (Layout.GetCell(ColumnIndex, RowIndex + RowSpan) != null)
+                for (int c = ColumnIndex; c < ColumnIndex + ColumnSpan; c++)
                 {
-                    return false;
+                    if (Layout.GetCell(c, RowIndex + RowSpan) != null)
+                    {
+                        return false;
+                    }
                 }
                 return true;
             }
