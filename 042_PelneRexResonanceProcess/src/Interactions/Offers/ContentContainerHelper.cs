@@ -275,6 +275,11 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                                 }
                             }
                         }
+                        // Every pairing with this group conflicted, so no combination can exist.
+                        if (items.Count == 0 && combos[j].Count > 0)
+                        {
+                            return items;
+                        }
                     }
                 }
                 return items;
