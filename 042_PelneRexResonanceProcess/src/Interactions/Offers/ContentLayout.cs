@@ -581,7 +581,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                     }
 
                     // No cell starts in this row and nothing is carried over from rows above, so
-                    // the row is emitted as one blank cell spanning every HTML column.
+                    // the row is emitted as one blank cell spanning every HTML column of this block.
                     if (maxRow == -1)
                     {
                         table.Rows.Add(
@@ -594,7 +594,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                                         Height = this._rowDefinitions[rw].HTMLHeight,
                                         Width = this.GetColumnWidth(this._columnDefinitions.Where(col => col.Index >= startColumnIndex && col.Index <= endColumnIndex).ToList(), out var isMinWidth),
                                         isMinWidth = isMinWidth,
-                                        ColumnSpan = htmlColumnSpans.Count,
+                                        ColumnSpan = this.GetHTMLColumnSpan(htmlColumnSpans, startColumnIndex, endColumnIndex - startColumnIndex + 1),
                                     }
                                 }
                             }
