@@ -256,6 +256,12 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                     if (_attributes != null)
                     {
                         ((ObservableCollection<ExportAttribute>)_attributes).CollectionChanged -= new System.Collections.Specialized.NotifyCollectionChangedEventHandler(_Attributes_CollectionChanged);
+                        foreach (ExportAttribute attribute in _attributes)
+                        {
+                            attribute.PropertyChanged -= new PropertyChangedEventHandler(item_PropertyChanged);
+                            UnmonitorChildObjectEditStatusEvents(attribute);
+                            UnmonitorChildObjectValidationStatusEvents(attribute);
+                        }
                     }
 
                     _attributes = value;
@@ -263,6 +269,12 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                     if (_attributes != null)
                     {
                         ((ObservableCollection<ExportAttribute>)_attributes).CollectionChanged += new System.Collections.Specialized.NotifyCollectionChangedEventHandler(_Attributes_CollectionChanged);
+                        foreach (ExportAttribute attribute in _attributes)
+                        {
+                            attribute.PropertyChanged += new PropertyChangedEventHandler(item_PropertyChanged);
+                            MonitorChildObjectEditStatusEvents(attribute);
+                            MonitorChildObjectValidationStatusEvents(attribute);
+                        }
                     }
                     RaisePropertyChanged("Attributes");
                 }
