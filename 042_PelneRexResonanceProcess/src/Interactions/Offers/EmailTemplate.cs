@@ -2452,7 +2452,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                 Dictionary<string, object> pvMap = new Dictionary<string, object>();
                 foreach (var pp in testSendDefinition.PreviewParameters.Parameters)
                 {
-                    if (!pvMap.ContainsKey(pp.Attribute.DatabaseColumnName))
+                    if (pp.Attribute != null && !pvMap.ContainsKey(pp.Attribute.DatabaseColumnName))
                     {
                         pvMap.Add(pp.Attribute.DatabaseColumnName, pp.PreviewValue);
                     }
