@@ -125,6 +125,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                 if (_isTemplateEnabled != value)
                 {
                     _isTemplateEnabled = value;
+                    this._Cells = GetCellsFromSource();
                     RaisePropertyChanged("IsTemplateEnabled");
 
                     ValidationStateChanged();
@@ -1066,9 +1067,13 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                 var embeddedObjects = new List<EmbeddedObject>();
                 
                 // Cells are visited in row order and then column order, so objects follow reading
-                // order. Every cell must have content, because it is cast without a null check.
+                // order. Cells without content are skipped.
                 foreach (var cell in this._ContentLayout.Cells.OrderBy(cell => cell.RowIndex).ThenBy(cell => cell.ColumnIndex).ToList())
                 {
+                    if (cell.Content == null)
+                    {
+                        continue;
+                    }
                     if (((ISerializor)cell.Content!).IsDynamic == false && cell.Content is ITextContent)
                     {
                         // If the cell contains a text content, get all its embedded objects
