@@ -364,6 +364,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                     // attached to the new list and no change event is raised. Later edits to that
                     // list do not clear the cached attachment through this item.
                     this._assets = this._localisationContentAsset.GetLocalisationAssets(this);
+                    this.ClearCachedAttachment();
                 }
 
                 if (this._localisationContentAsset.StorageItem != null)
@@ -843,8 +844,8 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
         }
 
         /// <summary>
-        /// Builds a new asset with the same ID and key and a new TextContent for each variant. It
-        /// throws if any source variant has null Content.
+        /// Builds a new asset with the same ID and key and a new TextContent for each variant. A
+        /// source variant with null Content is copied with null Content.
         /// </summary>
         public LocalisationAsset GetContentAsset(LocalisationContent parentContent)
         {
@@ -860,7 +861,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
             {
                 foreach (var v in this.Variants)
                 {
-                    var content = new TextContent()
+                    var content = v.Content == null ? null : new TextContent()
                     {
                         Content = v.Content.Content
                     };
@@ -918,8 +919,9 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
         }
 
         /// <summary>
-        /// Two assets are equal when their keys match and both have parents with the same Name.
-        /// Assets without a parent are never equal, not even to themselves.
+        /// An asset is equal to itself. Two other assets are equal when their keys match and both
+        /// have different parents with the same Name. Assets without a parent are never equal to
+        /// another asset.
         /// </summary>
         public override bool Equals(object obj)
         {
@@ -929,7 +931,12 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
             }
             LocalisationAsset asset = (LocalisationAsset)obj;
 
-            if (this.Key == asset.Key && this.ParentContent != null && asset.ParentContent != null && this.ParentContent.Name == asset.ParentContent.Name)
+            if (ReferenceEquals(this, asset))
+            {
+                return true;
+            }
+
+            if (this.Key == asset.Key && this.ParentContent != null && asset.ParentContent != null && this.ParentContent != asset.ParentContent && this.ParentContent.Name == asset.ParentContent.Name)
             {
                 return true;
             }
@@ -1035,6 +1042,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                         cc.OnContentChange += this.LocalisationVariant_OnContentChange;
                     }
                 }
+                this._parentAsset?.ParentContent?.ClearCachedAttachment();
                 this.RaisePropertyChanged("Content");
                 if (this._parentAsset != null)
                 {
