@@ -827,7 +827,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                     // A parameter whose name is already in the query gets no separator. Its
                     // "name=value" is still appended, directly against the preceding text. The
                     // match ignores case.
-                    if (!existingQueryKeys.Where(qk => qk != null && qk.ToLower() == urlAttribute.ParameterName.ToLower()).Any())
+                    if (!existingQueryKeys.Where(qk => qk != null && qk.ToLower() == urlAttribute.ParameterName?.ToLower()).Any())
                     {
                         if (isFirstQueryKey)
                         {
@@ -1087,7 +1087,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
 
                 // The resolution attribute is needed only for a tracked link at run time, and only
                 // when an audience definition is supplied.
-                if (this.IsTrackViaRealtimeEnabled && isRunTime)
+                if ((this._TrackViaRealtime || !this.IsTrackViaRealtimeEnabled) && isRunTime)
                 {
                     IAttribute resolutionAttribute = dataflowDefinition?.ResolutionAttribute;
                     if (resolutionAttribute != null)
