@@ -1581,7 +1581,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                                         if (htmlTrimmed.StartsWith("<html><body>") &&
                                            htmlTrimmed.EndsWith("</body></html>"))
                                         {
-                                            var htmlCase = html;
+                                            var htmlCase = html.Trim();
                                             html = htmlCase.Substring(12, htmlCase.Length - 14 - 12);
                                         }
                                     }
