@@ -80,9 +80,10 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
         }
         this._accountName = value;
         this.RaisePropertyChanged("AccountName");
-        // FullAddress depends on the account name, so its change is raised as well; unlike the
-        // other buttons, no validation refresh is triggered here.
+        // FullAddress depends on the account name, so its change is raised as well, and
+        // validation is re-run.
         this.RaisePropertyChanged("FullAddress");
+        this.ValidationStateChanged();
       }
     }
 
