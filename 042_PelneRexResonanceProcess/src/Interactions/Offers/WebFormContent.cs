@@ -1279,14 +1279,15 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                 {
                     foreach (var form in webForms)
                     {
+                        var formAction = formActionOverride;
                         if (useRedirectURL && !string.IsNullOrWhiteSpace(form.ResolvedAddress))
-                            formActionOverride = form.ResolvedAddress;
+                            formAction = form.ResolvedAddress;
 
                         var name = QueryGeneratorHelper.RemoveIllegalCharacters(form.Name);
                         // Only markup produced by GetHTML is matched; a form whose name or action
                         // text differs is left unchanged.
                         var original = string.Format("name=\"{0}\" action=\"/{1}\"", name, FormProcessingEndPoint);
-                        var replacements = string.Format("name=\"{0}\" action=\"{1}\"", name, formActionOverride);
+                        var replacements = string.Format("name=\"{0}\" action=\"{1}\"", name, formAction);
 
                         bodyHTML = bodyHTML.Replace(original, replacements);
                     }
