@@ -142,8 +142,8 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
         public virtual bool IsControlOverriddingInputBelowLabel {
             get
             {
-                // Name may be null; the Length read below then throws, since only the asterisk
-                // step is guarded.
+                // Name may be null; a null name is treated as short, and only non-blank names
+                // receive the asterisk.
                 var name = Name;
                 if (!string.IsNullOrWhiteSpace(name) && IsRequiredSupported && IsRequired)
                 {
@@ -151,7 +151,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                 }
                 // The threshold counts the asterisk: a 19-character required name becomes 21
                 // characters and forces the input below the label.
-                return name.Length> 20 ? true : false;
+                return name != null && name.Length> 20 ? true : false;
             }
         }
 
