@@ -1,5 +1,6 @@
 using PelneRex.Resonance.Attribute;
 using PelneRex.Shared.Serialization;
+using System.Net;
 
 namespace PelneRex.Resonance.Process.Interactions.Offers
 {
@@ -45,11 +46,11 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
             string className = string.Empty;
             if (!string.IsNullOrWhiteSpace(this.ClassName))
             {
-                className = string.Format(" class=\"{0}\"", ClassName);
+                className = string.Format(" class=\"{0}\"", WebUtility.HtmlEncode(ClassName));
             }
-            // The title is the raw name and the value is written without encoding; a null value
+            // The title is the name and the attribute texts are HTML-encoded; a null value
             // renders as an empty attribute.
-            return  $"<input type=\"hidden\" id=\"{ElementID}\"{className} name=\"{this.FieldName}\" title=\"{Name}\" value=\"{_value}\" />";
+            return  $"<input type=\"hidden\" id=\"{WebUtility.HtmlEncode(ElementID)}\"{className} name=\"{WebUtility.HtmlEncode(this.FieldName)}\" title=\"{WebUtility.HtmlEncode(Name)}\" value=\"{WebUtility.HtmlEncode(_value)}\" />";
         }
 
         /// <summary>
