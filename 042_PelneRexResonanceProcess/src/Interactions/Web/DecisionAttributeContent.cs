@@ -424,7 +424,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                         issueStrings.Add(ValidationIssue.PleaseProvideTheContentContext(name));
                     }
                 }
-                else if (this.ParentRule == null || !(this.ParentRule is OrchestrationDecisionRule) || (this.ParentRule as OrchestrationDecisionRule).FileAsset == null)
+                else if ((this.ParentRule == null || !(this.ParentRule is OrchestrationDecisionRule) || (this.ParentRule as OrchestrationDecisionRule).FileAsset == null) && !(this.ParentRule is ContentDecisionRule && (this.ParentRule as ContentDecisionRule).DynamicContent != null))
                 {
                     issueStrings.Add("[" + name + "] Please select the smart asset to use");
                 }
