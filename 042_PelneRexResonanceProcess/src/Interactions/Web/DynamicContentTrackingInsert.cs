@@ -63,9 +63,9 @@ namespace PelneRex.Resonance.Process.Interactions.Web
 
                 retVal.AppendLine("<script type=\"text/javascript\">");
                 retVal.AppendLine("nortaliaWebClient.pageParameters.pagePublishId = '" + pagePublishedID.Value + "';");
-                // Single quotes in the title are escaped because the value sits in a single-quoted
-                // script string.
-                retVal.AppendLine("nortaliaWebClient.pageParameters.pageTitle = '" + pageTitle?.Replace("'", "\\'") + "';");
+                // Backslashes, single quotes, line breaks and '<' in the title are escaped because the
+                // value sits in a single-quoted script string inside a script block.
+                retVal.AppendLine("nortaliaWebClient.pageParameters.pageTitle = '" + pageTitle?.Replace("\\", "\\\\").Replace("'", "\\'").Replace("\r", "\\r").Replace("\n", "\\n").Replace("\u2028", "\\u2028").Replace("\u2029", "\\u2029").Replace("<", "\\u003C") + "';");
 
                 string lookupAttributeJs = string.Empty;
                 // Always true after the default above, so the lookup configuration depends only on
