@@ -88,13 +88,13 @@ namespace PelneRex.Resonance.Process.Interactions.Web
 
         /// <summary>
         /// Shallow copy that shares ResultsSummary and PublishedContexts with the source.
-        /// PublishID, RawType and PublishedInstances are not copied, so PublishID is Guid.Empty and
-        /// PublishedInstances is null.
+        /// RawType and PublishedInstances are not copied, so PublishedInstances is null.
         /// </summary>
         public PublishedObject Clone()
         {
             return new PublishedObject
             {
+                PublishID = this.PublishID,
                 Name = this.Name,
                 Type = this.Type,
                 VersionControlID = this.VersionControlID,
