@@ -4,6 +4,7 @@ using PelneRex.Shared.Serialization;
 using PelneRex.Shared.Validation;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Xml.Linq;
 
 namespace PelneRex.Resonance.Process.Interactions.Web
@@ -186,10 +187,10 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                 }
 
                 if (this._startPercent.HasValue)
-                    objRampUpXML.SetAttributeValue("startP", this._startPercent.Value.ToString());
+                    objRampUpXML.SetAttributeValue("startP", this._startPercent.Value.ToString(CultureInfo.InvariantCulture));
 
                 if (this._targetPercent.HasValue)
-                    objRampUpXML.SetAttributeValue("endP", this._targetPercent.Value.ToString());
+                    objRampUpXML.SetAttributeValue("endP", this._targetPercent.Value.ToString(CultureInfo.InvariantCulture));
 
                 if (this._startDate.HasValue)
                     objRampUpXML.SetAttributeValue("rampStart", this._startDate.Value.ToUniversalTime().ToString("s"));
@@ -198,7 +199,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                     objRampUpXML.SetAttributeValue("rampEnd", this._endDate.Value.ToUniversalTime().ToString("s"));
 
                 if (this._maxPercent.HasValue)
-                    objRampUpXML.SetAttributeValue("maxP", this._maxPercent.Value.ToString());
+                    objRampUpXML.SetAttributeValue("maxP", this._maxPercent.Value.ToString(CultureInfo.InvariantCulture));
 
                 return objRampUpXML;
             }
