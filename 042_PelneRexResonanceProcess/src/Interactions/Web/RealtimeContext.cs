@@ -650,7 +650,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                     switch (subStatus)
                     {
                         case SmartAssetPublishedStatus.NonePublished:
-                            if (status == SmartAssetPublishedStatus.AllPublished)
+                            if (status == SmartAssetPublishedStatus.AllPublished && subContext.NoOfSmartAssetsIncludingSubcontexts > 0)
                             {
                                 return SmartAssetPublishedStatus.SomePublished;
                             }
@@ -753,7 +753,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
 
         public List<Guid> GetSmartAssetPublishIDs()
         {
-            return this.GetSmartAssets().Select(a => a.PublishID).ToList();
+            return this.GetSmartAssets().Where(a => a != null).Select(a => a.PublishID).ToList();
         }
 
         /// <summary>
