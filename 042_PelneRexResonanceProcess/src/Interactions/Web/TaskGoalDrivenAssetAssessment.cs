@@ -48,6 +48,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
 
 
                 List<GoalAssetModelRun> runPageList = new List<GoalAssetModelRun>();
+                Dictionary<GoalAssetModelRun, XElement> storedDetailsByRun = new Dictionary<GoalAssetModelRun, XElement>();
 
                 using (WebPublishingDataContext datacontext = new WebPublishingDataContext(connectionStrings.OperationDatabase))
                 {
@@ -95,6 +96,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                                 IsContentCached = gaDetail.IsContentCached,
                                 ConversionResults = convDetails
                             });
+                            storedDetailsByRun[runPageList[runPageList.Count - 1]] = ContextHelper.ConvertStringtoXML(gaDetail.Details);
                         }
 
                     }
@@ -115,7 +117,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                     // stopping the rest of the batch.
                     try
                     {
-                        XElement goalAssetDetails = goalAsset.Details;
+                        XElement goalAssetDetails = storedDetailsByRun.TryGetValue(goalAsset, out XElement storedDetails) ? storedDetails : null;
                         // Stays true for any mode the switch does not handle, so such assets are
                         // rescheduled rather than deactivated.
                         bool recordGoalRun = true;
@@ -123,8 +125,8 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                         switch (goalAsset.Mode)
                         {
                             case GoalDrivenAssetMode.ABTesting:
-                                // goalAssetDetails is the freshly built conversion XML, so a
-                                // winningIndex from an earlier run is never present here.
+                                // goalAssetDetails is the details stored by the previous run, so a
+                                // winningIndex chosen earlier is carried forward here.
                                 recordGoalRun = this.PerformABTestExecution(connectionStrings.OperationDatabase, goalAssetDetails, goalAsset, clientID.Value);
                                 break;
                             case GoalDrivenAssetMode.MachineLearning:
