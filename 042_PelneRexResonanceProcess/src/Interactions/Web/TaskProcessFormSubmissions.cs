@@ -242,7 +242,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                             {
                                 vals.Add(value.Name, value.FieldValue);
                             }
-                            if (form.WebForm != null && form.WebForm.CustomMetaData != null)
+                            if (form.WebForm != null)
                             {
                                 elem.Add("Values", vals);
                             }
