@@ -173,7 +173,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                         }
                     }
 
-                    if (publishHistoryResult.PublishSiteID.HasValue)
+                    if (site != null && (site.PublishMethod != WebPublishMethod.File || ftpLocation != null))
                     {
                         var htmlPageName = string.Empty;
                         if(webPage != null)
