@@ -27,7 +27,7 @@ namespace PelneRex.Plugins.Validation
 			// the text. If the key is missing from the resources, GetString returns null and
 			// InvariantMessage stays null.
 			if (!ValidationIssue.Culture.IsInvariantUICulture())
-				result.InvariantMessage = ValidationIssue.ResourceManager.GetString ("PleaseProvideTheAPIAccountPassword");
+				result.InvariantMessage = ValidationIssue.ResourceManager.GetString ("PleaseProvideTheAPIAccountPassword", System.Globalization.CultureInfo.InvariantCulture);
 			return result;
 		}
 
@@ -43,7 +43,7 @@ namespace PelneRex.Plugins.Validation
 			string message = ValidationIssue.PleaseProvideTheAPIAccountUsername;
 			var result = new PelneRex.Shared.Validation.ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-4F617A53", ResourceKey = "PleaseProvideTheAPIAccountUsername", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if (!ValidationIssue.Culture.IsInvariantUICulture())
-				result.InvariantMessage = ValidationIssue.ResourceManager.GetString ("PleaseProvideTheAPIAccountUsername");
+				result.InvariantMessage = ValidationIssue.ResourceManager.GetString ("PleaseProvideTheAPIAccountUsername", System.Globalization.CultureInfo.InvariantCulture);
 			return result;
 		}
 
@@ -59,7 +59,7 @@ namespace PelneRex.Plugins.Validation
 			string message = ValidationIssue.PleaseProvideTheAPIBaseURL;
 			var result = new PelneRex.Shared.Validation.ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-DF926FA", ResourceKey = "PleaseProvideTheAPIBaseURL", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if (!ValidationIssue.Culture.IsInvariantUICulture())
-				result.InvariantMessage = ValidationIssue.ResourceManager.GetString ("PleaseProvideTheAPIBaseURL");
+				result.InvariantMessage = ValidationIssue.ResourceManager.GetString ("PleaseProvideTheAPIBaseURL", System.Globalization.CultureInfo.InvariantCulture);
 			return result;
 		}
 
@@ -70,7 +70,7 @@ namespace PelneRex.Plugins.Validation
 			string message = ValidationIssue.PleaseProvideTheAPIKey;
 			var result = new PelneRex.Shared.Validation.ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-2F0D39CB", ResourceKey = "PleaseProvideTheAPIKey", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if (!ValidationIssue.Culture.IsInvariantUICulture())
-				result.InvariantMessage = ValidationIssue.ResourceManager.GetString ("PleaseProvideTheAPIKey");
+				result.InvariantMessage = ValidationIssue.ResourceManager.GetString ("PleaseProvideTheAPIKey", System.Globalization.CultureInfo.InvariantCulture);
 			return result;
 		}
 
@@ -81,7 +81,7 @@ namespace PelneRex.Plugins.Validation
 			string message = ValidationIssue.PleaseProvideTheAPISecret;
 			var result = new PelneRex.Shared.Validation.ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-8C870870", ResourceKey = "PleaseProvideTheAPISecret", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if (!ValidationIssue.Culture.IsInvariantUICulture())
-				result.InvariantMessage = ValidationIssue.ResourceManager.GetString ("PleaseProvideTheAPISecret");
+				result.InvariantMessage = ValidationIssue.ResourceManager.GetString ("PleaseProvideTheAPISecret", System.Globalization.CultureInfo.InvariantCulture);
 			return result;
 		}
 
@@ -92,7 +92,7 @@ namespace PelneRex.Plugins.Validation
 			string message = ValidationIssue.PleaseProvideTheAPIServiceURL;
 			var result = new PelneRex.Shared.Validation.ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-F1576958", ResourceKey = "PleaseProvideTheAPIServiceURL", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if (!ValidationIssue.Culture.IsInvariantUICulture())
-				result.InvariantMessage = ValidationIssue.ResourceManager.GetString ("PleaseProvideTheAPIServiceURL");
+				result.InvariantMessage = ValidationIssue.ResourceManager.GetString ("PleaseProvideTheAPIServiceURL", System.Globalization.CultureInfo.InvariantCulture);
 			return result;
 		}
 
@@ -103,7 +103,7 @@ namespace PelneRex.Plugins.Validation
 			string message = ValidationIssue.PleaseProvideTheAPIURL;
 			var result = new PelneRex.Shared.Validation.ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-ECF5B06B", ResourceKey = "PleaseProvideTheAPIURL", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if (!ValidationIssue.Culture.IsInvariantUICulture())
-				result.InvariantMessage = ValidationIssue.ResourceManager.GetString ("PleaseProvideTheAPIURL");
+				result.InvariantMessage = ValidationIssue.ResourceManager.GetString ("PleaseProvideTheAPIURL", System.Globalization.CultureInfo.InvariantCulture);
 			return result;
 		}
 
@@ -118,7 +118,7 @@ namespace PelneRex.Plugins.Validation
 			string message = ValidationIssue.PleaseProvideTheAPIUser;
 			var result = new PelneRex.Shared.Validation.ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-B0D2C87D", ResourceKey = "PleaseProvideTheAPIUser", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if (!ValidationIssue.Culture.IsInvariantUICulture())
-				result.InvariantMessage = ValidationIssue.ResourceManager.GetString ("PleaseProvideTheAPIUser");
+				result.InvariantMessage = ValidationIssue.ResourceManager.GetString ("PleaseProvideTheAPIUser", System.Globalization.CultureInfo.InvariantCulture);
 			return result;
 		}
 
@@ -134,7 +134,7 @@ namespace PelneRex.Plugins.Validation
 			string message = ValidationIssue.PleaseProvideTheAppId;
 			var result = new PelneRex.Shared.Validation.ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-98731446", ResourceKey = "PleaseProvideTheAppId", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if (!ValidationIssue.Culture.IsInvariantUICulture())
-				result.InvariantMessage = ValidationIssue.ResourceManager.GetString ("PleaseProvideTheAppId");
+				result.InvariantMessage = ValidationIssue.ResourceManager.GetString ("PleaseProvideTheAppId", System.Globalization.CultureInfo.InvariantCulture);
 			return result;
 		}
 
@@ -145,7 +145,7 @@ namespace PelneRex.Plugins.Validation
 			string message = ValidationIssue.PleaseProvideTheAttributeForCustomData;
 			var result = new PelneRex.Shared.Validation.ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-989BEB18", ResourceKey = "PleaseProvideTheAttributeForCustomData", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if (!ValidationIssue.Culture.IsInvariantUICulture())
-				result.InvariantMessage = ValidationIssue.ResourceManager.GetString ("PleaseProvideTheAttributeForCustomData");
+				result.InvariantMessage = ValidationIssue.ResourceManager.GetString ("PleaseProvideTheAttributeForCustomData", System.Globalization.CultureInfo.InvariantCulture);
 			return result;
 		}
 
@@ -156,7 +156,7 @@ namespace PelneRex.Plugins.Validation
 			string message = ValidationIssue.PleaseProvideTheAudienceListName;
 			var result = new PelneRex.Shared.Validation.ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-26656F81", ResourceKey = "PleaseProvideTheAudienceListName", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if (!ValidationIssue.Culture.IsInvariantUICulture())
-				result.InvariantMessage = ValidationIssue.ResourceManager.GetString ("PleaseProvideTheAudienceListName");
+				result.InvariantMessage = ValidationIssue.ResourceManager.GetString ("PleaseProvideTheAudienceListName", System.Globalization.CultureInfo.InvariantCulture);
 			return result;
 		}
 
@@ -172,7 +172,7 @@ namespace PelneRex.Plugins.Validation
 			string message = ValidationIssue.PleaseProvideTheBaseURL;
 			var result = new PelneRex.Shared.Validation.ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-3B6FAD42", ResourceKey = "PleaseProvideTheBaseURL", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if (!ValidationIssue.Culture.IsInvariantUICulture())
-				result.InvariantMessage = ValidationIssue.ResourceManager.GetString ("PleaseProvideTheBaseURL");
+				result.InvariantMessage = ValidationIssue.ResourceManager.GetString ("PleaseProvideTheBaseURL", System.Globalization.CultureInfo.InvariantCulture);
 			return result;
 		}
 
@@ -183,7 +183,7 @@ namespace PelneRex.Plugins.Validation
 			string message = ValidationIssue.PleaseProvideTheCallbackServiceURL;
 			var result = new PelneRex.Shared.Validation.ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-949CC3E3", ResourceKey = "PleaseProvideTheCallbackServiceURL", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if (!ValidationIssue.Culture.IsInvariantUICulture())
-				result.InvariantMessage = ValidationIssue.ResourceManager.GetString ("PleaseProvideTheCallbackServiceURL");
+				result.InvariantMessage = ValidationIssue.ResourceManager.GetString ("PleaseProvideTheCallbackServiceURL", System.Globalization.CultureInfo.InvariantCulture);
 			return result;
 		}
 
@@ -198,7 +198,7 @@ namespace PelneRex.Plugins.Validation
 			string message = ValidationIssue.PleaseProvideTheCallbackURL;
 			var result = new PelneRex.Shared.Validation.ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-738C04FC", ResourceKey = "PleaseProvideTheCallbackURL", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if (!ValidationIssue.Culture.IsInvariantUICulture())
-				result.InvariantMessage = ValidationIssue.ResourceManager.GetString ("PleaseProvideTheCallbackURL");
+				result.InvariantMessage = ValidationIssue.ResourceManager.GetString ("PleaseProvideTheCallbackURL", System.Globalization.CultureInfo.InvariantCulture);
 			return result;
 		}
 
@@ -209,7 +209,7 @@ namespace PelneRex.Plugins.Validation
 			string message = ValidationIssue.PleaseProvideTheClientId;
 			var result = new PelneRex.Shared.Validation.ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-39FB5A8E", ResourceKey = "PleaseProvideTheClientId", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if (!ValidationIssue.Culture.IsInvariantUICulture())
-				result.InvariantMessage = ValidationIssue.ResourceManager.GetString ("PleaseProvideTheClientId");
+				result.InvariantMessage = ValidationIssue.ResourceManager.GetString ("PleaseProvideTheClientId", System.Globalization.CultureInfo.InvariantCulture);
 			return result;
 		}
 
@@ -220,7 +220,7 @@ namespace PelneRex.Plugins.Validation
 			string message = ValidationIssue.PleaseProvideTheCloudName;
 			var result = new PelneRex.Shared.Validation.ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-E73F90F2", ResourceKey = "PleaseProvideTheCloudName", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if (!ValidationIssue.Culture.IsInvariantUICulture())
-				result.InvariantMessage = ValidationIssue.ResourceManager.GetString ("PleaseProvideTheCloudName");
+				result.InvariantMessage = ValidationIssue.ResourceManager.GetString ("PleaseProvideTheCloudName", System.Globalization.CultureInfo.InvariantCulture);
 			return result;
 		}
 
@@ -231,7 +231,7 @@ namespace PelneRex.Plugins.Validation
 			string message = ValidationIssue.PleaseProvideTheConfigurationSet;
 			var result = new PelneRex.Shared.Validation.ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-6B01C4B6", ResourceKey = "PleaseProvideTheConfigurationSet", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if (!ValidationIssue.Culture.IsInvariantUICulture())
-				result.InvariantMessage = ValidationIssue.ResourceManager.GetString ("PleaseProvideTheConfigurationSet");
+				result.InvariantMessage = ValidationIssue.ResourceManager.GetString ("PleaseProvideTheConfigurationSet", System.Globalization.CultureInfo.InvariantCulture);
 			return result;
 		}
 
@@ -242,7 +242,7 @@ namespace PelneRex.Plugins.Validation
 			string message = ValidationIssue.PleaseProvideTheConnectionString;
 			var result = new PelneRex.Shared.Validation.ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-2A7C25D3", ResourceKey = "PleaseProvideTheConnectionString", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if (!ValidationIssue.Culture.IsInvariantUICulture())
-				result.InvariantMessage = ValidationIssue.ResourceManager.GetString ("PleaseProvideTheConnectionString");
+				result.InvariantMessage = ValidationIssue.ResourceManager.GetString ("PleaseProvideTheConnectionString", System.Globalization.CultureInfo.InvariantCulture);
 			return result;
 		}
 
@@ -253,7 +253,7 @@ namespace PelneRex.Plugins.Validation
 			string message = ValidationIssue.PleaseProvideTheCountryAttribute;
 			var result = new PelneRex.Shared.Validation.ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-69D47E42", ResourceKey = "PleaseProvideTheCountryAttribute", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if (!ValidationIssue.Culture.IsInvariantUICulture())
-				result.InvariantMessage = ValidationIssue.ResourceManager.GetString ("PleaseProvideTheCountryAttribute");
+				result.InvariantMessage = ValidationIssue.ResourceManager.GetString ("PleaseProvideTheCountryAttribute", System.Globalization.CultureInfo.InvariantCulture);
 			return result;
 		}
 
@@ -268,7 +268,7 @@ namespace PelneRex.Plugins.Validation
 			string message = ValidationIssue.PleaseProvideTheCountryCodeAttribute;
 			var result = new PelneRex.Shared.Validation.ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-B99E19ED", ResourceKey = "PleaseProvideTheCountryCodeAttribute", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if (!ValidationIssue.Culture.IsInvariantUICulture())
-				result.InvariantMessage = ValidationIssue.ResourceManager.GetString ("PleaseProvideTheCountryCodeAttribute");
+				result.InvariantMessage = ValidationIssue.ResourceManager.GetString ("PleaseProvideTheCountryCodeAttribute", System.Globalization.CultureInfo.InvariantCulture);
 			return result;
 		}
 
@@ -279,7 +279,7 @@ namespace PelneRex.Plugins.Validation
 			string message = ValidationIssue.PleaseProvideTheCUsername;
 			var result = new PelneRex.Shared.Validation.ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-466DBFA9", ResourceKey = "PleaseProvideTheCUsername", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if (!ValidationIssue.Culture.IsInvariantUICulture())
-				result.InvariantMessage = ValidationIssue.ResourceManager.GetString ("PleaseProvideTheCUsername");
+				result.InvariantMessage = ValidationIssue.ResourceManager.GetString ("PleaseProvideTheCUsername", System.Globalization.CultureInfo.InvariantCulture);
 			return result;
 		}
 
@@ -290,7 +290,7 @@ namespace PelneRex.Plugins.Validation
 			string message = ValidationIssue.PleaseProvideTheCustomAudienceName;
 			var result = new PelneRex.Shared.Validation.ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-9B19CDD6", ResourceKey = "PleaseProvideTheCustomAudienceName", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if (!ValidationIssue.Culture.IsInvariantUICulture())
-				result.InvariantMessage = ValidationIssue.ResourceManager.GetString ("PleaseProvideTheCustomAudienceName");
+				result.InvariantMessage = ValidationIssue.ResourceManager.GetString ("PleaseProvideTheCustomAudienceName", System.Globalization.CultureInfo.InvariantCulture);
 			return result;
 		}
 
@@ -307,7 +307,7 @@ namespace PelneRex.Plugins.Validation
 			string message = ValidationIssue.PleaseProvideTheCustomAudienceNameFormat;
 			var result = new PelneRex.Shared.Validation.ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-E992AAFB", ResourceKey = "PleaseProvideTheCustomAudienceNameFormat", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if (!ValidationIssue.Culture.IsInvariantUICulture())
-				result.InvariantMessage = ValidationIssue.ResourceManager.GetString ("PleaseProvideTheCustomAudienceNameFormat");
+				result.InvariantMessage = ValidationIssue.ResourceManager.GetString ("PleaseProvideTheCustomAudienceNameFormat", System.Globalization.CultureInfo.InvariantCulture);
 			return result;
 		}
 
@@ -318,7 +318,7 @@ namespace PelneRex.Plugins.Validation
 			string message = ValidationIssue.PleaseProvideTheDataExtensionKey;
 			var result = new PelneRex.Shared.Validation.ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-8E2166C0", ResourceKey = "PleaseProvideTheDataExtensionKey", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if (!ValidationIssue.Culture.IsInvariantUICulture())
-				result.InvariantMessage = ValidationIssue.ResourceManager.GetString ("PleaseProvideTheDataExtensionKey");
+				result.InvariantMessage = ValidationIssue.ResourceManager.GetString ("PleaseProvideTheDataExtensionKey", System.Globalization.CultureInfo.InvariantCulture);
 			return result;
 		}
 
@@ -341,7 +341,7 @@ namespace PelneRex.Plugins.Validation
 			// ArgumentNullException rather than leaving InvariantMessage unset, unlike the methods
 			// without arguments.
 			if (!ValidationIssue.Culture.IsInvariantUICulture())
-				result.InvariantMessage = string.Format (ValidationIssue.ResourceManager.GetString ("PleaseProvideTheDataExtensionNameFormat"), arg0);
+				result.InvariantMessage = string.Format (ValidationIssue.ResourceManager.GetString ("PleaseProvideTheDataExtensionNameFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			return result;
 		}
 
@@ -357,7 +357,7 @@ namespace PelneRex.Plugins.Validation
 			string message = ValidationIssue.PleaseProvideTheDatasetID;
 			var result = new PelneRex.Shared.Validation.ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-B0F717BB", ResourceKey = "PleaseProvideTheDatasetID", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if (!ValidationIssue.Culture.IsInvariantUICulture())
-				result.InvariantMessage = ValidationIssue.ResourceManager.GetString ("PleaseProvideTheDatasetID");
+				result.InvariantMessage = ValidationIssue.ResourceManager.GetString ("PleaseProvideTheDatasetID", System.Globalization.CultureInfo.InvariantCulture);
 			return result;
 		}
 
@@ -372,7 +372,7 @@ namespace PelneRex.Plugins.Validation
 			string message = ValidationIssue.PleaseProvideTheDirectoryPath;
 			var result = new PelneRex.Shared.Validation.ValidationIssue { Message = message, ValidationCode = "Plugins-ValidationIssue-F2363A4C", ResourceKey = "PleaseProvideTheDirectoryPath", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins" };
 			if (!ValidationIssue.Culture.IsInvariantUICulture())
-				result.InvariantMessage = ValidationIssue.ResourceManager.GetString ("PleaseProvideTheDirectoryPath");
+				result.InvariantMessage = ValidationIssue.ResourceManager.GetString ("PleaseProvideTheDirectoryPath", System.Globalization.CultureInfo.InvariantCulture);
 			return result;
 		}
 	}
