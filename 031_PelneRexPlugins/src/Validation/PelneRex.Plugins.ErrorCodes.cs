@@ -32,7 +32,7 @@ if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.I
 {
 // This lookup goes by key string, not by the typed property. The literal must equal ResourceKey
 // and the name of the resource entry, or the lookup finds nothing.
-issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookPageURLIsNotWellFormed");
+issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookPageURLIsNotWellFormed", System.Globalization.CultureInfo.InvariantCulture);
 }
 // A new issue object is built on every call, so callers may change the returned issue without
 // affecting any other caller.
@@ -56,7 +56,7 @@ ResourceGroupName = "Plugins"
 };
 if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 {
-issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookPostActionLinkMustBeNoMoreThan1000Characters");
+issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookPostActionLinkMustBeNoMoreThan1000Characters", System.Globalization.CultureInfo.InvariantCulture);
 }
 return issue;
 }
@@ -74,7 +74,7 @@ ResourceGroupName = "Plugins"
 };
 if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 {
-issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookPostActionNameMustBeNoMoreThan100Characters");
+issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookPostActionNameMustBeNoMoreThan100Characters", System.Globalization.CultureInfo.InvariantCulture);
 }
 return issue;
 }
@@ -92,7 +92,7 @@ ResourceGroupName = "Plugins"
 };
 if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 {
-issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookRequiresOnlyOneAndValidAppID");
+issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookRequiresOnlyOneAndValidAppID", System.Globalization.CultureInfo.InvariantCulture);
 }
 return issue;
 }
@@ -110,7 +110,7 @@ ResourceGroupName = "Plugins"
 };
 if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 {
-issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookRequiresOnlyOneAndValidPageID");
+issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookRequiresOnlyOneAndValidPageID", System.Globalization.CultureInfo.InvariantCulture);
 }
 return issue;
 }
@@ -138,7 +138,7 @@ if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.I
 // The same argument is formatted into the text looked up by key. If GetString returns null because
 // the entry is missing, string.Format throws ArgumentNullException and no issue is returned at
 // all.
-issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FailedCreateCampaign"), arg0);
+issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FailedCreateCampaign", System.Globalization.CultureInfo.InvariantCulture), arg0);
 }
 return issue;
 }
@@ -160,7 +160,7 @@ if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.I
 {
 // This key string must match the entry name. A missing entry makes string.Format throw, which
 // affects only cultures other than the invariant one.
-issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FailedCreateLeadsource"), arg0);
+issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FailedCreateLeadsource", System.Globalization.CultureInfo.InvariantCulture), arg0);
 }
 return issue;
 }
@@ -180,7 +180,7 @@ ResourceGroupName = "Plugins"
 if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 {
 // The key lookup is formatted with the same argument, so both copies show the same value.
-issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FailedCreateLeadStatus"), arg0);
+issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FailedCreateLeadStatus", System.Globalization.CultureInfo.InvariantCulture), arg0);
 }
 return issue;
 }
@@ -203,7 +203,7 @@ ResourceGroupName = "Plugins"
 if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 {
 // Without a format call, a missing entry here leaves InvariantMessage null instead of throwing.
-issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FailedToAddNewChildStateToWebEventsAdapter");
+issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FailedToAddNewChildStateToWebEventsAdapter", System.Globalization.CultureInfo.InvariantCulture);
 }
 return issue;
 }
@@ -221,7 +221,7 @@ ResourceGroupName = "Plugins"
 };
 if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 {
-issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FailedToAddNewStateToWebEventsAdapter");
+issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FailedToAddNewStateToWebEventsAdapter", System.Globalization.CultureInfo.InvariantCulture);
 }
 return issue;
 }
@@ -239,7 +239,7 @@ ResourceGroupName = "Plugins"
 };
 if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 {
-issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FailedToCreateLink");
+issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FailedToCreateLink", System.Globalization.CultureInfo.InvariantCulture);
 }
 return issue;
 }
@@ -257,7 +257,7 @@ ResourceGroupName = "Plugins"
 };
 if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 {
-issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FailedToRemoveSelectedStateFromWebEventsAdapter");
+issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FailedToRemoveSelectedStateFromWebEventsAdapter", System.Globalization.CultureInfo.InvariantCulture);
 }
 return issue;
 }
@@ -275,7 +275,7 @@ ResourceGroupName = "Plugins"
 };
 if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 {
-issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FieldIsNull");
+issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FieldIsNull", System.Globalization.CultureInfo.InvariantCulture);
 }
 return issue;
 }
@@ -296,7 +296,7 @@ ResourceGroupName = "Plugins"
 if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 {
 // The key must stay in step with ResourceKey above. A null lookup result throws here.
-issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FieldIsRequiredForMapping"), arg0);
+issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FieldIsRequiredForMapping", System.Globalization.CultureInfo.InvariantCulture), arg0);
 }
 return issue;
 }
@@ -314,7 +314,7 @@ ResourceGroupName = "Plugins"
 };
 if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 {
-issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FieldNameAndAttributeIsMissingForACustomDataField");
+issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FieldNameAndAttributeIsMissingForACustomDataField", System.Globalization.CultureInfo.InvariantCulture);
 }
 return issue;
 }
@@ -336,7 +336,7 @@ if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.I
 {
 // This lookup is by the literal key. Renaming the resource entry without updating this string
 // breaks only cultures other than the invariant one.
-issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FieldNameIsBeingUsedMoreThanOnceInTheRequiredFields"), arg0);
+issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FieldNameIsBeingUsedMoreThanOnceInTheRequiredFields", System.Globalization.CultureInfo.InvariantCulture), arg0);
 }
 return issue;
 }
@@ -354,7 +354,7 @@ ResourceGroupName = "Plugins"
 };
 if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 {
-issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FieldNameIsMissing");
+issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FieldNameIsMissing", System.Globalization.CultureInfo.InvariantCulture);
 }
 return issue;
 }
@@ -374,7 +374,7 @@ ResourceGroupName = "Plugins"
 if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 {
 // If this key has no entry, string.Format receives a null format string and throws.
-issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FieldWithNameAlreadyExistsWithFormat"), arg0);
+issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FieldWithNameAlreadyExistsWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
 }
 return issue;
 }
@@ -396,7 +396,7 @@ ResourceGroupName = "Plugins"
 };
 if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 {
-issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FileImportMaximumDurationMustBeBetweenFiveAnd180MinutesOnly");
+issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FileImportMaximumDurationMustBeBetweenFiveAnd180MinutesOnly", System.Globalization.CultureInfo.InvariantCulture);
 }
 return issue;
 }
@@ -417,7 +417,7 @@ ResourceGroupName = "Plugins"
 };
 if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 {
-issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FilenameMustContainOnlyAlphanumericCharactersUnderscoresOrHyphens");
+issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FilenameMustContainOnlyAlphanumericCharactersUnderscoresOrHyphens", System.Globalization.CultureInfo.InvariantCulture);
 }
 return issue;
 }
@@ -438,7 +438,7 @@ ResourceGroupName = "Plugins"
 };
 if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 {
-issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FirstStringToBeConcatenated");
+issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FirstStringToBeConcatenated", System.Globalization.CultureInfo.InvariantCulture);
 }
 return issue;
 }
@@ -460,7 +460,7 @@ ResourceGroupName = "Plugins"
 };
 if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 {
-issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FTPConfigurationIsMissing");
+issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FTPConfigurationIsMissing", System.Globalization.CultureInfo.InvariantCulture);
 }
 return issue;
 }
@@ -478,7 +478,7 @@ ResourceGroupName = "Plugins"
 };
 if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 {
-issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FunctionAttributeCannotBeSameAsColumnAttribute");
+issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FunctionAttributeCannotBeSameAsColumnAttribute", System.Globalization.CultureInfo.InvariantCulture);
 }
 return issue;
 }
@@ -496,7 +496,7 @@ ResourceGroupName = "Plugins"
 };
 if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 {
-issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FunctionAttributeCannotBeTheSameAsTheAttribute");
+issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FunctionAttributeCannotBeTheSameAsTheAttribute", System.Globalization.CultureInfo.InvariantCulture);
 }
 return issue;
 }
@@ -518,7 +518,7 @@ ResourceGroupName = "Plugins"
 };
 if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 {
-issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FunctionAttributeMustBelongToTheSameDatabaseAsTheSpecifiedDocumentDatabaseDefinition");
+issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FunctionAttributeMustBelongToTheSameDatabaseAsTheSpecifiedDocumentDatabaseDefinition", System.Globalization.CultureInfo.InvariantCulture);
 }
 return issue;
 }
@@ -541,7 +541,7 @@ if (!global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.I
 {
 // A null lookup result makes string.Format throw, so this entry must exist in the resources for
 // every culture other than the invariant one.
-issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("GetValueIsInvalid"), arg0);
+issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("GetValueIsInvalid", System.Globalization.CultureInfo.InvariantCulture), arg0);
 }
 return issue;
 }

@@ -32,11 +32,11 @@ namespace PelneRex.Plugins.Validation
             if(!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
                 // This reads the resource by key string, not through the generated property, and
-                // passes no culture. Which translation comes back therefore depends on the
-                // ResourceManager's culture fallback, not on the Culture setting used for Message.
+                // passes the invariant culture, so the invariant text comes back whatever the
+                // Culture setting used for Message.
                 // The key must match ResourceKey exactly, or GetString returns null and
                 // String.Format throws.
-                issue.InvariantMessage = String.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoAndroidBodyBeenProvided"), arg0);
+                issue.InvariantMessage = String.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoAndroidBodyBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -54,7 +54,7 @@ namespace PelneRex.Plugins.Validation
             };
             if(!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = String.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoAndroidFcmNotificationBodyHasBeenProvided"), arg0);
+                issue.InvariantMessage = String.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoAndroidFcmNotificationBodyHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -71,7 +71,7 @@ namespace PelneRex.Plugins.Validation
             };
             if(!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = String.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoAndroidTitleBeenProvided"), arg0);
+                issue.InvariantMessage = String.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoAndroidTitleBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -89,7 +89,7 @@ namespace PelneRex.Plugins.Validation
             };
             if(!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = String.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoAndroidTitleHasBeenProvided"), arg0);
+                issue.InvariantMessage = String.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoAndroidTitleHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -110,7 +110,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // No formatting is applied here, so a missing key simply leaves InvariantMessage
                 // null; no exception is thrown.
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoAPIAccessKeyHasBeenProvided");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoAPIAccessKeyHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -127,7 +127,7 @@ namespace PelneRex.Plugins.Validation
             };
             if(!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoAPIAccountNameHasBeenProvided");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoAPIAccountNameHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -145,7 +145,7 @@ namespace PelneRex.Plugins.Validation
             };
             if(!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoAPIKeyHasBeenProvided");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoAPIKeyHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -163,7 +163,7 @@ namespace PelneRex.Plugins.Validation
             };
             if(!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoAPIKeyProvided");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoAPIKeyProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -180,7 +180,7 @@ namespace PelneRex.Plugins.Validation
             };
             if(!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoAPISecretHasBeenProvided");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoAPISecretHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -197,7 +197,7 @@ namespace PelneRex.Plugins.Validation
             };
             if(!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoAPISecretKeyHasBeenProvided");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoAPISecretKeyHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -214,7 +214,7 @@ namespace PelneRex.Plugins.Validation
             };
             if(!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoAPIURLHasBeenProvided");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoAPIURLHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -232,7 +232,7 @@ namespace PelneRex.Plugins.Validation
             };
             if(!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoAppIdHasBeenProvided");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoAppIdHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -250,7 +250,7 @@ namespace PelneRex.Plugins.Validation
             };
             if(!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoAppIDHasBeenProvidedUpperA");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoAppIDHasBeenProvidedUpperA", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -268,7 +268,7 @@ namespace PelneRex.Plugins.Validation
             };
             if(!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = String.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoAppleIOSBodyBeenProvided"), arg0);
+                issue.InvariantMessage = String.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoAppleIOSBodyBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -285,7 +285,7 @@ namespace PelneRex.Plugins.Validation
             };
             if(!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = String.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoAppleNotificationBodyHasBeenProvided"), arg0);
+                issue.InvariantMessage = String.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoAppleNotificationBodyHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -302,7 +302,7 @@ namespace PelneRex.Plugins.Validation
             };
             if(!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoAppPermissionHasBeenProvided");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoAppPermissionHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -319,7 +319,7 @@ namespace PelneRex.Plugins.Validation
             };
             if(!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoAppSecretHasBeenProvided");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoAppSecretHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -337,7 +337,7 @@ namespace PelneRex.Plugins.Validation
             };
             if(!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoAppSecretHasBeenProvidedUpperA");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoAppSecretHasBeenProvidedUpperA", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -354,7 +354,7 @@ namespace PelneRex.Plugins.Validation
             };
             if(!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = String.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoAppStoreWebsiteURLHasBeenProvided"), arg0);
+                issue.InvariantMessage = String.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoAppStoreWebsiteURLHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -371,7 +371,7 @@ namespace PelneRex.Plugins.Validation
             };
             if(!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoAttributeHasBeenConfigured");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoAttributeHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -388,7 +388,7 @@ namespace PelneRex.Plugins.Validation
             };
             if(!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoAttributeHasBeenConfiguredForTheDeduplicationKey");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoAttributeHasBeenConfiguredForTheDeduplicationKey", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -405,7 +405,7 @@ namespace PelneRex.Plugins.Validation
             };
             if(!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoAttributeHasBeenConfiguredForTheEmailAddress");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoAttributeHasBeenConfiguredForTheEmailAddress", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -422,7 +422,7 @@ namespace PelneRex.Plugins.Validation
             };
             if(!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoAttributeHasBeenConfiguredForTheRequiredField");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoAttributeHasBeenConfiguredForTheRequiredField", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -439,7 +439,7 @@ namespace PelneRex.Plugins.Validation
             };
             if(!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoAttributeHasBeenSetForRequiredDataFields");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoAttributeHasBeenSetForRequiredDataFields", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -456,7 +456,7 @@ namespace PelneRex.Plugins.Validation
             };
             if(!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoAttributesHaveBeenAddedToTheEUPIIExportTemplate");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoAttributesHaveBeenAddedToTheEUPIIExportTemplate", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -473,7 +473,7 @@ namespace PelneRex.Plugins.Validation
             };
             if(!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoAttributesHaveBeenAddedToTheExportTemplate");
+                issue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoAttributesHaveBeenAddedToTheExportTemplate", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }

@@ -40,7 +40,7 @@ namespace PelneRex.Plugins.Validation
                 // The lookup is by the same key as ResourceKey, so renaming the resource entry
                 // without updating this string makes GetString return null, and InvariantMessage
                 // becomes null.
-                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoFacebookPostActionHasBeenConfigured");
+                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoFacebookPostActionHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             // The issue goes back to the caller fully populated, and nothing here records or
             // raises it.
@@ -64,7 +64,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoFacebookPostActionLinkBeenProvided");
+                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoFacebookPostActionLinkBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -86,7 +86,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoFacebookPostActionNameBeenProvided");
+                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoFacebookPostActionNameBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -116,7 +116,7 @@ namespace PelneRex.Plugins.Validation
                 // If GetString returns null because the key is missing, string.Format throws here
                 // instead of leaving InvariantMessage empty. The key string must therefore match
                 // an existing resource entry.
-                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoFeedAliasHasBeenProvided"), arg0);
+                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoFeedAliasHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -142,7 +142,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // The key literal repeats ResourceKey above, and both must name the same resource
                 // entry.
-                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoFilenameHasBeenProvided"), arg0);
+                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoFilenameHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -166,7 +166,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoFrequencyDayHasBeenProvided"), arg0);
+                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoFrequencyDayHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -190,7 +190,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoFrequencyImpressionHasBeenProvided"), arg0);
+                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoFrequencyImpressionHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -216,7 +216,7 @@ namespace PelneRex.Plugins.Validation
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
                 // The invariant text is fetched unformatted, matching how Message was built above.
-                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoHostIDProvided");
+                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoHostIDProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -241,7 +241,7 @@ namespace PelneRex.Plugins.Validation
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
                 // Both texts are formatted from the same arg0, so they describe the same input.
-                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoIdentitiesOrTagsHasBeenProvided"), arg0);
+                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoIdentitiesOrTagsHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -265,7 +265,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoImageAssetHasBeenProvided"), arg0);
+                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoImageAssetHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -289,7 +289,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoImageHasBeenAdded"), arg0);
+                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoImageHasBeenAdded", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -313,7 +313,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoImageLinkForTheRSSItemHasBeenProvided"), arg0);
+                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoImageLinkForTheRSSItemHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -337,7 +337,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoImageLinkHasBeenProvided"), arg0);
+                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoImageLinkHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -361,7 +361,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoImageTitleForTheRSSItemSHasBeenProvided"), arg0);
+                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoImageTitleForTheRSSItemSHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -385,7 +385,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoImageTitleHasBeenProvided"), arg0);
+                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoImageTitleHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -411,7 +411,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // A missing resource entry makes this line throw only when the culture is not
                 // invariant, so the failure can depend on the UI culture at runtime.
-                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoImageURLForTheRSSItemHasBeenProvided"), arg0);
+                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoImageURLForTheRSSItemHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -437,7 +437,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // The value is used directly with no formatting, so a missing key here yields a
                 // null InvariantMessage instead of an exception.
-                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoImageURLHasBeenConfigured");
+                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoImageURLHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -461,7 +461,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoImageURLHasBeenProvided"), arg0);
+                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoImageURLHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -484,7 +484,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoImportAttributesHasBeenProvided"), arg0);
+                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoImportAttributesHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -508,7 +508,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoInstagramUsernameHasBeenProvided"), arg0);
+                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoInstagramUsernameHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -532,7 +532,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoInterestHasBeenProvided"), arg0);
+                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoInterestHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -555,7 +555,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoKeywordHasBeenProvided");
+                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoKeywordHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -581,7 +581,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // The lookup key omits "Has", matching the method and the attribute. It must stay
                 // spelled exactly like the resource entry.
-                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoLeadSourceBeenProvided");
+                result.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("NoLeadSourceBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result;
         }
@@ -605,7 +605,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoLeadSourceHasBeenProvided"), arg0);
+                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoLeadSourceHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -628,7 +628,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoLeadStatusHasBeenProvided"), arg0);
+                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoLeadStatusHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }
@@ -654,7 +654,7 @@ namespace PelneRex.Plugins.Validation
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
                 // The key literal repeats ResourceKey above, so both must change together.
-                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoLinkAddressHasBeenProvided"), arg0);
+                result.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("NoLinkAddressHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result;
         }

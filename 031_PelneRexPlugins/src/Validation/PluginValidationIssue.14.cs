@@ -37,7 +37,7 @@ namespace PelneRex.Plugins.Validation
                 // The resource key is passed as a literal. It must stay equal to the property read
                 // above and to ResourceKey. If it is renamed in only one place, this lookup finds
                 // a different or missing entry.
-                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoPictureForCarouselCardHasBeenProvided"), arg0);
+                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoPictureForCarouselCardHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             // The issue is returned to the caller with no further processing.
             return issue;
@@ -67,7 +67,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // The key literal must match NoPictureThumbnailImageForCarouselCardHasBeenProvided
                 // exactly.
-                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoPictureThumbnailImageForCarouselCardHasBeenProvided"), arg0);
+                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoPictureThumbnailImageForCarouselCardHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -95,7 +95,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // The raw string is stored without formatting, to match the Message built from the
                 // same key.
-                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoPictureUrlHasBeenConfigured");
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoPictureUrlHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -120,7 +120,7 @@ namespace PelneRex.Plugins.Validation
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
                 // The formatted neutral text uses the same arg0 as Message.
-                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoPictureURLHasBeenProvided"), arg0);
+                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoPictureURLHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -143,7 +143,7 @@ namespace PelneRex.Plugins.Validation
             // The neutral copy is added only when the culture is not invariant.
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoPinSelected");
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoPinSelected", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -166,7 +166,7 @@ namespace PelneRex.Plugins.Validation
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
                 // Same key literal and same argument as the localized line.
-                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoPixelIDHasBeenProvided"), arg0);
+                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoPixelIDHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -189,7 +189,7 @@ namespace PelneRex.Plugins.Validation
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
                 // The neutral text is formatted with the same arg0.
-                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoPostMessageHasBeenProvided"), arg0);
+                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoPostMessageHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -214,7 +214,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // The neutral template is formatted with the same arg0 and the same
                 // current-culture number rules.
-                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoProperBudgetAmountHasBeenProvided"), arg0);
+                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoProperBudgetAmountHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -236,7 +236,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoProperMaximumBidValueHasBeenProvided"), arg0);
+                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoProperMaximumBidValueHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -260,7 +260,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoProposedEndDateHasBeenProvided"), arg0);
+                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoProposedEndDateHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -285,7 +285,7 @@ namespace PelneRex.Plugins.Validation
             // The gate is identical, so both texts exist only for non-invariant cultures.
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoProposedStartDateHasBeenProvided"), arg0);
+                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoProposedStartDateHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -307,7 +307,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoPushNotificationMessageHasBeenProvided"), arg0);
+                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoPushNotificationMessageHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -330,7 +330,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoPushNotificationSubjectHasBeenProvided");
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoPushNotificationSubjectHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -352,7 +352,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoRedditChannelHasBeenConfigured");
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoRedditChannelHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -375,7 +375,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoRedirectURIHasBeenProvided");
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoRedirectURIHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -397,7 +397,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoRedirectUrlHasBeenProvided");
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoRedirectUrlHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -419,7 +419,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoRespondentTableNameHasBeenProvided");
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoRespondentTableNameHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -441,7 +441,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoResponseMessageHasBeenProvided");
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoResponseMessageHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -463,7 +463,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoRowAttributeHasBeenConfigured");
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoRowAttributeHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -485,7 +485,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoRSSItemHasBeenAdded"), arg0);
+                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoRSSItemHasBeenAdded", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -508,7 +508,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoScreenName");
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoScreenName", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -531,7 +531,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoServerURLHasBeenProvided");
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoServerURLHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -553,7 +553,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoServerURLProvided");
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoServerURLProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -575,7 +575,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoShortCodeHasBeenProvided");
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoShortCodeHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -601,7 +601,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // The literal must match the property name as spelled, or the lookup finds no
                 // entry.
-                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoSMSBodyBeenProvided"), arg0);
+                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoSMSBodyBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -623,7 +623,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoSMSNotificationBodyHasBeenProvided"), arg0);
+                issue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoSMSNotificationBodyHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -645,7 +645,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoSocialPluginTypeHasBeenSelected");
+                issue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("NoSocialPluginTypeHasBeenSelected", System.Globalization.CultureInfo.InvariantCulture);
             }
             // As in the other methods, the issue is returned whether or not InvariantMessage was
             // set.

@@ -36,7 +36,7 @@ public static partial class PluginValidationIssue
             // Looking the text up again by its key string means a renamed resource fails quietly
             // here. GetString returns null for an unknown key, so InvariantMessage would be null,
             // not a compile error.
-            __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoSpecificSurveyHasBeenConfigured");
+            __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoSpecificSurveyHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
         }
         return __result;
     }
@@ -59,7 +59,7 @@ public static partial class PluginValidationIssue
         };
         if (!ValidationIssueResources.Culture.IsInvariantUICulture())
         {
-            __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoSubredditHasBeenConfigured");
+            __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoSubredditHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
         }
         return __result;
     }
@@ -78,7 +78,7 @@ public static partial class PluginValidationIssue
         };
         if (!ValidationIssueResources.Culture.IsInvariantUICulture())
         {
-            __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoSubscriberAccountNameHasBeenProvided");
+            __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoSubscriberAccountNameHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return __result;
     }
@@ -107,7 +107,7 @@ public static partial class PluginValidationIssue
             // The same arg0 is formatted into both texts, so Message and InvariantMessage differ
             // only in wording. If GetString finds no entry for the key, it returns null and
             // string.Format throws an ArgumentNullException here.
-            __result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoSubscriptionGroupHasBeenProvided"), arg0);
+            __result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoSubscriptionGroupHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return __result;
     }
@@ -130,7 +130,7 @@ public static partial class PluginValidationIssue
         };
         if (!ValidationIssueResources.Culture.IsInvariantUICulture())
         {
-            __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoSurveyHasBeenProvided");
+            __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoSurveyHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return __result;
     }
@@ -149,7 +149,7 @@ public static partial class PluginValidationIssue
         };
         if (!ValidationIssueResources.Culture.IsInvariantUICulture())
         {
-            __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoSurveyLinkHasBeenProvided");
+            __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoSurveyLinkHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return __result;
     }
@@ -168,7 +168,7 @@ public static partial class PluginValidationIssue
         };
         if (!ValidationIssueResources.Culture.IsInvariantUICulture())
         {
-            __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoSurveyMonkeyChannelHasBeenConfigured");
+            __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoSurveyMonkeyChannelHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
         }
         return __result;
     }
@@ -187,7 +187,7 @@ public static partial class PluginValidationIssue
         };
         if (!ValidationIssueResources.Culture.IsInvariantUICulture())
         {
-            __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoSurveyTableNameHasBeenProvided");
+            __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoSurveyTableNameHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return __result;
     }
@@ -206,7 +206,7 @@ public static partial class PluginValidationIssue
         };
         if (!ValidationIssueResources.Culture.IsInvariantUICulture())
         {
-            __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoTableNameHasBeenProvided");
+            __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoTableNameHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return __result;
     }
@@ -225,7 +225,7 @@ public static partial class PluginValidationIssue
         };
         if (!ValidationIssueResources.Culture.IsInvariantUICulture())
         {
-            __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoTagHasBeenProvided");
+            __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoTagHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return __result;
     }
@@ -250,7 +250,7 @@ public static partial class PluginValidationIssue
         };
         if (!ValidationIssueResources.Culture.IsInvariantUICulture())
         {
-            __result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NotificationLifetimeMustBeBetween1And28"), arg0);
+            __result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NotificationLifetimeMustBeBetween1And28", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return __result;
     }
@@ -273,7 +273,7 @@ public static partial class PluginValidationIssue
         };
         if (!ValidationIssueResources.Culture.IsInvariantUICulture())
         {
-            __result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NotificationLifetimeMustBeBetween1And4"), arg0);
+            __result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NotificationLifetimeMustBeBetween1And4", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return __result;
     }
@@ -296,7 +296,7 @@ public static partial class PluginValidationIssue
         };
         if (!ValidationIssueResources.Culture.IsInvariantUICulture())
         {
-            __result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NotificationLifetimeMustBeBetween1And672"), arg0);
+            __result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NotificationLifetimeMustBeBetween1And672", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return __result;
     }
@@ -319,7 +319,7 @@ public static partial class PluginValidationIssue
         };
         if (!ValidationIssueResources.Culture.IsInvariantUICulture())
         {
-            __result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoTipHasBeenProvided"), arg0);
+            __result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoTipHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return __result;
     }
@@ -338,7 +338,7 @@ public static partial class PluginValidationIssue
         };
         if (!ValidationIssueResources.Culture.IsInvariantUICulture())
         {
-            __result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoTitleForTheAttachLinkHasBeenProvided"), arg0);
+            __result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoTitleForTheAttachLinkHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return __result;
     }
@@ -357,7 +357,7 @@ public static partial class PluginValidationIssue
         };
         if (!ValidationIssueResources.Culture.IsInvariantUICulture())
         {
-            __result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoTitleForTheRSSItemSHasBeenProvided"), arg0);
+            __result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoTitleForTheRSSItemSHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return __result;
     }
@@ -376,7 +376,7 @@ public static partial class PluginValidationIssue
         };
         if (!ValidationIssueResources.Culture.IsInvariantUICulture())
         {
-            __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoTitleHasBeenConfigured");
+            __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoTitleHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
         }
         return __result;
     }
@@ -395,7 +395,7 @@ public static partial class PluginValidationIssue
         };
         if (!ValidationIssueResources.Culture.IsInvariantUICulture())
         {
-            __result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoTitleHasBeenProvided"), arg0);
+            __result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoTitleHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return __result;
     }
@@ -414,7 +414,7 @@ public static partial class PluginValidationIssue
         };
         if (!ValidationIssueResources.Culture.IsInvariantUICulture())
         {
-            __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoTooltipHasBeenConfigured");
+            __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoTooltipHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
         }
         return __result;
     }
@@ -437,7 +437,7 @@ public static partial class PluginValidationIssue
         };
         if (!ValidationIssueResources.Culture.IsInvariantUICulture())
         {
-            __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NotValidRootFolderPath");
+            __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NotValidRootFolderPath", System.Globalization.CultureInfo.InvariantCulture);
         }
         return __result;
     }
@@ -456,7 +456,7 @@ public static partial class PluginValidationIssue
         };
         if (!ValidationIssueResources.Culture.IsInvariantUICulture())
         {
-            __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoTweetContentHasBeenConfigured");
+            __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoTweetContentHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
         }
         return __result;
     }
@@ -475,7 +475,7 @@ public static partial class PluginValidationIssue
         };
         if (!ValidationIssueResources.Culture.IsInvariantUICulture())
         {
-            __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoTwitterAccountNameHasBeenConfigured");
+            __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoTwitterAccountNameHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
         }
         return __result;
     }
@@ -498,7 +498,7 @@ public static partial class PluginValidationIssue
         };
         if (!ValidationIssueResources.Culture.IsInvariantUICulture())
         {
-            __result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoTwitterStatusUpdateHasBeenProvided"), arg0);
+            __result.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("NoTwitterStatusUpdateHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return __result;
     }
@@ -517,7 +517,7 @@ public static partial class PluginValidationIssue
         };
         if (!ValidationIssueResources.Culture.IsInvariantUICulture())
         {
-            __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoURLParametersHaveBeenConfigured");
+            __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoURLParametersHaveBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
         }
         return __result;
     }
@@ -540,7 +540,7 @@ public static partial class PluginValidationIssue
         };
         if (!ValidationIssueResources.Culture.IsInvariantUICulture())
         {
-            __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoUsernameHasBeenConfigured");
+            __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoUsernameHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
         }
         return __result;
     }
@@ -559,7 +559,7 @@ public static partial class PluginValidationIssue
         };
         if (!ValidationIssueResources.Culture.IsInvariantUICulture())
         {
-            __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoUsernameHasBeenProvided");
+            __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoUsernameHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return __result;
     }
@@ -582,7 +582,7 @@ public static partial class PluginValidationIssue
         };
         if (!ValidationIssueResources.Culture.IsInvariantUICulture())
         {
-            __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoUsernameProvided");
+            __result.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("NoUsernameProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return __result;
     }

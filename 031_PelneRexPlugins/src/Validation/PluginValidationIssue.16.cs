@@ -21,7 +21,7 @@ public static partial class PluginValidationIssue
             ResourceKey = "PleaseProvideAValidContentTemplatesSharedFolderPath",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAValidContentTemplatesSharedFolderPath"),
+            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAValidContentTemplatesSharedFolderPath", System.Globalization.CultureInfo.InvariantCulture),
         };
     /// <summary>
     /// InvariantMessage is left null when the resource class's Culture is the invariant UI culture,
@@ -38,7 +38,7 @@ public static partial class PluginValidationIssue
             ResourceKey = "PleaseProvideAValidCustomHeaderNameAlphanumericCharactersAnd_AreOnlyAccepted",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAValidCustomHeaderNameAlphanumericCharactersAnd_AreOnlyAccepted"),
+            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAValidCustomHeaderNameAlphanumericCharactersAnd_AreOnlyAccepted", System.Globalization.CultureInfo.InvariantCulture),
         };
     /// <summary>
     /// The key string here appears three times: in the attribute, in ResourceKey and in the
@@ -54,7 +54,7 @@ public static partial class PluginValidationIssue
             ResourceKey = "PleaseProvideAValidEmailAddress",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAValidEmailAddress"),
+            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAValidEmailAddress", System.Globalization.CultureInfo.InvariantCulture),
         };
     /// <summary>
     /// This follows the shared pattern: a fixed code and the resource key
@@ -70,7 +70,7 @@ public static partial class PluginValidationIssue
             ResourceKey = "PleaseProvideAValidEmailUnsubscribeAddress",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAValidEmailUnsubscribeAddress"),
+            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAValidEmailUnsubscribeAddress", System.Globalization.CultureInfo.InvariantCulture),
         };
     /// <summary>
     /// This follows the shared pattern, with no format arguments. The message text comes entirely
@@ -85,7 +85,7 @@ public static partial class PluginValidationIssue
             ResourceKey = "PleaseProvideAValidHostURL",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAValidHostURL"),
+            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAValidHostURL", System.Globalization.CultureInfo.InvariantCulture),
         };
     /// <summary>
     /// This follows the shared pattern. ResourceFileName and ResourceGroupName are the same
@@ -101,7 +101,7 @@ public static partial class PluginValidationIssue
             ResourceKey = "PleaseProvideAValidRedirectUri",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAValidRedirectUri"),
+            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAValidRedirectUri", System.Globalization.CultureInfo.InvariantCulture),
         };
     /// <summary>
     /// This follows the shared pattern. The code literal is the attribute's first argument, and its
@@ -116,7 +116,7 @@ public static partial class PluginValidationIssue
             ResourceKey = "PleaseProvideAValidReportDestination",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAValidReportDestination"),
+            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAValidReportDestination", System.Globalization.CultureInfo.InvariantCulture),
         };
     /// <summary>
     /// This follows the shared pattern. The key keeps the casing of the resource entry name, and
@@ -131,7 +131,7 @@ public static partial class PluginValidationIssue
             ResourceKey = "PleaseProvideAValidSOAPAPIURL",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAValidSOAPAPIURL"),
+            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAValidSOAPAPIURL", System.Globalization.CultureInfo.InvariantCulture),
         };
     /// <summary>
     /// This follows the shared pattern, with no format arguments. Any placeholder added to this
@@ -146,7 +146,7 @@ public static partial class PluginValidationIssue
             ResourceKey = "PleaseProvideAValidTwoLetterCountryCode",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAValidTwoLetterCountryCode"),
+            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAValidTwoLetterCountryCode", System.Globalization.CultureInfo.InvariantCulture),
         };
     /// <summary>
     /// This follows the shared pattern. The key literal must track the generated property name used
@@ -161,7 +161,7 @@ public static partial class PluginValidationIssue
             ResourceKey = "PleaseProvideAValidWebApiUrl",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAValidWebApiUrl"),
+            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAValidWebApiUrl", System.Globalization.CultureInfo.InvariantCulture),
         };
     /// <summary>
     /// The code suffix here is shorter than most in this class. Copy it exactly as written, in both
@@ -176,7 +176,7 @@ public static partial class PluginValidationIssue
             ResourceKey = "PleaseProvideAValidWebUnsubscribeURL",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAValidWebUnsubscribeURL"),
+            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAValidWebUnsubscribeURL", System.Globalization.CultureInfo.InvariantCulture),
         };
     /// <summary>
     /// This follows the shared pattern. The key literal is passed to GetString unchanged.
@@ -190,7 +190,7 @@ public static partial class PluginValidationIssue
             ResourceKey = "PleaseProvideAwsEndUserMessagingApplication",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAwsEndUserMessagingApplication"),
+            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideAwsEndUserMessagingApplication", System.Globalization.CultureInfo.InvariantCulture),
         };
     /// <summary>
     /// This follows the shared pattern, with no format arguments.
@@ -204,7 +204,7 @@ public static partial class PluginValidationIssue
             ResourceKey = "PleaseProvideBaseURI",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideBaseURI"),
+            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideBaseURI", System.Globalization.CultureInfo.InvariantCulture),
         };
     /// <summary>
     /// This follows the shared pattern. The same key literal appears in the attribute, in
@@ -219,7 +219,7 @@ public static partial class PluginValidationIssue
             ResourceKey = "PleaseProvideBlobServiceEndpoint",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideBlobServiceEndpoint"),
+            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideBlobServiceEndpoint", System.Globalization.CultureInfo.InvariantCulture),
         };
     /// <summary>
     /// This follows the shared pattern. The key literal must match the resource entry exactly.
@@ -233,7 +233,7 @@ public static partial class PluginValidationIssue
             ResourceKey = "PleaseProvideBMMarketingCloudHostServerURL",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideBMMarketingCloudHostServerURL"),
+            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideBMMarketingCloudHostServerURL", System.Globalization.CultureInfo.InvariantCulture),
         };
     /// <summary>
     /// This factory formats its text with string.Format, so the resource text is expected to
@@ -252,7 +252,7 @@ public static partial class PluginValidationIssue
             ResourceKey = "PleaseProvideCampaignName",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideCampaignName"), arg0),
+            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideCampaignName", System.Globalization.CultureInfo.InvariantCulture), arg0),
         };
     /// <summary>
     /// This factory formats the same way as the campaign-name one. arg0 fills {0} in both the
@@ -268,7 +268,7 @@ public static partial class PluginValidationIssue
             ResourceKey = "PleaseProvideCampaignStatus",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideCampaignStatus"), arg0),
+            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideCampaignStatus", System.Globalization.CultureInfo.InvariantCulture), arg0),
         };
     /// <summary>
     /// The number in this key is part of the resource name and the message text. Changing a limit
@@ -283,7 +283,7 @@ public static partial class PluginValidationIssue
             ResourceKey = "PleaseProvideCategoryNamesNotMoreThan10",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideCategoryNamesNotMoreThan10"),
+            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideCategoryNamesNotMoreThan10", System.Globalization.CultureInfo.InvariantCulture),
         };
     /// <summary>
     /// This follows the shared pattern, with no format arguments.
@@ -297,7 +297,7 @@ public static partial class PluginValidationIssue
             ResourceKey = "PleaseProvideCDNEndpoint",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideCDNEndpoint"),
+            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideCDNEndpoint", System.Globalization.CultureInfo.InvariantCulture),
         };
     /// <summary>
     /// This follows the shared pattern. InvariantMessage is null under the invariant culture.
@@ -311,7 +311,7 @@ public static partial class PluginValidationIssue
             ResourceKey = "PleaseProvideClickTrackingDomain",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideClickTrackingDomain"),
+            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideClickTrackingDomain", System.Globalization.CultureInfo.InvariantCulture),
         };
     /// <summary>
     /// This follows the shared pattern. The key literal must match the resource entry exactly.
@@ -325,7 +325,7 @@ public static partial class PluginValidationIssue
             ResourceKey = "PleaseProvideClientID",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideClientID"),
+            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideClientID", System.Globalization.CultureInfo.InvariantCulture),
         };
     /// <summary>
     /// This follows the shared pattern. Only a fixed prompt text is returned, and no setting value
@@ -340,7 +340,7 @@ public static partial class PluginValidationIssue
             ResourceKey = "PleaseProvideClientSecret",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideClientSecret"),
+            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideClientSecret", System.Globalization.CultureInfo.InvariantCulture),
         };
     /// <summary>
     /// This is a separate code and key from the client-secret message above. The two are not
@@ -355,7 +355,7 @@ public static partial class PluginValidationIssue
             ResourceKey = "PleaseProvideClientSecretKey",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideClientSecretKey"),
+            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideClientSecretKey", System.Globalization.CultureInfo.InvariantCulture),
         };
     /// <summary>
     /// This follows the shared pattern. The message carries no argument, so no part of the supplied
@@ -370,7 +370,7 @@ public static partial class PluginValidationIssue
             ResourceKey = "PleaseProvideConnectionString",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideConnectionString"),
+            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideConnectionString", System.Globalization.CultureInfo.InvariantCulture),
         };
     /// <summary>
     /// The code suffix here is also shorter than most. The attribute and ValidationCode must carry
@@ -385,7 +385,7 @@ public static partial class PluginValidationIssue
             ResourceKey = "PleaseProvideConsumerKey",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideConsumerKey"),
+            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideConsumerKey", System.Globalization.CultureInfo.InvariantCulture),
         };
     /// <summary>
     /// This follows the shared pattern, with no format arguments.
@@ -399,7 +399,7 @@ public static partial class PluginValidationIssue
             ResourceKey = "PleaseProvideConsumerSecret",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideConsumerSecret"),
+            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideConsumerSecret", System.Globalization.CultureInfo.InvariantCulture),
         };
     /// <summary>
     /// This follows the shared pattern. The code, the key and the resource file must stay aligned
@@ -414,6 +414,6 @@ public static partial class PluginValidationIssue
             ResourceKey = "PleaseProvideContentAttribute",
             ResourceFileName = "ValidationIssue",
             ResourceGroupName = "Plugins",
-            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideContentAttribute"),
+            InvariantMessage = ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture) ? null : global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideContentAttribute", System.Globalization.CultureInfo.InvariantCulture),
         };
 }

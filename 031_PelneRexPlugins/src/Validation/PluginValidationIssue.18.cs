@@ -28,7 +28,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceKey = "PleaseProvideImportTrackingExtractActivityID",
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
-                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideImportTrackingExtractActivityID"),
+                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideImportTrackingExtractActivityID", System.Globalization.CultureInfo.InvariantCulture),
             };
         }
 
@@ -49,7 +49,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceKey = "PleaseProvideKMSEncryptionKey",
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
-                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideKMSEncryptionKey"),
+                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideKMSEncryptionKey", System.Globalization.CultureInfo.InvariantCulture),
             };
         }
 
@@ -65,7 +65,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceKey = "PleaseProvideLineSpacing",
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
-                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideLineSpacing"),
+                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideLineSpacing", System.Globalization.CultureInfo.InvariantCulture),
             };
         }
 
@@ -81,7 +81,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceKey = "PleaseProvideLineSpacingVariance",
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
-                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideLineSpacingVariance"),
+                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideLineSpacingVariance", System.Globalization.CultureInfo.InvariantCulture),
             };
         }
 
@@ -97,7 +97,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceKey = "PleaseProvideListName",
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
-                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideListName"),
+                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideListName", System.Globalization.CultureInfo.InvariantCulture),
             };
         }
 
@@ -111,7 +111,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceKey = "PleaseProvideLongCode",
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
-                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideLongCode"),
+                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideLongCode", System.Globalization.CultureInfo.InvariantCulture),
             };
         }
 
@@ -127,7 +127,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceKey = "PleaseProvideLookupTable",
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
-                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideLookupTable"),
+                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideLookupTable", System.Globalization.CultureInfo.InvariantCulture),
             };
         }
 
@@ -141,7 +141,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceKey = "PleaseProvideMailChimpAudience",
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
-                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideMailChimpAudience"),
+                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideMailChimpAudience", System.Globalization.CultureInfo.InvariantCulture),
             };
         }
 
@@ -155,7 +155,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceKey = "PleaseProvideMailMergeExternalFolder",
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
-                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideMailMergeExternalFolder"),
+                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideMailMergeExternalFolder", System.Globalization.CultureInfo.InvariantCulture),
             };
         }
 
@@ -179,7 +179,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceKey = "PleaseProvideMaxSendBatchSizeNotLessThan",
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
-                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : string.Format(Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideMaxSendBatchSizeNotLessThan"), arg0),
+                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : string.Format(Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideMaxSendBatchSizeNotLessThan", System.Globalization.CultureInfo.InvariantCulture), arg0),
             };
         }
 
@@ -200,7 +200,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceKey = "PleaseProvideMaxSendBatchSizeThatIsDivisibleBy",
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
-                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : string.Format(Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideMaxSendBatchSizeThatIsDivisibleBy"), arg0),
+                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : string.Format(Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideMaxSendBatchSizeThatIsDivisibleBy", System.Globalization.CultureInfo.InvariantCulture), arg0),
             };
         }
 
@@ -214,7 +214,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceKey = "PleaseProvideMetaTagName",
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
-                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideMetaTagName"),
+                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideMetaTagName", System.Globalization.CultureInfo.InvariantCulture),
             };
         }
 
@@ -228,7 +228,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceKey = "PleaseProvideMetaTagValue",
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
-                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideMetaTagValue"),
+                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideMetaTagValue", System.Globalization.CultureInfo.InvariantCulture),
             };
         }
 
@@ -242,7 +242,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceKey = "PleaseProvideNotificationHubName",
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
-                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideNotificationHubName"),
+                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideNotificationHubName", System.Globalization.CultureInfo.InvariantCulture),
             };
         }
 
@@ -256,7 +256,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceKey = "PleaseProvideOptOutConfirmationMessage",
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
-                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideOptOutConfirmationMessage"),
+                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideOptOutConfirmationMessage", System.Globalization.CultureInfo.InvariantCulture),
             };
         }
 
@@ -270,7 +270,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceKey = "PleaseProvideOptOutMessageID",
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
-                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideOptOutMessageID"),
+                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideOptOutMessageID", System.Globalization.CultureInfo.InvariantCulture),
             };
         }
 
@@ -284,7 +284,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceKey = "PleaseProvideOrganizationName",
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
-                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideOrganizationName"),
+                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideOrganizationName", System.Globalization.CultureInfo.InvariantCulture),
             };
         }
 
@@ -300,7 +300,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceKey = "PleaseProvidePassword",
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
-                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvidePassword"),
+                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvidePassword", System.Globalization.CultureInfo.InvariantCulture),
             };
         }
 
@@ -322,7 +322,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceKey = "PleaseProvidePortNumberBetween10Only",
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
-                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : string.Format(Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvidePortNumberBetween10Only"), arg0),
+                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : string.Format(Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvidePortNumberBetween10Only", System.Globalization.CultureInfo.InvariantCulture), arg0),
             };
         }
 
@@ -338,7 +338,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceKey = "PleaseProvidePrivateKey",
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
-                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvidePrivateKey"),
+                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvidePrivateKey", System.Globalization.CultureInfo.InvariantCulture),
             };
         }
 
@@ -352,7 +352,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceKey = "PleaseProvideProfileListName",
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
-                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideProfileListName"),
+                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideProfileListName", System.Globalization.CultureInfo.InvariantCulture),
             };
         }
 
@@ -366,7 +366,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceKey = "PleaseProvideProjectId",
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
-                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideProjectId"),
+                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideProjectId", System.Globalization.CultureInfo.InvariantCulture),
             };
         }
 
@@ -387,7 +387,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceKey = "PleaseProvidePropertyMap",
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
-                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvidePropertyMap"),
+                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvidePropertyMap", System.Globalization.CultureInfo.InvariantCulture),
             };
         }
 
@@ -401,7 +401,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceKey = "PleaseProvidePublicKeyFile",
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
-                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvidePublicKeyFile"),
+                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvidePublicKeyFile", System.Globalization.CultureInfo.InvariantCulture),
             };
         }
 
@@ -415,7 +415,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceKey = "PleaseProvideQueueManagerChannel",
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
-                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideQueueManagerChannel"),
+                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideQueueManagerChannel", System.Globalization.CultureInfo.InvariantCulture),
             };
         }
 
@@ -431,7 +431,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceKey = "PleaseProvideQueueManagerName",
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
-                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideQueueManagerName"),
+                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideQueueManagerName", System.Globalization.CultureInfo.InvariantCulture),
             };
         }
 
@@ -447,7 +447,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceKey = "PleaseProvideRandomSeed",
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
-                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideRandomSeed"),
+                InvariantMessage = PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture) ? null : Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideRandomSeed", System.Globalization.CultureInfo.InvariantCulture),
             };
         }
     }

@@ -45,7 +45,7 @@ namespace PelneRex.Plugins.Validation
                 // Renaming the resource entry without changing this literal makes GetString return
                 // null. string.Format then throws ArgumentNullException, so the fallback branch
                 // fails while the main message still works.
-                issue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheLookalikeName"), arg0);
+                issue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheLookalikeName", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             // The issue is returned to the caller, not thrown. Collecting and reporting it is left
             // to the caller.
@@ -72,7 +72,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // The literal key must equal the property name read above. If it does not,
                 // InvariantMessage becomes null and nothing here reports the mismatch.
-                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheMessageCode");
+                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheMessageCode", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -86,7 +86,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheMessagingServiceID");
+                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheMessagingServiceID", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -104,7 +104,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheMissingCustomHeaderName");
+                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheMissingCustomHeaderName", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -118,7 +118,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheMissingCustomHeaderValue");
+                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheMissingCustomHeaderValue", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -135,7 +135,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheMissingUSState");
+                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheMissingUSState", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -149,7 +149,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheMobileDeviceId");
+                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheMobileDeviceId", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -167,7 +167,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheMobileDeviceIdAttribute");
+                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheMobileDeviceIdAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -185,7 +185,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheNameOfTheMarketingSendProfile");
+                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheNameOfTheMarketingSendProfile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -199,7 +199,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheNameOfTheOperationalSendProfile");
+                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheNameOfTheOperationalSendProfile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -213,7 +213,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheNotificationHubName");
+                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheNotificationHubName", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -227,7 +227,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheOfflineEventName");
+                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheOfflineEventName", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -245,7 +245,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideThePassword");
+                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideThePassword", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -259,7 +259,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideThePhoneDataExtensionFieldName");
+                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideThePhoneDataExtensionFieldName", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -277,7 +277,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideThePhoneNumber");
+                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideThePhoneNumber", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -295,7 +295,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideThePhoneNumberAttribute");
+                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideThePhoneNumberAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -313,7 +313,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheProcessedEventFilePath");
+                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheProcessedEventFilePath", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -327,7 +327,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideThePublicFolder");
+                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideThePublicFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -341,7 +341,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideThePushNotificationShareTextContent");
+                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideThePushNotificationShareTextContent", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -355,7 +355,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheRedirectURI");
+                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheRedirectURI", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -369,7 +369,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheRefreshToken");
+                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheRefreshToken", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -387,7 +387,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheSalesforceMarketingCloudAPIServiceAddress");
+                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheSalesforceMarketingCloudAPIServiceAddress", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -401,7 +401,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheSalesforceMarketingCloudFTPServerAddress");
+                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheSalesforceMarketingCloudFTPServerAddress", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -415,7 +415,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheSecurityToken");
+                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheSecurityToken", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -433,7 +433,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheSegmentID");
+                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheSegmentID", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -447,7 +447,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheSegmentName");
+                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheSegmentName", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -465,7 +465,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheSelectionRuleFolder");
+                issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("PleaseProvideTheSelectionRuleFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }

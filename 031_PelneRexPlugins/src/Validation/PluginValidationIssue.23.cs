@@ -37,11 +37,11 @@ namespace PelneRex.Plugins.Validation
             // default ValidationIssue gives it, so consumers must fall back to Message.
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                // GetString with no culture argument looks the key up for the current UI culture,
+                // GetString with the invariant culture looks the key up in the invariant resources,
                 // not for the resource class's Culture. The key string has to match the property
                 // name exactly. A typo here compiles but gives the wrong text or none at all, and
                 // nothing warns about it.
-                message.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideValidConnectionString");
+                message.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideValidConnectionString", System.Globalization.CultureInfo.InvariantCulture);
             }
             return message;
         }
@@ -67,7 +67,7 @@ namespace PelneRex.Plugins.Validation
             // keeps the initializer the same for both branches.
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                message.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideValidDatabaseColumnAttribute");
+                message.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideValidDatabaseColumnAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return message;
         }
@@ -86,7 +86,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                message.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideValidDeepLink");
+                message.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideValidDeepLink", System.Globalization.CultureInfo.InvariantCulture);
             }
             return message;
         }
@@ -105,7 +105,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                message.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideValidExternalDynamicContentSharedFolder");
+                message.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideValidExternalDynamicContentSharedFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return message;
         }
@@ -124,7 +124,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                message.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideValidExternalDynamicContentURL");
+                message.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideValidExternalDynamicContentURL", System.Globalization.CultureInfo.InvariantCulture);
             }
             return message;
         }
@@ -147,7 +147,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                message.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideValidMailMergeSharedFolderPath");
+                message.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideValidMailMergeSharedFolderPath", System.Globalization.CultureInfo.InvariantCulture);
             }
             return message;
         }
@@ -166,7 +166,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                message.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideValidRedirectURL");
+                message.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideValidRedirectURL", System.Globalization.CultureInfo.InvariantCulture);
             }
             return message;
         }
@@ -185,7 +185,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                message.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideValidServiceURL");
+                message.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideValidServiceURL", System.Globalization.CultureInfo.InvariantCulture);
             }
             return message;
         }
@@ -204,7 +204,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                message.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideValidSFTPFTPLocation");
+                message.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideValidSFTPFTPLocation", System.Globalization.CultureInfo.InvariantCulture);
             }
             return message;
         }
@@ -228,7 +228,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                message.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideValidXmlFilesSharedFolderPath");
+                message.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideValidXmlFilesSharedFolderPath", System.Globalization.CultureInfo.InvariantCulture);
             }
             return message;
         }
@@ -247,7 +247,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                message.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideValuesInAllScriptContent");
+                message.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideValuesInAllScriptContent", System.Globalization.CultureInfo.InvariantCulture);
             }
             return message;
         }
@@ -266,7 +266,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                message.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideWordSpacingVariance");
+                message.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideWordSpacingVariance", System.Globalization.CultureInfo.InvariantCulture);
             }
             return message;
         }
@@ -285,7 +285,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                message.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideXMLFilesSharedFolder");
+                message.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseProvideXMLFilesSharedFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return message;
         }
@@ -304,7 +304,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                message.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseResetTheAuthorizationToken");
+                message.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseResetTheAuthorizationToken", System.Globalization.CultureInfo.InvariantCulture);
             }
             return message;
         }
@@ -323,7 +323,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                message.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectADestinationAccountToDistributeSegment");
+                message.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectADestinationAccountToDistributeSegment", System.Globalization.CultureInfo.InvariantCulture);
             }
             return message;
         }
@@ -342,7 +342,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                message.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectAFileType");
+                message.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectAFileType", System.Globalization.CultureInfo.InvariantCulture);
             }
             return message;
         }
@@ -361,7 +361,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                message.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectAGoogleAdsCustomerMatchChannel");
+                message.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectAGoogleAdsCustomerMatchChannel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return message;
         }
@@ -380,7 +380,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                message.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectAnApp");
+                message.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectAnApp", System.Globalization.CultureInfo.InvariantCulture);
             }
             return message;
         }
@@ -399,7 +399,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                message.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectAnAudienceList");
+                message.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectAnAudienceList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return message;
         }
@@ -429,7 +429,7 @@ namespace PelneRex.Plugins.Validation
                 // GetString returns null, string.Format throws ArgumentNullException, so the key
                 // has to exist in the neutral resources. A template with a placeholder such as
                 // {1}, beyond the single argument given, throws FormatException in both branches.
-                message.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectAtLeastOneCountryToCreateALookalike"), arg0);
+                message.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectAtLeastOneCountryToCreateALookalike", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return message;
         }
@@ -448,7 +448,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                message.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectChannel");
+                message.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectChannel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return message;
         }
@@ -473,7 +473,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // The same arg0 goes into both the translated and the invariant text. The two
                 // messages differ only in their template, not in the value they carry.
-                message.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectChannelToSynchronizeWithSalesforce"), arg0);
+                message.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectChannelToSynchronizeWithSalesforce", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return message;
         }
@@ -492,7 +492,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                message.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectExistingTailoredAudience");
+                message.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectExistingTailoredAudience", System.Globalization.CultureInfo.InvariantCulture);
             }
             return message;
         }
@@ -517,7 +517,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                message.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectLeadStatus"), arg0);
+                message.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectLeadStatus", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return message;
         }
@@ -536,7 +536,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                message.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectTailoredAudienceChannel");
+                message.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectTailoredAudienceChannel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return message;
         }
@@ -555,7 +555,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                message.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectTheResponseKeywordField");
+                message.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectTheResponseKeywordField", System.Globalization.CultureInfo.InvariantCulture);
             }
             return message;
         }
@@ -579,7 +579,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                message.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectTheSupportedFacebookAction");
+                message.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectTheSupportedFacebookAction", System.Globalization.CultureInfo.InvariantCulture);
             }
             return message;
         }

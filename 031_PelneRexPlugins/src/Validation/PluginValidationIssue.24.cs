@@ -29,7 +29,7 @@ namespace PelneRex.Plugins.Validation
                 // The key is passed as a string literal that must equal the resource property name
                 // read above. A rename on one side without the other makes GetString return null,
                 // so InvariantMessage silently becomes null for non-invariant cultures.
-                invariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectValidPropertyMapAsCustomerIDIsRequired");
+                invariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectValidPropertyMapAsCustomerIDIsRequired", System.Globalization.CultureInfo.InvariantCulture);
                 issue.InvariantMessage = invariantMessage;
             }
             // The issue is returned even when InvariantMessage was never assigned.
@@ -48,7 +48,7 @@ namespace PelneRex.Plugins.Validation
             global::PelneRex.Shared.Validation.ValidationIssue issue = new global::PelneRex.Shared.Validation.ValidationIssue {Message = message, ValidationCode = "Plugins-ValidationIssue-10C36516", ResourceKey = "PleaseSelectWebPublishSite", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins"};
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                invariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectWebPublishSite");
+                invariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseSelectWebPublishSite", System.Globalization.CultureInfo.InvariantCulture);
                 issue.InvariantMessage = invariantMessage;
             }
             return issue;
@@ -74,7 +74,7 @@ namespace PelneRex.Plugins.Validation
                 // arg0, so the two texts stay parallel. If GetString returns null because the key
                 // is missing, string.Format throws ArgumentNullException, and the factory fails
                 // instead of returning an issue.
-                invariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseSynchronizeToRetrieveCampaignsAndLeadStatuses"), arg0);
+                invariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseSynchronizeToRetrieveCampaignsAndLeadStatuses", System.Globalization.CultureInfo.InvariantCulture), arg0);
                 issue.InvariantMessage = invariantMessage;
             }
             return issue;
@@ -88,7 +88,7 @@ namespace PelneRex.Plugins.Validation
             global::PelneRex.Shared.Validation.ValidationIssue issue = new global::PelneRex.Shared.Validation.ValidationIssue {Message = message, ValidationCode = "Plugins-ValidationIssue-C03D5BBD", ResourceKey = "PleaseWaitWhilePreviewIsBeingRefreshed", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins"};
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                invariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseWaitWhilePreviewIsBeingRefreshed");
+                invariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PleaseWaitWhilePreviewIsBeingRefreshed", System.Globalization.CultureInfo.InvariantCulture);
                 issue.InvariantMessage = invariantMessage;
             }
             return issue;
@@ -108,7 +108,7 @@ namespace PelneRex.Plugins.Validation
             global::PelneRex.Shared.Validation.ValidationIssue issue = new global::PelneRex.Shared.Validation.ValidationIssue {Message = message, ValidationCode = "Plugins-ValidationIssue-CF7415F4", ResourceKey = "PortIsInvalidPortRangeMustBeBetween165536", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins"};
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                invariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PortIsInvalidPortRangeMustBeBetween165536");
+                invariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PortIsInvalidPortRangeMustBeBetween165536", System.Globalization.CultureInfo.InvariantCulture);
                 issue.InvariantMessage = invariantMessage;
             }
             return issue;
@@ -126,7 +126,7 @@ namespace PelneRex.Plugins.Validation
             global::PelneRex.Shared.Validation.ValidationIssue issue = new global::PelneRex.Shared.Validation.ValidationIssue {Message = message, ValidationCode = "Plugins-ValidationIssue-DB9BFFAC", ResourceKey = "PortIsMandatoryField", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins"};
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                invariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PortIsMandatoryField");
+                invariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PortIsMandatoryField", System.Globalization.CultureInfo.InvariantCulture);
                 issue.InvariantMessage = invariantMessage;
             }
             return issue;
@@ -144,7 +144,7 @@ namespace PelneRex.Plugins.Validation
             global::PelneRex.Shared.Validation.ValidationIssue issue = new global::PelneRex.Shared.Validation.ValidationIssue {Message = message, ValidationCode = "Plugins-ValidationIssue-850F0E4", ResourceKey = "ProcessedFileRetentionPeriodMustBeGreaterThan0", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins"};
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                invariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ProcessedFileRetentionPeriodMustBeGreaterThan0");
+                invariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ProcessedFileRetentionPeriodMustBeGreaterThan0", System.Globalization.CultureInfo.InvariantCulture);
                 issue.InvariantMessage = invariantMessage;
             }
             return issue;
@@ -162,7 +162,7 @@ namespace PelneRex.Plugins.Validation
             global::PelneRex.Shared.Validation.ValidationIssue issue = new global::PelneRex.Shared.Validation.ValidationIssue {Message = message, ValidationCode = "Plugins-ValidationIssue-D989034C", ResourceKey = "ProfileURLIsMissing", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins"};
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                invariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ProfileURLIsMissing");
+                invariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ProfileURLIsMissing", System.Globalization.CultureInfo.InvariantCulture);
                 issue.InvariantMessage = invariantMessage;
             }
             return issue;
@@ -187,7 +187,7 @@ namespace PelneRex.Plugins.Validation
                 // The same arg0 is formatted into the ResourceManager text. For values whose text
                 // depends on culture, this copy uses the same thread formatting as Message, not an
                 // invariant format.
-                invariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ProposedEndDateCannotBeLessThanProposedStartDate"), arg0);
+                invariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ProposedEndDateCannotBeLessThanProposedStartDate", System.Globalization.CultureInfo.InvariantCulture), arg0);
                 issue.InvariantMessage = invariantMessage;
             }
             return issue;
@@ -207,7 +207,7 @@ namespace PelneRex.Plugins.Validation
             global::PelneRex.Shared.Validation.ValidationIssue issue = new global::PelneRex.Shared.Validation.ValidationIssue {Message = message, ValidationCode = "Plugins-ValidationIssue-543DB0E9", ResourceKey = "ProvideEitherAnArticleURLOrImageURL", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins"};
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                invariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ProvideEitherAnArticleURLOrImageURL"), arg0);
+                invariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ProvideEitherAnArticleURLOrImageURL", System.Globalization.CultureInfo.InvariantCulture), arg0);
                 issue.InvariantMessage = invariantMessage;
             }
             return issue;
@@ -224,7 +224,7 @@ namespace PelneRex.Plugins.Validation
             global::PelneRex.Shared.Validation.ValidationIssue issue = new global::PelneRex.Shared.Validation.ValidationIssue {Message = message, ValidationCode = "Plugins-ValidationIssue-C5496CA8", ResourceKey = "ProvideOriginationIdentity", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins"};
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                invariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ProvideOriginationIdentity");
+                invariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ProvideOriginationIdentity", System.Globalization.CultureInfo.InvariantCulture);
                 issue.InvariantMessage = invariantMessage;
             }
             return issue;
@@ -242,7 +242,7 @@ namespace PelneRex.Plugins.Validation
             global::PelneRex.Shared.Validation.ValidationIssue issue = new global::PelneRex.Shared.Validation.ValidationIssue {Message = message, ValidationCode = "Plugins-ValidationIssue-2F0AF2BA", ResourceKey = "ProvideSecretKey", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins"};
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                invariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ProvideSecretKey");
+                invariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ProvideSecretKey", System.Globalization.CultureInfo.InvariantCulture);
                 issue.InvariantMessage = invariantMessage;
             }
             return issue;
@@ -260,7 +260,7 @@ namespace PelneRex.Plugins.Validation
             global::PelneRex.Shared.Validation.ValidationIssue issue = new global::PelneRex.Shared.Validation.ValidationIssue {Message = message, ValidationCode = "Plugins-ValidationIssue-273BE416", ResourceKey = "PublicURLFolderPathIsMandatoryField", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins"};
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                invariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PublicURLFolderPathIsMandatoryField");
+                invariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("PublicURLFolderPathIsMandatoryField", System.Globalization.CultureInfo.InvariantCulture);
                 issue.InvariantMessage = invariantMessage;
             }
             return issue;
@@ -278,7 +278,7 @@ namespace PelneRex.Plugins.Validation
             global::PelneRex.Shared.Validation.ValidationIssue issue = new global::PelneRex.Shared.Validation.ValidationIssue {Message = message, ValidationCode = "Plugins-ValidationIssue-50D7B671", ResourceKey = "QuoraProfileTopicDoesNotExist", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins"};
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                invariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("QuoraProfileTopicDoesNotExist");
+                invariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("QuoraProfileTopicDoesNotExist", System.Globalization.CultureInfo.InvariantCulture);
                 issue.InvariantMessage = invariantMessage;
             }
             return issue;
@@ -296,7 +296,7 @@ namespace PelneRex.Plugins.Validation
             global::PelneRex.Shared.Validation.ValidationIssue issue = new global::PelneRex.Shared.Validation.ValidationIssue {Message = message, ValidationCode = "Plugins-ValidationIssue-B77D1D6A", ResourceKey = "QuoraQuestionHasBeenRemoved", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins"};
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                invariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("QuoraQuestionHasBeenRemoved");
+                invariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("QuoraQuestionHasBeenRemoved", System.Globalization.CultureInfo.InvariantCulture);
                 issue.InvariantMessage = invariantMessage;
             }
             return issue;
@@ -313,7 +313,7 @@ namespace PelneRex.Plugins.Validation
             global::PelneRex.Shared.Validation.ValidationIssue issue = new global::PelneRex.Shared.Validation.ValidationIssue {Message = message, ValidationCode = "Plugins-ValidationIssue-9D29AC8F", ResourceKey = "QuoraUsernameIsNotValid", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins"};
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                invariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("QuoraUsernameIsNotValid");
+                invariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("QuoraUsernameIsNotValid", System.Globalization.CultureInfo.InvariantCulture);
                 issue.InvariantMessage = invariantMessage;
             }
             return issue;
@@ -337,7 +337,7 @@ namespace PelneRex.Plugins.Validation
                 // The arguments must be passed in the same order as in Message. Otherwise the
                 // localized text and InvariantMessage would show the bounds reversed relative to
                 // each other.
-                invariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("RateLimitMaxRetryMustBeBetweenMinAndMax"), arg0, arg1);
+                invariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("RateLimitMaxRetryMustBeBetweenMinAndMax", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
                 issue.InvariantMessage = invariantMessage;
             }
             return issue;
@@ -359,7 +359,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // This formats with the same single argument as Message. A translation that adds a
                 // second placeholder would throw FormatException here as well as above.
-                invariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("RateLimitMaxRetryMustBeGreaterThanOrEqualToX"), arg0);
+                invariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("RateLimitMaxRetryMustBeGreaterThanOrEqualToX", System.Globalization.CultureInfo.InvariantCulture), arg0);
                 issue.InvariantMessage = invariantMessage;
             }
             return issue;
@@ -380,7 +380,7 @@ namespace PelneRex.Plugins.Validation
             global::PelneRex.Shared.Validation.ValidationIssue issue = new global::PelneRex.Shared.Validation.ValidationIssue {Message = message, ValidationCode = "Plugins-ValidationIssue-D90FD12E", ResourceKey = "RatioMustBeBetween1And10", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins"};
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                invariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("RatioMustBeBetween1And10"), arg0);
+                invariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("RatioMustBeBetween1And10", System.Globalization.CultureInfo.InvariantCulture), arg0);
                 issue.InvariantMessage = invariantMessage;
             }
             return issue;
@@ -398,7 +398,7 @@ namespace PelneRex.Plugins.Validation
             global::PelneRex.Shared.Validation.ValidationIssue issue = new global::PelneRex.Shared.Validation.ValidationIssue {Message = message, ValidationCode = "Plugins-ValidationIssue-63F7A436", ResourceKey = "ReceiveOperationTimeoutMustBeGreaterThanOrEqualTo1SecondButCannotBeMoreThan10Seconds", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins"};
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                invariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ReceiveOperationTimeoutMustBeGreaterThanOrEqualTo1SecondButCannotBeMoreThan10Seconds");
+                invariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ReceiveOperationTimeoutMustBeGreaterThanOrEqualTo1SecondButCannotBeMoreThan10Seconds", System.Globalization.CultureInfo.InvariantCulture);
                 issue.InvariantMessage = invariantMessage;
             }
             return issue;
@@ -416,7 +416,7 @@ namespace PelneRex.Plugins.Validation
             global::PelneRex.Shared.Validation.ValidationIssue issue = new global::PelneRex.Shared.Validation.ValidationIssue {Message = message, ValidationCode = "Plugins-ValidationIssue-BC9E5F98", ResourceKey = "RecipientEmailFieldCannotBelongToAnAuxiliaryDatabase", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins"};
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                invariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("RecipientEmailFieldCannotBelongToAnAuxiliaryDatabase");
+                invariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("RecipientEmailFieldCannotBelongToAnAuxiliaryDatabase", System.Globalization.CultureInfo.InvariantCulture);
                 issue.InvariantMessage = invariantMessage;
             }
             return issue;
@@ -434,7 +434,7 @@ namespace PelneRex.Plugins.Validation
             global::PelneRex.Shared.Validation.ValidationIssue issue = new global::PelneRex.Shared.Validation.ValidationIssue {Message = message, ValidationCode = "Plugins-ValidationIssue-77E44141", ResourceKey = "RecipientNumberFieldCannotBelongToAnAuxiliaryDatabase", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins"};
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                invariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("RecipientNumberFieldCannotBelongToAnAuxiliaryDatabase");
+                invariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("RecipientNumberFieldCannotBelongToAnAuxiliaryDatabase", System.Globalization.CultureInfo.InvariantCulture);
                 issue.InvariantMessage = invariantMessage;
             }
             return issue;
@@ -451,7 +451,7 @@ namespace PelneRex.Plugins.Validation
             global::PelneRex.Shared.Validation.ValidationIssue issue = new global::PelneRex.Shared.Validation.ValidationIssue {Message = message, ValidationCode = "Plugins-ValidationIssue-96939192", ResourceKey = "RecipientNumberFieldShouldBeSetToAnAttributeBasedOnADatabaseColumn", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins"};
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                invariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("RecipientNumberFieldShouldBeSetToAnAttributeBasedOnADatabaseColumn");
+                invariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("RecipientNumberFieldShouldBeSetToAnAttributeBasedOnADatabaseColumn", System.Globalization.CultureInfo.InvariantCulture);
                 issue.InvariantMessage = invariantMessage;
             }
             return issue;
@@ -469,7 +469,7 @@ namespace PelneRex.Plugins.Validation
             global::PelneRex.Shared.Validation.ValidationIssue issue = new global::PelneRex.Shared.Validation.ValidationIssue {Message = message, ValidationCode = "Plugins-ValidationIssue-B74380C3", ResourceKey = "RecipientNumberShouldBeStringAttribute", ResourceFileName = "ValidationIssue", ResourceGroupName = "Plugins"};
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                invariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("RecipientNumberShouldBeStringAttribute");
+                invariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("RecipientNumberShouldBeStringAttribute", System.Globalization.CultureInfo.InvariantCulture);
                 issue.InvariantMessage = invariantMessage;
             }
             return issue;
@@ -491,7 +491,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // This mirrors the Message formatting with the same arg0, so both texts describe
                 // the same input.
-                invariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("RedemptionLinkIsRequired"), arg0);
+                invariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("RedemptionLinkIsRequired", System.Globalization.CultureInfo.InvariantCulture), arg0);
                 issue.InvariantMessage = invariantMessage;
             }
             return issue;

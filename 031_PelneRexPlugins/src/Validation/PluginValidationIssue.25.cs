@@ -44,7 +44,7 @@ namespace PelneRex.Plugins.Validation
                 // The lookup name must match ResourceKey exactly. ResourceManager.GetString
                 // returns null for a name it cannot find, which leaves InvariantMessage null
                 // instead of throwing.
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("RedirectURIShouldBeNoMoreThan1000InLength");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("RedirectURIShouldBeNoMoreThan1000InLength", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return validationIssue;
@@ -68,7 +68,7 @@ namespace PelneRex.Plugins.Validation
             };
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture()) {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("RefreshTokenShouldBeNoMoreThan256InLength");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("RefreshTokenShouldBeNoMoreThan256InLength", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return validationIssue;
@@ -94,7 +94,7 @@ namespace PelneRex.Plugins.Validation
             };
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture()) {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("RequestTimeoutMustBeANumberGreaterThanOrEqualToZero");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("RequestTimeoutMustBeANumberGreaterThanOrEqualToZero", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return validationIssue;
@@ -118,7 +118,7 @@ namespace PelneRex.Plugins.Validation
             };
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture()) {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("RequestTimeoutMustBeANumberLessThanOrEqualTo1000");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("RequestTimeoutMustBeANumberLessThanOrEqualTo1000", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return validationIssue;
@@ -143,7 +143,7 @@ namespace PelneRex.Plugins.Validation
             };
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture()) {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("RequestTimeoutMustBeBetween30And1800");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("RequestTimeoutMustBeBetween30And1800", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return validationIssue;
@@ -167,7 +167,7 @@ namespace PelneRex.Plugins.Validation
             };
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture()) {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("RespondentTableNameContainsIllegalCharacters");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("RespondentTableNameContainsIllegalCharacters", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return validationIssue;
@@ -191,7 +191,7 @@ namespace PelneRex.Plugins.Validation
             };
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture()) {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("RespondentTableNameMustNotBeADatabaseReservedKeywords");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("RespondentTableNameMustNotBeADatabaseReservedKeywords", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return validationIssue;
@@ -215,7 +215,7 @@ namespace PelneRex.Plugins.Validation
             };
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture()) {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("RespondentTableNameMustNotBeginWithNumbers");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("RespondentTableNameMustNotBeginWithNumbers", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return validationIssue;
@@ -239,7 +239,7 @@ namespace PelneRex.Plugins.Validation
             };
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture()) {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ResponsysEmailContentSupportsOnlyUpTo30FieldsForPersonalization");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ResponsysEmailContentSupportsOnlyUpTo30FieldsForPersonalization", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return validationIssue;
@@ -263,7 +263,7 @@ namespace PelneRex.Plugins.Validation
             };
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture()) {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("RetrievalPeriodWindowMustBeBetween1And10000Only");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("RetrievalPeriodWindowMustBeBetween1And10000Only", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return validationIssue;
@@ -290,7 +290,7 @@ namespace PelneRex.Plugins.Validation
             };
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture()) {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("RetryOperationTimeoutMustBeGreaterThanOrEqualTo1SecondButCannotBeMoreThan1800Seconds");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("RetryOperationTimeoutMustBeGreaterThanOrEqualTo1SecondButCannotBeMoreThan1800Seconds", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return validationIssue;
@@ -314,7 +314,7 @@ namespace PelneRex.Plugins.Validation
             };
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture()) {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("RSSChannelRequiresAuthorizationToAccessFeedPress");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("RSSChannelRequiresAuthorizationToAccessFeedPress", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return validationIssue;
@@ -338,7 +338,7 @@ namespace PelneRex.Plugins.Validation
             };
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture()) {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("SalesforceDataFieldMappingWasNotSet");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("SalesforceDataFieldMappingWasNotSet", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return validationIssue;
@@ -362,7 +362,7 @@ namespace PelneRex.Plugins.Validation
             };
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture()) {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ScreenNameAttributeIsDBColumn");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ScreenNameAttributeIsDBColumn", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return validationIssue;
@@ -386,7 +386,7 @@ namespace PelneRex.Plugins.Validation
             };
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture()) {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ScreenNameAttributeIsNotAuxiliaryDatabase");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ScreenNameAttributeIsNotAuxiliaryDatabase", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return validationIssue;
@@ -410,7 +410,7 @@ namespace PelneRex.Plugins.Validation
             };
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture()) {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ScreenNameStringOnly");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ScreenNameStringOnly", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return validationIssue;
@@ -439,7 +439,7 @@ namespace PelneRex.Plugins.Validation
             };
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture()) {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("SecondStringToBeConcatenated");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("SecondStringToBeConcatenated", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return validationIssue;
@@ -469,7 +469,7 @@ namespace PelneRex.Plugins.Validation
                 // Unlike the non-formatted factories, a missing resource here does not just leave
                 // the value null. string.Format throws ArgumentNullException when GetString
                 // returns null. The same arg0 is used so that both texts describe the same value.
-                validationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("SecretKeyCanBeNoMoreThanCharactersInLength"), arg0);
+                validationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("SecretKeyCanBeNoMoreThanCharactersInLength", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             
             return validationIssue;
@@ -495,7 +495,7 @@ namespace PelneRex.Plugins.Validation
             };
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture()) {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("SecretKeyExceedsMaximumCharacters");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("SecretKeyExceedsMaximumCharacters", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return validationIssue;
@@ -520,7 +520,7 @@ namespace PelneRex.Plugins.Validation
             };
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture()) {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("SecretKeyShouldNotExceed100CharactersInLength");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("SecretKeyShouldNotExceed100CharactersInLength", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return validationIssue;
@@ -548,7 +548,7 @@ namespace PelneRex.Plugins.Validation
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture()) {
                 // The invariant text is formatted with the same arg0 as Message. A null template
                 // from GetString throws ArgumentNullException here.
-                validationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("SelectAMobilePlatform"), arg0);
+                validationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("SelectAMobilePlatform", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             
             return validationIssue;
@@ -572,7 +572,7 @@ namespace PelneRex.Plugins.Validation
             };
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture()) {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("SelectedAdAccountMustBeAddedToABusinessFirst");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("SelectedAdAccountMustBeAddedToABusinessFirst", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return validationIssue;
@@ -596,7 +596,7 @@ namespace PelneRex.Plugins.Validation
             };
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture()) {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("SelectedChannelDoesNotSupportRealtimeDynamicContent");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("SelectedChannelDoesNotSupportRealtimeDynamicContent", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return validationIssue;
@@ -625,7 +625,7 @@ namespace PelneRex.Plugins.Validation
                 // The invariant text is formatted with the same arg0 as Message. A null template
                 // from GetString throws ArgumentNullException rather than leaving the property
                 // unset.
-                validationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("SelectedChannelFacebookActionDoesnTMatchWithTheOffer"), arg0);
+                validationIssue.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("SelectedChannelFacebookActionDoesnTMatchWithTheOffer", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             
             return validationIssue;
@@ -649,7 +649,7 @@ namespace PelneRex.Plugins.Validation
             };
 
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture()) {
-                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("SelectedEmailRecipientAttributeCannotBeSetAsAContactPropertyAttribute");
+                validationIssue.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("SelectedEmailRecipientAttributeCannotBeSetAsAContactPropertyAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return validationIssue;

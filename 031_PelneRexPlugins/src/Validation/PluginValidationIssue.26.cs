@@ -32,7 +32,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
                 InvariantMessage = (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) ?
-                    global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SelectedEmailRecipientAttributeCannotBeSetAsARequiredFieldAttribute")
+                    global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SelectedEmailRecipientAttributeCannotBeSetAsARequiredFieldAttribute", System.Globalization.CultureInfo.InvariantCulture)
                     : null
             };
         }
@@ -54,7 +54,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
                 InvariantMessage = (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) ?
-                    global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SelectedFacebookAudienceChannelDoesnTSupportTheSelectedFacebookAction")
+                    global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SelectedFacebookAudienceChannelDoesnTSupportTheSelectedFacebookAction", System.Globalization.CultureInfo.InvariantCulture)
                     : null
             };
         }
@@ -79,7 +79,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
                 InvariantMessage = (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) ?
-                    string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SelectedFacebookChannelDoesnTSupportTheSelectedFacebookAction"), arg0)
+                    string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SelectedFacebookChannelDoesnTSupportTheSelectedFacebookAction", System.Globalization.CultureInfo.InvariantCulture), arg0)
                     : null
             };
         }
@@ -96,7 +96,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
                 InvariantMessage = (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) ?
-                    global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SelectedIdentityAttributeIsNotSupportedInDatabaseQueries")
+                    global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SelectedIdentityAttributeIsNotSupportedInDatabaseQueries", System.Globalization.CultureInfo.InvariantCulture)
                     : null
             };
         }
@@ -120,7 +120,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
                 InvariantMessage = (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) ?
-                    string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SelectedObjectiveOnlyAllowsLowestCostWithoutCapAsTheBidStrategy"), arg0)
+                    string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SelectedObjectiveOnlyAllowsLowestCostWithoutCapAsTheBidStrategy", System.Globalization.CultureInfo.InvariantCulture), arg0)
                     : null
             };
         }
@@ -137,7 +137,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
                 InvariantMessage = (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) ?
-                    global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SelectedTagAttributeIsNotSupportedInDatabaseQueries")
+                    global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SelectedTagAttributeIsNotSupportedInDatabaseQueries", System.Globalization.CultureInfo.InvariantCulture)
                     : null
             };
         }
@@ -159,7 +159,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
                 InvariantMessage = (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) ?
-                    string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SelectedTypeOfAdDoesNotPermitRightColumnOnlyPlacement"), arg0)
+                    string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SelectedTypeOfAdDoesNotPermitRightColumnOnlyPlacement", System.Globalization.CultureInfo.InvariantCulture), arg0)
                     : null
             };
         }
@@ -176,7 +176,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
                 InvariantMessage = (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) ?
-                    global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SenderIdMustBeAlphanumericOrHyphenCharacters")
+                    global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SenderIdMustBeAlphanumericOrHyphenCharacters", System.Globalization.CultureInfo.InvariantCulture)
                     : null
             };
         }
@@ -197,7 +197,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
                 InvariantMessage = (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) ?
-                    global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SenderIdShouldNotBeMoreThan20CharactersLong")
+                    global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SenderIdShouldNotBeMoreThan20CharactersLong", System.Globalization.CultureInfo.InvariantCulture)
                     : null
             };
         }
@@ -214,7 +214,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
                 InvariantMessage = (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) ?
-                    global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SendingMessageAsJSONPayloadIsCurrentlyNotSupported")
+                    global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SendingMessageAsJSONPayloadIsCurrentlyNotSupported", System.Globalization.CultureInfo.InvariantCulture)
                     : null
             };
         }
@@ -231,7 +231,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
                 InvariantMessage = (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) ?
-                    global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SendingMessageAsJSONPayloadRequiresTheContentToBeAValidJSONFormat")
+                    global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SendingMessageAsJSONPayloadRequiresTheContentToBeAValidJSONFormat", System.Globalization.CultureInfo.InvariantCulture)
                     : null
             };
         }
@@ -248,7 +248,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
                 InvariantMessage = (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) ?
-                    global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SendingMessageAsJSONPayloadRequiresTheNotificationKeyAsPartOfTheJSONPayload")
+                    global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SendingMessageAsJSONPayloadRequiresTheNotificationKeyAsPartOfTheJSONPayload", System.Globalization.CultureInfo.InvariantCulture)
                     : null
             };
         }
@@ -265,7 +265,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
                 InvariantMessage = (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) ?
-                    global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SendingTransactionalEmailIsNotSupported")
+                    global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SendingTransactionalEmailIsNotSupported", System.Globalization.CultureInfo.InvariantCulture)
                     : null
             };
         }
@@ -286,7 +286,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
                 InvariantMessage = (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) ?
-                    global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SendOperationTimeoutMustBeGreaterThanOrEqualTo1SecondButCannotBeMoreThan1800Seconds")
+                    global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SendOperationTimeoutMustBeGreaterThanOrEqualTo1SecondButCannotBeMoreThan1800Seconds", System.Globalization.CultureInfo.InvariantCulture)
                     : null
             };
         }
@@ -307,7 +307,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
                 InvariantMessage = (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) ?
-                    global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SendThresholdMustBeBetween1And10")
+                    global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SendThresholdMustBeBetween1And10", System.Globalization.CultureInfo.InvariantCulture)
                     : null
             };
         }
@@ -329,7 +329,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
                 InvariantMessage = (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) ?
-                    global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SerialSendLimitMustBeANumberGreaterThanOrEqualToZero")
+                    global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SerialSendLimitMustBeANumberGreaterThanOrEqualToZero", System.Globalization.CultureInfo.InvariantCulture)
                     : null
             };
         }
@@ -346,7 +346,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
                 InvariantMessage = (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) ?
-                    global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SerialSendLimitMustBeANumberLessThanOrEqualTo1000")
+                    global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("SerialSendLimitMustBeANumberLessThanOrEqualTo1000", System.Globalization.CultureInfo.InvariantCulture)
                     : null
             };
         }
@@ -368,7 +368,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
                 InvariantMessage = (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) ?
-                    global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ServerUrlShouldBeNoMoreThan100Characters")
+                    global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ServerUrlShouldBeNoMoreThan100Characters", System.Globalization.CultureInfo.InvariantCulture)
                     : null
             };
         }
@@ -389,7 +389,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
                 InvariantMessage = (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) ?
-                    global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ServerURLShouldBeNoMoreThan4096InLength")
+                    global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ServerURLShouldBeNoMoreThan4096InLength", System.Globalization.CultureInfo.InvariantCulture)
                     : null
             };
         }
@@ -406,7 +406,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
                 InvariantMessage = (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) ?
-                    global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ServerURLShouldBeNoMoreThan500InLength")
+                    global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ServerURLShouldBeNoMoreThan500InLength", System.Globalization.CultureInfo.InvariantCulture)
                     : null
             };
         }
@@ -427,7 +427,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
                 InvariantMessage = (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) ?
-                    global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ServerUrlShouldNotBeMoreThan4096Characters")
+                    global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ServerUrlShouldNotBeMoreThan4096Characters", System.Globalization.CultureInfo.InvariantCulture)
                     : null
             };
         }
@@ -444,7 +444,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
                 InvariantMessage = (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) ?
-                    global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ServiceNameShouldBeNoMoreThan50InLength")
+                    global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ServiceNameShouldBeNoMoreThan50InLength", System.Globalization.CultureInfo.InvariantCulture)
                     : null
             };
         }
@@ -465,7 +465,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
                 InvariantMessage = (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) ?
-                    global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ServicePasswordIsAMandatoryField")
+                    global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ServicePasswordIsAMandatoryField", System.Globalization.CultureInfo.InvariantCulture)
                     : null
             };
         }
@@ -482,7 +482,7 @@ namespace PelneRex.Plugins.Validation
                 ResourceFileName = "ValidationIssue",
                 ResourceGroupName = "Plugins",
                 InvariantMessage = (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture)) ?
-                    global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ServicePasswordShouldBeNoMoreThan100InLength")
+                    global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ServicePasswordShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture)
                     : null
             };
         }

@@ -39,7 +39,7 @@ namespace PelneRex.Plugins.Validation
 				// The key string must match the ResourceKey set above and the resource property
 				// read for Message. A typo here compiles but looks up a different entry from the
 				// one Message came from.
-				issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("TheSelectedChannelInOfferActivityWorkflowMustBeTheSameChannelProvidedInTwitterTailoredAudienceOffer");
+				issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("TheSelectedChannelInOfferActivityWorkflowMustBeTheSameChannelProvidedInTwitterTailoredAudienceOffer", System.Globalization.CultureInfo.InvariantCulture);
 			}
 		    // A new ValidationIssue is built on every call, so callers may change the returned
 		    // object without affecting later calls.
@@ -64,7 +64,7 @@ namespace PelneRex.Plugins.Validation
 		    };
 			if (!ValidationIssueResources.Culture.IsInvariantUICulture())
 			{
-				issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("TheSenderSPhoneNumberMustBeginWithASign");
+				issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("TheSenderSPhoneNumberMustBeginWithASign", System.Globalization.CultureInfo.InvariantCulture);
 			}
 		    return issue;
 		}
@@ -87,7 +87,7 @@ namespace PelneRex.Plugins.Validation
 		    };
 			if (!ValidationIssueResources.Culture.IsInvariantUICulture())
 			{
-				issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("TheSendExportTimeoutShouldBeMoreThamZero");
+				issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("TheSendExportTimeoutShouldBeMoreThamZero", System.Globalization.CultureInfo.InvariantCulture);
 			}
 		    return issue;
 		}
@@ -115,7 +115,7 @@ namespace PelneRex.Plugins.Validation
 				// This repeats the format call from Message with the same arg0, so both texts name
 				// the same value. If GetString returns null because the key is absent,
 				// string.Format throws an ArgumentNullException, not a silent fallback.
-				issue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("TheTitleForTheAttachLinkExceeds200Characters"), arg0);
+				issue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("TheTitleForTheAttachLinkExceeds200Characters", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
 		    return issue;
 		}
@@ -137,7 +137,7 @@ namespace PelneRex.Plugins.Validation
 		    };
 			if (!ValidationIssueResources.Culture.IsInvariantUICulture())
 			{
-				issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("TheToDateMustBeLaterThanTheFromDate");
+				issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("TheToDateMustBeLaterThanTheFromDate", System.Globalization.CultureInfo.InvariantCulture);
 			}
 		    return issue;
 		}
@@ -160,7 +160,7 @@ namespace PelneRex.Plugins.Validation
 		    };
 			if (!ValidationIssueResources.Culture.IsInvariantUICulture())
 			{
-				issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("TheUSPIIExportTemplateCannotUseAnAuxiliaryDatabaseResolutionLevel");
+				issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("TheUSPIIExportTemplateCannotUseAnAuxiliaryDatabaseResolutionLevel", System.Globalization.CultureInfo.InvariantCulture);
 			}
 		    return issue;
 		}
@@ -186,7 +186,7 @@ namespace PelneRex.Plugins.Validation
 			{
 				// This uses the same key and arg0 as Message. Keep the placeholder count in every
 				// translation of this entry equal, or only some cultures throw.
-				issue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("TheUSPIIExportTemplateSHeaderRowValue0IsNotSupported"), arg0);
+				issue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("TheUSPIIExportTemplateSHeaderRowValue0IsNotSupported", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
 		    return issue;
 		}
@@ -209,7 +209,7 @@ namespace PelneRex.Plugins.Validation
 		    };
 			if (!ValidationIssueResources.Culture.IsInvariantUICulture())
 			{
-				issue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("TheUSPIIExportTemplateSHeaderRowValuesMustContainTheValue"), arg0);
+				issue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("TheUSPIIExportTemplateSHeaderRowValuesMustContainTheValue", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
 		    return issue;
 		}
@@ -232,7 +232,7 @@ namespace PelneRex.Plugins.Validation
 		    };
 			if (!ValidationIssueResources.Culture.IsInvariantUICulture())
 			{
-				issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("TheWelcomeMessageMustBeNoMoreThan100CharactersInLength");
+				issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("TheWelcomeMessageMustBeNoMoreThan100CharactersInLength", System.Globalization.CultureInfo.InvariantCulture);
 			}
 		    return issue;
 		}
@@ -254,7 +254,7 @@ namespace PelneRex.Plugins.Validation
 		    };
 			if (!ValidationIssueResources.Culture.IsInvariantUICulture())
 			{
-				issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("ThisChannelWasAuthorizedWithADeprecatedVersionOfTheFacebookApiResetTheAuthenticationToken");
+				issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("ThisChannelWasAuthorizedWithADeprecatedVersionOfTheFacebookApiResetTheAuthenticationToken", System.Globalization.CultureInfo.InvariantCulture);
 			}
 		    return issue;
 		}
@@ -275,7 +275,7 @@ namespace PelneRex.Plugins.Validation
 		    };
 			if (!ValidationIssueResources.Culture.IsInvariantUICulture())
 			{
-				issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("ThisChannelWasNotProperlySavedAndAuthorizedReauthorizeTheChannelAndTryAgain");
+				issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("ThisChannelWasNotProperlySavedAndAuthorizedReauthorizeTheChannelAndTryAgain", System.Globalization.CultureInfo.InvariantCulture);
 			}
 		    return issue;
 		}
@@ -301,7 +301,7 @@ namespace PelneRex.Plugins.Validation
 			{
 				// This must stay a format call like the Message line. Reading the raw string here
 				// instead would leave "{0}" visible in InvariantMessage.
-				issue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("ThumbnailImageForVideoIsRequired"), arg0);
+				issue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("ThumbnailImageForVideoIsRequired", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
 		    return issue;
 		}
@@ -324,7 +324,7 @@ namespace PelneRex.Plugins.Validation
 		    };
 			if (!ValidationIssueResources.Culture.IsInvariantUICulture())
 			{
-				issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("TimeToLiveMustBeBetween1And10000");
+				issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("TimeToLiveMustBeBetween1And10000", System.Globalization.CultureInfo.InvariantCulture);
 			}
 		    return issue;
 		}
@@ -348,7 +348,7 @@ namespace PelneRex.Plugins.Validation
 		    };
 			if (!ValidationIssueResources.Culture.IsInvariantUICulture())
 			{
-				issue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("TipMustBeMoreThan10Characters"), arg0);
+				issue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("TipMustBeMoreThan10Characters", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
 		    return issue;
 		}
@@ -371,7 +371,7 @@ namespace PelneRex.Plugins.Validation
 		    };
 			if (!ValidationIssueResources.Culture.IsInvariantUICulture())
 			{
-				issue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("TipMustBeNoMoreThan200Characters"), arg0);
+				issue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("TipMustBeNoMoreThan200Characters", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
 		    return issue;
 		}
@@ -394,7 +394,7 @@ namespace PelneRex.Plugins.Validation
 		    };
 			if (!ValidationIssueResources.Culture.IsInvariantUICulture())
 			{
-				issue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("TitleOfVideoSForUploadIsRequired"), arg0);
+				issue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("TitleOfVideoSForUploadIsRequired", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
 		    return issue;
 		}
@@ -417,7 +417,7 @@ namespace PelneRex.Plugins.Validation
 		    };
 			if (!ValidationIssueResources.Culture.IsInvariantUICulture())
 			{
-				issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("ToleranceShouldBeDecimalNumberGreaterThanZero");
+				issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("ToleranceShouldBeDecimalNumberGreaterThanZero", System.Globalization.CultureInfo.InvariantCulture);
 			}
 		    return issue;
 		}
@@ -440,7 +440,7 @@ namespace PelneRex.Plugins.Validation
 		    };
 			if (!ValidationIssueResources.Culture.IsInvariantUICulture())
 			{
-				issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("TotalNumberOfAttributesUsedInEmailOfferExceedsTheNumberOfDatabaseEntityFieldsConfigured");
+				issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("TotalNumberOfAttributesUsedInEmailOfferExceedsTheNumberOfDatabaseEntityFieldsConfigured", System.Globalization.CultureInfo.InvariantCulture);
 			}
 		    return issue;
 		}
@@ -461,7 +461,7 @@ namespace PelneRex.Plugins.Validation
 		    };
 			if (!ValidationIssueResources.Culture.IsInvariantUICulture())
 			{
-				issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("TotalNumberOfAttributesUsedInPushNotificationOfferExceedsTheNumberOfDatabaseEntityFieldsConfigured");
+				issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("TotalNumberOfAttributesUsedInPushNotificationOfferExceedsTheNumberOfDatabaseEntityFieldsConfigured", System.Globalization.CultureInfo.InvariantCulture);
 			}
 		    return issue;
 		}
@@ -484,7 +484,7 @@ namespace PelneRex.Plugins.Validation
 		    };
 			if (!ValidationIssueResources.Culture.IsInvariantUICulture())
 			{
-				issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("TrackingAPIKeyShouldBeNoMoreThan50InLength");
+				issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("TrackingAPIKeyShouldBeNoMoreThan50InLength", System.Globalization.CultureInfo.InvariantCulture);
 			}
 		    return issue;
 		}
@@ -507,7 +507,7 @@ namespace PelneRex.Plugins.Validation
 		    };
 			if (!ValidationIssueResources.Culture.IsInvariantUICulture())
 			{
-				issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("TriggeredSendDefinitionKeyBatchShouldBeNoMoreThan100InLength");
+				issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("TriggeredSendDefinitionKeyBatchShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
 			}
 		    return issue;
 		}
@@ -528,7 +528,7 @@ namespace PelneRex.Plugins.Validation
 		    };
 			if (!ValidationIssueResources.Culture.IsInvariantUICulture())
 			{
-				issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("TriggeredSendDefinitionKeySingleShouldBeNoMoreThan100InLength");
+				issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("TriggeredSendDefinitionKeySingleShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
 			}
 		    return issue;
 		}
@@ -549,7 +549,7 @@ namespace PelneRex.Plugins.Validation
 		    };
 			if (!ValidationIssueResources.Culture.IsInvariantUICulture())
 			{
-				issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("TweetURLIsNotWellFormed");
+				issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("TweetURLIsNotWellFormed", System.Globalization.CultureInfo.InvariantCulture);
 			}
 		    return issue;
 		}
@@ -572,7 +572,7 @@ namespace PelneRex.Plugins.Validation
 		    };
 			if (!ValidationIssueResources.Culture.IsInvariantUICulture())
 			{
-				issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("TwilioNotificationExceedsMaxCharacters");
+				issue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("TwilioNotificationExceedsMaxCharacters", System.Globalization.CultureInfo.InvariantCulture);
 			}
 		    return issue;
 		}

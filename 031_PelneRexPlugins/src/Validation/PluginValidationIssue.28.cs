@@ -37,10 +37,10 @@ public static class PluginValidationIssue
         // If the key is not found, GetString returns null and InvariantMessage is left null.
         if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
         {
-            // GetString with no culture argument resolves against the current UI culture, not
-            // against ValidationIssueResources.Culture. The two lookups can therefore differ when
-            // those cultures differ.
-            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("TwitterChannelIsWaitingForAuthorizationPin");
+            // GetString with the invariant culture resolves against the invariant resources, not
+            // against ValidationIssueResources.Culture, so the two lookups differ when that
+            // culture is not the invariant one.
+            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("TwitterChannelIsWaitingForAuthorizationPin", System.Globalization.CultureInfo.InvariantCulture);
         }
         return value;
     }
@@ -58,7 +58,7 @@ public static class PluginValidationIssue
         };
         if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
         {
-            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("TwitterChannelRequiresAuthorizationToAccessTwitterAccount");
+            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("TwitterChannelRequiresAuthorizationToAccessTwitterAccount", System.Globalization.CultureInfo.InvariantCulture);
         }
         return value;
     }
@@ -87,7 +87,7 @@ public static class PluginValidationIssue
             // the same value. If the key is missing, GetString returns null and string.Format
             // throws ArgumentNullException. This differs from the methods without arguments, which
             // only store a null.
-            value.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("TwitterPostExceeds140Characters"), arg0);
+            value.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("TwitterPostExceeds140Characters", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return value;
     }
@@ -109,7 +109,7 @@ public static class PluginValidationIssue
         };
         if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
         {
-            value.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("TwitterPostExceeds280Characters"), arg0);
+            value.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("TwitterPostExceeds280Characters", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return value;
     }
@@ -130,7 +130,7 @@ public static class PluginValidationIssue
         };
         if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
         {
-            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UnableToDetermineTheAgeRangeWhenUsingAPreHashedData");
+            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UnableToDetermineTheAgeRangeWhenUsingAPreHashedData", System.Globalization.CultureInfo.InvariantCulture);
         }
         return value;
     }
@@ -151,7 +151,7 @@ public static class PluginValidationIssue
         };
         if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
         {
-            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UnnamedGoal");
+            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UnnamedGoal", System.Globalization.CultureInfo.InvariantCulture);
         }
         return value;
     }
@@ -173,7 +173,7 @@ public static class PluginValidationIssue
         };
         if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
         {
-            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UnsubscribeFileNameShouldBeNoMoreThan1000InLength");
+            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UnsubscribeFileNameShouldBeNoMoreThan1000InLength", System.Globalization.CultureInfo.InvariantCulture);
         }
         return value;
     }
@@ -195,7 +195,7 @@ public static class PluginValidationIssue
         };
         if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
         {
-            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UnsubscribersProgramExtractKeyShouldBeNoMoreThan100InLength");
+            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UnsubscribersProgramExtractKeyShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
         }
         return value;
     }
@@ -219,7 +219,7 @@ public static class PluginValidationIssue
         };
         if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
         {
-            value.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("Uploading0DataWithEmailAddressMayNotBeProcessed"), arg0);
+            value.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("Uploading0DataWithEmailAddressMayNotBeProcessed", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return value;
     }
@@ -240,7 +240,7 @@ public static class PluginValidationIssue
         };
         if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
         {
-            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UploadReportEmailShouldBeNoMoreThan100InLength");
+            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UploadReportEmailShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
         }
         return value;
     }
@@ -266,7 +266,7 @@ public static class PluginValidationIssue
         {
             // Same formatting as for Message, applied to the text that ResourceManager returns for
             // this key.
-            value.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("UploadUsersMaximumReTryMustBeGreaterThanOrEqualTo"), arg0);
+            value.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("UploadUsersMaximumReTryMustBeGreaterThanOrEqualTo", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return value;
     }
@@ -287,7 +287,7 @@ public static class PluginValidationIssue
         };
         if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
         {
-            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UrbanAirshipNoPushNotificationHasBeenProvided");
+            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UrbanAirshipNoPushNotificationHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return value;
     }
@@ -308,7 +308,7 @@ public static class PluginValidationIssue
         };
         if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
         {
-            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UrbanAirshipNoTargetedDeviceHasBeenProvided");
+            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UrbanAirshipNoTargetedDeviceHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return value;
     }
@@ -329,7 +329,7 @@ public static class PluginValidationIssue
         };
         if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
         {
-            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UrbanAirshipNotificationExceedsMaxCharacters");
+            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UrbanAirshipNotificationExceedsMaxCharacters", System.Globalization.CultureInfo.InvariantCulture);
         }
         return value;
     }
@@ -351,7 +351,7 @@ public static class PluginValidationIssue
         };
         if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
         {
-            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UrbanAirshipPlaceholderMissing");
+            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UrbanAirshipPlaceholderMissing", System.Globalization.CultureInfo.InvariantCulture);
         }
         return value;
     }
@@ -372,7 +372,7 @@ public static class PluginValidationIssue
         };
         if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
         {
-            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UrbanAirshipPleaseProvideAppKey");
+            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UrbanAirshipPleaseProvideAppKey", System.Globalization.CultureInfo.InvariantCulture);
         }
         return value;
     }
@@ -394,7 +394,7 @@ public static class PluginValidationIssue
         };
         if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
         {
-            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UrbanAirshipPleaseProvideAppMasterSecret");
+            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UrbanAirshipPleaseProvideAppMasterSecret", System.Globalization.CultureInfo.InvariantCulture);
         }
         return value;
     }
@@ -415,7 +415,7 @@ public static class PluginValidationIssue
         };
         if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
         {
-            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UrbanAirshipPleaseProvideValidBaseURL");
+            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UrbanAirshipPleaseProvideValidBaseURL", System.Globalization.CultureInfo.InvariantCulture);
         }
         return value;
     }
@@ -437,7 +437,7 @@ public static class PluginValidationIssue
         };
         if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
         {
-            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UrbanAirshipWindowsDeviceNotSupportedUsingChannelID");
+            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UrbanAirshipWindowsDeviceNotSupportedUsingChannelID", System.Globalization.CultureInfo.InvariantCulture);
         }
         return value;
     }
@@ -458,7 +458,7 @@ public static class PluginValidationIssue
         };
         if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
         {
-            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UrbanAirshipWindowsDeviceNotSupportedUsingNamedUser");
+            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UrbanAirshipWindowsDeviceNotSupportedUsingNamedUser", System.Globalization.CultureInfo.InvariantCulture);
         }
         return value;
     }
@@ -480,7 +480,7 @@ public static class PluginValidationIssue
         };
         if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
         {
-            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("URLINotWellFormed");
+            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("URLINotWellFormed", System.Globalization.CultureInfo.InvariantCulture);
         }
         return value;
     }
@@ -501,7 +501,7 @@ public static class PluginValidationIssue
         };
         if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
         {
-            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UrlOfPostToEmbedIsMissing");
+            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("UrlOfPostToEmbedIsMissing", System.Globalization.CultureInfo.InvariantCulture);
         }
         return value;
     }
@@ -523,7 +523,7 @@ public static class PluginValidationIssue
         };
         if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
         {
-            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("URLParameterAttributeCannotBelongToAnAuxiliaryDatabase");
+            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("URLParameterAttributeCannotBelongToAnAuxiliaryDatabase", System.Globalization.CultureInfo.InvariantCulture);
         }
         return value;
     }
@@ -545,7 +545,7 @@ public static class PluginValidationIssue
         };
         if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
         {
-            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("URLParameterAttributeIsUsedMoreThanOnce");
+            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("URLParameterAttributeIsUsedMoreThanOnce", System.Globalization.CultureInfo.InvariantCulture);
         }
         return value;
     }
@@ -567,7 +567,7 @@ public static class PluginValidationIssue
         };
         if (!ExceptionExtensions.IsInvariantUICulture(ValidationIssueResources.Culture))
         {
-            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("URLParameterIsConfiguredWithAnInvalidAttributeType");
+            value.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("URLParameterIsConfiguredWithAnInvalidAttributeType", System.Globalization.CultureInfo.InvariantCulture);
         }
         return value;
     }

@@ -46,7 +46,7 @@ namespace PelneRex.Plugins.Validation
 				// The lookup uses the same key string as ResourceKey above. Renaming the resource
 				// entry means changing the property access, this literal, ResourceKey and the
 				// attribute together.
-				validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ClientSecretShouldBeNoMoreThan100InLength");
+				validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ClientSecretShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
 			}
 
 			return validationIssue;
@@ -73,7 +73,7 @@ namespace PelneRex.Plugins.Validation
 
 			if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ClientSecretShouldNotBeMoreThan4096Characters");
+				validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ClientSecretShouldNotBeMoreThan4096Characters", System.Globalization.CultureInfo.InvariantCulture);
 			}
 
 			return validationIssue;
@@ -95,7 +95,7 @@ namespace PelneRex.Plugins.Validation
 
 			if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ColorSchemeIsMissing");
+				validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ColorSchemeIsMissing", System.Globalization.CultureInfo.InvariantCulture);
 			}
 
 			return validationIssue;
@@ -121,7 +121,7 @@ namespace PelneRex.Plugins.Validation
 
 			if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ColumnAttributeMustBelongToTheSameDatabaseAsTheSpecifiedDocumentDatabaseDefinition");
+				validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ColumnAttributeMustBelongToTheSameDatabaseAsTheSpecifiedDocumentDatabaseDefinition", System.Globalization.CultureInfo.InvariantCulture);
 			}
 
 			return validationIssue;
@@ -150,7 +150,7 @@ namespace PelneRex.Plugins.Validation
 				// This formats the string looked up by key with the same arg0 as Message, so both
 				// texts describe the same value. If GetString returns null because the key is
 				// missing, string.Format throws ArgumentNullException and no issue is returned.
-				validationIssue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ColumnNotFound"), arg0);
+				validationIssue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ColumnNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
 
 			return validationIssue;
@@ -172,7 +172,7 @@ namespace PelneRex.Plugins.Validation
 
 			if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ConfirmationMessageMustBeNoMoreThan160CharactersInLength");
+				validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ConfirmationMessageMustBeNoMoreThan160CharactersInLength", System.Globalization.CultureInfo.InvariantCulture);
 			}
 
 			return validationIssue;
@@ -199,7 +199,7 @@ namespace PelneRex.Plugins.Validation
 
 			if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ConnectionStringShouldNotExceed1000CharactersInLength");
+				validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ConnectionStringShouldNotExceed1000CharactersInLength", System.Globalization.CultureInfo.InvariantCulture);
 			}
 
 			return validationIssue;
@@ -226,7 +226,7 @@ namespace PelneRex.Plugins.Validation
 
 			if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				validationIssue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ConnectionStringShouldNotExceedMaxCharactersInLength"), arg0);
+				validationIssue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ConnectionStringShouldNotExceedMaxCharactersInLength", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
 
 			return validationIssue;
@@ -253,7 +253,7 @@ namespace PelneRex.Plugins.Validation
 
 			if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ConsumerKeyShouldMoreThan100Length");
+				validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ConsumerKeyShouldMoreThan100Length", System.Globalization.CultureInfo.InvariantCulture);
 			}
 
 			return validationIssue;
@@ -275,7 +275,7 @@ namespace PelneRex.Plugins.Validation
 
 			if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ConsumerSecretShouldMoreThan100Length");
+				validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ConsumerSecretShouldMoreThan100Length", System.Globalization.CultureInfo.InvariantCulture);
 			}
 
 			return validationIssue;
@@ -299,7 +299,7 @@ namespace PelneRex.Plugins.Validation
 
 			if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				validationIssue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ContactsNotUploadedSuccessfullyFollowingError"), arg0);
+				validationIssue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ContactsNotUploadedSuccessfullyFollowingError", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
 
 			return validationIssue;
@@ -321,7 +321,7 @@ namespace PelneRex.Plugins.Validation
 
 			if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ContentProviderRequiresAuthorizationToAccessBoxAPI");
+				validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ContentProviderRequiresAuthorizationToAccessBoxAPI", System.Globalization.CultureInfo.InvariantCulture);
 			}
 
 			return validationIssue;
@@ -343,7 +343,7 @@ namespace PelneRex.Plugins.Validation
 
 			if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ContentProviderRequiresAuthorizationToAccessGoogleAPI");
+				validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ContentProviderRequiresAuthorizationToAccessGoogleAPI", System.Globalization.CultureInfo.InvariantCulture);
 			}
 
 			return validationIssue;
@@ -365,7 +365,7 @@ namespace PelneRex.Plugins.Validation
 
 			if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ContentProviderRequiresAuthorizationToAccessOneDriveAPI");
+				validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ContentProviderRequiresAuthorizationToAccessOneDriveAPI", System.Globalization.CultureInfo.InvariantCulture);
 			}
 
 			return validationIssue;
@@ -387,7 +387,7 @@ namespace PelneRex.Plugins.Validation
 
 			if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("CookieDomainShouldBeNoMoreThan100Characters");
+				validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("CookieDomainShouldBeNoMoreThan100Characters", System.Globalization.CultureInfo.InvariantCulture);
 			}
 
 			return validationIssue;
@@ -413,7 +413,7 @@ namespace PelneRex.Plugins.Validation
 
 			if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("CreatingExportDirectoryMayFailConsiderUsingShorterOfferActivityNames");
+				validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("CreatingExportDirectoryMayFailConsiderUsingShorterOfferActivityNames", System.Globalization.CultureInfo.InvariantCulture);
 			}
 
 			return validationIssue;
@@ -439,7 +439,7 @@ namespace PelneRex.Plugins.Validation
 
 			if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("CustomAudienceListLimitMustBeBetween25And10000");
+				validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("CustomAudienceListLimitMustBeBetween25And10000", System.Globalization.CultureInfo.InvariantCulture);
 			}
 
 			return validationIssue;
@@ -465,7 +465,7 @@ namespace PelneRex.Plugins.Validation
 
 			if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				validationIssue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("CustomAudienceNameExceeds0Characters"), arg0);
+				validationIssue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("CustomAudienceNameExceeds0Characters", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
 
 			return validationIssue;
@@ -492,7 +492,7 @@ namespace PelneRex.Plugins.Validation
 
 			if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				validationIssue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("CustomDataFieldWithNameChannelExecutionIDNotSuccessfullyCreated"), arg0);
+				validationIssue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("CustomDataFieldWithNameChannelExecutionIDNotSuccessfullyCreated", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
 
 			return validationIssue;
@@ -514,7 +514,7 @@ namespace PelneRex.Plugins.Validation
 
 			if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("CustomDataFieldWithNameChannelExecutionIDNotSuccessfullyCreatedCampaign");
+				validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("CustomDataFieldWithNameChannelExecutionIDNotSuccessfullyCreatedCampaign", System.Globalization.CultureInfo.InvariantCulture);
 			}
 
 			return validationIssue;
@@ -536,7 +536,7 @@ namespace PelneRex.Plugins.Validation
 
 			if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("CustomDataFieldWithNameChannelIDNotSuccessfullyCreatedCampaign");
+				validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("CustomDataFieldWithNameChannelIDNotSuccessfullyCreatedCampaign", System.Globalization.CultureInfo.InvariantCulture);
 			}
 
 			return validationIssue;
@@ -560,7 +560,7 @@ namespace PelneRex.Plugins.Validation
 
 			if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				validationIssue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("CustomGenderSelectionIsUnavailableWhenRunningAdsInThisSpecialAdCategoryUpdateYourAdSetToIncludeAllGenders"), arg0);
+				validationIssue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("CustomGenderSelectionIsUnavailableWhenRunningAdsInThisSpecialAdCategoryUpdateYourAdSetToIncludeAllGenders", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
 
 			return validationIssue;
@@ -582,7 +582,7 @@ namespace PelneRex.Plugins.Validation
 
 			if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("DataExtensionKeyShouldBeNoMoreThan100InLength");
+				validationIssue.InvariantMessage = PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("DataExtensionKeyShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
 			}
 
 			return validationIssue;
@@ -611,7 +611,7 @@ namespace PelneRex.Plugins.Validation
 
 			if (!PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture.IsInvariantUICulture())
 			{
-				validationIssue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("DataFieldWithNameNotSuccessfullyCreated"), arg0, arg1);
+				validationIssue.InvariantMessage = string.Format(PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("DataFieldWithNameNotSuccessfullyCreated", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
 			}
 
 			return validationIssue;

@@ -39,7 +39,7 @@ namespace PelneRex.Plugins.Validation
                 // literal must stay identical to ResourceKey and to the property name. If the key
                 // is renamed in the resource file without updating this literal, GetString returns
                 // null instead of raising an error at compile time.
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("DataImportBatchSizeMustBeBetween500020000");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("DataImportBatchSizeMustBeBetween500020000", System.Globalization.CultureInfo.InvariantCulture);
             }
             // A new issue is built on every call and nothing is cached, so callers can change the
             // returned object without affecting later results.
@@ -64,7 +64,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("DeduplicationKeyFieldShouldBeSetToAnAttributeBasedOnADatabaseColumn");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("DeduplicationKeyFieldShouldBeSetToAnAttributeBasedOnADatabaseColumn", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -94,7 +94,7 @@ namespace PelneRex.Plugins.Validation
                 // If GetString returns null because the key is missing, string.Format throws
                 // ArgumentNullException. This only happens on the non-invariant path, because on
                 // the invariant path this line is never reached.
-                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("DescriptionForTheAttachLinkExceeds256Characters"), arg0);
+                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("DescriptionForTheAttachLinkExceeds256Characters", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -118,7 +118,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("DiscountValueIsInvalid"), arg0);
+                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("DiscountValueIsInvalid", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -140,7 +140,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("DisplayNameIsMissing");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("DisplayNameIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -163,7 +163,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("DomainShouldBeNoMoreThan100Characters");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("DomainShouldBeNoMoreThan100Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -185,7 +185,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("DuplicatedVideoNamesAreNotAllowed"), arg0);
+                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("DuplicatedVideoNamesAreNotAllowed", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -209,7 +209,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("DynamicAssetAttributesRequiresAtLeast0ReserveDataFieldSOfTypeString"), arg0);
+                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("DynamicAssetAttributesRequiresAtLeast0ReserveDataFieldSOfTypeString", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -227,7 +227,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("DynamicAssetsRequireUnmappedDataFieldsOfTypeLongStringForPersonalizedContent");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("DynamicAssetsRequireUnmappedDataFieldsOfTypeLongStringForPersonalizedContent", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -249,7 +249,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("EffectiveAtCannotBeLessThanCurrentDate");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("EffectiveAtCannotBeLessThanCurrentDate", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -271,7 +271,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("EitherAnArticleURLOrAnImageURLMustBeProvided"), arg0);
+                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("EitherAnArticleURLOrAnImageURLMustBeProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -293,7 +293,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("EitherImageOrVideoIsRequired"), arg0);
+                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("EitherImageOrVideoIsRequired", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -311,7 +311,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("EmailAddressFieldShouldBeSetToAnAttributeBasedOnADatabaseColumn");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("EmailAddressFieldShouldBeSetToAnAttributeBasedOnADatabaseColumn", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -329,7 +329,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("EmailAddressFieldShouldContainStringValues");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("EmailAddressFieldShouldContainStringValues", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -351,7 +351,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("EmailContentWithMoreThan30AttributesIsNotSupported");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("EmailContentWithMoreThan30AttributesIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -369,7 +369,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("EmailUnsubscribeSubjectRequiresAValidEmailUnsubscribeAddress");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("EmailUnsubscribeSubjectRequiresAValidEmailUnsubscribeAddress", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -391,7 +391,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("EmptyAccessKey");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("EmptyAccessKey", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -409,7 +409,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("EmptyAccountName");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("EmptyAccountName", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -431,7 +431,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("EmptyBoostrapServers");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("EmptyBoostrapServers", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -453,7 +453,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("EmptyConnectionString");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("EmptyConnectionString", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -471,7 +471,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("EmptyContainerName");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("EmptyContainerName", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -489,7 +489,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("EmptyEventHubName");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("EmptyEventHubName", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -510,7 +510,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("EmptySecretKey");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("EmptySecretKey", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -528,7 +528,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("EmptyStorageConnectionString");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("EmptyStorageConnectionString", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }
@@ -552,7 +552,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("EndDateMustBeAtLeastOneDayAfterToday"), arg0);
+                issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("EndDateMustBeAtLeastOneDayAfterToday", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return issue;
         }
@@ -574,7 +574,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
             {
-                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("EndTagMustBe10CharactersOrLess");
+                issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("EndTagMustBe10CharactersOrLess", System.Globalization.CultureInfo.InvariantCulture);
             }
             return issue;
         }

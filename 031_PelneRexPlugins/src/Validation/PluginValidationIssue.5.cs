@@ -38,7 +38,7 @@ public static partial class PluginValidationIssue
         {
             // This reads the same key by name through ResourceManager rather than through the
             // typed property, so it depends only on the string key above.
-            issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("EnsureEachPermissionNameIsPopulated");
+            issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("EnsureEachPermissionNameIsPopulated", System.Globalization.CultureInfo.InvariantCulture);
         }
         // A new issue is built on every call, so callers can change the returned object without
         // affecting later calls.
@@ -65,7 +65,7 @@ public static partial class PluginValidationIssue
         };
         if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("EnsureThereIsContentInAtLeastOneOfSlots");
+            issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("EnsureThereIsContentInAtLeastOneOfSlots", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -90,7 +90,7 @@ public static partial class PluginValidationIssue
         };
         if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("EventImportBatchSizeMustBeBetween500020000");
+            issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("EventImportBatchSizeMustBeBetween500020000", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -113,7 +113,7 @@ public static partial class PluginValidationIssue
         };
         if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ExceedContainerName");
+            issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ExceedContainerName", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -136,7 +136,7 @@ public static partial class PluginValidationIssue
         };
         if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ExceedEventHubName");
+            issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ExceedEventHubName", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -159,7 +159,7 @@ public static partial class PluginValidationIssue
         };
         if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ExecutionMightNotBehavingProperlyIfMessageContainsAttributesOrTextAssetsThatExceed2000Characters");
+            issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ExecutionMightNotBehavingProperlyIfMessageContainsAttributesOrTextAssetsThatExceed2000Characters", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -189,7 +189,7 @@ public static partial class PluginValidationIssue
             // If GetString finds no entry for this key it returns null, and string.Format then
             // throws ArgumentNullException. The key must exist in the resource file for any
             // non-invariant culture.
-            issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ExpirationDateMustNotBeMoreThanOneYear"), arg0);
+            issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ExpirationDateMustNotBeMoreThanOneYear", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return issue;
     }
@@ -211,7 +211,7 @@ public static partial class PluginValidationIssue
         };
         if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ExpiredAuthorizationPleaseAuthorizeTheAccount");
+            issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ExpiredAuthorizationPleaseAuthorizeTheAccount", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -233,7 +233,7 @@ public static partial class PluginValidationIssue
         };
         if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ExpiresAtCannotBeLessThanEffectiveAtDateAndTimeValue");
+            issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ExpiresAtCannotBeLessThanEffectiveAtDateAndTimeValue", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -260,7 +260,7 @@ public static partial class PluginValidationIssue
         {
             // Both arguments go to the invariant copy in the same order, so it matches the
             // localized Message value for value.
-            issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ExportTemplateAssociatedWithTheChannel0HasAValidationWarning"), arg0, arg1);
+            issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ExportTemplateAssociatedWithTheChannel0HasAValidationWarning", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
         }
         return issue;
     }
@@ -282,7 +282,7 @@ public static partial class PluginValidationIssue
         };
         if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ExportTemplateCannotUseAnAuxiliaryDatabaseResolutionLevel");
+            issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ExportTemplateCannotUseAnAuxiliaryDatabaseResolutionLevel", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -305,7 +305,7 @@ public static partial class PluginValidationIssue
         };
         if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ExportTemplateCanOnlyUseCommaTabPipeOrTildeDelimiters");
+            issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ExportTemplateCanOnlyUseCommaTabPipeOrTildeDelimiters", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -327,7 +327,7 @@ public static partial class PluginValidationIssue
         };
         if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ExportTemplateMustContainHeaderRow");
+            issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ExportTemplateMustContainHeaderRow", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -353,7 +353,7 @@ public static partial class PluginValidationIssue
         {
             // If the key is missing, GetString returns null and string.Format throws
             // ArgumentNullException.
-            issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ExportTemplateSHeaderRowValuesMustContainTheValue0"), arg0);
+            issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ExportTemplateSHeaderRowValuesMustContainTheValue0", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return issue;
     }
@@ -375,7 +375,7 @@ public static partial class PluginValidationIssue
         };
         if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookActionForChannelAndOfferDoesntMatch");
+            issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookActionForChannelAndOfferDoesntMatch", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -402,7 +402,7 @@ public static partial class PluginValidationIssue
         {
             // If the key is missing, GetString returns null and string.Format throws
             // ArgumentNullException.
-            issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookActionLinkIsNotWellFormed"), arg0);
+            issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookActionLinkIsNotWellFormed", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return issue;
     }
@@ -426,7 +426,7 @@ public static partial class PluginValidationIssue
         };
         if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookActionLinkMustBeNoMoreThan1000Characters"), arg0);
+            issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookActionLinkMustBeNoMoreThan1000Characters", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return issue;
     }
@@ -452,7 +452,7 @@ public static partial class PluginValidationIssue
         {
             // If the key is missing, GetString returns null and string.Format throws
             // ArgumentNullException.
-            issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookActionNameMustBeNoMoreThan100Characters"), arg0);
+            issue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookActionNameMustBeNoMoreThan100Characters", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return issue;
     }
@@ -474,7 +474,7 @@ public static partial class PluginValidationIssue
         };
         if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookApiVersion20NoLongerSupportsUseExisting");
+            issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookApiVersion20NoLongerSupportsUseExisting", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -497,7 +497,7 @@ public static partial class PluginValidationIssue
         };
         if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookBroadcastOfferChannelDoesnTMatchWithTheOfferActivityChannel");
+            issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookBroadcastOfferChannelDoesnTMatchWithTheOfferActivityChannel", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -520,7 +520,7 @@ public static partial class PluginValidationIssue
         };
         if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookChannelRequiresAuthorizationToAccessAFacebookAccount");
+            issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookChannelRequiresAuthorizationToAccessAFacebookAccount", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -543,7 +543,7 @@ public static partial class PluginValidationIssue
         };
         if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookLikeButtonWhichIsNotSupportedWithTheSelectedChannel");
+            issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookLikeButtonWhichIsNotSupportedWithTheSelectedChannel", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -566,7 +566,7 @@ public static partial class PluginValidationIssue
         };
         if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookMarketingChannelRequiresAuthorizationToAccessAFacebookAccount");
+            issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookMarketingChannelRequiresAuthorizationToAccessAFacebookAccount", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -588,7 +588,7 @@ public static partial class PluginValidationIssue
         };
         if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookPagesForChannelAndOfferDontMatch");
+            issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookPagesForChannelAndOfferDontMatch", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }
@@ -610,7 +610,7 @@ public static partial class PluginValidationIssue
         };
         if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookPageUrlIsMissing");
+            issue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("FacebookPageUrlIsMissing", System.Globalization.CultureInfo.InvariantCulture);
         }
         return issue;
     }

@@ -40,11 +40,9 @@ namespace PelneRex.Plugins.Validation
             // InvariantMessage in that case.
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                // ResourceManager.GetString(name) with no culture argument falls back to the
-                // current UI culture, not explicitly the invariant one. The result matches the
-                // invariant text only when no localized resource exists for that culture, or when
-                // the manager resolves to neutral resources.
-                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("GlobalIDShouldBeNoMoreThan100InLength");
+                // ResourceManager.GetString(name, culture) with the invariant culture reads the
+                // neutral resources, so the result is the invariant text.
+                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("GlobalIDShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -72,7 +70,7 @@ namespace PelneRex.Plugins.Validation
                 // describe the same item. If GetString returns null for a missing key,
                 // string.Format throws ArgumentNullException, so the key must exist in the neutral
                 // resources.
-                validationIssue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("GoalIndexIsReferencedMoreThanOnce"), arg0);
+                validationIssue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("GoalIndexIsReferencedMoreThanOnce", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return validationIssue;
         }
@@ -93,7 +91,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("GoalName0IsUsedMoreThanOnce"), arg0);
+                validationIssue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("GoalName0IsUsedMoreThanOnce", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return validationIssue;
         }
@@ -114,7 +112,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("GoalPleaseProvideADescriptiveNameForTheGoal"), arg0);
+                validationIssue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("GoalPleaseProvideADescriptiveNameForTheGoal", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return validationIssue;
         }
@@ -135,7 +133,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("GoalTheGoalIndexShouldBeGreaterThanZero"), arg0);
+                validationIssue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("GoalTheGoalIndexShouldBeGreaterThanZero", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return validationIssue;
         }
@@ -157,7 +155,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("GoalTheNameShouldBeNoMoreThan100CharactersInLength"), arg0);
+                validationIssue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("GoalTheNameShouldBeNoMoreThan100CharactersInLength", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return validationIssue;
         }
@@ -181,7 +179,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("GoogleAdsAudienceListLimitMustBeBetweenAnd10000WithArgs"), arg0);
+                validationIssue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("GoogleAdsAudienceListLimitMustBeBetweenAnd10000WithArgs", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return validationIssue;
         }
@@ -206,7 +204,7 @@ namespace PelneRex.Plugins.Validation
                 // The GetString key must match the property name used above. A rename that updates
                 // only the property leaves this call returning null, and the issue silently loses
                 // its invariant text.
-                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("GoogleAdsCustomerMatchChannelRequiresAuthorizationToAccessGoogleAds");
+                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("GoogleAdsCustomerMatchChannelRequiresAuthorizationToAccessGoogleAds", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -225,7 +223,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("GoogleAdsCustomerMatchOfferChannelDoesnTMatchWithTheOfferActivityChannel");
+                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("GoogleAdsCustomerMatchOfferChannelDoesnTMatchWithTheOfferActivityChannel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -249,7 +247,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("GoogleAnalyticsAccountProfileIdShouldBeNoMoreThan100CharactersInLength");
+                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("GoogleAnalyticsAccountProfileIdShouldBeNoMoreThan100CharactersInLength", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -272,7 +270,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("GoogleAnalyticsAccountProfileIdShouldBeNoMoreThan20CharactersInLength");
+                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("GoogleAnalyticsAccountProfileIdShouldBeNoMoreThan20CharactersInLength", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -295,7 +293,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("GoogleAnalyticsAdapterRequiresAuthorization");
+                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("GoogleAnalyticsAdapterRequiresAuthorization", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -318,7 +316,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("GoogleFirebaseChannelRequiresAuthorizationToAccessFirebaseCloudMessaging");
+                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("GoogleFirebaseChannelRequiresAuthorizationToAccessFirebaseCloudMessaging", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -337,7 +335,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("GoogleFirebaseDirectChannelRequiresAuthorizationToAccessFirebaseCloudMessaging");
+                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("GoogleFirebaseDirectChannelRequiresAuthorizationToAccessFirebaseCloudMessaging", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -361,7 +359,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("HeightMustBeAtLeast130");
+                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("HeightMustBeAtLeast130", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -384,7 +382,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("HeightOnlyAllowsNumbers");
+                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("HeightOnlyAllowsNumbers", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -407,7 +405,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("HostnameIsMandatoryField");
+                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("HostnameIsMandatoryField", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -430,7 +428,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("IdentityFieldShouldBeSetToAnAttributeBasedOnADatabaseColumn");
+                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("IdentityFieldShouldBeSetToAnAttributeBasedOnADatabaseColumn", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -449,7 +447,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("IdentityFieldShouldContainStringValues");
+                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("IdentityFieldShouldContainStringValues", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }
@@ -470,7 +468,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("ImageCarouselAdIsNotAllowedForSelectedObjective"), arg0);
+                validationIssue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("ImageCarouselAdIsNotAllowedForSelectedObjective", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return validationIssue;
         }
@@ -491,7 +489,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("ImageDurationMustBeGreaterThan"), arg0);
+                validationIssue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("ImageDurationMustBeGreaterThan", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return validationIssue;
         }
@@ -512,7 +510,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("ImageIsRequired"), arg0);
+                validationIssue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("ImageIsRequired", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return validationIssue;
         }
@@ -533,7 +531,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("ImageURLForTheAttachLinkIsNotWellFormed"), arg0);
+                validationIssue.InvariantMessage = string.Format(ValidationIssueResources.ResourceManager.GetString("ImageURLForTheAttachLinkIsNotWellFormed", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return validationIssue;
         }
@@ -554,7 +552,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!ValidationIssueResources.Culture.IsInvariantUICulture())
             {
-                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("ImageURLIsNotWellFormed");
+                validationIssue.InvariantMessage = ValidationIssueResources.ResourceManager.GetString("ImageURLIsNotWellFormed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return validationIssue;
         }

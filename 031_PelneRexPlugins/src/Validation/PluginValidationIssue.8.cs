@@ -35,7 +35,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // The key passed here must be exactly the property name read on line 17. Otherwise
                 // the localized and invariant copies describe different issues.
-                v.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MaximumNumberOfIterationsShouldBeNumberGreaterThanZero");
+                v.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MaximumNumberOfIterationsShouldBeNumberGreaterThanZero", System.Globalization.CultureInfo.InvariantCulture);
             }
             return v;
         }
@@ -59,7 +59,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                v.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MaximumNumberOfIterationsShouldBeNumberLessThan1000000");
+                v.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MaximumNumberOfIterationsShouldBeNumberLessThan1000000", System.Globalization.CultureInfo.InvariantCulture);
             }
             return v;
         }
@@ -83,7 +83,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                v.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MaximumNumberOfPhotoRowsShouldBeBetween1And10");
+                v.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MaximumNumberOfPhotoRowsShouldBeBetween1And10", System.Globalization.CultureInfo.InvariantCulture);
             }
             return v;
         }
@@ -107,7 +107,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                v.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MaximumNumberOfRecipientsPerFileMustBeSetBetween10000And200000");
+                v.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MaximumNumberOfRecipientsPerFileMustBeSetBetween10000And200000", System.Globalization.CultureInfo.InvariantCulture);
             }
             return v;
         }
@@ -129,7 +129,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                v.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MaximumNumberOfSubscribersShouldBeANumberGreaterThanZero");
+                v.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MaximumNumberOfSubscribersShouldBeANumberGreaterThanZero", System.Globalization.CultureInfo.InvariantCulture);
             }
             return v;
         }
@@ -153,7 +153,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                v.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MaximumRecipientsPerMessageMustBeBetween100010000Only");
+                v.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MaximumRecipientsPerMessageMustBeBetween100010000Only", System.Globalization.CultureInfo.InvariantCulture);
             }
             return v;
         }
@@ -175,7 +175,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                v.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MaximumRecipientsPerMessageMustBeBetween105000Only");
+                v.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MaximumRecipientsPerMessageMustBeBetween105000Only", System.Globalization.CultureInfo.InvariantCulture);
             }
             return v;
         }
@@ -198,7 +198,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                v.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MaxPriceMustBeBetween1And10000");
+                v.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MaxPriceMustBeBetween1And10000", System.Globalization.CultureInfo.InvariantCulture);
             }
             return v;
         }
@@ -227,7 +227,7 @@ namespace PelneRex.Plugins.Validation
                 // The template comes from ResourceManager.GetString by key name. If the key is
                 // renamed in the resource file but not here, GetString returns null and this
                 // Format call throws ArgumentNullException.
-                v.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MaxRetryAttemptsMustBeBetween0AndSettingsMaxRetryAttempts"), arg0);
+                v.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MaxRetryAttemptsMustBeBetween0AndSettingsMaxRetryAttempts", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return v;
         }
@@ -250,7 +250,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                v.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MaxSendBatchSizePropertyIsRequiredForMarketingTypeEmailOffers");
+                v.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MaxSendBatchSizePropertyIsRequiredForMarketingTypeEmailOffers", System.Globalization.CultureInfo.InvariantCulture);
             }
             return v;
         }
@@ -274,7 +274,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                v.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MayNotBeAbleToDetermineTheAgeRangeIfYearOfBirthIsNotInCorrectFormat");
+                v.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("MayNotBeAbleToDetermineTheAgeRangeIfYearOfBirthIsNotInCorrectFormat", System.Globalization.CultureInfo.InvariantCulture);
             }
             return v;
         }
@@ -300,7 +300,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // This is formatted with the same arg0 as line 259, so the invariant copy states
                 // the same length limit as the localized one.
-                v.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MessageContentMustBeNoMoreThan160CharactersInLength"), arg0);
+                v.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MessageContentMustBeNoMoreThan160CharactersInLength", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return v;
         }
@@ -325,7 +325,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                v.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MessageExceedsMaxCharacters"), arg0);
+                v.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MessageExceedsMaxCharacters", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return v;
         }
@@ -351,7 +351,7 @@ namespace PelneRex.Plugins.Validation
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
                 // Keep the argument order identical to line 303 so the two copies agree.
-                v.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MessageExceedsMaxLength"), arg0, arg1);
+                v.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MessageExceedsMaxLength", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return v;
         }
@@ -375,7 +375,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                v.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MessageMustBeNoMoreThan2000Characters"), arg0);
+                v.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MessageMustBeNoMoreThan2000Characters", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return v;
         }
@@ -400,7 +400,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                v.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MetaTagUsedMoreThanOnce"), arg0);
+                v.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MetaTagUsedMoreThanOnce", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return v;
         }
@@ -423,7 +423,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                v.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MetaTagValueMustBeAlphanumericCharacters"), arg0);
+                v.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MetaTagValueMustBeAlphanumericCharacters", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return v;
         }
@@ -447,7 +447,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                v.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MetricGoogleAnalyticsNameShouldBeNoMoreThan100CharactersInLength"), arg0);
+                v.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MetricGoogleAnalyticsNameShouldBeNoMoreThan100CharactersInLength", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return v;
         }
@@ -470,7 +470,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                v.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MetricGoogleAnalyticsNameShouldStartWithGa"), arg0);
+                v.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MetricGoogleAnalyticsNameShouldStartWithGa", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return v;
         }
@@ -494,7 +494,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                v.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MetricGoogleMetricGaVisitorsIsNotValidForUseInContext"), arg0);
+                v.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MetricGoogleMetricGaVisitorsIsNotValidForUseInContext", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return v;
         }
@@ -518,7 +518,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                v.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MetricMetricNameShouldBeNoMoreThan100CharactersInLength"), arg0);
+                v.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MetricMetricNameShouldBeNoMoreThan100CharactersInLength", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return v;
         }
@@ -542,7 +542,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                v.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MetricNameIsUsedMoreThanOnce"), arg0);
+                v.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MetricNameIsUsedMoreThanOnce", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return v;
         }
@@ -566,7 +566,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                v.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MetricPleaseProvideDescriptiveNameForTheMetric"), arg0);
+                v.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MetricPleaseProvideDescriptiveNameForTheMetric", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return v;
         }
@@ -590,7 +590,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Globalization.ValidationIssue.Culture.IsInvariantUICulture())
             {
-                v.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MetricPleaseProvideGoogleAnalyticsNameForMetricEGGaVisits"), arg0);
+                v.InvariantMessage = global::System.String.Format(Globalization.ValidationIssue.ResourceManager.GetString("MetricPleaseProvideGoogleAnalyticsNameForMetricEGGaVisits", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return v;
         }

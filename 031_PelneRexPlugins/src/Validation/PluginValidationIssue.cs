@@ -35,7 +35,7 @@ namespace PelneRex.Plugins.Validation
                 // The lookup is by literal key name, so this string must match the resource entry
                 // and the property read above exactly. If the key is renamed only on the resource
                 // side, GetString returns null here, while the typed property read still compiles.
-                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AccessKeyExceedsMaximumCharacters");
+                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AccessKeyExceedsMaximumCharacters", System.Globalization.CultureInfo.InvariantCulture);
             }
             // A new instance is returned on every call, so callers may change it without affecting
             // other issues.
@@ -62,7 +62,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // Without arguments, the resource value is returned unformatted. A missing key
                 // leaves InvariantMessage null instead of throwing.
-                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AccessKeyShouldNotBeMoreThan4096Characters");
+                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AccessKeyShouldNotBeMoreThan4096Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return rs;
         }
@@ -85,7 +85,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AccessKeyShouldNotExceed100CharactersInLength");
+                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AccessKeyShouldNotExceed100CharactersInLength", System.Globalization.CultureInfo.InvariantCulture);
             }
             return rs;
         }
@@ -113,7 +113,7 @@ namespace PelneRex.Plugins.Validation
                 // If GetString returns null for this key, string.Format throws
                 // ArgumentNullException. The factory then fails instead of returning an issue, but
                 // only when the culture is not invariant.
-                rs.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AccountAccessKeyCanBeNoMoreThanCharactersInLength"), arg0);
+                rs.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AccountAccessKeyCanBeNoMoreThanCharactersInLength", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return rs;
         }
@@ -134,7 +134,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // Same as the other parameterless factories: a missing key gives a null
                 // InvariantMessage, and no exception is thrown.
-                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AccountAPIKeyShouldBeNoMoreThan100InLength");
+                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AccountAPIKeyShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
             }
             return rs;
         }
@@ -157,7 +157,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AccountHasBeenDeactivated");
+                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AccountHasBeenDeactivated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return rs;
         }
@@ -180,7 +180,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AccountNameShouldBeNoMoreThan100InLength");
+                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AccountNameShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
             }
             return rs;
         }
@@ -199,7 +199,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AccountUsernameShouldBeNoMoreThan100InLength");
+                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AccountUsernameShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
             }
             return rs;
         }
@@ -222,7 +222,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ActionTypeIsMissing");
+                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ActionTypeIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return rs;
         }
@@ -245,7 +245,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // This is formatted with the default culture rules of string.Format, as is the
                 // Message above. A numeric arg0 is rendered the same way in both copies.
-                rs.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AddressForTheAttachLinkExceeds1000Character"), arg0);
+                rs.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AddressForTheAttachLinkExceeds1000Character", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return rs;
         }
@@ -269,7 +269,7 @@ namespace PelneRex.Plugins.Validation
                 // A missing key yields a null format string, and string.Format then throws
                 // ArgumentNullException. Keep this literal in step with the property name used
                 // above.
-                rs.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AddressForTheAttachLinkIsNotWellFormed"), arg0);
+                rs.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AddressForTheAttachLinkIsNotWellFormed", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return rs;
         }
@@ -292,7 +292,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // The invariant copy reuses arg0 unchanged, so both messages refer to the same
                 // value.
-                rs.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AgeRangeIsInvalid"), arg0);
+                rs.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AgeRangeIsInvalid", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return rs;
         }
@@ -315,7 +315,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AMaximumOf120FieldsIsAllowed");
+                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AMaximumOf120FieldsIsAllowed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return rs;
         }
@@ -339,7 +339,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // A null lookup result here throws ArgumentNullException from string.Format, but
                 // only on the non-invariant path.
-                rs.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AMinimumOfTwoCarouselCardsIsRequired"), arg0);
+                rs.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("AMinimumOfTwoCarouselCardsIsRequired", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return rs;
         }
@@ -362,7 +362,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AnOptInMessageIsRequiredForTheDoubleOptInType");
+                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("AnOptInMessageIsRequiredForTheDoubleOptInType", System.Globalization.CultureInfo.InvariantCulture);
             }
             return rs;
         }
@@ -385,7 +385,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("APIAccessKeyMustBeNoMoreThan100CharactersInLength");
+                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("APIAccessKeyMustBeNoMoreThan100CharactersInLength", System.Globalization.CultureInfo.InvariantCulture);
             }
             return rs;
         }
@@ -404,7 +404,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("APIAccountNameMustBeNoMoreThan100CharactersInLength");
+                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("APIAccountNameMustBeNoMoreThan100CharactersInLength", System.Globalization.CultureInfo.InvariantCulture);
             }
             return rs;
         }
@@ -423,7 +423,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("APIAccountPasswordShouldBeNoMoreThan100InLength");
+                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("APIAccountPasswordShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
             }
             return rs;
         }
@@ -442,7 +442,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("APIAccountUsernameShouldBeNoMoreThan100InLength");
+                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("APIAccountUsernameShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
             }
             return rs;
         }
@@ -470,7 +470,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // Both arguments are passed in the same order as for Message, so the two copies
                 // stay consistent.
-                rs.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("APICallMaxRetryMustBeBetweenXAndY"), arg0, arg1);
+                rs.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("APICallMaxRetryMustBeBetweenXAndY", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return rs;
         }
@@ -493,7 +493,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // This uses the same single argument as Message. A null GetString result makes
                 // string.Format throw.
-                rs.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("APIMaximumReTryMustBeGreaterThanOrEqualTo"), arg0);
+                rs.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("APIMaximumReTryMustBeGreaterThanOrEqualTo", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return rs;
         }
@@ -516,7 +516,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("APIResultPageSizeMustBeBetween100500");
+                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("APIResultPageSizeMustBeBetween100500", System.Globalization.CultureInfo.InvariantCulture);
             }
             return rs;
         }
@@ -539,7 +539,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ApiServiceUrlShouldMoreThan1000Length");
+                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("ApiServiceUrlShouldMoreThan1000Length", System.Globalization.CultureInfo.InvariantCulture);
             }
             return rs;
         }
@@ -558,7 +558,7 @@ namespace PelneRex.Plugins.Validation
             };
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.ValidationIssue.Culture))
             {
-                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("APITokenShouldBeNoMoreThan100InLength");
+                rs.InvariantMessage = Globalization.ValidationIssue.ResourceManager.GetString("APITokenShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
             }
             return rs;
         }
@@ -581,7 +581,7 @@ namespace PelneRex.Plugins.Validation
             {
                 // The invariant copy is formatted only when the culture check fails. Otherwise the
                 // format work and the key lookup are skipped.
-                rs.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("APIUploadLimitMustBeGreaterThanOrEqualTo"), arg0);
+                rs.InvariantMessage = string.Format(Globalization.ValidationIssue.ResourceManager.GetString("APIUploadLimitMustBeGreaterThanOrEqualTo", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return rs;
         }

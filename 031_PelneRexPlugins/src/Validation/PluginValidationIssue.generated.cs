@@ -33,11 +33,11 @@ public static partial class PluginValidationIssue
         // culture. Otherwise Message already serves, and InvariantMessage stays unset.
         if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            // The key is looked up by name through ResourceManager with no culture passed. If the
+            // The key is looked up by name through ResourceManager in the invariant culture. If the
             // key is renamed without renaming this string, GetString returns null and
             // string.Format throws ArgumentNullException. The same arg0 is reused so that both
             // messages describe the same value.
-            validationIssue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("BatchSizeMustBeBetween0AndSettingsMaxBatchSize"), arg0);
+            validationIssue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("BatchSizeMustBeBetween0AndSettingsMaxBatchSize", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return validationIssue;
     }
@@ -64,7 +64,7 @@ public static partial class PluginValidationIssue
         {
             // The key string must match the resource property read above, or the lookup finds
             // nothing.
-            validationIssue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("BidStrategyTargetCostRequiresAppInstallAsTheOptimizationGoalAndImpressionsAsTheBillingEvent"), arg0);
+            validationIssue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("BidStrategyTargetCostRequiresAppInstallAsTheOptimizationGoalAndImpressionsAsTheBillingEvent", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return validationIssue;
     }
@@ -90,7 +90,7 @@ public static partial class PluginValidationIssue
         {
             // If the key is missing, GetString returns null and InvariantMessage is null. There is
             // no exception here, unlike the formatted factories.
-            validationIssue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("BlobServiceEndpointShouldNotBeMoreThan1000Characters");
+            validationIssue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("BlobServiceEndpointShouldNotBeMoreThan1000Characters", System.Globalization.CultureInfo.InvariantCulture);
         }
         return validationIssue;
     }
@@ -114,7 +114,7 @@ public static partial class PluginValidationIssue
         if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
             // The key string duplicates the method name. Keep them in step when renaming.
-            validationIssue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("BlogNameShouldBeNoMoreThan100InLength");
+            validationIssue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("BlogNameShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
         }
         return validationIssue;
     }
@@ -138,7 +138,7 @@ public static partial class PluginValidationIssue
         };
         if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            validationIssue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("BoostrapServersExceedsMaximumCharacters");
+            validationIssue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("BoostrapServersExceedsMaximumCharacters", System.Globalization.CultureInfo.InvariantCulture);
         }
         return validationIssue;
     }
@@ -162,7 +162,7 @@ public static partial class PluginValidationIssue
         {
             // The same argument feeds both texts. A value whose ToString depends on culture can
             // read differently in the two messages.
-            validationIssue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("BuyValueIsInvalid"), arg0);
+            validationIssue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("BuyValueIsInvalid", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return validationIssue;
     }
@@ -186,7 +186,7 @@ public static partial class PluginValidationIssue
         if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
             // If the key is missing, this stays null, and Message is still set.
-            validationIssue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("CallbackServiceUrlFormatIsNotValid");
+            validationIssue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("CallbackServiceUrlFormatIsNotValid", System.Globalization.CultureInfo.InvariantCulture);
         }
         return validationIssue;
     }
@@ -209,7 +209,7 @@ public static partial class PluginValidationIssue
         };
         if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            validationIssue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("CallbackServiceUrlShouldBeNoMoreThan100InLength");
+            validationIssue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("CallbackServiceUrlShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
         }
         return validationIssue;
     }
@@ -233,7 +233,7 @@ public static partial class PluginValidationIssue
         {
             // The format string comes from GetString by key. It throws if the key resolves to
             // null.
-            validationIssue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("CampaignDateRangeIsInvalid"), arg0);
+            validationIssue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("CampaignDateRangeIsInvalid", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return validationIssue;
     }
@@ -256,7 +256,7 @@ public static partial class PluginValidationIssue
         if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
             // This reuses arg0 unchanged, so both texts show the same value.
-            validationIssue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("CampaignWithNameFound"), arg0);
+            validationIssue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("CampaignWithNameFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return validationIssue;
     }
@@ -278,7 +278,7 @@ public static partial class PluginValidationIssue
         };
         if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            validationIssue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("CannotResolveDomain");
+            validationIssue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("CannotResolveDomain", System.Globalization.CultureInfo.InvariantCulture);
         }
         return validationIssue;
     }
@@ -302,7 +302,7 @@ public static partial class PluginValidationIssue
         if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
             // This throws if the key is absent, because string.Format rejects a null format.
-            validationIssue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("CannotSetAutoBidForSelectedOptimizationGoal"), arg0);
+            validationIssue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("CannotSetAutoBidForSelectedOptimizationGoal", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return validationIssue;
     }
@@ -324,7 +324,7 @@ public static partial class PluginValidationIssue
         };
         if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            validationIssue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("CashflowSummaryGroupIsRequired");
+            validationIssue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("CashflowSummaryGroupIsRequired", System.Globalization.CultureInfo.InvariantCulture);
         }
         return validationIssue;
     }
@@ -346,7 +346,7 @@ public static partial class PluginValidationIssue
         };
         if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            validationIssue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("CDATASectionsAreNotAllowedInHTMLContent");
+            validationIssue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("CDATASectionsAreNotAllowedInHTMLContent", System.Globalization.CultureInfo.InvariantCulture);
         }
         return validationIssue;
     }
@@ -368,7 +368,7 @@ public static partial class PluginValidationIssue
         };
         if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            validationIssue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("CDNEndpointShouldNotBeMoreThan1000Characters");
+            validationIssue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("CDNEndpointShouldNotBeMoreThan1000Characters", System.Globalization.CultureInfo.InvariantCulture);
         }
         return validationIssue;
     }
@@ -391,7 +391,7 @@ public static partial class PluginValidationIssue
         };
         if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            validationIssue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ChannelConfiguredGenerateContentOfferNoContentProvided");
+            validationIssue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ChannelConfiguredGenerateContentOfferNoContentProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return validationIssue;
     }
@@ -413,7 +413,7 @@ public static partial class PluginValidationIssue
         };
         if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            validationIssue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ChannelFilterCannotUseAnAuxiliaryDatabaseResolutionLevel");
+            validationIssue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ChannelFilterCannotUseAnAuxiliaryDatabaseResolutionLevel", System.Globalization.CultureInfo.InvariantCulture);
         }
         return validationIssue;
     }
@@ -436,7 +436,7 @@ public static partial class PluginValidationIssue
         };
         if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            validationIssue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ChannelIsNotConfiguredToExportToSelectedFiletype");
+            validationIssue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ChannelIsNotConfiguredToExportToSelectedFiletype", System.Globalization.CultureInfo.InvariantCulture);
         }
         return validationIssue;
     }
@@ -460,7 +460,7 @@ public static partial class PluginValidationIssue
         {
             // The second text is formatted with the same single argument, and an extra placeholder
             // makes it throw.
-            validationIssue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ChannelMustBeSelected"), arg0);
+            validationIssue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ChannelMustBeSelected", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return validationIssue;
     }
@@ -482,7 +482,7 @@ public static partial class PluginValidationIssue
         };
         if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            validationIssue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ChannelRequiresAuthorizationToAccessRedditAPI");
+            validationIssue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ChannelRequiresAuthorizationToAccessRedditAPI", System.Globalization.CultureInfo.InvariantCulture);
         }
         return validationIssue;
     }
@@ -505,7 +505,7 @@ public static partial class PluginValidationIssue
         };
         if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            validationIssue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ChannelRequiresAuthorizationToAccessSurveyMonkeyAPI");
+            validationIssue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ChannelRequiresAuthorizationToAccessSurveyMonkeyAPI", System.Globalization.CultureInfo.InvariantCulture);
         }
         return validationIssue;
     }
@@ -527,7 +527,7 @@ public static partial class PluginValidationIssue
         };
         if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            validationIssue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ChosenFileMustHaveTheTypeVideoContentDigitalAsset"), arg0);
+            validationIssue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ChosenFileMustHaveTheTypeVideoContentDigitalAsset", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return validationIssue;
     }
@@ -550,7 +550,7 @@ public static partial class PluginValidationIssue
         };
         if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            validationIssue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ClaimLimitIsInvalid"), arg0);
+            validationIssue.InvariantMessage = string.Format(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ClaimLimitIsInvalid", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return validationIssue;
     }
@@ -573,7 +573,7 @@ public static partial class PluginValidationIssue
         };
         if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
-            validationIssue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ClientIDShouldBeNoMoreThan100InLength");
+            validationIssue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ClientIDShouldBeNoMoreThan100InLength", System.Globalization.CultureInfo.InvariantCulture);
         }
         return validationIssue;
     }
@@ -597,7 +597,7 @@ public static partial class PluginValidationIssue
         if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.Culture))
         {
             // The lookup is by exact key, and a missing entry yields null here.
-            validationIssue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ClientIDShouldNotBeMoreThan4096Characters");
+            validationIssue.InvariantMessage = global::PelneRex.Plugins.Validation.Globalization.ValidationIssue.ResourceManager.GetString("ClientIDShouldNotBeMoreThan4096Characters", System.Globalization.CultureInfo.InvariantCulture);
         }
         return validationIssue;
     }
