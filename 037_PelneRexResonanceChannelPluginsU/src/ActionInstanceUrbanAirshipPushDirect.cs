@@ -1001,9 +1001,11 @@ namespace PelneRex.Resonance.ChannelPlugins.UrbanAirship
             {
                 foreach (var item in dynamicContent.ContentList)
                 {
-                    // The format found in nested dynamic content is discarded, so dynamic content
-                    // always yields null.
-                    GetFormat(item.Content, attribute);
+                    var format = GetFormat(item.Content, attribute);
+                    if (format != null)
+                    {
+                        return format;
+                    }
                 }
             }
 
