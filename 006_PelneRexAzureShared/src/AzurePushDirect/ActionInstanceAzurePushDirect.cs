@@ -754,7 +754,11 @@ public class ActionInstanceAzurePushDirect : ActionInstanceChannelExecutionTempl
 
         foreach (var dynamicContentItem in dynamicContent.ContentList)
         {
-            GetFormat(dynamicContentItem.Content, attribute);
+            var itemFormat = GetFormat(dynamicContentItem.Content, attribute);
+            if (itemFormat != null)
+            {
+                return itemFormat;
+            }
         }
 
         return null;
