@@ -92,9 +92,9 @@ internal sealed partial class Utils
 
         value = WordRegex().Replace(value, m => ((char)int.Parse(m.Groups["Value"].Value, System.Globalization.NumberStyles.HexNumber)).ToString());
 
-        return value.Replace("\\", string.Empty);
+        return value;
     }
 
-    [GeneratedRegex(@"\\u(?<Value>[a-zA-Z0-9]{4})")]
+    [GeneratedRegex(@"\\{1,2}u(?<Value>[a-zA-Z0-9]{4})")]
     private static partial Regex WordRegex();
 }
