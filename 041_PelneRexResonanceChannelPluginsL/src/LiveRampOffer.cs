@@ -91,11 +91,19 @@ namespace PelneRex.Resonance.ChannelPlugins.LiveRamp
                 if (_destinationAccounts != null)
                 {
                     _destinationAccounts.CollectionChanged -= _destinationAccounts_CollectionChanged;
+                    foreach (DestinationAccount item in _destinationAccounts)
+                    {
+                        UnmonitorChildObjectEditStatusEvents(item);
+                    }
                 }
                 _destinationAccounts = value;
                 if (_destinationAccounts != null)
                 {
                     _destinationAccounts.CollectionChanged += _destinationAccounts_CollectionChanged;
+                    foreach (DestinationAccount item in _destinationAccounts)
+                    {
+                        MonitorChildObjectEditStatusEvents(item);
+                    }
                 }
                 RaisePropertyChanged(nameof(DestinationAccounts));
 
