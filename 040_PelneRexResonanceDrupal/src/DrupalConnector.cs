@@ -280,9 +280,8 @@ public class DrupalConnector : ContentManagementConnectorBase
                         storageItems.Add(fileItem);
                     }
 
-                    // Each file inside a subfolder adds its own entry, so a folder holding several
-                    // files appears once per file.
-                    if (splitArray.Length > 1)
+                    // Files inside a subfolder yield one entry for that subfolder, added only once.
+                    if (splitArray.Length > 1 && !storageItems.Any(rec => rec is ContentManagementFolderItem && rec.Name == splitArray[0]))
                     {
                         var folderName = splitArray[0];
                         var path = currentFolder.FullPath + folderName + "/";
@@ -400,7 +399,7 @@ public class DrupalConnector : ContentManagementConnectorBase
                 CurrentPage = searchRequest.CurrentPage,
                 NumberOfPages = (int)Math.Ceiling((double)(Convert.ToDouble(searchResults.Count) / pagesSize)),
                 PageSize = pagesSize,
-                TotalNumberOfFiles = results!.Count,
+                TotalNumberOfFiles = searchResults.Count,
                 Results = results,
             };
         }
@@ -575,12 +574,12 @@ public class DrupalConnector : ContentManagementConnectorBase
     }
 
     /// <summary>
-    /// Walks the tree by descending into each subfolder found. The same subfolder is revisited once
-    /// for every file under it, so matches from it can repeat.
+    /// Walks the tree by descending into each subfolder found, visiting each subfolder once.
     /// </summary>
     private List<FileStorageItem> RecurseFileSearch(FolderStorageItem folder, string keyword)
     {
         var storageItems = new List<FileStorageItem>();
+        var visitedFolders = new HashSet<string>();
         var response = DrupalClientProvider.GetFiles();
 
         var folderContentManagement = (ContentManagementFolderItem)folder;
@@ -626,7 +625,7 @@ public class DrupalConnector : ContentManagementConnectorBase
                     storageItems.Add(folderFileItem);
                 }
 
-                if (splitArray.Length > 1)
+                if (splitArray.Length > 1 && visitedFolders.Add(splitArray[0]))
                 {
                     var folderName = splitArray[0];
                     var path = folderContentManagement.FullPath + folderName + PathSeparator;
