@@ -324,7 +324,7 @@ public class WebDAVConnector : ContentManagementConnectorBase
                 CurrentPage = searchRequest.CurrentPage,
                 NumberOfPages = (int)Math.Ceiling(Convert.ToDouble(results.Count) / pagesSize),
                 PageSize = pagesSize,
-                TotalNumberOfFiles = skipResults.Count,
+                TotalNumberOfFiles = results.Count,
                 Results = skipResults
             };
         }
