@@ -747,7 +747,7 @@ public class GoogleCloudStorageConnector : ContentManagementConnectorBase
                 CurrentPage = searchRequest.CurrentPage,
                 NumberOfPages = (int)Math.Ceiling(Convert.ToDouble(resultFilesCollection.Count) / pagesSize),
                 PageSize = pagesSize,
-                TotalNumberOfFiles = resultCollection.Count,
+                TotalNumberOfFiles = resultFilesCollection.Count,
                 Results = resultCollection
             };
         }
