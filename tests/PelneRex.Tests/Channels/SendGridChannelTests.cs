@@ -1,4 +1,5 @@
 using PelneRex.Resonance.ChannelPlugins.SendGrid;
+using PelneRex.Resonance.ChannelPlugins.SendGrid.Csv;
 using PelneRex.Resonance.ChannelPlugins.SendGrid.Web;
 using PelneRex.Resonance.ChannelPlugins.SendGrid.Web.DataContracts;
 using PelneRex.Shared.Serialization;
@@ -49,5 +50,29 @@ public class SendGridChannelTests
         var open = Assert.IsType<SendGridEvent>(Assert.Single(events));
         Assert.Equal(("open", 7), (open.Event, open.ChannelExecutionId));
         Assert.Equal(new[] { "x" }, open.SourceCategory);
+    }
+
+    [Fact]
+    public void Contacts_csv_written_to_a_folder_keeps_each_value_under_its_header()
+    {
+        var generator = CsvFileGenerator.Create();
+        generator.AddHeader("first");
+        generator.AddHeader("last");
+        generator.AddHeader("email");
+        var row = generator.CreateCsvRow();
+        row.AddDataFieldValue("last", "Murphy, Jr", DataFieldType.Text);
+        row.AddDataFieldValue("email", "a@b.c", DataFieldType.Text);
+        generator.AddCsvRow(row);
+        var folder = Directory.CreateTempSubdirectory().FullName;
+        try
+        {
+            generator.Export(folder, 1);
+
+            Assert.Equal(new[] { "first,last,email", ",\"Murphy, Jr\",a@b.c" }, File.ReadAllLines(Assert.Single(Directory.GetFiles(folder))));
+        }
+        finally
+        {
+            Directory.Delete(folder, true);
+        }
     }
 }
