@@ -1,5 +1,6 @@
 using PelneRex.Resonance.ChannelPlugins.SendGrid;
 using PelneRex.Resonance.ChannelPlugins.SendGrid.Csv;
+using PelneRex.Resonance.ChannelPlugins.SendGrid.RequestRateLimiter;
 using PelneRex.Resonance.ChannelPlugins.SendGrid.Web;
 using PelneRex.Resonance.ChannelPlugins.SendGrid.Web.DataContracts;
 using PelneRex.Shared.Serialization;
@@ -74,5 +75,21 @@ public class SendGridChannelTests
         {
             Directory.Delete(folder, true);
         }
+    }
+
+    [Fact]
+    public void Rate_limiter_holds_calls_back_until_the_reset_time_when_none_remain()
+    {
+        static bool CanPerform(DateTimeOffset reset)
+        {
+            using var response = new HttpResponseMessage();
+            response.Headers.Add(RateLimitInfo.XRateLimitLimit, "600");
+            response.Headers.Add(RateLimitInfo.XRateLimitRemaining, "0");
+            response.Headers.Add(RateLimitInfo.XRateLimitReset, reset.ToUnixTimeSeconds().ToString());
+            return new RateLimiterRequest(RateLimitInfo.Create(response)).CanPerformRequest();
+        }
+
+        Assert.False(CanPerform(DateTimeOffset.UtcNow.AddMinutes(1)));
+        Assert.True(CanPerform(DateTimeOffset.UtcNow.AddSeconds(-1)));
     }
 }
