@@ -177,7 +177,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                 else
                 {                    
                     // Output as dynamic content
-                    var dynamicContentId = LuxSciHelper.ReformatAttributeName(attributeName + contentFormat.ID.ToString("n").Substring(0,5) + "_attr");
+                    var dynamicContentId = LuxSciHelper.ReformatAttributeName(attributeName + (contentFormat == null ? string.Empty : contentFormat.ID.ToString("n").Substring(0,5)) + "_attr");
                     // The ID joins the attribute name, the first 5 hex digits of the format ID and
                     // "_attr". This keeps the same attribute with different formats apart. Entries
                     // are keyed by ContentId, and the first registration wins.
