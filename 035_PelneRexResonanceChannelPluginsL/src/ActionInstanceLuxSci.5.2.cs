@@ -321,9 +321,9 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
 
                                 var header = channel.CustomHeaders?.FirstOrDefault(rec => rec.UseAttribute && rec.CustomHeaderField.DatabaseColumnName.Equals(fieldName));
 
-                                // Only the first value per header name is kept here.
-                                // Attribute-bound headers are added again after the loop, so a
-                                // header can appear twice with the same name.
+                                // Only the first value per header name is kept here. The loop
+                                // after the parameters adds an attribute-bound header only when
+                                // it was not added here.
                                 if (header != null && customHeaders.All(rec => rec.CustomHeaderName != header.CustomHeaderName))
                                 {
                                     customHeaders.Add(new CustomHeader { CustomHeaderName = header.CustomHeaderName, CustomHeaderValue = value });
@@ -471,7 +471,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                                     {
                                         customHeaders.Add(new CustomHeader { CustomHeaderName = customHeader.CustomHeaderName, CustomHeaderValue = customHeader.CustomHeaderValue });
                                     }
-                                    else
+                                    else if (customHeaders.All(rec => rec.CustomHeaderName != customHeader.CustomHeaderName))
                                     {
                                         // When the attribute has no value, the header holds the
                                         // bracketed column name. For example, a header bound to
