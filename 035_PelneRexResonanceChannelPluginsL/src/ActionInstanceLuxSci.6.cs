@@ -572,30 +572,36 @@ public partial class ActionInstanceLuxSci : ActionInstanceChannelExecutionBase
 							// maxDegreeOfParallelism.
 							if (sendTaskList.Count >= maxDegreeOfParallelism || isCompleted)
 							{
-								await Task.WhenAll(sendTaskList);
-								// The list is typed as Task but holds only the Task<SendRequest>
-								// values that ExecuteSend returns.
-								foreach (Task<SendRequest> task in sendTaskList)
+								try
 								{
-									var taskCompleted = await task;
-									result.ContactSent += taskCompleted.RecipientCounter;
-									success += taskCompleted.SuccessCount;
-									error += taskCompleted.ErrorCount;
-									if (taskCompleted.Logs.Count > 0)
-									{
-										// The cap is checked once per task, and all of that task's
-										// logs are added, so the list can grow past 5.
-										if (result.SendTaskErrorLogMessages.Count < 5)
-										{
-											foreach(var log in taskCompleted.Logs)
-											{
-												result.SendTaskErrorLogMessages.Add(log);
-											}
-										}
-										parameters.UpdateLog?.Report(string.Join(Environment.NewLine, taskCompleted.Logs));
-									}
+									await Task.WhenAll(sendTaskList);
 								}
-								sendTaskList.Clear();
+								finally
+								{
+									// The list is typed as Task but holds only the Task<SendRequest>
+									// values that ExecuteSend returns.
+									foreach (Task<SendRequest> task in sendTaskList.Where(t => t.IsCompletedSuccessfully))
+									{
+										var taskCompleted = await task;
+										result.ContactSent += taskCompleted.RecipientCounter;
+										success += taskCompleted.SuccessCount;
+										error += taskCompleted.ErrorCount;
+										if (taskCompleted.Logs.Count > 0)
+										{
+											// The cap is checked once per task, and all of that task's
+											// logs are added, so the list can grow past 5.
+											if (result.SendTaskErrorLogMessages.Count < 5)
+											{
+												foreach(var log in taskCompleted.Logs)
+												{
+													result.SendTaskErrorLogMessages.Add(log);
+												}
+											}
+											parameters.UpdateLog?.Report(string.Join(Environment.NewLine, taskCompleted.Logs));
+										}
+									}
+									sendTaskList.Clear();
+								}
 							}
 						}
 						catch (Exception ex)
