@@ -532,11 +532,11 @@ using PelneRex.Resonance.DatabaseObjects;
 
                     //replace any asset who still contains a reference to the asset we are removing
                     var keyList = assets.Keys.ToList();
-                    // Any remaining asset whose text contains this key is overwritten with this
-                    // asset's text.
+                    // In any remaining asset whose text contains this key, the key is replaced
+                    // with this asset's text.
                     foreach (var rootKey in keyList.Where(rootKey => assets[rootKey].Contains(key)))
                     {
-                        assets[rootKey] = assetData;
+                        assets[rootKey] = assets[rootKey].Replace(key, assetData);
                     }
 
                     assetData = ReConstructAssets(assetData, assets);
