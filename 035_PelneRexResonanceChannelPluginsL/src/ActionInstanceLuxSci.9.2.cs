@@ -350,7 +350,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                     step = 12;
 
                     // STEP 3. Add overridden custom headers to custom headers
-                    if (emailChannel.CustomHeaders.Any())
+                    if (emailChannel.CustomHeaders?.Any() ?? false)
                     {
                         foreach (var channelHeader in emailChannel.CustomHeaders)
                         {
