@@ -463,7 +463,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                                 }
                             }
 
-                            if (channel.CustomHeaders.Any())
+                            if (channel.CustomHeaders?.Any() ?? false)
                             {
                                 foreach (var customHeader in channel.CustomHeaders)
                                 {
@@ -867,7 +867,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                                 continue;
                             }
 
-                            if (channel.CustomHeaders.Any())
+                            if (channel.CustomHeaders?.Any() ?? false)
                             {
                                 foreach (var customHeader in channel.CustomHeaders)
                                 {
