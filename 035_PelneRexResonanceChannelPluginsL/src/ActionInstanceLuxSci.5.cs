@@ -460,7 +460,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                             // Static headers use their configured value. Attribute-bound headers
                             // not already added use the row value, or the placeholder "[Column]" when the value is
                             // missing or empty. For example, an empty Region gives "[Region]".
-                            if (channel.CustomHeaders!.Any())
+                            if (channel.CustomHeaders?.Any() ?? false)
                             {
                                 foreach (var header in channel.CustomHeaders!)
                                 {
@@ -840,7 +840,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LuxSci
                                 continue;
                             }
 
-                            if (channel.CustomHeaders!.Any())
+                            if (channel.CustomHeaders?.Any() ?? false)
                             {
                                 foreach (var header in channel.CustomHeaders!)
                                 {
