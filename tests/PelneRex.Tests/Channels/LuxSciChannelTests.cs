@@ -2,6 +2,7 @@ using System.Security.Cryptography;
 using System.Text;
 using PelneRex.Resonance.ChannelPlugins.LuxSci;
 using PelneRex.Resonance.ChannelPlugins.LuxSci.Api;
+using PelneRex.Shared.HealthCheck;
 using PelneRex.Tests.Plugins;
 using Xunit;
 
@@ -31,4 +32,21 @@ public class LuxSciChannelTests
         string signature = Convert.ToHexString(HMACSHA256.HashData(Encoding.UTF8.GetBytes("secret"), Encoding.UTF8.GetBytes("CODE\nGET\n" + path + "\n\n\n")));
         Assert.Contains("credential=CODE:" + signature, read.Headers["Cookie"]);
     }
+
+    [Fact]
+    public void Connectivity_test_passes_a_profile_that_lists_no_services()
+    {
+        using var server = new LoopbackServer(r => r.PathAndQuery.StartsWith("/perl/api/v2/auth")
+            ? (200, "{\"success\":1,\"auth\":\"CODE\"}")
+            : (200, "{\"success\":1,\"data\":{}}"));
+        var channel = new ChannelLuxSci { Host = server.Url.TrimEnd('/'), UserName = "u" + Guid.NewGuid().ToString("N") };
+        channel.Password.ClearTextPassword = "p";
+        channel.ApiToken.ClearTextPassword = "token";
+        channel.SecretKey.ClearTextPassword = "secret";
+
+        var items = channel.GetConnectivityTester().PerformConnectivityTest((PelneRex.Shared.ClientAccess.ConnectionStrings?)null, out _);
+
+        Assert.Equal(eConnectivityResult.OK, items[0].Result);
+    }
+
 }
