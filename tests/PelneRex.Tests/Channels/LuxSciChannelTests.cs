@@ -2,7 +2,9 @@ using System.Security.Cryptography;
 using System.Text;
 using PelneRex.Resonance.ChannelPlugins.LuxSci;
 using PelneRex.Resonance.ChannelPlugins.LuxSci.Api;
+using PelneRex.Resonance.ChannelPlugins.LuxSci.Model;
 using PelneRex.Shared.HealthCheck;
+using Newtonsoft.Json;
 using PelneRex.Tests.Plugins;
 using Xunit;
 
@@ -49,4 +51,13 @@ public class LuxSciChannelTests
         Assert.Equal(eConnectivityResult.OK, items[0].Result);
     }
 
+    [Fact]
+    public void Report_rows_read_the_spam_flag_and_machine_open_code_as_LuxSci_sends_them()
+    {
+        var report = JsonConvert.DeserializeObject<EmailReport>("{\"header\":[\"spam\",\"automated_open_code\"],\"rows\":[[1,\"apple-mpp\"]]}")!;
+
+        var row = new EmailReportData("fbl", report.Header, report.Rows[0]);
+
+        Assert.Equal((true, "apple-mpp"), (row.Spam, row.MachineOpens));
+    }
 }
