@@ -185,6 +185,8 @@ namespace PelneRex.Resonance.Process.DataIntake.Analysis
 
         public override void AnalyzeFileSchema(string fullPath, FileInstance fileInstance, DatabaseConnectionDetails connectionDetails)
         {
+            TextReader textReader = null;
+            TextFieldParser parser = null;
             try
             {
                 File = fileInstance;
@@ -203,8 +205,8 @@ namespace PelneRex.Resonance.Process.DataIntake.Analysis
 
 
                 var lineCount = 0;
-                TextReader textReader = new StreamReader(fullPath);
-                TextFieldParser parser = new TextFieldParser(textReader);
+                textReader = new StreamReader(fullPath);
+                parser = new TextFieldParser(textReader);
                 parser.TextFieldType = FieldType.FixedWidth;
                 parser.TrimWhiteSpace = true;
 
@@ -295,6 +297,13 @@ namespace PelneRex.Resonance.Process.DataIntake.Analysis
             {
                 LoggerHelper.HandleException(ex);
                 throw;
+            }
+            finally
+            {
+                if (parser != null)
+                    parser.Close();
+                if (textReader != null)
+                    textReader.Close();
             }
         }
 
