@@ -87,6 +87,26 @@ public sealed class AdministrationJobTests
     }
 
     [Fact]
+    public void Database_test_job_tests_the_additional_warehouse_connections_and_reports_a_failing_one()
+    {
+        using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
+        UseCluster(db);
+        using (var cluster = ContextHelper.GetPulseContext(db.Tenant.Cluster.ConnectionString))
+        {
+            // stored as the client admin page saves them: a JSON list of connection strings
+            cluster.NortaliaClients.Single().AdditionalWarehouseConnections =
+                System.Text.Json.JsonSerializer.Serialize(new[] { db.ConnectionString, db.ConnectionString.Replace(db.Name, db.Name + "_gone") });
+            cluster.SaveChanges();
+        }
+
+        var tested = Results<DatabaseTestJobResult>(db, new DatabaseTestJobDefinition { ValidationType = ValidateDatabaseType.DataWarehouseAdditionalConnections });
+
+        Assert.False(tested.ConnectionSuccess);
+        Assert.Contains(db.Name + "_gone", tested.ErrorMessage);
+        Assert.DoesNotContain("[" + db.ConnectionString + "]", tested.ErrorMessage);
+    }
+
+    [Fact]
     public void Validate_sql_expression_job_samples_a_value_of_a_valid_expression_and_refuses_a_statement()
     {
         using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
