@@ -64,4 +64,42 @@ public class DataImportDataLoadJobTests
         var rows = objects.DatabaseAccess.GetDatatable($"SELECT {generator.GetDatabaseObjectIndentifier("Score")}, {generator.GetDatabaseObjectIndentifier("Grade")} FROM {table}").Rows.Cast<System.Data.DataRow>();
         Assert.Equal(new[] { (70L, "B"), (95L, "A") }, rows.Select(r => (Convert.ToInt64(r[0]), (string)r[1])).OrderBy(r => r.Item1));
     }
+
+    [Fact]
+    public void Data_import_job_loads_a_decimal_value_that_does_not_parse_as_null()
+    {
+        using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
+        var ops = db.Tenant.Connections.OperationDatabase;
+        var import = new DataImport { TableName = "Spend", HasHeaderRow = true, RetentionPeriod = 7 };
+        import.Columns!.Add(new DataImportColumn { Name = "CustomerID", DataType = ColumnDataType.Integer, SourceOrdinal = 0 });
+        import.Columns.Add(new DataImportColumn { Name = "Amount", DataType = ColumnDataType.Decimal, SourceOrdinal = 1 });
+        Guid importID;
+        using (var store = new StorageDataContext(ops))
+        {
+            store.CreateFolder(new FolderStorageItem { Name = "Imports" }, "jane", out var folder);
+            importID = store.SaveNewFile(new FileStorageItem(import), "jane", folder.ID).ID;
+        }
+        using (var cluster = ContextHelper.GetPulseContext(db.Tenant.Cluster.ConnectionString))
+        {
+            cluster.NortaliaClients.Single().DataWarehouseSchema = db.Schema;
+            cluster.SaveChanges();
+        }
+        var objects = DatabaseAdapterFactory.CreateDatabaseObjects(db.Tenant.Connections);
+        var writer = db.Tenant.Connections.GetFileOutputWriter();
+        var definition = new DataImportDataLoadJobDefinition { ImportFolderId = Guid.NewGuid(), SourceFileName = "spend.csv", DataImportFileID = importID };
+        var folderPath = writer.CombineWithBase(definition.ImportFolderId.ToString());
+        Directory.CreateDirectory(folderPath);
+        System.IO.File.WriteAllLines(Path.Combine(folderPath, "spend.csv"), new[] { "CustomerID,Amount", "1,12.5", "2,n/a" });
+
+        var job = definition.CreateJob();
+        job.Session = new SessionObjects();
+        job.OutputWriter = writer;
+        var loaded = Assert.IsType<DataImportDataLoadJobResult>(job.Execute(new DatabaseConnectionDetails { DatabaseObjects = objects, ConnectionStrings = db.Tenant.Connections }, "jane", 1));
+
+        Assert.Equal((2, 2), (loaded.RowsRead, loaded.RowsImported));
+        var generator = objects.QueryGenerator;
+        var table = generator.GetDatabaseObjectIndentifier(db.Schema) + "." + generator.GetDatabaseObjectIndentifier("Spend");
+        var rows = objects.DatabaseAccess.GetDatatable($"SELECT {generator.GetDatabaseObjectIndentifier("CustomerID")}, {generator.GetDatabaseObjectIndentifier("Amount")} FROM {table}").Rows.Cast<System.Data.DataRow>();
+        Assert.Equal(new double?[] { 12.5, null }, rows.OrderBy(r => Convert.ToInt32(r[0])).Select(r => r[1] is DBNull ? (double?)null : Convert.ToDouble(r[1])));
+    }
 }
