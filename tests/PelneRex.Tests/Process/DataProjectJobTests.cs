@@ -2,6 +2,7 @@ using System.Xml.Linq;
 using PelneRex.Resonance.ClientJobs;
 using PelneRex.Resonance.DatabaseMapping;
 using PelneRex.Resonance.Process.ClientJobs.DataProjects;
+using PelneRex.Resonance.Process.DataIntake.CodeGenerator.DataManagement;
 using PelneRex.Resonance.Process.DataIntake.FileDefinition;
 using PelneRex.Resonance.Process.DataIntake.Project;
 using PelneRex.Shared.DatabaseAccess;
@@ -75,5 +76,13 @@ public sealed class DataProjectJobTests : IDisposable
         Assert.True(read.IsAnalysisSuccessful);
         Assert.IsType<FileOptionsDelimited>(read.Project.Instance.Options);
         Assert.Equal(new[] { "Name", "Age" }, read.Project.Instance.Schema.Fields.Select(f => f.DisplayName));
+    }
+
+    [Fact]
+    public void Data_management_connection_reads_keys_in_any_case_and_a_password_holding_equals_signs()
+    {
+        var connection = new DataManagementDBConnection("data source=dw1;Initial Catalog=sales;User Id=dm;Password=s3cr=t==");
+
+        Assert.Equal(("dw1", "sales", "dm", "s3cr=t=="), (connection.Server, connection.Database, connection.UserName, connection.Password));
     }
 }
