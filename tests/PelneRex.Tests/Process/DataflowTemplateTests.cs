@@ -1,6 +1,9 @@
 using PelneRex.Resonance.DataSampler;
+using PelneRex.Resonance.Process.Base;
 using PelneRex.Resonance.Process.Dataflow;
 using PelneRex.Resonance.Process.Dataflow.ProcessBlock;
+using PelneRex.Resonance.Shared.DataManagement;
+using PelneRex.Shared.SessionStorage;
 using PelneRex.Shared.Validation;
 using Xunit;
 
@@ -66,5 +69,24 @@ public class DataflowTemplateTests
         var (_, _, split) = FilterThenSplit(70m, 40m);
 
         Assert.Contains((string)ValidationIssue.CappingValuesAreSelectingMoreThan100("Split"), split.ValidationIssues);
+    }
+
+    [Fact]
+    public void Copied_block_with_two_selected_children_is_pasted_once_holding_both()
+    {
+        var flow = new DataflowTemplate("Flow", new DataflowTemplateDefinition("Def"));
+        var all = new BlockFilter("All");
+        flow.AddInitialProcesBlock(all);
+        var a = new BlockFilter("A");
+        var b = new BlockFilter("B");
+        all.AddChild(a);
+        all.AddChild(b);
+
+        var pasted = new AudienceBlockClipboardItem(new List<IBlock> { a, b, all })
+            .GetCopiedActivities(new SessionObjects(), new DataflowTemplate("Target", new DataflowTemplateDefinition("Def")));
+
+        var top = Assert.Single(pasted);
+        Assert.Equal("All", top.Name);
+        Assert.Equal(new[] { "A", "B" }, top.Children.Select(c => c.Name));
     }
 }
