@@ -89,4 +89,17 @@ public class DataflowTemplateTests
         Assert.Equal("All", top.Name);
         Assert.Equal(new[] { "A", "B" }, top.Children.Select(c => c.Name));
     }
+
+    [Fact]
+    public void Data_processing_block_drops_the_bands_of_its_previous_project()
+    {
+        var block = new BlockDataProcessing("Score");
+        block.DMProject = new DataManagementProject { ID = Guid.NewGuid() };
+        block.Bands.Add(new BlockOutputDataProcessing("High", block));
+
+        block.DMProject = new DataManagementProject { ID = Guid.NewGuid() };
+        block.Bands.Add(new BlockOutputDataProcessing("Top", block));
+
+        Assert.Equal(new[] { "Top" }, block.BlockOutputs.Select(o => o.SampleName));
+    }
 }
