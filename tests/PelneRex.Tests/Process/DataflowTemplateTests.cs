@@ -102,4 +102,18 @@ public class DataflowTemplateTests
 
         Assert.Equal(new[] { "Top" }, block.BlockOutputs.Select(o => o.SampleName));
     }
+
+    [Fact]
+    public void Cell_list_reports_percentages_over_100_once_a_row_switches_to_percent()
+    {
+        var cells = new CellListTemplate();
+        var first = new CellCodeRow { SamplingRule = eCellCodeSamplingRule.Percent, PercentSample = 70 };
+        var second = new CellCodeRow { PercentSample = 50 };
+        cells.Cells.Add(first);
+        cells.Cells.Add(second);
+
+        second.SamplingRule = eCellCodeSamplingRule.Percent;
+
+        Assert.Contains((string)ValidationIssue.PercentageSamplingExceeds100ForSomeCells(), cells.ValidationIssues);
+    }
 }
