@@ -1,6 +1,8 @@
 using PelneRex.Resonance.Attribute;
 using PelneRex.Shared.DatabaseAccess;
+using PelneRex.Shared.DataModels.Reporting;
 using PelneRex.Resonance.Process.Base.ProcessInstance;
+using PelneRex.Resonance.Process.Dataflow.ProcessAction;
 using PelneRex.Resonance.Process.Dataflow.ProcessInstance;
 using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Resonance.Shared;
@@ -36,6 +38,27 @@ public class DataExtractChannelTests
         Assert.Contains("Records: 2", File.ReadAllText(file.Replace(".txt", "_Summary.txt")));
         var asset = Assert.Single(instance.Assets, a => a.Name == "Full export file");
         Assert.Equal((deliveries, Path.GetFileName(file), AssetLocation.ResonanceServer), (asset.FolderPath, asset.FileName, asset.LocationType));
+        Directory.Delete(output, true);
+    }
+
+    [Fact]
+    public void Reporting_an_extract_run_records_its_fulfilment_and_count()
+    {
+        using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
+        var output = Directory.CreateTempSubdirectory().FullName;
+        var channel = Assert.IsType<ChannelDataExtract>(PluginHelper.GetClass("PelneRex", "PelneRex.Resonance.Process.Interactions.Channels.ChannelDataExtract"));
+        channel.Name = "Extract";
+        channel.ExportTemplate = new ExportTemplate();
+        channel.ExportTemplate.AddNewExportAttribute(new AttributeColumn(db.Customers.GetColumn("Surname")), false);
+        var instance = ChannelRun.Execute<ActionInstanceExport>(db, channel, null, output);
+
+        // the process holds its executed action as its run does, and the activity's reporting hands its channel executions on
+        instance.ProcessInstance.ActiveProcess = instance;
+        var repActivity = new rep_WorkflowActivity();
+        ((IProcessInstanceDataflow)instance.ProcessInstance).PopulateFulfillmentReportingTable(repActivity, new List<ActionChannelExecution> { (ActionChannelExecution)instance.ProcessAction });
+
+        var fulfillment = Assert.Single(repActivity.Fulfillments);
+        Assert.Equal(("Extract", (long?)2), (fulfillment.OfferChannelName, fulfillment.OutputCount));
         Directory.Delete(output, true);
     }
 }
