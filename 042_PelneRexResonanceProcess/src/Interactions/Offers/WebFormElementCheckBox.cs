@@ -1,6 +1,7 @@
 using PelneRex.Resonance.Attribute;
 using PelneRex.Shared.Serialization;
 using System.Text;
+using System.Net;
 
 namespace PelneRex.Resonance.Process.Interactions.Offers
 {
@@ -116,7 +117,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
             sb.AppendLine("        <div class=\"form-check\">");
             // Only "True" is posted when ticked; an unticked box posts nothing, so a required
             // checkbox fails the base empty check.
-            sb.AppendLine($"            <input type=\"checkbox\" class=\"form-check-input\" id=\"{ElementID}\" name=\"{this.FieldName}\" title=\"{TitleText}\" value=\"True\" {required}{isChecked}/>");
+            sb.AppendLine($"            <input type=\"checkbox\" class=\"form-check-input\" id=\"{WebUtility.HtmlEncode(ElementID)}\" name=\"{WebUtility.HtmlEncode(this.FieldName)}\" title=\"{WebUtility.HtmlEncode(TitleText)}\" value=\"True\" {required}{isChecked}/>");
             // A left-aligned label is rendered elsewhere, so only the right-side label is written
             // here.
             if (!_IsLabelLeftAligned)
