@@ -1,6 +1,7 @@
 using PelneRex.Resonance.Attribute;
 using PelneRex.Shared.Validation;
 using System;
+using System.Net;
 
 namespace PelneRex.Resonance.Process.Interactions.Offers
 {
@@ -31,7 +32,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
                 className = ClassName;
             }
 
-            return $"        <input type=\"date\" id=\"{ElementID}\" class=\"{className}\" name=\"{this.FieldName}\" title=\"{TitleText}\"{required} />";
+            return $"        <input type=\"date\" id=\"{WebUtility.HtmlEncode(ElementID)}\" class=\"{WebUtility.HtmlEncode(className)}\" name=\"{WebUtility.HtmlEncode(this.FieldName)}\" title=\"{WebUtility.HtmlEncode(TitleText)}\"{required} />";
         }
         /// <summary>
         /// Gets a value indicating whether database lookup mapping is permitted.
