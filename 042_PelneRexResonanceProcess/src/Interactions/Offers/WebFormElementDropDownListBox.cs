@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using System.Net;
 
 namespace PelneRex.Resonance.Process.Interactions.Offers
 {
@@ -130,17 +131,17 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
             {
                 required = " required";
             }
-            sb.AppendLine($"        <select id=\"{ElementID}\" class=\"{className}\" name=\"{this.FieldName}\" title=\"{TitleText}\"{required}>");
+            sb.AppendLine($"        <select id=\"{WebUtility.HtmlEncode(ElementID)}\" class=\"{WebUtility.HtmlEncode(className)}\" name=\"{WebUtility.HtmlEncode(this.FieldName)}\" title=\"{WebUtility.HtmlEncode(TitleText)}\"{required}>");
             if (!string.IsNullOrEmpty(_nonSelectableDefault))
             {
                 // A disabled, preselected empty option makes the user pick a value, and with
                 // required set, submitting without a choice is blocked.
                 sb.AppendLine($"            <option value = \"\" disabled selected>{_nonSelectableDefault}</option>");
             }
-            // Values are written in collection order, without HTML encoding.
+            // Values are written in collection order; the value attributes are HTML-encoded.
             foreach (var item in _values) 
             {
-                sb.AppendLine($"            <option value=\"{item.FieldValue}\">{item.Name}</option>");
+                sb.AppendLine($"            <option value=\"{WebUtility.HtmlEncode(item.FieldValue)}\">{item.Name}</option>");
             }
             sb.AppendLine("        </select>");
             return sb.ToString();
