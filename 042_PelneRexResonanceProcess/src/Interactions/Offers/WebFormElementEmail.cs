@@ -1,5 +1,6 @@
 using PelneRex.Resonance.Attribute;
 using PelneRex.Shared.Serialization;
+using System.Net;
 
 namespace PelneRex.Resonance.Process.Interactions.Offers
 {
@@ -92,7 +93,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
             string placeHolder = string.Empty;
             if (!string.IsNullOrEmpty(_placeHolder)) 
             {
-                placeHolder = string.Format(" placeholder=\"{0}\"", _placeHolder);
+                placeHolder = string.Format(" placeholder=\"{0}\"", WebUtility.HtmlEncode(_placeHolder));
             }
 
             var className = "form-control";
@@ -102,7 +103,7 @@ namespace PelneRex.Resonance.Process.Interactions.Offers
             }
 
             // The id uses the field name without the form prefix, unlike the other elements.
-            return $"        <input type=\"email\" id=\"{this.FieldName}\" class=\"{className}\" name=\"{this.FieldName}\" title=\"{TitleText}\"{sizeElement}{required}{placeHolder}/>";
+            return $"        <input type=\"email\" id=\"{WebUtility.HtmlEncode(this.FieldName)}\" class=\"{WebUtility.HtmlEncode(className)}\" name=\"{WebUtility.HtmlEncode(this.FieldName)}\" title=\"{WebUtility.HtmlEncode(TitleText)}\"{sizeElement}{required}{placeHolder}/>";
         }
 
         /// <summary>
