@@ -40,10 +40,11 @@ public class WebEventsCodeInsert : WebPageCodeInsertBase
 			}
 			else
 			{
-				// Only single quotes are escaped. A null title is written as the JavaScript
-				// literal null rather than a string. For example, the title Bob's becomes
-				// 'Bob\'s'.
-				pageTitle = "'" + pageTitle.Replace("'", "\\'") + "'";
+				// Backslashes, single quotes, line breaks and '<' are escaped because the title sits
+				// in a single-quoted script string inside a script block. A null title is written as
+				// the JavaScript literal null rather than a string. For example, the title Bob's
+				// becomes 'Bob\'s'.
+				pageTitle = "'" + pageTitle.Replace("\\", "\\\\").Replace("'", "\\'").Replace("\r", "\\r").Replace("\n", "\\n").Replace("\u2028", "\\u2028").Replace("\u2029", "\\u2029").Replace("<", "\\u003C") + "'";
 			}
 			// This produces a call of the form registerPageVisit('addr','Title','clientGuid','7').
 			// The published ID comes last with its own leading comma.
