@@ -74,4 +74,16 @@ public class OfferContentTests
         Assert.Equal("Dear [FirstName], Free delivery",
             text.GetTextPreview(new List<PreviewParameter>(), "d"));
     }
+
+    [Fact]
+    public void Form_without_a_redirect_keeps_the_processor_action_when_an_earlier_form_on_the_page_redirects()
+    {
+        var signup = new WebFormContent { Name = "Signup", RedirectURL = "https://offers.example/thanks" };
+        var feedback = new WebFormContent { Name = "Feedback" };
+
+        string page = WebFormContent.ApplyRuntimeFormActionLink(signup.GetHTML() + feedback.GetHTML(), "https://forms.example", null, [signup, feedback], true);
+
+        Assert.Contains("name=\"Signup\" action=\"https://offers.example/thanks\"", page);
+        Assert.Contains("name=\"Feedback\" action=\"https://forms.example/api/v2/form-data\"", page);
+    }
 }
