@@ -106,4 +106,19 @@ public sealed class WebPublishingJobTests : IDisposable
         Assert.False(history.IsPublished);
         Assert.Equal("jane", history.UnPublishedBy);
     }
+
+    [Fact]
+    public void Unpublish_job_withdraws_the_publish_when_its_site_has_been_deleted()
+    {
+        var (page, site, folder) = PublishedPage();
+        Run(_tenant.Connections, new PublishRequestDefinition { FileID = page.ID, WebSiteMapID = site.ID, PublishFolderID = folder.ID, DestinationFileName = page.CurrentFileName }, new FileOutputWriter());
+        CollectionPersistence.UpdateObjects(_tenant.Connections.OperationDatabase, new WebPublishSiteMaps());
+
+        var (jobID, results) = Run(_tenant.Connections, new UnPublishRequestDefinition { PublishID = page.PublishID }, new FileOutputWriter());
+
+        Assert.NotNull(results);
+        Assert.Equal(ClientJobStatus.Completed, new ClientJobsDataContext(_tenant.Connections.OperationDatabase).GetJobSummary(jobID).Status);
+        using var ops = new WebPublishingDataContext(_tenant.Connections.OperationDatabase);
+        Assert.False(Assert.Single(ops.op_PublishHistories).IsPublished);
+    }
 }
