@@ -567,6 +567,7 @@ public class AudienceCommandObject : DataflowCommandBase
 
     protected override bool ValidateProcessInstance(PelneRex.Shared.SessionStorage.SessionObjects session, IProcess proc, IProcessInstanceDataflow procInst, CommandResponse response)
     {
+        bool isInvalid = false;
         try
         {
             var validationIssues = new List<string>();
@@ -628,6 +629,7 @@ public class AudienceCommandObject : DataflowCommandBase
 
             if (validationIssues.Count > 0)
             {
+                isInvalid = true;
                 LoggerHelper.Log($"Audience {proc.Name} is invalid and will not start", System.Diagnostics.TraceEventType.Warning);
                 var fullError = new System.Text.StringBuilder(128);
                 fullError.AppendLine($"Audience {proc.Name} is invalid for the following reasons:");
@@ -682,7 +684,13 @@ public class AudienceCommandObject : DataflowCommandBase
         catch (Exception ex)
         {
             LoggerHelper.HandleException(ex);
-            // An unexpected error here lets the dataflow start rather than blocking it.
+            // An unexpected error here lets the dataflow start rather than blocking it, unless
+            // validation issues were already found; then the run is suspended as above.
+            if (isInvalid)
+            {
+                response.ResponseStatus = _commandState.IsTest == true ? ExecutionStatus.Failure : SuspendedResponse;
+                return false;
+            }
             return true; // ignore exceptions and let the dataflow go
         }
     }
