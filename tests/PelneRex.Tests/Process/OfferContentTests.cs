@@ -86,4 +86,13 @@ public class OfferContentTests
         Assert.Contains("name=\"Signup\" action=\"https://offers.example/thanks\"", page);
         Assert.Contains("name=\"Feedback\" action=\"https://forms.example/api/v2/form-data\"", page);
     }
+
+    [Fact]
+    public void Link_written_in_parentheses_is_found_without_them()
+    {
+        var text = new TextContent { Content = "Our sale (https://example.com/sale) ends today" };
+
+        var link = Assert.Single(text.EmbeddedLinks);
+        Assert.Equal(("https://example.com/sale", "https://example.com/sale"), (link.Address, link.OriginalAddress));
+    }
 }
