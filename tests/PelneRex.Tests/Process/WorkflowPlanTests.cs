@@ -1,6 +1,7 @@
 using PelneRex.Resonance.Execution;
 using PelneRex.Resonance.Interactions;
 using PelneRex.Resonance.Process.Interactions.Commands;
+using PelneRex.Resonance.Process.Interactions.ExecutionWindows;
 using PelneRex.Resonance.Process.Interactions.Workflow;
 using PelneRex.Shared.Serialization;
 using Xunit;
@@ -72,5 +73,16 @@ public class WorkflowPlanTests
         Assert.Equal(ExecutionStatus.Completed, last.ResponseStatus);
         Assert.False(last.IsResetRequired);
         Assert.Null(last.ResetSchedule);
+    }
+
+    [Fact]
+    public void Window_open_on_tuesdays_reopens_at_the_start_of_the_next_tuesday()
+    {
+        var window = new ExecutionWindow { ApplyDayOfWeek = true, DayOfWeekTuesday = true };
+
+        // Monday 1 January 2024, 20:00
+        Assert.False(window.IsInExecutionWindow(new DateTime(2024, 1, 1, 20, 0, 0), out var reopens));
+
+        Assert.Equal(new DateTime(2024, 1, 2), reopens);
     }
 }
