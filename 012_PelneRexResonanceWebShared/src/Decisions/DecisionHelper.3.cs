@@ -7,6 +7,7 @@ using PelneRex.Resonance.Web.Shared.ModelService;
 using PelneRex.Resonance.Web.Shared.RealtimeServiceModels;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Web;
@@ -184,7 +185,7 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
                             // An explicit percent in [0, 100) takes precedence over a ramp-up
                             // rule. A percent of exactly 100 falls through to the ramp-up branch
                             // when one exists.
-                            if (elemSample.Attribute("percent") != null && Double.TryParse(elemSample.Attribute("percent").Value, out percentage) && percentage >= 0 && percentage < 100)
+                            if (elemSample.Attribute("percent") != null && Double.TryParse(elemSample.Attribute("percent").Value, NumberStyles.Float, CultureInfo.InvariantCulture, out percentage) && percentage >= 0 && percentage < 100)
                             {
                                 metaCachePercentage = percentage / 100;
                             }
@@ -193,8 +194,8 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
                                 XElement elemRampUp = elemSample.Element("rampUp");
                                 bool exponential = elemRampUp.Attribute("rmpMode") != null && elemRampUp.Attribute("rmpMode").Value == "Exp";
                                 double startPercentage, endPercentage;
-                                if (elemRampUp.Attribute("startP") != null && Double.TryParse(elemRampUp.Attribute("startP").Value, out startPercentage)
-                                    && elemRampUp.Attribute("endP") != null && Double.TryParse(elemRampUp.Attribute("endP").Value, out endPercentage))
+                                if (elemRampUp.Attribute("startP") != null && Double.TryParse(elemRampUp.Attribute("startP").Value, NumberStyles.Float, CultureInfo.InvariantCulture, out startPercentage)
+                                    && elemRampUp.Attribute("endP") != null && Double.TryParse(elemRampUp.Attribute("endP").Value, NumberStyles.Float, CultureInfo.InvariantCulture, out endPercentage))
                                 {
                                     startPercentage = startPercentage / 100;
                                     endPercentage = endPercentage / 100;
@@ -218,7 +219,7 @@ namespace PelneRex.Resonance.Web.Shared.Decisions
                                         {
                                             // adding max passes
                                             metaCachePercentage = endPercentage;
-                                            if (elemRampUp.Attribute("maxP") != null && Double.TryParse(elemRampUp.Attribute("maxP").Value, out Double maxPercent))
+                                            if (elemRampUp.Attribute("maxP") != null && Double.TryParse(elemRampUp.Attribute("maxP").Value, NumberStyles.Float, CultureInfo.InvariantCulture, out Double maxPercent))
                                             {
                                                 maxPercent = maxPercent / 100;
                                                 if (maxPercent > endPercentage)
