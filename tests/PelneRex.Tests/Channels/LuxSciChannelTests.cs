@@ -2,6 +2,9 @@ using System.Security.Cryptography;
 using System.Text;
 using PelneRex.Resonance.ChannelPlugins.LuxSci;
 using PelneRex.Resonance.ChannelPlugins.LuxSci.Api;
+using PelneRex.Resonance.ChannelPlugins.LuxSci.Model;
+using PelneRex.Shared.HealthCheck;
+using Newtonsoft.Json;
 using PelneRex.Tests.Plugins;
 using Xunit;
 
@@ -30,5 +33,31 @@ public class LuxSciChannelTests
         Assert.Equal(("GET", path), (read.Method, read.PathAndQuery));
         string signature = Convert.ToHexString(HMACSHA256.HashData(Encoding.UTF8.GetBytes("secret"), Encoding.UTF8.GetBytes("CODE\nGET\n" + path + "\n\n\n")));
         Assert.Contains("credential=CODE:" + signature, read.Headers["Cookie"]);
+    }
+
+    [Fact]
+    public void Connectivity_test_passes_a_profile_that_lists_no_services()
+    {
+        using var server = new LoopbackServer(r => r.PathAndQuery.StartsWith("/perl/api/v2/auth")
+            ? (200, "{\"success\":1,\"auth\":\"CODE\"}")
+            : (200, "{\"success\":1,\"data\":{}}"));
+        var channel = new ChannelLuxSci { Host = server.Url.TrimEnd('/'), UserName = "u" + Guid.NewGuid().ToString("N") };
+        channel.Password.ClearTextPassword = "p";
+        channel.ApiToken.ClearTextPassword = "token";
+        channel.SecretKey.ClearTextPassword = "secret";
+
+        var items = channel.GetConnectivityTester().PerformConnectivityTest((PelneRex.Shared.ClientAccess.ConnectionStrings?)null, out _);
+
+        Assert.Equal(eConnectivityResult.OK, items[0].Result);
+    }
+
+    [Fact]
+    public void Report_rows_read_the_spam_flag_and_machine_open_code_as_LuxSci_sends_them()
+    {
+        var report = JsonConvert.DeserializeObject<EmailReport>("{\"header\":[\"spam\",\"automated_open_code\"],\"rows\":[[1,\"apple-mpp\"]]}")!;
+
+        var row = new EmailReportData("fbl", report.Header, report.Rows[0]);
+
+        Assert.Equal((true, "apple-mpp"), (row.Spam, row.MachineOpens));
     }
 }

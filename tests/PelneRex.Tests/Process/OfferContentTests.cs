@@ -74,4 +74,25 @@ public class OfferContentTests
         Assert.Equal("Dear [FirstName], Free delivery",
             text.GetTextPreview(new List<PreviewParameter>(), "d"));
     }
+
+    [Fact]
+    public void Form_without_a_redirect_keeps_the_processor_action_when_an_earlier_form_on_the_page_redirects()
+    {
+        var signup = new WebFormContent { Name = "Signup", RedirectURL = "https://offers.example/thanks" };
+        var feedback = new WebFormContent { Name = "Feedback" };
+
+        string page = WebFormContent.ApplyRuntimeFormActionLink(signup.GetHTML() + feedback.GetHTML(), "https://forms.example", null, [signup, feedback], true);
+
+        Assert.Contains("name=\"Signup\" action=\"https://offers.example/thanks\"", page);
+        Assert.Contains("name=\"Feedback\" action=\"https://forms.example/api/v2/form-data\"", page);
+    }
+
+    [Fact]
+    public void Link_written_in_parentheses_is_found_without_them()
+    {
+        var text = new TextContent { Content = "Our sale (https://example.com/sale) ends today" };
+
+        var link = Assert.Single(text.EmbeddedLinks);
+        Assert.Equal(("https://example.com/sale", "https://example.com/sale"), (link.Address, link.OriginalAddress));
+    }
 }
