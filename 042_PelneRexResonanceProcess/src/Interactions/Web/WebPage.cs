@@ -820,6 +820,9 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                     clientID = new Guid("d0256e81-c626-4500-8132-800968e21c3d");
                 }
 
+                // This must run before GetBodyHTML because it adds the hidden fields to the form
+                // elements that GetBodyHTML renders.
+                Dictionary<Guid, string> headerScripts = GetHeaderScripts(pagePublishID, previewFormStyleLocation, processorServer, clientID, configSettings, webAdaptors, webForms, isDynamicContentTrackingEnabled, codeInserts);
                 string bodyHtml = GetBodyHTML(previewArgs, webAdaptors, previewFormStyleLocation, configSettings, pagePublishID, processorServer, webForms);
 
                 HtmlAgilityPack.HtmlDocument doc = new HtmlAgilityPack.HtmlDocument();
@@ -856,10 +859,6 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                     }
                     title.InnerHtml = _PageTitle;
                 }
-                // This must run before GetBodyHTML to mutate the form elements, but here
-                // GetBodyHTML has already run, so fields added now reach only later renders of the
-                // same form objects.
-                Dictionary<Guid, string> headerScripts = GetHeaderScripts(pagePublishID, previewFormStyleLocation, processorServer, clientID, configSettings, webAdaptors, webForms, isDynamicContentTrackingEnabled, codeInserts);
                 AppendHtmlScripts(doc, head, headerScripts);
 
                 if (localStyleSheets != null)
@@ -1317,7 +1316,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                                         defaultValue = attribute.Value.ToString();
                                     }
                                 }
-                                dynamicInstance.AvailableValues.Add(new AttributeConstant(GetPersonalizedAttributeSpan(attribute, defaultValue), ColumnDataType.String));
+                                dynamicInstance.AvailableValues.Add(new AttributeConstant(attribute.Value != null ? GetPersonalizedAttributeSpan(attribute, defaultValue) : GetPersonalizedAttributeSpan(pp.Attribute.ID, defaultValue), ColumnDataType.String));
                             }
                             else
                             {
@@ -1545,8 +1544,8 @@ namespace PelneRex.Resonance.Process.Interactions.Web
         public static string GetPersonalizedAttributeSpan(AttributeParameter attribute, string attributeValue)
         {
             // Value is dereferenced without a null check, so callers must pass an attribute whose
-            // Value is set. SetPublishshedAttributeInstanceTags calls this only after checking
-            // attribute != null, not the Value.
+            // Value is set. SetPublishshedAttributeInstanceTags calls this only when both the
+            // attribute and its Value are set.
             string funcEval = attribute.ParseArgumentsToFunction(attribute.Value.ToString());
             string defaultValue = attribute.Value.ToString();
 
@@ -1579,7 +1578,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
 
                     result.Add(goal);
                 }
-                foreach (var gl in this._AdditionalGoals)
+                foreach (var gl in this._HasAdditionalGoals ? this._AdditionalGoals : Enumerable.Empty<LandingPageGoal>())
                 {
                     XElement goal = new XElement("goal");
                     goal.SetAttributeValue("name", gl.Name);
