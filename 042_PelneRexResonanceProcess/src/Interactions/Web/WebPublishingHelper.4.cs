@@ -151,6 +151,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                     {
                         // Another caller may have inserted the same PublishID first; after a short
                         // wait, reload and reuse its row, and rethrow only if it is still missing.
+                        dataContext.op_PublishedObjects.Remove(existingPublishedObject);
                         Thread.Sleep(300);
                         existingPublishedObject = dataContext.op_PublishedObjects
                         .Include(o => o.op_PublishHistories)
