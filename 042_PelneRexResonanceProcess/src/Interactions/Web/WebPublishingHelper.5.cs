@@ -196,10 +196,10 @@ namespace PelneRex.Resonance.Process.Interactions.Web
 
                     foreach (var chexOutboundRealtime in histories)
                     {
-                        // A history is matched to a run by comparing the run's PublishID with the
-                        // history's VersionControlID. A miss gives null, and the history still
+                        // A history is matched to a run by comparing the run's InstanceID with the
+                        // history's ChannelExecutionID. A miss gives null, and the history still
                         // feeds the two top-level summaries in the next call.
-                        var embRealtimeInstance = emInteraction.EmbeddedInstances.FirstOrDefault(foc => foc.PublishID == chexOutboundRealtime.VersionControlID);
+                        var embRealtimeInstance = emInteraction.EmbeddedInstances.FirstOrDefault(foc => foc.InstanceID == chexOutboundRealtime.ChannelExecutionID);
 
                         GetPublishedInstance(webingDataContext, chexOutboundRealtime, interaction.ResultsSummary,
                         emInteraction.ResultSummary, embRealtimeInstance, minResultRange, maxResultRange, true, null, false, null);
