@@ -325,6 +325,10 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                                                     // the message's combined result, so that row is
                                                     // never a goal row.
                                                     lpInstance.ResultSummary.Results.RemoveAll(r => r.IsGoal);
+                                                    if (lpInstance.ResultSummary.Results.Count == 0)
+                                                    {
+                                                        continue;
+                                                    }
 
                                                     PublishedResultSummary lpCombinedResult = lpInstance.ResultSummary.Results[0];
                                                     // The same message can appear under several slots.
