@@ -425,7 +425,7 @@ namespace PelneRex.Resonance.Process.Interactions.Web
                     else
                     {
                         // Add a new result history record if we have a new day
-                        if (ret.DateLastUpdated.DayOfYear != currentTimestamp.ToLocalTime().DayOfYear)
+                        if (ret.DateLastUpdated.ToLocalTime().DayOfYear != currentTimestamp.ToLocalTime().DayOfYear)
                         {
                             op_PublishResultHistory hist = new op_PublishResultHistory()
                             {
