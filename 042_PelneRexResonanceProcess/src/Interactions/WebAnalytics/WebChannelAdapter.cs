@@ -356,11 +356,11 @@ namespace PelneRex.Resonance.Process.Interactions.WebAnalytics
                     TableName = _tableName
                 };
 
-                // Columns are numbered 1 to the slot count, not by each slot's Index. For example,
-                // 3 slots always give Slot1, Slot2 and Slot3.
+                // Columns are named by each slot's Index, matching the URL attributes. For example,
+                // slots with Index 2 and 5 give Slot2 and Slot5.
                 for (int i = 1; i <= _slots.Count; i++)
                 {
-                    ExportTemplate.AddNewExportAttribute(attributes, new AttributeColumn(tb.AddColumn(string.Format("Slot{0}", i.ToString()), ColumnDataType.Integer, 0)), false);
+                    ExportTemplate.AddNewExportAttribute(attributes, new AttributeColumn(tb.AddColumn(string.Format("Slot{0}", _slots[i - 1].Index.ToString()), ColumnDataType.Integer, 0)), false);
                 }
 
 
@@ -380,9 +380,13 @@ namespace PelneRex.Resonance.Process.Interactions.WebAnalytics
         {
             try
             {
-                // Unlike the methods above, this one adds a filter even when no table name was
+                // Like the methods above, this one adds no filter when no table name was
                 // loaded.
                 LoadDetails(opsConnection);
+                if (string.IsNullOrEmpty(_tableName))
+                {
+                    return;
+                }
                 var tb = new DatabaseTable()
                 {
                     DatabaseID = DatabaseAdapterFactory.MainDatabaseID,
