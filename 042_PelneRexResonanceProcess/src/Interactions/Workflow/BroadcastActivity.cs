@@ -179,13 +179,12 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
                         {
                             ocd = (IChannelBroadcast)channels.Where(chnl => chnl is IChannelBroadcast && (chnl.DeliveryMethod == offerTemplate.DeliveryMethod)).FirstOrDefault();
                         }
-                        if (ocd != null)
+                        if (ocd != null && !this.BroadcastChannelList.Any(bci => bci.Channel != null && ((ISerializor)bci.Channel).ID == ((ISerializor)ocd).ID))
                         {
                             BroadcastChannelItem ch = new BroadcastChannelItem() { Channel = ocd, Name = ((ISerializor)ocd).Name };
-                            // Nothing here checks for a channel already in the list, so two
-                            // templates that resolve to the same channel add two items, and
-                            // calling this again adds them again. AddBroadcastChannel is the path
-                            // that skips names already present.
+                            // A channel already in the list (matched by ID) is not added again,
+                            // so templates that resolve to the same channel give one item.
+                            // AddBroadcastChannel is the path that skips names already present.
                             this.BroadcastChannelList.Add(ch);
                         }
                     }
