@@ -1115,7 +1115,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
                     retval.ParentWorkflowAssociationID = Guid.Empty;
                 }
 
-                if(Workflow.Association.AutoReplayOptions != null)
+                if(Workflow?.Association?.AutoReplayOptions != null)
                 {
                     retval.AutoReplayOptions = Workflow.Association.AutoReplayOptions;
                 }
