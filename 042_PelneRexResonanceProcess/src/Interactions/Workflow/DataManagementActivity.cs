@@ -299,6 +299,8 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
         {
             // Rebuilt first so the action receives overrides matching the current project
             // definition. Without a project the result is an empty action list.
+            // Reading ParameterOverrides first refreshes the backing list from the current values.
+            _ParameterOverrides = this.ParameterOverrides;
             SetLocalParameters();
             var actions = new List<IActionDataflow>();
             if (_dmProject != null)
