@@ -126,7 +126,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
         {
             try 
             {
-                if (_Offer == null)
+                if (_Offer == null || _channel != null)
                     return;
 
                 foreach (var offer in _Offer.OfferTemplateList)
