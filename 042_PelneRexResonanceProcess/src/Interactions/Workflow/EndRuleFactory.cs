@@ -45,14 +45,14 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
                     OldEndRule.EndDate = currentCompletionDate.Value;
                 }
             }
-            // Both rules have Forever off here; the old rule is rebuilt from the history values.
+            // Turning Forever off: undo goes back to Forever; the new rule is rebuilt from the history values.
             if (transitionType == eActivityEndTransition.Forever && currentForever == false)
             {
                 OldEndRule = new InteractiveActivityEndRules
                 {
                     Duration = null,
                     EndDate = null,
-                    Forever = false,
+                    Forever = true,
                 };
                 NewEndRule = new InteractiveActivityEndRules
                 {
@@ -60,11 +60,11 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
                 };
                 if (historyDuration != null)
                 {
-                    OldEndRule.Duration = historyDuration.Value;
+                    NewEndRule.Duration = historyDuration.Value;
                 }
                 if (historyCompletionDate != null)
                 {
-                    OldEndRule.EndDate = historyCompletionDate.Value;
+                    NewEndRule.EndDate = historyCompletionDate.Value;
                 }
             }
             if (transitionType == eActivityEndTransition.Duration)
