@@ -135,7 +135,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
                         });
                     }
 
-                    _InputFulfillmentStates = localStates;
+                    InputFulfillmentStates = localStates;
                 }
             }
         }
