@@ -172,9 +172,9 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
                     }
                 }
 
-                // 日本語: _Channelがnullではない、かつIsDeliverySchedulingSupportedがfalseである場合、_DeliveryScheduleもnullではない場合に、DeliverySchedule = null; IsChannelDeliverySchedulingEnabled = false;を実行します。
-                // English: If _Channel is not null and IsDeliverySchedulingSupported is false, and _DeliverySchedule is also not null, execute DeliverySchedule = null; IsChannelDeliverySchedulingEnabled = false;.
-                if (_Channel != null && _Channel.IsDeliverySchedulingSupported == false && _DeliverySchedule != null)
+                // 日本語: 指定された値がnullではない、かつIsDeliverySchedulingSupportedがfalseである場合、_DeliveryScheduleもnullではない場合に、DeliverySchedule = null; IsChannelDeliverySchedulingEnabled = false;を実行します。
+                // English: If the specified value is not null and its IsDeliverySchedulingSupported is false, and _DeliverySchedule is also not null, execute DeliverySchedule = null; IsChannelDeliverySchedulingEnabled = false;.
+                if (value != null && value.IsDeliverySchedulingSupported == false && _DeliverySchedule != null)
                 {
                     DeliverySchedule = null;
                     IsChannelDeliverySchedulingEnabled = false;
