@@ -333,10 +333,10 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow.OperationalQueue
                         {
                             foreach (var pp in sendDefinition.PreviewParameters.Parameters)
                             {
-                                // A parameter with a null Attribute never matches, so it is added;
+                                // A parameter with a null Attribute is skipped;
                                 // with a non-empty results list, a null dPP.DatabaseColumnName
                                 // throws.
-                                if (!results.Where(dPP => (pp.Attribute != null && pp.Attribute.DatabaseColumnName.ToLower() == dPP.DatabaseColumnName.ToLower())).Any())
+                                if (pp.Attribute != null && !results.Where(dPP => (pp.Attribute != null && pp.Attribute.DatabaseColumnName.ToLower() == dPP.DatabaseColumnName.ToLower())).Any())
                                 {
                                     results.Add(pp.Attribute);
                                 }
