@@ -221,23 +221,37 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow.OperationalQueue
         {
             try
             {
-                // This is set before the running check, so a resume while a reader is still
-                // running only marks the manager active.
+                // This is set before the running check, so a resume while an uncancelled reader is
+                // still running only marks the manager active.
                 _cancelAll = false;
 
                 // Prevent concurrent QL listener instances on same Operational Engine, seen in Production unfortunately
-                if (_reader != null && !_reader.IsCompleted)
+                if (_reader != null && !_reader.IsCompleted &&
+                    _cancellationReadTokenSource != null && !_cancellationReadTokenSource.IsCancellationRequested)
                 {
                     LoggerHelper.Log("Queue listener is already running", TraceEventType.Information, "Business Error");
                     return;
                 }
 
                 _cancellationReadTokenSource = new CancellationTokenSource();
+                var readToken = _cancellationReadTokenSource.Token;
+                var previousReader = _reader;
                 // The loop runs on the thread pool, and the token source is recreated for each run
                 // so a cancelled token is never reused.
-                _reader = Task.Run(() =>
+                _reader = Task.Run(async () =>
                 {
-                    return ReadQueueAsync(_cancellationReadTokenSource.Token);
+                    if (previousReader != null)
+                    {
+                        try
+                        {
+                            await previousReader.ConfigureAwait(false);
+                        }
+                        catch (Exception ex)
+                        {
+                            LoggerHelper.HandleException(ex, "Business Error");
+                        }
+                    }
+                    await ReadQueueAsync(readToken).ConfigureAwait(false);
                 });
             }
             catch (Exception ex)
@@ -1948,7 +1962,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow.OperationalQueue
                     useDetails = _triggers.Where(tDet => tDet.TriggerKey == triggerKey).ToList();
 
                 // If not found with the key, try the search by the alias
-                if (useDetails == null && !string.IsNullOrEmpty(triggerAlias))
+                if ((useDetails == null || !useDetails.Any()) && !string.IsNullOrEmpty(triggerAlias))
                     useDetails = _triggers.Where(tDet => tDet.TriggerAlias == triggerAlias).ToList();
 
                 // Default to empty list
@@ -1967,7 +1981,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow.OperationalQueue
                     {
                         // Stale entries are removed under the same key or alias used to find them,
                         // so the AddRange below does not create duplicates.
-                        if (triggerKey != Guid.Empty)
+                        if (triggerKey != Guid.Empty && useDetails.First().TriggerKey == triggerKey)
                         {
                             _triggers.RemoveAll(t => t.TriggerKey == triggerKey);
                         }
