@@ -174,7 +174,7 @@ namespace PelneRex.Resonance.Process.Interactions.Workflow
                 }
                 else if (sortedActivity is IActionActivity actAction)
                 {
-                    foreach (var uiID in actAction.UIChildActivities.ToList())
+                    foreach (var uiID in actAction.UIChildActivities?.ToList() ?? new List<Guid>())
                     {
                         // Only the UI child ID is dropped here; the activity itself is not
                         // deleted.
