@@ -799,17 +799,17 @@ namespace PelneRex.Resonance.Process.Messages
                 IsUsingCurrentList = _isUsingCurrentList,
                 SystemMessages = this.SystemMessages,
             };
-            // Only one list reaches the clone, in priority inherited, explicit, then the fallback
-            // source list.
+            // The inherited and explicit lists are both copied; the fallback source list is used
+            // only when neither exists.
             if (_inheritedMessageList != null)
             {
                 tempAttrib.InheritedMessageList = _inheritedMessageList;
             }
-            else if (this.MessageList != null)
+            if (this.MessageList != null)
             {
                 tempAttrib.MessageList = _messageList;
             }
-            else if (this.SourceMessageList != null)
+            else if (_inheritedMessageList == null && this.SourceMessageList != null)
             {
                 tempAttrib.MessageList = this.SourceMessageList;
                 // Setting the fallback list explicitly on the clone clears this instance's own
