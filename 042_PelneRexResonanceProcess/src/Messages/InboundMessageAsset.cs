@@ -42,9 +42,8 @@ namespace PelneRex.Resonance.Process.Messages {
         /// </summary>
         public override string Name {
             get {
-                // A slot without a list would fall to the last branch and fail on the null list
-                // name.
-                if (_MessageList == null && _MessageSlot == null) {
+                // Without a list the generic name is used, whether or not a slot is set.
+                if (_MessageList == null) {
                     return "Message Asset";
                 }
                 else if (_MessageSlot == null) {
@@ -643,10 +642,9 @@ namespace PelneRex.Resonance.Process.Messages {
         /// <param name="searchInstance">A pre-created instance to search on.</param>
         public override void BuildDynamicContentSearchInstance(DynamicContentInstance searchInstance) {
             try {
-                // The lookup compares against this asset's ID while the dummy attribute carries
-                // the message list ID when a list is set, so in that case an existing attribute
-                // may not be found and a new one is added.
-                DynamicContentInstanceAttribute dummy = searchInstance.InstanceAttributes.Where(attr => attr.Attribute.ID == this.ID).FirstOrDefault();
+                // The lookup compares against the dummy attribute's ID, which is the message list
+                // ID when a list is set and this asset's own ID otherwise.
+                DynamicContentInstanceAttribute dummy = searchInstance.InstanceAttributes.Where(attr => attr.Attribute.ID == this.DummyAttribute.ID).FirstOrDefault();
                 if (dummy == null) {
                     dummy = new DynamicContentInstanceAttribute(this.DummyAttribute, "Attribute");
                     searchInstance.InstanceAttributes.Add(dummy);
