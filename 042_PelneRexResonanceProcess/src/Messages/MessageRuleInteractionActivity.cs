@@ -58,10 +58,9 @@ namespace PelneRex.Resonance.Process.Messages
                     return;
                 }
 
-                // When the previous interaction was null, the selected activities start from an
-                // empty list. Swapping one non-null interaction for another keeps the existing
-                // lookups.
-                if (_interaction is null)
+                // When a previously set interaction is replaced, the selected activities start from
+                // an empty list. Setting the first interaction keeps any existing lookups.
+                if (_interaction != null)
                 {
                     _activityLookups = new List<FulfillmentActivityLookup>();
                 }
@@ -111,12 +110,12 @@ namespace PelneRex.Resonance.Process.Messages
         {
             try
             {
-                // The copy shares the interaction. The Interaction setter starts the copy with an
-                // empty lookup list, because a new rule's interaction is null, so activity
-                // selections are not carried over.
+                // The copy shares the interaction and gets its own list holding the same activity
+                // lookups, so activity selections are carried over.
                 var copy = new MessageRuleInteractionActivity
                 {
                     Interaction = _interaction,
+                    ActivityLookups = new List<FulfillmentActivityLookup>(_activityLookups),
                 };
 
                 SetCopyBaseProperties(copy);
