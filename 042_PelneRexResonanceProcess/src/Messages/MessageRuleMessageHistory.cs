@@ -61,16 +61,16 @@ namespace PelneRex.Resonance.Process.Messages
                 }
                 _isUsingCurrentList = value;
                 RaisePropertyChanged("IsUsingCurrentList");
-                // Both branches rebuild the selection from Message.ParentList. When switching away
-                // from the current list, SetMessageList receives a null list if ParentList is
-                // null, which leaves an empty selection.
+                // The first branch rebuilds the selection from Message.ParentList. When switching away
+                // from the current list, the selection is rebuilt from MessageList, and a null
+                // MessageList leaves an empty selection.
                 if (_isUsingCurrentList && Message != null && Message.ParentList != null)
                 {
                     SetMessageList(Message.ParentList);
                 }
                 else if (!_isUsingCurrentList && Message != null)
                 {
-                    SetMessageList(Message.ParentList);
+                    SetMessageList(_messageList);
                 }
                 ValidationStateChanged();
             }
@@ -372,8 +372,9 @@ namespace PelneRex.Resonance.Process.Messages
         {
             try
             {
-                // OutboundEvents and SelectedMessages are assigned by reference here, so the copy
-                // and the source share these collections. IsUsingCurrentList is assigned before
+                // OutboundEvents is assigned by reference here, so the copy and the source share
+                // that collection. SelectedMessages is copied into a new collection, and the saved
+                // IDs are passed on before MessageList. IsUsingCurrentList is assigned before
                 // MessageList, so the MessageList setter already sees the copied flag.
                 var rule = new MessageRuleMessageHistory
                 {
@@ -382,7 +383,8 @@ namespace PelneRex.Resonance.Process.Messages
                     InLastNDays = _InLastNDays,
                     SelectSpecificOutboundEvents = _SelectSpecificEvents,
                     OutboundEvents = _OutboundStates,
-                    SelectedMessages = SelectedMessages,
+                    SelectedMessages = SelectedMessages != null ? new ObservableCollection<IMessage>(SelectedMessages) : null,
+                    SystemMessages = SystemMessages,
                     MessageList = _messageList
                 };
                 // Base properties are set only after the object initializer has finished, so the
