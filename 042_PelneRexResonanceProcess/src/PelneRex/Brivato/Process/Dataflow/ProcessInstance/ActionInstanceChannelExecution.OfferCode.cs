@@ -185,9 +185,8 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                 {
                     PersistAttributeOverrideColumns = true,
                 };
-                // The logging handler and the command context are released even when sampling
-                // fails. The second finally below releases them again, so both releases must
-                // tolerate being repeated.
+                // The logging handler and the command context are released here only when
+                // sampling fails. Otherwise the second finally below releases them after reading.
                 try
                 {
                     LogCurrentActivity("Selecting fields for content tracking");
@@ -197,13 +196,14 @@ namespace PelneRex.Resonance.Process.Dataflow.ProcessInstance
                     // Grab the persisted overridden attribute columns for future processing.
                     _persistedAttributeOverrideColumns = context.AttributeOverrideColumns;
                 }
-                finally 
+                catch
                 {
                     context.OnLoggingMessage -= Context_OnLoggingMessage;
                     if (commandContext != null)
                     {
                         ProcessInstance.ReleaseCommandInvokerContext(commandContext);
                     }
+                    throw;
                 }
                 
                 // Get the attributes that are on the output table (this means any assets that were selected have now been output as a
