@@ -814,17 +814,21 @@ namespace PelneRex.Resonance.Interactions
                             // We therefore delete the association and the associated workflow 
                             // because we have enough information to determine that they're not
                             // in use.
+                            var detachedActivityIds = assoc.Workflow != null
+                                ? new HashSet<Guid>(assoc.Workflow.GetActivities<IInteractionActivity>().Select(a => a.ID))
+                                : new HashSet<Guid>();
                             if (assoc.Workflow != null)
                             {
                                 // Every top-level activity is detached before the association is
-                                // removed. RemoveWorkflowAssociation still reads the workflow's
-                                // remaining activity IDs to clear links to them.
+                                // removed. The workflow's activity IDs are gathered first so that
+                                // links to them can be cleared after the removal.
                                 foreach (var activity in new List<IInteractionActivity>(assoc.Workflow.Activities))
                                 {
                                     assoc.Workflow.DetachActivity(activity);
                                 }
                             }
                             this.RemoveWorkflowAssociation(assoc);
+                            this.ClearInputSourceReferences(detachedActivityIds);
                         }
                     }
 
