@@ -273,12 +273,13 @@ namespace PelneRex.Resonance.Interactions
             {
                 IsConstrainedByList = this.IsConstrainedByList
             };
-            // The copy is given the same list instance as this item, not a new one, so edits to
-            // either list show in both.
+            // The copy is given its own list holding copies of this item's entries, so edits to
+            // either list stay separate.
+            var copiedList = new ObservableCollection<ContrainedValueItem>(this.ConstrainedValueList.Select(i => new ContrainedValueItem() { Value = i.Value, Parent = result }));
             if (suppressEvents)
-                result.SilentlySetConstrainedValueList(this.ConstrainedValueList);
+                result.SilentlySetConstrainedValueList(copiedList);
             else
-                result.ConstrainedValueList = this.ConstrainedValueList;
+                result.ConstrainedValueList = copiedList;
 
             return CopyBaseMeta(result);
         }
@@ -314,14 +315,12 @@ namespace PelneRex.Resonance.Interactions
                             // A parameter that is not an IMetaItem is taken to be an
                             // IMetadataListItem and its stored Value is used as text.
                             var value = (parameter is IMetaItem metaItem) ? metaItem.GetValue(Output, procInstance).ToString() : ((parameter as IMetadataListItem)!.Value!).ToString();
-                            // Replace swaps every occurrence of the placeholder, so a name used
-                            // twice is resolved once. For "Run {Id}-{Id}" with Id = 7 the result
-                            // is "Run 7-7".
-                            valueToPopulate = valueToPopulate.Replace("{" + parameterName + "}", value);
-                            // The search restarts at the old brace position, so text inserted by
-                            // the replacement is scanned again; a value that itself contains a
-                            // placeholder is expanded in turn.
-                            startIndex = valueToPopulate.IndexOf('{', startIndex);
+                            // Each occurrence of the placeholder is replaced in turn. For
+                            // "Run {Id}-{Id}" with Id = 7 the result is "Run 7-7".
+                            valueToPopulate = valueToPopulate.Substring(0, startIndex) + value + valueToPopulate.Substring(endIndex + 1);
+                            // The search resumes after the inserted text, so a value that itself
+                            // contains a placeholder is left as written.
+                            startIndex = valueToPopulate.IndexOf('{', startIndex + (value?.Length ?? 0));
                         }
                         else
                         {
