@@ -45,7 +45,7 @@ namespace PelneRex.Resonance.Interactions
                 this.DefaultValue,
                 this.DataType)
             {
-                ConstrainedList = this.ConstrainedList
+                ConstrainedList = new ObservableCollection<object>(this.ConstrainedList)
             };
 
             return CopyBaseMeta(result);
