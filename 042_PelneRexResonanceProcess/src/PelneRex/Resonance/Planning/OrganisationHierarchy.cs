@@ -203,11 +203,14 @@ namespace PelneRex.Resonance.Planning
                     issues.Add(ValidationIssue.Hierarchy0TheHierarchySDescriptionCannotExceed1000Characters(name));
                 }
 
-                // Each node issue is prefixed with this hierarchy's name. This assumes TopNode is
-                // set.
-                foreach (var nodeIssue in TopNode.ValidationIssues)
+                // Each node issue is prefixed with this hierarchy's name. Node issues are gathered
+                // only when TopNode is set.
+                if (TopNode != null)
                 {
-                    issues.Add(ValidationIssue.Hierarchy(name, nodeIssue));
+                    foreach (var nodeIssue in TopNode.ValidationIssues)
+                    {
+                        issues.Add(ValidationIssue.Hierarchy(name, nodeIssue));
+                    }
                 }
 
                 return issues;
