@@ -206,10 +206,10 @@ public class WebEventsAdaptor : WebAdaptorBase
 			{
 				foreach (WebAnayticsFulfillmentMetric oldItem in e.OldItems)
 				{
-					// Removed items are passed to the Monitor methods, not Unmonitor, before they
-					// leave _metricStateFlow.
-					MonitorChildObjectEditStatusEvents(oldItem);
-					MonitorChildObjectValidationStatusEvents(oldItem);
+					// Removed items are passed to the Unmonitor methods before they leave
+					// _metricStateFlow.
+					UnmonitorChildObjectEditStatusEvents(oldItem);
+					UnmonitorChildObjectValidationStatusEvents(oldItem);
 					RemoveMetric(oldItem);
 				}
 				break;
