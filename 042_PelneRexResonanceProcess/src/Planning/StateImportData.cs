@@ -464,7 +464,7 @@ namespace PelneRex.Resonance.Process.Planning
                             return;
                         }
                         var defID = ((DocumentOfferHistoryDefinition)existingUpdate.DBDefinition).DocumentDefinition!.ID;
-                        var defDetails = _docDBUpdates.FirstOrDefault(d => d.DefinitionID == defID);
+                        var defDetails = _docDBUpdates.FirstOrDefault(d => d.DefinitionID == defID && d.IsSuppression);
                         if (defDetails == null)
                         {
                             defDetails = new DocDBStateUpdate
@@ -523,7 +523,7 @@ namespace PelneRex.Resonance.Process.Planning
                 {
                     decision.AddDecisionItem(apConatctKey, lookupValue);
                 }
-                else if (_channel.ContactKey is AttributeParameter && _isAddressKeyMatch)
+                else if (_channel != null && _channel.ContactKey != null && _isAddressKeyMatch)
                 {
                     decision.AddDecisionItem(_channel.ContactKey.DatabaseColumnName, null, lookupValue);
                 }
