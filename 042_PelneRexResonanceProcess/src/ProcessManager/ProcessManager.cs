@@ -73,8 +73,9 @@ namespace PelneRex.Resonance.Process.ProcessManager
                 // unique across triggers.
                 int pmID = 1000000 + new Random().Next(1000000);
                 instance.WorkflowAssociationInstanceID = pmID;
-                // The handler is attached only if an invoker is set at trigger time. Each trigger
-                // of the same instance attaches it again.
+                // The handler is attached only if an invoker is set at trigger time. It is attached
+                // at most once per instance.
+                instance.OnCommandRequest -= procInst_OnCommandRequest;
                 if (CommandInvoker != null)
                     instance.OnCommandRequest += procInst_OnCommandRequest;
                 instance.Play();
