@@ -34,7 +34,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing
 
         private DateTime? _lastConfigCheck;
 
-        public Guid InternalQueueChannelId { get; }
+        public Guid InternalQueueChannelId => _internalQueueChannelId;
 
         public MessageDrainerBase(T reader, string queueName, DateTime? queuesUpdated)
         {
