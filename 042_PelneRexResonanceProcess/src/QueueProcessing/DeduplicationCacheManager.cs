@@ -69,8 +69,15 @@ internal class DeduplicationCacheManager
                 // One-shot timer, due in 10 minutes, never repeating.
                 _backgroundFlushTimer = new Timer(async (state) =>
                 {
-                    await _cache.PurgeDeduplicationCache(lockName, ttl);
-                    _flushTimer.Restart();
+                    try
+                    {
+                        await _cache.PurgeDeduplicationCache(lockName, ttl);
+                        _flushTimer.Restart();
+                    }
+                    catch (Exception ex)
+                    {
+                        _partitionErrorHandler.LogError(nameof(ExecuteDedplicationCacheMaintenance), ex);
+                    }
                 }, null, TimeSpan.FromMinutes(10), Timeout.InfiniteTimeSpan);
             }
         }
