@@ -24,6 +24,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.Events
         private List<string> _endpoints;
         private List<RequestAuditUpdate> _aggregatedUpdates = new List<RequestAuditUpdate>();
         private System.Threading.Timer _backgroundFlushTimer;
+        private readonly SemaphoreSlim _aggregateLock = new SemaphoreSlim(1, 1);
 
         public EventAuditProcessor(EventQueueReader reader)
         : base(reader)
@@ -90,7 +91,15 @@ namespace PelneRex.Resonance.Process.QueueProcessing.Events
                 this._backgroundFlushTimer = null;
 
                 this._processorEventCounter.Register(1);
-                RequestAuditHelper.AggregateCounts(new List<RequestAuditUpdate> { message }, this._aggregatedUpdates);
+                await this._aggregateLock.WaitAsync();
+                try
+                {
+                    RequestAuditHelper.AggregateCounts(new List<RequestAuditUpdate> { message }, this._aggregatedUpdates);
+                }
+                finally
+                {
+                    this._aggregateLock.Release();
+                }
 
                 // Either 30 seconds since the last write or 1000 aggregated entries triggers a
                 // write; counts are per aggregated entry, not per message, so many messages on the
@@ -203,6 +212,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.Events
         /// </summary>
         private async Task FlushAsync()
         {
+            await this._aggregateLock.WaitAsync();
             try
             {
                 // Nothing aggregated means no database call and no lock taken.
@@ -227,6 +237,10 @@ namespace PelneRex.Resonance.Process.QueueProcessing.Events
             catch (Exception e)
             {
                 LogError(e);
+            }
+            finally
+            {
+                this._aggregateLock.Release();
             }
         }
     }
