@@ -40,6 +40,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.Events
         private long _resultCount = 0;
         private ClientOpsContext _opsContext;
         private System.Threading.Timer _backgroundFlushTimer;
+        private readonly SemaphoreSlim _processLock = new SemaphoreSlim(1, 1);
 
         public EventInteractionProcessor(EventQueueReader reader)
         : base(reader)
@@ -100,6 +101,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.Events
 
         public async Task HandleDeliverPreAckAsync(string consumerTag, ulong deliveryTag, bool redelivered, string exchange, string queueName, RealtimeInteractionEvent message)
         {
+            await this._processLock.WaitAsync();
             try
             {
                 this._backgroundFlushTimer?.Dispose();
@@ -128,14 +130,26 @@ namespace PelneRex.Resonance.Process.QueueProcessing.Events
                     // delivery disposes and replaces it.
                     this._backgroundFlushTimer = new System.Threading.Timer(async state =>
                     {
-                        await FlushAsync(false);
-                        this._flushTimer.Restart();
+                        await this._processLock.WaitAsync();
+                        try
+                        {
+                            await FlushAsync(false);
+                            this._flushTimer.Restart();
+                        }
+                        finally
+                        {
+                            this._processLock.Release();
+                        }
                     }, null, TimeSpan.FromSeconds(30), System.Threading.Timeout.InfiniteTimeSpan);
                 }
             }
             catch (Exception e)
             {
                 LogError(e);
+            }
+            finally
+            {
+                this._processLock.Release();
             }
         }
 
