@@ -36,6 +36,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.Events
 
         private WebPublishingDataContext? _opsContext;
         private System.Threading.Timer? _backgroundFlushTimer;
+        private readonly SemaphoreSlim _deliveryLock = new SemaphoreSlim(1, 1);
 
         #endregion Data Elements
 
@@ -139,6 +140,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.Events
         /// </summary>
         public async Task HandleDeliverPreAckAsync(string consumerTag, ulong deliveryTag, bool redelivered, string exchange, string queueName, RealtimeEvent message)
         {
+            await _deliveryLock.WaitAsync();
             try
             {
                 // Cancel any existing background flush timer since we handled this message.
@@ -168,14 +170,26 @@ namespace PelneRex.Resonance.Process.QueueProcessing.Events
                     {
                         // This runs on a thread-pool thread and shares _opsContext and the cache
                         // with the delivery handler.
-                        await FlushAsync(_opsContext);
-                        _flushTimer.Restart();
+                        await _deliveryLock.WaitAsync();
+                        try
+                        {
+                            await FlushAsync(_opsContext);
+                            _flushTimer.Restart();
+                        }
+                        finally
+                        {
+                            _deliveryLock.Release();
+                        }
                     }, null, TimeSpan.FromSeconds(30), System.Threading.Timeout.InfiniteTimeSpan);
                 }
             }
             catch (Exception e)
             {
                 LogError(e);
+            }
+            finally
+            {
+                _deliveryLock.Release();
             }
         }
         public Task HandleDeliverPostAckAsync(string consumerTag, ulong deliveryTag, bool redelivered, string exchange, string queueName, RealtimeEvent message)
