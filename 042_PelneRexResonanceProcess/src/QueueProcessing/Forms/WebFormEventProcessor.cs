@@ -26,6 +26,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.Forms
         /// HistoryInstanceID.
         /// </summary>
         private List<PublishResult> _resultsToFlush = new List<PublishResult>();
+        private readonly SemaphoreSlim _resultsGate = new SemaphoreSlim(1, 1);
 
         public WebFormEventProcessor(WebFormQueueReader reader)
             : base(reader)
@@ -86,6 +87,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.Forms
         /// <inheritdoc />
         public async Task HandleDeliverPreAckAsync(string consumerTag, ulong deliveryTag, bool redelivered, string exchange, string queueName, int message)
         {
+            await _resultsGate.WaitAsync();
             try
             {
                 // Cancel background timer.
@@ -116,8 +118,16 @@ namespace PelneRex.Resonance.Process.QueueProcessing.Forms
                         _backgroundFlushTimer = new Timer(
                             async _ =>
                             {
-                                await this.FlushAsync();
-                                this._flushTimer!.Restart();
+                                await this._resultsGate.WaitAsync();
+                                try
+                                {
+                                    await this.FlushAsync();
+                                    this._flushTimer!.Restart();
+                                }
+                                finally
+                                {
+                                    this._resultsGate.Release();
+                                }
                             },
                             null,
                             dueTime: TimeSpan.FromSeconds(30),
@@ -129,6 +139,10 @@ namespace PelneRex.Resonance.Process.QueueProcessing.Forms
             catch (Exception ex)
             {
                 this.LogError(ex);
+            }
+            finally
+            {
+                _resultsGate.Release();
             }
         }
 
