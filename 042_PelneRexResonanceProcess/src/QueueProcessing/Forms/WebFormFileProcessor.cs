@@ -180,13 +180,22 @@ namespace PelneRex.Resonance.Process.QueueProcessing.Forms
                 LogError(ex);
                 try
                 {
-                    _streamWriter.Flush();
-                    _streamWriter.Dispose();
-                    _streamWriter = null;
+                    try
+                    {
+                        _streamWriter.Flush();
+                    }
+                    finally
+                    {
+                        _streamWriter.Dispose();
+                    }
                 }
                 catch (Exception)
                 {
                     // Ignore problems disposing of the existing streamwriter
+                }
+                finally
+                {
+                    _streamWriter = null;
                 }
             }
         }
