@@ -367,13 +367,14 @@ class WebFormMessageDrainer : MessageDrainerBase<WebFormQueueReader>
                 // Editable elements must pass their own validation. A failure logs an error,
                 // clears continueForm and stops mapping, so nothing from this message is stored or
                 // notified.
-                if (formElement is IWebFormEditableElement && !((IWebFormEditableElement)formElement).IsValidSubmission(submittedValue, out var decodedValue))
+                string decodedValue = submittedValue;
+                if (formElement is IWebFormEditableElement && !((IWebFormEditableElement)formElement).IsValidSubmission(submittedValue, out decodedValue))
                 {
                     this.LogError(new QueueMessageException($"Element '{formElement.Name}' has invalid submission"));
                     continueForm = false;
                     break;
                 }
-                else
+                else if (!(formElement is IWebFormEditableElement))
                 {
                     decodedValue = submittedValue;
                 }
