@@ -192,9 +192,10 @@ namespace PelneRex.Resonance.Process.QueueProcessing.Forms
                 }
                 catch (Exception ex)
                 {
-                    // The inner handler catches every send failure first, so the outer handler,
-                    // which also drops the SMTP helper, is reached only if logging itself throws.
+                    // The inner handler catches every send failure first and drops the SMTP helper;
+                    // the outer handler is reached only if logging itself throws.
                     LoggerHelper.HandleException(ex);
+                    this.DisposeSMTPHelper();
                 }
             }
             catch (Exception ex)
