@@ -113,7 +113,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.Forms
             else
             {
                 // TryAdd keeps the first result for a history id; a duplicate id is still enqueued
-                // again and resolves to the first result.
+                // again and resolves to the first result while it has not yet been read.
                 _results.TryAdd(historyID, toPublish);
                 _historyIds.Enqueue(historyID);
             }
@@ -207,7 +207,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.Forms
                 }
                 else
                 {
-                    if (_results.TryGetValue(historyID, out PublishResult result))
+                    if (_results.TryRemove(historyID, out PublishResult result))
                     {
                         return result;
                     }
