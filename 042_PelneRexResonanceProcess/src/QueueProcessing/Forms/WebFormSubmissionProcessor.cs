@@ -48,6 +48,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.Forms
         private Timer? _backgroundFlushTimer = null;
         private List<string> _finalHousekeepingQueries = new System.Collections.Generic.List<string>();
         private List<string> _queries = new System.Collections.Generic.List<string>();
+        private readonly object _flushLock = new object();
 
         /// <summary>
         /// This sets up the flush stopwatch, a zero-count audit record for the first WebForms
@@ -132,6 +133,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.Forms
 
         public Task HandleDeliverPreAckAsync(string consumerTag, ulong deliveryTag, bool redelivered, string exchange, string queueName, FormSubmission message)
         {
+            lock (_flushLock)
             try
             {
                 // Cancel any workload checker because we're handling messages now.
@@ -166,8 +168,11 @@ namespace PelneRex.Resonance.Process.QueueProcessing.Forms
                     // timer only fires once deliveries have stopped.
                     _backgroundFlushTimer = new Timer((state) =>
                     {
-                        Flush(_auditUpdate, _queries, _currentImportTimestamp, new Resonance.DatabaseObjects.DatabaseObjectsDataContext(_opsContext));
-                        _flushTimer.Restart();
+                        lock (_flushLock)
+                        {
+                            Flush(_auditUpdate, _queries, _currentImportTimestamp, new Resonance.DatabaseObjects.DatabaseObjectsDataContext(_opsContext));
+                            _flushTimer.Restart();
+                        }
                     }, null, TimeSpan.FromSeconds(30), Timeout.InfiniteTimeSpan);
                 }
             }
@@ -240,7 +245,10 @@ namespace PelneRex.Resonance.Process.QueueProcessing.Forms
                         List<FormSubmission> nextSubmissions = new List<FormSubmission>();
                         while (await _reader.Cache.DequeueSubmissionAsync(nextSubmissions))
                         {
-                            _currentImportTimestamp = DateTime.UtcNow;
+                            if (_dataToLoad == null)
+                            {
+                                _currentImportTimestamp = DateTime.UtcNow;
+                            }
                             int nextSubmissionSeedBase = 0;
                             using (var dbContext = global::PelneRex.Shared.DataModels.ContextHelper.GetClientOpsContext(_reader.ConnectionStrings.OperationDatabase, false))
                             {
@@ -404,7 +412,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.Forms
                     }
                     // When the generator supports incrementing ints, a numeric contact ID is
                     // stored as Int64 to match the column created for that case. Non-numeric
-                    // values fall back to a string.
+                    // values are stored as a string only when the column is a string.
                     if (string.IsNullOrEmpty(nextSubmission.RPContactID) == false)
                     {
                         if (_reader.DatabaseObjects.QueryGenerator.IsIncrementingIntSupported
@@ -412,7 +420,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.Forms
                         {
                             tableAttributes.Add(new AttributeConstant("RPContactID", parsedContactID, DatabaseObjects.ColumnDataType.BigInteger)); // supports legacy
                         }
-                        else
+                        else if (_reader.DatabaseObjects.QueryGenerator.IsIncrementingIntSupported == false)
                         {
                             tableAttributes.Add(new AttributeConstant("RPContactID", nextSubmission.RPContactID, DatabaseObjects.ColumnDataType.String));
                         }
