@@ -54,6 +54,10 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
         /// queries. It is cleared only when that step completes.
         /// </summary>
         private Boolean _isFirstPass = true;
+        /// <summary>
+        /// Serializes access to the pending batch between message delivery and the background timer.
+        /// </summary>
+        private readonly SemaphoreSlim _flushLock = new SemaphoreSlim(1, 1);
 
         public override String ProcessName => "Realtime Profile Database Importer";
 
@@ -174,6 +178,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
         /// <returns></returns>
         public async Task HandleDeliverPreAckAsync(string consumerTag, ulong deliveryTag, bool redelivered, string exchange, string queueName, CacheVisitor message)
         {
+            await _flushLock.WaitAsync();
             try
             {
                 // Cancel the existing timer, becase we know there's another message on the way.
@@ -207,8 +212,16 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                             // A timer callback has no caller to observe exceptions. FlushAsync
                             // catches and logs its own errors, so nothing escapes from this
                             // lambda.
-                            await FlushAsync(isFinalFlush: false);
-                            _flushTimer.Restart();
+                            await _flushLock.WaitAsync();
+                            try
+                            {
+                                await FlushAsync(isFinalFlush: false);
+                                _flushTimer.Restart();
+                            }
+                            finally
+                            {
+                                _flushLock.Release();
+                            }
                         },
                         state: null,
                         dueTime: TimeSpan.FromSeconds(30),
@@ -220,6 +233,10 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                 // Errors are logged and not rethrown, so a failed merge or flush for one message
                 // does not stop later deliveries.
                 this.LogError(ex);
+            }
+            finally
+            {
+                _flushLock.Release();
             }
         }
 
@@ -882,7 +899,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                             TableName = "NORTALIA_WebVisitors",
                         };
                         // VisitorID is the primary key column, 200 characters wide. Other tables
-                        // that hold VisitorID use the same width, except NORTALIA_WebGoals.
+                        // that hold VisitorID use the same width.
                         tableWebVisitors.PrimaryKey = tableWebVisitors.AddColumn("VisitorID", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 200, isNullable: false)).ColumnName;
                         tableWebVisitors.AddColumn("SessionID", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 36, true));
                         tableWebVisitors.AddColumn("FirstVisitDate", ColumnDataType.DateTime, queryGenerator.GetDatabaseType(ColumnDataType.DateTime, 0, isNullable: false));
@@ -1004,7 +1021,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                             Schema = queryGenerator.WriteSchema,
                             TableName = "NORTALIA_WebGoals",
                         };
-                        tableWebGoals.AddColumn("VisitorID", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 36, isNullable: false));
+                        tableWebGoals.AddColumn("VisitorID", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 200, isNullable: false));
                         tableWebGoals.AddColumn("DeviceID", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 36, isNullable: true));
                         tableWebGoals.AddColumn("SessionID", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 36, isNullable: true));
                         tableWebGoals.AddColumn("GoalName", ColumnDataType.String, queryGenerator.GetDatabaseType(ColumnDataType.String, 255, isNullable: false));
@@ -1395,7 +1412,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                                     if (!String.IsNullOrWhiteSpace(offer.RPContactID))
                                     {
                                         // As with decision tracking, parse numeric contact IDs as actual numbers instea of strings so indexes are better-formed.
-                                        dtWebOffersRow["RPContactID"] = (queryGenerator.IsIncrementingIntSupported && Int64.TryParse(offer.RPContactID, out Int64 rpContactIdInt)) ? (Object)rpContactIdInt : (Object)offer.RPContactID;
+                                        dtWebOffersRow["RPContactID"] = queryGenerator.IsIncrementingIntSupported ? (Int64.TryParse(offer.RPContactID, out Int64 rpContactIdInt) ? (Object)rpContactIdInt : (Object)DBNull.Value) : (Object)offer.RPContactID;
                                     }
                                     dtWebOffersRow["VisitDate"] = offer.TS;
                                     dtWebOffersRow["ChannelType"] = offer.ChannelType;
@@ -1625,6 +1642,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                                 // Drops are queued rather than run now. They must wait for
                                 // OnFinalize, because every later flush still loads into these
                                 // tables.
+                                _finalHousekeepingQueries.Clear();
                                 queryGenerator.GetQueryStrings_DropTable(_finalHousekeepingQueries, queryGenerator.WriteSchema, tableWebVisitorsTemp.TableName);
                                 queryGenerator.GetQueryStrings_DropTable(_finalHousekeepingQueries, queryGenerator.WriteSchema, tableWebDevicesTemp.TableName);
                                 queryGenerator.GetQueryStrings_DropTable(_finalHousekeepingQueries, queryGenerator.WriteSchema, tableWebDecisionsTemp.TableName);
@@ -1634,8 +1652,6 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                                 queryGenerator.GetQueryStrings_DropTable(_finalHousekeepingQueries, queryGenerator.WriteSchema, tableWebOffersTemp.TableName);
                                 queryGenerator.GetQueryStrings_DropTable(_finalHousekeepingQueries, queryGenerator.WriteSchema, tableWebGoalsTemp.TableName);
                             }
-
-                            _isFirstPass = false;
                         }
 
                         // Prepare to execute.
@@ -1678,6 +1694,7 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                         // Runs table creation before any bulk insert, because PerformBulkInsert
                         // needs the import tables to exist.
                         _reader.DatabaseObjects.DatabaseAccess.Execute(queries);
+                        _isFirstPass = false;
 
                         // Populate source tables.
                         queries = new List<String>();
