@@ -197,9 +197,21 @@ namespace PelneRex.Resonance.Process.QueueProcessing.ProfileCache
                 // message opens a fresh file; the failed message is not retried.
                 try
                 {
-                    _streamWriter.Flush();
-                    this._streamWriter.Dispose();
-                    _streamWriter = null!;
+                    try
+                    {
+                        _streamWriter.Flush();
+                    }
+                    finally
+                    {
+                        try
+                        {
+                            this._streamWriter.Dispose();
+                        }
+                        finally
+                        {
+                            _streamWriter = null!;
+                        }
+                    }
                     return;
                 }
                 catch (Exception)
