@@ -313,9 +313,9 @@ internal class ProfileCacheMessageDrainer : MessageDrainerBase<ProfileCacheQueue
                         }
 
                         // The source name comes from the history name, cached per published
-                        // instance id. The history looked up is the one from "histId", not the
-                        // instance id, and the first name found for an instance id is reused for
-                        // all later decisions with that id in the message.
+                        // instance id. The history looked up is the one with the instance id, and
+                        // the first name found for an instance id is reused for all later
+                        // decisions with that id in the message.
                         if (currentPublishedInstanceID != null && currentPublishedInstanceID.Value > 0)
                         {
                             var pubSourceCacheHit = _currentCache.PubSourceLookup.FirstOrDefault(p => p.ID == currentPublishedInstanceID.Value);
@@ -325,13 +325,14 @@ internal class ProfileCacheMessageDrainer : MessageDrainerBase<ProfileCacheQueue
                             }
                             else
                             {
-                                var hist = _currentCache.PublishedHistories.FirstOrDefault(h => h.PublishHistory.HistoryID == publishHistoryID)?.PublishHistory;
+                                var pubInstHistoryID = currentPublishedInstanceID.Value;
+                                var hist = _currentCache.PublishedHistories.FirstOrDefault(h => h.PublishHistory.HistoryID == pubInstHistoryID)?.PublishHistory;
                                 if (hist == null)
                                 {
-                                    hist = GetDbContext().PublishHistory.FirstOrDefault(p => p.HistoryID == publishHistoryID);
+                                    hist = GetDbContext().PublishHistory.FirstOrDefault(p => p.HistoryID == pubInstHistoryID);
                                     if (hist == null)
                                     {
-                                        hist = new op_PublishHistory { HistoryID = publishHistoryID };
+                                        hist = new op_PublishHistory { HistoryID = pubInstHistoryID };
                                     }
 
                                     _currentCache.PublishedHistories.Add(new PublishHistoryItem { PublishHistory = hist });
