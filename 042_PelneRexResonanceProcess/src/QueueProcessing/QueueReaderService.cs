@@ -344,6 +344,9 @@ namespace PelneRex.Resonance.Process.QueueProcessing
                             }
                         }
 
+                        // Stopped readers of inactive tenants are dropped so a reactivated tenant gets a new set
+                        _realtimeQueueReaders.RemoveAll(t => t.DatabaseObjects != null && tenantIdsToStop.Contains(t.DatabaseObjects.ClientID) && t.Status != QueueReaderStatus.Running);
+
                         // Create reader set for each tenant
                         foreach (var tenantId in availableTenants)
                         {
@@ -359,10 +362,10 @@ namespace PelneRex.Resonance.Process.QueueProcessing
                                 }
                                 else
                                 {
-                                    // If the tenant's queue readers are in a NotConfigured state, we can reinitialise them
+                                    // If the tenant's queue readers are new or in a NotConfigured state, we can (re)initialise them
                                     foreach (var existingReader in existingQueueReaders)
                                     {
-                                        if (existingReader.Status == QueueReaderStatus.NotConfigured)
+                                        if (existingReader.Status == QueueReaderStatus.NotConfigured || existingReader.Status == QueueReaderStatus.NotInitialized)
                                         {
                                             // The returned task is not awaited, so the heartbeat
                                             // carries on at once; an exception from this
