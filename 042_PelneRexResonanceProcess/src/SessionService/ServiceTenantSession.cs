@@ -105,7 +105,7 @@ namespace PelneRex.Resonance.Process.SessionService
                             // Any difference, including an older date, counts as a change. The
                             // catalogs are rebuilt only when the combined date differs from the
                             // one recorded at the last load.
-                            if (maxDate != collectionDetails.DateUpdated)
+                            if (maxDate.GetValueOrDefault() != collectionDetails.DateUpdated)
                             {
                                 foreach (var db in databases)
                                 {
@@ -125,9 +125,9 @@ namespace PelneRex.Resonance.Process.SessionService
                                 this.UpdateLocalSession(collection);
                                 collectionDetails.DataLastUpdateCheck = DateTime.UtcNow;
                                 // maxDate is not null here when the collection's LastUpdated was
-                                // set or a table date was found. A null value would throw, and the
-                                // exception is logged and rethrown below.
-                                collectionDetails.DateUpdated = maxDate.Value;
+                                // set or a table date was found. A null value is stored as
+                                // DateTime.MinValue, as in a full load.
+                                collectionDetails.DateUpdated = maxDate.GetValueOrDefault();
                                 collectionDetails.DateLoaded = DateTime.UtcNow;
                             }
                         }
