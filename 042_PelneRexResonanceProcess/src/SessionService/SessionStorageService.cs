@@ -178,9 +178,9 @@ public class SessionStorageService : ISessionStorageService
         {
 
             currentAsset.UpdateFromSessionObjects(sessionObjects);
-            // localDepth keeps the value from before the increment, so children are passed the
-            // same depth the parent received. The check against 5 uses the incremented value.
-            var localDepth = depth++;
+            // localDepth holds the incremented value, so children are passed one more than the
+            // depth the parent received. The check against 5 uses the incremented value.
+            var localDepth = ++depth;
             if (depth < 5)
             {
                 var depenancies = new List<DynamicDependendObject>();
