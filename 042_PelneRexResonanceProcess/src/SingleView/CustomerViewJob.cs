@@ -879,7 +879,6 @@ namespace PelneRex.Resonance.Process.SingleView
                             new AttributeColumn(stateTable.GetColumn(dataflowDefinition.ChannelExecutionIDField)),
                             new AttributeColumn(stateTable.GetColumn("FulfillmentState")),
                             new AttributeColumn(stateTable.GetColumn("EventName")),
-                            new AttributeColumn(offerHistoryTable.GetColumn(dataflowDefinition.OfferTemplateInstanceField)),
                             timestampColumn,
                         };
                         // offerCode is the same attribute instance the offer history query used.
@@ -890,6 +889,9 @@ namespace PelneRex.Resonance.Process.SingleView
                         join.AddJoinKeyPair(stateTable.GetColumn(dataflowDefinition.ContactIDField), offerTable.GetColumn(dataflowDefinition.ContactIDField));
                         offerCode.TableJoinOverride = join;
                         offerHistoryColumns.Add(offerCode);
+                        // The state table has no offer template instance column, so it is read from
+                        // the offer instance table through the same join as the offer code.
+                        offerHistoryColumns.Add(new AttributeColumn(offerTable.GetColumn(dataflowDefinition.OfferTemplateInstanceField)) { TableJoinOverride = join });
                         offerHistoryColumns.OuterJoinTables.Add(offerTable);
 
                         // Filter the query to results for the key we are searching for
