@@ -749,6 +749,7 @@ namespace PelneRex.Resonance.Process.Triggers
             catch (Exception exception)
             {
                 LoggerHelper.HandleException(exception);
+                SetTimer();
                 return true;
             }
         }
