@@ -121,6 +121,10 @@ namespace PelneRex.Resonance.Process.Triggers
                     // Detach from the old collection first, or children added to it later would
                     // still fire this composite.
                     _triggers.CollectionChanged -= _Triggers_CollectionChanged;
+                    foreach (var trigger in _triggers)
+                    {
+                        trigger.TriggerFired -= OnTriggerFired;
+                    }
                 }
                 
                 _triggers = value;
@@ -128,6 +132,10 @@ namespace PelneRex.Resonance.Process.Triggers
                 if (_triggers != null)
                 {
                     _triggers.CollectionChanged += _Triggers_CollectionChanged;
+                    foreach (var trigger in _triggers)
+                    {
+                        trigger.TriggerFired += OnTriggerFired;
+                    }
                 }
 
                 RaisePropertyChanged("Triggers");
@@ -135,12 +143,22 @@ namespace PelneRex.Resonance.Process.Triggers
         }
 
         /// <summary>
-        /// Only Add is handled. Removed or replaced children keep their TriggerFired subscription,
-        /// and children already in a collection assigned through the setter are never subscribed.
+        /// Added children are subscribed and removed or replaced children are unsubscribed.
         /// </summary>
         private void _Triggers_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
         {
-            if (e.Action == NotifyCollectionChangedAction.Add)
+            if (e.Action == NotifyCollectionChangedAction.Remove || e.Action == NotifyCollectionChangedAction.Replace)
+            {
+                if (e.OldItems != null)
+                {
+                    foreach (ITrigger item in e.OldItems)
+                    {
+                        item.TriggerFired -= OnTriggerFired;
+                    }
+                }
+            }
+
+            if (e.Action == NotifyCollectionChangedAction.Add || e.Action == NotifyCollectionChangedAction.Replace)
             {
                 if (e.NewItems != null)
                 {
@@ -220,7 +238,7 @@ namespace PelneRex.Resonance.Process.Triggers
                             IsReady = false;
                     }
 
-                    if (IsReady)
+                    if (IsReady && LastFired == null)
                     {
                         TriggerArguments = args.TriggerArguments;
                         FireTrigger();
