@@ -280,14 +280,14 @@ namespace PelneRex.Resonance.Process.Triggers
             var currentTime = DateTime.UtcNow;
             if(NextScheduledTrigger != null)
             {
-                if (NextScheduledTrigger.Value > currentTime)
+                if (_executionTime > currentTime)
                 {
                     return new List<TriggerPlannedSchedule>
                     {
                         new TriggerPlannedSchedule
                         {
                             Order = 1,
-                            ScheduledTimeUTC = NextScheduledTrigger.Value
+                            ScheduledTimeUTC = _executionTime
                         }
                     };
                 }
