@@ -207,7 +207,15 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                 foreach (TriggerSchedule trigger in outstandingTriggers.Where(t => t.FireNow).ToList())
                 {
                     outstandingTriggers.Remove(trigger);
-                    this.FireTriggerOnSchedule(_clientAccessConnection, trigger.Trigger, trigger.ActivationArguments);
+                    try
+                    {
+                        this.FireTriggerOnSchedule(_clientAccessConnection, trigger.Trigger, trigger.ActivationArguments);
+                    }
+                    catch (Exception)
+                    {
+                        // Already logged by FireTriggerOnSchedule. The remaining triggers are still handled.
+                        LoggerHelper.Log($"Trigger {trigger.Trigger.ID} could not be fired", System.Diagnostics.TraceEventType.Error, "Business Error");
+                    }
                 }
 
                 // Handle listener triggers
@@ -237,7 +245,17 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                     // Only operational triggers can be activated as listeners. Other listener
                     // entries are removed from the list without any action.
                     if (workerConnection != null && trigger.Trigger is TriggerOperational triggerOps)
-                        ActivateListenerTrigger(triggerOps, workerConnection);
+                    {
+                        try
+                        {
+                            ActivateListenerTrigger(triggerOps, workerConnection);
+                        }
+                        catch (Exception)
+                        {
+                            // Already logged by ActivateListenerTrigger. The remaining triggers are still handled.
+                            LoggerHelper.Log($"Trigger {trigger.Trigger.ID} listener could not be activated", System.Diagnostics.TraceEventType.Error, "Business Error");
+                        }
+                    }
                 }
 
                 // This loop blocks the timer thread until every remaining trigger has been handed
