@@ -435,9 +435,8 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                 {
                     LoggerHelper.HandleException(ex);
 
-                    // This is always true inside the loop, so an XmlException on the last attempt
-                    // leaves the loop and the method returns null instead of rethrowing.
-                    if (count < 5)
+                    // An XmlException on the last attempt is rethrown instead of retried.
+                    if (count < 4)
                     {
                         LoggerHelper.Log(string.Format("Error reading audience instance details. Attempt {0}. Retrying...", count), System.Diagnostics.TraceEventType.Information);
                         System.Threading.Thread.Sleep(1000);
