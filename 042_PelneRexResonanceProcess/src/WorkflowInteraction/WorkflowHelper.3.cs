@@ -268,17 +268,14 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                                 else
                                 {
                                     // Only reached when the whiteboard holds no data workflows;
-                                    // the single match (possibly null) is cached, so later calls
-                                    // sharing this whiteboard reuse it even for a different parent
+                                    // every data workflow of the association instance is cached,
+                                    // so later calls sharing this whiteboard can find any parent
                                     // activity.
-                                    process = dataContext.DataWorkflows
+                                    whiteboard.DataWorkflows = dataContext.DataWorkflows
                                         .Include(d => d.InteractionWorkflow).
-                                    Where(inst => (inst.WorkflowAssociationInstanceID == workflowAssociationInstanceID &&
-                                                                             inst.ProcessAssociationID == activity.ParentActivity.ID)).FirstOrDefault();
-                                    // Caches a one-element list even when the lookup found
-                                    // nothing, so the null element is what later calls on this
-                                    // whiteboard search.
-                                    whiteboard.DataWorkflows = new List<op_DataWorkflow>() { process };
+                                    Where(inst => inst.WorkflowAssociationInstanceID == workflowAssociationInstanceID).ToList();
+                                    // The cached list holds only stored rows, and may be empty.
+                                    process = whiteboard.DataWorkflows.Where(inst => inst.ProcessAssociationID == activity.ParentActivity.ID).FirstOrDefault();
                                 }
                                 if (process != null)
                                 {
