@@ -194,8 +194,8 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
             if (wflow != null)
             {
                 // For finished runs the displayed status is replaced by the activation state of
-                // the operational activity, Activated or Deactivated. Unlike the timing lookup
-                // above, this takes the first matching record with no ordering, and it is outside
+                // the operational activity, Activated or Deactivated. Like the timing lookup
+                // above, this takes the latest record by activation date, but it is outside
                 // the try, so a failure here propagates.
                 if ((status == WorkflowInstanceStatus.Completed)
                     || (status == WorkflowInstanceStatus.TestCompleted))
@@ -205,7 +205,7 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                     {
                         nortalia_OperactionalActivity actActivity = whiteBoard.OperationalActivities.Where(avty => avty.WorkflowAssoicationInstanceID == wflow.WorkflowAssociationInstanceID
                             && avty.WorkflowAssociationID == wflow.WorkflowAssociationID)
-                            .FirstOrDefault();
+                            .OrderByDescending(avty => avty.DateLastActivated).FirstOrDefault();
 
                         if (actActivity != null)
                         {
