@@ -105,7 +105,16 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                     else
                     {
                         // Flows on any other host, or with no host, are refused. The stop flag
-                        // saved above stays set in that case.
+                        // saved above is withdrawn in that case.
+                        try
+                        {
+                            dflow.RequestStop = false;
+                            WorkflowHelper.SubmitChanges(dbContext);
+                        }
+                        catch (Exception ex)
+                        {
+                            LoggerHelper.HandleException(ex, "Business Error");
+                        }
                         throw new UserException("This is a legacy workflow and can no longer be accessed");
                     }
                 }
