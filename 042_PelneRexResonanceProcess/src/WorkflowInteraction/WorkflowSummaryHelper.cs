@@ -107,7 +107,7 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                 // searchDetails, so the caller sees it afterwards.
                 if (searchDetails.IncludeUnexecutedInteractions)
                 {
-                    var workflowCrits = searchDetails.SearchCriteria.Where(crit => crit.Field.Name == "Interaction Status").ToList();
+                    var workflowCrits = searchDetails.SearchCriteria.Where(crit => crit.Field.Name == "Interaction Status" && crit.Value != null).ToList();
                     if (workflowCrits.Any())
                     {
                         if (workflowCrits.Where(crit => crit.Value.ToString().Equals("NotStarted", StringComparison.InvariantCultureIgnoreCase)).Any() == false)
