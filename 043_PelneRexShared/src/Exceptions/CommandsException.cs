@@ -1,5 +1,6 @@
 using PelneRex.Shared.Exceptions;
 using System;
+using System.Globalization;
 
 namespace PelneRex.Shared.Exceptions
 {
@@ -63,7 +64,7 @@ namespace PelneRex.Shared.Exceptions
             // invariant UI culture.
             if (!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Commands.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Commands.ResourceManager.GetString("NoCommandHandlerHasBeenRegistered");
+                ret.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Commands.ResourceManager.GetString("NoCommandHandlerHasBeenRegistered", CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<CommandsException>();
         }
