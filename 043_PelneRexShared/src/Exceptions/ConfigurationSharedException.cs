@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using PelneRex.Shared.Exceptions.Globalization;
 
 namespace PelneRex.Shared.Exceptions
@@ -91,12 +92,12 @@ namespace PelneRex.Shared.Exceptions
             // default.
             if (!PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                // ResourceManager.GetString with only a key looks the string up under the current
-                // UI culture, not under PelneRexExceptions.ConfigurationShared.Culture. The same
+                // ResourceManager.GetString with the invariant culture looks the string up in the
+                // neutral resources, not under PelneRexExceptions.ConfigurationShared.Culture. The same
                 // arguments go into both messages, so the two texts differ only in wording, never
                 // in the values shown. For example, with arg0 set to a folder path and arg1 set to
                 // a share name, both texts show that same path and name.
-                ex.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("AnErrorOccurredWhileCreatingCreatingShareForFolderWithFormat"), arg0, arg1);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("AnErrorOccurredWhileCreatingCreatingShareForFolderWithFormat", CultureInfo.InvariantCulture), arg0, arg1);
             }
             // AddMetadata is called last, after the code, the resource fields and InvariantMessage
             // are all set, so it sees the final values. Its return value is what the caller
@@ -120,7 +121,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // In this case the invariant text is the raw resource string, with no formatting,
                 // which matches how the localized message above was built.
-                ex.InvariantMessage = PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("ApplicationSettingsElementIsMissingFromTheInstalledNORTALIARealtimeAPIWebConfig");
+                ex.InvariantMessage = PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("ApplicationSettingsElementIsMissingFromTheInstalledNORTALIARealtimeAPIWebConfig", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -140,7 +141,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The invariant resource must take the same number of placeholders as the
                 // localized one. Otherwise the localized message builds and this line then throws.
-                ex.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("AssemblyForThePluginCouldNotBeLoadedWithFormat"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("AssemblyForThePluginCouldNotBeLoadedWithFormat", CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }
@@ -155,7 +156,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("ConfigSectionsElementIsMissingFromTheInstalledNORTALIARealtimeAPIWebConfig");
+                ex.InvariantMessage = PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("ConfigSectionsElementIsMissingFromTheInstalledNORTALIARealtimeAPIWebConfig", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -174,7 +175,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // Both texts receive arg0 and arg1 in the same order, so the invariant log entry
                 // names the same items as the localized message.
-                ex.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("ConfigurationJobPlugin0CouldNotBeLoadedFrom1NoErrorInformationWasProvided"), arg0, arg1);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("ConfigurationJobPlugin0CouldNotBeLoadedFrom1NoErrorInformationWasProvided", CultureInfo.InvariantCulture), arg0, arg1);
             }
             return ex.AddMetadata();
         }
@@ -191,7 +192,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("CouldNotConnectToTheServiceControlManager");
+                ex.InvariantMessage = PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("CouldNotConnectToTheServiceControlManager", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -209,7 +210,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("CouldNotDeleteServiceErrorCodeWithFormat"), arg0, arg1);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("CouldNotDeleteServiceErrorCodeWithFormat", CultureInfo.InvariantCulture), arg0, arg1);
             }
             return ex.AddMetadata();
         }
@@ -227,7 +228,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("CouldNotFindTheDomainAccountWithFormat"), arg0, arg1);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("CouldNotFindTheDomainAccountWithFormat", CultureInfo.InvariantCulture), arg0, arg1);
             }
             return ex.AddMetadata();
         }
@@ -245,7 +246,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("CouldNotOpenTheServiceToStartItWithFormat"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("CouldNotOpenTheServiceToStartItWithFormat", CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }
@@ -262,7 +263,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("CouldNotOpenTheServiceToStopItWithFormat"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("CouldNotOpenTheServiceToStopItWithFormat", CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }
@@ -279,7 +280,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("DirectorySpecifiedDoesNotExistWithFormat"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("DirectorySpecifiedDoesNotExistWithFormat", CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }
@@ -296,7 +297,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("DuplicateTokenFailedWithFormat"), arg0, arg1);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("DuplicateTokenFailedWithFormat", CultureInfo.InvariantCulture), arg0, arg1);
             }
             return ex.AddMetadata();
         }
@@ -314,7 +315,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("ErrorExtractingSecurityDescriptorOfTheSharedPathErrorCodeWithFormat"), arg0, arg1);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("ErrorExtractingSecurityDescriptorOfTheSharedPathErrorCodeWithFormat", CultureInfo.InvariantCulture), arg0, arg1);
             }
             return ex.AddMetadata();
         }
@@ -331,7 +332,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("ErrorExtractingSecurityDescriptorOfTheSharedPathWithFormat"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("ErrorExtractingSecurityDescriptorOfTheSharedPathWithFormat", CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }
@@ -348,7 +349,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("ErrorLoadingFile");
+                ex.InvariantMessage = PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("ErrorLoadingFile", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -364,7 +365,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedCallToChangeServiceConfig2SERVICE_CONFIG_DESCRIPTIONErrorCodeWithFormat"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedCallToChangeServiceConfig2SERVICE_CONFIG_DESCRIPTIONErrorCodeWithFormat", CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }
@@ -381,7 +382,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToApplyTheReadWriteDeletePermissionsToTheFolderWithFormat"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToApplyTheReadWriteDeletePermissionsToTheFolderWithFormat", CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }
@@ -398,7 +399,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToCreateShareForFolderReturnCodeWithFormat"), arg0, arg1, arg2);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToCreateShareForFolderReturnCodeWithFormat", CultureInfo.InvariantCulture), arg0, arg1, arg2);
             }
             return ex.AddMetadata();
         }
@@ -414,7 +415,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToGetAConnectionToTheLocalNodeManagerAgentService");
+                ex.InvariantMessage = PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToGetAConnectionToTheLocalNodeManagerAgentService", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -431,7 +432,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToGetAConnectionToTheNodeManagerAgentServiceOnWithFormat"), arg0, arg1);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToGetAConnectionToTheNodeManagerAgentServiceOnWithFormat", CultureInfo.InvariantCulture), arg0, arg1);
             }
             return ex.AddMetadata();
         }
@@ -448,7 +449,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToGetTheClientConfigurationParametersAsXML");
+                ex.InvariantMessage = PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToGetTheClientConfigurationParametersAsXML", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -464,7 +465,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToGetTheConfigurationParametersAsXML");
+                ex.InvariantMessage = PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToGetTheConfigurationParametersAsXML", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -481,7 +482,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToGetTheField0FromTheListOfFieldsProvided"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToGetTheField0FromTheListOfFieldsProvided", CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }
@@ -498,7 +499,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToInstallTheServiceErrorCodeWithFormat"), arg0, arg1);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToInstallTheServiceErrorCodeWithFormat", CultureInfo.InvariantCulture), arg0, arg1);
             }
             return ex.AddMetadata();
         }
@@ -515,7 +516,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToLoadTheClientConfigurationParametersFromTheXMLProvided");
+                ex.InvariantMessage = PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToLoadTheClientConfigurationParametersFromTheXMLProvided", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -532,7 +533,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToLoadTheCollection");
+                ex.InvariantMessage = PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToLoadTheCollection", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -549,7 +550,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToLoadTheConfigurationJobPluginFromWithFormat"), arg0, arg1);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToLoadTheConfigurationJobPluginFromWithFormat", CultureInfo.InvariantCulture), arg0, arg1);
             }
             return ex.AddMetadata();
         }
@@ -565,7 +566,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToLoadTheConfigurationParametersFromTheXMLProvided");
+                ex.InvariantMessage = PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToLoadTheConfigurationParametersFromTheXMLProvided", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -581,7 +582,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToLoadTheJobQueue");
+                ex.InvariantMessage = PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToLoadTheJobQueue", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -597,7 +598,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToLoadThePluginFromWithFormat"), arg0, arg1);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToLoadThePluginFromWithFormat", CultureInfo.InvariantCulture), arg0, arg1);
             }
             return ex.AddMetadata();
         }
@@ -614,7 +615,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToOverwriteTheConnectionStringDetailsNameNewValueNewProviderNameWithFormat"), arg0, arg1, arg2);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToOverwriteTheConnectionStringDetailsNameNewValueNewProviderNameWithFormat", CultureInfo.InvariantCulture), arg0, arg1, arg2);
             }
             return ex.AddMetadata();
         }
@@ -630,7 +631,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToOverwriteTheServiceBaseAddress");
+                ex.InvariantMessage = PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToOverwriteTheServiceBaseAddress", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -647,7 +648,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToQueryTheConfigOfService0UsingTheProvidedServiceHandle"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToQueryTheConfigOfService0UsingTheProvidedServiceHandle", CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }
@@ -663,7 +664,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToQueryTheStatusOfAServiceUsingTheProvidedServiceHandle");
+                ex.InvariantMessage = PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToQueryTheStatusOfAServiceUsingTheProvidedServiceHandle", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -679,7 +680,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToReplaceParametersInTheRootXMLElement");
+                ex.InvariantMessage = PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToReplaceParametersInTheRootXMLElement", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -696,7 +697,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToSaveTheCollection");
+                ex.InvariantMessage = PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToSaveTheCollection", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -713,7 +714,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToSetTheDescriptionForTheServiceWithFormat"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToSetTheDescriptionForTheServiceWithFormat", CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }
@@ -729,7 +730,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToStartExecutingTheJobQueue");
+                ex.InvariantMessage = PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("FailedToStartExecutingTheJobQueue", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -745,7 +746,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("LogonUserFailedWithFormat"), arg0, arg1);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("LogonUserFailedWithFormat", CultureInfo.InvariantCulture), arg0, arg1);
             }
             return ex.AddMetadata();
         }
@@ -761,7 +762,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("NoHttpClientCouldBeCreatedAsThereIsNoAccessTokenAvailableAndNoUsernamePasswordWasSuppliedToRetrieveANewOne");
+                ex.InvariantMessage = PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("NoHttpClientCouldBeCreatedAsThereIsNoAccessTokenAvailableAndNoUsernamePasswordWasSuppliedToRetrieveANewOne", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -778,7 +779,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("PelneRexInteractionRealtimePropertiesSettingsElementIsMissingFromTheInstalledWebConfig");
+                ex.InvariantMessage = PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("PelneRexInteractionRealtimePropertiesSettingsElementIsMissingFromTheInstalledWebConfig", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -794,7 +795,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("SectionGroupElementIsMissingFromTheInstalledNORTALIARealtimeAPIWebConfig");
+                ex.InvariantMessage = PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("SectionGroupElementIsMissingFromTheInstalledNORTALIARealtimeAPIWebConfig", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -811,7 +812,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("ServiceCannotBeUninstalledAsItIsNotInstalledWithFormat"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("ServiceCannotBeUninstalledAsItIsNotInstalledWithFormat", CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }
@@ -827,7 +828,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("ServiceIsNotInstalledToGetTheUsernameWithFormat"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("ServiceIsNotInstalledToGetTheUsernameWithFormat", CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }
@@ -843,7 +844,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("ServiceStatusForCannotBeReturnedAsItIsNotInstalledWithFormat"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("ServiceStatusForCannotBeReturnedAsItIsNotInstalledWithFormat", CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }
@@ -859,7 +860,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("SharedFolderWithGivenNameDoesNotExist");
+                ex.InvariantMessage = PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("SharedFolderWithGivenNameDoesNotExist", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -875,7 +876,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("UnableToAllocateTheSERVICEDESCRIPTIONBuffer");
+                ex.InvariantMessage = PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("UnableToAllocateTheSERVICEDESCRIPTIONBuffer", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -892,7 +893,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("UnexpectedErrorSavingTheCollection");
+                ex.InvariantMessage = PelneRexExceptions.ConfigurationShared.ResourceManager.GetString("UnexpectedErrorSavingTheCollection", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
