@@ -158,7 +158,7 @@ namespace PelneRex.Shared.Exceptions
                 if (bool.TryParse(xml.Attribute("isVC")?.Value, out var isVersionConflict))
                 {
                     // Order matters: "isVC" is applied before "isDC", so a true "isDC" ends up
-                    // clearing the version and file-name flags, and a false one sets both true.
+                    // clearing the version and file-name flags, and a false one leaves them as read.
                     IsVersionConflict = isVersionConflict;
                 }
                 if (bool.TryParse(xml.Attribute("isSU")?.Value, out var isSameUserConflict))
@@ -167,7 +167,14 @@ namespace PelneRex.Shared.Exceptions
                 }
                 if (bool.TryParse(xml.Attribute("isDC")?.Value, out var isDatabaseColumnConflict))
                 {
-                    IsDatabaseColumnConflict = isDatabaseColumnConflict;
+                    if (isDatabaseColumnConflict)
+                    {
+                        IsDatabaseColumnConflict = true;
+                    }
+                    else
+                    {
+                        _isDatabaseColumnConflict = false;
+                    }
                 }
                 LatestVersion = xml.Attribute("lV")?.Value;
                 CurrentVersion = xml.Attribute("cV")?.Value;
