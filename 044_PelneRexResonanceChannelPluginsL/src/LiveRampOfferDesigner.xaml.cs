@@ -45,6 +45,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LiveRamp
         private List<ChannelLiveRamp> _liveRampChannels;
         private bool _isBusy;
         private ChannelLiveRamp _liveRampChannel;
+        private LiveRampOffer _loadingOffer;
 
         #endregion
         #endregion
@@ -389,6 +390,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LiveRamp
                 // click during a load starts nothing new.
                 if (_liveRampBackgroundWorker.IsBusy) return;
 
+                _loadingOffer = liveRampOffer;
                 _liveRampBackgroundWorker.RunWorkerAsync(liveRampOffer);
             }
             catch (Exception ex)
@@ -477,7 +479,7 @@ namespace PelneRex.Resonance.ChannelPlugins.LiveRamp
                 // the result is dropped.
                 if (e.Result != null)
                 {
-                    if (OfferTemplate is LiveRampOffer liveRampOffer)
+                    if (OfferTemplate is LiveRampOffer liveRampOffer && ReferenceEquals(liveRampOffer, _loadingOffer))
                     {
                         if (e.Result is Exception exception)
                         {
