@@ -1047,12 +1047,10 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                                     MarketingCampaignWaitOverlay.Text = PelneRex.Plugins.Globalization.Shared.RetrievingPagePosts;
                                     // RunWorkerAsync throws InvalidOperationException while the
                                     // worker is still running. A load already in flight therefore
-                                    // makes the handler return here instead of queuing a second
-                                    // request.
-                                    if (_facebookBackgroundWorker.IsBusy)
+                                    // skips the request here instead of queuing a second one, and
+                                    // the rest of this case still runs.
+                                    if (!_facebookBackgroundWorker.IsBusy)
                                     {
-                                        return;
-                                    }
                                     // The request names GetPagePosts and carries the
                                     // CopySerializorObject results for the channel and the whole
                                     // offer template. The objective was already set to
@@ -1069,6 +1067,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                                     // Results arrive through the worker's own handlers, not
                                     // through this method.
                                     _facebookBackgroundWorker.RunWorkerAsync(la);
+                                    }
                                 }
                             }
                             else
@@ -1381,14 +1380,12 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                         this.IsBusy = true;
                         MarketingCampaignWaitOverlay.Text = PelneRex.Plugins.Globalization.Shared.RetrievingCampaigns;
                         // RunWorkerAsync throws InvalidOperationException while the worker is
-                        // still running. A request already in flight therefore makes the handler
-                        // return here, and the existing campaigns are not requested on this
-                        // selection. The Post Engagement page-post load started above is one such
-                        // request.
-                        if (_facebookBackgroundWorker.IsBusy)
+                        // still running. A request already in flight therefore skips this request,
+                        // and the existing campaigns are not requested on this selection. The
+                        // Post Engagement page-post load started above is one such request. The
+                        // placement clearing below still runs.
+                        if (!_facebookBackgroundWorker.IsBusy)
                         {
-                            return;
-                        }
                         // The request names GetCampaigns and carries the CopySerializorObject
                         // results for the channel and the template. The new objective is already
                         // set at this point, so the template handed to the worker carries it.
@@ -1401,6 +1398,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                         // RunWorkerAsync returns at once. The placement clearing below runs while
                         // the campaigns are still loading.
                         _facebookBackgroundWorker.RunWorkerAsync(la);
+                        }
                     }
                     // A placement box hidden by the new objective is unchecked, so a box ticked
                     // under an earlier objective does not stay selected while the user cannot see
