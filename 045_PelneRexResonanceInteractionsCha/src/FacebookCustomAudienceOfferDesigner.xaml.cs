@@ -186,9 +186,11 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         {
             // A new object cannot reuse a worker still running for the previous template, so the
             // busy worker is dropped and a fresh one wired up; the old worker's completion handler
-            // stays attached and can still run when it finishes.
+            // is detached so its result is ignored when it finishes.
             if (this._facebookBackgroundWorker.IsBusy)
             {
+                this._facebookBackgroundWorker.RunWorkerCompleted -=
+                    this._facebookBackgroundWorker_RunWorkerCompleted;
                 this._facebookBackgroundWorker.Dispose();
                 this._facebookBackgroundWorker = new BackgroundWorker
                 {
@@ -198,8 +200,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 this._facebookBackgroundWorker.RunWorkerCompleted +=
                     this._facebookBackgroundWorker_RunWorkerCompleted;
             }
-            // Cleared here because the replaced worker's completion handler might not have reset
-            // it yet.
+            // Cleared here because the replaced worker's completion handler will not reset it.
             IsBusy = false;
             // return an instance of the serializable object
             return new FacebookCustomAudienceTemplate { Name = Plugins.Globalization.Shared.NewFacebookCustomAudienceTemplate };
