@@ -111,8 +111,8 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
 
         private void ContentInsertDesignerBase_Loaded(object sender, RoutedEventArgs e)
         {
-            // Sharing the whole content is the default every time the designer loads; any saved
-            // choice of a single cell is not restored here.
+            // Sharing the whole content is the default every time the designer loads; a saved
+            // choice of a single cell is restored below when cells are available.
             ShareEntireContentRadioButton.IsChecked = true;
             this._content = (FacebookLikeButtonInsert)this.ContentInsert;
             
@@ -131,6 +131,11 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             {
                 ShareCellComboBox.SelectedIndex = 0;
                 ShareCellRadioButton.IsEnabled = true;
+                if (this._content != null && !this._content.IsEntireContentShared && this._content.Cell != null)
+                {
+                    ShareCellComboBox.SelectedIndex = this.SharedCells.IndexOf(this._content.Cell);
+                    ShareCellRadioButton.IsChecked = true;
+                }
             }
         }
 
