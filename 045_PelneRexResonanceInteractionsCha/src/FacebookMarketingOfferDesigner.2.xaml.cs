@@ -130,6 +130,10 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                     {
                         _appAdTemplate.SlideshowAd.PropertyChanged += SlideshowAd_PropertyChanged;
                     }
+                    if (_appAdTemplate.SlideshowAd?.AdPlacement != null)
+                    {
+                        _appAdTemplate.SlideshowAd.AdPlacement.PropertyChanged += SlideshowAdPlacement_PropertyChanged;
+                    }
                     _eventsRegistered = true;
                     // A fresh Guid per load makes each radio group name unique to this designer
                     // instance. WPF groups radio buttons by name across the visual root, so fixed
