@@ -1,6 +1,7 @@
 #nullable disable
 
 using System;
+using System.ComponentModel;
 using System.Windows;
 using static PelneRex.Plugins.Globalization.Shared;
 using PelneRex.Resonance.ClientFramework.OfferDesigner;
@@ -903,12 +904,13 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                             // overlay shows the page-post retrieval message.
                             IsBusy = true;
                             CampaignWaitOverlay.Text = RetrievingPagePosts;
-                            if (_facebookBackgroundWorker.IsBusy) return;
-
-                            // The worker receives the template and a string tag. The worker
-                            // handler uses the tag to decide what to load, so the tag text must
-                            // match what that handler expects.
-                            _facebookBackgroundWorker.RunWorkerAsync(new object[] { _appAdTemplate, "page posts" });
+                            if (!_facebookBackgroundWorker.IsBusy)
+                            {
+                                // The worker receives the template and a string tag. The worker
+                                // handler uses the tag to decide what to load, so the tag text must
+                                // match what that handler expects.
+                                _facebookBackgroundWorker.RunWorkerAsync(new object[] { _appAdTemplate, "page posts" });
+                            }
                         }
                         else
                         {
@@ -1194,11 +1196,16 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                     IsBusy = true;
                     CampaignWaitOverlay.Text = RetrievingCampaigns;
                     // If the worker is still busy, for example with a page-post load started
-                    // above, the method returns here. In that case the placement clearing below
-                    // does not run for this change.
-                    if (_facebookBackgroundWorker.IsBusy) return;
-
-                    _facebookBackgroundWorker.RunWorkerAsync(new object[] { _appAdTemplate, "campaign" });
+                    // above, the campaign load is started once that work completes.
+                    if (_facebookBackgroundWorker.IsBusy)
+                    {
+                        _facebookBackgroundWorker.RunWorkerCompleted -= LoadCampaignsAfterWorker;
+                        _facebookBackgroundWorker.RunWorkerCompleted += LoadCampaignsAfterWorker;
+                    }
+                    else
+                    {
+                        _facebookBackgroundWorker.RunWorkerAsync(new object[] { _appAdTemplate, "campaign" });
+                    }
                 }
 
                 // From this point on, hidden placements are unchecked so the template does not
@@ -1283,6 +1290,15 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 // be left partly updated.
                 AppMessageExceptionHandler.HandleUIException(ex, "UI Policy");
             }
+        }
+
+        private void LoadCampaignsAfterWorker(object sender, RunWorkerCompletedEventArgs e)
+        {
+            _facebookBackgroundWorker.RunWorkerCompleted -= LoadCampaignsAfterWorker;
+            if (_facebookBackgroundWorker.IsBusy) return;
+            IsBusy = true;
+            CampaignWaitOverlay.Text = RetrievingCampaigns;
+            _facebookBackgroundWorker.RunWorkerAsync(new object[] { _appAdTemplate, "campaign" });
         }
     }
 }
