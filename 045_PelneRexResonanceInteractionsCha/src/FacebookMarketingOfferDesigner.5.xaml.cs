@@ -52,10 +52,9 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                         case nameof(Shared.Housing):
                             _appAdTemplate.SpecialCategory = SpecialAdCategory.Housing;
                             break;
-                        // This case compares against a value with an "@" prefix, unlike the
-                        // others. A selected value that matches no case leaves the category
+                        // A selected value that matches no case leaves the category
                         // unchanged.
-                        case "@" + nameof(Shared.Employment):
+                        case nameof(Shared.Employment):
                             _appAdTemplate.SpecialCategory = SpecialAdCategory.Employment;
                             break;
                     }
@@ -842,11 +841,10 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
 
             TbEasBudgetType.Text = adSet.BudgetType == BudgetType.Daily ? "Per Day" : "Lifetime";
 
-            var budgetAmount = adSet.BudgetAmount.ToString(CultureInfo.InvariantCulture);
+            var budgetAmount = adSet.BudgetAmount.ToString(CultureInfo.InvariantCulture).PadLeft(2, '0');
             // Formats the budget as if it were stored in hundredths, putting a dot before the last
-            // two digits; for example 12345 shows as "123.45". With fewer than two characters (a
-            // budget of 0 through 9) Substring gets a negative length and throws, so the error
-            // reaches the caller's handler.
+            // two digits; for example 12345 shows as "123.45". A single character (a budget of
+            // 0 through 9) is padded with a leading zero first.
             TbEasBudgetAmount.Text = budgetAmount.Substring(0, budgetAmount.Length - 2) + '.' + budgetAmount.Substring(budgetAmount.Length - 2);
 
             TbEasEndDate.Text = adSet.EndDate != null ? adSet.EndDate.ToString() : "Ongoing";
