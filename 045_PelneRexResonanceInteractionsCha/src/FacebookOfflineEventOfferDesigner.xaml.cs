@@ -163,6 +163,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             // otherwise land on the new template.
             if (_facebookBackgroundWorker.IsBusy)
             {
+                _facebookBackgroundWorker.RunWorkerCompleted -= _facebookBackgroundWorker_RunWorkerCompleted;
                 _facebookBackgroundWorker.Dispose();
                 _facebookBackgroundWorker = new BackgroundWorker
                 {
