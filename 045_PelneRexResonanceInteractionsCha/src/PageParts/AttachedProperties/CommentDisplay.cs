@@ -92,7 +92,7 @@ internal static partial class CommentDisplay
     /// <summary>
     /// Matches http or https followed by a host, or a bare "www", plus following URL characters.
     /// </summary>
-    [GeneratedRegex(@"(((http|https)://([\\w+?\\.\\w+])+)|(www))([a-zA-Z0-9\\~\\!\\@\\#\\$\\%\\^\\&amp;\\*\\(\\)_\\-\\=\\+\\\\\\/\\?\\.\\:\\;\\'\\,]*)?", RegexOptions.IgnoreCase)]
+    [GeneratedRegex(@"(((http|https)://([\w+?\.\w+])+)|(www))([a-zA-Z0-9\~\!\@\#\$\%\^\&amp;\*\(\)_\-\=\+\\\/\?\.\:\;\'\,]*)?", RegexOptions.IgnoreCase)]
     private static partial Regex UrlPatternRegex();
     private static bool ParseUrl(string value, out MessageToken[] tokens)
     {
