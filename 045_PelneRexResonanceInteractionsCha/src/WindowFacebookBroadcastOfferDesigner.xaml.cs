@@ -278,7 +278,7 @@ public partial class FacebookBroadcastOfferDesigner : OfferDesignerBase
         try
         {
             // A value whose text is blank is stored as zero in the template.
-            if (NumMaxBidValue is { Value: not null } && string.IsNullOrWhiteSpace(NumMaxBidValue.Value.ToString()))
+            if (NumMaxBidValue is { Value: null })
                 _template.MarketingTemplate.AdSet.MaxBidValue = 0;
         }
         catch (Exception ex)
@@ -292,7 +292,7 @@ public partial class FacebookBroadcastOfferDesigner : OfferDesignerBase
         try
         {
             // This uses the same blank-to-zero rule as the max bid.
-            if (MinimumReturnOnAdvertiserSpend is { Value: not null } && string.IsNullOrWhiteSpace(MinimumReturnOnAdvertiserSpend.Value.ToString()))
+            if (MinimumReturnOnAdvertiserSpend is { Value: null })
                 _template.MarketingTemplate.AdSet.MinReturnOnAdvertiserSpend = 0;
         }
         catch (Exception ex)
@@ -608,7 +608,7 @@ public partial class FacebookBroadcastOfferDesigner : OfferDesignerBase
             this.TbEasAge.Text = adSet.MinAge + "-" + adSet.MaxAge;
             // Any budget type other than DAILY is shown as "Lifetime".
             this.TbEasBudgetType.Text = adSet.BudgetType == BudgetType.Daily ? "Per Day" : "Lifetime";
-            var budgetAmount = adSet.BudgetAmount.ToString(CultureInfo.InvariantCulture);
+            var budgetAmount = adSet.BudgetAmount.ToString(CultureInfo.InvariantCulture).PadLeft(2, '0');
             // The budget amount is held in minor units, so a decimal point goes before the last
             // two digits. For example, 1250 is shown as "12.50".
             this.TbEasBudgetAmount.Text = budgetAmount.Substring(0, budgetAmount.Length - 2) + "." +
