@@ -677,7 +677,7 @@ namespace PelneRex.Amazon.Shared.Pinpoint
                 foreach (var file in events)
                 {
                     // create reader
-                    var reader = new StreamReader(connector.GetFileStream(file));
+                    using var reader = new StreamReader(connector.GetFileStream(file));
                     var importedRows = 0;
                     var unsubRows = false;
 
@@ -1405,13 +1405,13 @@ namespace PelneRex.Amazon.Shared.Pinpoint
                         foreach (var a in c.ModelBands)
                         {
                             // Only the last model band's rule survives into matchRule. Earlier
-                            // rules are appended straight to the output before it.
+                            // rules are appended to the match expression before it.
                             if (!string.IsNullOrEmpty(matchRule))
                             {
-                                html.Append(matchRule);
+                                matchExp.Append(matchRule);
                             }
 
-                            matchRule = $"{prefix} (eq {matchingFieldValue} \"{a.Name}\")";
+                            matchRule = $"(eq {matchingFieldValue} \"{a.Name}\")";
                         }
                     }
                     else
@@ -2058,13 +2058,13 @@ namespace PelneRex.Amazon.Shared.Pinpoint
                 switch (item.LinkedObject)
                 {
                     // A text content with localized assets counts as dynamic. Otherwise, a nested
-                    // text content returns its own result and ends the scan.
+                    // text content counts when it holds a dynamic asset, and the scan continues.
                     case TextContent content when content.LocalizedAssets.Count > 0:
                     case LocalizedAsset:
                     case DynamicContent:
                         return true;
-                    case TextContent innerContent:
-                        return IsDynamicAsset(innerContent.GetAllEmbeddedObjects());
+                    case TextContent innerContent when IsDynamicAsset(innerContent.GetAllEmbeddedObjects()):
+                        return true;
                 }
             }
 
