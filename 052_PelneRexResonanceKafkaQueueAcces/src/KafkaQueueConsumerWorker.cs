@@ -26,7 +26,7 @@ namespace PelneRex.Resonance.KafkaQueueAccess
         /// caller.
         /// </summary>
         private readonly AutoResetEvent _completedEvent = new AutoResetEvent(false);
-        private readonly CancellationTokenSource _cts = new CancellationTokenSource();
+        private CancellationTokenSource _cts = new CancellationTokenSource();
 
         private readonly KafkaQueueConfig _config;
         private readonly AwsMskAuthTokenGenerator _mskAuthTokenGenerator;
@@ -69,6 +69,11 @@ namespace PelneRex.Resonance.KafkaQueueAccess
             }
 
             _hasError = false;
+            if (_cts.IsCancellationRequested)
+            {
+                _cts.Dispose();
+                _cts = new CancellationTokenSource();
+            }
             _worker.RunWorkerAsync();
         }
 
@@ -138,6 +143,13 @@ namespace PelneRex.Resonance.KafkaQueueAccess
                 // The loop polls instead of blocking so that a pending worker cancellation can be
                 // passed on to the consumer tasks.
                 Thread.Sleep(100);
+            }
+
+            // Consumer failures are rethrown so that RunWorkerCompleted sees them.
+            var consumerError = Task.WhenAll(tasks).Exception;
+            if (consumerError != null)
+            {
+                throw consumerError;
             }
         }
 
