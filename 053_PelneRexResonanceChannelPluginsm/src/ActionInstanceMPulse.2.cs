@@ -72,7 +72,7 @@ public partial class ActionInstanceMPulse : ActionInstanceChannelExecutionTempla
                                     {
                                         case PelneRex.Resonance.DatabaseObjects.ColumnDataType.DateTime:
                                         case PelneRex.Resonance.DatabaseObjects.ColumnDataType.Date:
-                                            if (!DateTime.TryParse(previewParameter?.PreviewValue.ToString(), out DateTime output))
+                                            if (!DateTime.TryParse(previewParameter?.PreviewValue?.ToString(), out DateTime output))
                                             {
                                                 // An unparsable date leaves the raw value copied
                                                 // above and moves on to the next parameter.
@@ -142,7 +142,7 @@ public partial class ActionInstanceMPulse : ActionInstanceChannelExecutionTempla
                                         // still gets "name=" with nothing after it.
                                         var attrValue = (previewValueLink != null) ? previewValueLink.PreviewValue : string.Empty;
                                         string s = string.Empty;
-                                        if (attrValue != null)
+                                        if (attrValue != null && previewValueLink != null)
                                         {
                                             if (attrValue is DateTime date)
                                             {
