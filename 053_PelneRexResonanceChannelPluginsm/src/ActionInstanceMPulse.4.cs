@@ -196,6 +196,7 @@ public partial class ActionInstanceMPulse : ActionInstanceChannelExecutionTempla
                 var templateData = new Dictionary<string, object>();
                 var contactId = string.Empty;
                 var personalizeLinkCapture = new Dictionary<string, string>();
+                var skipSeed = false;
 
                 foreach (var attribute in ExportedAttributes)
                 {
@@ -225,6 +226,7 @@ public partial class ActionInstanceMPulse : ActionInstanceChannelExecutionTempla
                         if (string.IsNullOrWhiteSpace(value?.ToString()))
                         {
                             invalidSeed++;
+                            skipSeed = true;
                             // A seed with a blank contact key is counted as invalid, and its
                             // remaining attributes are not processed.
                             break;
@@ -305,7 +307,12 @@ public partial class ActionInstanceMPulse : ActionInstanceChannelExecutionTempla
                     }
                 }
 
-                personalizeContent = TranslateContent(content, templateData);
+                if (skipSeed)
+                {
+                    continue;
+                }
+
+                personalizeContent = TranslateContent(personalizeContent, templateData);
                 // After translation, any remaining custom-field tags are replaced with the data
                 // values as plain strings.
                 personalizeContent = templateData.Aggregate(personalizeContent, (current, data) => current.Replace(MPulseHelper.ReformatCustomFieldName(data.Key), $"{data.Value}"));
