@@ -325,9 +325,13 @@ namespace PelneRex.Resonance.ChannelPlugins.mPulse
                             { rpContactIdForMultipleContent, offerContent }
                         };
 
-                        // Add throws on a repeated mobile number within one event batch, and that
-                        // aborts the whole read.
-                        rpMultipleContact.Add(memberData["mobilephone"].ToString(), mobilePhoneForMultipleContent);
+                        // Contacts sharing a mobile number within one event batch are grouped
+                        // under that number.
+                        var mobilePhoneKey = memberData["mobilephone"].ToString();
+                        if (rpMultipleContact.TryGetValue(mobilePhoneKey, out var existingMultipleContent))
+                            existingMultipleContent[rpContactIdForMultipleContent] = offerContent;
+                        else
+                            rpMultipleContact.Add(mobilePhoneKey, mobilePhoneForMultipleContent);
                     }
 
                     if (!memberListRpContactIdExist)
