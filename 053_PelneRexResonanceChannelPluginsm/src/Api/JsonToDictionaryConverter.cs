@@ -23,7 +23,13 @@ public class JsonToDictionaryConverter : JsonConverter
 
     public override void WriteJson(JsonWriter writer, object? value, JsonSerializer serializer)
     {
-        serializer.Serialize(writer, value);
+        if (value is null)
+        {
+            writer.WriteNull();
+            return;
+        }
+
+        JToken.FromObject(value).WriteTo(writer);
     }
 
     /// <summary>
