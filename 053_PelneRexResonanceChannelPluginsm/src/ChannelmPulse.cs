@@ -39,10 +39,10 @@ namespace PelneRex.Resonance.ChannelPlugins.mPulse
         private String _username;
 
         /// <summary>
-        /// Shared by every instance in the process, not per channel. Setting Username or Password
-        /// on any instance clears it, so the next access to HttpClientInstance builds a new client.
+        /// Held per channel instance. Setting Username or Password on this instance clears it,
+        /// so the next access to HttpClientInstance builds a new client.
         /// </summary>
-        private static MPulseHttpClient _httpClient;
+        private MPulseHttpClient _httpClient;
 
         private PasswordEncryptor _password;
 
@@ -185,7 +185,7 @@ namespace PelneRex.Resonance.ChannelPlugins.mPulse
                 if (this._username != value)
                 {
                     this._username = value;
-                    // Clearing the shared client makes the next request use the new username
+                    // Clearing the client makes the next request use the new username
                     // instead of a client built with the old credentials.
                     _httpClient = null;
                     this.RaisePropertyChanged(nameof(this.Username));
@@ -214,7 +214,7 @@ namespace PelneRex.Resonance.ChannelPlugins.mPulse
                     }
 
                     _password = value;
-                    // Clears the shared client for the same reason as Username, so a changed
+                    // Clears the client for the same reason as Username, so a changed
                     // password takes effect on the next request.
                     _httpClient = null;
 
@@ -297,7 +297,7 @@ namespace PelneRex.Resonance.ChannelPlugins.mPulse
         }
 
         /// <summary>
-        /// Lazily creates the shared client with double-checked locking. The unlocked read avoids
+        /// Lazily creates this channel's client with double-checked locking. The unlocked read avoids
         /// taking the lock once the client exists.
         /// </summary>
         internal MPulseHttpClient HttpClientInstance
@@ -314,8 +314,7 @@ namespace PelneRex.Resonance.ChannelPlugins.mPulse
                 lock (Locker)
                 {
                     // The re-check under the lock stops two threads that both saw null from each
-                    // creating a client. The client is built from the settings of whichever
-                    // instance gets here first after a reset.
+                    // creating a client. The client is built from this instance's settings.
                     return _httpClient ??= MPulseHttpClient.Create(this);
                 }
             }
