@@ -14,6 +14,12 @@ namespace PelneRex.Resonance.ChannelPlugins.mPulse
         /// </summary>
         private static readonly object Locker = new object();
 
+        /// <summary>
+        /// This instance's totals as last written to the cache. The caller keeps running totals on
+        /// one instance and writes after every batch, so only the growth since then is added.
+        /// </summary>
+        private (long Success, long Failure, long FailureIgnored, int Invalid, int BatchFailed, int BatchProcessed) _written;
+
         public MemberListBatchUploadStats(string cacheKey)
         {
             CacheKey = cacheKey;
@@ -121,32 +127,32 @@ namespace PelneRex.Resonance.ChannelPlugins.mPulse
                     int currentBatchFailedCount = jsonObject["tl"]?.Value<int>() ?? 0;
                     int currentBatchProcessedCount = jsonObject["tp"]?.Value<int>() ?? 0;
 
-                    // An existing entry grows by at most one per field per call, whatever the size
-                    // of this instance's count. For example, a stored "ts" of 10 becomes 11
-                    // whether TotalSuccess is 1 or 500, and stays 10 when it is 0.
+                    // An existing entry grows by what this instance has counted since its last
+                    // write. For example, a stored "ts" of 10 becomes 510 when TotalSuccess has
+                    // grown by 500, and stays 10 when it has not grown.
                     if (TotalSuccess > 0)
                     {
-                        currentSuccessCount++;
+                        currentSuccessCount += TotalSuccess - _written.Success;
                     }
                     if (TotalFailure > 0)
                     {
-                        currentFailedCount++;
+                        currentFailedCount += TotalFailure - _written.Failure;
                     }
                     if (TotalFailureIgnored > 0)
                     {
-                        currentFailedCountIgnored++;
+                        currentFailedCountIgnored += TotalFailureIgnored - _written.FailureIgnored;
                     }
                     if (TotalInvalid > 0)
                     {
-                        currentInvalidCount++;
+                        currentInvalidCount += TotalInvalid - _written.Invalid;
                     }
                     if (TotalBatchFailed > 0)
                     {
-                        currentBatchFailedCount++;
+                        currentBatchFailedCount += TotalBatchFailed - _written.BatchFailed;
                     }
                     if (TotalBatchProcessed > 0)
                     {
-                        currentBatchProcessedCount++;
+                        currentBatchProcessedCount += TotalBatchProcessed - _written.BatchProcessed;
                     }
 
                     jsonObject["ts"] = currentSuccessCount;
@@ -157,6 +163,7 @@ namespace PelneRex.Resonance.ChannelPlugins.mPulse
                     jsonObject["tp"] = currentBatchProcessedCount;
                 }
 
+                _written = (TotalSuccess, TotalFailure, TotalFailureIgnored, TotalInvalid, TotalBatchFailed, TotalBatchProcessed);
                 var json = jsonObject.ToString();
                 // The entry expires 365 hours after this write, and each update restarts that
                 // period.
