@@ -293,6 +293,11 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
 
                             sbDeliverableHtml.Append(htmlContent);
                         }
+                        else
+                        {
+                            int closeIndex = wrappableHtmlContent.LastIndexOf("</html>", StringComparison.OrdinalIgnoreCase);
+                            sbDeliverableHtml.Append(wrappableHtmlContent.Insert(closeIndex, footerStringBuilder.ToString()));
+                        }
                     }
                     else
                     {
