@@ -286,10 +286,10 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                                 case ColumnDataType.DateTime:
                                 case ColumnDataType.Date:
                                     // Example: 5 March 2024 is written as "03/05/2024". The format
-                                    // uses the current culture's date separator, and values that
+                                    // always uses a slash separator, and values that
                                     // are not DateTime become empty.
                                     actualValue = value?.Value is DateTime dt
-                                        ? dt.ToString("MM/dd/yyyy")
+                                        ? dt.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture)
                                         : string.Empty;
                                     break;
 
