@@ -94,10 +94,10 @@ public partial class ActionInstanceMarigold : ActionInstanceChannelExecutionBase
                     object nativeValue = field.Value;
 
                     // The instance contact key takes precedence. When it is null, the email column
-                    // comes from the custom mapping, but only when both the mapping's data field
-                    // and this attribute match the standard email field name.
+                    // comes from the custom mapping whose data field matches the standard email
+                    // field name.
                     var emailAttributeName = (InstanceContactKey != null ? MarigoldHelper.ReformatAttributeName(InstanceContactKey) : null)
-                        ?? _customDataFieldMappings.Where(c => string.Equals(c.DataFieldName, AppSettingsConfig.Plugins.Marigold.StandardEmailFieldName, StringComparison.InvariantCultureIgnoreCase) && string.Equals(attributeName, AppSettingsConfig.Plugins.Marigold.StandardEmailFieldName, StringComparison.InvariantCultureIgnoreCase)).Select(c => c.AttributeName).FirstOrDefault();
+                        ?? _customDataFieldMappings.Where(c => string.Equals(c.DataFieldName, AppSettingsConfig.Plugins.Marigold.StandardEmailFieldName, StringComparison.InvariantCultureIgnoreCase)).Select(c => c.AttributeName).FirstOrDefault();
 
                     if (InstanceContactKey == null && string.IsNullOrEmpty(emailAttributeName))
                     {
