@@ -198,10 +198,8 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                         }
                         else if (queueMessageBatch.QueueException != null)
                         {
-                            // A queue fault zeroes TotalSent for the whole run, not only for this
-                            // batch, and counts the batch's messages as failed, or one when none
-                            // came back.
-                            result.TotalSent = 0;
+                            // A queue fault keeps the sends already counted and counts the batch's
+                            // messages as failed, or one when none came back.
                             result.TotalFailed += queueMessageBatch?.Messages?.Count ?? 1;
                             result.LastErrorMessage = "Error reading messages from a queue '" + queuePath + "'. Triggred campaign send failed. Error: " + queueMessageBatch?.QueueException?.Message;
                             // Five queue faults in a row end the reading; any successful or empty
@@ -239,12 +237,12 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                                     {
                                         break;
                                     }
-                                    // Cancellation returns at once with whatever has been
-                                    // collected so far; tasks still running are left without being
-                                    // awaited, and their counts are not added.
+                                    // Cancellation waits for the tasks still running, adds their
+                                    // counts, and then returns.
                                     if (cancellationToken.IsCancellationRequested)
                                     {
                                         actionInstance.LogCurrentActivity("Cancelling the sending of triggered campaign", true);
+                                        WaitForSendTasks(sendTasks, result);
                                         return result;
                                     }
                                     Thread.Sleep(2000);
@@ -270,6 +268,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                             if (cancellationToken.IsCancellationRequested)
                             {
                                 actionInstance.LogCurrentActivity("Cancelling the sending of triggered campaign", true);
+                                WaitForSendTasks(sendTasks, result);
                                 return result;
                             }
                             Thread.Sleep(2000);
@@ -318,6 +317,15 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                     string duration = string.Format("{3:d}:{0:00}:{1:00}:{2:00}", elapsed.Hours, elapsed.Minutes, elapsed.Seconds, elapsed.Days);
                     actionInstance.LogCurrentActivity("[" + channelLabel + "] processing complete: duration " + duration);
                 }
+            }
+        }
+
+        private static void WaitForSendTasks(List<Task<TriggeredCampaignSendResult>> sendTasks, TriggeredCampaignSendResult result)
+        {
+            while (sendTasks.Count > 0)
+            {
+                Task.WaitAny(sendTasks.ToArray());
+                CollectCompletedSendTasks(sendTasks, result);
             }
         }
 
