@@ -316,7 +316,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                     // exported, matched by AttributeStaticID rather than by reference, is skipped,
                     // because exported field names must be unique.
                     var attributesToAdd =
-                        from dataField in DataFields
+                        from dataField in DataFields ?? new List<DatabaseEntityFieldInfo>()
                         where dataField.CurrentAttribute != null
                         select new
                         {
@@ -720,7 +720,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
 
             // An empty string is passed as the second argument. Each asset name is reported once,
             // even when it is embedded several times.
-            List<string> htmlAssetsWithTag = MarigoldHelper.GetHtmlAssetWithHtmlBody(emailTemplate.HTMLContent.GetAllEmbeddedObjects(), "");
+            List<string> htmlAssetsWithTag = emailTemplate.HTMLContent == null ? null : MarigoldHelper.GetHtmlAssetWithHtmlBody(emailTemplate.HTMLContent.GetAllEmbeddedObjects(), "");
 
             if (htmlAssetsWithTag == null || htmlAssetsWithTag.Count == 0)
             {
