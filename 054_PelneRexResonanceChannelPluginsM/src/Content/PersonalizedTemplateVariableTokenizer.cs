@@ -50,9 +50,9 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold.Content
             var templateFormat = string.Empty;
             if (!string.IsNullOrWhiteSpace(format))
             {
-                // Only the first two colon parts count, so "d:HH:mm" yields format "HH" and the
-                // rest is lost.
-                var formatParts = format.Split(new string[] { ":" }, StringSplitOptions.RemoveEmptyEntries);
+                // Only the first colon splits type from format, so "d:HH:mm" yields format
+                // "HH:mm".
+                var formatParts = format.Split(new string[] { ":" }, 2, StringSplitOptions.RemoveEmptyEntries);
 
                 var type = string.Empty;
                 if (formatParts.Length > 0)
