@@ -264,7 +264,7 @@ public class CsvFileGenerator
             throw MarigoldPelneRexException.AnInvalidUniformResourceIdentifierURIIsDetected(outputUri!);
         }
 
-        if (!Directory.Exists(outputUri.ToString()))
+        if (!Directory.Exists(outputUri.IsAbsoluteUri ? outputUri.LocalPath : outputUri.ToString()))
         {
             throw MarigoldPelneRexException.AttemptedToAccessAPathThatIsNotOnTheDisk(outputUri.ToString());
         }
