@@ -149,10 +149,9 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
 
             var sourceFileInfo = new System.IO.FileInfo(sourceFile);
             var sourceFileName = sourceFileInfo.Name;
-            // The JSON definition is written beside the source file. Only a source name containing
-            // ".txt" gets a different name; otherwise the JSON path equals the source path and the
-            // source is overwritten.
-            var jsonFileName = sourceFileName.Replace(".txt", ".json");
+            // The JSON definition is written beside the source file. A source name containing
+            // ".txt" has it replaced by ".json"; any other name gets ".json" appended.
+            var jsonFileName = sourceFileName.Contains(".txt") ? sourceFileName.Replace(".txt", ".json") : sourceFileName + ".json";
             // Replace works on the whole path, so a directory containing the file name text is
             // changed as well.
             var jsonFilePath = sourceFile.Replace(sourceFileName, jsonFileName);
