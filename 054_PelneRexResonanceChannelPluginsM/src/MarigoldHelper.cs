@@ -144,10 +144,15 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
             actionInstance.LogCurrentActivity($"Exported '{name}' file ({fileLength} bytes) containing seed(s) uploaded:- Successful");
 
             // The platform reports the import as finished only when the status reads "DONE",
-            // compared without regard to case. Any other status, including a failure status, keeps
-            // this loop polling every 5 seconds until the progress checkpoint stops it.
+            // compared without regard to case. A failed or error status ends the upload with an
+            // exception. Any other status keeps this loop polling every 5 seconds until the
+            // progress checkpoint stops it.
             while (!string.Equals(report.ImportStatus, "DONE", StringComparison.InvariantCultureIgnoreCase))
             {
+                if (report.ImportStatus != null && (report.ImportStatus.IndexOf("FAIL", StringComparison.InvariantCultureIgnoreCase) >= 0 || report.ImportStatus.IndexOf("ERROR", StringComparison.InvariantCultureIgnoreCase) >= 0))
+                {
+                    throw new MarigoldPelneRexException("Seed batch import '" + report.ImportName + "' ended with status '" + report.ImportStatus + "'");
+                }
                 actionInstance.LogCurrentActivity($"Checking seed batch import '{report.ImportName}' with status:- {report.ImportStatus}. Will retry in 5 seconds...");
                 Thread.Sleep(5000);
 
