@@ -564,6 +564,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                         // same rows, can still report at least this many invalid rows.
                         LastInvalidRowCount = totalInvalidSkipped;
                         row = args.OfferSampler.ReadNextRow();
+                        totalRecordSkipped++;
                         continue;
                     }
 
@@ -614,7 +615,7 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
                 if (totalInvalidSkipped > 0)
                 {
                     // Ensure total record skipped does not include invalid records
-                    if (totalRecordSkipped > totalInvalidSkipped)
+                    if (totalRecordSkipped >= totalInvalidSkipped)
                     {
                         totalRecordSkipped -= totalInvalidSkipped;
                     }
