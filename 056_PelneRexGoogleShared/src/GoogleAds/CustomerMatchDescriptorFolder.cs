@@ -15,7 +15,7 @@ namespace PelneRex.Google.Shared.GoogleAds
     {
         private const string PendingPattern = "*.json";
         private const string StagedPattern = "*.jsonrpi";
-        private const string StagedSuffix = "nortalia";
+        private const string StagedSuffix = "rpi";
 
         private readonly string _folder;
         private readonly CustomerMatchType _customerMatchType;
