@@ -302,6 +302,7 @@ namespace PelneRex.Google.Shared.GoogleFirebase
 								// " %}". If no values were listed, valueBuilder is empty and only
 								// " %}" is appended.
 								sb.Append($"{valueBuilder} %}}");
+								first = false;
 							}
 							else
 							{
@@ -313,20 +314,18 @@ namespace PelneRex.Google.Shared.GoogleFirebase
 									// Entries with no flag attribute emit no condition but still
 									// append their content.
 									sb.AppendFormat("{0}{1} == {2}Y{2} %}}", ifOrElse, flagAttributeName, "'");
+									first = false;
 								}
 							}
 
 							sb.Append(GenerateContentTag(o.Content, false, isTestFulfillment, null));
-
-							first = false;
 						}
 					}
 
 					if (dc.DefaultContent != null)
 					{
 						// When no conditional entry was emitted, the default content is written
-						// without an "else". This avoids an "else" with no preceding "if". The
-						// "endif" below is still appended.
+						// without an "else". This avoids an "else" with no preceding "if".
 						if (first)
 						{
 							sb.Append(GenerateContentTag(dc.DefaultContent, false, isTestFulfillment, null));
@@ -338,9 +337,12 @@ namespace PelneRex.Google.Shared.GoogleFirebase
 						}
 					}
 
-					// This is appended even when no "if" was opened. A dynamic content with only a
-					// default, or with nothing at all, therefore still ends in "{% endif %}".
-					sb.Append("{% endif %}");
+					// This is appended only when an "if" was opened. A dynamic content with only a
+					// default, or with nothing at all, therefore has no "{% endif %}".
+					if (!first)
+					{
+						sb.Append("{% endif %}");
+					}
 
 					return sb.ToString();
 				}
