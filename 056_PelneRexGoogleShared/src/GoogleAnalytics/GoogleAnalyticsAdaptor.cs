@@ -951,7 +951,7 @@ namespace PelneRex.Google.Shared.GoogleAnalytics
 
 		/// <summary>
 		/// Added and removed items from all four collections have their edit and validation events
-		/// hooked up and their fulfillment state kept in step; Reset and Replace actions only
+		/// hooked up or unhooked and their fulfillment state kept in step; Reset and Replace actions only
 		/// propagate the edit status.
 		/// </summary>
 		private void observableCollection_CollectionChanged(object sender, NotifyCollectionChangedEventArgs e)
@@ -977,8 +977,8 @@ namespace PelneRex.Google.Shared.GoogleAnalytics
 					}
 					foreach (ISerializor item in e.OldItems)
 					{
-						this.MonitorChildObjectEditStatusEvents(item);
-						this.MonitorChildObjectValidationStatusEvents(item);
+						this.UnmonitorChildObjectEditStatusEvents(item);
+						this.UnmonitorChildObjectValidationStatusEvents(item);
 						RemoveMetric(item);
 					}
 					break;
