@@ -293,7 +293,7 @@ namespace PelneRex.Resonance.Process.Planning
                     var defID = exec.DataflowTemplateDefinitionID;
                     // Updates are grouped per offer-history definition so Import issues one
                     // UpdateManyWithUpsert per definition.
-                    existingUpdate = _docDBUpdates.FirstOrDefault(d => d.DefinitionID == defID);
+                    existingUpdate = _docDBUpdates.FirstOrDefault(d => d.DefinitionID == defID && !d.IsSuppression);
                     if (existingUpdate == null)
                     {
                         existingUpdate = new DocDBStateUpdate
