@@ -1,8 +1,13 @@
 using PelneRex.Resonance.Execution;
 using PelneRex.Resonance.Interactions;
+using PelneRex.Resonance.Parameter;
+using PelneRex.Resonance.Process.Dataflow.ProcessAction;
 using PelneRex.Resonance.Process.Interactions.Commands;
+using PelneRex.Resonance.Process.Interactions.Channels;
 using PelneRex.Resonance.Process.Interactions.ExecutionWindows;
+using PelneRex.Resonance.Process.Interactions.Offers;
 using PelneRex.Resonance.Process.Interactions.Workflow;
+using PelneRex.Resonance.Shared.DataManagement;
 using PelneRex.Shared.Serialization;
 using Xunit;
 
@@ -84,5 +89,32 @@ public class WorkflowPlanTests
         Assert.False(window.IsInExecutionWindow(new DateTime(2024, 1, 1, 20, 0, 0), out var reopens));
 
         Assert.Equal(new DateTime(2024, 1, 2), reopens);
+    }
+
+    [Fact]
+    public void Data_management_step_sends_the_value_the_user_set_on_a_project_variable_to_its_action()
+    {
+        var project = new DataManagementProject();
+        project.ProjectVariables.Add(new ParameterBasic { Name = "Region", Value = "North", DefaultValue = "North" });
+        var step = new DataManagementActivity { Name = "Tidy up", DMProject = project };
+
+        step.ProjectVariables.Single().Value = "South";
+        var action = Assert.IsType<ActionDataManagement>(Assert.Single(step.BuildActions()));
+
+        var sent = Assert.Single(action.VariableOverrides);
+        Assert.Equal(("Region", (object?)"South"), (sent.Name, sent.Value));
+    }
+
+    [Fact]
+    public void Broadcast_step_posts_an_offer_with_two_templates_for_one_channel_once_on_that_channel()
+    {
+        var channel = new ChannelATL { Name = "Posters", ATLDeliveryMethod = "Facebook" };
+        var offer = new Offer { Name = "Spring" };
+        offer.OfferTemplateList.Add(new FacebookTemplate());
+        offer.OfferTemplateList.Add(new FacebookTemplate());
+
+        var step = new BroadcastActivity(offer, new PelneRex.Resonance.Process.Interactions.Channels.Channels { channel });
+
+        Assert.Same(channel, Assert.Single(step.BroadcastChannelList).Channel);
     }
 }
