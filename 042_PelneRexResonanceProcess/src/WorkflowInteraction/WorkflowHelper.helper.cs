@@ -708,6 +708,7 @@ public static partial class WorkflowHelper
             var main = whiteBoard.OperationalActivities.Where(avty =>
             avty.WorkflowAssoicationInstanceID == wflow.WorkflowAssociationInstanceID &&
             avty.WorkflowAssociationID == wflow.WorkflowAssociationID)
+            .OrderByDescending(avty => avty.DateLastActivated)
             .FirstOrDefault();
             if (main != null)
             {
