@@ -488,7 +488,7 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
                 // An operational activity for this run overrides the status from
                 // GetInfoForWorkflow: active locks editing and deletion, inactive reports
                 // Deactivated.
-                var operationalActivity = board.OperationalActivities.Where(avty => avty.WorkflowAssoicationInstanceID == workflowAssociationInstanceID && avty.WorkflowAssociationID == winfo.WorkflowAssociationID).FirstOrDefault();
+                var operationalActivity = board.OperationalActivities.Where(avty => avty.WorkflowAssoicationInstanceID == workflowAssociationInstanceID && avty.WorkflowAssociationID == winfo.WorkflowAssociationID).OrderByDescending(avty => avty.DateLastActivated).FirstOrDefault();
 
                 if (operationalActivity != null)
                 {
