@@ -165,8 +165,8 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
           RequestResume_Dataflow(dflow, true);
           WorkflowHelper.SubmitChanges(dbContext);
 
-          // Dataflows with any other HostID, or none, are rejected. The resume flag set above has
-          // already been saved by then.
+          // Dataflows with any other HostID, or none, are rejected, and the resume flag saved
+          // above is withdrawn.
           if (dflow.HostID.HasValue && dflow.HostID.Value == 111)
           {
             if (!ExecutionHelper.RequestActionOnCommandInstance(nodeManagerConnectionString, dflow.WorkflowInstanceID, ExecutionAction.Resume, out var err, out var requested))
@@ -211,8 +211,16 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
           }
           else
           {
-            // This is thrown after the flags were saved, so a rejected dataflow keeps its pending
-            // request.
+            try
+            {
+              dflow.RequestResume = false;
+              WorkflowHelper.SubmitChanges(dbContext);
+            }
+            catch (Exception e)
+            {
+              LoggerHelper.HandleException(e, "Business Error");
+            }
+
             throw new UserException("This is a legacy workflow and can no longer be accessed");
           }
         }
@@ -457,8 +465,8 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
           RequestPause_Dataflow(dflow, true);
           WorkflowHelper.SubmitChanges(dbContext);
 
-          // The pause flag was saved above before this host check, so a rejected dataflow keeps it
-          // set.
+          // The pause flag was saved above before this host check, and a rejected dataflow has it
+          // withdrawn.
           if (dflow.HostID.HasValue && dflow.HostID.Value == 111)
           {
             if (!ExecutionHelper.RequestActionOnCommandInstance(nodeManagerConnectionString, dflow.WorkflowInstanceID, ExecutionAction.Pause, out var err, out var requested))
@@ -495,6 +503,16 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
           }
           else
           {
+            try
+            {
+              dflow.RequestPause = false;
+              WorkflowHelper.SubmitChanges(dbContext);
+            }
+            catch (Exception e)
+            {
+              LoggerHelper.HandleException(e, "Business Error");
+            }
+
             throw new UserException("This is a legacy workflow and can no longer be accessed");
           }
         }
@@ -591,6 +609,16 @@ namespace PelneRex.Resonance.Process.WorkflowInteraction
           }
           else
           {
+            try
+            {
+              dflow.RequestSkip = false;
+              WorkflowHelper.SubmitChanges(dbContext);
+            }
+            catch (Exception e)
+            {
+              LoggerHelper.HandleException(e, "Business Error");
+            }
+
             throw new UserException("This is a legacy workflow and can no longer be accessed");
           }
         }
