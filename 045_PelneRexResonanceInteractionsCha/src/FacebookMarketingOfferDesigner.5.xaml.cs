@@ -430,11 +430,11 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
 
             try
             {
-                // A value of zero is written only when the control's value renders as blank text;
-                // every other value is left to binding.
-                if (NumMaxBidValue?.Value != null)
+                // A value of zero is written only when the control's value is cleared; every
+                // other value is left to binding.
+                if (NumMaxBidValue != null)
                 {
-                    if (string.IsNullOrWhiteSpace(NumMaxBidValue.Value.ToString()))
+                    if (NumMaxBidValue.Value == null)
                     {
                         _appAdTemplate.AdSet.MaxBidValue = Decimal.Zero;
                     }
