@@ -216,6 +216,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         {
             if (this._facebookBackgroundWorker.IsBusy)
             {
+                this._facebookBackgroundWorker.RunWorkerCompleted -= this.FacebookBackgroundWorker_RunWorkerCompleted;
                 this._facebookBackgroundWorker.Dispose();
 
                 this._facebookBackgroundWorker = new BackgroundWorker();

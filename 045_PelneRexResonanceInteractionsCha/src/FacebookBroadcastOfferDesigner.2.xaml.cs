@@ -125,6 +125,7 @@ public partial class FacebookBroadcastOfferDesigner : OfferDesignerBase
         if (_facebookBackgroundWorker.IsBusy)
         {
             //there is an existing instance of background worker
+            _facebookBackgroundWorker.RunWorkerCompleted -= FacebookBackgroundWorker_RunWorkerCompleted;
             _facebookBackgroundWorker.Dispose();
             _facebookBackgroundWorker = new BackgroundWorker { WorkerSupportsCancellation = true };
             _facebookBackgroundWorker.DoWork += FacebookBackgroundWorker_DoWork;

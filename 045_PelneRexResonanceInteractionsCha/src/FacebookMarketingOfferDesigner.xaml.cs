@@ -292,6 +292,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
             // worker cannot be reused here.
             if (_facebookBackgroundWorker.IsBusy)
             {
+                _facebookBackgroundWorker.RunWorkerCompleted -= _facebookBackgroundWorker_RunWorkerCompleted;
                 _facebookBackgroundWorker.Dispose();
                 _facebookBackgroundWorker = new BackgroundWorker();
                 _facebookBackgroundWorker.WorkerSupportsCancellation = true;

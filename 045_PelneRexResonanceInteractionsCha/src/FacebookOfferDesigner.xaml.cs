@@ -163,10 +163,12 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
         public override ISerializor CreateNewObjectInstance()
         {
             // A busy worker cannot be reused for the new object. It is replaced with a fresh one
-            // wired to the same handlers. The old run still finishes and raises its completed
-            // event on the handler it already holds.
+            // wired to the same handlers. The old run's completion handler is detached, so its
+            // result is ignored when it finishes.
             if (this._facebookBackgroundWorker.IsBusy)
             {
+                this._facebookBackgroundWorker.RunWorkerCompleted -=
+                    this._facebookBackgroundWorker_RunWorkerCompleted;
                 this._facebookBackgroundWorker.Dispose();
                 this._facebookBackgroundWorker = new BackgroundWorker
                 {
