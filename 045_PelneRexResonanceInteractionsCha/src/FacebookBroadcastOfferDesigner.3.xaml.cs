@@ -1380,11 +1380,15 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                         this.IsBusy = true;
                         MarketingCampaignWaitOverlay.Text = PelneRex.Plugins.Globalization.Shared.RetrievingCampaigns;
                         // RunWorkerAsync throws InvalidOperationException while the worker is
-                        // still running. A request already in flight therefore skips this request,
-                        // and the existing campaigns are not requested on this selection. The
-                        // Post Engagement page-post load started above is one such request. The
-                        // placement clearing below still runs.
-                        if (!_facebookBackgroundWorker.IsBusy)
+                        // still running. A request already in flight, such as the Post Engagement
+                        // page-post load started above, therefore defers the campaigns until it
+                        // completes. The placement clearing below still runs.
+                        if (_facebookBackgroundWorker.IsBusy)
+                        {
+                            _facebookBackgroundWorker.RunWorkerCompleted -= LoadCampaignsAfterWorker;
+                            _facebookBackgroundWorker.RunWorkerCompleted += LoadCampaignsAfterWorker;
+                        }
+                        else
                         {
                         // The request names GetCampaigns and carries the CopySerializorObject
                         // results for the channel and the template. The new objective is already
@@ -1453,6 +1457,22 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                 // partly switched.
                 AppMessageExceptionHandler.HandleUIException(ex, "UI Policy");
             }
+        }
+
+        private void LoadCampaignsAfterWorker(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
+        {
+            ((System.ComponentModel.BackgroundWorker)sender).RunWorkerCompleted -= LoadCampaignsAfterWorker;
+            // A worker replaced for a new template, or one already chained to another load,
+            // starts nothing.
+            if (sender != _facebookBackgroundWorker || _facebookBackgroundWorker.IsBusy || FacebookChannel == null) return;
+            this.IsBusy = true;
+            MarketingCampaignWaitOverlay.Text = PelneRex.Plugins.Globalization.Shared.RetrievingCampaigns;
+            _facebookBackgroundWorker.RunWorkerAsync(new RequestAction
+            {
+                FacebookChannel = this.FacebookChannel.CopySerializorObject(),
+                ActionType = RequestActionType.GetCampaigns,
+                OfferTemplate = _template.CopySerializorObject()
+            });
         }
 
         #endregion
