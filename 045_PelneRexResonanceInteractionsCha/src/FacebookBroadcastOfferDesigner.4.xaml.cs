@@ -191,6 +191,10 @@ namespace PelneRex.Resonance.Interactions.Channels.Facebook
                     {
                         ((PersistanceObjectBase)_template.MarketingTemplate.SlideshowAd).PropertyChanged += SlideshowAd_PropertyChanged;
                     }
+                    if (_template.MarketingTemplate.SlideshowAd?.AdPlacement != null)
+                    {
+                        ((PersistanceObjectBase)_template.MarketingTemplate.SlideshowAd.AdPlacement).PropertyChanged += SlideshowAdPlacement_PropertyChanged;
+                    }
                     _eventsRegistered = true;
                     // A fresh Guid gives each radio group a unique name for this instance. Radio
                     // buttons that share a GroupName uncheck one another across the whole window.
