@@ -38,6 +38,18 @@ public class ExceptionTests
     }
 
     [Fact]
+    public void File_name_conflict_stays_a_file_name_conflict_after_a_round_trip_through_its_details()
+    {
+        var sent = new FileConflictUserException("conflict") { IsFileNameConflict = true };
+
+        var received = new FileConflictUserException { Details = sent.Details };
+
+        Assert.True(received.IsFileNameConflict);
+        Assert.False(received.IsVersionConflict);
+        Assert.False(received.IsDatabaseColumnConflict);
+    }
+
+    [Fact]
     public void Only_the_language_decides_whether_a_culture_reads_the_invariant_text()
     {
         Assert.True(((CultureInfo?)null).IsInvariantUICulture());
