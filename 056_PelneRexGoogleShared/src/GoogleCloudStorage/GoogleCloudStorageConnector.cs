@@ -778,11 +778,10 @@ public class GoogleCloudStorageConnector : ContentManagementConnectorBase
             }
 
             objectName += fileName;
-            // The first Replace removes "/bucket/" wherever it appears, which includes a folder
-            // with the same name as the bucket deeper in the path. The second handles a path
-            // written without a leading "/".
-            objectName = objectName.Replace(Separator + bucketName + Separator, string.Empty);
-            objectName = objectName.Replace(bucketName + Separator, string.Empty);
+            // Only the leading bucket segment is removed, whether or not the path starts with a
+            // "/", so folder names deeper in the path are kept as they are.
+            objectName = objectName.TrimStart(Separator).Substring(bucketName.Length);
+            objectName = objectName.TrimStart(Separator);
 
             StorageObject response = this.Provider.UploadObject(
                 accessToken,
