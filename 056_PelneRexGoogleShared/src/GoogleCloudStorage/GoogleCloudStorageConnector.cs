@@ -1058,7 +1058,7 @@ public class GoogleCloudStorageConnector : ContentManagementConnectorBase
 
             // The result is the folder object name relative to the bucket, with a trailing "/".
             // For "/b/x" and "y", that is "x/y/".
-            objectName = objectName.Replace(Separator + bucketName + Separator, string.Empty);
+            objectName = objectName.TrimStart(Separator).Substring(bucketName.Length).TrimStart(Separator);
 
             var externalId = this.Provider.CreateFolderIfNoExists(accessToken, bucketName, objectName, _useDefaultProjectId, out var isNewFolderCreated);
 
