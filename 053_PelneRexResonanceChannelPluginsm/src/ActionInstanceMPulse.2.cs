@@ -82,7 +82,7 @@ public partial class ActionInstanceMPulse : ActionInstanceChannelExecutionTempla
                                             p.PreviewValue = output.ToString(offerTemplate.SystemDateFormat);
                                             break;
                                         case PelneRex.Resonance.DatabaseObjects.ColumnDataType.Money:
-                                            if (!decimal.TryParse(previewParameter?.PreviewValue.ToString(), out decimal money))
+                                            if (!decimal.TryParse(previewParameter?.PreviewValue?.ToString(), out decimal money))
                                             {
                                                 // An unparsable amount likewise keeps the raw value.
                                                 continue;
@@ -95,7 +95,7 @@ public partial class ActionInstanceMPulse : ActionInstanceChannelExecutionTempla
                                         default:
                                             // With no matching preview parameter this sets the
                                             // value to null.
-                                            p.PreviewValue = previewParameter?.PreviewValue.ToString();
+                                            p.PreviewValue = previewParameter?.PreviewValue?.ToString();
                                             break;
                                     }
                                 }
