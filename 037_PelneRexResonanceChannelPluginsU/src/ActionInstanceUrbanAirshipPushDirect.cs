@@ -861,6 +861,7 @@ namespace PelneRex.Resonance.ChannelPlugins.UrbanAirship
                         }
 
                         sb.Append($"{conditionExpression} %}}");
+                        isFirst = false;
                     }
                     else
                     {
@@ -869,20 +870,18 @@ namespace PelneRex.Resonance.ChannelPlugins.UrbanAirship
                         {
                             var ifFlag = flag.DatabaseColumnName;
                             sb.AppendFormat("{0}{1} == {2}Y{2} %}}", ifText, ifFlag, '\'');
+                            isFirst = false;
                         }
                     }
 
                     // Contents
                     sb.Append(GenerateContentTag(item.Content, false, isTestFulfillment, null));
-
-                    isFirst = false;
                 }//foreach
 
 
                 if (dynamicContent.DefaultContent != null)
                 {
                     // When every item is a default, the default content is written without an if.
-                    // The closing endif is still appended.
                     if (isFirst)
                     {
                         sb.Append(GenerateContentTag(dynamicContent.DefaultContent, false, isTestFulfillment, null));
@@ -896,7 +895,10 @@ namespace PelneRex.Resonance.ChannelPlugins.UrbanAirship
                 }
 
                 // End 'if' block
-                sb.Append(@"{% endif %}");
+                if (!isFirst)
+                {
+                    sb.Append(@"{% endif %}");
+                }
                 return sb.ToString();
             }
             catch (Exception ex)
