@@ -147,6 +147,7 @@ internal static class TwilioDynamicContentBuilder
                 // If an item yields no values (all null), ifClause is empty and this emits only "
                 // %}".
                 sb.Append($"{ifClause} %}}");
+                first = false;
             }
             else
             {
@@ -156,15 +157,14 @@ internal static class TwilioDynamicContentBuilder
                     var attributeName = flag.DatabaseColumnName;
                     // Renders as, for example, "{% if Col == 'Y' %}".
                     sb.AppendFormat("{0}{1} == {2}Y{2} %}}", baseIfClause, attributeName, "'");
+                    first = false;
                 }
             }
             sb.Append(renderContentTag(contentItem.Content));
-            first = false;
         }
         if (dynamicContent.DefaultContent is not null)
         {
-            // With only default content and no conditional branch, the content is emitted bare,
-            // followed by an endif that has no matching if.
+            // With only default content and no conditional branch, the content is emitted bare.
             if (first)
             {
                 sb.Append(renderContentTag(dynamicContent.DefaultContent));
@@ -175,8 +175,11 @@ internal static class TwilioDynamicContentBuilder
                 sb.Append(renderContentTag(dynamicContent.DefaultContent));
             }
         }
-        // The endif is appended even when nothing was emitted.
-        sb.Append("{% endif %}");
+        // The endif is appended only when an if was opened.
+        if (!first)
+        {
+            sb.Append("{% endif %}");
+        }
         return sb.ToString();
     }
 
