@@ -845,6 +845,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
 
                             // remaining item
                             retString.Append(ifStatement + " %}");
+                            isFirst = false;
                         }
                         else
                         {
@@ -862,6 +863,7 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
                                     prefix,
                                     attribute,
                                     "'");
+                                isFirst = false;
                             }
                         }
 
@@ -880,8 +882,6 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
                         // Item content is rendered recursively without a format, so a nested
                         // dynamic block produces its own chain and markers.
                         retString.Append(this.GenerateContentTag(contentItem.Content, isHtml, isTestFulfillment, contentFormat: null));
-
-                        isFirst = false;
                     }
                 }
 
@@ -910,7 +910,10 @@ namespace PelneRex.Resonance.ChannelPlugins.SendGrid
                     }
                 }
 
-                retString.Append("{% endif %}");
+                if (!isFirst)
+                {
+                    retString.Append("{% endif %}");
+                }
                 retString.Append(AssetEndTag);
 
                 return retString.ToString();
