@@ -1182,6 +1182,7 @@ namespace PelneRex.Resonance.OutboundDelivery
                         }
 
                         conditionalStringBuilder.Append($"{strExpr} %}}");
+                        isFirst = false;
                     }
                     else
                     {
@@ -1197,12 +1198,11 @@ namespace PelneRex.Resonance.OutboundDelivery
 
                             // Filter-based items test a flag column for 'Y'.
                             conditionalStringBuilder.AppendFormat("{0}{1} == {2}Y{2} %}}", ifTag, xmlAttributeAsStringEval, "'");
+                            isFirst = false;
                         }
                     }
 
                     conditionalStringBuilder.Append(GenerateContentTag(contentItem.Content, isHtml, isTestFulfillment, null));
-
-                    isFirst = false;
                 }
 
                 if (dynamicContent.DefaultContent != null)
@@ -1220,7 +1220,10 @@ namespace PelneRex.Resonance.OutboundDelivery
                     }
                 }
 
-                conditionalStringBuilder.Append("{% endif %}");
+                if (!isFirst)
+                {
+                    conditionalStringBuilder.Append("{% endif %}");
+                }
                 conditionalStringBuilder.Append(AssetEndTag);
 
                 return conditionalStringBuilder.ToString();
