@@ -214,9 +214,9 @@ namespace PelneRex.Resonance.ChannelPlugins.mPulse
             bool isFirst = true;
             foreach (DynamicContentItem dci in dynamicContent.ContentList)
             {
-                // Every branch after the first opens with elsif. isFirst only flips once a
-                // non-default item has been written, so default items met in the loop never
-                // consume the opening "if".
+                // Every branch after the first opens with elsif. isFirst only flips once the
+                // condition of a non-default item has been written, so default items met in the
+                // loop never consume the opening "if".
                 var operation = "{% elsif ";
 
                 if (!dci.IsDefault)
@@ -288,6 +288,7 @@ namespace PelneRex.Resonance.ChannelPlugins.mPulse
                             operation = " or ";
                         }
                         contentBuilder.Append($"{previousOperation} %}}");
+                        isFirst = false;
                     }
                     else
                     {
@@ -297,9 +298,9 @@ namespace PelneRex.Resonance.ChannelPlugins.mPulse
                             var tokenAttribute = MPulseHelper.ReformatAttributeName(flag);
                             // Flag-based items select a branch when the flag attribute equals 'Y'.
                             contentBuilder.AppendFormat("{0}{1} == {2}Y{2} %}}", operation, tokenAttribute, "'");
+                            isFirst = false;
                         }
                     }
-                    isFirst = false;
                     contentBuilder.Append(GenerateContentTag(dci.Content, isHTML, isTestFulfillment));
                 }
             }
