@@ -51,4 +51,20 @@ public class MPulseChannelTests
 
         Assert.Equal(1, result.Result!.ImportResult!.Failure);
     }
+
+    [Fact]
+    public void Two_channels_with_different_accounts_each_upload_with_their_own_credentials()
+    {
+        using var server = new LoopbackServer(_ => (200, "{\"body\":{\"results\":{\"success\":1,\"failure\":0}}}"));
+        var first = Channel(server.Url);
+        var second = Channel(server.Url);
+        second.Username = "v";
+
+        foreach (var channel in new[] { first, second })
+        {
+            MPulseHelper.UpdateOrInsertContact(channel, new MemberListBatchArgs { CachedContacts = new() { new Dictionary<string, object> { ["mobilephone"] = "15551230000" } } }, true, out _);
+        }
+
+        Assert.Equal(new[] { "Basic dTpw", "Basic djpw" }, server.Requests.Select(r => r.Headers["Authorization"]));
+    }
 }
