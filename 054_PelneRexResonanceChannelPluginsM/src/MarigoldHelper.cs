@@ -369,6 +369,10 @@ namespace PelneRex.Resonance.ChannelPlugins.Marigold
 
                 while (!string.Equals(report.ImportStatus, "DONE", StringComparison.InvariantCultureIgnoreCase))
                 {
+                    if (report.ImportStatus != null && (report.ImportStatus.IndexOf("FAIL", StringComparison.InvariantCultureIgnoreCase) >= 0 || report.ImportStatus.IndexOf("ERROR", StringComparison.InvariantCultureIgnoreCase) >= 0))
+                    {
+                        throw new MarigoldPelneRexException("Batch import '" + report.ImportName + "' ended with status '" + report.ImportStatus + "'");
+                    }
                     actionInstanceChannel.LogCurrentActivity(string.Format(Shared.CheckingBatchImportWithStatusWillRetryIn5Seconds, report.ImportName, report.ImportStatus), true);
 
                     // Here the checkpoint runs before the sleep, unlike the seed loop, so a cancel
