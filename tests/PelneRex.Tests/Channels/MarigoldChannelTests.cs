@@ -101,6 +101,23 @@ public class MarigoldChannelTests
     }
 
     [Fact]
+    public void Html_content_with_an_html_element_but_no_body_is_sent_in_the_campaign_with_the_footer_before_its_closing_tag()
+    {
+        using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
+        using var server = new LoopbackServer(r => Marigold(r, (200, "{\"campId\":901}")));
+        var (channel, template) = Email(db, server.Url);
+        template.HTMLContent.IsRawHTML = true;
+        template.HTMLContent.Content = "<html><p>Hello</p></html>";
+
+        ChannelRun.Execute<ActionInstanceMarigold>(db, channel, template, Directory.CreateTempSubdirectory().FullName, remote: c => c.GetType().Name.Contains("SFTP"));
+
+        var campaign = JObject.Parse(Assert.Single(server.Requests, r => r.Method == "POST" && r.PathAndQuery == "/services2/api/EmailCampaign").Body);
+        var html = (string?)campaign["html_body"];
+        Assert.NotNull(html);
+        Assert.Matches("(?s)<p>Hello</p>.*This email was sent to.*</html>", html);
+    }
+
+    [Fact]
     public void Refused_campaign_fails_the_send_with_the_services_message_and_launches_nothing()
     {
         using var db = new CustomerDatabase(DatabaseProvider.PostgreSQL);
