@@ -66,9 +66,9 @@ namespace PelneRex.Google.Shared.GoogleFirebase
                     if (androidAndIosTemplate != null)
                     {
                         // One message is built and sent per comma-separated tag, used as the
-                        // topic; entries are not trimmed, so spaces after commas stay in the topic
-                        // name.
-                        foreach (var fcmTag in GoogleFirebaseChannel.Tags.Split(',').ToList())
+                        // topic; entries are trimmed, so spaces after commas do not reach the
+                        // topic name.
+                        foreach (var fcmTag in GoogleFirebaseChannel.Tags.Split(',').Select(t => t.Trim()).ToList())
                         {
                             var payload = string.Empty;
                             // If payload is custom json
@@ -150,16 +150,15 @@ namespace PelneRex.Google.Shared.GoogleFirebase
                                 payload = GoogleFirebaseHelper.CreateNotificationMessage(androidAndIosTemplate.Title, androidAndIosTemplate.Message.Content, fcmTag,false);
                             }
 
-                            // The token is only refreshed while the cached token is blank; once
-                            // set, it is reused for every later tag and broadcast regardless of
+                            // The token is refreshed while the cached token is blank or close to
                             // the 55-minute expiry recorded below.
-                            if (string.IsNullOrWhiteSpace(_accessToken))
+                            if (string.IsNullOrWhiteSpace(_accessToken) || (_accessTokenExpirationDate - DateTime.Now).TotalMinutes <= 5)
                             {
-                                var shouldRefreshOauthToken = false;
-                                // Compared against today's midnight, so any expiry earlier in the
-                                // current day counts as expired; the never-set default DateTime
-                                // always compares below and forces a refresh.
-                                var expireDateCompare = DateTime.Compare(_accessTokenExpirationDate, DateTime.Now.Date);
+                                var shouldRefreshOauthToken = string.IsNullOrWhiteSpace(_accessToken);
+                                // Compared against the current time, so any past expiry counts as
+                                // expired; the never-set default DateTime always compares below
+                                // and forces a refresh.
+                                var expireDateCompare = DateTime.Compare(_accessTokenExpirationDate, DateTime.Now);
 
                                 if (expireDateCompare < 0 || expireDateCompare == 0)
                                 {
@@ -167,10 +166,9 @@ namespace PelneRex.Google.Shared.GoogleFirebase
                                 }
                                 else
                                 {
-                                    // Minutes is only the minutes component of the span, not the
-                                    // total, so 2 hours 3 minutes yields 3 and triggers a refresh
-                                    // even though plenty of time remains.
-                                    var timeLimit=(_accessTokenExpirationDate - DateTime.Now.Date).Minutes;
+                                    // TotalMinutes is the whole remaining span, so a refresh is
+                                    // triggered only when 5 minutes or less remain.
+                                    var timeLimit=(_accessTokenExpirationDate - DateTime.Now).TotalMinutes;
                                     if (timeLimit <= 5)
                                     {
                                         shouldRefreshOauthToken = true;
