@@ -887,6 +887,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio
             // Progress is checked before the first row and then at most once per interval.
             const long progressCheckIntervalMs = 5000;
             var lastProgressCheckMs = -progressCheckIntervalMs;
+            var stoppedEarly = false;
 
             using var pipeline = PublishPipeline<SmsSendEvent>.Start(resumeMarker.PublishAndAdvanceAsync, 2048, cancellationToken);
 
@@ -932,6 +933,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio
                             progressCheckSw.Stop();
                             if (!progressed)
                             {
+                                stoppedEarly = true;
                                 break;
                             }
                         }
@@ -1044,6 +1046,11 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio
             LogSendActivity(
                 $"[BENCH] send-done exec={ChannelExecutionID} published={PublishSuccessCount} elapsedMs={sendSw.ElapsedMilliseconds} ratePerSec={ratePerSecond:F0} " +
                 $"publishWaitMs={publishWaitSw.ElapsedMilliseconds} producerMs={producerMs} samplerReadMs={samplerReadSw.ElapsedMilliseconds} renderMs={renderSw.ElapsedMilliseconds} progressCheckMs={progressCheckSw.ElapsedMilliseconds}.");
+
+            if (stoppedEarly)
+            {
+                return false;
+            }
 
             RegisterTaskComplete("tskProc");
 
