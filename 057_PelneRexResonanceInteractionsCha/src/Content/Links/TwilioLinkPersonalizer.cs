@@ -388,7 +388,7 @@ internal sealed class TwilioLinkPersonalizer : ITwilioLinkPersonalizer
         foreach (var parameter in previewParameters)
         {
             // Only the first link found in each preview value is considered.
-            var previewValueLink = TextContent.GetEmbeddedLinks(parameter.PreviewValue.ToString()!).FirstOrDefault();
+            var previewValueLink = TextContent.GetEmbeddedLinks(parameter.PreviewValue?.ToString() ?? string.Empty).FirstOrDefault();
             if (previewValueLink is not null && !IsPersonalizedLinkValue(previewValueLink.Address))
             {
                 var original = previewValueLink.Address;
@@ -450,9 +450,9 @@ internal sealed class TwilioLinkPersonalizer : ITwilioLinkPersonalizer
                     var temp = adaptor.ShortenURLs(new List<string> { original });
                     if (temp is not null && temp.Count > 0 && !String.IsNullOrEmpty(parameterValue))
                     {
-                        var shortUrl = temp[0].ShortUrl;
-                        content = content.Replace(parameterValue, shortUrl);
-                        model[modelValue.Key] = shortUrl;
+                        var shortenedValue = parameterValue.Replace(link.OriginalAddress, temp[0].ShortUrl);
+                        content = content.Replace(parameterValue, shortenedValue);
+                        model[modelValue.Key] = shortenedValue;
                     }
                 }
             }
