@@ -150,9 +150,8 @@ internal sealed class TwilioContentRenderer
                 }
 
                 // Reached for image-like objects and for any other object on a text-message
-                // template; the key is empty when no image branch ran, producing a marker that can
-                // never resolve.
-                return $"[RPIMMS]{mmsContentURL}[/RPIMMS]";
+                // template; the key is empty when no image branch ran, and such objects emit nothing.
+                return string.IsNullOrEmpty(mmsContentURL) ? string.Empty : $"[RPIMMS]{mmsContentURL}[/RPIMMS]";
             }
 
             // Reached only for non text-message templates, where a realtime image is inlined as
@@ -298,9 +297,9 @@ internal sealed class TwilioContentRenderer
             var model = new Dictionary<string, object>();
             // The cast throws InvalidCastException for any other cached record type.
             var cachedContact = (TwilioPersonalizeContentCachedRecord)cachedRecord;
-            // The filter checks the raw field name while the key added is the reformatted one, so
-            // two fields reformatting to the same name make Add throw.
-            foreach (var cacheField in cachedContact.CachedFields.Where(cacheField => !model.ContainsKey(cacheField.FieldName)))
+            // The filter checks the reformatted name that is added as the key, so the first of
+            // several fields reformatting to the same name wins.
+            foreach (var cacheField in cachedContact.CachedFields.Where(cacheField => !model.ContainsKey(cacheField.FieldName.ReformatAttributeName(this.Context.QueryGenerator))))
             {
                 var fieldValue = cacheField.FieldValue?.ToString() ?? string.Empty;
                 model.Add(cacheField.FieldName.ReformatAttributeName(this.Context.QueryGenerator), fieldValue);
