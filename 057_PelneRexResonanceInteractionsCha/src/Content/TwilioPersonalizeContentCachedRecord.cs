@@ -143,7 +143,7 @@ public sealed class TwilioPersonalizeContentCachedRecord : PersonalizeContentCac
                     if (string.Equals(attributeName, "RPContactID", StringComparison.InvariantCultureIgnoreCase))
                     {
                         // The contact ID is stored as text whatever type the seed holds it as.
-                        value = value.ToString();
+                        value = value?.ToString();
                     }
 
                     cachedFields.Add(PersonalizeContentCacheField.Create(attributeName, value));
