@@ -213,6 +213,7 @@ public static class TwilioMessaging
 
             // One token source covers the readiness reports, every consumer loop and the
             // projection worker. Cancelling it in Stop ends them all together.
+            consumersCts?.Cancel();
             consumersCts = new CancellationTokenSource();
 
             switch (twilio.MessagingProvider)
