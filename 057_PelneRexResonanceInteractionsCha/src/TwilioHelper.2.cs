@@ -308,11 +308,11 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio
                             {
                                 if (BulkExportDays.Contains(curDate.ToString("yyyy-MM-dd")))
                                 {
-                                    if (!string.IsNullOrWhiteSpace(dateStart) && !string.IsNullOrWhiteSpace(dateEnd))
+                                    if (!string.IsNullOrWhiteSpace(dateStart))
                                     {
                                         BulkExportDateRange exportDateRange = new BulkExportDateRange(){ 
                                             StartDate = DateTime.ParseExact(dateStart, "dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture),
-                                            EndDate = DateTime.ParseExact(dateEnd, "dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture),
+                                            EndDate = DateTime.ParseExact(string.IsNullOrWhiteSpace(dateEnd) ? dateStart : dateEnd, "dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture),
                                         };
 
                                         exportDateRanges.Add(exportDateRange);
@@ -412,7 +412,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio
                     }
                     else if (elemDetails.Attribute("FailedExportDaysForRetry") != null)
                     {
-                        elemDetails.Attribute("FailedExportDaysForRetry")!.Value = string.Empty;
+                        elemDetails.Attribute("FailedExportDaysForRetry")!.Remove();
                     }
 
                     if (exportJobSIDs.Count > 0)
@@ -644,12 +644,14 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio
                 foreach (ChannelExecution channelExecution in activeFulfillmentActivities)
                 {
                     string messagingServiceId = channel.MessagingServiceID;
-                    // The numbers of the messaging service are added once for each execution and
-                    // never cleared. Later executions therefore see earlier numbers again, and the
-                    // list is de-duplicated only for the global suppression call.
+                    // The numbers of the messaging service are read for each execution, and a
+                    // number already in the list is not added again.
                     foreach (var record in PhoneNumberResource.Read(messagingServiceId, null, null, new TwilioRestClient(channel.AccountSID, authToken, httpClient: GetLoggingHandler(channel.TraceEnabled))))
                     {
-                        suppressionList.Add(record.PhoneNumber.ToString()!);
+                        if (!suppressionList.Contains(record.PhoneNumber.ToString()!))
+                        {
+                            suppressionList.Add(record.PhoneNumber.ToString()!);
+                        }
                     }
                     long stopCount = 0;
                     long stopAllCount = 0;
@@ -673,6 +675,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio
                         var exContext = databaseObjects.DocumentDatabaseFactory.GetDatabaseConnector().GetNewExecutionContextNoDefinition();
                         foreach (string suppressionListMemberNumber in suppressionList)
                         {
+                            messageTracks.Clear();
                             List<DocumentElementList> suppresionRecord = new List<DocumentElementList>();
                             if (messageList.Count > 0)
                             {
@@ -949,6 +952,20 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio
                                 {
                                     UpdateResults(channel, dataContext, channelExecution, result.Key, result.Value, false);
                                 }
+                                finalResults.TryGetValue("Stop", out stopCount);
+                                finalResults.TryGetValue("StopAll", out stopAllCount);
+                                finalResults.TryGetValue("Unsubscribe", out unsubscribeCount);
+                                finalResults.TryGetValue("Cancel", out cancelCount);
+                                finalResults.TryGetValue("End", out endCount);
+                                finalResults.TryGetValue("Quit", out quitCount);
+                                finalResults.TryGetValue("Revoke", out revokeCount);
+                                finalResults.TryGetValue("OptOut", out optOutCount);
+                                finalResults.TryGetValue("Start", out startCount);
+                                finalResults.TryGetValue("Yes", out yesCount);
+                                finalResults.TryGetValue("Unstop", out unstopCount);
+                                finalResults.TryGetValue("Help", out helpCount);
+                                finalResults.TryGetValue("Info", out infoCount);
+                                finalResults.TryGetValue("Mobile Originated", out totalSuppressed);
 
                                 if (elemDetails.Attribute("lastSubscriptionSynchOE") == null)
                                 {
@@ -997,7 +1014,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio
                             UpdateResults(channel, dataContext, channelExecution, "Unstop", unstopCount, false);
                             UpdateResults(channel, dataContext, channelExecution, "Help", helpCount, false);
                             UpdateResults(channel, dataContext, channelExecution, "Info", infoCount, false);
-                            UpdateResults(channel, dataContext, channelExecution, "Mobile Originated", 0, false);
+                            UpdateResults(channel, dataContext, channelExecution, "Mobile Originated", totalSuppressed, false);
                         }
                         else if (exportAll || messageTracks.Count == 0)
                         {
@@ -1058,6 +1075,7 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio
 
                         foreach (string suppressionListMemberNumber in suppressionList)
                         {
+                            messageTracks.Clear();
                             // Historical day-file messages are staged in the same table as API
                             // records, but only when historical import is enabled.
                             if (channel.ImportHistoricalData && messageList.Count > 0)
@@ -1270,8 +1288,8 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio
                                 summarisedRecordsUpdate.Rows.Add(row);
                                 isRecordCreated = true;
                                 // State rows are bulk-inserted when a batch fills or at the last
-                                // track. messageTracks is not cleared per number, so each number's
-                                // pass inserts all tracks gathered so far.
+                                // track. messageTracks is cleared per number, so each number's
+                                // pass inserts only its own tracks.
                                 if (summarisedRecordsUpdate.Rows.Count >= channel.EventImportBatchSize || i == messageTracks.Count)
                                 {
                                     databaseObjects.DatabaseAccess.PerformBulkInsert(stateTable.Schema, stateTable.TableName, summarisedRecordsUpdate);
@@ -1324,46 +1342,58 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio
                             // directly into the SQL text.
                             var smsQuery = $"SELECT * FROM {queryGenerator.GetDatabaseObjectIndentifier(queryGenerator.WriteSchema)}.{queryGenerator.GetDatabaseObjectIndentifier("NORTALIA_TwilioEvents")} WHERE {queryGenerator.GetDatabaseObjectIndentifier("To")} = '{suppressionListMemberNumber?.Replace("'", "''")}'";
                             var data = access.GetDatatable(smsQuery);
-                            // totalSuppressed starts as every event to this number. Each keyword
+                            // Every event to this number is added to totalSuppressed. Each keyword
                             // count, and each opt-in keyword count below, is subtracted. What
                             // remains is reported as "Mobile Originated". Example: 10 events with
                             // 3 STOP and 1 HELP leaves 6.
-                            totalSuppressed = data.AsEnumerable().Count();
-                            stopCount = data.AsEnumerable().Count(row => String.Equals(row.Field<string>("Body"), "STOP", StringComparison.InvariantCultureIgnoreCase));
-                            totalSuppressed -= stopCount;
-                            stopAllCount = data.AsEnumerable().Count(row => String.Equals(row.Field<string>("Body"), "STOPALL", StringComparison.InvariantCultureIgnoreCase));
-                            totalSuppressed -= stopAllCount;
-                            unsubscribeCount = data.AsEnumerable().Count(row => String.Equals(row.Field<string>("Body"), "UNSUBSCRIBE", StringComparison.InvariantCultureIgnoreCase));
-                            totalSuppressed -= unsubscribeCount;
-                            cancelCount = data.AsEnumerable().Count(row => String.Equals(row.Field<string>("Body"), "CANCEL", StringComparison.InvariantCultureIgnoreCase));
-                            totalSuppressed -= cancelCount;
-                            endCount = data.AsEnumerable().Count(row => String.Equals(row.Field<string>("Body"), "END", StringComparison.InvariantCultureIgnoreCase));
-                            totalSuppressed -= endCount;
+                            totalSuppressed += data.AsEnumerable().Count();
+                            long stopCountDiff = data.AsEnumerable().Count(row => String.Equals(row.Field<string>("Body"), "STOP", StringComparison.InvariantCultureIgnoreCase));
+                            stopCount += stopCountDiff;
+                            totalSuppressed -= stopCountDiff;
+                            long stopAllCountDiff = data.AsEnumerable().Count(row => String.Equals(row.Field<string>("Body"), "STOPALL", StringComparison.InvariantCultureIgnoreCase));
+                            stopAllCount += stopAllCountDiff;
+                            totalSuppressed -= stopAllCountDiff;
+                            long unsubscribeCountDiff = data.AsEnumerable().Count(row => String.Equals(row.Field<string>("Body"), "UNSUBSCRIBE", StringComparison.InvariantCultureIgnoreCase));
+                            unsubscribeCount += unsubscribeCountDiff;
+                            totalSuppressed -= unsubscribeCountDiff;
+                            long cancelCountDiff = data.AsEnumerable().Count(row => String.Equals(row.Field<string>("Body"), "CANCEL", StringComparison.InvariantCultureIgnoreCase));
+                            cancelCount += cancelCountDiff;
+                            totalSuppressed -= cancelCountDiff;
+                            long endCountDiff = data.AsEnumerable().Count(row => String.Equals(row.Field<string>("Body"), "END", StringComparison.InvariantCultureIgnoreCase));
+                            endCount += endCountDiff;
+                            totalSuppressed -= endCountDiff;
                             // revokeCount
-                            revokeCount = data.AsEnumerable().Count(row => String.Equals(row.Field<string>("Body"), "REVOKE", StringComparison.InvariantCultureIgnoreCase));
-                            totalSuppressed -= revokeCount;
+                            long revokeCountDiff = data.AsEnumerable().Count(row => String.Equals(row.Field<string>("Body"), "REVOKE", StringComparison.InvariantCultureIgnoreCase));
+                            revokeCount += revokeCountDiff;
+                            totalSuppressed -= revokeCountDiff;
                             // optOutCount
-                            optOutCount = data.AsEnumerable().Count(row => String.Equals(row.Field<string>("Body"), "OPTOUT", StringComparison.InvariantCultureIgnoreCase));
-                            totalSuppressed -= optOutCount;
+                            long optOutCountDiff = data.AsEnumerable().Count(row => String.Equals(row.Field<string>("Body"), "OPTOUT", StringComparison.InvariantCultureIgnoreCase));
+                            optOutCount += optOutCountDiff;
+                            totalSuppressed -= optOutCountDiff;
                             //  quitCount
-                            quitCount = data.AsEnumerable().Count(row => String.Equals(row.Field<string>("Body"), "QUIT", StringComparison.InvariantCultureIgnoreCase));
-                            totalSuppressed -= quitCount;
+                            long quitCountDiff = data.AsEnumerable().Count(row => String.Equals(row.Field<string>("Body"), "QUIT", StringComparison.InvariantCultureIgnoreCase));
+                            quitCount += quitCountDiff;
+                            totalSuppressed -= quitCountDiff;
                             // startCount
-                            startCount = data.AsEnumerable().Count(row => String.Equals(row.Field<string>("Body"), "START", StringComparison.InvariantCultureIgnoreCase));
-                            totalSuppressed -= startCount;
+                            long startCountDiff = data.AsEnumerable().Count(row => String.Equals(row.Field<string>("Body"), "START", StringComparison.InvariantCultureIgnoreCase));
+                            startCount += startCountDiff;
+                            totalSuppressed -= startCountDiff;
                             // yesCount
-                            yesCount = data.AsEnumerable().Count(row => String.Equals(row.Field<string>("Body"), "YES", StringComparison.InvariantCultureIgnoreCase));
-                            totalSuppressed -= yesCount;
+                            long yesCountDiff = data.AsEnumerable().Count(row => String.Equals(row.Field<string>("Body"), "YES", StringComparison.InvariantCultureIgnoreCase));
+                            yesCount += yesCountDiff;
+                            totalSuppressed -= yesCountDiff;
                             // unstopCount
-                            unstopCount = data.AsEnumerable().Count(row => String.Equals(row.Field<string>("Body"), "UNSTOP", StringComparison.InvariantCultureIgnoreCase));
-                            totalSuppressed -= unstopCount;
+                            long unstopCountDiff = data.AsEnumerable().Count(row => String.Equals(row.Field<string>("Body"), "UNSTOP", StringComparison.InvariantCultureIgnoreCase));
+                            unstopCount += unstopCountDiff;
+                            totalSuppressed -= unstopCountDiff;
                             // helpCount
                             long helpCountDiff = data.AsEnumerable().Count(row => String.Equals(row.Field<string>("Body"), "HELP", StringComparison.InvariantCultureIgnoreCase));
                             helpCount += helpCountDiff;
-                            totalSuppressed -= helpCount;
+                            totalSuppressed -= helpCountDiff;
                             // infoCount
-                            infoCount = data.AsEnumerable().Count(row => String.Equals(row.Field<string>("Body"), "INFO", StringComparison.InvariantCultureIgnoreCase));
-                            totalSuppressed -= infoCount;
+                            long infoCountDiff = data.AsEnumerable().Count(row => String.Equals(row.Field<string>("Body"), "INFO", StringComparison.InvariantCultureIgnoreCase));
+                            infoCount += infoCountDiff;
+                            totalSuppressed -= infoCountDiff;
 
                             var smsTemplate = new SMSTemplate();
                             // Only the latest template of the execution is used, taking the
@@ -1439,8 +1469,8 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio
                     }
                 }
 
-                // The number list gathered across executions has repeats, so it is made distinct
-                // before the global update.
+                // The number list gathered across executions is made distinct before the global
+                // update.
                 var globalSuppressionListMembers = suppressionList.Distinct().ToList();
 
                 // Update global suppression
