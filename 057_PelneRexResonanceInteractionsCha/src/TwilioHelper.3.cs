@@ -125,7 +125,7 @@ public static partial class TwilioHelper
 
                 if (unsubscribedCounter == twilioPhoneNumbers.Count)
                 {
-                    var lastRow = suppressionData.AsEnumerable().Where(myRow => myRow.Field<string>("Activity") == "STOP" || myRow.Field<string>("Activity") == "STOPALL" || myRow.Field<string>("Activity") == "UNSUBSCRIBE" || myRow.Field<string>("Activity") == "CANCEL" || myRow.Field<string>("Activity") == "END" || myRow.Field<string>("Activity") == "REVOKE" || myRow.Field<string>("Activity") == "OPTOUT" || myRow.Field<string>("Activity") == "QUIT").LastOrDefault();
+                    var lastRow = suppressionData.AsEnumerable().Where(myRow => myRow.Field<string>("Activity")?.ToUpper() == "STOP" || myRow.Field<string>("Activity")?.ToUpper() == "STOPALL" || myRow.Field<string>("Activity")?.ToUpper() == "UNSUBSCRIBE" || myRow.Field<string>("Activity")?.ToUpper() == "CANCEL" || myRow.Field<string>("Activity")?.ToUpper() == "END" || myRow.Field<string>("Activity")?.ToUpper() == "REVOKE" || myRow.Field<string>("Activity")?.ToUpper() == "OPTOUT" || myRow.Field<string>("Activity")?.ToUpper() == "QUIT").LastOrDefault();
                     if (lastRow != null)
                     {
                         var dr = unsubscribedPhoneNumberList.NewRow();
@@ -234,7 +234,7 @@ public static partial class TwilioHelper
                                     }
                                     ddFilters.DecisionItems.Add(attributes);
 
-                                    foreach (var userPhoneNumber in usersPhoneNumberList)
+                                    foreach (var userPhoneNumber in usersPhoneNumberList.Where(n => n == phoneData[0]))
                                     {
                                         attributes.Values.Add(new DecisionStringValue
                                         {
@@ -273,7 +273,7 @@ public static partial class TwilioHelper
 
                 if (unsubscribedCounter == twilioPhoneNumbers.Count)
                 {
-                    var lastRow = suppressionData.AsEnumerable().Where(myRow => myRow.Field<string>("Activity") == "STOP" || myRow.Field<string>("Activity") == "STOPALL" || myRow.Field<string>("Activity") == "UNSUBSCRIBE" || myRow.Field<string>("Activity") == "CANCEL" || myRow.Field<string>("Activity") == "END" || myRow.Field<string>("Activity") == "REVOKE" || myRow.Field<string>("Activity") == "OPTOUT" || myRow.Field<string>("Activity") == "QUIT").LastOrDefault();
+                    var lastRow = suppressionData.AsEnumerable().Where(myRow => myRow.Field<string>("Activity")?.ToUpper() == "STOP" || myRow.Field<string>("Activity")?.ToUpper() == "STOPALL" || myRow.Field<string>("Activity")?.ToUpper() == "UNSUBSCRIBE" || myRow.Field<string>("Activity")?.ToUpper() == "CANCEL" || myRow.Field<string>("Activity")?.ToUpper() == "END" || myRow.Field<string>("Activity")?.ToUpper() == "REVOKE" || myRow.Field<string>("Activity")?.ToUpper() == "OPTOUT" || myRow.Field<string>("Activity")?.ToUpper() == "QUIT").LastOrDefault();
                     if (lastRow != null)
                     {
                         var dr = unsubscribedPhoneNumberList.NewRow();
@@ -285,7 +285,7 @@ public static partial class TwilioHelper
                 }
                 else if (subscribedCounter == twilioPhoneNumbers.Count)
                 {
-                    var lastRow = suppressionData.AsEnumerable().Where(myRow => myRow.Field<string>("Activity") == "START" || myRow.Field<string>("Activity") == "YES" || myRow.Field<string>("Activity") == "UNSTOP").LastOrDefault();
+                    var lastRow = suppressionData.AsEnumerable().Where(myRow => myRow.Field<string>("Activity")?.ToUpper() == "START" || myRow.Field<string>("Activity")?.ToUpper() == "YES" || myRow.Field<string>("Activity")?.ToUpper() == "UNSTOP").LastOrDefault();
                     if (lastRow != null)
                     {
                         var dr = subscribedPhoneNumberList.NewRow();
