@@ -51,8 +51,8 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio
                 // retrieval window gives a shorter span.
                 var lastSurveySync = DateTime.UtcNow.AddDays(-400);
                 var lastSynch = DateTime.UtcNow;
-                // A window of zero or less leaves lastSynch at the current time, so lastSurveySync
-                // becomes "now" at the check below. For example, a 3-month window gives about 90
+                // A window of zero or less leaves lastSynch at the current time, and the check below
+                // then keeps the 400-day default. For example, a 3-month window gives about 90
                 // days, which is under 401, so the survey look-back is 3 months.
                 if (channel.RetrievalPeriodWindowValue > 0)
                 {
@@ -66,8 +66,8 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio
                     }
                 }
 
-                // The 400-day default is kept only when the configured window is 401 days or more.
-                if ((DateTime.UtcNow - lastSynch).TotalDays < 401)
+                // The 400-day default is kept when no window is set or the window is 401 days or more.
+                if (channel.RetrievalPeriodWindowValue > 0 && (DateTime.UtcNow - lastSynch).TotalDays < 401)
                 {
                     lastSurveySync = lastSynch;
                 }
