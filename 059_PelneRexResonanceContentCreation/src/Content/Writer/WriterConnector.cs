@@ -192,11 +192,11 @@ namespace PelneRex.Resonance.ContentCreation.Content.Writer
         }
 
         /// <summary>
-        /// Skips Initialise, so on a connector built without arguments it fails unless
-        /// GenerateContentAsync has already run.
+        /// Runs Initialise first, so the client exists however the connector was built.
         /// </summary>
         public async Task<ModelsResponse> GetModelsAsync()
         {
+            Initialise();
             return await PerformAPIWebRequestJSON<ModelsResponse>($"{BaseUrl}/models");
         }
         #endregion
