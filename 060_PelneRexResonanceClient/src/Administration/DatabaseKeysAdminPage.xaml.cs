@@ -126,7 +126,7 @@ namespace PelneRex.Resonance.Client.Administration
                 // it matches the VersionControlID of the loaded keys.
                 if (parameters != null && parameters.ContainsKey("fileRollForwardComplete") && parameters["fileRollForwardComplete"] is Guid)
                 {
-                    if ((Guid)parameters["fileRollForwardComplete"] == this.CurrentKeys.VersionControlID.Value)
+                    if ((Guid)parameters["fileRollForwardComplete"] == this.CurrentKeys?.VersionControlID)
                     {
                         this.Refresh();
                     }
