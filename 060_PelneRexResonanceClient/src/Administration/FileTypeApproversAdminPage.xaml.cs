@@ -299,7 +299,7 @@ namespace PelneRex.Resonance.Client.Administration
                 if (parameters != null)
                 {
                     // Check if a file roll forward has taken place (note this event is broadcast from the file roll forward (complete) admin page)
-                    if (CurrentFileTypeApprovers.VersionControlID != null
+                    if (CurrentFileTypeApprovers?.VersionControlID != null
                         && parameters.ContainsKey("fileRollForwardComplete")
                         && parameters["fileRollForwardComplete"] is Guid)
                     {
