@@ -433,6 +433,7 @@ namespace PelneRex.Resonance.Client.Administration
                 }
 
                 var addNewAdaptorContextMenu = (ContextMenu)Resources["addContextMenu"];
+                addNewAdaptorContextMenu.Items.Clear();
 
                 // Fill in the menu
                 var designers = AdaptorDesigners.OrderBy(designer => designer.DisplayName);
@@ -969,6 +970,7 @@ namespace PelneRex.Resonance.Client.Administration
                         if (navigationCancelled)
                         {
                             this.IsAuthBrowserVisible = false;
+                            this.IsAuthBrowserLoading = false;
                             this.authWebBrowser.Clear();
                         }
                     }
