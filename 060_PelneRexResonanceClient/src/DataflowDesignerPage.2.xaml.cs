@@ -57,9 +57,9 @@ namespace PelneRex.Resonance.Client
                     typeName == "Model Project")
                 {
                     Mouse.OverrideCursor = Cursors.Wait;
-                    // "Model Project" is absent from this filter list even though it passes the
-                    // check above, so the model-project branch further down iterates whatever this
-                    // call returns for that type name.
+                    // The filter list matches the four type names accepted by the check above, so
+                    // the model-project branch further down iterates whatever this call returns
+                    // for that type name.
                     List<ISerializor> sourceObjects =
                         DragDropHelper.GetDataObjectSerializorObjects<ISerializor>(e.Data,
                         new List<string>()
@@ -67,6 +67,7 @@ namespace PelneRex.Resonance.Client
                             "Selection Rule",
                             "Audience",
                             "Cell List",
+                            "Model Project",
                         });
                     // A drop onto an existing process block panel is passed to that panel as one
                     // batch; otherwise a new block is created on the canvas for each dropped
