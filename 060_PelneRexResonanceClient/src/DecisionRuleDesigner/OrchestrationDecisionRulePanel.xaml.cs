@@ -24,7 +24,7 @@ namespace PelneRex.Resonance.Client.DecisionRuleDesigner
         Type = "DecisionRulePanel",
         Icon = "pack://application:,,,/PelneRex.Client;component/images/kernel_content_64.png",
         Description = "Make realtime content decisions based on previous receipt of NORTALIA communications",
-        UserInterfaceObjectType = "PelneRex.Resonance.Interactions.OrchestrationDecisionRule, PelneRex.Resonance.Process",
+        UserInterfaceObjectType = "PelneRex.Resonance.Process.Interactions.OrchestrationDecisionRule, PelneRex.Resonance.Process",
         XAMLFileName = "pack://application:,,,/PelneRex.Client;component/DecisionRuleDesigner/OrchestrationDecisionRulePanel.xaml")]
     public partial class OrchestrationDecisionRulePanel : WidgetControl
     {
