@@ -58,8 +58,8 @@ namespace PelneRex.Resonance.Client.InteractionDesigner
             }
             else
             {
-                // Summaries lacking the field, or whose values are not both IComparable, compare
-                // equal and keep no defined order between them.
+                // A summary lacking the field sorts before one that has it; two lacking it, or
+                // values that are not both IComparable, compare equal.
                 if (x != null && y != null && !string.IsNullOrEmpty(this.MetadataName))
                 {
                     var xValue = first.MetaData.Where(m => m.DBFieldName.Equals(this.MetadataName, StringComparison.InvariantCultureIgnoreCase)).Select(m => m.Value).FirstOrDefault();
@@ -67,6 +67,14 @@ namespace PelneRex.Resonance.Client.InteractionDesigner
                     if (xValue is IComparable && yValue is IComparable)
                     {
                         return (xValue as IComparable).CompareTo(yValue);
+                    }
+                    else if (xValue == null && yValue != null)
+                    {
+                        return -1;
+                    }
+                    else if (yValue == null && xValue != null)
+                    {
+                        return 1;
                     }
                 }
 
