@@ -283,8 +283,7 @@ namespace PelneRex.Resonance.Client.InteractionDesigner
                                 if (!opTrigger.SelectedCAL.HasValue)
                                 {
                                     // The field is set directly instead of through the property,
-                                    // so loading does not write back to the trigger and raises no
-                                    // change notice.
+                                    // so loading does not write back to the trigger.
                                     this._selectedCAL = this.AvailableCALs!.FirstOrDefault(opt => opt.ID == Guid.Empty);
                                 }
                                 else
@@ -299,6 +298,8 @@ namespace PelneRex.Resonance.Client.InteractionDesigner
                                 // With no lists offered, this search always yields null.
                                 this._selectedCAL = this.AvailableCALs!.FirstOrDefault(opt => opt.ID == opTrigger.SelectedCAL);
                             }
+
+                            this.RaisePropertyChanged("SelectedCAL");
                         }
                     }
                 }
