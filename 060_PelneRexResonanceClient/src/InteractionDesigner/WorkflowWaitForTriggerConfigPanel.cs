@@ -82,8 +82,7 @@ namespace PelneRex.Resonance.Client.InteractionDesigner
                     Icon = "/PelneRex.Client;component/images/clock_64.png",
                     Tag = new TriggerScheduleOnce() { ExecutionTime = DateTime.Now }
                 });
-                // Items are later looked up by the names "Manual" and "Scheduled", so the
-                // localized Name values must keep matching those keys.
+                // Items are later looked up by their localized Name values.
                 this.triggerTypeComboBox.ItemsSource = leafNodeTypes;             
             }
             catch (Exception e)
@@ -109,9 +108,11 @@ namespace PelneRex.Resonance.Client.InteractionDesigner
                     // in Tag.
                     if (activity.Trigger == null || added.Tag.GetType() != activity.Trigger.GetType())
                     {
-                        // The Tag instance itself is assigned and not copied, so the activity
-                        // shares the object built for this combo box.
-                        activity.Trigger = (ITrigger)added.Tag;
+                        // A new trigger of the chosen type is assigned, so the activity does
+                        // not share the object built for this combo box.
+                        activity.Trigger = added.Tag is TriggerScheduleOnce
+                            ? (ITrigger)new TriggerScheduleOnce() { ExecutionTime = DateTime.Now }
+                            : new TriggerManual();
                         this.triggerEditor.Trigger = activity.Trigger;
                     }
                 }
@@ -140,23 +141,24 @@ namespace PelneRex.Resonance.Client.InteractionDesigner
                     {
                         if (activity.Trigger is TriggerManual)
                         {
-                            this.triggerTypeComboBox.SelectedItem = items["Manual"];
+                            this.triggerTypeComboBox.SelectedItem = items[PelneRex.Client.Globalization.Shared.Manual];
                         }
                         else if (activity.Trigger is TriggerScheduleOnce)
                         {
-                            this.triggerTypeComboBox.SelectedItem = items["Scheduled"];
+                            this.triggerTypeComboBox.SelectedItem = items[PelneRex.Client.Globalization.Shared.Scheduled];
                         }
                         else
                         {
-                            this.triggerTypeComboBox.SelectedItem = items["Manual"];
+                            this.triggerTypeComboBox.SelectedItem = items[PelneRex.Client.Globalization.Shared.Manual];
                         }
                         this.triggerEditor.Trigger = activity.Trigger;
                     }
                     else
                     {
-                        // A missing trigger selects Manual, and the SelectionChanged handler then
-                        // assigns the manual template to the activity.
-                        this.triggerTypeComboBox.SelectedItem = items["Manual"];
+                        // A missing trigger is given a new manual trigger, and Manual is selected.
+                        activity.Trigger = new TriggerManual();
+                        this.triggerEditor.Trigger = activity.Trigger;
+                        this.triggerTypeComboBox.SelectedItem = items[PelneRex.Client.Globalization.Shared.Manual];
                     }
                 }
             }
