@@ -230,6 +230,7 @@ public partial class InteractionDesignerPage : ClientPage, INotifyPropertyChange
         }
         finally
         {
+            aiWaitOverlay.IsWaiting = false;
             Mouse.OverrideCursor = null;
         }
     }
