@@ -254,7 +254,7 @@ namespace PelneRex.Resonance.Client.OfferDesigner
                         else if (DragDropHelper.DataObjectContainsFileType(e.Data, "Export Template"))
                         {
                             isExportTemplateDrop = true;
-                            var exportTemplateObjects = DragDropHelper.GetDataObjectSerializorObjects<ExportTemplate>(e.Data, "ExportTemplate");
+                            var exportTemplateObjects = DragDropHelper.GetDataObjectSerializorObjects<ExportTemplate>(e.Data, "Export Template");
                             if (exportTemplateObjects == null || exportTemplateObjects.Any() == false)
                             {
                                 // Returning here still runs the finally block, so the wait cursor
