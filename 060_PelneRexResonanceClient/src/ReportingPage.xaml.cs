@@ -197,6 +197,14 @@ namespace PelneRex.Resonance.Client
         {
             try
             {
+                // An open editor with unsaved edits is checked first; stay on it if the user
+                // cancels or saving fails.
+                if (reportEditorGrid.Visibility == Visibility.Visible &&
+                    !CheckForDirtyReport(useRecoveryStorage: false))
+                {
+                    return;
+                }
+
                 // New reports start as NewAndDirty, so closing or cancelling prompts to save even
                 // if nothing was typed.
                 var createReport = new ReportStorageItem()
