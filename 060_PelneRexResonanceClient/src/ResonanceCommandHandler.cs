@@ -737,30 +737,28 @@ public partial class ResonanceCommandHandler : ICommandHandler
                 e.Command == ResonanceCommands.DenyFileApproval) &&
                 ((e.Parameter is FileStorageItem) || ((e.Parameter is FileApprovalCommandParameter) && (((FileApprovalCommandParameter)e.Parameter).File != null))))
             {
-                // FileApprovalCommandParameter is accepted by the outer condition. Each inner
-                // branch, though, also requires the parameter itself to be a FileStorageItem. With
-                // the wrapper parameter no inner branch matches, so the command stays disabled and
-                // is not routed on.
+                // FileApprovalCommandParameter is accepted by the outer condition. The file it
+                // holds is checked by the inner branches in the same way as a bare FileStorageItem.
                 var file = e.Parameter is FileApprovalCommandParameter ? ((FileApprovalCommandParameter)e.Parameter).File : (FileStorageItem)e.Parameter;
                 // Each approval command hands the decision to the file-type approvers for this
                 // file and the current user.
-                if (e.Command == ResonanceCommands.RequestFileApproval && e.Parameter is FileStorageItem)
+                if (e.Command == ResonanceCommands.RequestFileApproval)
                 {
                     e.CanExecute = ClientPlugins.FileTypeApprovers.CanRequestFileApproval(file, _currentSession.CurrentUser);
                 }
-                else if (e.Command == ResonanceCommands.CancelFileApprovalRequest && e.Parameter is FileStorageItem)
+                else if (e.Command == ResonanceCommands.CancelFileApprovalRequest)
                 {
                     e.CanExecute = ClientPlugins.FileTypeApprovers.CanCancelFileApprovalRequest(file, _currentSession.CurrentUser);
                 }
-                else if (e.Command == ResonanceCommands.ResendFileApprovalRequest && e.Parameter is FileStorageItem)
+                else if (e.Command == ResonanceCommands.ResendFileApprovalRequest)
                 {
                     e.CanExecute = ClientPlugins.FileTypeApprovers.CanResendApprovalRequest(file, _currentSession.CurrentUser);
                 }
-                else if (e.Command == ResonanceCommands.ApproveFile && e.Parameter is FileStorageItem)
+                else if (e.Command == ResonanceCommands.ApproveFile)
                 {
                     e.CanExecute = ClientPlugins.FileTypeApprovers.CanApproveFile(file, _currentSession.CurrentUser);
                 }
-                else if (e.Command == ResonanceCommands.DenyFileApproval && e.Parameter is FileStorageItem)
+                else if (e.Command == ResonanceCommands.DenyFileApproval)
                 {
                     e.CanExecute = ClientPlugins.FileTypeApprovers.CanDenyFileApproval(file, _currentSession.CurrentUser);
                 }
@@ -783,9 +781,9 @@ public partial class ResonanceCommandHandler : ICommandHandler
                     e.CanExecute = true;
                 }
             }
-            else if ((e.Command == ResonanceCommands.ConfigureCriterion &&
-                e.Parameter is CriterionCommandParameter && ((CriterionCommandParameter)e.Parameter).Criterion != null) ||
-                e.Parameter is CriterionAssociation)
+            else if (e.Command == ResonanceCommands.ConfigureCriterion &&
+                ((e.Parameter is CriterionCommandParameter && ((CriterionCommandParameter)e.Parameter).Criterion != null) ||
+                e.Parameter is CriterionAssociation))
             {
                 if (e.Parameter is CriterionAssociation association)
                 {
