@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using PelneRex.Client.Exceptions.Globalization;
 using PelneRex.Shared;
 using PelneRex.Shared.Exceptions;
@@ -108,7 +109,7 @@ namespace PelneRex.Client.Exceptions
                 // Looked up by key string rather than through the typed property, so a typo here
                 // is not caught at compile time. It must match ResourceKey exactly.
                 ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager
-                    .GetString("FailedToAddCurrentUserToGroupsSpecified");
+                    .GetString("FailedToAddCurrentUserToGroupsSpecified", CultureInfo.InvariantCulture);
             }
 
             // AddMetadata is called last, so it sees the final code, key and invariant text, not
@@ -137,7 +138,7 @@ namespace PelneRex.Client.Exceptions
             if (!PelneRexExceptions.Administration.Culture.IsInvariantUICulture())
             {
                 ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager
-                    .GetString("FailedToAddNewGroup");
+                    .GetString("FailedToAddNewGroup", CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -163,7 +164,7 @@ namespace PelneRex.Client.Exceptions
             if (!PelneRexExceptions.Administration.Culture.IsInvariantUICulture())
             {
                 ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager
-                    .GetString("FailedToAddNewRootLevelTag");
+                    .GetString("FailedToAddNewRootLevelTag", CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -188,7 +189,7 @@ namespace PelneRex.Client.Exceptions
             if (!PelneRexExceptions.Administration.Culture.IsInvariantUICulture())
             {
                 ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager
-                    .GetString("FailedToAddNewTag");
+                    .GetString("FailedToAddNewTag", CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -214,7 +215,7 @@ namespace PelneRex.Client.Exceptions
             if (!PelneRexExceptions.Administration.Culture.IsInvariantUICulture())
             {
                 ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager
-                    .GetString("FailedToAddNewUser");
+                    .GetString("FailedToAddNewUser", CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -239,7 +240,7 @@ namespace PelneRex.Client.Exceptions
             if (!PelneRexExceptions.Administration.Culture.IsInvariantUICulture())
             {
                 ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager
-                    .GetString("FailedToAddNewUserRole");
+                    .GetString("FailedToAddNewUserRole", CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -264,7 +265,7 @@ namespace PelneRex.Client.Exceptions
             if (!PelneRexExceptions.Administration.Culture.IsInvariantUICulture())
             {
                 ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager
-                    .GetString("FailedToCheckIfTagsAreValid");
+                    .GetString("FailedToCheckIfTagsAreValid", CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -289,7 +290,7 @@ namespace PelneRex.Client.Exceptions
             if (!PelneRexExceptions.Administration.Culture.IsInvariantUICulture())
             {
                 ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager
-                    .GetString("FailedToDeleteSelectedGroups");
+                    .GetString("FailedToDeleteSelectedGroups", CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -315,7 +316,7 @@ namespace PelneRex.Client.Exceptions
             if (!PelneRexExceptions.Administration.Culture.IsInvariantUICulture())
             {
                 ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager
-                    .GetString("FailedToDeleteSelectedTag");
+                    .GetString("FailedToDeleteSelectedTag", CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -340,7 +341,7 @@ namespace PelneRex.Client.Exceptions
             if (!PelneRexExceptions.Administration.Culture.IsInvariantUICulture())
             {
                 ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager
-                    .GetString("FailedToDeleteSelectedUserRoles");
+                    .GetString("FailedToDeleteSelectedUserRoles", CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -365,7 +366,7 @@ namespace PelneRex.Client.Exceptions
             if (!PelneRexExceptions.Administration.Culture.IsInvariantUICulture())
             {
                 ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager
-                    .GetString("FailedToDeleteSelectedUsers");
+                    .GetString("FailedToDeleteSelectedUsers", CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -390,7 +391,7 @@ namespace PelneRex.Client.Exceptions
             if (!PelneRexExceptions.Administration.Culture.IsInvariantUICulture())
             {
                 ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager
-                    .GetString("FailedToDeleteTagProvided");
+                    .GetString("FailedToDeleteTagProvided", CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -416,7 +417,7 @@ namespace PelneRex.Client.Exceptions
             if (!PelneRexExceptions.Administration.Culture.IsInvariantUICulture())
             {
                 ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager
-                    .GetString("FailedToDetermineIfTagsHaveBeenModifiedOnThisPage");
+                    .GetString("FailedToDetermineIfTagsHaveBeenModifiedOnThisPage", CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -442,7 +443,7 @@ namespace PelneRex.Client.Exceptions
             if (!PelneRexExceptions.Administration.Culture.IsInvariantUICulture())
             {
                 ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager
-                    .GetString("FailedToDetermineIfTagsHaveChanged");
+                    .GetString("FailedToDetermineIfTagsHaveChanged", CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -467,7 +468,7 @@ namespace PelneRex.Client.Exceptions
             if (!PelneRexExceptions.Administration.Culture.IsInvariantUICulture())
             {
                 ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager
-                    .GetString("FailedToEditExistingGroup");
+                    .GetString("FailedToEditExistingGroup", CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -492,7 +493,7 @@ namespace PelneRex.Client.Exceptions
             if (!PelneRexExceptions.Administration.Culture.IsInvariantUICulture())
             {
                 ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager
-                    .GetString("FailedToHandleChangeInCurrentUser");
+                    .GetString("FailedToHandleChangeInCurrentUser", CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -519,7 +520,7 @@ namespace PelneRex.Client.Exceptions
             if (!PelneRexExceptions.Administration.Culture.IsInvariantUICulture())
             {
                 ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager
-                    .GetString("FailedToInitializeConfigurationConfigurationPageAfterItHasBeenShown");
+                    .GetString("FailedToInitializeConfigurationConfigurationPageAfterItHasBeenShown", CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -544,7 +545,7 @@ namespace PelneRex.Client.Exceptions
             if (!PelneRexExceptions.Administration.Culture.IsInvariantUICulture())
             {
                 ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager
-                    .GetString("FailedToInitializeUserConfigurationPageAfterItHasBeenShown");
+                    .GetString("FailedToInitializeUserConfigurationPageAfterItHasBeenShown", CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -570,7 +571,7 @@ namespace PelneRex.Client.Exceptions
             if (!PelneRexExceptions.Administration.Culture.IsInvariantUICulture())
             {
                 ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager
-                    .GetString("FailedToIntiailseUserGroupsConfigurationPage");
+                    .GetString("FailedToIntiailseUserGroupsConfigurationPage", CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -595,7 +596,7 @@ namespace PelneRex.Client.Exceptions
             if (!PelneRexExceptions.Administration.Culture.IsInvariantUICulture())
             {
                 ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager
-                    .GetString("FailedToManageSelectedUser");
+                    .GetString("FailedToManageSelectedUser", CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -621,7 +622,7 @@ namespace PelneRex.Client.Exceptions
             if (!PelneRexExceptions.Administration.Culture.IsInvariantUICulture())
             {
                 ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager
-                    .GetString("FailedToPropogatePeristanceStateInformation");
+                    .GetString("FailedToPropogatePeristanceStateInformation", CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -646,7 +647,7 @@ namespace PelneRex.Client.Exceptions
             if (!PelneRexExceptions.Administration.Culture.IsInvariantUICulture())
             {
                 ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager
-                    .GetString("FailedToRemoveUserFromSelectedGroups");
+                    .GetString("FailedToRemoveUserFromSelectedGroups", CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -671,7 +672,7 @@ namespace PelneRex.Client.Exceptions
             if (!PelneRexExceptions.Administration.Culture.IsInvariantUICulture())
             {
                 ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager
-                    .GetString("FailedToRetrieveTagsFromServer");
+                    .GetString("FailedToRetrieveTagsFromServer", CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -696,7 +697,7 @@ namespace PelneRex.Client.Exceptions
             if (!PelneRexExceptions.Administration.Culture.IsInvariantUICulture())
             {
                 ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager
-                    .GetString("FailedToSaveChanges");
+                    .GetString("FailedToSaveChanges", CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -721,7 +722,7 @@ namespace PelneRex.Client.Exceptions
             if (!PelneRexExceptions.Administration.Culture.IsInvariantUICulture())
             {
                 ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager
-                    .GetString("FailedToSetGroupDetails");
+                    .GetString("FailedToSetGroupDetails", CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -746,7 +747,7 @@ namespace PelneRex.Client.Exceptions
             if (!PelneRexExceptions.Administration.Culture.IsInvariantUICulture())
             {
                 ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager
-                    .GetString("FailedToUpdateEditArea");
+                    .GetString("FailedToUpdateEditArea", CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -771,7 +772,7 @@ namespace PelneRex.Client.Exceptions
             if (!PelneRexExceptions.Administration.Culture.IsInvariantUICulture())
             {
                 ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager
-                    .GetString("FailedToUpdateListOfPermissionsForCurrentUserGroup");
+                    .GetString("FailedToUpdateListOfPermissionsForCurrentUserGroup", CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -796,7 +797,7 @@ namespace PelneRex.Client.Exceptions
             if (!PelneRexExceptions.Administration.Culture.IsInvariantUICulture())
             {
                 ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager
-                    .GetString("FailedToUpdateSelectedDetails");
+                    .GetString("FailedToUpdateSelectedDetails", CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -821,7 +822,7 @@ namespace PelneRex.Client.Exceptions
             if (!PelneRexExceptions.Administration.Culture.IsInvariantUICulture())
             {
                 ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager
-                    .GetString("FailedToUpdateTagsOnServer");
+                    .GetString("FailedToUpdateTagsOnServer", CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -848,7 +849,7 @@ namespace PelneRex.Client.Exceptions
             if (!PelneRexExceptions.Administration.Culture.IsInvariantUICulture())
             {
                 ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager
-                    .GetString("QueryAfterWhereClauseWithColon");
+                    .GetString("QueryAfterWhereClauseWithColon", CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -874,7 +875,7 @@ namespace PelneRex.Client.Exceptions
             if (!PelneRexExceptions.Administration.Culture.IsInvariantUICulture())
             {
                 ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager
-                    .GetString("UserFailedToBeCreatedNoExceptionWasThrownFromCreateuser");
+                    .GetString("UserFailedToBeCreatedNoExceptionWasThrownFromCreateuser", CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -900,7 +901,7 @@ namespace PelneRex.Client.Exceptions
             if (!PelneRexExceptions.Administration.Culture.IsInvariantUICulture())
             {
                 ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager
-                    .GetString("UserFailedToBeUpdatedNoExceptionWasThrownFromUpdateuserdetails");
+                    .GetString("UserFailedToBeUpdatedNoExceptionWasThrownFromUpdateuserdetails", CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -925,7 +926,7 @@ namespace PelneRex.Client.Exceptions
             if (!PelneRexExceptions.Administration.Culture.IsInvariantUICulture())
             {
                 ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager
-                    .GetString("UserGroupFailedToBeCreatedNoExceptionWasThrownFromCreategroup");
+                    .GetString("UserGroupFailedToBeCreatedNoExceptionWasThrownFromCreategroup", CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
@@ -953,7 +954,7 @@ namespace PelneRex.Client.Exceptions
             if (!PelneRexExceptions.Administration.Culture.IsInvariantUICulture())
             {
                 ex.InvariantMessage = PelneRexExceptions.Administration.ResourceManager
-                    .GetString("UsersAndUserGroupsWereNotLoadedButNoExceptionWasGenerated");
+                    .GetString("UsersAndUserGroupsWereNotLoadedButNoExceptionWasGenerated", CultureInfo.InvariantCulture);
             }
 
             return ex.AddMetadata();
