@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Shared;
 using PelneRex.Client.Exceptions.Globalization;
@@ -81,13 +82,13 @@ namespace PelneRex.Client.Exceptions
 				ExceptionCode = "Client-Converter-78DACCC5", ResourceKey = "EnumTypeMustBeSpecified", ResourceFileName = "Converter", ResourceGroupName = "Client"
 			};
 			// The message above comes from the culture-specific resource accessor, while
-			// ResourceManager.GetString with no culture argument resolves against the current UI
-			// culture. The English copy is only recorded when Converter.Culture is not the
+			// ResourceManager.GetString with CultureInfo.InvariantCulture supplies the English
+			// text. The English copy is only recorded when Converter.Culture is not the
 			// invariant UI culture; otherwise InvariantMessage is left unset because the message
 			// already carries that text.
 			if (!PelneRexExceptions.Converter.Culture.IsInvariantUICulture())
 			{
-				exception.InvariantMessage = PelneRexExceptions.Converter.ResourceManager.GetString("EnumTypeMustBeSpecified");
+				exception.InvariantMessage = PelneRexExceptions.Converter.ResourceManager.GetString("EnumTypeMustBeSpecified", CultureInfo.InvariantCulture);
 			}
 			// AddMetadata is called last so that it sees the final code, key and InvariantMessage.
 			return exception.AddMetadata();
@@ -107,7 +108,7 @@ namespace PelneRex.Client.Exceptions
 			};
 			if (!PelneRexExceptions.Converter.Culture.IsInvariantUICulture())
 			{
-				exception_.InvariantMessage = PelneRexExceptions.Converter.ResourceManager.GetString("FailedToAddPersistanceStateDetailsToStringProvided");
+				exception_.InvariantMessage = PelneRexExceptions.Converter.ResourceManager.GetString("FailedToAddPersistanceStateDetailsToStringProvided", CultureInfo.InvariantCulture);
 			}
 			return exception_.AddMetadata();
 		}
@@ -122,7 +123,7 @@ namespace PelneRex.Client.Exceptions
 			};
 			if (!PelneRexExceptions.Converter.Culture.IsInvariantUICulture())
 			{
-				exception.InvariantMessage = PelneRexExceptions.Converter.ResourceManager.GetString("TargetMustBeBoolean");
+				exception.InvariantMessage = PelneRexExceptions.Converter.ResourceManager.GetString("TargetMustBeBoolean", CultureInfo.InvariantCulture);
 			}
 			return exception.AddMetadata();
 		}
@@ -137,7 +138,7 @@ namespace PelneRex.Client.Exceptions
 			};
 			if (!PelneRexExceptions.Converter.Culture.IsInvariantUICulture())
 			{
-				exception.InvariantMessage = PelneRexExceptions.Converter.ResourceManager.GetString("TargetMustBeDouble");
+				exception.InvariantMessage = PelneRexExceptions.Converter.ResourceManager.GetString("TargetMustBeDouble", CultureInfo.InvariantCulture);
 			}
 			return exception.AddMetadata();
 		}
@@ -152,7 +153,7 @@ namespace PelneRex.Client.Exceptions
 			};
 			if (!PelneRexExceptions.Converter.Culture.IsInvariantUICulture())
 			{
-				exception.InvariantMessage = PelneRexExceptions.Converter.ResourceManager.GetString("TargetMustBeVisibility");
+				exception.InvariantMessage = PelneRexExceptions.Converter.ResourceManager.GetString("TargetMustBeVisibility", CultureInfo.InvariantCulture);
 			}
 			return exception.AddMetadata();
 		}
@@ -167,7 +168,7 @@ namespace PelneRex.Client.Exceptions
 			};
 			if (!PelneRexExceptions.Converter.Culture.IsInvariantUICulture())
 			{
-				exception.InvariantMessage = PelneRexExceptions.Converter.ResourceManager.GetString("ThisDataTypeIsNotSupported");
+				exception.InvariantMessage = PelneRexExceptions.Converter.ResourceManager.GetString("ThisDataTypeIsNotSupported", CultureInfo.InvariantCulture);
 			}
 			return exception.AddMetadata();
 		}
@@ -182,7 +183,7 @@ namespace PelneRex.Client.Exceptions
 			};
 			if (!PelneRexExceptions.Converter.Culture.IsInvariantUICulture())
 			{
-				exception.InvariantMessage = PelneRexExceptions.Converter.ResourceManager.GetString("TypeMustBeForAnEnum");
+				exception.InvariantMessage = PelneRexExceptions.Converter.ResourceManager.GetString("TypeMustBeForAnEnum", CultureInfo.InvariantCulture);
 			}
 			return exception.AddMetadata();
 		}
@@ -197,7 +198,7 @@ namespace PelneRex.Client.Exceptions
 			};
 			if (!PelneRexExceptions.Converter.Culture.IsInvariantUICulture())
 			{
-				exception.InvariantMessage = PelneRexExceptions.Converter.ResourceManager.GetString("ValueMustBeOfTypeBoolean");
+				exception.InvariantMessage = PelneRexExceptions.Converter.ResourceManager.GetString("ValueMustBeOfTypeBoolean", CultureInfo.InvariantCulture);
 			}
 			return exception.AddMetadata();
 		}
@@ -216,7 +217,7 @@ namespace PelneRex.Client.Exceptions
 			};
 			if (!PelneRexExceptions.Converter.Culture.IsInvariantUICulture())
 			{
-				exception.InvariantMessage = PelneRexExceptions.Converter.ResourceManager.GetString("ValueMustBeOfTypeDatabaseKeys");
+				exception.InvariantMessage = PelneRexExceptions.Converter.ResourceManager.GetString("ValueMustBeOfTypeDatabaseKeys", CultureInfo.InvariantCulture);
 			}
 			return exception.AddMetadata();
 		}
