@@ -1,6 +1,7 @@
 using System;
 using System.Text;
 using System.Resources;
+using System.Globalization;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Shared;
 
@@ -101,7 +102,7 @@ namespace PelneRex.Client.Exceptions
                 // The lookup key is the literal resource name, so it must stay spelled exactly
                 // like ResourceKey and the resource entry. A rename in one place only breaks the
                 // lookup silently.
-                exception.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("AbilityToDownloadExportFilesFromServerLocationIsCurrentlyDisabled");
+                exception.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("AbilityToDownloadExportFilesFromServerLocationIsCurrentlyDisabled", CultureInfo.InvariantCulture);
             }
             // AddMetadata is called last, after the code, key, file, group and invariant text are
             // all final. The instance it returns is what the caller gets.
@@ -125,7 +126,7 @@ namespace PelneRex.Client.Exceptions
             exception_.ResourceGroupName = "Client";
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Execution.Culture))
             {
-                exception_.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("ErrorOccurredWhileExecutingJobsPostActivity");
+                exception_.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("ErrorOccurredWhileExecutingJobsPostActivity", CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata();
         }
@@ -141,7 +142,7 @@ namespace PelneRex.Client.Exceptions
             exception.ResourceGroupName = "Client";
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Execution.Culture))
             {
-                exception.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("ExportFilePathCouldNotBeFound");
+                exception.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("ExportFilePathCouldNotBeFound", CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -161,7 +162,7 @@ namespace PelneRex.Client.Exceptions
             exception_.ResourceGroupName = "Client";
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Execution.Culture))
             {
-                exception_.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToCopyErrorDetailsToClipboard");
+                exception_.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToCopyErrorDetailsToClipboard", CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata();
         }
@@ -177,7 +178,7 @@ namespace PelneRex.Client.Exceptions
             exception_.ResourceGroupName = "Client";
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Execution.Culture))
             {
-                exception_.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToCopyResultsToClipboard");
+                exception_.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToCopyResultsToClipboard", CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata();
         }
@@ -193,7 +194,7 @@ namespace PelneRex.Client.Exceptions
             exception_.ResourceGroupName = "Client";
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Execution.Culture))
             {
-                exception_.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToCreateJobToDownloadAttachmentForSelectedJob");
+                exception_.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToCreateJobToDownloadAttachmentForSelectedJob", CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata();
         }
@@ -209,7 +210,7 @@ namespace PelneRex.Client.Exceptions
             exception_.ResourceGroupName = "Client";
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Execution.Culture))
             {
-                exception_.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToDropTable");
+                exception_.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToDropTable", CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata();
         }
@@ -225,7 +226,7 @@ namespace PelneRex.Client.Exceptions
             exception_.ResourceGroupName = "Client";
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Execution.Culture))
             {
-                exception_.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToExecuteJobsPostActivity");
+                exception_.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToExecuteJobsPostActivity", CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata();
         }
@@ -241,7 +242,7 @@ namespace PelneRex.Client.Exceptions
             exception_.ResourceGroupName = "Client";
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Execution.Culture))
             {
-                exception_.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToInitiateSendingTestEmailMessages");
+                exception_.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToInitiateSendingTestEmailMessages", CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata();
         }
@@ -257,7 +258,7 @@ namespace PelneRex.Client.Exceptions
             exception_.ResourceGroupName = "Client";
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Execution.Culture))
             {
-                exception_.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToRefreshListOfJobs");
+                exception_.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToRefreshListOfJobs", CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata();
         }
@@ -283,7 +284,7 @@ namespace PelneRex.Client.Exceptions
                 // The same argument is formatted into the invariant template. That template
                 // therefore needs the same placeholder numbering as the localized one, or the call
                 // throws FormatException.
-                exception.InvariantMessage = String.Format(Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToRetrieveDataViewerResults"), arg0);
+                exception.InvariantMessage = String.Format(Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToRetrieveDataViewerResults", CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -299,7 +300,7 @@ namespace PelneRex.Client.Exceptions
             exception_.ResourceGroupName = "Client";
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Execution.Culture))
             {
-                exception_.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToRetrieveResultsForJobAndCopyPublishLocationToClipboard");
+                exception_.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToRetrieveResultsForJobAndCopyPublishLocationToClipboard", CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata();
         }
@@ -315,7 +316,7 @@ namespace PelneRex.Client.Exceptions
             exception_.ResourceGroupName = "Client";
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Execution.Culture))
             {
-                exception_.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToStartNewSearch");
+                exception_.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToStartNewSearch", CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata();
         }
@@ -331,7 +332,7 @@ namespace PelneRex.Client.Exceptions
             exception_.ResourceGroupName = "Client";
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Execution.Culture))
             {
-                exception_.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToUpdateSearchParameters");
+                exception_.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToUpdateSearchParameters", CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata();
         }
@@ -347,7 +348,7 @@ namespace PelneRex.Client.Exceptions
             exception_.ResourceGroupName = "Client";
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Execution.Culture))
             {
-                exception_.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToViewAnalysisResults");
+                exception_.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToViewAnalysisResults", CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata();
         }
@@ -363,7 +364,7 @@ namespace PelneRex.Client.Exceptions
             exception_.ResourceGroupName = "Client";
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Execution.Culture))
             {
-                exception_.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToViewResults");
+                exception_.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToViewResults", CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata();
         }
@@ -379,7 +380,7 @@ namespace PelneRex.Client.Exceptions
             exception_.ResourceGroupName = "Client";
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Execution.Culture))
             {
-                exception_.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToViewResultsForSelectedJob");
+                exception_.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("FailedToViewResultsForSelectedJob", CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata();
         }
@@ -404,7 +405,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // This formats with the same two arguments as the displayed message, so the
                 // invariant copy carries the same values.
-                exception_.InvariantMessage = String.Format(Globalization.UserExceptions.Execution.ResourceManager.GetString("FtpServerIsNotAvailableExportFileIsAvailableOnServerAt1"), arg0, arg1);
+                exception_.InvariantMessage = String.Format(Globalization.UserExceptions.Execution.ResourceManager.GetString("FtpServerIsNotAvailableExportFileIsAvailableOnServerAt1", CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exception_.AddMetadata();
         }
@@ -424,7 +425,7 @@ namespace PelneRex.Client.Exceptions
             exception.ResourceGroupName = "Client";
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Execution.Culture))
             {
-                exception.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("JobResultsHaveAlreadyBeenRetrieved");
+                exception.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("JobResultsHaveAlreadyBeenRetrieved", CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -440,7 +441,7 @@ namespace PelneRex.Client.Exceptions
             exception.ResourceGroupName = "Client";
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Execution.Culture))
             {
-                exception.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("NoClientJobResult");
+                exception.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("NoClientJobResult", CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -456,7 +457,7 @@ namespace PelneRex.Client.Exceptions
             exception.ResourceGroupName = "Client";
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Execution.Culture))
             {
-                exception.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("NoDataProjectFile");
+                exception.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("NoDataProjectFile", CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -472,7 +473,7 @@ namespace PelneRex.Client.Exceptions
             exception.ResourceGroupName = "Client";
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Execution.Culture))
             {
-                exception.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("NoDataProjectFileDownloadResults");
+                exception.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("NoDataProjectFileDownloadResults", CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -488,7 +489,7 @@ namespace PelneRex.Client.Exceptions
             exception.ResourceGroupName = "Client";
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Execution.Culture))
             {
-                exception.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("NoDataProjectFileFound");
+                exception.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("NoDataProjectFileFound", CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -504,7 +505,7 @@ namespace PelneRex.Client.Exceptions
             exception.ResourceGroupName = "Client";
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Execution.Culture))
             {
-                exception.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("NoDiagnosticZipFileIsAvailable");
+                exception.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("NoDiagnosticZipFileIsAvailable", CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -520,7 +521,7 @@ namespace PelneRex.Client.Exceptions
             exception.ResourceGroupName = "Client";
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Execution.Culture))
             {
-                exception.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("NoDocumentDatabaseCatalogResultsWereReturned");
+                exception.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("NoDocumentDatabaseCatalogResultsWereReturned", CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -536,7 +537,7 @@ namespace PelneRex.Client.Exceptions
             exception.ResourceGroupName = "Client";
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Execution.Culture))
             {
-                exception.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("NoExportFileResultsAreAvailable");
+                exception.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("NoExportFileResultsAreAvailable", CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -552,7 +553,7 @@ namespace PelneRex.Client.Exceptions
             exception.ResourceGroupName = "Client";
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Execution.Culture))
             {
-                exception.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("NoFileExportFileInformationAvailableToDownload");
+                exception.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("NoFileExportFileInformationAvailableToDownload", CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -568,7 +569,7 @@ namespace PelneRex.Client.Exceptions
             exception.ResourceGroupName = "Client";
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Execution.Culture))
             {
-                exception.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("NoFileExportInformationAvailable");
+                exception.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("NoFileExportInformationAvailable", CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -587,7 +588,7 @@ namespace PelneRex.Client.Exceptions
             exception.ResourceGroupName = "Client";
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Execution.Culture))
             {
-                exception.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("NoFileExportSummaryInformationAvailable");
+                exception.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("NoFileExportSummaryInformationAvailable", CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -603,7 +604,7 @@ namespace PelneRex.Client.Exceptions
             exception.ResourceGroupName = "Client";
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Execution.Culture))
             {
-                exception.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("NoImportResultsAreAvailable");
+                exception.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("NoImportResultsAreAvailable", CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -619,7 +620,7 @@ namespace PelneRex.Client.Exceptions
             exception.ResourceGroupName = "Client";
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Execution.Culture))
             {
-                exception.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("NoWaterfallResultsAreAvailable");
+                exception.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("NoWaterfallResultsAreAvailable", CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -635,7 +636,7 @@ namespace PelneRex.Client.Exceptions
             exception.ResourceGroupName = "Client";
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Execution.Culture))
             {
-                exception.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("NoZipFileWasFoundToDownload");
+                exception.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("NoZipFileWasFoundToDownload", CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -656,7 +657,7 @@ namespace PelneRex.Client.Exceptions
             exception_.ResourceGroupName = "Client";
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Execution.Culture))
             {
-                exception_.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("RefreshWorkerCompletedButNoClientjobsearchresultsOrErrorWasReturned");
+                exception_.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("RefreshWorkerCompletedButNoClientjobsearchresultsOrErrorWasReturned", CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata();
         }
@@ -672,7 +673,7 @@ namespace PelneRex.Client.Exceptions
             exception.ResourceGroupName = "Client";
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Execution.Culture))
             {
-                exception.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("ResultsCouldNotBeRetrievedFromServer");
+                exception.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("ResultsCouldNotBeRetrievedFromServer", CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -691,7 +692,7 @@ namespace PelneRex.Client.Exceptions
             exception.ResourceGroupName = "Client";
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Execution.Culture))
             {
-                exception.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("SelectedJobDoesNotHaveAnyResultsToView");
+                exception.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("SelectedJobDoesNotHaveAnyResultsToView", CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -707,7 +708,7 @@ namespace PelneRex.Client.Exceptions
             exception.ResourceGroupName = "Client";
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Execution.Culture))
             {
-                exception.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("ThereAreNoErrorDetailsToCopyToClipboard");
+                exception.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("ThereAreNoErrorDetailsToCopyToClipboard", CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -727,7 +728,7 @@ namespace PelneRex.Client.Exceptions
             exception.ResourceGroupName = "Client";
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Execution.Culture))
             {
-                exception.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("UnableToFindInstalledCopyOfExcel");
+                exception.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("UnableToFindInstalledCopyOfExcel", CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -747,7 +748,7 @@ namespace PelneRex.Client.Exceptions
             exception.ResourceGroupName = "Client";
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Execution.Culture))
             {
-                exception.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("YouCannotReActivateSelectedJobsPostActivity");
+                exception.InvariantMessage = Globalization.UserExceptions.Execution.ResourceManager.GetString("YouCannotReActivateSelectedJobsPostActivity", CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
