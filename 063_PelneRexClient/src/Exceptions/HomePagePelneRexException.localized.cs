@@ -1,6 +1,7 @@
 using PelneRex.Shared;
 using PelneRex.Shared.Exceptions;
 using System;
+using System.Globalization;
 using PelneRex.Client.Exceptions.Globalization;
 
 namespace PelneRex.Client.Exceptions
@@ -37,10 +38,9 @@ namespace PelneRex.Client.Exceptions
             // so InvariantMessage is filled in only for other cultures.
             if (!PelneRexExceptions.HomePage.Culture.IsInvariantUICulture())
             {
-                // GetString without a culture argument resolves with the current UI culture, so it
-                // yields the invariant text only if that culture's resources fall back to the
-                // neutral ones.
-                exc.InvariantMessage = PelneRexExceptions.HomePage.ResourceManager.GetString("FailedToHideAndStopDefaultHardCodedDashboardOnHomePage");
+                // GetString with the invariant culture resolves the neutral resources, so it
+                // yields the invariant text whatever the current UI culture is.
+                exc.InvariantMessage = PelneRexExceptions.HomePage.ResourceManager.GetString("FailedToHideAndStopDefaultHardCodedDashboardOnHomePage", CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata<HomePagePelneRexException>();
         }
@@ -68,7 +68,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.HomePage.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = PelneRexExceptions.HomePage.ResourceManager.GetString("FailedToInitializePageBeforeItHasBeenShown");
+                exc.InvariantMessage = PelneRexExceptions.HomePage.ResourceManager.GetString("FailedToInitializePageBeforeItHasBeenShown", CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata<HomePagePelneRexException>();
         }
@@ -92,7 +92,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.HomePage.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = PelneRexExceptions.HomePage.ResourceManager.GetString("FailedToShowDefaultHardCodedDashboardOnHomePage");
+                exc.InvariantMessage = PelneRexExceptions.HomePage.ResourceManager.GetString("FailedToShowDefaultHardCodedDashboardOnHomePage", CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata<HomePagePelneRexException>();
         }
@@ -120,7 +120,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.HomePage.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = PelneRexExceptions.HomePage.ResourceManager.GetString("FailedToShowWidgetTutorial");
+                exc.InvariantMessage = PelneRexExceptions.HomePage.ResourceManager.GetString("FailedToShowWidgetTutorial", CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata<HomePagePelneRexException>();
         }
