@@ -67,9 +67,8 @@ namespace PelneRex.Client.Exceptions
             // Only off the invariant culture does the message differ from the invariant text, so
             // InvariantMessage is filled just then.
             if (!(UserExceptions.HomePage.Culture).IsInvariantUICulture()) {
-                // GetString with no culture argument reads the current UI culture; the code relies
-                // on this being the invariant resource text.
-                resultingException.InvariantMessage = UserExceptions.HomePage.ResourceManager.GetString("FailedToInitializeTheNavigationToolbox");
+                // GetString with the invariant culture argument reads the invariant resource text.
+                resultingException.InvariantMessage = UserExceptions.HomePage.ResourceManager.GetString("FailedToInitializeTheNavigationToolbox", System.Globalization.CultureInfo.InvariantCulture);
             }
             return resultingException.AddMetadata<HomePageUserException>();
         }
@@ -84,7 +83,7 @@ namespace PelneRex.Client.Exceptions
             ExceptionCode = "Client-HomePage-AA15F77A", ResourceKey = "TheReportChosenIsNotValidOrCouldNotBeFound", ResourceFileName = "HomePage", ResourceGroupName = "Client"
             };
             if (!(UserExceptions.HomePage.Culture).IsInvariantUICulture()) {
-                resultingException.InvariantMessage = UserExceptions.HomePage.ResourceManager.GetString("TheReportChosenIsNotValidOrCouldNotBeFound");
+                resultingException.InvariantMessage = UserExceptions.HomePage.ResourceManager.GetString("TheReportChosenIsNotValidOrCouldNotBeFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return resultingException.AddMetadata<HomePageUserException>();
         }
