@@ -2,6 +2,7 @@ using PelneRex.Client.Exceptions.Globalization;
 using PelneRex.Shared;
 using PelneRex.Shared.Exceptions;
 using System;
+using System.Globalization;
 using System.Text;
 
 namespace PelneRex.Client.Exceptions
@@ -102,7 +103,7 @@ namespace PelneRex.Client.Exceptions
                 // Looked up by the key string rather than the typed property. Renaming the
                 // resource entry without renaming this literal breaks only this path, and it does
                 // so silently.
-                exceptionInst.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("FailedApplyContentLayoutFromUserSettings");
+                exceptionInst.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("FailedApplyContentLayoutFromUserSettings", CultureInfo.InvariantCulture);
             }
             // AddMetadata runs last, so it sees the final code, key and invariant message. It
             // returns the instance, which lets the factory return the call directly.
@@ -128,7 +129,7 @@ namespace PelneRex.Client.Exceptions
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.OfferDesigner.Culture))
             {
                 // Must use the same key as ResourceKey.
-                exceptionInst.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("FailedToGetPreviewTextFromCurrentSourcecontentAndPreviewParameters");
+                exceptionInst.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("FailedToGetPreviewTextFromCurrentSourcecontentAndPreviewParameters", CultureInfo.InvariantCulture);
             }
             return exceptionInst.AddMetadata();
         }
@@ -151,7 +152,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.OfferDesigner.Culture))
             {
-                exceptionInst.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("FailedToHandleBroadcastedParameters");
+                exceptionInst.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("FailedToHandleBroadcastedParameters", CultureInfo.InvariantCulture);
             }
             return exceptionInst.AddMetadata();
         }
@@ -174,7 +175,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.OfferDesigner.Culture))
             {
-                exceptionInst.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("FailedToRefreshPreviewParameters");
+                exceptionInst.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("FailedToRefreshPreviewParameters", CultureInfo.InvariantCulture);
             }
             return exceptionInst.AddMetadata();
         }
@@ -197,7 +198,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.OfferDesigner.Culture))
             {
-                exceptionInst.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("FailedToRemoveSelectedAttributesFromDirectMailTemplate");
+                exceptionInst.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("FailedToRemoveSelectedAttributesFromDirectMailTemplate", CultureInfo.InvariantCulture);
             }
             return exceptionInst.AddMetadata();
         }
@@ -218,7 +219,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.OfferDesigner.Culture))
             {
-                exceptionInst.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("FailedToRemoveSelectedAttributesFromRealtimeCacheOfferTemplate");
+                exceptionInst.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("FailedToRemoveSelectedAttributesFromRealtimeCacheOfferTemplate", CultureInfo.InvariantCulture);
             }
             return exceptionInst.AddMetadata();
         }
@@ -240,7 +241,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.OfferDesigner.Culture))
             {
-                exceptionInst.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("FailedToRetrieveCurrentlyViewedTextContent");
+                exceptionInst.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("FailedToRetrieveCurrentlyViewedTextContent", CultureInfo.InvariantCulture);
             }
             return exceptionInst.AddMetadata();
         }
@@ -262,7 +263,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.OfferDesigner.Culture))
             {
-                exceptionInst.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("FailedToSetPreviewParameterValuesOnPreviewParametersEditor");
+                exceptionInst.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("FailedToSetPreviewParameterValuesOnPreviewParametersEditor", CultureInfo.InvariantCulture);
             }
             return exceptionInst.AddMetadata();
         }
@@ -284,7 +285,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.OfferDesigner.Culture))
             {
-                exceptionInst.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("FailedToStartDelayedPreview");
+                exceptionInst.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("FailedToStartDelayedPreview", CultureInfo.InvariantCulture);
             }
             return exceptionInst.AddMetadata();
         }
@@ -307,7 +308,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.OfferDesigner.Culture))
             {
-                exceptionInst.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("FailedToUpdateEmailOfferOptionsBasedOnWhetherThisFileIsTemplate");
+                exceptionInst.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("FailedToUpdateEmailOfferOptionsBasedOnWhetherThisFileIsTemplate", CultureInfo.InvariantCulture);
             }
             return exceptionInst.AddMetadata();
         }
@@ -329,7 +330,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.OfferDesigner.Culture))
             {
-                exceptionInst.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("FailedToUpdateEmailPreview");
+                exceptionInst.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("FailedToUpdateEmailPreview", CultureInfo.InvariantCulture);
             }
             return exceptionInst.AddMetadata();
         }
@@ -351,7 +352,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.OfferDesigner.Culture))
             {
-                exceptionInst.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("FailedToUpdateSmsPreview");
+                exceptionInst.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("FailedToUpdateSmsPreview", CultureInfo.InvariantCulture);
             }
             return exceptionInst.AddMetadata();
         }
@@ -375,7 +376,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.OfferDesigner.Culture))
             {
-                exceptionInst.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("NoContentInsertInformationCouldBeFoundToInsertSocialButton");
+                exceptionInst.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("NoContentInsertInformationCouldBeFoundToInsertSocialButton", CultureInfo.InvariantCulture);
             }
             return exceptionInst.AddMetadata();
         }
@@ -398,7 +399,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.OfferDesigner.Culture))
             {
-                exceptionInst.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("NoContentInsertInformationWasProvidedToBeEmbeddedIntoCurrentItextcontentOrCurrentItemIsNotItextcontent");
+                exceptionInst.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("NoContentInsertInformationWasProvidedToBeEmbeddedIntoCurrentItextcontentOrCurrentItemIsNotItextcontent", CultureInfo.InvariantCulture);
             }
             return exceptionInst.AddMetadata();
         }
@@ -421,7 +422,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.OfferDesigner.Culture))
             {
-                exceptionInst.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("OfferTemplateNeedsToBeWebtemplateToAddWebContentSlots");
+                exceptionInst.InvariantMessage = PelneRexExceptions.OfferDesigner.ResourceManager.GetString("OfferTemplateNeedsToBeWebtemplateToAddWebContentSlots", CultureInfo.InvariantCulture);
             }
             return exceptionInst.AddMetadata();
         }
