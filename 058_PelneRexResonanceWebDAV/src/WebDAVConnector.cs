@@ -288,9 +288,10 @@ public class WebDAVConnector : ContentManagementConnectorBase
 
                 Uri hrefUri = new Uri(item.Href!);
 
-                // Strips the file name from the href path to get its folder; Replace removes every
-                // place the name appears in the path, not just the end.
-                Item folderItem = WebDAVClientProvider.GetFolder(hrefUri.AbsolutePath.Replace(item.DisplayName!, "")).Result!;
+                // Strips the last place the file name appears in the href path to get its folder.
+                string hrefPath = hrefUri.AbsolutePath;
+                int nameIndex = hrefPath.LastIndexOf(item.DisplayName!, StringComparison.Ordinal);
+                Item folderItem = WebDAVClientProvider.GetFolder(nameIndex >= 0 ? hrefPath.Remove(nameIndex, item.DisplayName!.Length) : hrefPath).Result!;
 
                 ContentManagementFolderItem folder = CreateFolderItem(
                     searchFolder as ContentManagementFolderItem,
@@ -367,10 +368,10 @@ public class WebDAVConnector : ContentManagementConnectorBase
             if (existingFolder != null)
             {
                 // A parent with no root is itself a root, so it becomes both root and parent of
-                // the new folder; otherwise the new item gets neither root nor parent.
+                // the new folder; otherwise the new item gets the parent's root and the parent.
                 folder = parentFolder.RootFolder == null ? CreateFolderItem(parentFolder, parentFolder,
                     existingFolder.DisplayName!, new Uri(existingFolder.Href!).AbsolutePath, DateTime.Now) :
-                    CreateFolderItem(null, null,
+                    CreateFolderItem(parentFolder.RootFolder, parentFolder,
                         existingFolder.DisplayName!, new Uri(existingFolder.Href!).AbsolutePath, DateTime.Now);
 
                 folder.IsDeletePermitted = true;
@@ -448,6 +449,7 @@ public class WebDAVConnector : ContentManagementConnectorBase
             // then "/a/b/c", creating each missing level.
             foreach (string relativeFolderName in relativeDirectories)
             {
+                existingFolder = null;
                 try
                 {
                     pathBuilder.Append($"/{relativeFolderName}");
@@ -459,8 +461,8 @@ public class WebDAVConnector : ContentManagementConnectorBase
                     Trace.TraceError(typeof(WebDAVConnector).FullName + System.Environment.NewLine + ex.ToString());
                 }
 
-                // existingFolder keeps the previous level's value when a lookup throws, so a
-                // failed lookup after an existing level skips creating this one.
+                // existingFolder is reset for each level, so a failed lookup leads to creating
+                // this one.
                 if (existingFolder == null)
                 {
                     WebDAVClientProvider.CreateDir(rootFolder.FullPath, pathBuilder.ToString()).Wait();
