@@ -1072,11 +1072,11 @@ public class GoogleCloudStorageConnector : ContentManagementConnectorBase
             // Under a parent of "/", no extra separator is inserted, which avoids "//name".
             var path = string.Format("/".Equals(parentFolder.FullPath, StringComparison.InvariantCultureIgnoreCase) ? "{0}{1}" : "{0}/{1}", parentFolder.FullPath, folderName);
 
-            // Only a parent without a RootFolder gets links to itself as root and parent.
-            // Otherwise the new item has no links.
+            // A parent without a RootFolder gets links to itself as root and parent.
+            // Otherwise the new item gets the parent's root and the parent.
             var result = parentFolder.RootFolder == null
                 ? this.CreateFolderItem(parentFolder, parentFolder, folderName, path, DateTime.Now, externalId)
-                : this.CreateFolderItem(null, null, folderName, path, DateTime.Now, externalId);
+                : this.CreateFolderItem(parentFolder.RootFolder, parentFolder, folderName, path, DateTime.Now, externalId);
 
             result.IsDeletePermitted = true;
             result.IsCreateSubFolderPermitted = true;
