@@ -126,6 +126,15 @@ public class GoogleCloudStorageConnector : ContentManagementConnectorBase
     }
 
     /// <summary>
+    /// The path with the last place the file name appears in it removed, which leaves its folder.
+    /// </summary>
+    private static string RemoveFileName(string fullPath, string fileName)
+    {
+        int nameIndex = fullPath.LastIndexOf(fileName, StringComparison.Ordinal);
+        return nameIndex >= 0 ? fullPath.Remove(nameIndex, fileName.Length) : fullPath;
+    }
+
+    /// <summary>
     /// Splits a "/bucket/folder/..." path into the bucket name and an object-name prefix. For
     /// "/media/img/2024" the bucket is "media" and the folder path is "img/2024/". The prefix
     /// always ends in the separator when it is non-empty, and it is empty for a bare bucket or a
@@ -455,11 +464,10 @@ public class GoogleCloudStorageConnector : ContentManagementConnectorBase
     {
         try
         {
-            // The file name is removed from the whole path with Replace, which also removes
-            // matching text inside folder names. For "/b/x.png/x.png" the result is "/b/", and the
-            // folder part is lost.
+            // Only the last place the file name appears in the path is removed, so matching text
+            // inside folder names stays. For "/b/x.png/x.png" the result is "/b/x.png/".
             ExtractBucketNameAndFolderPath(
-                fileObject.FilePath.Replace(fileObject.Name, string.Empty),
+                RemoveFileName(fileObject.FilePath, fileObject.Name),
                 out string bucketName,
                 out string folderPath);
 
@@ -1096,7 +1104,7 @@ public class GoogleCloudStorageConnector : ContentManagementConnectorBase
         try
         {
             ExtractBucketNameAndFolderPath(
-                fileItem.FullPath.Replace(fileItem.Name, string.Empty),
+                RemoveFileName(fileItem.FullPath, fileItem.Name),
                 out string bucketName,
                 out string folderPath);
 
@@ -1146,7 +1154,7 @@ public class GoogleCloudStorageConnector : ContentManagementConnectorBase
             }
 
             ExtractBucketNameAndFolderPath(
-                fileItem.FullPath.Replace(fileItem.Name, string.Empty),
+                RemoveFileName(fileItem.FullPath, fileItem.Name),
                 out string bucketName,
                 out string folderPath);
 
