@@ -122,4 +122,19 @@ public sealed class WebDAVConnectorTests : IDisposable
         Assert.Single(found.Results);
         Assert.Equal(1, found.NumberOfPages);
     }
+
+    [Fact]
+    public void Search_finds_a_file_whose_name_is_also_in_its_folder_name()
+    {
+        lock (_files)
+        {
+            _files["/Docs/b.txt.d/b.txt"] = "bee too";
+        }
+        var connector = new WebDAVConnector { ServerURL = _url };
+        var docs = (ContentManagementFolderItem)Assert.Single(connector.GetRootFolders(false));
+
+        var found = connector.SearchLibrary(new SearchRequest { SearchString = "b", CurrentPage = 1 }, docs, 20);
+
+        Assert.Contains(found.Results, r => r.FullPath == "/Docs/b.txt.d/b.txt");
+    }
 }
