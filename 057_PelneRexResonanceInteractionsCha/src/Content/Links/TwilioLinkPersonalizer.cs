@@ -398,7 +398,7 @@ internal sealed class TwilioLinkPersonalizer : ITwilioLinkPersonalizer
                     original.StartsWith(adaptor.WebSiteURL, StringComparison.OrdinalIgnoreCase))
                 {
                     var shortUrl = adaptor.ShortenURL(original, Context.OpsDatabaseConnectionString);
-                    parameter.PreviewValue = shortUrl;
+                    parameter.PreviewValue = parameter.PreviewValue!.ToString()!.Replace(previewValueLink.OriginalAddress, shortUrl);
                 }
             }
         }
