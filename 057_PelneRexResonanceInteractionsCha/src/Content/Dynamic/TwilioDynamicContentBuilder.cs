@@ -63,7 +63,7 @@ internal static class TwilioDynamicContentBuilder
                 }
                 else if (dynamicContent.ContentSelectionMode == DynamicContentMode.ModelProject)
                 {
-                    attributeName = dynamicContent.AttributeSwitch.DatabaseColumnName;
+                    attributeName = dynamicContent.ModelSwitch.DatabaseColumnName;
                     if (!isDocumentDatabase)
                     {
                         attributeName = new Resonance.Attribute.AttributeModelProject { Name = dynamicContent.ModelSwitch.Name }.ReformatAttributeName(queryGenerator);
