@@ -765,13 +765,12 @@ namespace PelneRex.Resonance.ChannelPlugins.UrbanAirship
                         }
                         else if (dynamicContent.ContentSelectionMode == DynamicContentMode.ModelProject)
                         {
-                            chosenAttributeColumnName = dynamicContent.AttributeSwitch.DatabaseColumnName;
+                            chosenAttributeColumnName = dynamicContent.ModelSwitch.DatabaseColumnName;
 
                             if (!IsDocumentDatabase)
                             {
                                 // Model mode compares on the reformatted model name, except on
-                                // document databases, which keep the switch attribute's own column
-                                // name.
+                                // document databases, which keep the model's own column name.
                                 chosenAttributeColumnName = ReformatAttributeName(new AttributeModelProject { Name = dynamicContent.ModelSwitch.Name });
                             }
 
