@@ -335,11 +335,11 @@ namespace PelneRex.Resonance.Interactions.Channels.Twilio
 
                             // This closes a run that reaches the end of the window without being
                             // followed by an exported day.
-                            if (!string.IsNullOrWhiteSpace(dateStart) && !string.IsNullOrWhiteSpace(dateEnd))
+                            if (!string.IsNullOrWhiteSpace(dateStart))
                             {
                                 BulkExportDateRange exportDateRange = new BulkExportDateRange(){ 
                                     StartDate = DateTime.ParseExact(dateStart, "dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture),
-                                    EndDate = DateTime.ParseExact(dateEnd, "dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture),
+                                    EndDate = DateTime.ParseExact(string.IsNullOrWhiteSpace(dateEnd) ? dateStart : dateEnd, "dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture),
                                 };
                                 exportDateRanges.Add(exportDateRange);
                             }
