@@ -137,7 +137,7 @@ public static partial class TwilioHelper
                 }
                 else if (subscribedCounter == twilioPhoneNumbers.Count)
                 {
-                    var lastRow = suppressionData.AsEnumerable().Where(myRow => myRow.Field<string>("Activity") == "START" || myRow.Field<string>("Activity") == "YES" || myRow.Field<string>("Activity") == "UNSTOP").LastOrDefault();
+                    var lastRow = suppressionData.AsEnumerable().Where(myRow => myRow.Field<string>("Activity")?.ToUpper() == "START" || myRow.Field<string>("Activity")?.ToUpper() == "YES" || myRow.Field<string>("Activity")?.ToUpper() == "UNSTOP").LastOrDefault();
                     if (lastRow != null)
                     {
                         var dr = subscribedPhoneNumberList.NewRow();
