@@ -184,7 +184,7 @@ namespace PelneRex.Resonance.Client.AdministrationPages
                         // Refresh only when the roll-forward broadcast carries the version control
                         // ID of this page's collection. Broadcasts for other collections, or with
                         // a non-Guid value, are ignored.
-                        if ((Guid)parameters["fileRollForwardComplete"] == this.CurrentLocations.VersionControlID.Value)
+                        if ((Guid)parameters["fileRollForwardComplete"] == this.CurrentLocations?.VersionControlID)
                         {
                             this.Refresh();
                         }
