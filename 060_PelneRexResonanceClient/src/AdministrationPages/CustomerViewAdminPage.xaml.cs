@@ -421,10 +421,9 @@ public partial class CustomerViewAdminPage : AdministrationBasePage
             {
                 if (parameters.ContainsKey("fileRollForwardComplete") && parameters["fileRollForwardComplete"] is Guid)
                 {
-                    // This assumes the collection and its VersionControlID are present. If either
-                    // is null, the exception is wrapped by the catch below. A refresh happens only
-                    // when the broadcast ID matches this collection.
-                    if ((Guid)parameters["fileRollForwardComplete"] == CurrentCustomerViews!.VersionControlID!.Value)
+                    // A refresh happens only when the broadcast ID matches this collection; with no
+                    // collection or no VersionControlID yet, nothing matches.
+                    if ((Guid)parameters["fileRollForwardComplete"] == CurrentCustomerViews?.VersionControlID)
                     {
                         Refresh();
                     }
