@@ -224,7 +224,7 @@ namespace PelneRex.Resonance.Client.AdministrationPages
                     {
                         // The page reloads only when the broadcast refers to this collection's
                         // version control ID. Broadcasts for other collections are ignored.
-                        if ((Guid)parameters["fileRollForwardComplete"] == this.CurrentDefinitions.VersionControlID.Value)
+                        if ((Guid)parameters["fileRollForwardComplete"] == this.CurrentDefinitions?.VersionControlID)
                         {
                             this.Refresh();
                         }
