@@ -364,7 +364,7 @@ namespace PelneRex.Resonance.Client.AdministrationPages
                     // Reloads only when the broadcast Guid matches this collection's version
                     // control ID. Broadcasts about other files are ignored.
                     if ((Guid)parameters["fileRollForwardComplete"] ==
-                            this.CurrentMetadataLists.VersionControlID.Value)
+                            this.CurrentMetadataLists?.VersionControlID)
                     {
                         this.Refresh();
                     }
