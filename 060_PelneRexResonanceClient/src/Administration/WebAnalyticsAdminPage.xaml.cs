@@ -342,7 +342,7 @@ namespace PelneRex.Resonance.Client.Administration
                     var fileRollForwardComplete = (Guid)parameters["fileRollForwardComplete"];
                     // A refresh happens only when the completed roll-forward belongs to this
                     // page's collection. Refresh can still stop if the user keeps unsaved changes.
-                    if (fileRollForwardComplete == this.CurrentAdaptors.VersionControlID.Value)
+                    if (fileRollForwardComplete == this.CurrentAdaptors?.VersionControlID)
                     {
                         this.Refresh();
                     }
