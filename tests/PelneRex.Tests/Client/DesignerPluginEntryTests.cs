@@ -57,6 +57,38 @@ public class DesignerPluginEntryTests
         Assert.Contains("DataTransferOfferDesigner", designers);
     }
 
+    [Fact]
+    public void Each_decision_rule_panel_names_a_rule_type_the_library_holds()
+    {
+        // The library answers the shipped assembly names once its module has started.
+        System.Runtime.CompilerServices.RuntimeHelpers.RunModuleConstructor(typeof(PelneRex.Resonance.Decisions.DecisionRuleBase).Module.ModuleHandle);
+        using var stream = File.OpenRead(ClientAssemblyPath());
+        using var pe = new PEReader(stream);
+        var reader = pe.GetMetadataReader();
+
+        var panels = new List<string>();
+        var faults = new List<string>();
+        foreach (var handle in reader.TypeDefinitions)
+        {
+            var type = reader.GetTypeDefinition(handle);
+            var entry = PluginEntries(reader, type).FirstOrDefault();
+            if (entry != null && entry.TryGetValue("Type", out var pluginType) && pluginType == "DecisionRulePanel" &&
+                entry.TryGetValue("UserInterfaceObjectType", out var ruleType) && !string.IsNullOrEmpty(ruleType))
+            {
+                var name = reader.GetString(type.Name);
+                panels.Add(name);
+                // The widget factory matches a rule to its panel by this name (Type.GetType).
+                if (Type.GetType(ruleType) == null)
+                {
+                    faults.Add($"{name}: {ruleType} is not found");
+                }
+            }
+        }
+
+        Assert.True(faults.Count == 0, string.Join("; ", faults));
+        Assert.Contains("OrchestrationDecisionRulePanel", panels);
+    }
+
     /// <summary>PelneRex.Client.dll of the build configuration the tests run in.</summary>
     internal static string ClientAssemblyPath()
     {
