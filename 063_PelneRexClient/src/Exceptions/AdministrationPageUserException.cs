@@ -97,10 +97,9 @@ namespace PelneRex.Client.Exceptions
             // unset.
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                // GetString without a culture argument uses the current UI culture, not the
-                // Culture property checked just above. The "invariant" copy therefore relies on
-                // how the resource class and thread culture are configured.
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("ErrorOccurredWhileChoosingSelectedHierarchyNode");
+                // GetString with the invariant culture uses the invariant resources, not the
+                // Culture property checked just above or the thread culture.
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("ErrorOccurredWhileChoosingSelectedHierarchyNode", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Metadata is attached after every field is filled, and the same instance is returned.
             return result.AddMetadata<AdministrationPageUserException>();
@@ -121,7 +120,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("ExternalFolderMustBeSelected");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("ExternalFolderMustBeSelected", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -137,7 +136,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddANewDatabaseValueList");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddANewDatabaseValueList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -153,7 +152,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddANewLocalValueList");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddANewLocalValueList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -169,7 +168,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewChildStateToSelectedState");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewChildStateToSelectedState", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -185,7 +184,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewCustomerViewAttributeGroup");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewCustomerViewAttributeGroup", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -201,7 +200,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewCustomerViewAttributeToSelectedAttributeGroup");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewCustomerViewAttributeToSelectedAttributeGroup", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -217,7 +216,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewDatabaseManagedList");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewDatabaseManagedList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -233,7 +232,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewJoinKeyPair");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewJoinKeyPair", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -249,7 +248,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewLocalManagedList");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewLocalManagedList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -265,7 +264,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewSeed");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewSeed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -281,7 +280,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewSeedAttribute");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewSeedAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -297,7 +296,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewSeedGroup");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewSeedGroup", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -313,7 +312,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewStateToSelectedDefinition");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewStateToSelectedDefinition", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -329,7 +328,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAssignSelectedSeedGroupsToSeed");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAssignSelectedSeedGroupsToSeed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -345,7 +344,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAssignSelectedSeedsToSeedGroup");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToAssignSelectedSeedsToSeedGroup", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -361,7 +360,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCallUpListOfFulfillmentDefinitionsToChooseOverride");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCallUpListOfFulfillmentDefinitionsToChooseOverride", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -377,7 +376,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToChooseIceonForSelectedProject");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToChooseIceonForSelectedProject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -393,7 +392,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToChooseIconForSelectedProject");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToChooseIconForSelectedProject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -409,7 +408,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToChooseSelectedDatabaseColumnAsNewPrimaryKey");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToChooseSelectedDatabaseColumnAsNewPrimaryKey", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -425,7 +424,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToClearSelectedPrimaryKey");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToClearSelectedPrimaryKey", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -441,7 +440,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCloneSelectedAudienceDefinition");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCloneSelectedAudienceDefinition", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -457,7 +456,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCloneSelectedChannel");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCloneSelectedChannel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -473,7 +472,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCloneSelectedCustomerView");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCloneSelectedCustomerView", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -489,7 +488,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCloneTheSelectedDefinition");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCloneTheSelectedDefinition", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -505,7 +504,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCommitChangesToAttributeLists");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCommitChangesToAttributeLists", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -521,7 +520,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCommitChangesToDatabase");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCommitChangesToDatabase", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -537,7 +536,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCommitChangesToMetadataLists");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCommitChangesToMetadataLists", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -553,7 +552,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCommitChangesToTheValueLists");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCommitChangesToTheValueLists", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -569,7 +568,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCopyContactsToClipboard");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCopyContactsToClipboard", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -585,7 +584,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateAndAddNewAudienceSnapshot");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateAndAddNewAudienceSnapshot", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -601,7 +600,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateANewValueList");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateANewValueList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -627,7 +626,7 @@ namespace PelneRex.Client.Exceptions
                 // The untranslated copy is formatted with the same arg0, so both messages name the
                 // same value. If GetString returns null, String.Format throws
                 // ArgumentNullException here.
-                result.InvariantMessage = String.Format(UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateFileToExportJoins"), arg0);
+                result.InvariantMessage = String.Format(UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateFileToExportJoins", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -643,7 +642,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateJobToReSubscribeChosenContactKeys");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateJobToReSubscribeChosenContactKeys", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -659,7 +658,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateJobToValidateCurrentAudienceDefinitions");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateJobToValidateCurrentAudienceDefinitions", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -675,7 +674,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewAdapter");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewAdapter", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -691,7 +690,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewAttributeList");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewAttributeList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -707,7 +706,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewCustomerView");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewCustomerView", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -723,7 +722,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewDocumentDatabaseDefinition");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewDocumentDatabaseDefinition", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -739,7 +738,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewJoin");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewJoin", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -755,7 +754,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewManagedList");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewManagedList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -771,7 +770,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewMetadataList");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewMetadataList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -787,7 +786,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewWebPublishSite");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewWebPublishSite", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -803,7 +802,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateParameterAttributesFromCurrentListOfDecisionAttributes");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateParameterAttributesFromCurrentListOfDecisionAttributes", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -819,7 +818,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateTheNewWidgetsDashboardPart");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateTheNewWidgetsDashboardPart", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -835,7 +834,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedAudienceDefinitions");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedAudienceDefinitions", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -851,7 +850,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedCustomerViews");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedCustomerViews", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -867,7 +866,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedDocumentDatabaseDefinitions");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedDocumentDatabaseDefinitions", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -883,7 +882,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedJoins");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedJoins", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -899,7 +898,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedManagedLists");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedManagedLists", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -915,7 +914,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedSQLDatabaseDefinitions");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedSQLDatabaseDefinitions", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -931,7 +930,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedWebPublishSite");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedWebPublishSite", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -947,7 +946,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteTheSelectedAttributeLists");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteTheSelectedAttributeLists", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -963,7 +962,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteTheSelectedValueLists");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteTheSelectedValueLists", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -979,7 +978,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToEditConstrainedValueListForSelectedNodeMetaItem");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToEditConstrainedValueListForSelectedNodeMetaItem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -995,7 +994,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToEditConstrainedValueListForSelectedProjectVariable");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToEditConstrainedValueListForSelectedProjectVariable", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1011,7 +1010,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToExportListOfJoinsToFileSpecified");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToExportListOfJoinsToFileSpecified", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1027,7 +1026,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToExportSeedsToSelectedFile");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToExportSeedsToSelectedFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1043,7 +1042,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToGatherTheUsageDetailsOfTheSelectedItem");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToGatherTheUsageDetailsOfTheSelectedItem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1059,7 +1058,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToGenerateAndSavePelnerexDataManagementProjectStubFile");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToGenerateAndSavePelnerexDataManagementProjectStubFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1075,7 +1074,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToImportSeedsFromSelectedFile");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToImportSeedsFromSelectedFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1091,7 +1090,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeAttributeListsConfigurationPageAfterItHasBeenShown");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeAttributeListsConfigurationPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1107,7 +1106,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeMetadataListsConfigurationPageAfterItHasBeenShown");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeMetadataListsConfigurationPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1123,7 +1122,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeTheManagedListsConfigurationPageAfterItHasBeenShown");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeTheManagedListsConfigurationPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1143,7 +1142,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToOpenFileToImportSeeds");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToOpenFileToImportSeeds", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1159,7 +1158,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToPasteClipboardAsSelectedValues");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToPasteClipboardAsSelectedValues", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1175,7 +1174,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRefreshDocumentDatabaseDefinitionsConfigurationPage");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRefreshDocumentDatabaseDefinitionsConfigurationPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1191,7 +1190,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRefreshJsonDocumentDefinition");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRefreshJsonDocumentDefinition", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1207,7 +1206,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRefreshListOfJoins");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRefreshListOfJoins", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1223,7 +1222,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRemoveSelectedAttribute");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRemoveSelectedAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1239,7 +1238,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRemoveSelectedItem");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRemoveSelectedItem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1255,7 +1254,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRemoveSelectedJoinKeyPairs");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRemoveSelectedJoinKeyPairs", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1271,7 +1270,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRemoveSelectedOperationalAttribute");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRemoveSelectedOperationalAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1287,7 +1286,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRemoveSelectedSeedAttribute");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRemoveSelectedSeedAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1303,7 +1302,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRemoveSelectedSeedGroup");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRemoveSelectedSeedGroup", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1319,7 +1318,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRemoveSelectedSeeds");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRemoveSelectedSeeds", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1335,7 +1334,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRemoveSelectedSeedsFromSelectedSeedGroup");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRemoveSelectedSeedsFromSelectedSeedGroup", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1351,7 +1350,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRemoveSelectedSimpleJoinsFromMultipleJoin");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRemoveSelectedSimpleJoinsFromMultipleJoin", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1367,7 +1366,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRemoveSelectedTransactionalAttribute");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRemoveSelectedTransactionalAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1383,7 +1382,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRetrieveXmlConfigurationForSelectedQueueProviderAndCopyItToClipboard");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToRetrieveXmlConfigurationForSelectedQueueProviderAndCopyItToClipboard", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1399,7 +1398,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToSaveChangesToCurrentAudienceDefinitions");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToSaveChangesToCurrentAudienceDefinitions", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1415,7 +1414,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToSaveChangesToServer");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToSaveChangesToServer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1431,7 +1430,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToShowBrowserForAuthentication");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToShowBrowserForAuthentication", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1447,7 +1446,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToShowReSubscribeDialog");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToShowReSubscribeDialog", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1463,7 +1462,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToShowTheMenuToChooseWhatValueListToAdd");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToShowTheMenuToChooseWhatValueListToAdd", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1479,7 +1478,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToStartAssigningSeedGroupsToSelectedSeed");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToStartAssigningSeedGroupsToSelectedSeed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1495,7 +1494,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToStartAssigningSeedsToSelectedSeedGroup");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToStartAssigningSeedsToSelectedSeedGroup", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1511,7 +1510,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToStartConnectivityTestForSelectedAdapter");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToStartConnectivityTestForSelectedAdapter", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1527,7 +1526,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToStartConnectivityTestForSelectedChannel");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToStartConnectivityTestForSelectedChannel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1543,7 +1542,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToStartConnectivityTestForSelectedProvider");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToStartConnectivityTestForSelectedProvider", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1559,7 +1558,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToStartJobToRefreshJoins");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToStartJobToRefreshJoins", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1575,7 +1574,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToSubmitJobToAuditTheJoins");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToSubmitJobToAuditTheJoins", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1591,7 +1590,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToUnassignSelectedSeedGroupsFromTheSeed");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToUnassignSelectedSeedGroupsFromTheSeed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1607,7 +1606,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToUnassignSelectedSeedsToSeedGroup");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("FailedToUnassignSelectedSeedsToSeedGroup", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1623,7 +1622,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("JoinsCanOnlyBeAddedWhenOnlyOneMultipleJoinIsCurrentlySelected");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("JoinsCanOnlyBeAddedWhenOnlyOneMultipleJoinIsCurrentlySelected", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1639,7 +1638,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("MetricsCannotBeOverriddenForThisHierarchy");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("MetricsCannotBeOverriddenForThisHierarchy", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1655,7 +1654,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("NoChannelDesignerCouldBeFoundForChosenChannelTypeCreated");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("NoChannelDesignerCouldBeFoundForChosenChannelTypeCreated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1671,7 +1670,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("NoCustomerViewHasBeenSelectedToClone");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("NoCustomerViewHasBeenSelectedToClone", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1687,7 +1686,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("NoDefinitionHasBeenSelectedToClone");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("NoDefinitionHasBeenSelectedToClone", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1703,7 +1702,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("NoDesignerCouldBeFoundForChosenProviderTypeCreated");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("NoDesignerCouldBeFoundForChosenProviderTypeCreated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1719,7 +1718,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("NoHierarchyHasBeenSelectedToRemove");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("NoHierarchyHasBeenSelectedToRemove", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1735,7 +1734,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("NoWebAdapterDesignerCouldBeFoundForChosenAdapterTypeCreated");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("NoWebAdapterDesignerCouldBeFoundForChosenAdapterTypeCreated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1751,7 +1750,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("OnlySimpleJoinsCanBeAddedToMultipleJoins");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("OnlySimpleJoinsCanBeAddedToMultipleJoins", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1767,7 +1766,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("PleaseChooseAdapterToTestConnectivity");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("PleaseChooseAdapterToTestConnectivity", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1783,7 +1782,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("PleaseChooseChannelToTestConnectivity");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("PleaseChooseChannelToTestConnectivity", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1799,7 +1798,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("PleaseChooseConnectorToTestConnectivity");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("PleaseChooseConnectorToTestConnectivity", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1815,7 +1814,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("PleaseChooseDatabaseToRefreshJoins");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("PleaseChooseDatabaseToRefreshJoins", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1831,7 +1830,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("PleaseChooseFtpLocationToTestConnectivity");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("PleaseChooseFtpLocationToTestConnectivity", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1847,7 +1846,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("PleaseChooseProviderToCopyXmlConfigurationToClipboard");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("PleaseChooseProviderToCopyXmlConfigurationToClipboard", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1863,7 +1862,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("PleaseChooseProviderToTestConnectivity");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("PleaseChooseProviderToTestConnectivity", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1879,7 +1878,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("PleaseMakeSureContactKeysProvidedAreNotBlank");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("PleaseMakeSureContactKeysProvidedAreNotBlank", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1895,7 +1894,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("PleaseSelectExternalFolder");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("PleaseSelectExternalFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1911,7 +1910,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("PleaseWaitUntilCurrentOperationHasCompletedAndTryAgain");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("PleaseWaitUntilCurrentOperationHasCompletedAndTryAgain", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1927,7 +1926,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("PubliclyAccessibleFileSharingFeatureIsNotSupportedByThisExternalContentProvider");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("PubliclyAccessibleFileSharingFeatureIsNotSupportedByThisExternalContentProvider", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1943,7 +1942,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("SelectedAdapterTypeCouldntBeCreated");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("SelectedAdapterTypeCouldntBeCreated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1959,7 +1958,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("SelectedChannelTypeCouldntBeCreated");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("SelectedChannelTypeCouldntBeCreated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1975,7 +1974,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("SelectedProviderTypeCouldNotBeCreated");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("SelectedProviderTypeCouldNotBeCreated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -1991,7 +1990,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("SelectedQueueProviderDoesntHaveAnyValidXmlConfiguration");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("SelectedQueueProviderDoesntHaveAnyValidXmlConfiguration", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -2015,7 +2014,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // This mirrors the formatting of the localized message, so the untranslated copy
                 // carries the same value.
-                result.InvariantMessage = String.Format(UserExceptions.AdministrationPage.ResourceManager.GetString("TestsConnectivitySettingsForExternalAddressesAndThirdPartyServicesForFtpLocation"), arg0);
+                result.InvariantMessage = String.Format(UserExceptions.AdministrationPage.ResourceManager.GetString("TestsConnectivitySettingsForExternalAddressesAndThirdPartyServicesForFtpLocation", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -2031,7 +2030,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("ThereAreNoMetricSwitchesCurrentlyDefined");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("ThereAreNoMetricSwitchesCurrentlyDefined", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -2047,7 +2046,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("ThereAreNoSeedGroupsToAssignToSeed");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("ThereAreNoSeedGroupsToAssignToSeed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -2063,7 +2062,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("ThereAreNoSeedsToAssignToSeedGroup");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("ThereAreNoSeedsToAssignToSeedGroup", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -2079,7 +2078,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("ThisAdapterDoesNotSupportTestingConnectivity");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("ThisAdapterDoesNotSupportTestingConnectivity", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -2095,7 +2094,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("ThisChannelDoesNotSupportReSubscriptions");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("ThisChannelDoesNotSupportReSubscriptions", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -2111,7 +2110,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("ThisChannelDoesNotSupportTestingConnectivity");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("ThisChannelDoesNotSupportTestingConnectivity", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -2127,7 +2126,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("ThisChannelTypeIsNotCurrentlySupported");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("ThisChannelTypeIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -2143,7 +2142,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("ThisFtpLocationDoesNotSupportTestingConnectivity");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("ThisFtpLocationDoesNotSupportTestingConnectivity", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -2159,7 +2158,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("ThisProviderDoesNotSupportTestingConnectivity");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("ThisProviderDoesNotSupportTestingConnectivity", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }
@@ -2175,7 +2174,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.AdministrationPage.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("ThisProviderTypeIsNotCurrentlySupported");
+                result.InvariantMessage = UserExceptions.AdministrationPage.ResourceManager.GetString("ThisProviderTypeIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AdministrationPageUserException>();
         }

@@ -87,10 +87,9 @@ namespace PelneRex.Client.Exceptions
             // text and InvariantMessage stays unset.
             if (!PelneRexExceptions.CellListTemplateDesigner.Culture.IsInvariantUICulture())
             {
-                // GetString without a culture argument reads the current UI culture, so this step
-                // depends on that culture being the invariant one for text to come back
-                // untranslated.
-                re.InvariantMessage = PelneRexExceptions.CellListTemplateDesigner.ResourceManager.GetString("FailedToUpdateListOfAvailableselectedValuesForSelectionDimension");
+                // GetString with the invariant culture reads the invariant resources, so the text
+                // comes back untranslated.
+                re.InvariantMessage = PelneRexExceptions.CellListTemplateDesigner.ResourceManager.GetString("FailedToUpdateListOfAvailableselectedValuesForSelectionDimension", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Metadata is added last so it sees the final code and key rather than the
             // constructor's generic ones.
@@ -110,7 +109,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.CellListTemplateDesigner.Culture.IsInvariantUICulture())
             {
-                re.InvariantMessage = PelneRexExceptions.CellListTemplateDesigner.ResourceManager.GetString("FailedToUpdateListOfSelectedValues");
+                re.InvariantMessage = PelneRexExceptions.CellListTemplateDesigner.ResourceManager.GetString("FailedToUpdateListOfSelectedValues", System.Globalization.CultureInfo.InvariantCulture);
             }
             return re.AddMetadata<CellListTemplateDesignerPelneRexException>();
         }
@@ -128,7 +127,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.CellListTemplateDesigner.Culture.IsInvariantUICulture())
             {
-                re.InvariantMessage = PelneRexExceptions.CellListTemplateDesigner.ResourceManager.GetString("FailedToUpdateListOfSelectedValuesForDimensionProvided");
+                re.InvariantMessage = PelneRexExceptions.CellListTemplateDesigner.ResourceManager.GetString("FailedToUpdateListOfSelectedValuesForDimensionProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return re.AddMetadata<CellListTemplateDesignerPelneRexException>();
         }

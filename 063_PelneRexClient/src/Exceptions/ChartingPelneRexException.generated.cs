@@ -74,7 +74,7 @@ namespace PelneRex.Client.Exceptions
             // the invariant UI culture; otherwise it stays unset.
             if (!PelneRexExceptions.Charting.Culture.IsInvariantUICulture())
             {
-                re.InvariantMessage = PelneRexExceptions.Charting.ResourceManager.GetString("FailedToHandleChangeInStateresults");
+                re.InvariantMessage = PelneRexExceptions.Charting.ResourceManager.GetString("FailedToHandleChangeInStateresults", System.Globalization.CultureInfo.InvariantCulture);
             }
             return re.AddMetadata<ChartingPelneRexException>();
         }
@@ -96,7 +96,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Charting.Culture.IsInvariantUICulture())
             {
-                re.InvariantMessage = PelneRexExceptions.Charting.ResourceManager.GetString("FailedToHandleChangeInStateresultsUpdate");
+                re.InvariantMessage = PelneRexExceptions.Charting.ResourceManager.GetString("FailedToHandleChangeInStateresultsUpdate", System.Globalization.CultureInfo.InvariantCulture);
             }
             return re.AddMetadata<ChartingPelneRexException>();
         }

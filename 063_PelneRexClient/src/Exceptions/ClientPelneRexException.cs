@@ -83,7 +83,7 @@ namespace PelneRex.Client.Exceptions
             // A second lookup is made only when the resource culture is not the invariant UI
             // culture. In the invariant culture the localized text already is the invariant text,
             // so InvariantMessage keeps whatever the base class gave it.
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("AnErrorOccurredWhileAttemptingToResetThePassword");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("AnErrorOccurredWhileAttemptingToResetThePassword", System.Globalization.CultureInfo.InvariantCulture);
             // Called last so that it sees the final code, key, file and group names rather than
             // the constructor defaults. The generic argument keeps the return type as
             // ClientPelneRexException, so callers can throw the result directly.
@@ -95,7 +95,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.AnErrorOccurredWhilePopulatingServerCombobox;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-A4297242", ResourceKey = "AnErrorOccurredWhilePopulatingServerCombobox", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("AnErrorOccurredWhilePopulatingServerCombobox");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("AnErrorOccurredWhilePopulatingServerCombobox", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -104,7 +104,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.AnErrorOccurredWhileShowingClientChooserPopup;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-7C6C8BFC", ResourceKey = "AnErrorOccurredWhileShowingClientChooserPopup", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("AnErrorOccurredWhileShowingClientChooserPopup");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("AnErrorOccurredWhileShowingClientChooserPopup", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -113,7 +113,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.AnUpgradeCheckCompletedButNoResultWasReturnedFromBackgroundWorker;
             var e = new ClientPelneRexException(message) { ExceptionCode = "Client-Client-9419336F", ResourceKey = "AnUpgradeCheckCompletedButNoResultWasReturnedFromBackgroundWorker", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("AnUpgradeCheckCompletedButNoResultWasReturnedFromBackgroundWorker");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("AnUpgradeCheckCompletedButNoResultWasReturnedFromBackgroundWorker", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -122,7 +122,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.ArgumentProvidedToLogRefreshWorkerMustBeOfTypeDataflowStatusSummary;
             var e = new ClientPelneRexException(message) { ExceptionCode = "Client-Client-B29AED9B", ResourceKey = "ArgumentProvidedToLogRefreshWorkerMustBeOfTypeDataflowStatusSummary", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("ArgumentProvidedToLogRefreshWorkerMustBeOfTypeDataflowStatusSummary");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("ArgumentProvidedToLogRefreshWorkerMustBeOfTypeDataflowStatusSummary", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -137,7 +137,7 @@ namespace PelneRex.Client.Exceptions
             var e = new ClientPelneRexException(message) { ExceptionCode = "Client-Client-9719FD48", ResourceKey = "ConfigurationParameterCouldNotBeFound", ResourceFileName = "Client", ResourceGroupName = "Client" };
             // The English copy is formatted with the same arg0, so the localized and invariant
             // messages describe the same value. Both templates must take exactly one argument.
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("ConfigurationParameterCouldNotBeFound"), arg0);
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("ConfigurationParameterCouldNotBeFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -146,7 +146,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = string.Format(PelneRexExceptions.Client.ErrorOccurredWhileFindingFileTypeUIInfo, arg0);
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-9A4E6505", ResourceKey = "ErrorOccurredWhileFindingFileTypeUIInfo", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("ErrorOccurredWhileFindingFileTypeUIInfo"), arg0);
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("ErrorOccurredWhileFindingFileTypeUIInfo", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -159,7 +159,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = string.Format(PelneRexExceptions.Client.FailedDetermineCurrentUserAccessFileType, arg0);
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-36B057E", ResourceKey = "FailedDetermineCurrentUserAccessFileType", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("FailedDetermineCurrentUserAccessFileType"), arg0);
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("FailedDetermineCurrentUserAccessFileType", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -168,7 +168,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToAddViewModelToCurrentSelection;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-C95A2281", ResourceKey = "FailedToAddViewModelToCurrentSelection", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToAddViewModelToCurrentSelection");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToAddViewModelToCurrentSelection", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -177,7 +177,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToApplyChangesMadeToAttributeValues;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-59836D47", ResourceKey = "FailedToApplyChangesMadeToAttributeValues", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToApplyChangesMadeToAttributeValues");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToApplyChangesMadeToAttributeValues", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -186,7 +186,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToBrowseToDashboardPageProvided;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-2FB962AD", ResourceKey = "FailedToBrowseToDashboardPageProvided", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToBrowseToDashboardPageProvided");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToBrowseToDashboardPageProvided", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -195,7 +195,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToCallUpAttributeBuilderToAddNewAttributeToToolbox;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-D56321DE", ResourceKey = "FailedToCallUpAttributeBuilderToAddNewAttributeToToolbox", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCallUpAttributeBuilderToAddNewAttributeToToolbox");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCallUpAttributeBuilderToAddNewAttributeToToolbox", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -204,7 +204,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToCallUpFileStorageDialogToManageFileSystem;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-FE840EF5", ResourceKey = "FailedToCallUpFileStorageDialogToManageFileSystem", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCallUpFileStorageDialogToManageFileSystem");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCallUpFileStorageDialogToManageFileSystem", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -213,7 +213,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToCallUpThePopupToChooseAnExternalURLToLinkToTheCurrentFile;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-CAADD335", ResourceKey = "FailedToCallUpThePopupToChooseAnExternalURLToLinkToTheCurrentFile", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCallUpThePopupToChooseAnExternalURLToLinkToTheCurrentFile");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCallUpThePopupToChooseAnExternalURLToLinkToTheCurrentFile", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -222,7 +222,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToCancelCutOperation;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-35F8CC01", ResourceKey = "FailedToCancelCutOperation", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCancelCutOperation");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCancelCutOperation", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -231,7 +231,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToCancelTheCurrentWizardWorkflow;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-891B0606", ResourceKey = "FailedToCancelTheCurrentWizardWorkflow", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCancelTheCurrentWizardWorkflow");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCancelTheCurrentWizardWorkflow", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -240,7 +240,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToCancelWizardWorkflow;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-C6E3DD76", ResourceKey = "FailedToCancelWizardWorkflow", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCancelWizardWorkflow");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCancelWizardWorkflow", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -249,7 +249,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToChangeAdornerBrush;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-1D6A3369", ResourceKey = "FailedToChangeAdornerBrush", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToChangeAdornerBrush");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToChangeAdornerBrush", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -258,7 +258,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToChangeDragAdornerText;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-2AAA836A", ResourceKey = "FailedToChangeDragAdornerText", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToChangeDragAdornerText");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToChangeDragAdornerText", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -271,7 +271,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToCheckForSavedItemsBeforeClosingPage;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-C57EED7", ResourceKey = "FailedToCheckForSavedItemsBeforeClosingPage", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCheckForSavedItemsBeforeClosingPage");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCheckForSavedItemsBeforeClosingPage", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -280,7 +280,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToCheckForTheFileRollForwardCompleteBroadcastParameter;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-A1E4275B", ResourceKey = "FailedToCheckForTheFileRollForwardCompleteBroadcastParameter", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCheckForTheFileRollForwardCompleteBroadcastParameter");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCheckForTheFileRollForwardCompleteBroadcastParameter", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -289,7 +289,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToCheckThisConfigurationPageForChanges;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-3DE24265", ResourceKey = "FailedToCheckThisConfigurationPageForChanges", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCheckThisConfigurationPageForChanges");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCheckThisConfigurationPageForChanges", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -298,7 +298,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToCheckWhetherStorageItemProvidedIsWithinCurrentPage;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-383AC185", ResourceKey = "FailedToCheckWhetherStorageItemProvidedIsWithinCurrentPage", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCheckWhetherStorageItemProvidedIsWithinCurrentPage");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCheckWhetherStorageItemProvidedIsWithinCurrentPage", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -307,7 +307,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToChooseDatabaseItem;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-35CA9695", ResourceKey = "FailedToChooseDatabaseItem", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToChooseDatabaseItem");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToChooseDatabaseItem", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -316,7 +316,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToChooseFolderUsingFolderExplorer;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-97ED7F46", ResourceKey = "FailedToChooseFolderUsingFolderExplorer", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToChooseFolderUsingFolderExplorer");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToChooseFolderUsingFolderExplorer", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -325,7 +325,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToChooseSerializor;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-EA5FBF6F", ResourceKey = "FailedToChooseSerializor", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToChooseSerializor");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToChooseSerializor", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -334,7 +334,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToChooseStorageItemForChooser;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-D0364809", ResourceKey = "FailedToChooseStorageItemForChooser", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToChooseStorageItemForChooser");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToChooseStorageItemForChooser", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -343,7 +343,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToClearMouseHoverForEntireCriteriaTree;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-D5190DA5", ResourceKey = "FailedToClearMouseHoverForEntireCriteriaTree", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToClearMouseHoverForEntireCriteriaTree");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToClearMouseHoverForEntireCriteriaTree", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -352,7 +352,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToClearMouseHoverForViewModelProvided;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-DE68F654", ResourceKey = "FailedToClearMouseHoverForViewModelProvided", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToClearMouseHoverForViewModelProvided");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToClearMouseHoverForViewModelProvided", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -361,7 +361,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToClearSelection;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-CB89521D", ResourceKey = "FailedToClearSelection", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToClearSelection");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToClearSelection", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -370,7 +370,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToClearTheLinkedPageFromTheCurrentFile;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-55F0E10A", ResourceKey = "FailedToClearTheLinkedPageFromTheCurrentFile", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToClearTheLinkedPageFromTheCurrentFile");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToClearTheLinkedPageFromTheCurrentFile", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -379,7 +379,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToCloseTheOpenFileToolWindows;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-9929CA62", ResourceKey = "FailedToCloseTheOpenFileToolWindows", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCloseTheOpenFileToolWindows");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCloseTheOpenFileToolWindows", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -388,7 +388,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToConfigureAttributeProvidedUsingAttributeBuilder;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-3C9FBFBC", ResourceKey = "FailedToConfigureAttributeProvidedUsingAttributeBuilder", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToConfigureAttributeProvidedUsingAttributeBuilder");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToConfigureAttributeProvidedUsingAttributeBuilder", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -397,7 +397,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToConvertObjectToItsAssetDetails;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-2DCB77AD", ResourceKey = "FailedToConvertObjectToItsAssetDetails", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToConvertObjectToItsAssetDetails");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToConvertObjectToItsAssetDetails", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -406,7 +406,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToCopyContentsOfGridToClipboard;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-71A2682D", ResourceKey = "FailedToCopyContentsOfGridToClipboard", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCopyContentsOfGridToClipboard");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCopyContentsOfGridToClipboard", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -415,7 +415,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToCopyItem;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-A05CD2A0", ResourceKey = "FailedToCopyItem", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCopyItem");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCopyItem", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -424,7 +424,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToCreateNewFolder;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-F7E74A4", ResourceKey = "FailedToCreateNewFolder", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCreateNewFolder");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCreateNewFolder", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -433,7 +433,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToCreateNewItemToLinkBackToThisStorageItemChooser;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-FDC3041F", ResourceKey = "FailedToCreateNewItemToLinkBackToThisStorageItemChooser", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCreateNewItemToLinkBackToThisStorageItemChooser");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCreateNewItemToLinkBackToThisStorageItemChooser", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -442,7 +442,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToCreateNewMsmqConnectorObject;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-9AA136FA", ResourceKey = "FailedToCreateNewMsmqConnectorObject", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCreateNewMsmqConnectorObject");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCreateNewMsmqConnectorObject", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -451,7 +451,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToCreateNewWikiPageBasedOnFileStorageItemProvided;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-4A56D08A", ResourceKey = "FailedToCreateNewWikiPageBasedOnFileStorageItemProvided", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCreateNewWikiPageBasedOnFileStorageItemProvided");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCreateNewWikiPageBasedOnFileStorageItemProvided", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -460,7 +460,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToCreatePlaceholderFile;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-23D89BD", ResourceKey = "FailedToCreatePlaceholderFile", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCreatePlaceholderFile");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToCreatePlaceholderFile", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -469,7 +469,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToDeleteFileProvided;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-289E95E4", ResourceKey = "FailedToDeleteFileProvided", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToDeleteFileProvided");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToDeleteFileProvided", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -478,7 +478,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToDeleteFolderProvided;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-7B963DC2", ResourceKey = "FailedToDeleteFolderProvided", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToDeleteFolderProvided");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToDeleteFolderProvided", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -487,7 +487,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = string.Format(PelneRexExceptions.Client.FailedToDetermineIfFileTypeCanBeOpenedFromFileSystemDialog, arg0);
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-1900A9D7", ResourceKey = "FailedToDetermineIfFileTypeCanBeOpenedFromFileSystemDialog", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("FailedToDetermineIfFileTypeCanBeOpenedFromFileSystemDialog"), arg0);
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("FailedToDetermineIfFileTypeCanBeOpenedFromFileSystemDialog", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -496,7 +496,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = string.Format(PelneRexExceptions.Client.FailedToDetermineIfFileTypeCanHaveJobsAssociatedWithIt, arg0);
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-C7F3B095", ResourceKey = "FailedToDetermineIfFileTypeCanHaveJobsAssociatedWithIt", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("FailedToDetermineIfFileTypeCanHaveJobsAssociatedWithIt"), arg0);
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("FailedToDetermineIfFileTypeCanHaveJobsAssociatedWithIt", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -505,7 +505,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = string.Format(PelneRexExceptions.Client.FailedToDetermineIfFileTypeSupportsCreateAndLinkOption, arg0);
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-E4DD6A3A", ResourceKey = "FailedToDetermineIfFileTypeSupportsCreateAndLinkOption", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("FailedToDetermineIfFileTypeSupportsCreateAndLinkOption"), arg0);
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("FailedToDetermineIfFileTypeSupportsCreateAndLinkOption", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -514,7 +514,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = string.Format(PelneRexExceptions.Client.FailedToDetermineIfPreviousVersionOfFileTypeCanBeOpened, arg0);
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-CCC54DE", ResourceKey = "FailedToDetermineIfPreviousVersionOfFileTypeCanBeOpened", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("FailedToDetermineIfPreviousVersionOfFileTypeCanBeOpened"), arg0);
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("FailedToDetermineIfPreviousVersionOfFileTypeCanBeOpened", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -523,7 +523,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = string.Format(PelneRexExceptions.Client.FailedToDetermineIfThe0FileTypeSupportsTheCreatePlaceholderAndLinkOption, arg0);
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-86256B83", ResourceKey = "FailedToDetermineIfThe0FileTypeSupportsTheCreatePlaceholderAndLinkOption", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("FailedToDetermineIfThe0FileTypeSupportsTheCreatePlaceholderAndLinkOption"), arg0);
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("FailedToDetermineIfThe0FileTypeSupportsTheCreatePlaceholderAndLinkOption", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -532,7 +532,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToDetermineIfThisPageContainsStorageItemProvided;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-9C8AF347", ResourceKey = "FailedToDetermineIfThisPageContainsStorageItemProvided", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToDetermineIfThisPageContainsStorageItemProvided");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToDetermineIfThisPageContainsStorageItemProvided", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -541,7 +541,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToEnterEditMode;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-6B2195E3", ResourceKey = "FailedToEnterEditMode", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToEnterEditMode");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToEnterEditMode", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -550,7 +550,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToExitEditMode;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-7EEC313B", ResourceKey = "FailedToExitEditMode", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToExitEditMode");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToExitEditMode", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -559,7 +559,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToFindAndOpenTheStorageItemInAnExistingTabOrANewTab;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-13C7983C", ResourceKey = "FailedToFindAndOpenTheStorageItemInAnExistingTabOrANewTab", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToFindAndOpenTheStorageItemInAnExistingTabOrANewTab");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToFindAndOpenTheStorageItemInAnExistingTabOrANewTab", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -568,7 +568,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToFindCurrentFileContextWithinSerializorClientPage;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-ABB0084E", ResourceKey = "FailedToFindCurrentFileContextWithinSerializorClientPage", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToFindCurrentFileContextWithinSerializorClientPage");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToFindCurrentFileContextWithinSerializorClientPage", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -577,7 +577,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToFindDestinationPageForFileProvided;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-BC62F7DE", ResourceKey = "FailedToFindDestinationPageForFileProvided", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToFindDestinationPageForFileProvided");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToFindDestinationPageForFileProvided", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -586,7 +586,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = string.Format(PelneRexExceptions.Client.FailedToFindFileTypeUiInfoForFileType, arg0);
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-A6B18C96", ResourceKey = "FailedToFindFileTypeUiInfoForFileType", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("FailedToFindFileTypeUiInfoForFileType"), arg0);
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("FailedToFindFileTypeUiInfoForFileType", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -595,7 +595,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = string.Format(PelneRexExceptions.Client.FailedToFindTheFileTypeInfoForTypeName, arg0);
             var e = new ClientPelneRexException(message) { ExceptionCode = "Client-Client-69657DD2", ResourceKey = "FailedToFindTheFileTypeInfoForTypeName", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("FailedToFindTheFileTypeInfoForTypeName"), arg0);
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("FailedToFindTheFileTypeInfoForTypeName", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -604,7 +604,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToFindTheTreeviewItemForTheSpecifiedItem;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-98149C8B", ResourceKey = "FailedToFindTheTreeviewItemForTheSpecifiedItem", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToFindTheTreeviewItemForTheSpecifiedItem");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToFindTheTreeviewItemForTheSpecifiedItem", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -613,7 +613,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToGetToCriterionAssociationViewModelFromSourceObjectProvided;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-EB007D00", ResourceKey = "FailedToGetToCriterionAssociationViewModelFromSourceObjectProvided", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToGetToCriterionAssociationViewModelFromSourceObjectProvided");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToGetToCriterionAssociationViewModelFromSourceObjectProvided", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -622,7 +622,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToHandleConfigurationBeingAppliedOnPagePart;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-DC4CC445", ResourceKey = "FailedToHandleConfigurationBeingAppliedOnPagePart", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToHandleConfigurationBeingAppliedOnPagePart");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToHandleConfigurationBeingAppliedOnPagePart", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -631,7 +631,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = string.Format(PelneRexExceptions.Client.FailedToHandleDashboardContextChangeForItem, arg0);
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-27489521", ResourceKey = "FailedToHandleDashboardContextChangeForItem", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("FailedToHandleDashboardContextChangeForItem"), arg0);
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("FailedToHandleDashboardContextChangeForItem", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -640,7 +640,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToHandleDashboardContextChangeForNewContext;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-A2DBB95B", ResourceKey = "FailedToHandleDashboardContextChangeForNewContext", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToHandleDashboardContextChangeForNewContext");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToHandleDashboardContextChangeForNewContext", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -649,7 +649,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToHideSegmentSummaryWindow;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-DC907A37", ResourceKey = "FailedToHideSegmentSummaryWindow", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToHideSegmentSummaryWindow");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToHideSegmentSummaryWindow", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -658,7 +658,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToHideTheVisualDragAdorner;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-3978074", ResourceKey = "FailedToHideTheVisualDragAdorner", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToHideTheVisualDragAdorner");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToHideTheVisualDragAdorner", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -667,7 +667,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToInitializeConfigurationPage;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-B6A0444B", ResourceKey = "FailedToInitializeConfigurationPage", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToInitializeConfigurationPage");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToInitializeConfigurationPage", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -676,7 +676,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToInitializePageAfterItHasBeenShown;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-7B0DFA7D", ResourceKey = "FailedToInitializePageAfterItHasBeenShown", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToInitializePageAfterItHasBeenShown");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToInitializePageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -685,7 +685,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToInitializeProfileimagesClass;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-854D32C1", ResourceKey = "FailedToInitializeProfileimagesClass", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToInitializeProfileimagesClass");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToInitializeProfileimagesClass", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -694,7 +694,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToLinkSelectedFileToSelectedWikiPage;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-15CE234A", ResourceKey = "FailedToLinkSelectedFileToSelectedWikiPage", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToLinkSelectedFileToSelectedWikiPage");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToLinkSelectedFileToSelectedWikiPage", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -703,7 +703,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToLoadPageIntoMainTabControl;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-1856ABEA", ResourceKey = "FailedToLoadPageIntoMainTabControl", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToLoadPageIntoMainTabControl");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToLoadPageIntoMainTabControl", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -712,7 +712,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToLoadProfileImage;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-6CC337A0", ResourceKey = "FailedToLoadProfileImage", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToLoadProfileImage");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToLoadProfileImage", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -721,7 +721,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToLoadRecentSearchesFromXml;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-A187486A", ResourceKey = "FailedToLoadRecentSearchesFromXml", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToLoadRecentSearchesFromXml");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToLoadRecentSearchesFromXml", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -730,7 +730,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToLoadRootFoldersWithEclipsis;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-2D761999", ResourceKey = "FailedToLoadRootFoldersWithEclipsis", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToLoadRootFoldersWithEclipsis");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToLoadRootFoldersWithEclipsis", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -739,7 +739,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToLoadSerializorObjectInBackgroundThread;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-A2033410", ResourceKey = "FailedToLoadSerializorObjectInBackgroundThread", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToLoadSerializorObjectInBackgroundThread");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToLoadSerializorObjectInBackgroundThread", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -748,7 +748,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToMoveCriterionWithinCriteriaTree;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-547857B0", ResourceKey = "FailedToMoveCriterionWithinCriteriaTree", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToMoveCriterionWithinCriteriaTree");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToMoveCriterionWithinCriteriaTree", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -757,7 +757,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToNavigateToPageDetailsProvided;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-A8298CD8", ResourceKey = "FailedToNavigateToPageDetailsProvided", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToNavigateToPageDetailsProvided");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToNavigateToPageDetailsProvided", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -766,7 +766,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToNavigateToRecentItemProvided;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-4158C1F1", ResourceKey = "FailedToNavigateToRecentItemProvided", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToNavigateToRecentItemProvided");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToNavigateToRecentItemProvided", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -775,7 +775,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToOpenDataViewer;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-44C12C2C", ResourceKey = "FailedToOpenDataViewer", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToOpenDataViewer");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToOpenDataViewer", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -784,7 +784,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToOpenFileProvidedInPlanningPage;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-12988A86", ResourceKey = "FailedToOpenFileProvidedInPlanningPage", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToOpenFileProvidedInPlanningPage");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToOpenFileProvidedInPlanningPage", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -793,7 +793,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToOpenIserializorObjectProvided;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-3EB83C2D", ResourceKey = "FailedToOpenIserializorObjectProvided", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToOpenIserializorObjectProvided");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToOpenIserializorObjectProvided", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -802,7 +802,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToOpenPulseMessageBrowser;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-E3D96A3A", ResourceKey = "FailedToOpenPulseMessageBrowser", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToOpenPulseMessageBrowser");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToOpenPulseMessageBrowser", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -811,7 +811,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToOpenSpecifiedStorageItemIdProvided;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-4A2C3D30", ResourceKey = "FailedToOpenSpecifiedStorageItemIdProvided", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToOpenSpecifiedStorageItemIdProvided");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToOpenSpecifiedStorageItemIdProvided", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -820,7 +820,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToOpenStorageItemIdProvided;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-5C56A2C2", ResourceKey = "FailedToOpenStorageItemIdProvided", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToOpenStorageItemIdProvided");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToOpenStorageItemIdProvided", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -829,7 +829,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToOpenStorageItemProvided;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-2B6478E3", ResourceKey = "FailedToOpenStorageItemProvided", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToOpenStorageItemProvided");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToOpenStorageItemProvided", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -838,7 +838,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToOpenTheWidgetsViewer;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-1E17A5B8", ResourceKey = "FailedToOpenTheWidgetsViewer", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToOpenTheWidgetsViewer");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToOpenTheWidgetsViewer", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -847,7 +847,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToPerformBackgroundInitializationForThisPage;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-84A633C5", ResourceKey = "FailedToPerformBackgroundInitializationForThisPage", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToPerformBackgroundInitializationForThisPage");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToPerformBackgroundInitializationForThisPage", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -856,7 +856,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToRefreshAttributes;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-5EA665F8", ResourceKey = "FailedToRefreshAttributes", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRefreshAttributes");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRefreshAttributes", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -865,7 +865,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToRefreshFolderContents;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-58C5FD41", ResourceKey = "FailedToRefreshFolderContents", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRefreshFolderContents");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRefreshFolderContents", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -874,7 +874,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToRefreshGroupsAndPermissionsFromServer;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-C062A9F9", ResourceKey = "FailedToRefreshGroupsAndPermissionsFromServer", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRefreshGroupsAndPermissionsFromServer");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRefreshGroupsAndPermissionsFromServer", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -883,7 +883,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToRefreshLogInTheViewer;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-16DF2EA5", ResourceKey = "FailedToRefreshLogInTheViewer", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRefreshLogInTheViewer");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRefreshLogInTheViewer", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -892,7 +892,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = string.Format(PelneRexExceptions.Client.FailedToRefreshProfileImageForUser, arg0);
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-863E04BF", ResourceKey = "FailedToRefreshProfileImageForUser", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("FailedToRefreshProfileImageForUser"), arg0);
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("FailedToRefreshProfileImageForUser", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -901,7 +901,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToRefreshValues;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-23C123DD", ResourceKey = "FailedToRefreshValues", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRefreshValues");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRefreshValues", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -910,7 +910,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToRemoveFileProvided;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-A9D5EFFF", ResourceKey = "FailedToRemoveFileProvided", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRemoveFileProvided");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRemoveFileProvided", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -919,7 +919,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToRenameStorageItemProvided;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-4142A3DB", ResourceKey = "FailedToRenameStorageItemProvided", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRenameStorageItemProvided");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRenameStorageItemProvided", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -928,7 +928,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToRenderDashboardCellProvided;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-B7843597", ResourceKey = "FailedToRenderDashboardCellProvided", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRenderDashboardCellProvided");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRenderDashboardCellProvided", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -937,7 +937,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToRenderDashboardProvided;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-20BBC449", ResourceKey = "FailedToRenderDashboardProvided", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRenderDashboardProvided");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRenderDashboardProvided", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -946,7 +946,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToRequestFileApproval;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-FF74E366", ResourceKey = "FailedToRequestFileApproval", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRequestFileApproval");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRequestFileApproval", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -955,7 +955,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToRetrieveContentsOfFolderProvided;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-15F97DBA", ResourceKey = "FailedToRetrieveContentsOfFolderProvided", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRetrieveContentsOfFolderProvided");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRetrieveContentsOfFolderProvided", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -964,7 +964,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToRetrieveFileApprovalCommandParameterFromExecutedRoutedEventArgsParameters;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-61E1E3BE", ResourceKey = "FailedToRetrieveFileApprovalCommandParameterFromExecutedRoutedEventArgsParameters", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRetrieveFileApprovalCommandParameterFromExecutedRoutedEventArgsParameters");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRetrieveFileApprovalCommandParameterFromExecutedRoutedEventArgsParameters", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -973,7 +973,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToRetrieveSerializorObject;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-8F3B55CD", ResourceKey = "FailedToRetrieveSerializorObject", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRetrieveSerializorObject");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRetrieveSerializorObject", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -982,7 +982,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToRetrieveTheLogFromTheServer;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-E1631579", ResourceKey = "FailedToRetrieveTheLogFromTheServer", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRetrieveTheLogFromTheServer");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRetrieveTheLogFromTheServer", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -991,7 +991,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToRetrieveXmlForRecentSearches;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-6C041BB", ResourceKey = "FailedToRetrieveXmlForRecentSearches", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRetrieveXmlForRecentSearches");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRetrieveXmlForRecentSearches", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -1000,7 +1000,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToReturnListOfCommonTaskControlItems;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-BBC5DBCA", ResourceKey = "FailedToReturnListOfCommonTaskControlItems", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToReturnListOfCommonTaskControlItems");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToReturnListOfCommonTaskControlItems", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -1009,7 +1009,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToReturnProfileImageForGivenUsername;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-28013FEE", ResourceKey = "FailedToReturnProfileImageForGivenUsername", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToReturnProfileImageForGivenUsername");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToReturnProfileImageForGivenUsername", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -1018,7 +1018,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToReturnTaskControlItemFromTaskControlName;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-ACBF178E", ResourceKey = "FailedToReturnTaskControlItemFromTaskControlName", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToReturnTaskControlItemFromTaskControlName");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToReturnTaskControlItemFromTaskControlName", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -1027,7 +1027,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToReturnTheTaskControlOptionFromTheTaskControlNameAndOptionProvided;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-E5CAA79F", ResourceKey = "FailedToReturnTheTaskControlOptionFromTheTaskControlNameAndOptionProvided", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToReturnTheTaskControlOptionFromTheTaskControlNameAndOptionProvided");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToReturnTheTaskControlOptionFromTheTaskControlNameAndOptionProvided", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -1036,7 +1036,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToReturnXmlForBrowserPages;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-247FEDDC", ResourceKey = "FailedToReturnXmlForBrowserPages", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToReturnXmlForBrowserPages");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToReturnXmlForBrowserPages", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -1045,7 +1045,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToRevertAdornerBackToOriginalBrush;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-A8A4338C", ResourceKey = "FailedToRevertAdornerBackToOriginalBrush", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRevertAdornerBackToOriginalBrush");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRevertAdornerBackToOriginalBrush", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -1054,7 +1054,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToRollStorageItemForward;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-8DF9925A", ResourceKey = "FailedToRollStorageItemForward", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRollStorageItemForward");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRollStorageItemForward", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -1063,7 +1063,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToRunCreationAnimationOnSelectionRule;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-63A84695", ResourceKey = "FailedToRunCreationAnimationOnSelectionRule", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRunCreationAnimationOnSelectionRule");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToRunCreationAnimationOnSelectionRule", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -1072,7 +1072,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToSaveSpecificVersionAsNewFile;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-1B180783", ResourceKey = "FailedToSaveSpecificVersionAsNewFile", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToSaveSpecificVersionAsNewFile");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToSaveSpecificVersionAsNewFile", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -1081,7 +1081,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToShowAboutResonanceWindow;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-E1C992EC", ResourceKey = "FailedToShowAboutResonanceWindow", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToShowAboutResonanceWindow");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToShowAboutResonanceWindow", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -1090,7 +1090,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToShowAttributeTranslationWindow;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-B377B9C4", ResourceKey = "FailedToShowAttributeTranslationWindow", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToShowAttributeTranslationWindow");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToShowAttributeTranslationWindow", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -1099,7 +1099,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToShowCreateMultipleAttributesWindow;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-A4AF520E", ResourceKey = "FailedToShowCreateMultipleAttributesWindow", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToShowCreateMultipleAttributesWindow");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToShowCreateMultipleAttributesWindow", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -1108,7 +1108,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToShowDragAdorner;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-4E0D6372", ResourceKey = "FailedToShowDragAdorner", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToShowDragAdorner");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToShowDragAdorner", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -1117,7 +1117,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToStartNewVisualDragOnMainWindow;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-D0ABCA4E", ResourceKey = "FailedToStartNewVisualDragOnMainWindow", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToStartNewVisualDragOnMainWindow");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToStartNewVisualDragOnMainWindow", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -1126,7 +1126,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToStartTheWizardWorkflowProvided;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-8C2CB564", ResourceKey = "FailedToStartTheWizardWorkflowProvided", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToStartTheWizardWorkflowProvided");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToStartTheWizardWorkflowProvided", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -1135,7 +1135,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToStartWizardWorkflow;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-AC7D4A5C", ResourceKey = "FailedToStartWizardWorkflow", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToStartWizardWorkflow");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToStartWizardWorkflow", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -1144,7 +1144,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToStopTheVisualDragOnTheMainWindow;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-6DB3D7E0", ResourceKey = "FailedToStopTheVisualDragOnTheMainWindow", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToStopTheVisualDragOnTheMainWindow");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToStopTheVisualDragOnTheMainWindow", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -1153,7 +1153,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToTrimAnyExcessRecentItemsFromCollection;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-17E8FA0", ResourceKey = "FailedToTrimAnyExcessRecentItemsFromCollection", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToTrimAnyExcessRecentItemsFromCollection");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToTrimAnyExcessRecentItemsFromCollection", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -1162,7 +1162,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToUpdateApproverConfigurationPanel;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-87CC228A", ResourceKey = "FailedToUpdateApproverConfigurationPanel", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToUpdateApproverConfigurationPanel");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToUpdateApproverConfigurationPanel", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -1171,7 +1171,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToUpdateCommonTableIcons;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-7748F570", ResourceKey = "FailedToUpdateCommonTableIcons", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToUpdateCommonTableIcons");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToUpdateCommonTableIcons", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -1180,7 +1180,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToUpdateDragObject;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-DC7DBFD2", ResourceKey = "FailedToUpdateDragObject", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToUpdateDragObject");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToUpdateDragObject", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -1189,7 +1189,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToViewAudienceInstanceProvided;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-59D6715B", ResourceKey = "FailedToViewAudienceInstanceProvided", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToViewAudienceInstanceProvided");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToViewAudienceInstanceProvided", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -1198,7 +1198,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToViewDetailedResultsForItemProvided;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-1C9AA5C6", ResourceKey = "FailedToViewDetailedResultsForItemProvided", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToViewDetailedResultsForItemProvided");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToViewDetailedResultsForItemProvided", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -1207,7 +1207,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToViewFolderSecurityWindow;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-BE46F45D", ResourceKey = "FailedToViewFolderSecurityWindow", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToViewFolderSecurityWindow");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToViewFolderSecurityWindow", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -1216,7 +1216,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToViewHelpWindow;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-FEE457D4", ResourceKey = "FailedToViewHelpWindow", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToViewHelpWindow");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToViewHelpWindow", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -1225,7 +1225,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToViewInteractionReport;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-7149E309", ResourceKey = "FailedToViewInteractionReport", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToViewInteractionReport");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToViewInteractionReport", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -1234,7 +1234,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToViewSelectedFileInFileInfoWindow;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-3957DD19", ResourceKey = "FailedToViewSelectedFileInFileInfoWindow", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToViewSelectedFileInFileInfoWindow");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToViewSelectedFileInFileInfoWindow", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -1243,7 +1243,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToViewWorkflowInstanceProvided;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-6611C6E2", ResourceKey = "FailedToViewWorkflowInstanceProvided", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToViewWorkflowInstanceProvided");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToViewWorkflowInstanceProvided", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -1252,7 +1252,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FailedToViewWorkflowResultsWindow;
             var e = new ClientPelneRexException(message, exception) { ExceptionCode = "Client-Client-A624C4F0", ResourceKey = "FailedToViewWorkflowResultsWindow", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToViewWorkflowResultsWindow");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FailedToViewWorkflowResultsWindow", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -1261,7 +1261,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FileWasDeletedButItDoesntHaveFolder;
             var e = new ClientPelneRexException(message) { ExceptionCode = "Client-Client-6914C993", ResourceKey = "FileWasDeletedButItDoesntHaveFolder", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FileWasDeletedButItDoesntHaveFolder");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FileWasDeletedButItDoesntHaveFolder", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -1270,7 +1270,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.FolderWasDeletedButItDoesntHaveParentFolder;
             var e = new ClientPelneRexException(message) { ExceptionCode = "Client-Client-58FD32A3", ResourceKey = "FolderWasDeletedButItDoesntHaveParentFolder", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FolderWasDeletedButItDoesntHaveParentFolder");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("FolderWasDeletedButItDoesntHaveParentFolder", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -1283,7 +1283,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.MicrosoftInternetExplorerIsRequiredToRunPelneRexInteraction;
             var e = new ClientPelneRexException(message) { ExceptionCode = "Client-Client-BFBF75D6", ResourceKey = "MicrosoftInternetExplorerIsRequiredToRunPelneRexInteraction", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("MicrosoftInternetExplorerIsRequiredToRunPelneRexInteraction");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("MicrosoftInternetExplorerIsRequiredToRunPelneRexInteraction", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -1292,7 +1292,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.NoDatabasesCollectionFound;
             var e = new ClientPelneRexException(message) { ExceptionCode = "Client-Client-65FD25A7", ResourceKey = "NoDatabasesCollectionFound", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("NoDatabasesCollectionFound");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("NoDatabasesCollectionFound", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -1301,7 +1301,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.NoLogDetailsWereRetrievedFromServerAndNoErrorInformationWasProvided;
             var e = new ClientPelneRexException(message) { ExceptionCode = "Client-Client-2C7FED3", ResourceKey = "NoLogDetailsWereRetrievedFromServerAndNoErrorInformationWasProvided", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("NoLogDetailsWereRetrievedFromServerAndNoErrorInformationWasProvided");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("NoLogDetailsWereRetrievedFromServerAndNoErrorInformationWasProvided", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -1310,7 +1310,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.NoValidParameterWasPassedToOpenTheWidgetsViewerWindow;
             var e = new ClientPelneRexException(message) { ExceptionCode = "Client-Client-1BC6E24A", ResourceKey = "NoValidParameterWasPassedToOpenTheWidgetsViewerWindow", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("NoValidParameterWasPassedToOpenTheWidgetsViewerWindow");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("NoValidParameterWasPassedToOpenTheWidgetsViewerWindow", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -1319,7 +1319,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = string.Format(PelneRexExceptions.Client.ObjectOfTypeNeedsToBeGridviewToSupportColumncollection, arg0);
             var e = new ClientPelneRexException(message) { ExceptionCode = "Client-Client-755C7D16", ResourceKey = "ObjectOfTypeNeedsToBeGridviewToSupportColumncollection", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("ObjectOfTypeNeedsToBeGridviewToSupportColumncollection"), arg0);
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("ObjectOfTypeNeedsToBeGridviewToSupportColumncollection", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -1328,7 +1328,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.PagehostProvidedDoesNotContainInstantiatedClientSession;
             var e = new ClientPelneRexException(message) { ExceptionCode = "Client-Client-CA2DD019", ResourceKey = "PagehostProvidedDoesNotContainInstantiatedClientSession", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("PagehostProvidedDoesNotContainInstantiatedClientSession");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("PagehostProvidedDoesNotContainInstantiatedClientSession", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -1337,7 +1337,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.PlaceholderFilesCannotBeCreatedForThisFileType;
             var e = new ClientPelneRexException(message) { ExceptionCode = "Client-Client-ADDAA7A7", ResourceKey = "PlaceholderFilesCannotBeCreatedForThisFileType", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("PlaceholderFilesCannotBeCreatedForThisFileType");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("PlaceholderFilesCannotBeCreatedForThisFileType", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -1346,7 +1346,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.StorageItemProvidedToOpenWasNotFile;
             var e = new ClientPelneRexException(message) { ExceptionCode = "Client-Client-548F3A5A", ResourceKey = "StorageItemProvidedToOpenWasNotFile", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("StorageItemProvidedToOpenWasNotFile");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("StorageItemProvidedToOpenWasNotFile", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -1355,7 +1355,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.StorageItemProvidedToOpenWasNotIserializorObject;
             var e = new ClientPelneRexException(message) { ExceptionCode = "Client-Client-881E5DD6", ResourceKey = "StorageItemProvidedToOpenWasNotIserializorObject", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("StorageItemProvidedToOpenWasNotIserializorObject");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("StorageItemProvidedToOpenWasNotIserializorObject", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -1364,7 +1364,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.TheUpdateWorkerRequiresAListOfPluginAssemblyObjectsToStartDownloading;
             var e = new ClientPelneRexException(message) { ExceptionCode = "Client-Client-1F5C3AF4", ResourceKey = "TheUpdateWorkerRequiresAListOfPluginAssemblyObjectsToStartDownloading", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("TheUpdateWorkerRequiresAListOfPluginAssemblyObjectsToStartDownloading");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("TheUpdateWorkerRequiresAListOfPluginAssemblyObjectsToStartDownloading", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -1373,7 +1373,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.TheViewerParametersProvidedToTheWidgetsViewerWindowDidNotContainAValidActivityDataflowTemplate;
             var e = new ClientPelneRexException(message) { ExceptionCode = "Client-Client-4F7F192D", ResourceKey = "TheViewerParametersProvidedToTheWidgetsViewerWindowDidNotContainAValidActivityDataflowTemplate", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("TheViewerParametersProvidedToTheWidgetsViewerWindowDidNotContainAValidActivityDataflowTemplate");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("TheViewerParametersProvidedToTheWidgetsViewerWindowDidNotContainAValidActivityDataflowTemplate", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -1382,7 +1382,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.UnsupportedVersionOfMicrosoftInternetExplorerInstalledIE7OrAboveIsRequiredToRunPelneRexInteraction;
             var e = new ClientPelneRexException(message) { ExceptionCode = "Client-Client-656D26F7", ResourceKey = "UnsupportedVersionOfMicrosoftInternetExplorerInstalledIE7OrAboveIsRequiredToRunPelneRexInteraction", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("UnsupportedVersionOfMicrosoftInternetExplorerInstalledIE7OrAboveIsRequiredToRunPelneRexInteraction");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("UnsupportedVersionOfMicrosoftInternetExplorerInstalledIE7OrAboveIsRequiredToRunPelneRexInteraction", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -1391,7 +1391,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = string.Format(PelneRexExceptions.Client.UserSettingWasNotFound, arg0);
             var e = new ClientPelneRexException(message) { ExceptionCode = "Client-Client-2DA52F69", ResourceKey = "UserSettingWasNotFound", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("UserSettingWasNotFound"), arg0);
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = string.Format(PelneRexExceptions.Client.ResourceManager.GetString("UserSettingWasNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -1400,7 +1400,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.ViewerParametersProvidedToTheWidgetsViewerWindowDidNotContainAValidActivityDataflowTemplateNoParam;
             var e = new ClientPelneRexException(message) { ExceptionCode = "Client-Client-C8AE6B16", ResourceKey = "ViewerParametersProvidedToTheWidgetsViewerWindowDidNotContainAValidActivityDataflowTemplateNoParam", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("ViewerParametersProvidedToTheWidgetsViewerWindowDidNotContainAValidActivityDataflowTemplateNoParam");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("ViewerParametersProvidedToTheWidgetsViewerWindowDidNotContainAValidActivityDataflowTemplateNoParam", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
 
@@ -1409,7 +1409,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = PelneRexExceptions.Client.ViewinteractionreportCommandRequiresParameterOfTypeInteractionreportcommandparameter;
             var e = new ClientPelneRexException(message) { ExceptionCode = "Client-Client-286B2880", ResourceKey = "ViewinteractionreportCommandRequiresParameterOfTypeInteractionreportcommandparameter", ResourceFileName = "Client", ResourceGroupName = "Client" };
-            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("ViewinteractionreportCommandRequiresParameterOfTypeInteractionreportcommandparameter");
+            if (!PelneRexExceptions.Client.Culture.IsInvariantUICulture()) e.InvariantMessage = PelneRexExceptions.Client.ResourceManager.GetString("ViewinteractionreportCommandRequiresParameterOfTypeInteractionreportcommandparameter", System.Globalization.CultureInfo.InvariantCulture);
             return e.AddMetadata<ClientPelneRexException>();
         }
     }

@@ -83,7 +83,7 @@ namespace PelneRex.Client.Exceptions
                 // GetString returns null for a key that is not in the resource file. For
                 // parameterised factories, that null then reaches string.Format and throws
                 // ArgumentNullException while the exception is being built.
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("AccountHasBeenLockedOut");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("AccountHasBeenLockedOut", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             // Runs last, after the code, key and both messages are set, so the metadata sees the
             // final values.
@@ -97,7 +97,7 @@ namespace PelneRex.Client.Exceptions
             var e = new ClientUserException(message, exception) { ExceptionCode = "Client-Client-7C149C94", ResourceKey = "AnErrorOccurredWhileShowingClientUpdateWindow", ResourceFileName = "Client", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("AnErrorOccurredWhileShowingClientUpdateWindow");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("AnErrorOccurredWhileShowingClientUpdateWindow", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ClientUserException>();
         }
@@ -109,7 +109,7 @@ namespace PelneRex.Client.Exceptions
             var e = new ClientUserException(message, exception) { ExceptionCode = "Client-Client-3B924C57", ResourceKey = "AnErrorOccurredWhileShuttingDownClientAndStartingTheClientUpdateProcess", ResourceFileName = "Client", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("AnErrorOccurredWhileShuttingDownClientAndStartingTheClientUpdateProcess");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("AnErrorOccurredWhileShuttingDownClientAndStartingTheClientUpdateProcess", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ClientUserException>();
         }
@@ -125,7 +125,7 @@ namespace PelneRex.Client.Exceptions
             var e = new ClientUserException(message) { ExceptionCode = "Client-Client-C5B3068B", ResourceKey = "ApplicationSupportURLDoesNotStartWithHttpOrHttpsSoCannotBeOpenedInAWebBrowser", ResourceFileName = "Client", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("ApplicationSupportURLDoesNotStartWithHttpOrHttpsSoCannotBeOpenedInAWebBrowser");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("ApplicationSupportURLDoesNotStartWithHttpOrHttpsSoCannotBeOpenedInAWebBrowser", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ClientUserException>();
         }
@@ -137,7 +137,7 @@ namespace PelneRex.Client.Exceptions
             var e = new ClientUserException(message, exception) { ExceptionCode = "Client-Client-9C20DC55", ResourceKey = "CannotConvertBack", ResourceFileName = "Client", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("CannotConvertBack");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("CannotConvertBack", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ClientUserException>();
         }
@@ -149,7 +149,7 @@ namespace PelneRex.Client.Exceptions
             var e = new ClientUserException(message) { ExceptionCode = "Client-Client-33762DD4", ResourceKey = "ClientYouAreUsingIsLaterVersionThanServerYouAreTryingToConnectTo", ResourceFileName = "Client", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("ClientYouAreUsingIsLaterVersionThanServerYouAreTryingToConnectTo");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("ClientYouAreUsingIsLaterVersionThanServerYouAreTryingToConnectTo", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ClientUserException>();
         }
@@ -161,7 +161,7 @@ namespace PelneRex.Client.Exceptions
             var e = new ClientUserException(message) { ExceptionCode = "Client-Client-E4338654", ResourceKey = "CollectionFileItemNotFound", ResourceFileName = "Client", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("CollectionFileItemNotFound");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("CollectionFileItemNotFound", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ClientUserException>();
         }
@@ -173,7 +173,7 @@ namespace PelneRex.Client.Exceptions
             var e = new ClientUserException(message) { ExceptionCode = "Client-Client-AE615AB1", ResourceKey = "ConfiguredURLForApplicationSupport", ResourceFileName = "Client", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("ConfiguredURLForApplicationSupport");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("ConfiguredURLForApplicationSupport", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ClientUserException>();
         }
@@ -185,7 +185,7 @@ namespace PelneRex.Client.Exceptions
             var e = new ClientUserException(message, exception) { ExceptionCode = "Client-Client-99BF0BA5", ResourceKey = "CouldNotConnectToServerToRetrieveListOfAvailableClients", ResourceFileName = "Client", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("CouldNotConnectToServerToRetrieveListOfAvailableClients");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("CouldNotConnectToServerToRetrieveListOfAvailableClients", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ClientUserException>();
         }
@@ -197,7 +197,7 @@ namespace PelneRex.Client.Exceptions
             var e = new ClientUserException(message, exception) { ExceptionCode = "Client-Client-27EF4939", ResourceKey = "CouldNotCreateTheDefaultWidgetsToAddToHomePageOnFirstLoad", ResourceFileName = "Client", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("CouldNotCreateTheDefaultWidgetsToAddToHomePageOnFirstLoad");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("CouldNotCreateTheDefaultWidgetsToAddToHomePageOnFirstLoad", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ClientUserException>();
         }
@@ -209,7 +209,7 @@ namespace PelneRex.Client.Exceptions
             var e = new ClientUserException(message, exception) { ExceptionCode = "Client-Client-A80C82A1", ResourceKey = "CurrenteditormodeIsNotSetToKnownValue", ResourceFileName = "Client", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("CurrenteditormodeIsNotSetToKnownValue");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("CurrenteditormodeIsNotSetToKnownValue", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ClientUserException>();
         }
@@ -221,7 +221,7 @@ namespace PelneRex.Client.Exceptions
             var e = new ClientUserException(message) { ExceptionCode = "Client-Client-69A16445", ResourceKey = "CurrentItemIsNotValid", ResourceFileName = "Client", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("CurrentItemIsNotValid");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("CurrentItemIsNotValid", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ClientUserException>();
         }
@@ -233,7 +233,7 @@ namespace PelneRex.Client.Exceptions
             var e = new ClientUserException(message, exception) { ExceptionCode = "Client-Client-2CFDBE34", ResourceKey = "FailedToAddNewRecentItemToCollection", ResourceFileName = "Client", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToAddNewRecentItemToCollection");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToAddNewRecentItemToCollection", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ClientUserException>();
         }
@@ -245,7 +245,7 @@ namespace PelneRex.Client.Exceptions
             var e = new ClientUserException(message, exception) { ExceptionCode = "Client-Client-DE63BB1C", ResourceKey = "FailedToBackgroundLoadFile", ResourceFileName = "Client", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToBackgroundLoadFile");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToBackgroundLoadFile", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ClientUserException>();
         }
@@ -266,7 +266,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The invariant template is formatted with the same argument, so both texts name
                 // the same item.
-                e.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToCheckIfCurrentIsDirty"), arg0);
+                e.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToCheckIfCurrentIsDirty", global::System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<ClientUserException>();
         }
@@ -278,7 +278,7 @@ namespace PelneRex.Client.Exceptions
             var e = new ClientUserException(message, exception) { ExceptionCode = "Client-Client-120C89C5", ResourceKey = "FailedToClearSessionObjects", ResourceFileName = "Client", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToClearSessionObjects");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToClearSessionObjects", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ClientUserException>();
         }
@@ -290,7 +290,7 @@ namespace PelneRex.Client.Exceptions
             var e = new ClientUserException(message, exception) { ExceptionCode = "Client-Client-F8779514", ResourceKey = "FailedToClearStorageObjects", ResourceFileName = "Client", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToClearStorageObjects");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToClearStorageObjects", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ClientUserException>();
         }
@@ -305,7 +305,7 @@ namespace PelneRex.Client.Exceptions
             var e = new ClientUserException(message, exception) { ExceptionCode = "Client-Client-4F9EBD9", ResourceKey = "FailedToCopyInformationFromAboutDialogToClipboard", ResourceFileName = "Client", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToCopyInformationFromAboutDialogToClipboard");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToCopyInformationFromAboutDialogToClipboard", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ClientUserException>();
         }
@@ -317,7 +317,7 @@ namespace PelneRex.Client.Exceptions
             var e = new ClientUserException(message, exception) { ExceptionCode = "Client-Client-2E8AAC54", ResourceKey = "FailedToCopyTheContentTagOfTheProvideFileToTheClipboard", ResourceFileName = "Client", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToCopyTheContentTagOfTheProvideFileToTheClipboard");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToCopyTheContentTagOfTheProvideFileToTheClipboard", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ClientUserException>();
         }
@@ -333,7 +333,7 @@ namespace PelneRex.Client.Exceptions
             var e = new ClientUserException(message, exception) { ExceptionCode = "Client-Client-5CEF47A0", ResourceKey = "FailedToCreateNew", ResourceFileName = "Client", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToCreateNew"), arg0);
+                e.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToCreateNew", global::System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<ClientUserException>();
         }
@@ -345,7 +345,7 @@ namespace PelneRex.Client.Exceptions
             var e = new ClientUserException(message, exception) { ExceptionCode = "Client-Client-E4DD6A3A", ResourceKey = "FailedToDetermineIfFileTypeSupportsCreateAndLinkOption", ResourceFileName = "Client", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToDetermineIfFileTypeSupportsCreateAndLinkOption"), arg0);
+                e.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToDetermineIfFileTypeSupportsCreateAndLinkOption", global::System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<ClientUserException>();
         }
@@ -357,7 +357,7 @@ namespace PelneRex.Client.Exceptions
             var e = new ClientUserException(message, exception) { ExceptionCode = "Client-Client-A2B7D020", ResourceKey = "FailedToDisplayHomePageDashboard", ResourceFileName = "Client", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToDisplayHomePageDashboard");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToDisplayHomePageDashboard", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ClientUserException>();
         }
@@ -373,7 +373,7 @@ namespace PelneRex.Client.Exceptions
             var e = new ClientUserException(message) { ExceptionCode = "Client-Client-8607A0F", ResourceKey = "FailedToNavigateToPageRequested", ResourceFileName = "Client", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToNavigateToPageRequested");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToNavigateToPageRequested", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ClientUserException>();
         }
@@ -389,7 +389,7 @@ namespace PelneRex.Client.Exceptions
             var e = new ClientUserException(message, exception) { ExceptionCode = "Client-Client-BF9FB4EB", ResourceKey = "FailedToNavigateToThePageRequestedWithException", ResourceFileName = "Client", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToNavigateToThePageRequestedWithException"), arg0);
+                e.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToNavigateToThePageRequestedWithException", global::System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<ClientUserException>();
         }
@@ -401,7 +401,7 @@ namespace PelneRex.Client.Exceptions
             var e = new ClientUserException(message, exception) { ExceptionCode = "Client-Client-8D5645C4", ResourceKey = "FailedToOpenSpecified", ResourceFileName = "Client", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToOpenSpecified"), arg0);
+                e.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToOpenSpecified", global::System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<ClientUserException>();
         }
@@ -413,7 +413,7 @@ namespace PelneRex.Client.Exceptions
             var e = new ClientUserException(message, exception) { ExceptionCode = "Client-Client-EAC907A5", ResourceKey = "FailedToRefreshDataViewerResults", ResourceFileName = "Client", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToRefreshDataViewerResults");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToRefreshDataViewerResults", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ClientUserException>();
         }
@@ -425,7 +425,7 @@ namespace PelneRex.Client.Exceptions
             var e = new ClientUserException(message, exception) { ExceptionCode = "Client-Client-CFB18CE3", ResourceKey = "FailedToResetCurrentPassword", ResourceFileName = "Client", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToResetCurrentPassword");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToResetCurrentPassword", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ClientUserException>();
         }
@@ -437,7 +437,7 @@ namespace PelneRex.Client.Exceptions
             var e = new ClientUserException(message, exception) { ExceptionCode = "Client-Client-A5824DB7", ResourceKey = "FailedToStartDownloadingClientUpdates", ResourceFileName = "Client", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToStartDownloadingClientUpdates");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToStartDownloadingClientUpdates", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ClientUserException>();
         }
@@ -449,7 +449,7 @@ namespace PelneRex.Client.Exceptions
             var e = new ClientUserException(message, exception) { ExceptionCode = "Client-Client-14A6AC16", ResourceKey = "FailedToUpdateWaitoverlayControlWithFailureMessage", ResourceFileName = "Client", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToUpdateWaitoverlayControlWithFailureMessage");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToUpdateWaitoverlayControlWithFailureMessage", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ClientUserException>();
         }
@@ -461,7 +461,7 @@ namespace PelneRex.Client.Exceptions
             var e = new ClientUserException(message, exception) { ExceptionCode = "Client-Client-E29A5DBA", ResourceKey = "FailedToViewNotificationPulses", ResourceFileName = "Client", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToViewNotificationPulses");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToViewNotificationPulses", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ClientUserException>();
         }
@@ -473,7 +473,7 @@ namespace PelneRex.Client.Exceptions
             var e = new ClientUserException(message, exception) { ExceptionCode = "Client-Client-EF71DE27", ResourceKey = "FailedToViewRecentWarningAndErrorMessages", ResourceFileName = "Client", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToViewRecentWarningAndErrorMessages");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedToViewRecentWarningAndErrorMessages", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ClientUserException>();
         }
@@ -485,7 +485,7 @@ namespace PelneRex.Client.Exceptions
             var e = new ClientUserException(message, exception) { ExceptionCode = "Client-Client-F1084DE7", ResourceKey = "FailedWhileSavingFileAttachment", ResourceFileName = "Client", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedWhileSavingFileAttachment");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FailedWhileSavingFileAttachment", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ClientUserException>();
         }
@@ -497,7 +497,7 @@ namespace PelneRex.Client.Exceptions
             var e = new ClientUserException(message) { ExceptionCode = "Client-Client-5F4AD983", ResourceKey = "FileCouldNotBeLoadedIntoThisPage", ResourceFileName = "Client", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FileCouldNotBeLoadedIntoThisPage");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("FileCouldNotBeLoadedIntoThisPage", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ClientUserException>();
         }
@@ -509,7 +509,7 @@ namespace PelneRex.Client.Exceptions
             var e = new ClientUserException(message, exception) { ExceptionCode = "Client-Client-9C68F26E", ResourceKey = "ItTookTooLongToConnectToServerPleaseTryAgain", ResourceFileName = "Client", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("ItTookTooLongToConnectToServerPleaseTryAgain");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("ItTookTooLongToConnectToServerPleaseTryAgain", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ClientUserException>();
         }
@@ -521,7 +521,7 @@ namespace PelneRex.Client.Exceptions
             var e = new ClientUserException(message) { ExceptionCode = "Client-Client-1EECADF7", ResourceKey = "LoggedInUserDefaultHomePageDashboardCouldNotBeLoaded", ResourceFileName = "Client", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("LoggedInUserDefaultHomePageDashboardCouldNotBeLoaded");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("LoggedInUserDefaultHomePageDashboardCouldNotBeLoaded", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ClientUserException>();
         }
@@ -533,7 +533,7 @@ namespace PelneRex.Client.Exceptions
             var e = new ClientUserException(message) { ExceptionCode = "Client-Client-AE113553", ResourceKey = "MaximumAmountOfTabsHasReached", ResourceFileName = "Client", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("MaximumAmountOfTabsHasReached");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("MaximumAmountOfTabsHasReached", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ClientUserException>();
         }
@@ -549,7 +549,7 @@ namespace PelneRex.Client.Exceptions
             var e = new ClientUserException(message) { ExceptionCode = "Client-Client-DC109C9", ResourceKey = "NavigateToFileHasBeenDeleted", ResourceFileName = "Client", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("NavigateToFileHasBeenDeleted"), arg0);
+                e.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("NavigateToFileHasBeenDeleted", global::System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<ClientUserException>();
         }
@@ -561,7 +561,7 @@ namespace PelneRex.Client.Exceptions
             var e = new ClientUserException(message) { ExceptionCode = "Client-Client-3C5093CB", ResourceKey = "NewAudienceCouldNotBeCreatedAsThereAreNoAudienceDefinitionsAvailable", ResourceFileName = "Client", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("NewAudienceCouldNotBeCreatedAsThereAreNoAudienceDefinitionsAvailable");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("NewAudienceCouldNotBeCreatedAsThereAreNoAudienceDefinitionsAvailable", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ClientUserException>();
         }
@@ -573,7 +573,7 @@ namespace PelneRex.Client.Exceptions
             var e = new ClientUserException(message) { ExceptionCode = "Client-Client-FAFA9F07", ResourceKey = "NewDecisionRuleCouldNotBeCreatedAsThereAreNoDocDBDefinitionsAvailable", ResourceFileName = "Client", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("NewDecisionRuleCouldNotBeCreatedAsThereAreNoDocDBDefinitionsAvailable");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("NewDecisionRuleCouldNotBeCreatedAsThereAreNoDocDBDefinitionsAvailable", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ClientUserException>();
         }
@@ -585,7 +585,7 @@ namespace PelneRex.Client.Exceptions
             var e = new ClientUserException(message) { ExceptionCode = "Client-Client-1967332A", ResourceKey = "NewExportTemplateCouldNotBeCreatedAsThereAreNoResolutionLevelsAvailable", ResourceFileName = "Client", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("NewExportTemplateCouldNotBeCreatedAsThereAreNoResolutionLevelsAvailable");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("NewExportTemplateCouldNotBeCreatedAsThereAreNoResolutionLevelsAvailable", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ClientUserException>();
         }
@@ -597,7 +597,7 @@ namespace PelneRex.Client.Exceptions
             var e = new ClientUserException(message) { ExceptionCode = "Client-Client-3279595A", ResourceKey = "NewSelectionRuleCouldNotBeCreatedAsThereAreNoResolutionLevelsAvailable", ResourceFileName = "Client", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("NewSelectionRuleCouldNotBeCreatedAsThereAreNoResolutionLevelsAvailable");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("NewSelectionRuleCouldNotBeCreatedAsThereAreNoResolutionLevelsAvailable", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ClientUserException>();
         }
@@ -609,7 +609,7 @@ namespace PelneRex.Client.Exceptions
             var e = new ClientUserException(message) { ExceptionCode = "Client-Client-25ED6A30", ResourceKey = "NoOnlineTrainingPageHasBeenDefined", ResourceFileName = "Client", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("NoOnlineTrainingPageHasBeenDefined");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("NoOnlineTrainingPageHasBeenDefined", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ClientUserException>();
         }
@@ -621,7 +621,7 @@ namespace PelneRex.Client.Exceptions
             var e = new ClientUserException(message) { ExceptionCode = "Client-Client-520B8861", ResourceKey = "NoTechnicalSupportWebPageHasBeenDefined", ResourceFileName = "Client", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("NoTechnicalSupportWebPageHasBeenDefined");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("NoTechnicalSupportWebPageHasBeenDefined", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ClientUserException>();
         }
@@ -633,7 +633,7 @@ namespace PelneRex.Client.Exceptions
             var e = new ClientUserException(message, exception) { ExceptionCode = "Client-Client-B115A55B", ResourceKey = "ProxyNameOfServerCouldNotBeResolvedPleaseCheckYourServerNameAndTryAgain", ResourceFileName = "Client", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("ProxyNameOfServerCouldNotBeResolvedPleaseCheckYourServerNameAndTryAgain");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("ProxyNameOfServerCouldNotBeResolvedPleaseCheckYourServerNameAndTryAgain", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ClientUserException>();
         }
@@ -645,7 +645,7 @@ namespace PelneRex.Client.Exceptions
             var e = new ClientUserException(message, exception) { ExceptionCode = "Client-Client-51F5519F", ResourceKey = "ServerCouldBeContactedButPelnerexInteractionIsEitherNotRunningOrNotInstalled", ResourceFileName = "Client", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("ServerCouldBeContactedButPelnerexInteractionIsEitherNotRunningOrNotInstalled");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("ServerCouldBeContactedButPelnerexInteractionIsEitherNotRunningOrNotInstalled", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ClientUserException>();
         }
@@ -657,7 +657,7 @@ namespace PelneRex.Client.Exceptions
             var e = new ClientUserException(message, exception) { ExceptionCode = "Client-Client-529C031B", ResourceKey = "ServerCouldNotBeFoundPleaseCheckYourServerNameAndTryAgain", ResourceFileName = "Client", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("ServerCouldNotBeFoundPleaseCheckYourServerNameAndTryAgain");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("ServerCouldNotBeFoundPleaseCheckYourServerNameAndTryAgain", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ClientUserException>();
         }
@@ -673,7 +673,7 @@ namespace PelneRex.Client.Exceptions
             var e = new ClientUserException(message) { ExceptionCode = "Client-Client-92EB3934", ResourceKey = "ServerCurrentlyUndergoingMaintenancePleaseContactYourSystemAdministratorRequireFurtherInformation", ResourceFileName = "Client", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("ServerCurrentlyUndergoingMaintenancePleaseContactYourSystemAdministratorRequireFurtherInformation");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("ServerCurrentlyUndergoingMaintenancePleaseContactYourSystemAdministratorRequireFurtherInformation", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ClientUserException>();
         }
@@ -685,7 +685,7 @@ namespace PelneRex.Client.Exceptions
             var e = new ClientUserException(message) { ExceptionCode = "Client-Client-97174C58", ResourceKey = "ServerIsCurrentlyUndergoingMaintenancePleaseContactYourSystemAdministratorIfYouRequireFurtherInformation", ResourceFileName = "Client", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("ServerIsCurrentlyUndergoingMaintenancePleaseContactYourSystemAdministratorIfYouRequireFurtherInformation");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("ServerIsCurrentlyUndergoingMaintenancePleaseContactYourSystemAdministratorIfYouRequireFurtherInformation", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ClientUserException>();
         }
@@ -701,7 +701,7 @@ namespace PelneRex.Client.Exceptions
             var e = new ClientUserException(message) { ExceptionCode = "Client-Client-C00C34D5", ResourceKey = "ServerVersionCouldNotBeDetermined", ResourceFileName = "Client", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("ServerVersionCouldNotBeDetermined");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("ServerVersionCouldNotBeDetermined", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ClientUserException>();
         }
@@ -717,7 +717,7 @@ namespace PelneRex.Client.Exceptions
             var e = new ClientUserException(message) { ExceptionCode = "Client-Client-D5ED8D5F", ResourceKey = "ServerVersionCouldNotBeDeterminedFrom", ResourceFileName = "Client", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("ServerVersionCouldNotBeDeterminedFrom"), arg0);
+                e.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("ServerVersionCouldNotBeDeterminedFrom", global::System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<ClientUserException>();
         }
@@ -729,7 +729,7 @@ namespace PelneRex.Client.Exceptions
             var e = new ClientUserException(message) { ExceptionCode = "Client-Client-DAD8E808", ResourceKey = "SessionAndUserDetailsCouldNotBeLoaded", ResourceFileName = "Client", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("SessionAndUserDetailsCouldNotBeLoaded");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("SessionAndUserDetailsCouldNotBeLoaded", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ClientUserException>();
         }
@@ -741,7 +741,7 @@ namespace PelneRex.Client.Exceptions
             var e = new ClientUserException(message) { ExceptionCode = "Client-Client-214474CB", ResourceKey = "ThisActivityExecutesAMessageList", ResourceFileName = "Client", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("ThisActivityExecutesAMessageList");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("ThisActivityExecutesAMessageList", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ClientUserException>();
         }
@@ -753,7 +753,7 @@ namespace PelneRex.Client.Exceptions
             var e = new ClientUserException(message, exception) { ExceptionCode = "Client-Client-D10F5732", ResourceKey = "TrustErrorOccurredWhileConnectingToServer", ResourceFileName = "Client", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("TrustErrorOccurredWhileConnectingToServer");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("TrustErrorOccurredWhileConnectingToServer", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ClientUserException>();
         }
@@ -765,7 +765,7 @@ namespace PelneRex.Client.Exceptions
             var e = new ClientUserException(message) { ExceptionCode = "Client-Client-A57D5AC3", ResourceKey = "UsernameIsNotAssociatedWithAnyClients", ResourceFileName = "Client", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("UsernameIsNotAssociatedWithAnyClients");
+                e.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Client.ResourceManager.GetString("UsernameIsNotAssociatedWithAnyClients", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<ClientUserException>();
         }

@@ -104,7 +104,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The key passed to GetString must equal the ResourceKey set above. A typo would
                 // leave the two messages pointing at different entries.
-                e.InvariantMessage = PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("CurrentBlockIsNotOfSupportedType");
+                e.InvariantMessage = PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("CurrentBlockIsNotOfSupportedType", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is called last so that it sees the final code, resource key and
             // InvariantMessage. Calling it before the initializer or the culture check would
@@ -127,7 +127,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToAcceptDroppedObject");
+                e.InvariantMessage = PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToAcceptDroppedObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -150,7 +150,7 @@ namespace PelneRex.Client.Exceptions
             if (!PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture())
             {
                 // The resource key string here must remain the same as the property read for str.
-                e.InvariantMessage = PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToAddConnectionFromThisProcessBlockToSinkBlock");
+                e.InvariantMessage = PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToAddConnectionFromThisProcessBlockToSinkBlock", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -172,7 +172,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToCheckWhetherSuppressionsPanelCanAcceptDroppedRealtimeDecision");
+                e.InvariantMessage = PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToCheckWhetherSuppressionsPanelCanAcceptDroppedRealtimeDecision", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -190,7 +190,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToCheckWhetherSuppressionsPanelCanAcceptDroppedSelectionRule");
+                e.InvariantMessage = PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToCheckWhetherSuppressionsPanelCanAcceptDroppedSelectionRule", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -212,7 +212,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToClearMetadataEditor");
+                e.InvariantMessage = PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToClearMetadataEditor", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -234,7 +234,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToEditSelectedDataProcessBands");
+                e.InvariantMessage = PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToEditSelectedDataProcessBands", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -252,7 +252,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToInitializeAudienceBlockBuilderToConfigureBlockProvided");
+                e.InvariantMessage = PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToInitializeAudienceBlockBuilderToConfigureBlockProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -270,7 +270,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToPopulateListOfAvailableDataProcessProjects");
+                e.InvariantMessage = PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToPopulateListOfAvailableDataProcessProjects", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -291,7 +291,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToRemoveConnectionFromThisProcessBlockToSinkBlock");
+                e.InvariantMessage = PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToRemoveConnectionFromThisProcessBlockToSinkBlock", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -309,7 +309,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToRemoveProcessBlock");
+                e.InvariantMessage = PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToRemoveProcessBlock", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -327,7 +327,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToRunCreationAnimationOnProcessBlockPanel");
+                e.InvariantMessage = PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToRunCreationAnimationOnProcessBlockPanel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -349,7 +349,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToShowMetadataEditorToConfigurePlaceholderAttributesForDataflowActivityProvided");
+                e.InvariantMessage = PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToShowMetadataEditorToConfigurePlaceholderAttributesForDataflowActivityProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -367,7 +367,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToShowMetadataEditorToConfigurePlaceholderAttributesForTheAudienceProvided");
+                e.InvariantMessage = PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToShowMetadataEditorToConfigurePlaceholderAttributesForTheAudienceProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -385,7 +385,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToShowMetadataEditorToConfigureProvidedMetadata");
+                e.InvariantMessage = PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToShowMetadataEditorToConfigureProvidedMetadata", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -403,7 +403,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToUpdateHeaderTitle");
+                e.InvariantMessage = PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToUpdateHeaderTitle", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -426,7 +426,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToUpdateInputTabForCurrentBlock");
+                e.InvariantMessage = PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToUpdateInputTabForCurrentBlock", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -444,7 +444,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToUpdateMetadataEditList");
+                e.InvariantMessage = PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToUpdateMetadataEditList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -466,7 +466,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToUpdateOutputsTabForCurrentBlock");
+                e.InvariantMessage = PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToUpdateOutputsTabForCurrentBlock", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -487,7 +487,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToUpdateOutputTabForCurrentBlock");
+                e.InvariantMessage = PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToUpdateOutputTabForCurrentBlock", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -509,7 +509,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToUpdateSinkLabelAfterConnectionHasBeenAddedToThisDesignerElement");
+                e.InvariantMessage = PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToUpdateSinkLabelAfterConnectionHasBeenAddedToThisDesignerElement", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -531,7 +531,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToUpdateSinkLabelForThisProcessBlockPanel");
+                e.InvariantMessage = PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToUpdateSinkLabelForThisProcessBlockPanel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -553,7 +553,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.DataflowDesigner.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToUpdateTabsOnProcessBlockBuilderForDataProcesBlock");
+                e.InvariantMessage = PelneRexExceptions.DataflowDesigner.ResourceManager.GetString("FailedToUpdateTabsOnProcessBlockBuilderForDataProcesBlock", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }

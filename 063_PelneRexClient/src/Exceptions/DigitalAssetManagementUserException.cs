@@ -103,7 +103,7 @@ namespace PelneRex.Client.Exceptions
                 // property read at the top of the method and like ResourceKey. If the key is
                 // misspelled, GetString returns null and the invariant text is lost without any
                 // error.
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("AttributesWithConstantValuesAreNotSupportedInDynamicContent");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("AttributesWithConstantValuesAreNotSupportedInDynamicContent", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -124,7 +124,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("ExternalFolderMustBeSelected");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("ExternalFolderMustBeSelected", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -149,7 +149,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToAddAudienceToDynamicAsset");
+                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToAddAudienceToDynamicAsset", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata();
         }
@@ -170,7 +170,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToChooseExternalFolder");
+                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToChooseExternalFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata();
         }
@@ -192,7 +192,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToCreateJobToPublishDynamicAsset");
+                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToCreateJobToPublishDynamicAsset", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata();
         }
@@ -210,7 +210,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToCreateJobToPublishGoalDrivenAsset");
+                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToCreateJobToPublishGoalDrivenAsset", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata();
         }
@@ -232,7 +232,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToGenerateExternalWebPageScriptsForTheDynamicAsset");
+                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToGenerateExternalWebPageScriptsForTheDynamicAsset", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata();
         }
@@ -250,7 +250,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToGenerateExternalWebPageScriptsForTheGoalDrivenAsset");
+                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToGenerateExternalWebPageScriptsForTheGoalDrivenAsset", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata();
         }
@@ -271,7 +271,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToPerformFindWithinContent");
+                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToPerformFindWithinContent", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata();
         }
@@ -293,7 +293,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToRefreshListOfPublishedInstances");
+                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToRefreshListOfPublishedInstances", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata();
         }
@@ -314,7 +314,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToSelectEmbeddedItem");
+                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToSelectEmbeddedItem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata();
         }
@@ -336,7 +336,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToViewHtmlForWebForm");
+                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToViewHtmlForWebForm", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata();
         }
@@ -357,7 +357,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToViewListOfPublishedInstances");
+                exception2.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("FailedToViewListOfPublishedInstances", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata();
         }
@@ -378,7 +378,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("NoHtmlWasGeneratedToBeShown");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("NoHtmlWasGeneratedToBeShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -400,7 +400,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("PleaseSelectExternalFolder");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("PleaseSelectExternalFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -421,7 +421,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("ScriptGeneratedIsEmpty");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("ScriptGeneratedIsEmpty", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -443,7 +443,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("ScriptsCanOnlyBeGeneratedForDynamicAssetsBasedOnRealtimeDecisions");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("ScriptsCanOnlyBeGeneratedForDynamicAssetsBasedOnRealtimeDecisions", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -464,7 +464,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("ScriptsCanOnlyBeGeneratedForGoalDrivenAssetsBasedOnRealtimeDecisions");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("ScriptsCanOnlyBeGeneratedForGoalDrivenAssetsBasedOnRealtimeDecisions", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -486,7 +486,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("WebProcessorServerAddressConfigurationRealtimeAPIAddressCouldNotBeFoundToGenerateScripts");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.DigitalAssetManagement.ResourceManager.GetString("WebProcessorServerAddressConfigurationRealtimeAPIAddressCouldNotBeFoundToGenerateScripts", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }

@@ -69,7 +69,7 @@ namespace PelneRex.Client.Exceptions
             // invariant culture InvariantMessage is left as the base class leaves it.
             if (!Exceptions.Globalization.PelneRexExceptions.EngagementGroupDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.EngagementGroupDesigner.ResourceManager.GetString("FailedToAddNewContactRuleBasedOnItemProvided");
+                ex.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.EngagementGroupDesigner.ResourceManager.GetString("FailedToAddNewContactRuleBasedOnItemProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata comes after the invariant message is set, so it runs on the completed
             // exception.
@@ -83,7 +83,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new EngagementGroupDesignerPelneRexException(message, exception){ExceptionCode = "Client-EngagementGroupDesigner-4988883D", ResourceKey = "FailedToInitialiseContactRuleTypeTasks", ResourceFileName = "EngagementGroupDesigner", ResourceGroupName = "Client"};
             if (!Exceptions.Globalization.PelneRexExceptions.EngagementGroupDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.EngagementGroupDesigner.ResourceManager.GetString("FailedToInitialiseContactRuleTypeTasks");
+                ex.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.EngagementGroupDesigner.ResourceManager.GetString("FailedToInitialiseContactRuleTypeTasks", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -95,7 +95,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new EngagementGroupDesignerPelneRexException(message, exception){ExceptionCode = "Client-EngagementGroupDesigner-E85C3496", ResourceKey = "FailedToSetupSelectedChannelsConverter", ResourceFileName = "EngagementGroupDesigner", ResourceGroupName = "Client"};
             if (!Exceptions.Globalization.PelneRexExceptions.EngagementGroupDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.EngagementGroupDesigner.ResourceManager.GetString("FailedToSetupSelectedChannelsConverter");
+                ex.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.EngagementGroupDesigner.ResourceManager.GetString("FailedToSetupSelectedChannelsConverter", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -107,7 +107,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new EngagementGroupDesignerPelneRexException(message, exception){ExceptionCode = "Client-EngagementGroupDesigner-4EA497D4", ResourceKey = "FailedToShowAddNewContactRulePanel", ResourceFileName = "EngagementGroupDesigner", ResourceGroupName = "Client"};
             if (!Exceptions.Globalization.PelneRexExceptions.EngagementGroupDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.EngagementGroupDesigner.ResourceManager.GetString("FailedToShowAddNewContactRulePanel");
+                ex.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.EngagementGroupDesigner.ResourceManager.GetString("FailedToShowAddNewContactRulePanel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }

@@ -78,7 +78,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Explorer.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Explorer.ResourceManager.GetString("FailedToAcceptTheValuesChosenAndCloseTheDialog");
+                result.InvariantMessage = PelneRexExceptions.Explorer.ResourceManager.GetString("FailedToAcceptTheValuesChosenAndCloseTheDialog", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -104,7 +104,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Explorer.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Explorer.ResourceManager.GetString("FailedToAcceptValuesChosenAndCloseDialog");
+                result.InvariantMessage = PelneRexExceptions.Explorer.ResourceManager.GetString("FailedToAcceptValuesChosenAndCloseDialog", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -127,7 +127,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Explorer.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Explorer.ResourceManager.GetString("FailedToApplyResultsToDataViewer");
+                result.InvariantMessage = PelneRexExceptions.Explorer.ResourceManager.GetString("FailedToApplyResultsToDataViewer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -153,7 +153,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Explorer.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Explorer.ResourceManager.GetString("FailedToApplyTheResultsToTheDataViewer");
+                result.InvariantMessage = PelneRexExceptions.Explorer.ResourceManager.GetString("FailedToApplyTheResultsToTheDataViewer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -176,7 +176,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Explorer.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Explorer.ResourceManager.GetString("FailedToSetFilterOnDataViewer");
+                result.InvariantMessage = PelneRexExceptions.Explorer.ResourceManager.GetString("FailedToSetFilterOnDataViewer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -202,7 +202,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Explorer.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Explorer.ResourceManager.GetString("FailedToSetTheFilterOnTheDataViewer");
+                result.InvariantMessage = PelneRexExceptions.Explorer.ResourceManager.GetString("FailedToSetTheFilterOnTheDataViewer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -225,7 +225,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Explorer.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Explorer.ResourceManager.GetString("FailedToUpdateFilter");
+                result.InvariantMessage = PelneRexExceptions.Explorer.ResourceManager.GetString("FailedToUpdateFilter", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -251,7 +251,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Explorer.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Explorer.ResourceManager.GetString("FailedToUpdateFilterDuplicate");
+                result.InvariantMessage = PelneRexExceptions.Explorer.ResourceManager.GetString("FailedToUpdateFilterDuplicate", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -274,7 +274,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Explorer.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Explorer.ResourceManager.GetString("FailedToUpdateListOfSelectedValues");
+                result.InvariantMessage = PelneRexExceptions.Explorer.ResourceManager.GetString("FailedToUpdateListOfSelectedValues", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -300,7 +300,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Explorer.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Explorer.ResourceManager.GetString("FailedToUpdateTheListOfSelectedValues");
+                result.InvariantMessage = PelneRexExceptions.Explorer.ResourceManager.GetString("FailedToUpdateTheListOfSelectedValues", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -325,7 +325,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Explorer.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Explorer.ResourceManager.GetString("TheWorkerCompletedButNoResultsWereReturned");
+                result.InvariantMessage = PelneRexExceptions.Explorer.ResourceManager.GetString("TheWorkerCompletedButNoResultsWereReturned", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -350,7 +350,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Explorer.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Explorer.ResourceManager.GetString("WorkerCompletedButNoResultsWereReturned");
+                result.InvariantMessage = PelneRexExceptions.Explorer.ResourceManager.GetString("WorkerCompletedButNoResultsWereReturned", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -429,7 +429,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Gantt.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Gantt.ResourceManager.GetString("FailedToBringThePlanIntoVerticalView");
+                result.InvariantMessage = PelneRexExceptions.Gantt.ResourceManager.GetString("FailedToBringThePlanIntoVerticalView", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -455,7 +455,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Gantt.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Gantt.ResourceManager.GetString("FailedToSelectThePlanProvidedInTheTreeview");
+                result.InvariantMessage = PelneRexExceptions.Gantt.ResourceManager.GetString("FailedToSelectThePlanProvidedInTheTreeview", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }

@@ -111,7 +111,7 @@ namespace PelneRex.Client.Exceptions
                 // The lookup string must match the ResourceKey above character for character. A
                 // typo here would not fail to compile; the lookup would just return another entry
                 // or null.
-                exception.InvariantMessage = Execution.ResourceManager.GetString("AnalyzeDefinitionJobCompletedButNoResultsWereReturned");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("AnalyzeDefinitionJobCompletedButNoResultsWereReturned", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is called last, after the code, key and InvariantMessage have their
             // final values, so it sees the completed instance. Moving it above the culture branch
@@ -138,7 +138,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("AnalyzeDefinitionJobCompletedButReturnValueWasNull");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("AnalyzeDefinitionJobCompletedButReturnValueWasNull", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -160,7 +160,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("AnalyzeDefinitionJobCouldNotBeSubmitted");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("AnalyzeDefinitionJobCouldNotBeSubmitted", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -182,7 +182,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("AttributeValuesCouldNotBeRetrievedAsTheyAreNotLoadedAndAJobIDWasNotGenerated");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("AttributeValuesCouldNotBeRetrievedAsTheyAreNotLoadedAndAJobIDWasNotGenerated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -204,7 +204,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("AttributeValuesWereRequestedAndJobCompletedButTheJobDoesNotContainAnyResults");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("AttributeValuesWereRequestedAndJobCompletedButTheJobDoesNotContainAnyResults", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -226,7 +226,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("AttributeValuesWereRequestedAndJobCompletedButTheJobResultsAreNotTheExpectedTypeOfAttributeValueJobResults");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("AttributeValuesWereRequestedAndJobCompletedButTheJobResultsAreNotTheExpectedTypeOfAttributeValueJobResults", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -250,7 +250,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("AttributeValuesWereRequestedAndJobCompletedButTheJobResultsCouldNotBeRetrieved");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("AttributeValuesWereRequestedAndJobCompletedButTheJobResultsCouldNotBeRetrieved", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -272,7 +272,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("BroadcastResultJobCompletedButTheJobDoesNotContainAnyResults");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("BroadcastResultJobCompletedButTheJobDoesNotContainAnyResults", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -294,7 +294,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("BroadcastResultJobCompletedButTheJobResultsAreNotTheExpectedTypeOfBroadcastResponseFeedResults");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("BroadcastResultJobCompletedButTheJobResultsAreNotTheExpectedTypeOfBroadcastResponseFeedResults", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -316,7 +316,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("BroadcastResultJobCompletedButTheJobResultsCouldNotBeRetrieved");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("BroadcastResultJobCompletedButTheJobResultsCouldNotBeRetrieved", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -338,7 +338,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("BroadcastResultsCouldNotBeRetrievedAsTheJobCouldNotBeSubmitted");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("BroadcastResultsCouldNotBeRetrievedAsTheJobCouldNotBeSubmitted", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -362,7 +362,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("CountWidgetJobCompletedButNoResultsWereReturned");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("CountWidgetJobCompletedButNoResultsWereReturned", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -384,7 +384,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("CountWidgetJobCompletedButReturnValueWasNull");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("CountWidgetJobCompletedButReturnValueWasNull", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -405,7 +405,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("CountWidgetJobCouldNotBeSubmitted");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("CountWidgetJobCouldNotBeSubmitted", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -430,7 +430,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("CustomerViewResultsCouldNotBeRetrievedAsEitherNoCustomerViewOrCustomerKeyWasProvided");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("CustomerViewResultsCouldNotBeRetrievedAsEitherNoCustomerViewOrCustomerKeyWasProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -452,7 +452,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("CustomerViewResultsCouldNotBeRetrievedAsTheJobCouldNotBeSubmitted");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("CustomerViewResultsCouldNotBeRetrievedAsTheJobCouldNotBeSubmitted", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -473,7 +473,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("CustomerViewResultsJobCompletedButTheJobDoesNotContainAnyResults");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("CustomerViewResultsJobCompletedButTheJobDoesNotContainAnyResults", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -495,7 +495,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("CustomerViewResultsJobCompletedButTheJobResultsAreNotTheExpectedTypeOfCustomerViewResult");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("CustomerViewResultsJobCompletedButTheJobResultsAreNotTheExpectedTypeOfCustomerViewResult", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -516,7 +516,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("CustomerViewResultsJobCompletedButTheJobResultsCouldNotBeRetrieved");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("CustomerViewResultsJobCompletedButTheJobResultsCouldNotBeRetrieved", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -538,7 +538,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("CustomerViewSearchResultsCouldNotBeRetrievedAsEitherNoCustomerViewOrSearchArgsWereProvided");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("CustomerViewSearchResultsCouldNotBeRetrievedAsEitherNoCustomerViewOrSearchArgsWereProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -559,7 +559,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("CustomerViewSearchResultsCouldNotBeRetrievedAsTheJobCouldNotBeSubmitted");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("CustomerViewSearchResultsCouldNotBeRetrievedAsTheJobCouldNotBeSubmitted", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -580,7 +580,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("CustomerViewSearchResultsJobCompletedButTheJobDoesNotContainAnyResults");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("CustomerViewSearchResultsJobCompletedButTheJobDoesNotContainAnyResults", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -603,7 +603,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("CustomerViewSearchResultsJobCompletedButTheJobResultsAreNotTheExpectedTypeOfCustomerViewSearchResult");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("CustomerViewSearchResultsJobCompletedButTheJobResultsAreNotTheExpectedTypeOfCustomerViewSearchResult", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -626,7 +626,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("CustomerViewSearchResultsJobCompletedButTheJobResultsHaveAlreadyBeenRetrievedReRunTheSearchAgain");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("CustomerViewSearchResultsJobCompletedButTheJobResultsHaveAlreadyBeenRetrievedReRunTheSearchAgain", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -647,7 +647,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("DataViewerResultsCouldNotBeRetrievedAsTheJobCouldNotBeSubmitted");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("DataViewerResultsCouldNotBeRetrievedAsTheJobCouldNotBeSubmitted", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -668,7 +668,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("DocumentDatabaseCatalogResultsCouldNotBeRetrievedAsTheJobCouldNotBeSubmitted");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("DocumentDatabaseCatalogResultsCouldNotBeRetrievedAsTheJobCouldNotBeSubmitted", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -694,7 +694,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // Only the resource text is looked up; the inner exception's message is not copied
                 // into InvariantMessage.
-                pelneRexException.InvariantMessage = Execution.ResourceManager.GetString("FailedToAddNewClientJob");
+                pelneRexException.InvariantMessage = Execution.ResourceManager.GetString("FailedToAddNewClientJob", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pelneRexException.AddMetadata();
         }
@@ -715,7 +715,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                pelneRexException.InvariantMessage = Execution.ResourceManager.GetString("FailedToCreateClientJobService");
+                pelneRexException.InvariantMessage = Execution.ResourceManager.GetString("FailedToCreateClientJobService", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pelneRexException.AddMetadata();
         }
@@ -737,7 +737,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                pelneRexException.InvariantMessage = Execution.ResourceManager.GetString("FailedToMarkTheDestinationExternalFolderAsRefreshPendingAfterTheUploadCompleted");
+                pelneRexException.InvariantMessage = Execution.ResourceManager.GetString("FailedToMarkTheDestinationExternalFolderAsRefreshPendingAfterTheUploadCompleted", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pelneRexException.AddMetadata();
         }
@@ -758,7 +758,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                pelneRexException.InvariantMessage = Execution.ResourceManager.GetString("FailedToReExecutePostActivity");
+                pelneRexException.InvariantMessage = Execution.ResourceManager.GetString("FailedToReExecutePostActivity", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pelneRexException.AddMetadata();
         }
@@ -786,7 +786,7 @@ namespace PelneRex.Client.Exceptions
                 // The same argument is formatted a second time into the other lookup's text, so
                 // both strings carry the same value. If GetString returns null for this key,
                 // string.Format throws ArgumentNullException.
-                exception.InvariantMessage = string.Format(Execution.ResourceManager.GetString("FailedToRetrieveAttributeValues"), arg0);
+                exception.InvariantMessage = string.Format(Execution.ResourceManager.GetString("FailedToRetrieveAttributeValues", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -810,7 +810,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(Execution.ResourceManager.GetString("FailedToRetrieveBroadcastResults"), arg0);
+                exception.InvariantMessage = string.Format(Execution.ResourceManager.GetString("FailedToRetrieveBroadcastResults", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -832,7 +832,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(Execution.ResourceManager.GetString("FailedToRetrieveCustomerViewResults"), arg0);
+                exception.InvariantMessage = string.Format(Execution.ResourceManager.GetString("FailedToRetrieveCustomerViewResults", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -854,7 +854,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(Execution.ResourceManager.GetString("FailedToRetrieveCustomerViewSearchResults"), arg0);
+                exception.InvariantMessage = string.Format(Execution.ResourceManager.GetString("FailedToRetrieveCustomerViewSearchResults", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -875,7 +875,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(Execution.ResourceManager.GetString("FailedToRetrieveSampleDataTable"), arg0);
+                exception.InvariantMessage = string.Format(Execution.ResourceManager.GetString("FailedToRetrieveSampleDataTable", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -897,7 +897,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                pelneRexException.InvariantMessage = Execution.ResourceManager.GetString("FailedToSendTestEmail");
+                pelneRexException.InvariantMessage = Execution.ResourceManager.GetString("FailedToSendTestEmail", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pelneRexException.AddMetadata();
         }
@@ -922,7 +922,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(Execution.ResourceManager.GetString("FailedToValidateSQL"), arg0);
+                exception.InvariantMessage = string.Format(Execution.ResourceManager.GetString("FailedToValidateSQL", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -944,7 +944,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(Execution.ResourceManager.GetString("NoAnalysisResultsCouldBeFoundForJob"), arg0);
+                exception.InvariantMessage = string.Format(Execution.ResourceManager.GetString("NoAnalysisResultsCouldBeFoundForJob", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -965,7 +965,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("NoDataProjectFileDownload");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("NoDataProjectFileDownload", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -987,7 +987,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("NoDestinationPathWasProvidedToDownloadFilesTo");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("NoDestinationPathWasProvidedToDownloadFilesTo", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -1008,7 +1008,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("NoMethodToViewResultsOfThisJobHasBeenImplemented");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("NoMethodToViewResultsOfThisJobHasBeenImplemented", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -1030,7 +1030,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("NoPostActivityHasBeenImplementedForThisJob");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("NoPostActivityHasBeenImplementedForThisJob", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -1051,7 +1051,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(Execution.ResourceManager.GetString("NoResultsCouldBeFoundForJob"), arg0);
+                exception.InvariantMessage = string.Format(Execution.ResourceManager.GetString("NoResultsCouldBeFoundForJob", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -1073,7 +1073,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("RenderOfferContentResultsCouldNotBeRetrievedAsEitherNoOfferOrKeyWereProvided");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("RenderOfferContentResultsCouldNotBeRetrievedAsEitherNoOfferOrKeyWereProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -1094,7 +1094,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("RenderOfferContentResultsCouldNotBeRetrievedAsJobCouldNotBeSubmitted");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("RenderOfferContentResultsCouldNotBeRetrievedAsJobCouldNotBeSubmitted", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -1115,7 +1115,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("RenderOfferContentResultsJobCompletedButJobDoesNotContainAnyResults");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("RenderOfferContentResultsJobCompletedButJobDoesNotContainAnyResults", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -1137,7 +1137,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("RenderOfferContentResultsJobCompletedButJobResultsHaveAlreadyBeenRetrievedPleaseAttemptToViewPreviewAgain");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("RenderOfferContentResultsJobCompletedButJobResultsHaveAlreadyBeenRetrievedPleaseAttemptToViewPreviewAgain", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -1158,7 +1158,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("RenderOfferContentResultsJobCompletedButTheJobResultsAreNotTheExpectedTypeOfRenderOfferContentResult");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("RenderOfferContentResultsJobCompletedButTheJobResultsAreNotTheExpectedTypeOfRenderOfferContentResult", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -1183,7 +1183,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(Execution.ResourceManager.GetString("ResultsRetrievedWereNoteRightTypeExpectedValidateDatabaseObjectsResultsforJobID"), arg0);
+                exception.InvariantMessage = string.Format(Execution.ResourceManager.GetString("ResultsRetrievedWereNoteRightTypeExpectedValidateDatabaseObjectsResultsforJobID", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -1204,7 +1204,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(Execution.ResourceManager.GetString("ResultsRetrievedWereNotRightType"), arg0);
+                exception.InvariantMessage = string.Format(Execution.ResourceManager.GetString("ResultsRetrievedWereNotRightType", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -1226,7 +1226,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(Execution.ResourceManager.GetString("ResultsRetrievedWereNotTheRightTypeExpectedConnectivityTestResultsForJobID"), arg0);
+                exception.InvariantMessage = string.Format(Execution.ResourceManager.GetString("ResultsRetrievedWereNotTheRightTypeExpectedConnectivityTestResultsForJobID", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -1248,7 +1248,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(Execution.ResourceManager.GetString("ResultsRetrievedWereNotTheRightTypeExpectedEmailDeliveryCheckResultsForJobID"), arg0);
+                exception.InvariantMessage = string.Format(Execution.ResourceManager.GetString("ResultsRetrievedWereNotTheRightTypeExpectedEmailDeliveryCheckResultsForJobID", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -1270,7 +1270,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(Execution.ResourceManager.GetString("ResultsRetrievedWereNotTheRightTypeExpectedTestContentLinksResultsForJobID"), arg0);
+                exception.InvariantMessage = string.Format(Execution.ResourceManager.GetString("ResultsRetrievedWereNotTheRightTypeExpectedTestContentLinksResultsForJobID", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -1292,7 +1292,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(Execution.ResourceManager.GetString("ResultsRetrievedWereNotTheRightTypeExpectedValidateDatabaseObjectsResultsForJobID"), arg0);
+                exception.InvariantMessage = string.Format(Execution.ResourceManager.GetString("ResultsRetrievedWereNotTheRightTypeExpectedValidateDatabaseObjectsResultsForJobID", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -1314,7 +1314,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("ResultsWereRetrievedButTheyWereNotStorageItemExportResults");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("ResultsWereRetrievedButTheyWereNotStorageItemExportResults", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -1335,7 +1335,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("ResultsWereRetrievedButTheyWereNotWorkflowDiagnosticJobResults");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("ResultsWereRetrievedButTheyWereNotWorkflowDiagnosticJobResults", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -1356,7 +1356,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("ResultsWereRetrievedFromServerButTheyAreNotClientFileDownloadResults");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("ResultsWereRetrievedFromServerButTheyAreNotClientFileDownloadResults", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -1377,7 +1377,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("ResultsWereRetrievedFromServerButTheyAreNotClientFileUploadResults");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("ResultsWereRetrievedFromServerButTheyAreNotClientFileUploadResults", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -1398,7 +1398,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("ResultsWereRetrievedFromServerButTheyAreNotSelectionRuleExportResults");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("ResultsWereRetrievedFromServerButTheyAreNotSelectionRuleExportResults", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -1419,7 +1419,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("ResultsWereRetrievedFromServerButTheyAreNotStorageItemImportJobResults");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("ResultsWereRetrievedFromServerButTheyAreNotStorageItemImportJobResults", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -1440,7 +1440,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("ResultsWereRetrievedFromServerButTheyAreNotWorkflowWaterFallResults");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("ResultsWereRetrievedFromServerButTheyAreNotWorkflowWaterFallResults", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -1462,7 +1462,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("ResultsWereRetrievedFromServerButWorkflowWaterFallResults");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("ResultsWereRetrievedFromServerButWorkflowWaterFallResults", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -1483,7 +1483,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("RetrieveDataViewerResultsJobCompletedButTheJobDoesNotContainAnyResults");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("RetrieveDataViewerResultsJobCompletedButTheJobDoesNotContainAnyResults", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -1505,7 +1505,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("RetrieveDataViewerResultsJobCompletedButTheJobResultsAreNotTheExpectedTypeOfCustomerViewSearchResult");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("RetrieveDataViewerResultsJobCompletedButTheJobResultsAreNotTheExpectedTypeOfCustomerViewSearchResult", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -1526,7 +1526,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("RetrieveDocumentDatabaseCatalogJobCompletedButTheJobDoesNotContainAnyResults");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("RetrieveDocumentDatabaseCatalogJobCompletedButTheJobDoesNotContainAnyResults", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -1547,7 +1547,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("RetrieveDocumentDatabaseCatalogJobCompletedButTheJobResultsAreNotTheExpectedTypeOfCustomerViewSearchResult");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("RetrieveDocumentDatabaseCatalogJobCompletedButTheJobResultsAreNotTheExpectedTypeOfCustomerViewSearchResult", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -1568,7 +1568,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("RetrieveSampleDataJobCompletedButTheJobDoesNotContainAnyResults");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("RetrieveSampleDataJobCompletedButTheJobDoesNotContainAnyResults", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -1589,7 +1589,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("RetrieveSampleDataJobCompletedButTheJobResultsAreNotTheExpectedTypeOfSampleDataTableResult");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("RetrieveSampleDataJobCompletedButTheJobResultsAreNotTheExpectedTypeOfSampleDataTableResult", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -1610,7 +1610,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("RetrieveSampleDataJobCompletedButTheJobResultsCouldNotBeRetrieved");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("RetrieveSampleDataJobCompletedButTheJobResultsCouldNotBeRetrieved", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -1631,7 +1631,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("SampleDataCouldNotBeRetrievedAsTheJobCouldNotBeSubmitted");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("SampleDataCouldNotBeRetrievedAsTheJobCouldNotBeSubmitted", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -1653,7 +1653,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("SQLExpressionCouldNotBeValidatedAsTheAttributeIsNotARawSQLAttributeAggregateAttributeOrFreeQueryCriterion");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("SQLExpressionCouldNotBeValidatedAsTheAttributeIsNotARawSQLAttributeAggregateAttributeOrFreeQueryCriterion", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -1674,7 +1674,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("SQLExpressionCouldNotBeValidatedAsTheJobCouldNotBeSubmitted");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("SQLExpressionCouldNotBeValidatedAsTheJobCouldNotBeSubmitted", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -1695,7 +1695,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("SQLExpressionWasValidatedAndJobCompletedButTheJobDoesNotContainAnyResults");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("SQLExpressionWasValidatedAndJobCompletedButTheJobDoesNotContainAnyResults", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -1716,7 +1716,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("SQLExpressionWasValidatedAndJobCompletedButTheJobResultsAreNotTheExpectedTypeOfValidateSQLExpressionAttributeResults");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("SQLExpressionWasValidatedAndJobCompletedButTheJobResultsAreNotTheExpectedTypeOfValidateSQLExpressionAttributeResults", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -1737,7 +1737,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("SQLExpressionWasValidatedAndJobCompletedButTheJobResultsCouldNotBeRetrieved");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("SQLExpressionWasValidatedAndJobCompletedButTheJobResultsCouldNotBeRetrieved", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -1759,7 +1759,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("TheRefreshWorkerCompletedButNoClientJobSearchResultsOrErrorWasReturned");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("TheRefreshWorkerCompletedButNoClientJobSearchResultsOrErrorWasReturned", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -1781,7 +1781,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Execution.ResourceManager.GetString("ThereWereNoStorageItemsExportedToDownload");
+                exception.InvariantMessage = Execution.ResourceManager.GetString("ThereWereNoStorageItemsExportedToDownload", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }

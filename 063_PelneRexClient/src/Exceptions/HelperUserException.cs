@@ -92,7 +92,7 @@ namespace PelneRex.Client.Exceptions
             // the base class holds, because the message already built is the one to keep.
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("AssemblyForPluginCouldNotBeLoaded");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("AssemblyForPluginCouldNotBeLoaded", global::System.Globalization.CultureInfo.InvariantCulture);
                 // The same argument is formatted into the second text, so both texts describe the
                 // same plugin. If the two resource strings use different placeholder indexes, one
                 // of them can throw FormatException.
@@ -112,7 +112,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message) { ExceptionCode = "Client-Helper-CC0D6420", ResourceKey = "AttachmentNotFound", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("AttachmentNotFound");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("AttachmentNotFound", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -125,7 +125,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-9E937AE4", ResourceKey = "ChosenFileCannotBeLoadedAsItIsOpenInAnotherApplication", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("ChosenFileCannotBeLoadedAsItIsOpenInAnotherApplication");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("ChosenFileCannotBeLoadedAsItIsOpenInAnotherApplication", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -145,7 +145,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message) { ExceptionCode = "Client-Helper-D1E266D7", ResourceKey = "ClientInstallerExecutableWasNotFoundEvenThoughThereAreUpdateSAvailable", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("ClientInstallerExecutableWasNotFoundEvenThoughThereAreUpdateSAvailable");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("ClientInstallerExecutableWasNotFoundEvenThoughThereAreUpdateSAvailable", global::System.Globalization.CultureInfo.InvariantCulture);
                 invariant = System.String.Format(invariant, arg0);
                 e.InvariantMessage = invariant;
             }
@@ -159,7 +159,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-2D9AC28D", ResourceKey = "CouldNotOpenThisFileAttachment", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("CouldNotOpenThisFileAttachment");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("CouldNotOpenThisFileAttachment", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -172,7 +172,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-BC3C72A", ResourceKey = "CouldNotOverwriteExistingFile", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("CouldNotOverwriteExistingFile");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("CouldNotOverwriteExistingFile", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -190,7 +190,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-510782", ResourceKey = "ErrorWhileValidatingLocalExcelInstallation", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("ErrorWhileValidatingLocalExcelInstallation");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("ErrorWhileValidatingLocalExcelInstallation", global::System.Globalization.CultureInfo.InvariantCulture);
                 invariant = System.String.Format(invariant, arg0);
                 e.InvariantMessage = invariant;
             }
@@ -204,7 +204,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-7B7D3D48", ResourceKey = "ExcelFileNotFound", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("ExcelFileNotFound");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("ExcelFileNotFound", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -217,7 +217,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-CE901F52", ResourceKey = "FailedToApplySortingToSourceObjectProvided", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToApplySortingToSourceObjectProvided");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToApplySortingToSourceObjectProvided", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -230,7 +230,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-F9AFE267", ResourceKey = "FailedToBindDatatableToResultsGridview", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToBindDatatableToResultsGridview");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToBindDatatableToResultsGridview", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -243,7 +243,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-987ED0F8", ResourceKey = "FailedToBuildProcessBlockCollection", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToBuildProcessBlockCollection");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToBuildProcessBlockCollection", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -256,7 +256,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-2CD38021", ResourceKey = "FailedToBuildSearchStringUsingParameters", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToBuildSearchStringUsingParameters");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToBuildSearchStringUsingParameters", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -269,7 +269,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-3AA0C727", ResourceKey = "FailedToCheckForAvailablePlugInUpdates", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToCheckForAvailablePlugInUpdates");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToCheckForAvailablePlugInUpdates", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -282,7 +282,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-DD04763D", ResourceKey = "FailedToClearSelectionFromTree", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToClearSelectionFromTree");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToClearSelectionFromTree", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -295,7 +295,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-7ABC261A", ResourceKey = "FailedToConvertBitmapSourceProvidedToImage", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToConvertBitmapSourceProvidedToImage");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToConvertBitmapSourceProvidedToImage", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -308,7 +308,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-621BCD52", ResourceKey = "FailedToCopyDataViewerResultsToClipboard", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToCopyDataViewerResultsToClipboard");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToCopyDataViewerResultsToClipboard", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -321,7 +321,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-76E7B5F4", ResourceKey = "FailedToCreateThumbnailFromImageProvided", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToCreateThumbnailFromImageProvided");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToCreateThumbnailFromImageProvided", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -334,7 +334,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-41588EF7", ResourceKey = "FailedToDownloadPlugInUpdates", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToDownloadPlugInUpdates");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToDownloadPlugInUpdates", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -347,7 +347,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-4A7E5503", ResourceKey = "FailedToExportAuditLogItems", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToExportAuditLogItems");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToExportAuditLogItems", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -360,7 +360,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-3CD49D4E", ResourceKey = "FailedToExportDataflowstatussummaryItems", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToExportDataflowstatussummaryItems");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToExportDataflowstatussummaryItems", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -373,7 +373,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-24526D36", ResourceKey = "FailedToExportHealthMonitorDetails", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToExportHealthMonitorDetails");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToExportHealthMonitorDetails", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -386,7 +386,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-CAD4B743", ResourceKey = "FailedToExportLogitemItems", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToExportLogitemItems");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToExportLogitemItems", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -399,7 +399,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-63B63555", ResourceKey = "FailedToExportSqlTraceLogItems", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToExportSqlTraceLogItems");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToExportSqlTraceLogItems", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -412,7 +412,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-D6E14E50", ResourceKey = "FailedToExportTheExecutionServiceSearchResultsItems", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToExportTheExecutionServiceSearchResultsItems");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToExportTheExecutionServiceSearchResultsItems", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -425,7 +425,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-40894983", ResourceKey = "FailedToExportWorkflowinfoItems", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToExportWorkflowinfoItems");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToExportWorkflowinfoItems", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -438,7 +438,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-2C0504F7", ResourceKey = "FailedToFindTreeviewItemForSpecifiedItem", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToFindTreeviewItemForSpecifiedItem");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToFindTreeviewItemForSpecifiedItem", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -451,7 +451,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-8A49D6E0", ResourceKey = "FailedToGetDetailsForFolderviewmodelProvided", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToGetDetailsForFolderviewmodelProvided");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToGetDetailsForFolderviewmodelProvided", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -469,7 +469,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-249F0AF3", ResourceKey = "FailedToGetFieldFromListOfFieldsProvided", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToGetFieldFromListOfFieldsProvided");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToGetFieldFromListOfFieldsProvided", global::System.Globalization.CultureInfo.InvariantCulture);
                 invariant = System.String.Format(invariant, arg0);
                 e.InvariantMessage = invariant;
             }
@@ -483,7 +483,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-50CE4EE5", ResourceKey = "FailedToGetImageFromMemoryStreamProvided", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToGetImageFromMemoryStreamProvided");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToGetImageFromMemoryStreamProvided", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -496,7 +496,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-67A08EDF", ResourceKey = "FailedToGetListOfStringValuesAsLines", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToGetListOfStringValuesAsLines");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToGetListOfStringValuesAsLines", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -514,7 +514,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-6F11ED74", ResourceKey = "FailedToGetValueFromTargetUsingPropertyName", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToGetValueFromTargetUsingPropertyName");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToGetValueFromTargetUsingPropertyName", global::System.Globalization.CultureInfo.InvariantCulture);
                 invariant = System.String.Format(invariant, arg0);
                 e.InvariantMessage = invariant;
             }
@@ -528,7 +528,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-76CB57CE", ResourceKey = "FailedToLoadAndAttachFileToDigitalcontentfile", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToLoadAndAttachFileToDigitalcontentfile");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToLoadAndAttachFileToDigitalcontentfile", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -541,7 +541,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-53E70B8", ResourceKey = "FailedToLoadAttachAndImageToImagecontentfile", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToLoadAttachAndImageToImagecontentfile");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToLoadAttachAndImageToImagecontentfile", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -554,7 +554,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-A66FDE6A", ResourceKey = "FailedToLoadChosenFile", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToLoadChosenFile");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToLoadChosenFile", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -567,7 +567,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-BEEB9AAB", ResourceKey = "FailedToLoadComboboxUsingSearchFieldsConstrainedValueList", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToLoadComboboxUsingSearchFieldsConstrainedValueList");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToLoadComboboxUsingSearchFieldsConstrainedValueList", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -584,7 +584,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-8250303D", ResourceKey = "FailedToLoadPagePartFromPluginType", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToLoadPagePartFromPluginType");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToLoadPagePartFromPluginType", global::System.Globalization.CultureInfo.InvariantCulture);
                 invariant = System.String.Format(invariant, arg0);
                 e.InvariantMessage = invariant;
             }
@@ -598,7 +598,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-6127D2A7", ResourceKey = "FailedToLoadSpecifiedFileAsImage", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToLoadSpecifiedFileAsImage");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToLoadSpecifiedFileAsImage", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -611,7 +611,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-4436D5C5", ResourceKey = "FailedToLoadSpecifiedPlugin", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToLoadSpecifiedPlugin");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToLoadSpecifiedPlugin", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -629,7 +629,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-8C893667", ResourceKey = "FailedToPerformFtpDownloadFromTo1UsingDefaultLocation", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToPerformFtpDownloadFromTo1UsingDefaultLocation");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToPerformFtpDownloadFromTo1UsingDefaultLocation", global::System.Globalization.CultureInfo.InvariantCulture);
                 // The second text must accept the same two placeholders as the localized one, or
                 // String.Format throws here.
                 invariant = System.String.Format(invariant, arg0, arg1);
@@ -645,7 +645,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-1C39C74D", ResourceKey = "FailedToRecursivelyExportHealthMonitorDetails", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToRecursivelyExportHealthMonitorDetails");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToRecursivelyExportHealthMonitorDetails", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -658,7 +658,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-82E7E8F5", ResourceKey = "FailedToRetrieveActivityInputMetaForActivityProvided", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToRetrieveActivityInputMetaForActivityProvided");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToRetrieveActivityInputMetaForActivityProvided", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -671,7 +671,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-63E29D81", ResourceKey = "FailedToRetrieveActivityInputSamplesForActivityProvided", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToRetrieveActivityInputSamplesForActivityProvided");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToRetrieveActivityInputSamplesForActivityProvided", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -684,7 +684,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-BF279B5C", ResourceKey = "FailedToRetrieveAssociationsActivitiesAsFlatList", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToRetrieveAssociationsActivitiesAsFlatList");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToRetrieveAssociationsActivitiesAsFlatList", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -697,7 +697,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-981DB4FB", ResourceKey = "FailedToRetrieveCollectionOfObjectsFromInteraction", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToRetrieveCollectionOfObjectsFromInteraction");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToRetrieveCollectionOfObjectsFromInteraction", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -710,7 +710,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-BCFA60A1", ResourceKey = "FailedToRetrieveMemorystreamFromImageProvided", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToRetrieveMemorystreamFromImageProvided");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToRetrieveMemorystreamFromImageProvided", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -723,7 +723,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-1AACDCAF", ResourceKey = "FailedToRetrieveObjectFromElement", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToRetrieveObjectFromElement");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToRetrieveObjectFromElement", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -736,7 +736,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-900C144E", ResourceKey = "FailedToReverseContentsOfString", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToReverseContentsOfString");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToReverseContentsOfString", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -749,7 +749,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-D05E7CE5", ResourceKey = "FailedToSelectFirstItemWithinSourceObjectProvided", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToSelectFirstItemWithinSourceObjectProvided");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToSelectFirstItemWithinSourceObjectProvided", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -762,7 +762,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-F80CD473", ResourceKey = "FailedToSelectFirstVisibleTabInTabControlProvided", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToSelectFirstVisibleTabInTabControlProvided");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToSelectFirstVisibleTabInTabControlProvided", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -775,7 +775,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-DAD6D4B7", ResourceKey = "FailedToSelectItemWithinSourceObjectProvided", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToSelectItemWithinSourceObjectProvided");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToSelectItemWithinSourceObjectProvided", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -788,7 +788,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-1BD54E55", ResourceKey = "FailedToSelectLastItemWithinSourceObjectProvided", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToSelectLastItemWithinSourceObjectProvided");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToSelectLastItemWithinSourceObjectProvided", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -801,7 +801,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-63322688", ResourceKey = "FailedToSelectRowWhereSourceProvidedIsItem", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToSelectRowWhereSourceProvidedIsItem");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToSelectRowWhereSourceProvidedIsItem", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -814,7 +814,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-143D9A23", ResourceKey = "FailedToUpdateDetailsForLoadedAttribute", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToUpdateDetailsForLoadedAttribute");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToUpdateDetailsForLoadedAttribute", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -827,7 +827,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-F81C1823", ResourceKey = "FailedToUpdateDetailsForSearchResultItemTooltip", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToUpdateDetailsForSearchResultItemTooltip");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToUpdateDetailsForSearchResultItemTooltip", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -840,7 +840,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-A60458F0", ResourceKey = "FailedToUpdateSearchOptionsFromSearchText", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToUpdateSearchOptionsFromSearchText");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FailedToUpdateSearchOptionsFromSearchText", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -858,7 +858,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-D60A0E7E", ResourceKey = "FileAlreadyExistsButCouldNotBeOverwrittenToDownloadAndOpenLatestVersion", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FileAlreadyExistsButCouldNotBeOverwrittenToDownloadAndOpenLatestVersion");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FileAlreadyExistsButCouldNotBeOverwrittenToDownloadAndOpenLatestVersion", global::System.Globalization.CultureInfo.InvariantCulture);
                 invariant = System.String.Format(invariant, arg0);
                 e.InvariantMessage = invariant;
             }
@@ -877,7 +877,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-8F69C48", ResourceKey = "FileIsCurrentlyInUseInAnotherApplication", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FileIsCurrentlyInUseInAnotherApplication");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FileIsCurrentlyInUseInAnotherApplication", global::System.Globalization.CultureInfo.InvariantCulture);
                 invariant = System.String.Format(invariant, arg0);
                 e.InvariantMessage = invariant;
             }
@@ -891,7 +891,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-77E94A0C", ResourceKey = "FileSuppliedDoesNotHaveExcelFileExtension", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FileSuppliedDoesNotHaveExcelFileExtension");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("FileSuppliedDoesNotHaveExcelFileExtension", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -904,7 +904,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-8575A56E", ResourceKey = "InstallerDownloadWasNotSuccessful", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("InstallerDownloadWasNotSuccessful");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("InstallerDownloadWasNotSuccessful", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -917,7 +917,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-CF823E4C", ResourceKey = "InstallerNotFoundInInstalledList", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("InstallerNotFoundInInstalledList");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("InstallerNotFoundInInstalledList", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -933,7 +933,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message) { ExceptionCode = "Client-Helper-22A94CAD", ResourceKey = "MaximumPermissibleFileSizeExceeded", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("MaximumPermissibleFileSizeExceeded");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("MaximumPermissibleFileSizeExceeded", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -950,7 +950,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message) { ExceptionCode = "Client-Helper-8EE01E6B", ResourceKey = "NoDefaultFtpLocationHasBeenConfigured", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("NoDefaultFtpLocationHasBeenConfigured");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("NoDefaultFtpLocationHasBeenConfigured", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -967,7 +967,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-642860CE", ResourceKey = "OneOfPluginObjectsCouldNotBeLoaded", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("OneOfPluginObjectsCouldNotBeLoaded");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("OneOfPluginObjectsCouldNotBeLoaded", global::System.Globalization.CultureInfo.InvariantCulture);
                 invariant = System.String.Format(invariant, arg0);
                 e.InvariantMessage = invariant;
             }
@@ -981,7 +981,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-2366578D", ResourceKey = "PluginRequestedDoesNotMatchTypeProvided", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("PluginRequestedDoesNotMatchTypeProvided");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("PluginRequestedDoesNotMatchTypeProvided", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -994,7 +994,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-847E0EF0", ResourceKey = "SaveSqlTraceLog", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("SaveSqlTraceLog");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("SaveSqlTraceLog", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -1010,7 +1010,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message) { ExceptionCode = "Client-Helper-9BF60222", ResourceKey = "SelectedImageFileIsLargerThanMaximumPermissibleSize", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("SelectedImageFileIsLargerThanMaximumPermissibleSize");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("SelectedImageFileIsLargerThanMaximumPermissibleSize", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -1028,7 +1028,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message) { ExceptionCode = "Client-Helper-73D87E0D", ResourceKey = "SftpDownloadError", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("SftpDownloadError");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("SftpDownloadError", global::System.Globalization.CultureInfo.InvariantCulture);
                 invariant = System.String.Format(invariant, arg0);
                 e.InvariantMessage = invariant;
             }
@@ -1047,7 +1047,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-A43664EB", ResourceKey = "UnableToTranslateMessage", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("UnableToTranslateMessage");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("UnableToTranslateMessage", global::System.Globalization.CultureInfo.InvariantCulture);
                 invariant = System.String.Format(invariant, arg0);
                 e.InvariantMessage = invariant;
             }
@@ -1064,7 +1064,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-191E21FE", ResourceKey = "UnableToTranslateMessageCodeWasNullOrEmpty", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("UnableToTranslateMessageCodeWasNullOrEmpty");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("UnableToTranslateMessageCodeWasNullOrEmpty", global::System.Globalization.CultureInfo.InvariantCulture);
                 e.InvariantMessage = invariant;
             }
             return e.AddMetadata();
@@ -1081,7 +1081,7 @@ namespace PelneRex.Client.Exceptions
             var e = new HelperUserException(message, exception) { ExceptionCode = "Client-Helper-80F344AD", ResourceKey = "WorksheetNotFound", ResourceFileName = "Helper", ResourceGroupName = "Client" };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.Culture.IsInvariantUICulture())
             {
-                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("WorksheetNotFound");
+                var invariant = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Helper.ResourceManager.GetString("WorksheetNotFound", global::System.Globalization.CultureInfo.InvariantCulture);
                 invariant = System.String.Format(invariant, arg0);
                 e.InvariantMessage = invariant;
             }

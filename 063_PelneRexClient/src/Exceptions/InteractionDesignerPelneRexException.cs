@@ -101,7 +101,7 @@ namespace PelneRex.Client.Exceptions
                 // This looks the text up by the same key as ResourceKey. Renaming the resource
                 // entry means changing the property access above, this string and ResourceKey
                 // together.
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("ActivityIsNotCurrentlySupported");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("ActivityIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Metadata is attached last, so it captures the final code, key, file, group and
             // InvariantMessage. Moving this call before the initializer or the culture check would
@@ -133,7 +133,7 @@ namespace PelneRex.Client.Exceptions
             // when the UI culture differs from the invariant culture.
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("AssociationProvidedIsNull");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("AssociationProvidedIsNull", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -161,7 +161,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("AttachedobjectProvidedIsNotValidMustBeIinteractionactivityWorkflowassociationOrOutboundengagementactivity");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("AttachedobjectProvidedIsNotValidMustBeIinteractionactivityWorkflowassociationOrOutboundengagementactivity", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -188,7 +188,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("CompletionActivityProvidedToFinishwizardCommandIsNotSupported");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("CompletionActivityProvidedToFinishwizardCommandIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -221,7 +221,7 @@ namespace PelneRex.Client.Exceptions
             // gets an invariant-language copy.
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToAddNewChannelToOffer");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToAddNewChannelToOffer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -246,7 +246,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToAddNewTriggerCriteriaToCurrentTrigger");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToAddNewTriggerCriteriaToCurrentTrigger", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -271,7 +271,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToAddSegmentSummaryColumn");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToAddSegmentSummaryColumn", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -296,7 +296,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToApplyAnyChangesMadeToAssociationInputs");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToApplyAnyChangesMadeToAssociationInputs", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -321,7 +321,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToApplyAnyChangesMadeToInputs");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToApplyAnyChangesMadeToInputs", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -346,7 +346,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToApplyAnyChangesMadeToSeeds");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToApplyAnyChangesMadeToSeeds", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -371,7 +371,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToApplyChangesMadeInDecisionActivityConfigurationPanel");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToApplyChangesMadeInDecisionActivityConfigurationPanel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -396,7 +396,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToApplyChangesToControlActivityConfigurationWindow");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToApplyChangesToControlActivityConfigurationWindow", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -421,7 +421,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToApplyChangesToDataProjectConfigurationPanel");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToApplyChangesToDataProjectConfigurationPanel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -446,7 +446,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToApplyChangesToEngagementGroupConfigurationPanel");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToApplyChangesToEngagementGroupConfigurationPanel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -471,7 +471,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToApplyChangesToWorkflowAssociationConfigurationPanel");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToApplyChangesToWorkflowAssociationConfigurationPanel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -496,7 +496,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToBuildMiniToolbarForActivityPanel");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToBuildMiniToolbarForActivityPanel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -521,7 +521,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToCheckAndStartLoadingResultsForCurrentLogsqlTraceLogTab");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToCheckAndStartLoadingResultsForCurrentLogsqlTraceLogTab", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -546,7 +546,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToCheckIfConnectionFromThisActivityBlockToChildBlockCanBeRemoved");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToCheckIfConnectionFromThisActivityBlockToChildBlockCanBeRemoved", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -571,7 +571,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToCheckWhetherThisActivityPanelIsConnctedToProvidedDesignerElement");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToCheckWhetherThisActivityPanelIsConnctedToProvidedDesignerElement", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -596,7 +596,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToClearRecurrenceEditorControls");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToClearRecurrenceEditorControls", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -621,7 +621,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToCloseAddFilterPopup");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToCloseAddFilterPopup", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -646,7 +646,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToCloseOfferConfigurationWindow");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToCloseOfferConfigurationWindow", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -671,7 +671,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToConvertRowInfoListToCategoryViewModels");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToConvertRowInfoListToCategoryViewModels", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -696,7 +696,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToDetermineIfColumnHasBeenChosen");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToDetermineIfColumnHasBeenChosen", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -731,7 +731,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // GetString returns the raw template, so it is formatted here a second time.
                 // Without this, InvariantMessage would show a literal "{0}".
-                ex.InvariantMessage = string.Format(PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToGetFolderIdFromConfigurationSetting"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToGetFolderIdFromConfigurationSetting", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             // As in every other factory, metadata is attached only after both messages are
             // complete.
@@ -758,7 +758,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToHandleChangeFromOneTabToNext");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToHandleChangeFromOneTabToNext", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -783,7 +783,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToHandlePostActionsAfterChangeInTab");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToHandlePostActionsAfterChangeInTab", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -808,7 +808,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToInitializeAdvancedTab");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToInitializeAdvancedTab", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -833,7 +833,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToInitializeGridViewSettings");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToInitializeGridViewSettings", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -858,7 +858,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToInitializeInputControls");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToInitializeInputControls", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -883,7 +883,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToInitializeListOfInteractionReports");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToInitializeListOfInteractionReports", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -908,7 +908,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToInitializeSeedsTab");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToInitializeSeedsTab", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -933,7 +933,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToInitializeTriggerCombobox");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToInitializeTriggerCombobox", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -958,7 +958,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToInitializeWorkflowBuilderControl");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToInitializeWorkflowBuilderControl", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -983,7 +983,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToIntialiseAssociationInputControlsForProvidedWorkflowAssociation");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToIntialiseAssociationInputControlsForProvidedWorkflowAssociation", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -1008,7 +1008,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToLinkThisActivityPanelToProvidedDesignerElement");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToLinkThisActivityPanelToProvidedDesignerElement", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -1033,7 +1033,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToLoadSelectedFile");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToLoadSelectedFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -1058,7 +1058,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToRemoveConnectionFromThisActivityBlockToChildBlock");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToRemoveConnectionFromThisActivityBlockToChildBlock", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -1083,7 +1083,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToRemoveSelectedChannelFromOffer");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToRemoveSelectedChannelFromOffer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -1108,7 +1108,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToRemoveSelectedTriggerCriteriaFromCurrentTrigger");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToRemoveSelectedTriggerCriteriaFromCurrentTrigger", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -1133,7 +1133,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToRetrieveAudienceDefinitionsFromServer");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToRetrieveAudienceDefinitionsFromServer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -1158,7 +1158,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToRetrieveSystemChannelsFromServer");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToRetrieveSystemChannelsFromServer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -1183,7 +1183,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToRetrieveSystemSeedGroupsFromServer");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToRetrieveSystemSeedGroupsFromServer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -1208,7 +1208,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToRunCreationAnimationOnInteractionActivityPanel");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToRunCreationAnimationOnInteractionActivityPanel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -1233,7 +1233,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToSaveLastUsedFolderSettings");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToSaveLastUsedFolderSettings", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -1258,7 +1258,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToSelectedAssociationProvided");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToSelectedAssociationProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -1283,7 +1283,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToSetConfigurationPanelToOneProvided");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToSetConfigurationPanelToOneProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -1312,7 +1312,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // This is formatted separately with the same arg0, so that the invariant copy
                 // contains the setting name and not the raw template.
-                ex.InvariantMessage = string.Format(PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToSetFolderIdToConfigurationSetting"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToSetFolderIdToConfigurationSetting", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -1337,7 +1337,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToSetupAndShowAttributeListChooser");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToSetupAndShowAttributeListChooser", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -1362,7 +1362,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToStartLoadingResultsForActivityInstanceProvided");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToStartLoadingResultsForActivityInstanceProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -1387,7 +1387,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateActivityPanelImageSourceBasedOnCurrentConfiguration");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateActivityPanelImageSourceBasedOnCurrentConfiguration", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -1412,7 +1412,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateAudienceFiltersResolutionLevelToMatchSelectedAudiencesDefaultResolutionLevel");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateAudienceFiltersResolutionLevelToMatchSelectedAudiencesDefaultResolutionLevel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -1437,7 +1437,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateContactRulesTab");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateContactRulesTab", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -1462,7 +1462,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateControlFromCurrentProperties");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateControlFromCurrentProperties", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -1487,7 +1487,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateControlFromCurrentTrigger");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateControlFromCurrentTrigger", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -1512,7 +1512,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateCurrentTriggerBasedOnCurrentControls");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateCurrentTriggerBasedOnCurrentControls", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -1537,7 +1537,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateHeaderTextblockForResultsWindow");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateHeaderTextblockForResultsWindow", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -1562,7 +1562,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateListOfBroadcastChannels");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateListOfBroadcastChannels", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -1587,7 +1587,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateListOfChannelsForSelectedOffers");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateListOfChannelsForSelectedOffers", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -1612,7 +1612,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateListOfCurrentChannels");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateListOfCurrentChannels", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -1637,7 +1637,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateListOfFulfillmentItems");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateListOfFulfillmentItems", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -1662,7 +1662,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateOutputsTab");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateOutputsTab", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -1687,7 +1687,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdatePlanResultsWithinWorkflowResultsWindow");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdatePlanResultsWithinWorkflowResultsWindow", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -1712,7 +1712,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdatePreviewImage");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdatePreviewImage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -1737,7 +1737,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateRecurrenceEditorPropertiesBasedOnCurrentControls");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateRecurrenceEditorPropertiesBasedOnCurrentControls", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -1762,7 +1762,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateResultsForSelectedAudienceActivity");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateResultsForSelectedAudienceActivity", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -1787,7 +1787,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateSegmentSummaryGridColumnChooser");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateSegmentSummaryGridColumnChooser", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -1812,7 +1812,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateSelectedResultsPanel");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateSelectedResultsPanel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -1837,7 +1837,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateSinkLabelAfterConnectionHasBeenAddedToThisDesignerElement");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateSinkLabelAfterConnectionHasBeenAddedToThisDesignerElement", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -1862,7 +1862,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateSinkLabelForThisActivityPanel");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateSinkLabelForThisActivityPanel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -1887,7 +1887,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateSlotsList");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateSlotsList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -1912,7 +1912,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateViewOfSelectedValuesToShowhideRawValue");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateViewOfSelectedValuesToShowhideRawValue", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -1937,7 +1937,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToViewPlanResultsOfInteraction");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToViewPlanResultsOfInteraction", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -1962,7 +1962,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToViewResultsForActivity");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToViewResultsForActivity", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -1987,7 +1987,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToViewResultsForAssociationInInteraction");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToViewResultsForAssociationInInteraction", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -2012,7 +2012,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToViewResultsForInteraction");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToViewResultsForInteraction", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -2037,7 +2037,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToViewResultsForProvidedAudienceInstance");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToViewResultsForProvidedAudienceInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -2062,7 +2062,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToViewSelectedWorkflowInstanceReport");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("FailedToViewSelectedWorkflowInstanceReport", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -2089,7 +2089,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("IdataflowactivityProvidedToViewAudienceInstanceHasNullWorkflow");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("IdataflowactivityProvidedToViewAudienceInstanceHasNullWorkflow", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<InteractionDesignerPelneRexException>();
         }
@@ -2118,7 +2118,7 @@ namespace PelneRex.Client.Exceptions
             // serves both roles.
             if (PelneRexExceptions.InteractionDesigner.Culture.IsInvariantUICulture() == false)
             {
-                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("SelectedTriggerTypeIsNotSupported");
+                ex.InvariantMessage = PelneRexExceptions.InteractionDesigner.ResourceManager.GetString("SelectedTriggerTypeIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             // This is the final step, shared by every factory: the metadata reflects the fully
             // initialized exception.

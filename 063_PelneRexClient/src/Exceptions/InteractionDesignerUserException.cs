@@ -94,7 +94,7 @@ namespace PelneRex.Client.Exceptions
                 // This lookup goes by a string key, not by the generated property. A renamed
                 // resource entry therefore won't fail the build. For a key it cannot find,
                 // GetString returns null.
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("ActivityIsNotCurrentlySupported");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("ActivityIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             // AddMetadata is called after the code, the key and the optional InvariantMessage have
@@ -114,7 +114,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("ActivityMustBeConnectedToWorkflowToViewResults");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("ActivityMustBeConnectedToWorkflowToViewResults", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -131,7 +131,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("ChosenFileIsNotSupported");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("ChosenFileIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -152,7 +152,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToAddSelectedValuesToList");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToAddSelectedValuesToList", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -170,7 +170,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToApplyChangesToBlockConfiguration");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToApplyChangesToBlockConfiguration", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -188,7 +188,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToCallUpDynamicContentResultsDialog");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToCallUpDynamicContentResultsDialog", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -205,7 +205,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToCallUpWorkflowResultsWindow");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToCallUpWorkflowResultsWindow", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -222,7 +222,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToCancelWizard");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToCancelWizard", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -239,7 +239,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToCopyHelperTextToClipboard");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToCopyHelperTextToClipboard", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -256,7 +256,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToCopySegmentSummaryGridToClipboard");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToCopySegmentSummaryGridToClipboard", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -273,7 +273,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToCopySqlTraceLogToClipboard");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToCopySqlTraceLogToClipboard", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -290,7 +290,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToCreateJobToGenerateWaterfallReport");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToCreateJobToGenerateWaterfallReport", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -308,7 +308,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToCreateTheJobToExportDiagnosticsForTheSelectedWorkflowInstance");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToCreateTheJobToExportDiagnosticsForTheSelectedWorkflowInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -325,7 +325,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToFinishWizardAndCreateInteraction");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToFinishWizardAndCreateInteraction", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -342,7 +342,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToLoadChosenOfferIntoNewActivity");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToLoadChosenOfferIntoNewActivity", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -360,7 +360,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToLoadChosenSubscriptionGroupIntoNewActivity");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToLoadChosenSubscriptionGroupIntoNewActivity", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -377,7 +377,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToRefreshListOfInstances");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToRefreshListOfInstances", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -394,7 +394,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToRefreshResultsForCurrentWorkflowActivity");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToRefreshResultsForCurrentWorkflowActivity", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -411,7 +411,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToRemoveSelectedActivitiesFromCurrentInteraction");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToRemoveSelectedActivitiesFromCurrentInteraction", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -428,7 +428,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToRemoveSelectedValuesFromList");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToRemoveSelectedValuesFromList", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -445,7 +445,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToRollbackSelectedWorkflowInstance");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToRollbackSelectedWorkflowInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -463,7 +463,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateResultsForSelectedAudienceActivity");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateResultsForSelectedAudienceActivity", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -480,7 +480,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateResultsForSelectedBroadcastActivity");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateResultsForSelectedBroadcastActivity", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -497,7 +497,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateResultsForSelectedFulfillmentActivity");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateResultsForSelectedFulfillmentActivity", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -514,7 +514,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateResultsForSelectedTranspromoActivity");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateResultsForSelectedTranspromoActivity", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -531,7 +531,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateSegmentSummaryListView");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToUpdateSegmentSummaryListView", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -548,7 +548,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToViewCurrentAudienceInstance");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToViewCurrentAudienceInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -565,7 +565,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToViewCurrentWorkflowInstance");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("FailedToViewCurrentWorkflowInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -583,7 +583,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("FulfillmentDefinitionHasNotBeenConfiguredForThisChannel");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("FulfillmentDefinitionHasNotBeenConfiguredForThisChannel", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -597,7 +597,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("NoInteractionIsAvailableToShowResults");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("NoInteractionIsAvailableToShowResults", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -611,7 +611,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("NoInteractionReportsAreAvailable");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("NoInteractionReportsAreAvailable", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -628,7 +628,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("NoWorkflowInstanceHasBeenSelected");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("NoWorkflowInstanceHasBeenSelected", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -645,7 +645,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("OnlyWorkflowInstancesGeneratedFromRecurringTriggersThatCreateNewInstancesPerWaveCanBeRolledBackFromHere");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("OnlyWorkflowInstancesGeneratedFromRecurringTriggersThatCreateNewInstancesPerWaveCanBeRolledBackFromHere", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -659,7 +659,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("OnlyWorkflowInstancesThatHaveBeenExecutedCanHaveDiagnosticsInformationExported");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("OnlyWorkflowInstancesThatHaveBeenExecutedCanHaveDiagnosticsInformationExported", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -677,7 +677,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseChooseAtLeastOneChannelBeforeContinuing");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseChooseAtLeastOneChannelBeforeContinuing", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -691,7 +691,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseChooseAtLeastOneValueBeforeContinuing");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseChooseAtLeastOneValueBeforeContinuing", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -705,7 +705,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseChooseAttributeBeforeContinuing");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseChooseAttributeBeforeContinuing", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -719,7 +719,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseChooseAudienceBeforeContinuing");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseChooseAudienceBeforeContinuing", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -733,7 +733,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseChooseFolderForAudienceToBeCreated");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseChooseFolderForAudienceToBeCreated", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -747,7 +747,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseChooseFolderForInteractionToBeSaved");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseChooseFolderForInteractionToBeSaved", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -761,7 +761,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseChooseFolderForSelectionRuleToBeCreated");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseChooseFolderForSelectionRuleToBeCreated", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -775,7 +775,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseChooseOfferBeforeContinuing");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseChooseOfferBeforeContinuing", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -789,7 +789,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseChooseSelectionRuleBeforeContinuing");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseChooseSelectionRuleBeforeContinuing", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -807,7 +807,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseChooseValidDatetimeForScheduledTrigger");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseChooseValidDatetimeForScheduledTrigger", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -821,7 +821,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseChooseValidRecurrencePattern");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseChooseValidRecurrencePattern", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -835,7 +835,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseConfigureAtLeastOneResolutionLevelBeforeUsingWorkflowBuilder");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseConfigureAtLeastOneResolutionLevelBeforeUsingWorkflowBuilder", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -849,7 +849,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterDateAndTimeToScheduleWorkflow");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterDateAndTimeToScheduleWorkflow", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -866,7 +866,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterNameForAudienceToBeCreated");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterNameForAudienceToBeCreated", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -880,7 +880,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterNameForInteractionToBeSaved");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterNameForInteractionToBeSaved", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -894,7 +894,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterNameForSelectionRuleToBeCreated");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterNameForSelectionRuleToBeCreated", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -908,7 +908,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterNameOfNewWorkflowBeforeContinuing");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterNameOfNewWorkflowBeforeContinuing", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -926,7 +926,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValidValueForDayFrequency");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValidValueForDayFrequency", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -940,7 +940,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValidValueForDayOfMonth");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValidValueForDayOfMonth", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -954,7 +954,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValidValueForEndHour");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValidValueForEndHour", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -968,7 +968,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValidValueForEndMinute");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValidValueForEndMinute", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -982,7 +982,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValidValueForExecutionHour");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValidValueForExecutionHour", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -996,7 +996,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValidValueForExecutionMinute");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValidValueForExecutionMinute", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -1010,7 +1010,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValidValueForFrequencyAmount");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValidValueForFrequencyAmount", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -1024,7 +1024,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValidValueForMonthFrequency");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValidValueForMonthFrequency", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -1038,7 +1038,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValidValueForStartHour");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValidValueForStartHour", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -1052,7 +1052,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValidValueForStartMinute");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValidValueForStartMinute", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -1066,7 +1066,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValidValueForWeekFrequency");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValidValueForWeekFrequency", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -1083,7 +1083,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValueForAmountOfEventsToEndAfter");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValueForAmountOfEventsToEndAfter", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -1097,7 +1097,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValueForEndDate");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValueForEndDate", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -1114,7 +1114,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValueForStartDate");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseEnterValueForStartDate", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -1128,7 +1128,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseSaveThisInteractionBeforeViewingResults");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseSaveThisInteractionBeforeViewingResults", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -1142,7 +1142,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseSelectHowWorkflowInstancesAreCreated");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("PleaseSelectHowWorkflowInstancesAreCreated", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -1156,7 +1156,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("SelectedAttributeCannotBeUsedAsItCantBeUsedInDatabaseQueries");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("SelectedAttributeCannotBeUsedAsItCantBeUsedInDatabaseQueries", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -1173,7 +1173,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("SelectedReportCouldNotBeLoaded");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("SelectedReportCouldNotBeLoaded", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -1191,7 +1191,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("SelectedWorkflowInstanceHasNotYetBeenCreated");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("SelectedWorkflowInstanceHasNotYetBeenCreated", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -1205,7 +1205,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("SelectedWorkflowInstanceHasNotYetBeenCreatedAndCannotBeRolledBack");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("SelectedWorkflowInstanceHasNotYetBeenCreatedAndCannotBeRolledBack", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -1219,7 +1219,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("SelectedWorkflowInstanceHasNotYetBeenCreatedAndCannotBeViewed");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("SelectedWorkflowInstanceHasNotYetBeenCreatedAndCannotBeViewed", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -1233,7 +1233,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("SelectedWorkflowInstanceWasCreatedInTestMode");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("SelectedWorkflowInstanceWasCreatedInTestMode", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();
@@ -1247,7 +1247,7 @@ namespace PelneRex.Client.Exceptions
 
             if( !UserExceptions.InteractionDesigner.Culture.IsInvariantUICulture() )
             {
-                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("ThisVersionOfInteractionNoLongerExists");
+                result.InvariantMessage = UserExceptions.InteractionDesigner.ResourceManager.GetString("ThisVersionOfInteractionNoLongerExists", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<InteractionDesignerUserException>();

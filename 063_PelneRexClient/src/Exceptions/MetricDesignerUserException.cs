@@ -95,7 +95,7 @@ namespace PelneRex.Client.Exceptions
                 // The key is passed as a string literal, so the compiler does not check it against
                 // the property used above. A misspelled key here would only affect
                 // InvariantMessage, not Message.
-                e.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.ResourceManager.GetString("AddingThisMetricWillResultInCircularReference");
+                e.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.ResourceManager.GetString("AddingThisMetricWillResultInCircularReference", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata runs last, after the code, key and both messages are in place, so it
             // sees the final values.
@@ -119,7 +119,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.ResourceManager.GetString("FailedToApplyChangesMadeToFulfillmentOptions");
+                e.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.ResourceManager.GetString("FailedToApplyChangesMadeToFulfillmentOptions", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -147,7 +147,7 @@ namespace PelneRex.Client.Exceptions
                 // The text is formatted a second time with the same arguments, so both strings
                 // carry the same values. A translation whose placeholders differ from those of the
                 // other culture only fails here.
-                e.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.ResourceManager.GetString("FailedToCopyAllValueOverridesFromTo"), arg0, arg1);
+                e.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.ResourceManager.GetString("FailedToCopyAllValueOverridesFromTo", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return e.AddMetadata();
         }
@@ -169,7 +169,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.ResourceManager.GetString("FailedToCopyCurrentResultsToClipboard");
+                e.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.ResourceManager.GetString("FailedToCopyCurrentResultsToClipboard", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -193,7 +193,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.ResourceManager.GetString("FailedToCopyCurrentViewOverridesFromTo"), arg0, arg1);
+                e.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.ResourceManager.GetString("FailedToCopyCurrentViewOverridesFromTo", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return e.AddMetadata();
         }
@@ -215,7 +215,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.ResourceManager.GetString("FailedToExportMetricResultsToExcel");
+                e.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.ResourceManager.GetString("FailedToExportMetricResultsToExcel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -237,7 +237,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.ResourceManager.GetString("FailedToImportResultsFromExcel");
+                e.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.ResourceManager.GetString("FailedToImportResultsFromExcel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -259,7 +259,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.ResourceManager.GetString("FailedToManageFulfillmentOptions");
+                e.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.ResourceManager.GetString("FailedToManageFulfillmentOptions", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -280,7 +280,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.ResourceManager.GetString("FailedToRefreshObjectsAndUpdateResults");
+                e.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.ResourceManager.GetString("FailedToRefreshObjectsAndUpdateResults", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -301,7 +301,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.ResourceManager.GetString("FailedToUpdatePlanResults");
+                e.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.ResourceManager.GetString("FailedToUpdatePlanResults", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -322,7 +322,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.ResourceManager.GetString("FailedToViewDashboardAssociatedWithTheseResults");
+                e.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.ResourceManager.GetString("FailedToViewDashboardAssociatedWithTheseResults", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -343,7 +343,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.ResourceManager.GetString("NoPlanFulfillmentDefinitionsHaveBeenDefined");
+                e.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.ResourceManager.GetString("NoPlanFulfillmentDefinitionsHaveBeenDefined", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -365,7 +365,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.ResourceManager.GetString("NoResultsAreCurrentlyBeingDisplayedToCopy");
+                e.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.ResourceManager.GetString("NoResultsAreCurrentlyBeingDisplayedToCopy", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -387,7 +387,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.ResourceManager.GetString("PleaseWaitUntilCurrentRefreshCompletesBeforeTryingAgain");
+                e.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.ResourceManager.GetString("PleaseWaitUntilCurrentRefreshCompletesBeforeTryingAgain", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -409,7 +409,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.ResourceManager.GetString("ThereAreNoCategoriesInCurrentResultsToCopy");
+                e.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.ResourceManager.GetString("ThereAreNoCategoriesInCurrentResultsToCopy", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -431,7 +431,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.ResourceManager.GetString("ThereIsNothingCurrentlyDisplayedToCopyToClipboard");
+                e.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.ResourceManager.GetString("ThereIsNothingCurrentlyDisplayedToCopyToClipboard", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -452,7 +452,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.ResourceManager.GetString("UnableToFindInstalledCopyOfExcel");
+                e.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.ResourceManager.GetString("UnableToFindInstalledCopyOfExcel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -474,7 +474,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.ResourceManager.GetString("ValueForThisMetricCannotBeOverridden");
+                e.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.MetricDesigner.ResourceManager.GetString("ValueForThisMetricCannotBeOverridden", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }

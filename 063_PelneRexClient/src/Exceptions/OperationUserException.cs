@@ -102,7 +102,7 @@ namespace PelneRex.Client.Exceptions
                 // The resource is looked up by this string key, not by the generated property.
                 // Renaming the resource entry without updating this literal would leave the
                 // property lookup compiling but the key lookup not finding it.
-                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("AudienceStatusSummaryCouldNotBeLoadedToViewThisAudienceInstance");
+                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("AudienceStatusSummaryCouldNotBeLoadedToViewThisAudienceInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata must stay the last step. It runs after the code, key, file, group and
             // invariant text are assigned, so whatever it records sees the final values rather
@@ -125,7 +125,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.Operation.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("FailedToChangeStatusOfWorkflowInstance");
+                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("FailedToChangeStatusOfWorkflowInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<OperationUserException>();
         }
@@ -145,7 +145,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.Operation.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("FailedToFindWorkflowAssociationForThisAudienceInstance");
+                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("FailedToFindWorkflowAssociationForThisAudienceInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<OperationUserException>();
         }
@@ -164,7 +164,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.Operation.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("FailedToLoadSelectedFile");
+                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("FailedToLoadSelectedFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<OperationUserException>();
         }
@@ -184,7 +184,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.Operation.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("FailedToOpenLocationOfSelectedFile");
+                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("FailedToOpenLocationOfSelectedFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<OperationUserException>();
         }
@@ -203,7 +203,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.Operation.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("FailedToPauseWorkflowManager");
+                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("FailedToPauseWorkflowManager", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<OperationUserException>();
         }
@@ -223,7 +223,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.Operation.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("FailedToPerformFileApprovalSummarySearch");
+                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("FailedToPerformFileApprovalSummarySearch", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<OperationUserException>();
         }
@@ -244,7 +244,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.Operation.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("FailedToPerformTheExecutionServiceSearch");
+                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("FailedToPerformTheExecutionServiceSearch", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<OperationUserException>();
         }
@@ -264,7 +264,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.Operation.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("FailedToPerformTheSearchAgainstTheExecutionService");
+                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("FailedToPerformTheSearchAgainstTheExecutionService", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<OperationUserException>();
         }
@@ -283,7 +283,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.Operation.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("FailedToPerformWorkflowFoundationSearch");
+                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("FailedToPerformWorkflowFoundationSearch", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<OperationUserException>();
         }
@@ -303,7 +303,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.Operation.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("FailedToPerformWorkflowSummarySearch");
+                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("FailedToPerformWorkflowSummarySearch", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<OperationUserException>();
         }
@@ -323,7 +323,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.Operation.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("FailedToRefreshWorkflowFoundationStatus");
+                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("FailedToRefreshWorkflowFoundationStatus", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<OperationUserException>();
         }
@@ -350,7 +350,7 @@ namespace PelneRex.Client.Exceptions
                 // The same arg0 is applied to the key-based template, so the invariant text
                 // carries the same detail as the localized one. A template change must keep both
                 // the localized and the key-based resources to a single placeholder.
-                result.InvariantMessage = string.Format(UserExceptions.Operation.ResourceManager.GetString("FailedToRefreshWorkflowFoundationStatusWithFormat"), arg0);
+                result.InvariantMessage = string.Format(UserExceptions.Operation.ResourceManager.GetString("FailedToRefreshWorkflowFoundationStatusWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<OperationUserException>();
         }
@@ -369,7 +369,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.Operation.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("FailedToResumeWorkflowManager");
+                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("FailedToResumeWorkflowManager", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<OperationUserException>();
         }
@@ -389,7 +389,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.Operation.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("FailedToRetrieveTheLatestExecutionServicesStatus");
+                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("FailedToRetrieveTheLatestExecutionServicesStatus", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<OperationUserException>();
         }
@@ -409,7 +409,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.Operation.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("FailedToStartFileApprovalSummarySearch");
+                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("FailedToStartFileApprovalSummarySearch", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<OperationUserException>();
         }
@@ -429,7 +429,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.Operation.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("FailedToStartRefreshingLogsForSelectedWorkflowSummary");
+                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("FailedToStartRefreshingLogsForSelectedWorkflowSummary", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<OperationUserException>();
         }
@@ -449,7 +449,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.Operation.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("FailedToStartWorkflowSummarySearch");
+                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("FailedToStartWorkflowSummarySearch", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<OperationUserException>();
         }
@@ -469,7 +469,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.Operation.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("FailedToTerminateSelectedWorkflowInstance");
+                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("FailedToTerminateSelectedWorkflowInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<OperationUserException>();
         }
@@ -489,7 +489,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.Operation.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("FailedToViewEventsForSelectedWorkflowFoundationInstance");
+                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("FailedToViewEventsForSelectedWorkflowFoundationInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<OperationUserException>();
         }
@@ -509,7 +509,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.Operation.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("FailedToViewWorkflowInstanceOfSelectedWorkflowAssociation");
+                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("FailedToViewWorkflowInstanceOfSelectedWorkflowAssociation", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<OperationUserException>();
         }
@@ -530,7 +530,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.Operation.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("InteractionThatCreatedThisAudienceInstanceCouldNotBeLoaded");
+                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("InteractionThatCreatedThisAudienceInstanceCouldNotBeLoaded", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<OperationUserException>();
         }
@@ -550,7 +550,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.Operation.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("InteractionThatWasUsedToGenerateThisInstanceCouldntBeLoaded");
+                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("InteractionThatWasUsedToGenerateThisInstanceCouldntBeLoaded", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<OperationUserException>();
         }
@@ -570,7 +570,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.Operation.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("NoActivityHasBeenSelectedToViewSqlTraceLog");
+                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("NoActivityHasBeenSelectedToViewSqlTraceLog", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<OperationUserException>();
         }
@@ -590,7 +590,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.Operation.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("NoAudienceActivityHasBeenSelectedToViewInstance");
+                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("NoAudienceActivityHasBeenSelectedToViewInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<OperationUserException>();
         }
@@ -609,7 +609,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.Operation.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("NoWorkflowAssociationHasBeenSelectedToViewInstance");
+                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("NoWorkflowAssociationHasBeenSelectedToViewInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<OperationUserException>();
         }
@@ -628,7 +628,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.Operation.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("NoWorkflowFileHasBeenSelectedToViewAuditLog");
+                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("NoWorkflowFileHasBeenSelectedToViewAuditLog", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<OperationUserException>();
         }
@@ -647,7 +647,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.Operation.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("NoWorkflowFileHasBeenSelectedToViewPulses");
+                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("NoWorkflowFileHasBeenSelectedToViewPulses", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<OperationUserException>();
         }
@@ -667,7 +667,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.Operation.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("PleaseChooseBatchAudienceActivityToViewAudienceInstance");
+                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("PleaseChooseBatchAudienceActivityToViewAudienceInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<OperationUserException>();
         }
@@ -686,7 +686,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.Operation.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("PleaseChooseStatusAndTryAgain");
+                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("PleaseChooseStatusAndTryAgain", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<OperationUserException>();
         }
@@ -706,7 +706,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.Operation.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("PleaseChooseWorkflowInstanceBeforeChangingStatus");
+                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("PleaseChooseWorkflowInstanceBeforeChangingStatus", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<OperationUserException>();
         }
@@ -726,7 +726,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.Operation.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("SelectedWorkflowInstanceHasNotYetBeenCreated");
+                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("SelectedWorkflowInstanceHasNotYetBeenCreated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<OperationUserException>();
         }
@@ -745,7 +745,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.Operation.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("ThisActivityIsNotAudienceActivity");
+                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("ThisActivityIsNotAudienceActivity", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<OperationUserException>();
         }
@@ -765,7 +765,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!UserExceptions.Operation.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("WorkflowInstanceInformationCouldNotBeLoadedToViewThisInstance");
+                result.InvariantMessage = UserExceptions.Operation.ResourceManager.GetString("WorkflowInstanceInformationCouldNotBeLoadedToViewThisInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<OperationUserException>();
         }

@@ -94,7 +94,7 @@ namespace PelneRex.Client.Exceptions
                 // The key string here must match the ResourceKey above and the name of the
                 // property read on line 47. Renaming one without the others separates the lookup
                 // from the displayed text.
-                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("AudienceStatusSummaryCouldNotBeLoadedToViewThisAudienceInstance");
+                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("AudienceStatusSummaryCouldNotBeLoadedToViewThisAudienceInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata runs last, so it sees the final ExceptionCode, ResourceKey and
             // InvariantMessage rather than the constructor defaults.
@@ -115,7 +115,7 @@ namespace PelneRex.Client.Exceptions
             // under the same key.
             if (!UserExceptions.Operations.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("FailedToApplyChangesToExecutionServiceRules");
+                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("FailedToApplyChangesToExecutionServiceRules", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Metadata is attached only after every field has been set.
             return ex.AddMetadata<OperationsUserException>();
@@ -133,7 +133,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Operations.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("FailedToChangeStatusOfWorkflowInstance");
+                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("FailedToChangeStatusOfWorkflowInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<OperationsUserException>();
         }
@@ -150,7 +150,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Operations.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("FailedToFindWorkflowAssociationForThisAudienceInstance");
+                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("FailedToFindWorkflowAssociationForThisAudienceInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<OperationsUserException>();
         }
@@ -168,7 +168,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Operations.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("FailedToLoadSelectedFile");
+                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("FailedToLoadSelectedFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<OperationsUserException>();
         }
@@ -185,7 +185,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Operations.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("FailedToOpenLocationOfSelectedFile");
+                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("FailedToOpenLocationOfSelectedFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<OperationsUserException>();
         }
@@ -202,7 +202,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Operations.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("FailedToPauseWorkflowManager");
+                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("FailedToPauseWorkflowManager", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<OperationsUserException>();
         }
@@ -219,7 +219,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Operations.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("FailedToPerformFileApprovalSummarySearch");
+                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("FailedToPerformFileApprovalSummarySearch", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<OperationsUserException>();
         }
@@ -236,7 +236,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Operations.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("FailedToPerformWorkflowFoundationSearch");
+                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("FailedToPerformWorkflowFoundationSearch", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<OperationsUserException>();
         }
@@ -253,7 +253,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Operations.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("FailedToPerformWorkflowSummarySearch");
+                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("FailedToPerformWorkflowSummarySearch", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<OperationsUserException>();
         }
@@ -278,7 +278,7 @@ namespace PelneRex.Client.Exceptions
                 // the same inserted value. The entry must keep its {0} placeholder, or the two
                 // texts will disagree. If GetString returns null for a missing key, string.Format
                 // throws ArgumentNullException.
-                ex.InvariantMessage = string.Format(UserExceptions.Operations.ResourceManager.GetString("FailedToRefreshExecutionServicesStatus"), arg0);
+                ex.InvariantMessage = string.Format(UserExceptions.Operations.ResourceManager.GetString("FailedToRefreshExecutionServicesStatus", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<OperationsUserException>();
         }
@@ -295,7 +295,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Operations.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("FailedToRefreshWorkflowFoundationStatus");
+                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("FailedToRefreshWorkflowFoundationStatus", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<OperationsUserException>();
         }
@@ -312,7 +312,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Operations.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("FailedToResumeWorkflowManager");
+                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("FailedToResumeWorkflowManager", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<OperationsUserException>();
         }
@@ -329,7 +329,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Operations.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("FailedToRetrieveLatestWorkflowManagersInformation");
+                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("FailedToRetrieveLatestWorkflowManagersInformation", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<OperationsUserException>();
         }
@@ -346,7 +346,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Operations.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("FailedToStartFileApprovalSummarySearch");
+                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("FailedToStartFileApprovalSummarySearch", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<OperationsUserException>();
         }
@@ -363,7 +363,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Operations.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("FailedToStartRefreshingLogsForSelectedWorkflowSummary");
+                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("FailedToStartRefreshingLogsForSelectedWorkflowSummary", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<OperationsUserException>();
         }
@@ -380,7 +380,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Operations.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("FailedToStartWorkflowSummarySearch");
+                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("FailedToStartWorkflowSummarySearch", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<OperationsUserException>();
         }
@@ -397,7 +397,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Operations.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("FailedToTerminateSelectedWorkflowInstance");
+                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("FailedToTerminateSelectedWorkflowInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<OperationsUserException>();
         }
@@ -414,7 +414,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Operations.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("FailedToToggleTheIsSuspendedFlagForTheSelectedExecutionService");
+                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("FailedToToggleTheIsSuspendedFlagForTheSelectedExecutionService", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<OperationsUserException>();
         }
@@ -431,7 +431,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Operations.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("FailedToViewEventsForSelectedWorkflowFoundationInstance");
+                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("FailedToViewEventsForSelectedWorkflowFoundationInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<OperationsUserException>();
         }
@@ -448,7 +448,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Operations.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("FailedToViewPopupToManageExecutionServiceRules");
+                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("FailedToViewPopupToManageExecutionServiceRules", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<OperationsUserException>();
         }
@@ -465,7 +465,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Operations.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("FailedToViewWorkflowInstanceOfSelectedWorkflowAssociation");
+                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("FailedToViewWorkflowInstanceOfSelectedWorkflowAssociation", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<OperationsUserException>();
         }
@@ -482,7 +482,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Operations.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("InteractionThatCreatedThisAudienceInstanceCouldNotBeLoaded");
+                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("InteractionThatCreatedThisAudienceInstanceCouldNotBeLoaded", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<OperationsUserException>();
         }
@@ -499,7 +499,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Operations.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("InteractionThatWasUsedToGenerateThisInstanceCouldntBeLoaded");
+                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("InteractionThatWasUsedToGenerateThisInstanceCouldntBeLoaded", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<OperationsUserException>();
         }
@@ -516,7 +516,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Operations.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("NoActivityHasBeenSelectedToViewSqlTraceLog");
+                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("NoActivityHasBeenSelectedToViewSqlTraceLog", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<OperationsUserException>();
         }
@@ -533,7 +533,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Operations.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("NoAudienceActivityHasBeenSelectedToViewInstance");
+                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("NoAudienceActivityHasBeenSelectedToViewInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<OperationsUserException>();
         }
@@ -550,7 +550,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Operations.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("NoWorkflowAssociationHasBeenSelectedToViewInstance");
+                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("NoWorkflowAssociationHasBeenSelectedToViewInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<OperationsUserException>();
         }
@@ -567,7 +567,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Operations.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("NoWorkflowFileHasBeenSelectedToViewAuditLog");
+                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("NoWorkflowFileHasBeenSelectedToViewAuditLog", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<OperationsUserException>();
         }
@@ -584,7 +584,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Operations.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("NoWorkflowFileHasBeenSelectedToViewPulses");
+                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("NoWorkflowFileHasBeenSelectedToViewPulses", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<OperationsUserException>();
         }
@@ -601,7 +601,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Operations.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("PleaseChooseBatchAudienceActivityToViewAudienceInstance");
+                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("PleaseChooseBatchAudienceActivityToViewAudienceInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<OperationsUserException>();
         }
@@ -618,7 +618,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Operations.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("PleaseChooseStatusAndTryAgain");
+                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("PleaseChooseStatusAndTryAgain", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<OperationsUserException>();
         }
@@ -635,7 +635,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Operations.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("PleaseChooseWorkflowInstanceBeforeChangingStatus");
+                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("PleaseChooseWorkflowInstanceBeforeChangingStatus", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<OperationsUserException>();
         }
@@ -652,7 +652,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Operations.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("SelectedWorkflowInstanceHasNotYetBeenCreated");
+                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("SelectedWorkflowInstanceHasNotYetBeenCreated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<OperationsUserException>();
         }
@@ -669,7 +669,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Operations.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("ThisActivityIsNotAudienceActivity");
+                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("ThisActivityIsNotAudienceActivity", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<OperationsUserException>();
         }
@@ -686,7 +686,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Operations.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("WorkflowInstanceInformationCouldNotBeLoadedToViewThisInstance");
+                ex.InvariantMessage = UserExceptions.Operations.ResourceManager.GetString("WorkflowInstanceInformationCouldNotBeLoadedToViewThisInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<OperationsUserException>();
         }

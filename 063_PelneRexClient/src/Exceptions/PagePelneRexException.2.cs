@@ -35,7 +35,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The lookup uses the literal key rather than the property read above, so the
                 // literal must match a real entry in the Page resource.
-                e.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToAddPlanViewToListOfWorkingItems");
+                e.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToAddPlanViewToListOfWorkingItems", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata runs only after every property, including InvariantMessage, has been
             // assigned. The factory returns its result rather than the local instance.
@@ -61,7 +61,7 @@ namespace PelneRex.Client.Exceptions
             // When the condition is false, InvariantMessage is never assigned.
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToAddRealtimeDecisionPanelToDesigner");
+                e.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToAddRealtimeDecisionPanelToDesigner", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -85,7 +85,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToAddRealtimeDecisionToDesigner");
+                e.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToAddRealtimeDecisionToDesigner", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -111,7 +111,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToAddSelectedPlanToChosenParentPlanAsChildtoaddIsNull");
+                e.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToAddSelectedPlanToChosenParentPlanAsChildtoaddIsNull", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -135,7 +135,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToAddSelectionRuleExportJobToJobQueue");
+                e.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToAddSelectionRuleExportJobToJobQueue", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -158,7 +158,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToApplyAnyChangesMadeToDiagramForThisAudience");
+                e.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToApplyAnyChangesMadeToDiagramForThisAudience", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -180,7 +180,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToApplyAnyChangesMadeToDiagramForThisEngagementGroup");
+                e.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToApplyAnyChangesMadeToDiagramForThisEngagementGroup", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -202,7 +202,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToApplyAnyChangesMadeToDiagramForThisInteraction");
+                e.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToApplyAnyChangesMadeToDiagramForThisInteraction", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -224,7 +224,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToApplyChangesMadeInAddremoveTemplatesPanel");
+                e.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToApplyChangesMadeInAddremoveTemplatesPanel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -245,7 +245,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToApplyChangesToReport");
+                e.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToApplyChangesToReport", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -267,7 +267,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToApplyEngagementActivityInformationToPanel");
+                e.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToApplyEngagementActivityInformationToPanel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -288,7 +288,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToApplyLatestStatusToExecutionTabWithinUserInterface");
+                e.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToApplyLatestStatusToExecutionTabWithinUserInterface", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -309,7 +309,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToApplyStatusToDefinitionTab");
+                e.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToApplyStatusToDefinitionTab", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -331,7 +331,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToApplyStatusUpdatesToEngagementActivitiesOnCanvas");
+                e.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToApplyStatusUpdatesToEngagementActivitiesOnCanvas", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -352,7 +352,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToApplyStatusUpdatesToWorkflowsOnCanvas");
+                e.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToApplyStatusUpdatesToWorkflowsOnCanvas", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -373,7 +373,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToApplySummariesToCurrentInstance");
+                e.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToApplySummariesToCurrentInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -395,7 +395,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToApplyTheConfigurationFromThePagepartToTheContainer");
+                e.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToApplyTheConfigurationFromThePagepartToTheContainer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -416,7 +416,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToApplyWorkflowInformationToInteractionPanel");
+                e.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToApplyWorkflowInformationToInteractionPanel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -437,7 +437,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToBuildBlockCollection");
+                e.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToBuildBlockCollection", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -458,7 +458,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToBuildListOfSeriesForOverviewChart");
+                e.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToBuildListOfSeriesForOverviewChart", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -479,7 +479,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToBuildParentPlansFromCurrentChartPlans");
+                e.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToBuildParentPlansFromCurrentChartPlans", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -501,7 +501,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToBuildUpListOfAllLinkedRulesWithinSelectionRule");
+                e.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToBuildUpListOfAllLinkedRulesWithinSelectionRule", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -523,7 +523,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCancelAddremoveTemplatesPanel");
+                e.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCancelAddremoveTemplatesPanel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -546,7 +546,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCancelCurrentDelayedSearch");
+                e.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCancelCurrentDelayedSearch", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -568,7 +568,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCanceledDelayedRefresh");
+                e.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCanceledDelayedRefresh", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -593,7 +593,7 @@ namespace PelneRex.Client.Exceptions
             // InvariantMessage is assigned only inside this branch.
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfAudienceSnapshotsAreCurrentlyValid");
+                e.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfAudienceSnapshotsAreCurrentlyValid", System.Globalization.CultureInfo.InvariantCulture);
             }
             // The value returned is the result of AddMetadata, called after all assignments.
             return e.AddMetadata();

@@ -30,7 +30,7 @@ namespace PelneRex.Client.Exceptions
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture()) {
                 // The key string passed here must be the same name as the resource property read
                 // above. A misspelled key fails only at run time, when this branch runs.
-                ex.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfCurrentCellListIsUnderMaximumAmountOfCells");
+                ex.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfCurrentCellListIsUnderMaximumAmountOfCells", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata runs last, after every property is set, so whatever it records sees the
             // final code and resource fields. It is called with this class as the type argument so
@@ -49,7 +49,7 @@ namespace PelneRex.Client.Exceptions
             // The exception code must match the attribute above, including the seven-digit id.
             var ex = new PagePelneRexException(message, exception){ExceptionCode = "Client-Page-BA69F30", ResourceKey = "FailedToCheckIfCurrentEngagementGroupIsDirty", ResourceFileName = "Page", ResourceGroupName = "Client"};
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture()) {
-                ex.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfCurrentEngagementGroupIsDirty");
+                ex.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfCurrentEngagementGroupIsDirty", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePelneRexException>();
         }
@@ -64,7 +64,7 @@ namespace PelneRex.Client.Exceptions
             var message = Globalization.PelneRexExceptions.Page.FailedToCheckIfCurrentInteractionIsDirty;
             var ex = new PagePelneRexException(message, exception){ExceptionCode = "Client-Page-28FB854A", ResourceKey = "FailedToCheckIfCurrentInteractionIsDirty", ResourceFileName = "Page", ResourceGroupName = "Client"};
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture()) {
-                ex.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfCurrentInteractionIsDirty");
+                ex.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfCurrentInteractionIsDirty", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePelneRexException>();
         }
@@ -79,7 +79,7 @@ namespace PelneRex.Client.Exceptions
             var message = Globalization.PelneRexExceptions.Page.FailedToCheckIfCurrentOfferIsDirty;
             var ex = new PagePelneRexException(message, exception){ExceptionCode = "Client-Page-69036A80", ResourceKey = "FailedToCheckIfCurrentOfferIsDirty", ResourceFileName = "Page", ResourceGroupName = "Client"};
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture()) {
-                ex.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfCurrentOfferIsDirty");
+                ex.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfCurrentOfferIsDirty", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePelneRexException>();
         }
@@ -94,7 +94,7 @@ namespace PelneRex.Client.Exceptions
             var message = Globalization.PelneRexExceptions.Page.FailedToCheckIfCurrentReportIsDirty;
             var ex = new PagePelneRexException(message, exception){ExceptionCode = "Client-Page-B7E092E4", ResourceKey = "FailedToCheckIfCurrentReportIsDirty", ResourceFileName = "Page", ResourceGroupName = "Client"};
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture()) {
-                ex.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfCurrentReportIsDirty");
+                ex.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfCurrentReportIsDirty", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePelneRexException>();
         }
@@ -109,7 +109,7 @@ namespace PelneRex.Client.Exceptions
             var message = Globalization.PelneRexExceptions.Page.FailedToCheckIfCurrentReportIsDirtyBeforeClosingPage;
             var ex = new PagePelneRexException(message, exception){ExceptionCode = "Client-Page-CDD7D02B", ResourceKey = "FailedToCheckIfCurrentReportIsDirtyBeforeClosingPage", ResourceFileName = "Page", ResourceGroupName = "Client"};
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture()) {
-                ex.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfCurrentReportIsDirtyBeforeClosingPage");
+                ex.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfCurrentReportIsDirtyBeforeClosingPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePelneRexException>();
         }
@@ -124,7 +124,7 @@ namespace PelneRex.Client.Exceptions
             var message = Globalization.PelneRexExceptions.Page.FailedToCheckIfDashboardViewerContainsItemSpecified;
             var ex = new PagePelneRexException(message, exception){ExceptionCode = "Client-Page-92936337", ResourceKey = "FailedToCheckIfDashboardViewerContainsItemSpecified", ResourceFileName = "Page", ResourceGroupName = "Client"};
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture()) {
-                ex.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfDashboardViewerContainsItemSpecified");
+                ex.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfDashboardViewerContainsItemSpecified", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePelneRexException>();
         }
@@ -139,7 +139,7 @@ namespace PelneRex.Client.Exceptions
             var message = Globalization.PelneRexExceptions.Page.FailedToCheckIfEngagementGroupIsDirtyBeforePageIsClosed;
             var ex = new PagePelneRexException(message, exception){ExceptionCode = "Client-Page-269E4F59", ResourceKey = "FailedToCheckIfEngagementGroupIsDirtyBeforePageIsClosed", ResourceFileName = "Page", ResourceGroupName = "Client"};
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture()) {
-                ex.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfEngagementGroupIsDirtyBeforePageIsClosed");
+                ex.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfEngagementGroupIsDirtyBeforePageIsClosed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePelneRexException>();
         }
@@ -156,7 +156,7 @@ namespace PelneRex.Client.Exceptions
             // together.
             var ex = new PagePelneRexException(message, exception){ExceptionCode = "Client-Page-118E0BD", ResourceKey = "FailedToCheckIfInteractionIsDirtyBeforePageIsClosed", ResourceFileName = "Page", ResourceGroupName = "Client"};
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture()) {
-                ex.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfInteractionIsDirtyBeforePageIsClosed");
+                ex.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfInteractionIsDirtyBeforePageIsClosed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePelneRexException>();
         }
@@ -170,7 +170,7 @@ namespace PelneRex.Client.Exceptions
             var message = Globalization.PelneRexExceptions.Page.FailedToCheckIfItemExistsInWorkspace;
             var ex = new PagePelneRexException(message, exception){ExceptionCode = "Client-Page-A620A62E", ResourceKey = "FailedToCheckIfItemExistsInWorkspace", ResourceFileName = "Page", ResourceGroupName = "Client"};
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture()) {
-                ex.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfItemExistsInWorkspace");
+                ex.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfItemExistsInWorkspace", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePelneRexException>();
         }
@@ -185,7 +185,7 @@ namespace PelneRex.Client.Exceptions
             var message = Globalization.PelneRexExceptions.Page.FailedToCheckIfItemPanelProvidedWasDirty;
             var ex = new PagePelneRexException(message, exception){ExceptionCode = "Client-Page-53D62810", ResourceKey = "FailedToCheckIfItemPanelProvidedWasDirty", ResourceFileName = "Page", ResourceGroupName = "Client"};
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture()) {
-                ex.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfItemPanelProvidedWasDirty");
+                ex.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfItemPanelProvidedWasDirty", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePelneRexException>();
         }
@@ -199,7 +199,7 @@ namespace PelneRex.Client.Exceptions
             var message = Globalization.PelneRexExceptions.Page.FailedToCheckIfItemProvidedWasDirty;
             var ex = new PagePelneRexException(message, exception){ExceptionCode = "Client-Page-4235C0C6", ResourceKey = "FailedToCheckIfItemProvidedWasDirty", ResourceFileName = "Page", ResourceGroupName = "Client"};
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture()) {
-                ex.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfItemProvidedWasDirty");
+                ex.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfItemProvidedWasDirty", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePelneRexException>();
         }
@@ -213,7 +213,7 @@ namespace PelneRex.Client.Exceptions
             var message = Globalization.PelneRexExceptions.Page.FailedToCheckIfMetricExistsInWorkspace;
             var ex = new PagePelneRexException(message, exception){ExceptionCode = "Client-Page-467CA8FF", ResourceKey = "FailedToCheckIfMetricExistsInWorkspace", ResourceFileName = "Page", ResourceGroupName = "Client"};
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture()) {
-                ex.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfMetricExistsInWorkspace");
+                ex.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfMetricExistsInWorkspace", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePelneRexException>();
         }
@@ -227,7 +227,7 @@ namespace PelneRex.Client.Exceptions
             var message = Globalization.PelneRexExceptions.Page.FailedToCheckIfMetricProvidedWasDirtyAndNeededSaving;
             var ex = new PagePelneRexException(message, exception){ExceptionCode = "Client-Page-291D3169", ResourceKey = "FailedToCheckIfMetricProvidedWasDirtyAndNeededSaving", ResourceFileName = "Page", ResourceGroupName = "Client"};
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture()) {
-                ex.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfMetricProvidedWasDirtyAndNeededSaving");
+                ex.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfMetricProvidedWasDirtyAndNeededSaving", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePelneRexException>();
         }
@@ -241,7 +241,7 @@ namespace PelneRex.Client.Exceptions
             var message = Globalization.PelneRexExceptions.Page.FailedToCheckIfOfferIsDirtyBeforePageIsClosed;
             var ex = new PagePelneRexException(message, exception){ExceptionCode = "Client-Page-2451865F", ResourceKey = "FailedToCheckIfOfferIsDirtyBeforePageIsClosed", ResourceFileName = "Page", ResourceGroupName = "Client"};
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture()) {
-                ex.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfOfferIsDirtyBeforePageIsClosed");
+                ex.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfOfferIsDirtyBeforePageIsClosed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePelneRexException>();
         }
@@ -255,7 +255,7 @@ namespace PelneRex.Client.Exceptions
             var message = Globalization.PelneRexExceptions.Page.FailedToCheckIfRealtimeDecisionExistsInWorkspace;
             var ex = new PagePelneRexException(message, exception){ExceptionCode = "Client-Page-9154DE7E", ResourceKey = "FailedToCheckIfRealtimeDecisionExistsInWorkspace", ResourceFileName = "Page", ResourceGroupName = "Client"};
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture()) {
-                ex.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfRealtimeDecisionExistsInWorkspace");
+                ex.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfRealtimeDecisionExistsInWorkspace", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePelneRexException>();
         }
@@ -270,7 +270,7 @@ namespace PelneRex.Client.Exceptions
             var message = Globalization.PelneRexExceptions.Page.FailedToCheckIfRealtimeDecisionProvidedWasDirtyAndNeededSaving;
             var ex = new PagePelneRexException(message, exception){ExceptionCode = "Client-Page-EE7F5708", ResourceKey = "FailedToCheckIfRealtimeDecisionProvidedWasDirtyAndNeededSaving", ResourceFileName = "Page", ResourceGroupName = "Client"};
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture()) {
-                ex.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfRealtimeDecisionProvidedWasDirtyAndNeededSaving");
+                ex.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfRealtimeDecisionProvidedWasDirtyAndNeededSaving", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePelneRexException>();
         }
@@ -284,7 +284,7 @@ namespace PelneRex.Client.Exceptions
             var message = Globalization.PelneRexExceptions.Page.FailedToCheckIfReportViewerContainsItemSpecified;
             var ex = new PagePelneRexException(message, exception){ExceptionCode = "Client-Page-37793931", ResourceKey = "FailedToCheckIfReportViewerContainsItemSpecified", ResourceFileName = "Page", ResourceGroupName = "Client"};
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture()) {
-                ex.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfReportViewerContainsItemSpecified");
+                ex.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfReportViewerContainsItemSpecified", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePelneRexException>();
         }
@@ -298,7 +298,7 @@ namespace PelneRex.Client.Exceptions
             var message = Globalization.PelneRexExceptions.Page.FailedToCheckIfTheCellNeedsToBeSavedBeforeItIsOverwritten;
             var ex = new PagePelneRexException(message, exception){ExceptionCode = "Client-Page-F3221839", ResourceKey = "FailedToCheckIfTheCellNeedsToBeSavedBeforeItIsOverwritten", ResourceFileName = "Page", ResourceGroupName = "Client"};
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture()) {
-                ex.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfTheCellNeedsToBeSavedBeforeItIsOverwritten");
+                ex.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfTheCellNeedsToBeSavedBeforeItIsOverwritten", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePelneRexException>();
         }
@@ -313,7 +313,7 @@ namespace PelneRex.Client.Exceptions
             var message = Globalization.PelneRexExceptions.Page.FailedToCheckIfTheCurrentRegisteredAlertsNeedSavingBeforeClosingThePage;
             var ex = new PagePelneRexException(message, exception){ExceptionCode = "Client-Page-1846D8D2", ResourceKey = "FailedToCheckIfTheCurrentRegisteredAlertsNeedSavingBeforeClosingThePage", ResourceFileName = "Page", ResourceGroupName = "Client"};
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture()) {
-                ex.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfTheCurrentRegisteredAlertsNeedSavingBeforeClosingThePage");
+                ex.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfTheCurrentRegisteredAlertsNeedSavingBeforeClosingThePage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePelneRexException>();
         }
@@ -328,7 +328,7 @@ namespace PelneRex.Client.Exceptions
             var message = Globalization.PelneRexExceptions.Page.FailedToCheckIfTheCurrentUserCanStillAccessConfiguration;
             var ex = new PagePelneRexException(message, exception){ExceptionCode = "Client-Page-149A8BFE", ResourceKey = "FailedToCheckIfTheCurrentUserCanStillAccessConfiguration", ResourceFileName = "Page", ResourceGroupName = "Client"};
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture()) {
-                ex.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfTheCurrentUserCanStillAccessConfiguration");
+                ex.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfTheCurrentUserCanStillAccessConfiguration", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePelneRexException>();
         }
@@ -343,7 +343,7 @@ namespace PelneRex.Client.Exceptions
             var message = Globalization.PelneRexExceptions.Page.FailedToCheckIfTheDashboardBeingSavedMatchesTheCurrentUserDashboard;
             var ex = new PagePelneRexException(message, exception){ExceptionCode = "Client-Page-D74D27FC", ResourceKey = "FailedToCheckIfTheDashboardBeingSavedMatchesTheCurrentUserDashboard", ResourceFileName = "Page", ResourceGroupName = "Client"};
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture()) {
-                ex.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfTheDashboardBeingSavedMatchesTheCurrentUserDashboard");
+                ex.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckIfTheDashboardBeingSavedMatchesTheCurrentUserDashboard", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePelneRexException>();
         }
@@ -357,7 +357,7 @@ namespace PelneRex.Client.Exceptions
             var message = Globalization.PelneRexExceptions.Page.FailedToCheckPageForAnyDirtyPlans;
             var ex = new PagePelneRexException(message, exception){ExceptionCode = "Client-Page-CA3B8A62", ResourceKey = "FailedToCheckPageForAnyDirtyPlans", ResourceFileName = "Page", ResourceGroupName = "Client"};
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture()) {
-                ex.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckPageForAnyDirtyPlans");
+                ex.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckPageForAnyDirtyPlans", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePelneRexException>();
         }
@@ -372,7 +372,7 @@ namespace PelneRex.Client.Exceptions
             var message = Globalization.PelneRexExceptions.Page.FailedToCheckTheColumnForAnyOutstandingPagePartContainersToSaveBeforeRemoval;
             var ex = new PagePelneRexException(message, exception){ExceptionCode = "Client-Page-1D58A503", ResourceKey = "FailedToCheckTheColumnForAnyOutstandingPagePartContainersToSaveBeforeRemoval", ResourceFileName = "Page", ResourceGroupName = "Client"};
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture()) {
-                ex.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckTheColumnForAnyOutstandingPagePartContainersToSaveBeforeRemoval");
+                ex.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckTheColumnForAnyOutstandingPagePartContainersToSaveBeforeRemoval", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePelneRexException>();
         }
@@ -387,7 +387,7 @@ namespace PelneRex.Client.Exceptions
             var message = Globalization.PelneRexExceptions.Page.FailedToCheckTheRowForAnyOutstandingPagePartContainersToSaveBeforeRemoval;
             var ex = new PagePelneRexException(message, exception){ExceptionCode = "Client-Page-68366D03", ResourceKey = "FailedToCheckTheRowForAnyOutstandingPagePartContainersToSaveBeforeRemoval", ResourceFileName = "Page", ResourceGroupName = "Client"};
             if (!Globalization.PelneRexExceptions.Page.Culture.IsInvariantUICulture()) {
-                ex.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckTheRowForAnyOutstandingPagePartContainersToSaveBeforeRemoval");
+                ex.InvariantMessage = Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckTheRowForAnyOutstandingPagePartContainersToSaveBeforeRemoval", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PagePelneRexException>();
         }

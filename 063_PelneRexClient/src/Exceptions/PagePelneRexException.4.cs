@@ -31,7 +31,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The lookup goes by key string rather than the typed property, so a missing key
                 // is not caught at compile time.
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToDetermineIfAssociationIsValidAtRuntime");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToDetermineIfAssociationIsValidAtRuntime", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata runs last so that it sees the code, key and messages already set. The
             // factory returns its result rather than the local variable.
@@ -51,7 +51,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PagePelneRexException(text, exception) { ExceptionCode = "Client-Page-F72A710C", ResourceKey = "FailedToCheckWhetherInteractionDesignerPageContainsStorageItem", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (false == global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWhetherInteractionDesignerPageContainsStorageItem");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWhetherInteractionDesignerPageContainsStorageItem", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata(ex);
         }
@@ -69,7 +69,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PagePelneRexException(text, exception) { ExceptionCode = "Client-Page-A2A8AD0E", ResourceKey = "FailedToCheckWhetherTheInteractionDesignerPageContainsTheStorageItem", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (false == global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWhetherTheInteractionDesignerPageContainsTheStorageItem");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWhetherTheInteractionDesignerPageContainsTheStorageItem", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata(ex);
         }
@@ -85,7 +85,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PagePelneRexException(text, exception) { ExceptionCode = "Client-Page-6E25CC9A", ResourceKey = "FailedToCheckWhetherEngagementGroupDesignerPageContainsStorageItem", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (false == global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWhetherEngagementGroupDesignerPageContainsStorageItem");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWhetherEngagementGroupDesignerPageContainsStorageItem", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata(ex);
         }
@@ -103,7 +103,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PagePelneRexException(text, exception) { ExceptionCode = "Client-Page-BFDC8155", ResourceKey = "FailedToCheckWhetherStorageItemProvidedIsWithinCurrentRuleWorkspace", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (false == global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWhetherStorageItemProvidedIsWithinCurrentRuleWorkspace");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWhetherStorageItemProvidedIsWithinCurrentRuleWorkspace", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata(ex);
         }
@@ -119,7 +119,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PagePelneRexException(text, exception) { ExceptionCode = "Client-Page-BC813853", ResourceKey = "FailedToCheckWhetherStorageItemProvidedIsWithinCurrentMetricWorkspace", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (false == global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWhetherStorageItemProvidedIsWithinCurrentMetricWorkspace");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWhetherStorageItemProvidedIsWithinCurrentMetricWorkspace", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata(ex);
         }
@@ -135,7 +135,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PagePelneRexException(text, exception) { ExceptionCode = "Client-Page-57B69730", ResourceKey = "FailedToCheckWhetherStorageItemProvidedIsWithinCurrentRealtimeDecisionWorkspace", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (false == global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWhetherStorageItemProvidedIsWithinCurrentRealtimeDecisionWorkspace");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWhetherStorageItemProvidedIsWithinCurrentRealtimeDecisionWorkspace", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata(ex);
         }
@@ -152,7 +152,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PagePelneRexException(text, exception) { ExceptionCode = "Client-Page-4F41657E", ResourceKey = "FailedToCheckWhetherAudienceWasDirtyAndorSaveCurrentAudience", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (false == global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWhetherAudienceWasDirtyAndorSaveCurrentAudience");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWhetherAudienceWasDirtyAndorSaveCurrentAudience", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata(ex);
         }
@@ -168,7 +168,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PagePelneRexException(text, exception) { ExceptionCode = "Client-Page-16AFDA18", ResourceKey = "FailedToCheckWorkspaceForAnyDirtyItems", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (false == global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWorkspaceForAnyDirtyItems");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWorkspaceForAnyDirtyItems", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata(ex);
         }
@@ -183,7 +183,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PagePelneRexException(text, exception) { ExceptionCode = "Client-Page-12602CA9", ResourceKey = "FailedToCheckWorkspaceForAnyDirtyMetricsThatNeedToBeSaved", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (false == global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWorkspaceForAnyDirtyMetricsThatNeedToBeSaved");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWorkspaceForAnyDirtyMetricsThatNeedToBeSaved", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata(ex);
         }
@@ -198,7 +198,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PagePelneRexException(text, exception) { ExceptionCode = "Client-Page-69927438", ResourceKey = "FailedToCheckWorkspaceForAnyDirtyRealtimeDecisionsThatNeedToBeSaved", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (false == global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWorkspaceForAnyDirtyRealtimeDecisionsThatNeedToBeSaved");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWorkspaceForAnyDirtyRealtimeDecisionsThatNeedToBeSaved", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata(ex);
         }
@@ -214,7 +214,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PagePelneRexException(text, exception) { ExceptionCode = "Client-Page-83C67A13", ResourceKey = "FailedToCleanUpPageBeforeItIsClosed", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (false == global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCleanUpPageBeforeItIsClosed");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCleanUpPageBeforeItIsClosed", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata(ex);
         }
@@ -230,7 +230,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PagePelneRexException(text, exception) { ExceptionCode = "Client-Page-5BDCC2E4", ResourceKey = "FailedToClearDragEffect", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (false == global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToClearDragEffect");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToClearDragEffect", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata(ex);
         }
@@ -245,7 +245,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PagePelneRexException(text, exception) { ExceptionCode = "Client-Page-93A7FEE6", ResourceKey = "FailedToClearGridview", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (false == global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToClearGridview");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToClearGridview", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata(ex);
         }
@@ -261,7 +261,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PagePelneRexException(text, exception) { ExceptionCode = "Client-Page-8D728E7E", ResourceKey = "FailedToCloseDownAnyOpenToolWindowsAsPageIsLosingFocus", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (false == global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCloseDownAnyOpenToolWindowsAsPageIsLosingFocus");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCloseDownAnyOpenToolWindowsAsPageIsLosingFocus", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata(ex);
         }
@@ -278,7 +278,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PagePelneRexException(text, exception) { ExceptionCode = "Client-Page-BA8E80B", ResourceKey = "FailedToConvertCriteriaListToSelectionRule", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (false == global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToConvertCriteriaListToSelectionRule");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToConvertCriteriaListToSelectionRule", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata(ex);
         }
@@ -295,7 +295,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PagePelneRexException(text, exception) { ExceptionCode = "Client-Page-A482FF7", ResourceKey = "FailedToCreateMessageListDesignerPage", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (false == global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCreateMessageListDesignerPage");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCreateMessageListDesignerPage", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata(ex);
         }
@@ -307,7 +307,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PagePelneRexException(text, exception) { ExceptionCode = "Client-Page-73D2BA64", ResourceKey = "FailedToCreateNewCellList", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (false == global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCreateNewCellList");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCreateNewCellList", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata(ex);
         }
@@ -319,7 +319,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PagePelneRexException(text, exception) { ExceptionCode = "Client-Page-57254060", ResourceKey = "FailedToCreateNewEngagementWhiteboard", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (false == global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCreateNewEngagementWhiteboard");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCreateNewEngagementWhiteboard", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata(ex);
         }
@@ -335,7 +335,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PagePelneRexException(text, exception) { ExceptionCode = "Client-Page-4A367FD5", ResourceKey = "FailedToCreateNewItem", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (false == global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCreateNewItem");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCreateNewItem", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata(ex);
         }
@@ -347,7 +347,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PagePelneRexException(text, exception) { ExceptionCode = "Client-Page-B82D0827", ResourceKey = "FailedToCreateNewRuleFromAttributeProvided", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (false == global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCreateNewRuleFromAttributeProvided");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCreateNewRuleFromAttributeProvided", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata(ex);
         }
@@ -359,7 +359,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PagePelneRexException(text, exception) { ExceptionCode = "Client-Page-A009538A", ResourceKey = "FailedToCreateRuleDesignerPage", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (false == global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCreateRuleDesignerPage");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCreateRuleDesignerPage", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata(ex);
         }
@@ -374,7 +374,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PagePelneRexException(text, exception) { ExceptionCode = "Client-Page-E3DF8342", ResourceKey = "FailedToCreateTheNewItem", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (false == global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCreateTheNewItem");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCreateTheNewItem", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata(ex);
         }
@@ -386,7 +386,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PagePelneRexException(text, exception) { ExceptionCode = "Client-Page-3008C276", ResourceKey = "FailedToCreateTheNewWikiPage", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (false == global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCreateTheNewWikiPage");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToCreateTheNewWikiPage", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata(ex);
         }
@@ -402,7 +402,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PagePelneRexException(text, exception) { ExceptionCode = "Client-Page-1FE9A318", ResourceKey = "FailedToDetermineIfAnyOfTheOpenConfigurationPagesNeedsToBeSaved", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (false == global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.Culture))
             {
-                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToDetermineIfAnyOfTheOpenConfigurationPagesNeedsToBeSaved");
+                ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Page.ResourceManager.GetString("FailedToDetermineIfAnyOfTheOpenConfigurationPagesNeedsToBeSaved", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return global::PelneRex.Shared.ExceptionExtensions.AddMetadata(ex);
         }

@@ -38,7 +38,7 @@ namespace PelneRex.Client.Exceptions
                 // The lookup is by key name, so a typo here is not caught at compile time. The "!"
                 // only silences the nullable warning, and a missing key still gives null at run
                 // time.
-                exceptionObject.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToDetermineIfEngagementActivitysAssociationIsValidAtRuntime")!;
+                exceptionObject.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToDetermineIfEngagementActivitysAssociationIsValidAtRuntime", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             // Metadata is attached last, after every property has been set, so it sees the
             // finished code and messages. The object is returned rather than thrown, so the caller
@@ -63,7 +63,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exceptionObject.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToDetermineIfTheStorageItemProvidedIsContainedWithinThisPage")!;
+                exceptionObject.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToDetermineIfTheStorageItemProvidedIsContainedWithinThisPage", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return exceptionObject.AddMetadata<PagePelneRexException>();
         }
@@ -85,7 +85,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exceptionObject.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToDetermineIfThisPageContainsStorageItemProvided")!;
+                exceptionObject.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToDetermineIfThisPageContainsStorageItemProvided", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return exceptionObject.AddMetadata<PagePelneRexException>();
         }
@@ -106,7 +106,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exceptionObject.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToDetermineWhatCurrentFileContextIsWithinMessageListDesigner")!;
+                exceptionObject.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToDetermineWhatCurrentFileContextIsWithinMessageListDesigner", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return exceptionObject.AddMetadata<PagePelneRexException>();
         }
@@ -124,7 +124,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exceptionObject.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToDetermineWhatCurrentFileContextIsWithinMetricDesigner")!;
+                exceptionObject.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToDetermineWhatCurrentFileContextIsWithinMetricDesigner", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return exceptionObject.AddMetadata<PagePelneRexException>();
         }
@@ -142,7 +142,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exceptionObject.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToDetermineWhatCurrentFileContextIsWithinPlanSchedulePage")!;
+                exceptionObject.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToDetermineWhatCurrentFileContextIsWithinPlanSchedulePage", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return exceptionObject.AddMetadata<PagePelneRexException>();
         }
@@ -160,7 +160,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exceptionObject.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToDetermineWhatCurrentFileContextIsWithinRealtimeDecisionDesigner")!;
+                exceptionObject.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToDetermineWhatCurrentFileContextIsWithinRealtimeDecisionDesigner", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return exceptionObject.AddMetadata<PagePelneRexException>();
         }
@@ -178,7 +178,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exceptionObject.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToDetermineWhatCurrentFileContextIsWithinRuleDesigner")!;
+                exceptionObject.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToDetermineWhatCurrentFileContextIsWithinRuleDesigner", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return exceptionObject.AddMetadata<PagePelneRexException>();
         }
@@ -199,7 +199,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exceptionObject.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToDownloadFile")!;
+                exceptionObject.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToDownloadFile", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return exceptionObject.AddMetadata<PagePelneRexException>();
         }
@@ -220,7 +220,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exceptionObject.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToDropDataProjectTable")!;
+                exceptionObject.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToDropDataProjectTable", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return exceptionObject.AddMetadata<PagePelneRexException>();
         }
@@ -238,7 +238,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exceptionObject.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToEditSelectedReport")!;
+                exceptionObject.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToEditSelectedReport", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return exceptionObject.AddMetadata<PagePelneRexException>();
         }
@@ -256,7 +256,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exceptionObject.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToEditTheLayoutColumn")!;
+                exceptionObject.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToEditTheLayoutColumn", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return exceptionObject.AddMetadata<PagePelneRexException>();
         }
@@ -274,7 +274,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exceptionObject.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToEditTheLayoutRow")!;
+                exceptionObject.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToEditTheLayoutRow", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return exceptionObject.AddMetadata<PagePelneRexException>();
         }
@@ -295,7 +295,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exceptionObject.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToExportAudienceInstancesLog")!;
+                exceptionObject.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToExportAudienceInstancesLog", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return exceptionObject.AddMetadata<PagePelneRexException>();
         }
@@ -313,7 +313,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exceptionObject.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToExportSystemHealthDetails")!;
+                exceptionObject.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToExportSystemHealthDetails", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return exceptionObject.AddMetadata<PagePelneRexException>();
         }
@@ -331,7 +331,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exceptionObject.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToExportWorkflowInstancesLog")!;
+                exceptionObject.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToExportWorkflowInstancesLog", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return exceptionObject.AddMetadata<PagePelneRexException>();
         }
@@ -352,7 +352,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exceptionObject.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToFindCurrentFileContextWithinAudienceDesigner")!;
+                exceptionObject.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToFindCurrentFileContextWithinAudienceDesigner", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return exceptionObject.AddMetadata<PagePelneRexException>();
         }
@@ -370,7 +370,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exceptionObject.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToFindCurrentFileContextWithinEngagementGroupDesigner")!;
+                exceptionObject.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToFindCurrentFileContextWithinEngagementGroupDesigner", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return exceptionObject.AddMetadata<PagePelneRexException>();
         }
@@ -388,7 +388,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exceptionObject.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToFindCurrentFileContextWithinInteractionDesigner")!;
+                exceptionObject.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToFindCurrentFileContextWithinInteractionDesigner", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return exceptionObject.AddMetadata<PagePelneRexException>();
         }
@@ -406,7 +406,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exceptionObject.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToFindCurrentFileContextWithinReportViewer")!;
+                exceptionObject.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToFindCurrentFileContextWithinReportViewer", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return exceptionObject.AddMetadata<PagePelneRexException>();
         }
@@ -427,7 +427,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exceptionObject.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToFindCurrentlySelectedItem")!;
+                exceptionObject.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToFindCurrentlySelectedItem", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return exceptionObject.AddMetadata<PagePelneRexException>();
         }
@@ -453,7 +453,7 @@ namespace PelneRex.Client.Exceptions
             // non-invariant culture is active.
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exceptionObject.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToFindDesignerElementFromBlockPanelToBeRemoved")!;
+                exceptionObject.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToFindDesignerElementFromBlockPanelToBeRemoved", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return exceptionObject.AddMetadata<PagePelneRexException>();
         }
@@ -471,7 +471,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exceptionObject.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToFindDesignerElementFromMetricPanelToBeRemoved")!;
+                exceptionObject.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToFindDesignerElementFromMetricPanelToBeRemoved", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return exceptionObject.AddMetadata<PagePelneRexException>();
         }
@@ -489,7 +489,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exceptionObject.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToFindDesignerElementFromPanelToBeRemoved")!;
+                exceptionObject.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToFindDesignerElementFromPanelToBeRemoved", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return exceptionObject.AddMetadata<PagePelneRexException>();
         }
@@ -507,7 +507,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exceptionObject.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToFindDesignerElementFromRealtimeDecisionPanelToBeRemoved")!;
+                exceptionObject.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToFindDesignerElementFromRealtimeDecisionPanelToBeRemoved", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return exceptionObject.AddMetadata<PagePelneRexException>();
         }
@@ -530,7 +530,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exceptionObject.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToFindTheCurrentFileContextWithinTheReportViewer")!;
+                exceptionObject.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToFindTheCurrentFileContextWithinTheReportViewer", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return exceptionObject.AddMetadata<PagePelneRexException>();
         }

@@ -41,7 +41,7 @@ namespace PelneRex.Client.Exceptions
           // culture. Under the invariant culture it stays at whatever the base type gives it, so
           // code reading it must allow for it being unset.
           if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
-            pagePelneRexException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToGetAUniquePartNameFromTheCurrentDashboard");
+            pagePelneRexException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToGetAUniquePartNameFromTheCurrentDashboard", System.Globalization.CultureInfo.InvariantCulture);
           // AddMetadata runs last so that it sees the code, the resource fields and the optional
           // invariant message already in place. It returns the same exception typed as
           // PagePelneRexException, which lets the caller throw the result directly.
@@ -62,7 +62,7 @@ namespace PelneRex.Client.Exceptions
           pagePelneRexException.ResourceFileName = "Page";
           pagePelneRexException.ResourceGroupName = "Client";
           if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
-            pagePelneRexException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToGetListOfFileIdsOnDecisionRuleDesignerPage");
+            pagePelneRexException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToGetListOfFileIdsOnDecisionRuleDesignerPage", System.Globalization.CultureInfo.InvariantCulture);
           return pagePelneRexException.AddMetadata<PagePelneRexException>();
         }
 
@@ -76,7 +76,7 @@ namespace PelneRex.Client.Exceptions
           pagePelneRexException.ResourceFileName = "Page";
           pagePelneRexException.ResourceGroupName = "Client";
           if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
-            pagePelneRexException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToGetListOfFileIdsOnMessageListDesignerPage");
+            pagePelneRexException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToGetListOfFileIdsOnMessageListDesignerPage", System.Globalization.CultureInfo.InvariantCulture);
           return pagePelneRexException.AddMetadata<PagePelneRexException>();
         }
 
@@ -90,7 +90,7 @@ namespace PelneRex.Client.Exceptions
           pagePelneRexException.ResourceFileName = "Page";
           pagePelneRexException.ResourceGroupName = "Client";
           if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
-            pagePelneRexException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToGetListOfFileIdsOnMetricDesignerPage");
+            pagePelneRexException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToGetListOfFileIdsOnMetricDesignerPage", System.Globalization.CultureInfo.InvariantCulture);
           return pagePelneRexException.AddMetadata<PagePelneRexException>();
         }
 
@@ -104,7 +104,7 @@ namespace PelneRex.Client.Exceptions
           pagePelneRexException.ResourceFileName = "Page";
           pagePelneRexException.ResourceGroupName = "Client";
           if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
-            pagePelneRexException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToGetListOfFileIdsOnRuleDesignerPage");
+            pagePelneRexException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToGetListOfFileIdsOnRuleDesignerPage", System.Globalization.CultureInfo.InvariantCulture);
           return pagePelneRexException.AddMetadata<PagePelneRexException>();
         }
 
@@ -122,7 +122,7 @@ namespace PelneRex.Client.Exceptions
           pagePelneRexException.ResourceFileName = "Page";
           pagePelneRexException.ResourceGroupName = "Client";
           if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
-            pagePelneRexException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToHandleAfternavigatetoMethodOnOperationsPage");
+            pagePelneRexException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToHandleAfternavigatetoMethodOnOperationsPage", System.Globalization.CultureInfo.InvariantCulture);
           return pagePelneRexException.AddMetadata<PagePelneRexException>();
         }
 
@@ -142,7 +142,7 @@ namespace PelneRex.Client.Exceptions
           pagePelneRexException.ResourceFileName = "Page";
           pagePelneRexException.ResourceGroupName = "Client";
           if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
-            pagePelneRexException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToHandleArgumentsProvidedToPlanSchedulePageAfterNavigatingToIt");
+            pagePelneRexException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToHandleArgumentsProvidedToPlanSchedulePageAfterNavigatingToIt", System.Globalization.CultureInfo.InvariantCulture);
           return pagePelneRexException.AddMetadata<PagePelneRexException>();
         }
 
@@ -160,7 +160,7 @@ namespace PelneRex.Client.Exceptions
           pagePelneRexException.ResourceFileName = "Page";
           pagePelneRexException.ResourceGroupName = "Client";
           if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
-            pagePelneRexException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToHandleChangeOfDataProject");
+            pagePelneRexException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToHandleChangeOfDataProject", System.Globalization.CultureInfo.InvariantCulture);
           return pagePelneRexException.AddMetadata<PagePelneRexException>();
         }
 
@@ -179,7 +179,7 @@ namespace PelneRex.Client.Exceptions
           pagePelneRexException.ResourceFileName = "Page";
           pagePelneRexException.ResourceGroupName = "Client";
           if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
-            pagePelneRexException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToHandleCurrentItemChanging");
+            pagePelneRexException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToHandleCurrentItemChanging", System.Globalization.CultureInfo.InvariantCulture);
           return pagePelneRexException.AddMetadata<PagePelneRexException>();
         }
 
@@ -198,7 +198,7 @@ namespace PelneRex.Client.Exceptions
           pagePelneRexException.ResourceFileName = "Page";
           pagePelneRexException.ResourceGroupName = "Client";
           if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
-            pagePelneRexException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToHandleInitializationParametersPassedToDataProjectDesignerPage");
+            pagePelneRexException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToHandleInitializationParametersPassedToDataProjectDesignerPage", System.Globalization.CultureInfo.InvariantCulture);
           return pagePelneRexException.AddMetadata<PagePelneRexException>();
         }
 
@@ -216,7 +216,7 @@ namespace PelneRex.Client.Exceptions
           pagePelneRexException.ResourceFileName = "Page";
           pagePelneRexException.ResourceGroupName = "Client";
           if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
-            pagePelneRexException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToHandleNavigatingToDashboardDesignerPageViaAfterNavigateTo");
+            pagePelneRexException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToHandleNavigatingToDashboardDesignerPageViaAfterNavigateTo", System.Globalization.CultureInfo.InvariantCulture);
           return pagePelneRexException.AddMetadata<PagePelneRexException>();
         }
 
@@ -233,7 +233,7 @@ namespace PelneRex.Client.Exceptions
           pagePelneRexException.ResourceFileName = "Page";
           pagePelneRexException.ResourceGroupName = "Client";
           if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
-            pagePelneRexException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToHandlePropertyChangeFromCurrentItem");
+            pagePelneRexException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToHandlePropertyChangeFromCurrentItem", System.Globalization.CultureInfo.InvariantCulture);
           return pagePelneRexException.AddMetadata<PagePelneRexException>();
         }
 
@@ -252,7 +252,7 @@ namespace PelneRex.Client.Exceptions
           pagePelneRexException.ResourceFileName = "Page";
           pagePelneRexException.ResourceGroupName = "Client";
           if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
-            pagePelneRexException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToHandleTheCurrentItemChanging");
+            pagePelneRexException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToHandleTheCurrentItemChanging", System.Globalization.CultureInfo.InvariantCulture);
           return pagePelneRexException.AddMetadata<PagePelneRexException>();
         }
 
@@ -269,7 +269,7 @@ namespace PelneRex.Client.Exceptions
           pagePelneRexException.ResourceFileName = "Page";
           pagePelneRexException.ResourceGroupName = "Client";
           if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
-            pagePelneRexException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToHandleWhenTheCurrentWikiPageHasChanged");
+            pagePelneRexException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToHandleWhenTheCurrentWikiPageHasChanged", System.Globalization.CultureInfo.InvariantCulture);
           return pagePelneRexException.AddMetadata<PagePelneRexException>();
         }
 
@@ -288,7 +288,7 @@ namespace PelneRex.Client.Exceptions
           pagePelneRexException.ResourceFileName = "Page";
           pagePelneRexException.ResourceGroupName = "Client";
           if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
-            pagePelneRexException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializeAudienceDesignerPageAfterItHasBeenShown");
+            pagePelneRexException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializeAudienceDesignerPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
           return pagePelneRexException.AddMetadata<PagePelneRexException>();
         }
 
@@ -306,7 +306,7 @@ namespace PelneRex.Client.Exceptions
           pagePelneRexException.ResourceFileName = "Page";
           pagePelneRexException.ResourceGroupName = "Client";
           if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
-            pagePelneRexException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializeAudienceDesignerPageBeforeItHasBeenShown");
+            pagePelneRexException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializeAudienceDesignerPageBeforeItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
           return pagePelneRexException.AddMetadata<PagePelneRexException>();
         }
 
@@ -324,7 +324,7 @@ namespace PelneRex.Client.Exceptions
           pagePelneRexException.ResourceFileName = "Page";
           pagePelneRexException.ResourceGroupName = "Client";
           if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
-            pagePelneRexException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializeDefinitionTab");
+            pagePelneRexException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializeDefinitionTab", System.Globalization.CultureInfo.InvariantCulture);
           return pagePelneRexException.AddMetadata<PagePelneRexException>();
         }
 
@@ -342,7 +342,7 @@ namespace PelneRex.Client.Exceptions
           pagePelneRexException.ResourceFileName = "Page";
           pagePelneRexException.ResourceGroupName = "Client";
           if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
-            pagePelneRexException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializeDesignerBeforeItHasBeenShown");
+            pagePelneRexException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializeDesignerBeforeItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
           return pagePelneRexException.AddMetadata<PagePelneRexException>();
         }
 
@@ -359,7 +359,7 @@ namespace PelneRex.Client.Exceptions
           pagePelneRexException.ResourceFileName = "Page";
           pagePelneRexException.ResourceGroupName = "Client";
           if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
-            pagePelneRexException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializeDesignerToolbox");
+            pagePelneRexException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializeDesignerToolbox", System.Globalization.CultureInfo.InvariantCulture);
           return pagePelneRexException.AddMetadata<PagePelneRexException>();
         }
 
@@ -373,7 +373,7 @@ namespace PelneRex.Client.Exceptions
           pagePelneRexException.ResourceFileName = "Page";
           pagePelneRexException.ResourceGroupName = "Client";
           if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
-            pagePelneRexException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializeExecutionTab");
+            pagePelneRexException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializeExecutionTab", System.Globalization.CultureInfo.InvariantCulture);
           return pagePelneRexException.AddMetadata<PagePelneRexException>();
         }
 
@@ -387,7 +387,7 @@ namespace PelneRex.Client.Exceptions
           pagePelneRexException.ResourceFileName = "Page";
           pagePelneRexException.ResourceGroupName = "Client";
           if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
-            pagePelneRexException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializeHistoryTab");
+            pagePelneRexException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializeHistoryTab", System.Globalization.CultureInfo.InvariantCulture);
           return pagePelneRexException.AddMetadata<PagePelneRexException>();
         }
 
@@ -402,7 +402,7 @@ namespace PelneRex.Client.Exceptions
           pagePelneRexException.ResourceFileName = "Page";
           pagePelneRexException.ResourceGroupName = "Client";
           if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
-            pagePelneRexException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializeInteractionDesignerPageAfterItHasBeenShown");
+            pagePelneRexException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializeInteractionDesignerPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
           return pagePelneRexException.AddMetadata<PagePelneRexException>();
         }
 
@@ -420,7 +420,7 @@ namespace PelneRex.Client.Exceptions
           pagePelneRexException.ResourceFileName = "Page";
           pagePelneRexException.ResourceGroupName = "Client";
           if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
-            pagePelneRexException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializeOfferTemplateDesignersForCurrentOffer");
+            pagePelneRexException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializeOfferTemplateDesignersForCurrentOffer", System.Globalization.CultureInfo.InvariantCulture);
           return pagePelneRexException.AddMetadata<PagePelneRexException>();
         }
 
@@ -439,7 +439,7 @@ namespace PelneRex.Client.Exceptions
           pagePelneRexException.ResourceFileName = "Page";
           pagePelneRexException.ResourceGroupName = "Client";
           if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
-            pagePelneRexException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializeOperationalPageAfterItHasBeenShown");
+            pagePelneRexException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializeOperationalPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
           return pagePelneRexException.AddMetadata<PagePelneRexException>();
         }
 
@@ -458,7 +458,7 @@ namespace PelneRex.Client.Exceptions
           pagePelneRexException.ResourceFileName = "Page";
           pagePelneRexException.ResourceGroupName = "Client";
           if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
-            pagePelneRexException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializeOperationsFormBeforeItHasBeenShown");
+            pagePelneRexException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializeOperationsFormBeforeItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
           return pagePelneRexException.AddMetadata<PagePelneRexException>();
         }
  
@@ -476,7 +476,7 @@ namespace PelneRex.Client.Exceptions
           pagePelneRexException.ResourceFileName = "Page";
           pagePelneRexException.ResourceGroupName = "Client";
           if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
-            pagePelneRexException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializePage");
+            pagePelneRexException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializePage", System.Globalization.CultureInfo.InvariantCulture);
           return pagePelneRexException.AddMetadata<PagePelneRexException>();
         }
     }

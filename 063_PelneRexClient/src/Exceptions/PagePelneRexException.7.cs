@@ -40,7 +40,7 @@ namespace PelneRex.Client.Exceptions
                 // The key string must match the designer property read above character for
                 // character. ResourceManager.GetString returns null for an unknown key, which
                 // would leave InvariantMessage null without any error.
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToRemovePlanProvidedFromChart");
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToRemovePlanProvidedFromChart", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata runs last so it sees the exception with its code, resource fields and
             // InvariantMessage already set. The object it returns is what callers receive, so
@@ -67,7 +67,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The key literal repeats the property name. Renaming the resource entry means
                 // updating both the property access and this string.
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToRemoveSelectedAttributes");
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToRemoveSelectedAttributes", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ExceptionExtensions.AddMetadata(result);
         }
@@ -93,7 +93,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // This follows the same rule as elsewhere: a key that does not match the resource
                 // entry yields a null InvariantMessage.
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveAnyActiveSubscriptionGroups");
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveAnyActiveSubscriptionGroups", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ExceptionExtensions.AddMetadata(result);
         }
@@ -115,7 +115,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveAnyCompanyDetailsButNoErrorWasReturned");
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveAnyCompanyDetailsButNoErrorWasReturned", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ExceptionExtensions.AddMetadata(result);
         }
@@ -137,7 +137,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveAuditLogResults");
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveAuditLogResults", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ExceptionExtensions.AddMetadata(result);
         }
@@ -159,7 +159,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveFlattenedBlockCollectionFromCurrentAudience");
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveFlattenedBlockCollectionFromCurrentAudience", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ExceptionExtensions.AddMetadata(result);
         }
@@ -182,7 +182,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveHousekeepingLog");
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveHousekeepingLog", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ExceptionExtensions.AddMetadata(result);
         }
@@ -203,7 +203,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveInstanceLog");
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveInstanceLog", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ExceptionExtensions.AddMetadata(result);
         }
@@ -225,7 +225,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveLatestAudienceSnapshots");
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveLatestAudienceSnapshots", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ExceptionExtensions.AddMetadata(result);
         }
@@ -247,7 +247,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveLatestStatusAndUpdateInstance");
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveLatestStatusAndUpdateInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ExceptionExtensions.AddMetadata(result);
         }
@@ -271,7 +271,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // If this literal and the designer property name diverge, GetString returns null
                 // and InvariantMessage is left unset.
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveListOfAttchedObjectsFromCurrentEngagementWhiteboard");
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveListOfAttchedObjectsFromCurrentEngagementWhiteboard", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ExceptionExtensions.AddMetadata(result);
         }
@@ -293,7 +293,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveLogResults");
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveLogResults", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ExceptionExtensions.AddMetadata(result);
         }
@@ -315,7 +315,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrievePanelForSpecifiedMetric");
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrievePanelForSpecifiedMetric", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ExceptionExtensions.AddMetadata(result);
         }
@@ -337,7 +337,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrievePanelForSpecifiedObject");
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrievePanelForSpecifiedObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ExceptionExtensions.AddMetadata(result);
         }
@@ -358,7 +358,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveSqlTraceLogResults");
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveSqlTraceLogResults", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ExceptionExtensions.AddMetadata(result);
         }
@@ -380,7 +380,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveStatusUpdatesForAllEngagementActivitiesInEngagementGroup");
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveStatusUpdatesForAllEngagementActivitiesInEngagementGroup", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ExceptionExtensions.AddMetadata(result);
         }
@@ -401,7 +401,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveStatusUpdatesForAllWorkflowsInInteraction");
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveStatusUpdatesForAllWorkflowsInInteraction", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ExceptionExtensions.AddMetadata(result);
         }
@@ -423,7 +423,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveStatusUpdatesFromServerForThisInstance");
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveStatusUpdatesFromServerForThisInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ExceptionExtensions.AddMetadata(result);
         }
@@ -445,7 +445,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveWorkflowInstancesResults");
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToRetrieveWorkflowInstancesResults", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ExceptionExtensions.AddMetadata(result);
         }
@@ -466,7 +466,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToSaveAllTheDashboardParts");
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToSaveAllTheDashboardParts", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ExceptionExtensions.AddMetadata(result);
         }
@@ -488,7 +488,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToSaveTheDynamicValidationSettingBeforeTheWikiDesignerPageClosed");
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToSaveTheDynamicValidationSettingBeforeTheWikiDesignerPageClosed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ExceptionExtensions.AddMetadata(result);
         }
@@ -510,7 +510,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToSelectNearestElementToCurrentMouseLocation");
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToSelectNearestElementToCurrentMouseLocation", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ExceptionExtensions.AddMetadata(result);
         }
@@ -532,7 +532,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToSetCurrentDashboard");
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToSetCurrentDashboard", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ExceptionExtensions.AddMetadata(result);
         }
@@ -554,7 +554,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToSetCurrentprocessWithinAudienceDesignerPage");
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToSetCurrentprocessWithinAudienceDesignerPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ExceptionExtensions.AddMetadata(result);
         }
@@ -576,7 +576,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Page.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToSetDashboardDesignerPageIsDynamicValidationOnSettingBeforePageIsClosed");
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToSetDashboardDesignerPageIsDynamicValidationOnSettingBeforePageIsClosed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ExceptionExtensions.AddMetadata(result);
         }
@@ -600,7 +600,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // If the culture is invariant this line is skipped, and InvariantMessage keeps
                 // whatever default the base type gives it.
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToSetMinitoolbarOnDesignerElementProvided");
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToSetMinitoolbarOnDesignerElementProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ExceptionExtensions.AddMetadata(result);
         }

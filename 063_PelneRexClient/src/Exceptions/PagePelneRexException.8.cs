@@ -25,10 +25,10 @@ namespace PelneRex.Client.Exceptions
             // value the constructor leaves in it.
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                // GetString is given only the key and no culture, so the culture it resolves
-                // against can differ from the Culture property tested above. It returns null when
+                // GetString is given the key and the invariant culture, so it resolves against the
+                // invariant resources, not the Culture property tested above. It returns null when
                 // the key is absent from every resource set it searches.
-                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToSetUpSearchOptionsAfterPageHasBeenNavigatedTo");
+                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToSetUpSearchOptionsAfterPageHasBeenNavigatedTo", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is called last so it sees the fully populated exception, including any
             // InvariantMessage. Its return value is what callers receive.
@@ -47,7 +47,7 @@ namespace PelneRex.Client.Exceptions
                 { ExceptionCode = "Client-Page-55D70891", ResourceKey = "FailedToShowAddremoveTemplatesPanel", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToShowAddremoveTemplatesPanel");
+                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToShowAddremoveTemplatesPanel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -63,7 +63,7 @@ namespace PelneRex.Client.Exceptions
                 { ExceptionCode = "Client-Page-5214FFF1", ResourceKey = "FailedToShowContactRuleConfigurationWindow", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToShowContactRuleConfigurationWindow");
+                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToShowContactRuleConfigurationWindow", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -80,7 +80,7 @@ namespace PelneRex.Client.Exceptions
                 { ExceptionCode = "Client-Page-55FF2FA4", ResourceKey = "FailedToShowCreateNewItemDialog", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToShowCreateNewItemDialog");
+                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToShowCreateNewItemDialog", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -96,7 +96,7 @@ namespace PelneRex.Client.Exceptions
                 { ExceptionCode = "Client-Page-C362E919", ResourceKey = "FailedToShowCreateNewReportDialog", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToShowCreateNewReportDialog");
+                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToShowCreateNewReportDialog", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -112,7 +112,7 @@ namespace PelneRex.Client.Exceptions
                 { ExceptionCode = "Client-Page-EDE3343B", ResourceKey = "FailedToShowSelectionRuleExportPopup", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToShowSelectionRuleExportPopup");
+                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToShowSelectionRuleExportPopup", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -129,7 +129,7 @@ namespace PelneRex.Client.Exceptions
                 { ExceptionCode = "Client-Page-9FFB8FA2", ResourceKey = "FailedToStartBackgroundStatusUpdatesForThisDataProject", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToStartBackgroundStatusUpdatesForThisDataProject");
+                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToStartBackgroundStatusUpdatesForThisDataProject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -142,7 +142,7 @@ namespace PelneRex.Client.Exceptions
                 { ExceptionCode = "Client-Page-68AD154A", ResourceKey = "FailedToStartBackgroundStatusUpdatesForThisInstance", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToStartBackgroundStatusUpdatesForThisInstance");
+                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToStartBackgroundStatusUpdatesForThisInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -159,7 +159,7 @@ namespace PelneRex.Client.Exceptions
                 { ExceptionCode = "Client-Page-9DA01DF", ResourceKey = "FailedToStartBackgroundStatusUpdatesForThisInteraction", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToStartBackgroundStatusUpdatesForThisInteraction");
+                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToStartBackgroundStatusUpdatesForThisInteraction", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -172,7 +172,7 @@ namespace PelneRex.Client.Exceptions
                 { ExceptionCode = "Client-Page-CBE281CC", ResourceKey = "FailedToStartDelayedPreview", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToStartDelayedPreview");
+                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToStartDelayedPreview", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -185,7 +185,7 @@ namespace PelneRex.Client.Exceptions
                 { ExceptionCode = "Client-Page-4A37D2E9", ResourceKey = "FailedToStartDelayedRefresh", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToStartDelayedRefresh");
+                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToStartDelayedRefresh", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -203,7 +203,7 @@ namespace PelneRex.Client.Exceptions
                 { ExceptionCode = "Client-Page-9A58EAB3", ResourceKey = "FailedToStartDelayedSeaerch", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToStartDelayedSeaerch");
+                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToStartDelayedSeaerch", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -216,7 +216,7 @@ namespace PelneRex.Client.Exceptions
                 { ExceptionCode = "Client-Page-6149B0F5", ResourceKey = "FailedToStartLoadingCompanyInformation", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToStartLoadingCompanyInformation");
+                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToStartLoadingCompanyInformation", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -239,7 +239,7 @@ namespace PelneRex.Client.Exceptions
                 // The same argument is formatted into this second copy, so both messages carry the
                 // same identifier. If GetString returns null for a missing key, string.Format
                 // throws ArgumentNullException and no exception object is returned.
-                ex.InvariantMessage = string.Format(PelneRexExceptions.Page.ResourceManager.GetString("FailedToStartLoadingInnerPlanForViewModelWithStaticId"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.Page.ResourceManager.GetString("FailedToStartLoadingInnerPlanForViewModelWithStaticId", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }
@@ -255,7 +255,7 @@ namespace PelneRex.Client.Exceptions
                 { ExceptionCode = "Client-Page-99ABC3BB", ResourceKey = "FailedToStartRefreshingAnalysisPanelResultsForPageNumberProvided", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToStartRefreshingAnalysisPanelResultsForPageNumberProvided");
+                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToStartRefreshingAnalysisPanelResultsForPageNumberProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -271,7 +271,7 @@ namespace PelneRex.Client.Exceptions
                 { ExceptionCode = "Client-Page-603FEB18", ResourceKey = "FailedToStartTheBackgroundInitializationOfTheDashboardViewerPage", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToStartTheBackgroundInitializationOfTheDashboardViewerPage");
+                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToStartTheBackgroundInitializationOfTheDashboardViewerPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -288,7 +288,7 @@ namespace PelneRex.Client.Exceptions
                 { ExceptionCode = "Client-Page-E4D3CF97", ResourceKey = "FailedToStartTheDelayedPreview", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToStartTheDelayedPreview");
+                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToStartTheDelayedPreview", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -304,7 +304,7 @@ namespace PelneRex.Client.Exceptions
                 { ExceptionCode = "Client-Page-EE2BF97E", ResourceKey = "FailedToStartUpdatingListOfExternalSubscriptionGroupSummaries", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToStartUpdatingListOfExternalSubscriptionGroupSummaries");
+                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToStartUpdatingListOfExternalSubscriptionGroupSummaries", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -321,7 +321,7 @@ namespace PelneRex.Client.Exceptions
                 { ExceptionCode = "Client-Page-863B1F2E", ResourceKey = "FailedToStopBackgroundStatusUpdatesForThisDataProject", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToStopBackgroundStatusUpdatesForThisDataProject");
+                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToStopBackgroundStatusUpdatesForThisDataProject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -338,7 +338,7 @@ namespace PelneRex.Client.Exceptions
                 { ExceptionCode = "Client-Page-6D6F20E", ResourceKey = "FailedToStopBackgroundStatusUpdatesForThisInstance", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToStopBackgroundStatusUpdatesForThisInstance");
+                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToStopBackgroundStatusUpdatesForThisInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -354,7 +354,7 @@ namespace PelneRex.Client.Exceptions
                 { ExceptionCode = "Client-Page-1E2FD03B", ResourceKey = "FailedToStopBackgroundStatusUpdatesForThisInteraction", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToStopBackgroundStatusUpdatesForThisInteraction");
+                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToStopBackgroundStatusUpdatesForThisInteraction", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -370,7 +370,7 @@ namespace PelneRex.Client.Exceptions
                 { ExceptionCode = "Client-Page-294C57B3", ResourceKey = "FailedToUpdateAnnotationsOnOverviewChart", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateAnnotationsOnOverviewChart");
+                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateAnnotationsOnOverviewChart", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -386,7 +386,7 @@ namespace PelneRex.Client.Exceptions
                 { ExceptionCode = "Client-Page-DDA46A3C", ResourceKey = "FailedToUpdateChartPlansUsingCurrentWorkingPlanViews", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateChartPlansUsingCurrentWorkingPlanViews");
+                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateChartPlansUsingCurrentWorkingPlanViews", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -403,7 +403,7 @@ namespace PelneRex.Client.Exceptions
                 { ExceptionCode = "Client-Page-3C43E2FE", ResourceKey = "FailedToUpdateCharts", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateCharts");
+                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateCharts", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -420,7 +420,7 @@ namespace PelneRex.Client.Exceptions
                 { ExceptionCode = "Client-Page-B430B5FB", ResourceKey = "FailedToUpdateDesignerUsingCurrentAudience", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateDesignerUsingCurrentAudience");
+                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateDesignerUsingCurrentAudience", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -436,7 +436,7 @@ namespace PelneRex.Client.Exceptions
                 { ExceptionCode = "Client-Page-2021CA65", ResourceKey = "FailedToUpdateDesignerUsingCurrentEngagementGroup", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateDesignerUsingCurrentEngagementGroup");
+                ex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateDesignerUsingCurrentEngagementGroup", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }

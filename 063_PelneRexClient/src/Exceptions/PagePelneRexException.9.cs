@@ -42,7 +42,7 @@ namespace PelneRex.Client.Exceptions
                 // The string passed to GetString must equal ResourceKey above. If the key is
                 // renamed in only one place, ResourceManager.GetString returns null for the
                 // missing name and InvariantMessage ends up null.
-                exp.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateOperationsPageBasedOnNavigationArgumentsProvided");
+                exp.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateOperationsPageBasedOnNavigationArgumentsProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is called last, so it sees every property set above, including
             // InvariantMessage. Callers get its return value, not the local variable.
@@ -74,7 +74,7 @@ namespace PelneRex.Client.Exceptions
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
                 // This key must stay identical to ResourceKey, or InvariantMessage becomes null.
-                exp.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdatePageAfterItHasBeenNavigatedTo");
+                exp.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdatePageAfterItHasBeenNavigatedTo", System.Globalization.CultureInfo.InvariantCulture);
             }
             // All properties must be assigned before this call.
             return exp.AddMetadata();
@@ -104,7 +104,7 @@ namespace PelneRex.Client.Exceptions
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
                 // This lookup uses the same key as ResourceKey.
-                exp.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateOverviewChart");
+                exp.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateOverviewChart", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exp.AddMetadata();
         }
@@ -133,7 +133,7 @@ namespace PelneRex.Client.Exceptions
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
                 // This key must match ResourceKey, or the result is null.
-                exp.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdatePivotChart");
+                exp.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdatePivotChart", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exp.AddMetadata();
         }
@@ -162,7 +162,7 @@ namespace PelneRex.Client.Exceptions
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
                 // This key must match ResourceKey.
-                exp.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateListOfSubscriptionChannels");
+                exp.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateListOfSubscriptionChannels", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exp.AddMetadata();
         }
@@ -192,7 +192,7 @@ namespace PelneRex.Client.Exceptions
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
                 // This key must match ResourceKey.
-                exp.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToViewSelectedReport");
+                exp.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToViewSelectedReport", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exp.AddMetadata();
         }
@@ -220,7 +220,7 @@ namespace PelneRex.Client.Exceptions
             // InvariantMessage is filled only for a non-invariant culture.
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exp.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateStatusForInteraction");
+                exp.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateStatusForInteraction", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exp.AddMetadata();
         }
@@ -246,7 +246,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exp.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateStatusForEngagementGroup");
+                exp.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateStatusForEngagementGroup", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exp.AddMetadata();
         }
@@ -272,7 +272,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exp.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateStatusForDataProject");
+                exp.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateStatusForDataProject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exp.AddMetadata();
         }
@@ -298,7 +298,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exp.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateThePreview");
+                exp.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateThePreview", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exp.AddMetadata();
         }
@@ -325,7 +325,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exp.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateResultsForContent");
+                exp.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateResultsForContent", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exp.AddMetadata();
         }
@@ -354,7 +354,7 @@ namespace PelneRex.Client.Exceptions
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
                 // This key must match ResourceKey.
-                exp.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateResultsForReferrals");
+                exp.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateResultsForReferrals", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exp.AddMetadata();
         }
@@ -381,7 +381,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exp.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateResultsForContentOverview");
+                exp.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateResultsForContentOverview", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exp.AddMetadata();
         }
@@ -407,7 +407,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exp.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateResultsForLandingPageOverview");
+                exp.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateResultsForLandingPageOverview", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exp.AddMetadata();
         }
@@ -433,7 +433,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exp.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateResultsForLandingPageInstance");
+                exp.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateResultsForLandingPageInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exp.AddMetadata();
         }
@@ -459,7 +459,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exp.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateResultsForWebForms");
+                exp.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateResultsForWebForms", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exp.AddMetadata();
         }
@@ -485,7 +485,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exp.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateResultsForLinks");
+                exp.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateResultsForLinks", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exp.AddMetadata();
         }
@@ -514,7 +514,7 @@ namespace PelneRex.Client.Exceptions
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
                 // This must be the same mixed-case key as ResourceKey.
-                exp.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateTopRowScheduleInformationTextBasedOnCurrentscheduleviewinfo");
+                exp.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateTopRowScheduleInformationTextBasedOnCurrentscheduleviewinfo", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exp.AddMetadata();
         }
@@ -540,7 +540,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exp.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateTheTitleUsingTheCurrentDashboard");
+                exp.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateTheTitleUsingTheCurrentDashboard", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exp.AddMetadata();
         }
@@ -566,7 +566,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exp.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateDesignerUsingCurrentInteraction");
+                exp.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateDesignerUsingCurrentInteraction", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exp.AddMetadata();
         }
@@ -592,7 +592,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exp.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToValidateReport");
+                exp.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToValidateReport", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exp.AddMetadata();
         }
@@ -619,7 +619,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exp.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToValidatePageBeforeItIsClosed");
+                exp.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToValidatePageBeforeItIsClosed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exp.AddMetadata();
         }
@@ -645,7 +645,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exp.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToViewReport");
+                exp.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToViewReport", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exp.AddMetadata();
         }
@@ -671,7 +671,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exp.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToViewReportInBrowser");
+                exp.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToViewReportInBrowser", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exp.AddMetadata();
         }
@@ -697,7 +697,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exp.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateInteractionAndWorkflowDetailsForSelectedInteractions");
+                exp.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateInteractionAndWorkflowDetailsForSelectedInteractions", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exp.AddMetadata();
         }
@@ -723,7 +723,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exp.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateListOfOrphanedActivitiesForCurrentEngagementGroup");
+                exp.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateListOfOrphanedActivitiesForCurrentEngagementGroup", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exp.AddMetadata();
         }
@@ -749,7 +749,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                exp.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateListOfOrphanedActivitiesForCurrentInteraction");
+                exp.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToUpdateListOfOrphanedActivitiesForCurrentInteraction", System.Globalization.CultureInfo.InvariantCulture);
             }
             // As in every factory in this class, AddMetadata runs after all assignments.
             return exp.AddMetadata();

@@ -99,13 +99,14 @@ namespace PelneRex.Client.Exceptions
             // whatever value the base class gives it.
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                // GetString is called with no culture argument. ResourceManager then resolves the
-                // key against the current thread's CultureInfo.CurrentUICulture, not against
-                // PelneRexExceptions.Page.Culture. A missing key gives null and not an exception.
+                // GetString is called with the invariant culture. ResourceManager then resolves the
+                // key against the invariant resources, not against the current thread's
+                // CultureInfo.CurrentUICulture or PelneRexExceptions.Page.Culture. A missing key gives
+                // null and not an exception.
                 toThrow.InvariantMessage = PelneRexExceptions
                     .Page
                     .ResourceManager
-                    .GetString("AnErrorOccurredWhileLoadingModels");
+                    .GetString("AnErrorOccurredWhileLoadingModels", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             // AddMetadata is called last, after the code, keys and InvariantMessage are all set.
@@ -136,7 +137,7 @@ namespace PelneRex.Client.Exceptions
                 toThrow.InvariantMessage = PelneRexExceptions
                     .Page
                     .ResourceManager
-                    .GetString("AudienceSnapshotEditDialogWasOpenWithoutBeingLinkedToAudienceSnapshotViewModel");
+                    .GetString("AudienceSnapshotEditDialogWasOpenWithoutBeingLinkedToAudienceSnapshotViewModel", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return toThrow.AddMetadata<PagePelneRexException>();
@@ -164,7 +165,7 @@ namespace PelneRex.Client.Exceptions
                 toThrow.InvariantMessage = PelneRexExceptions
                     .Page
                     .ResourceManager
-                    .GetString("BulkImportWorkerRequiresListextendedlistitemviewmodelArgument");
+                    .GetString("BulkImportWorkerRequiresListextendedlistitemviewmodelArgument", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return toThrow.AddMetadata<PagePelneRexException>();
@@ -188,7 +189,7 @@ namespace PelneRex.Client.Exceptions
                 toThrow.InvariantMessage = PelneRexExceptions
                     .Page
                     .ResourceManager
-                    .GetString("CurrentDesignerModeDoesNotSupportViewingResults");
+                    .GetString("CurrentDesignerModeDoesNotSupportViewingResults", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return toThrow.AddMetadata<PagePelneRexException>();
@@ -222,7 +223,7 @@ namespace PelneRex.Client.Exceptions
                 toThrow.InvariantMessage = string.Format(PelneRexExceptions
                     .Page
                     .ResourceManager
-                    .GetString("EmbeddingAudienceWillCauseCircularReference"), arg0);
+                    .GetString("EmbeddingAudienceWillCauseCircularReference", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             
             return toThrow.AddMetadata<PagePelneRexException>();
@@ -250,7 +251,7 @@ namespace PelneRex.Client.Exceptions
                 toThrow.InvariantMessage = PelneRexExceptions
                     .Page
                     .ResourceManager
-                    .GetString("EngagementGroupLoadedIsNotMarkedAsIsdynamicAndCannotBeLoaded");
+                    .GetString("EngagementGroupLoadedIsNotMarkedAsIsdynamicAndCannotBeLoaded", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return toThrow.AddMetadata<PagePelneRexException>();
@@ -274,7 +275,7 @@ namespace PelneRex.Client.Exceptions
                 toThrow.InvariantMessage = PelneRexExceptions
                     .Page
                     .ResourceManager
-                    .GetString("EngagementGroupLoaderHasCompletedButNoEngagementGroupWasReturned");
+                    .GetString("EngagementGroupLoaderHasCompletedButNoEngagementGroupWasReturned", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return toThrow.AddMetadata<PagePelneRexException>();
@@ -305,7 +306,7 @@ namespace PelneRex.Client.Exceptions
                 toThrow.InvariantMessage = PelneRexExceptions
                     .Page
                     .ResourceManager
-                    .GetString("ErrorOccurredWhileInitializingAnalysisPanelPlugins");
+                    .GetString("ErrorOccurredWhileInitializingAnalysisPanelPlugins", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return toThrow.AddMetadata<PagePelneRexException>();
@@ -329,7 +330,7 @@ namespace PelneRex.Client.Exceptions
                 toThrow.InvariantMessage = PelneRexExceptions
                     .Page
                     .ResourceManager
-                    .GetString("ErrorOccurredWhileInitializingToolbox");
+                    .GetString("ErrorOccurredWhileInitializingToolbox", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return toThrow.AddMetadata<PagePelneRexException>();
@@ -358,7 +359,7 @@ namespace PelneRex.Client.Exceptions
                 toThrow.InvariantMessage = PelneRexExceptions
                     .Page
                     .ResourceManager
-                    .GetString("ErrorOccurredWhileRecursivelySearchingPlanViewModelsForSpecificPlan");
+                    .GetString("ErrorOccurredWhileRecursivelySearchingPlanViewModelsForSpecificPlan", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return toThrow.AddMetadata<PagePelneRexException>();
@@ -386,7 +387,7 @@ namespace PelneRex.Client.Exceptions
                 toThrow.InvariantMessage = PelneRexExceptions
                     .Page
                     .ResourceManager
-                    .GetString("ErrorOccurredWhileRecursivelySearchingPlanViewModelsForSpecificPlanStaticId");
+                    .GetString("ErrorOccurredWhileRecursivelySearchingPlanViewModelsForSpecificPlanStaticId", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return toThrow.AddMetadata<PagePelneRexException>();
@@ -414,7 +415,7 @@ namespace PelneRex.Client.Exceptions
                 toThrow.InvariantMessage = PelneRexExceptions
                     .Page
                     .ResourceManager
-                    .GetString("ErrorOccurredWhileSearchingPlanViewModelsForSpecificPlan");
+                    .GetString("ErrorOccurredWhileSearchingPlanViewModelsForSpecificPlan", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return toThrow.AddMetadata<PagePelneRexException>();
@@ -438,7 +439,7 @@ namespace PelneRex.Client.Exceptions
                 toThrow.InvariantMessage = PelneRexExceptions
                     .Page
                     .ResourceManager
-                    .GetString("ErrorOccurredWhileSearchingPlanViewModelsForSpecificPlanStaticId");
+                    .GetString("ErrorOccurredWhileSearchingPlanViewModelsForSpecificPlanStaticId", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return toThrow.AddMetadata<PagePelneRexException>();
@@ -467,7 +468,7 @@ namespace PelneRex.Client.Exceptions
                 toThrow.InvariantMessage = PelneRexExceptions
                     .Page
                     .ResourceManager
-                    .GetString("FailedInitializeEngagementGroupDesignerPageAfterItHasBeenShown");
+                    .GetString("FailedInitializeEngagementGroupDesignerPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return toThrow.AddMetadata<PagePelneRexException>();
@@ -495,7 +496,7 @@ namespace PelneRex.Client.Exceptions
                 toThrow.InvariantMessage = PelneRexExceptions
                     .Page
                     .ResourceManager
-                    .GetString("FailedInitializeEngagementGroupDesignerPageBeforeItHasBeenShown");
+                    .GetString("FailedInitializeEngagementGroupDesignerPageBeforeItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return toThrow.AddMetadata<PagePelneRexException>();
@@ -519,7 +520,7 @@ namespace PelneRex.Client.Exceptions
                 toThrow.InvariantMessage = PelneRexExceptions
                     .Page
                     .ResourceManager
-                    .GetString("FailedInitializeInteractionDesignerPageBeforeItHasBeenShown");
+                    .GetString("FailedInitializeInteractionDesignerPageBeforeItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return toThrow.AddMetadata<PagePelneRexException>();
@@ -543,7 +544,7 @@ namespace PelneRex.Client.Exceptions
                 toThrow.InvariantMessage = PelneRexExceptions
                     .Page
                     .ResourceManager
-                    .GetString("FailedResetDigitalAssetDesignerFrame");
+                    .GetString("FailedResetDigitalAssetDesignerFrame", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return toThrow.AddMetadata<PagePelneRexException>();
@@ -567,7 +568,7 @@ namespace PelneRex.Client.Exceptions
                 toThrow.InvariantMessage = PelneRexExceptions
                     .Page
                     .ResourceManager
-                    .GetString("FailedToActivateAudienceForTesting");
+                    .GetString("FailedToActivateAudienceForTesting", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return toThrow.AddMetadata<PagePelneRexException>();
@@ -595,7 +596,7 @@ namespace PelneRex.Client.Exceptions
                 toThrow.InvariantMessage = PelneRexExceptions
                     .Page
                     .ResourceManager
-                    .GetString("FailedToAddFilenameProvidedToBulkFileImportList");
+                    .GetString("FailedToAddFilenameProvidedToBulkFileImportList", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return toThrow.AddMetadata<PagePelneRexException>();
@@ -623,7 +624,7 @@ namespace PelneRex.Client.Exceptions
                 toThrow.InvariantMessage = PelneRexExceptions
                     .Page
                     .ResourceManager
-                    .GetString("FailedToAddItemToWorkspace");
+                    .GetString("FailedToAddItemToWorkspace", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return toThrow.AddMetadata<PagePelneRexException>();
@@ -647,7 +648,7 @@ namespace PelneRex.Client.Exceptions
                 toThrow.InvariantMessage = PelneRexExceptions
                     .Page
                     .ResourceManager
-                    .GetString("FailedToAddListOfLinkedRulesToWorkspace");
+                    .GetString("FailedToAddListOfLinkedRulesToWorkspace", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return toThrow.AddMetadata<PagePelneRexException>();
@@ -671,7 +672,7 @@ namespace PelneRex.Client.Exceptions
                 toThrow.InvariantMessage = PelneRexExceptions
                     .Page
                     .ResourceManager
-                    .GetString("FailedToAddMetricPanelToDesigner");
+                    .GetString("FailedToAddMetricPanelToDesigner", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return toThrow.AddMetadata<PagePelneRexException>();
@@ -699,7 +700,7 @@ namespace PelneRex.Client.Exceptions
                 toThrow.InvariantMessage = PelneRexExceptions
                     .Page
                     .ResourceManager
-                    .GetString("FailedToAddMetricToDesigner");
+                    .GetString("FailedToAddMetricToDesigner", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return toThrow.AddMetadata<PagePelneRexException>();
@@ -727,7 +728,7 @@ namespace PelneRex.Client.Exceptions
                 toThrow.InvariantMessage = PelneRexExceptions
                     .Page
                     .ResourceManager
-                    .GetString("FailedToAddNewOfferDesignerTabBasedOnPluginProvided");
+                    .GetString("FailedToAddNewOfferDesignerTabBasedOnPluginProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return toThrow.AddMetadata<PagePelneRexException>();

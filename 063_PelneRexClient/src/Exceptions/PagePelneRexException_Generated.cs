@@ -35,7 +35,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // This key must match the property read above character for character, or the two
                 // messages will come from different resource entries.
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializePageAfterItHasBeenShown");
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializePageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             // The caller gets the object returned by AddMetadata, so every property must be
             // assigned before this call.
@@ -57,7 +57,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializePageBeforeItHasBeenShown");
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializePageBeforeItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<PagePelneRexException>();
         }
@@ -77,7 +77,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializePlanSchedulePageAfterItHasBeenShown");
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializePlanSchedulePageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<PagePelneRexException>();
         }
@@ -97,7 +97,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializePlanSchedulePageBeforeItHasBeenShown");
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializePlanSchedulePageBeforeItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<PagePelneRexException>();
         }
@@ -117,7 +117,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializeReportingPageBeforeItHasBeenShown");
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializeReportingPageBeforeItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<PagePelneRexException>();
         }
@@ -133,7 +133,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializeSearchComboboxes");
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializeSearchComboboxes", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<PagePelneRexException>();
         }
@@ -149,7 +149,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializeTheDashboardViewerPage");
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializeTheDashboardViewerPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<PagePelneRexException>();
         }
@@ -168,7 +168,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializeTheDesignerToolbox");
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializeTheDesignerToolbox", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<PagePelneRexException>();
         }
@@ -184,7 +184,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializeThePage");
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializeThePage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<PagePelneRexException>();
         }
@@ -200,7 +200,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializeTheWikiDesignerPage");
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToInitializeTheWikiDesignerPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<PagePelneRexException>();
         }
@@ -223,7 +223,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToIntialisePageAfterItHasBeenShown");
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToIntialisePageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<PagePelneRexException>();
         }
@@ -243,7 +243,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToIntialisePageBeforeItHasBeenShown");
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToIntialisePageBeforeItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<PagePelneRexException>();
         }
@@ -262,7 +262,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToIntialisePageToTestAudience");
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToIntialisePageToTestAudience", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<PagePelneRexException>();
         }
@@ -282,7 +282,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToLoadDependentInnerPlansForProvidedPlanViewModel");
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToLoadDependentInnerPlansForProvidedPlanViewModel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<PagePelneRexException>();
         }
@@ -298,7 +298,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToLoadInnerPlanForPlanViewModelProvided");
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToLoadInnerPlanForPlanViewModelProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<PagePelneRexException>();
         }
@@ -318,7 +318,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToLoadLegacyWorkspaceProvided");
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToLoadLegacyWorkspaceProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<PagePelneRexException>();
         }
@@ -346,7 +346,7 @@ namespace PelneRex.Client.Exceptions
                 // same plugin. If GetString returns null because the key is missing, string.Format
                 // throws ArgumentNullException. So the key must exist in the resources whenever a
                 // non-invariant culture is active.
-                result.InvariantMessage = string.Format(PelneRexExceptions.Page.ResourceManager.GetString("FailedToLoadOfferDesignerPlugin"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.Page.ResourceManager.GetString("FailedToLoadOfferDesignerPlugin", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<PagePelneRexException>();
         }
@@ -366,7 +366,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToLoadOneOfSubscriptionGroupDesignerPlugins");
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToLoadOneOfSubscriptionGroupDesignerPlugins", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<PagePelneRexException>();
         }
@@ -382,7 +382,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToLoadResultsForAttachedMessageList");
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToLoadResultsForAttachedMessageList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<PagePelneRexException>();
         }
@@ -406,7 +406,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // A missing key makes string.Format throw ArgumentNullException before the wrapper
                 // is returned. In that case the caller sees that error instead of this one.
-                result.InvariantMessage = string.Format(PelneRexExceptions.Page.ResourceManager.GetString("FailedToLoadTheConfigurationPagePlugin"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.Page.ResourceManager.GetString("FailedToLoadTheConfigurationPagePlugin", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<PagePelneRexException>();
         }
@@ -426,7 +426,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToLoadWorkspaceProvided");
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToLoadWorkspaceProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<PagePelneRexException>();
         }
@@ -442,7 +442,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToNavigateToTheSpecifiedAdministrationNode");
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToNavigateToTheSpecifiedAdministrationNode", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<PagePelneRexException>();
         }
@@ -461,7 +461,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToPasteTheBlockProvidedOntoTheAudienceCanvas");
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToPasteTheBlockProvidedOntoTheAudienceCanvas", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<PagePelneRexException>();
         }
@@ -477,7 +477,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToPreviewFile");
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToPreviewFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<PagePelneRexException>();
         }
@@ -497,7 +497,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToProcessEngagementWhiteboardBeforeItIsSaved");
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToProcessEngagementWhiteboardBeforeItIsSaved", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<PagePelneRexException>();
         }
@@ -517,7 +517,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToRefreshPanel");
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToRefreshPanel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<PagePelneRexException>();
         }
@@ -537,7 +537,7 @@ namespace PelneRex.Client.Exceptions
             result.ResourceGroupName = "Client";
             if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToRefreshTheListOfStandardBackgroundImages");
+                result.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToRefreshTheListOfStandardBackgroundImages", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<PagePelneRexException>();
         }

@@ -98,7 +98,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The key string passed here must match the ResourceKey set above. A typo would
                 // make GetString return null without any compile-time error.
-                exception.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("AdapterProvidedIsNull");
+                exception.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("AdapterProvidedIsNull", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Metadata is attached only after InvariantMessage has or has not been set, so it
             // reflects the final state of the object.
@@ -115,7 +115,7 @@ namespace PelneRex.Client.Exceptions
             var exception = new AdministrationPagePelneRexException(message) { ExceptionCode = "Client-AdministrationPage-B9A7475F", ResourceKey = "CachedAttributeListIsNotValid", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("CachedAttributeListIsNotValid");
+                exception.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("CachedAttributeListIsNotValid", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -132,7 +132,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-EF1BCD91", ResourceKey = "FailedBuildViewModelTreeProvidedDocumentDatabaseObject", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedBuildViewModelTreeProvidedDocumentDatabaseObject");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedBuildViewModelTreeProvidedDocumentDatabaseObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -143,7 +143,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-6C108687", ResourceKey = "FailedToAddMetricToListProvided", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddMetricToListProvided");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddMetricToListProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -154,7 +154,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-F459E128", ResourceKey = "FailedToAddNewAdapter", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewAdapter");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewAdapter", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -165,7 +165,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-862FA9A6", ResourceKey = "FailedToAddNewAudienceDefinition", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewAudienceDefinition");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewAudienceDefinition", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -176,7 +176,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-B880EF29", ResourceKey = "FailedToAddNewHierarchyToCurrentDefinition", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewHierarchyToCurrentDefinition");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewHierarchyToCurrentDefinition", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -187,7 +187,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-BD97D526", ResourceKey = "FailedToAddNewLinkedNodeToParentNodeProvided", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewLinkedNodeToParentNodeProvided");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewLinkedNodeToParentNodeProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -198,7 +198,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-3EB8AAFD", ResourceKey = "FailedToAddNewMetric", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewMetric");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewMetric", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -209,7 +209,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-E6FBD63F", ResourceKey = "FailedToAddNewSQLDatabaseDefinition", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewSQLDatabaseDefinition");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToAddNewSQLDatabaseDefinition", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -220,7 +220,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-15BA5196", ResourceKey = "FailedToApplySorting", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToApplySorting");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToApplySorting", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -231,7 +231,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-1E03D8AB", ResourceKey = "FailedToBuildOutTreeviewmodelHierarchy", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToBuildOutTreeviewmodelHierarchy");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToBuildOutTreeviewmodelHierarchy", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -242,7 +242,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-F2E54CF0", ResourceKey = "FailedToClearEditingArea", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToClearEditingArea");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToClearEditingArea", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -253,7 +253,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-2146DD11", ResourceKey = "FailedToClearListOfRootFolders", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToClearListOfRootFolders");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToClearListOfRootFolders", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -264,7 +264,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-81BFF60F", ResourceKey = "FailedToClearSearchFilter", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToClearSearchFilter");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToClearSearchFilter", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -275,7 +275,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-BA140A70", ResourceKey = "FailedToCommitChangesToDatabase", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToCommitChangesToDatabase");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToCommitChangesToDatabase", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -286,7 +286,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-D76DDBE7", ResourceKey = "FailedToCommitChangesToManagedLists", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToCommitChangesToManagedLists");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToCommitChangesToManagedLists", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -297,7 +297,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-EC9DCAE6", ResourceKey = "FailedToCreateNewCachedAttributeList", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewCachedAttributeList");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewCachedAttributeList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -312,7 +312,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-6DC06CD", ResourceKey = "FailedToCreateNewCascadeRuleDefinition", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewCascadeRuleDefinition");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewCascadeRuleDefinition", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -323,7 +323,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-E36436C3", ResourceKey = "FailedToCreateNewChannel", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewChannel");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewChannel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -334,7 +334,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-130D9980", ResourceKey = "FailedToCreateNewDatabaseKey", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewDatabaseKey");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewDatabaseKey", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -345,7 +345,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-15BFB5F6", ResourceKey = "FailedToCreateNewDataProcessProject", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewDataProcessProject");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewDataProcessProject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -356,7 +356,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-ADCBD9E7", ResourceKey = "FailedToCreateNewDocumentDatabaseDefinition", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewDocumentDatabaseDefinition");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewDocumentDatabaseDefinition", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -367,7 +367,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-D09BDEB5", ResourceKey = "FailedToCreateNewExternalContentProvider", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewExternalContentProvider");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewExternalContentProvider", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -378,7 +378,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-D4FEA3DB", ResourceKey = "FailedToCreateNewFtpLocation", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewFtpLocation");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewFtpLocation", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -389,7 +389,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-E040E7F1", ResourceKey = "FailedToCreateNewProvider", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewProvider");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewProvider", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -400,7 +400,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-75F875F8", ResourceKey = "FailedToCreateNewResolutionLevel", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewResolutionLevel");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToCreateNewResolutionLevel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -411,7 +411,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-B083C331", ResourceKey = "FailedToDeleteFulfillmentStateFlows", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteFulfillmentStateFlows");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteFulfillmentStateFlows", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -422,7 +422,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-82740B5C", ResourceKey = "FailedToDeleteSelectedAdapters", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedAdapters");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedAdapters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -433,7 +433,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-4CE85D0F", ResourceKey = "FailedToDeleteSelectedAudienceSnapshots", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedAudienceSnapshots");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedAudienceSnapshots", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -444,7 +444,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-31264D6E", ResourceKey = "FailedToDeleteSelectedCachedAttributeList", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedCachedAttributeList");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedCachedAttributeList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -455,7 +455,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-9C7AC30A", ResourceKey = "FailedToDeleteSelectedCascadeRuleDefinitions", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedCascadeRuleDefinitions");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedCascadeRuleDefinitions", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -466,7 +466,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-2E70275C", ResourceKey = "FailedToDeleteSelectedChannels", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedChannels");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedChannels", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -477,7 +477,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-C9A21F5E", ResourceKey = "FailedToDeleteSelectedDataProcessProject", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedDataProcessProject");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedDataProcessProject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -488,7 +488,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-715B8CF4", ResourceKey = "FailedToDeleteSelectedDocumentDatabaseOfferHistoryDefinitions", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedDocumentDatabaseOfferHistoryDefinitions");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedDocumentDatabaseOfferHistoryDefinitions", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -499,7 +499,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-65C980BA", ResourceKey = "FailedToDeleteSelectedFtpLocations", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedFtpLocations");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedFtpLocations", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -510,7 +510,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-3C6385AC", ResourceKey = "FailedToDeleteSelectedKeys", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedKeys");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedKeys", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -521,7 +521,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-41949EB2", ResourceKey = "FailedToDeleteSelectedProviders", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedProviders");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedProviders", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -532,7 +532,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-8A6E6A0F", ResourceKey = "FailedToDeleteSelectedResolutionLevels", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedResolutionLevels");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToDeleteSelectedResolutionLevels", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -547,7 +547,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message) { ExceptionCode = "Client-AdministrationPage-9A5E2C35", ResourceKey = "FailedToFindParentMetricListForSelectedMetric", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToFindParentMetricListForSelectedMetric");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToFindParentMetricListForSelectedMetric", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -558,7 +558,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-B01A17EB", ResourceKey = "FailedToGetNestedTableDefinitionFromParentAndViewModel", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToGetNestedTableDefinitionFromParentAndViewModel");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToGetNestedTableDefinitionFromParentAndViewModel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -569,7 +569,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-C9D560F6", ResourceKey = "FailedToHandleBroadcastedParameters", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToHandleBroadcastedParameters");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToHandleBroadcastedParameters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -580,7 +580,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-8AA0EFA8", ResourceKey = "FailedToInitializeAudienceDefinitionsAdminPageAfterItHasBeenShown", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeAudienceDefinitionsAdminPageAfterItHasBeenShown");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeAudienceDefinitionsAdminPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -591,7 +591,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-A6C509C0", ResourceKey = "FailedToInitializeAudienceSnapshotsConfigurationPageAfterItHasBeenShown", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeAudienceSnapshotsConfigurationPageAfterItHasBeenShown");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeAudienceSnapshotsConfigurationPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -605,7 +605,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-CCD8480", ResourceKey = "FailedToInitializeCachedAttributeListsConfigurationPageAfterItHasBeenShown", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeCachedAttributeListsConfigurationPageAfterItHasBeenShown");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeCachedAttributeListsConfigurationPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -616,7 +616,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-5394B54F", ResourceKey = "FailedToInitializeCascadeRuleDefinitionsConfigurationPageAfterItHasBeenShown", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeCascadeRuleDefinitionsConfigurationPageAfterItHasBeenShown");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeCascadeRuleDefinitionsConfigurationPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -627,7 +627,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-F26EB522", ResourceKey = "FailedToInitializeCatalogueConfigurationPageAfterItHasBeenShown", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeCatalogueConfigurationPageAfterItHasBeenShown");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeCatalogueConfigurationPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -638,7 +638,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-5EEF51F1", ResourceKey = "FailedToInitializeChannelsConfigurationPageAfterItHasBeenShown", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeChannelsConfigurationPageAfterItHasBeenShown");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeChannelsConfigurationPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -649,7 +649,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-C97D33F3", ResourceKey = "FailedToInitializeCustomerViewsConfigurationPageAfterItHasBeenShown", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeCustomerViewsConfigurationPageAfterItHasBeenShown");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeCustomerViewsConfigurationPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -660,7 +660,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-30463CB6", ResourceKey = "FailedToInitializeDatabaseKeysConfigurationPageAfterItHasBeenShown", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeDatabaseKeysConfigurationPageAfterItHasBeenShown");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeDatabaseKeysConfigurationPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -671,7 +671,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-F4CE54A8", ResourceKey = "FailedToInitializeDataProcessProjectsConfigurationPageAfterItHasBeenShown", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeDataProcessProjectsConfigurationPageAfterItHasBeenShown");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeDataProcessProjectsConfigurationPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -682,7 +682,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-A3C4151D", ResourceKey = "FailedToInitializeDocumentDatabaseDefinitionsConfigurationPageAfterItHasBeenShown", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeDocumentDatabaseDefinitionsConfigurationPageAfterItHasBeenShown");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeDocumentDatabaseDefinitionsConfigurationPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -693,7 +693,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-19C8D40B", ResourceKey = "FailedToInitializeDocumentDatabaseOfferHistoryDefinitionsConfigurationPageAfterItHasBeenShown", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeDocumentDatabaseOfferHistoryDefinitionsConfigurationPageAfterItHasBeenShown");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeDocumentDatabaseOfferHistoryDefinitionsConfigurationPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -704,7 +704,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-4A3301B9", ResourceKey = "FailedToInitializeExternalContentProvidersPageAfterItHasLoaded", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeExternalContentProvidersPageAfterItHasLoaded");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeExternalContentProvidersPageAfterItHasLoaded", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -715,7 +715,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-BA19A3BA", ResourceKey = "FailedToInitializeFileTypeApprovalConfigurationPageAfterItHasBeenShown", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeFileTypeApprovalConfigurationPageAfterItHasBeenShown");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeFileTypeApprovalConfigurationPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -726,7 +726,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-D7908A1D", ResourceKey = "FailedToInitializeFtpLocationsConfigurationPageAfterItHasBeenShown", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeFtpLocationsConfigurationPageAfterItHasBeenShown");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeFtpLocationsConfigurationPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -737,7 +737,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-35E2A3B2", ResourceKey = "FailedToInitializeJoinsConfigurationPageAfterItHasBeenShown", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeJoinsConfigurationPageAfterItHasBeenShown");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeJoinsConfigurationPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -748,7 +748,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-4A668F01", ResourceKey = "FailedToInitializeManagedListsConfigurationPageAfterItHasBeenShown", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeManagedListsConfigurationPageAfterItHasBeenShown");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeManagedListsConfigurationPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -763,7 +763,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-4BE0F0A", ResourceKey = "FailedToInitializeOrganizationHierarchiesAfterItHasBeenShown", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeOrganizationHierarchiesAfterItHasBeenShown");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeOrganizationHierarchiesAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -774,7 +774,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-89B77290", ResourceKey = "FailedToInitializeQueueProvidersPageAfterItHasLoaded", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeQueueProvidersPageAfterItHasLoaded");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeQueueProvidersPageAfterItHasLoaded", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -785,7 +785,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-F2B9F0FA", ResourceKey = "FailedToInitializeResolutionLevelsConfigurationPageAfterItHasBeenShown", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeResolutionLevelsConfigurationPageAfterItHasBeenShown");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeResolutionLevelsConfigurationPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -796,7 +796,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-7A8DD1CA", ResourceKey = "FailedToInitializeSeedsAdminPageAfterItHasBeenShown", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeSeedsAdminPageAfterItHasBeenShown");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeSeedsAdminPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -807,7 +807,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-8B55711D", ResourceKey = "FailedToInitializeStateFlowsAdministrationPageAfterItHasBeenShown", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeStateFlowsAdministrationPageAfterItHasBeenShown");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeStateFlowsAdministrationPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -818,7 +818,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-E0BBBBA6", ResourceKey = "FailedToInitializeWebAnalyticAdaptersConfigurationPageAfterItHasBeenShown", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeWebAnalyticAdaptersConfigurationPageAfterItHasBeenShown");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeWebAnalyticAdaptersConfigurationPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -829,7 +829,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-72827CC4", ResourceKey = "FailedToInitializeWebPublishSitesPageAfterItHasBeenShown", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeWebPublishSitesPageAfterItHasBeenShown");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToInitializeWebPublishSitesPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -843,7 +843,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-4BA96B2", ResourceKey = "FailedToLoadChannelAdministrationDesignerPlugins", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToLoadChannelAdministrationDesignerPlugins");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToLoadChannelAdministrationDesignerPlugins", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -854,7 +854,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-D3516DF6", ResourceKey = "FailedToLoadExternalContentProviderAdminPlugins", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToLoadExternalContentProviderAdminPlugins");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToLoadExternalContentProviderAdminPlugins", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -865,7 +865,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-31BF8CBA", ResourceKey = "FailedToLoadFileApproverAdministrationDesignerPlugins", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToLoadFileApproverAdministrationDesignerPlugins");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToLoadFileApproverAdministrationDesignerPlugins", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -876,7 +876,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-AEF05822", ResourceKey = "FailedToLoadListOfSQLDatabaseDefinitions", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToLoadListOfSQLDatabaseDefinitions");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToLoadListOfSQLDatabaseDefinitions", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -890,7 +890,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-D774873", ResourceKey = "FailedToLoadQueueProviderAdminPlugins", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToLoadQueueProviderAdminPlugins");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToLoadQueueProviderAdminPlugins", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -905,7 +905,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message) { ExceptionCode = "Client-AdministrationPage-FA8F9989", ResourceKey = "FailedToLoadRootFolders", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToLoadRootFolders");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToLoadRootFolders", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -926,7 +926,7 @@ namespace PelneRex.Client.Exceptions
                 // The same argument is formatted into the second lookup so both messages carry the
                 // same detail. If GetString returns null for a missing key, string.Format throws
                 // ArgumentNullException here, while the exception is still being built.
-                exception2.InvariantMessage = string.Format(PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToLoadRootFoldersWithError"), arg0);
+                exception2.InvariantMessage = string.Format(PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToLoadRootFoldersWithError", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -937,7 +937,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-EDA648F9", ResourceKey = "FailedToLoadWebAdaptersDesignerPlugins", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToLoadWebAdaptersDesignerPlugins");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToLoadWebAdaptersDesignerPlugins", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -948,7 +948,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-1FEA5574", ResourceKey = "FailedToRefreshCatalog", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToRefreshCatalog");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToRefreshCatalog", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -959,7 +959,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-EC437FDC", ResourceKey = "FailedToRefreshDocumentDatabaseOfferHistoryDefinitionsConfigurationPage", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToRefreshDocumentDatabaseOfferHistoryDefinitionsConfigurationPage");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToRefreshDocumentDatabaseOfferHistoryDefinitionsConfigurationPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -970,7 +970,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-3949A996", ResourceKey = "FailedToRefreshPage", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToRefreshPage");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToRefreshPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -981,7 +981,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-6CDBCA42", ResourceKey = "FailedToReloadListOfAudienceDefinitions", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToReloadListOfAudienceDefinitions");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToReloadListOfAudienceDefinitions", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -992,7 +992,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-DFD16211", ResourceKey = "FailedToReloadSnapshotsFromServer", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToReloadSnapshotsFromServer");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToReloadSnapshotsFromServer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -1003,7 +1003,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-781D882E", ResourceKey = "FailedToRemoveSelectedSimpleJoinsFromMultipleJoin", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToRemoveSelectedSimpleJoinsFromMultipleJoin");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToRemoveSelectedSimpleJoinsFromMultipleJoin", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -1014,7 +1014,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-68B61EE2", ResourceKey = "FailedToReSyncCatalogWithDatawarehouse", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToReSyncCatalogWithDatawarehouse");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToReSyncCatalogWithDatawarehouse", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -1025,7 +1025,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-AD21035C", ResourceKey = "FailedToSaveChanges", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToSaveChanges");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToSaveChanges", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -1036,7 +1036,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-D1ACA717", ResourceKey = "FailedToSaveChangesMadeToDataProcessProjects", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToSaveChangesMadeToDataProcessProjects");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToSaveChangesMadeToDataProcessProjects", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -1047,7 +1047,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-FEE400B3", ResourceKey = "FailedToSaveChangesToAdapters", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToSaveChangesToAdapters");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToSaveChangesToAdapters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -1058,7 +1058,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-B849E6D8", ResourceKey = "FailedToSaveChangesToAudienceSnapshots", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToSaveChangesToAudienceSnapshots");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToSaveChangesToAudienceSnapshots", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -1069,7 +1069,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-5315864A", ResourceKey = "FailedToSaveChangesToServer", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToSaveChangesToServer");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToSaveChangesToServer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -1080,7 +1080,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-F133D008", ResourceKey = "FailedToSaveOrganizationDefinitionChangesToServer", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToSaveOrganizationDefinitionChangesToServer");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToSaveOrganizationDefinitionChangesToServer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -1091,7 +1091,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-457F5CF9", ResourceKey = "FailedToSaveSeedChangesToServer", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToSaveSeedChangesToServer");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToSaveSeedChangesToServer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -1102,7 +1102,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-2FD5E67D", ResourceKey = "FailedToShowMenuToChooseWhatManagedListToAdd", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToShowMenuToChooseWhatManagedListToAdd");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToShowMenuToChooseWhatManagedListToAdd", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -1113,7 +1113,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-6305ADAC", ResourceKey = "FailedToUpdateCurrentDefinitionFromParentTableDefinitionViewModel", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToUpdateCurrentDefinitionFromParentTableDefinitionViewModel");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToUpdateCurrentDefinitionFromParentTableDefinitionViewModel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -1124,7 +1124,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-51E5AEC8", ResourceKey = "FailedToUpdateCurrentListOfHierarchies", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToUpdateCurrentListOfHierarchies");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToUpdateCurrentListOfHierarchies", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -1135,7 +1135,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-485B638B", ResourceKey = "FailedToUpdateDesignerForConnectorProvided", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToUpdateDesignerForConnectorProvided");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToUpdateDesignerForConnectorProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -1146,7 +1146,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-DA0B701A", ResourceKey = "FailedToUpdateJoinsListFilter", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToUpdateJoinsListFilter");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToUpdateJoinsListFilter", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -1157,7 +1157,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-309850DD", ResourceKey = "FailedToUpdateListOfSelectedRootFoldersUsingRootfoldernamesProvided", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToUpdateListOfSelectedRootFoldersUsingRootfoldernamesProvided");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToUpdateListOfSelectedRootFoldersUsingRootfoldernamesProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -1168,7 +1168,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-7C63F7C1", ResourceKey = "FailedToUpdatePageForSelectedItem", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToUpdatePageForSelectedItem");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToUpdatePageForSelectedItem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -1179,7 +1179,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-C973D7CA", ResourceKey = "FailedToUpdateParentTreeviewViewModelBasedOnCurrentDefinition", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToUpdateParentTreeviewViewModelBasedOnCurrentDefinition");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToUpdateParentTreeviewViewModelBasedOnCurrentDefinition", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -1190,7 +1190,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-8F11D25F", ResourceKey = "FailedToUpdateSelectedRootFoldersConverterAndListbox", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToUpdateSelectedRootFoldersConverterAndListbox");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToUpdateSelectedRootFoldersConverterAndListbox", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -1201,7 +1201,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-F5713E7E", ResourceKey = "FailedToUpdateTreeviewWithCurrentDatabasesCatalog", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToUpdateTreeviewWithCurrentDatabasesCatalog");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToUpdateTreeviewWithCurrentDatabasesCatalog", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -1212,7 +1212,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-78EE4940", ResourceKey = "FailedToUpdateWarningArea", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToUpdateWarningArea");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedToUpdateWarningArea", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -1223,7 +1223,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message, exception) { ExceptionCode = "Client-AdministrationPage-4AC9DA68", ResourceKey = "FailedUpdateDocumentTreeViewUsingCurrentlySelectedDocumentDatabaseDefinition", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedUpdateDocumentTreeViewUsingCurrentlySelectedDocumentDatabaseDefinition");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("FailedUpdateDocumentTreeViewUsingCurrentlySelectedDocumentDatabaseDefinition", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -1238,7 +1238,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message) { ExceptionCode = "Client-AdministrationPage-C6861937", ResourceKey = "RootfolderworkerCompletedButResultWasNotExpected", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("RootfolderworkerCompletedButResultWasNotExpected");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("RootfolderworkerCompletedButResultWasNotExpected", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -1257,7 +1257,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // Formatted with the same two arguments as the main message, so both texts name
                 // the same tables.
-                exception2.InvariantMessage = string.Format(PelneRexExceptions.AdministrationPage.ResourceManager.GetString("ShortestPathBetweenAnd1TablesCouldBeDetermined"), arg0, arg1);
+                exception2.InvariantMessage = string.Format(PelneRexExceptions.AdministrationPage.ResourceManager.GetString("ShortestPathBetweenAnd1TablesCouldBeDetermined", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }
@@ -1272,7 +1272,7 @@ namespace PelneRex.Client.Exceptions
             var exception2 = new AdministrationPagePelneRexException(message) { ExceptionCode = "Client-AdministrationPage-E5D7527B", ResourceKey = "TheViewmodelProvidedNeedsToBeEitherDatabaseTableViewModelOrDatabaseColumnViewModel", ResourceFileName = "AdministrationPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AdministrationPage.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("TheViewmodelProvidedNeedsToBeEitherDatabaseTableViewModelOrDatabaseColumnViewModel");
+                exception2.InvariantMessage = PelneRexExceptions.AdministrationPage.ResourceManager.GetString("TheViewmodelProvidedNeedsToBeEitherDatabaseTableViewModelOrDatabaseColumnViewModel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<AdministrationPagePelneRexException>();
         }

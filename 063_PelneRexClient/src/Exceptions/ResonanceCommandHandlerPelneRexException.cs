@@ -79,7 +79,7 @@ namespace PelneRex.Client.Exceptions
             // Pulse one. Each file must consult its own resource class.
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.ResonanceCommandHandler.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToCloseTheOpenFileToolWindows");
+                exception2.InvariantMessage = PelneRexExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToCloseTheOpenFileToolWindows", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata runs only after InvariantMessage may have been set, so the optional
             // field is already in place when it runs.
@@ -99,7 +99,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.ResonanceCommandHandler.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToDisplayTheSQLForTheSelectionRule");
+                exception2.InvariantMessage = PelneRexExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToDisplayTheSQLForTheSelectionRule", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata();
         }
@@ -117,7 +117,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.ResonanceCommandHandler.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToDisplayTheSQLTraceLogForTheSelectionRule");
+                exception2.InvariantMessage = PelneRexExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToDisplayTheSQLTraceLogForTheSelectionRule", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata();
         }

@@ -91,10 +91,10 @@ namespace PelneRex.Client.Exceptions
             // already holds the invariant wording.
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SelectionRuleDesigner.Culture))
             {
-                // GetString with no culture argument resolves against the current UI thread
-                // culture, not the Culture property checked above. The key passed here must match
+                // GetString with the invariant culture resolves against the invariant resources,
+                // not the Culture property checked above. The key passed here must match
                 // ResourceKey exactly.
-                result.InvariantMessage = PelneRexExceptions.SelectionRuleDesigner.ResourceManager.GetString("FailedToApplyWaterfallCriterionCountsToRootViewModel");
+                result.InvariantMessage = PelneRexExceptions.SelectionRuleDesigner.ResourceManager.GetString("FailedToApplyWaterfallCriterionCountsToRootViewModel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -120,7 +120,7 @@ namespace PelneRex.Client.Exceptions
             // copy it to keep the invariant message.
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SelectionRuleDesigner.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.SelectionRuleDesigner.ResourceManager.GetString("FailedToClearIsbeingcutPropertyOnOneOfViewModelsInThisSelectionRule");
+                result.InvariantMessage = PelneRexExceptions.SelectionRuleDesigner.ResourceManager.GetString("FailedToClearIsbeingcutPropertyOnOneOfViewModelsInThisSelectionRule", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -140,7 +140,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SelectionRuleDesigner.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.SelectionRuleDesigner.ResourceManager.GetString("FailedToClearWaterfallCriterionCountsFromRootViewModel");
+                result.InvariantMessage = PelneRexExceptions.SelectionRuleDesigner.ResourceManager.GetString("FailedToClearWaterfallCriterionCountsFromRootViewModel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -160,7 +160,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SelectionRuleDesigner.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.SelectionRuleDesigner.ResourceManager.GetString("FailedToCreateNewSelectionrulepanelObject");
+                result.InvariantMessage = PelneRexExceptions.SelectionRuleDesigner.ResourceManager.GetString("FailedToCreateNewSelectionrulepanelObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -180,7 +180,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SelectionRuleDesigner.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.SelectionRuleDesigner.ResourceManager.GetString("FailedToDropAttributeOntoCriteriaTree");
+                result.InvariantMessage = PelneRexExceptions.SelectionRuleDesigner.ResourceManager.GetString("FailedToDropAttributeOntoCriteriaTree", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -198,7 +198,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SelectionRuleDesigner.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.SelectionRuleDesigner.ResourceManager.GetString("FailedToDropRuleOntoCriteriaTree");
+                result.InvariantMessage = PelneRexExceptions.SelectionRuleDesigner.ResourceManager.GetString("FailedToDropRuleOntoCriteriaTree", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -218,7 +218,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SelectionRuleDesigner.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.SelectionRuleDesigner.ResourceManager.GetString("FailedToExpandAllItemsInSelectionRulePanel");
+                result.InvariantMessage = PelneRexExceptions.SelectionRuleDesigner.ResourceManager.GetString("FailedToExpandAllItemsInSelectionRulePanel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -236,7 +236,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SelectionRuleDesigner.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.SelectionRuleDesigner.ResourceManager.GetString("FailedToExpandAssociationProvided");
+                result.InvariantMessage = PelneRexExceptions.SelectionRuleDesigner.ResourceManager.GetString("FailedToExpandAssociationProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -254,7 +254,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SelectionRuleDesigner.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.SelectionRuleDesigner.ResourceManager.GetString("FailedToGetAnyWarningMessagesFromOriginalSourceObjectProvided");
+                result.InvariantMessage = PelneRexExceptions.SelectionRuleDesigner.ResourceManager.GetString("FailedToGetAnyWarningMessagesFromOriginalSourceObjectProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -272,7 +272,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SelectionRuleDesigner.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.SelectionRuleDesigner.ResourceManager.GetString("FailedToPasteCriterionIntoNewLocation");
+                result.InvariantMessage = PelneRexExceptions.SelectionRuleDesigner.ResourceManager.GetString("FailedToPasteCriterionIntoNewLocation", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -292,7 +292,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SelectionRuleDesigner.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.SelectionRuleDesigner.ResourceManager.GetString("FailedToResetWaterfallCriterionCountsAtRootViewModel");
+                result.InvariantMessage = PelneRexExceptions.SelectionRuleDesigner.ResourceManager.GetString("FailedToResetWaterfallCriterionCountsAtRootViewModel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -310,7 +310,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SelectionRuleDesigner.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.SelectionRuleDesigner.ResourceManager.GetString("FailedToUpdateViewModel");
+                result.InvariantMessage = PelneRexExceptions.SelectionRuleDesigner.ResourceManager.GetString("FailedToUpdateViewModel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -329,7 +329,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SelectionRuleDesigner.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.SelectionRuleDesigner.ResourceManager.GetString("SelectedMenuItemHasNoWarningMessageWithAdditionalHelp");
+                result.InvariantMessage = PelneRexExceptions.SelectionRuleDesigner.ResourceManager.GetString("SelectedMenuItemHasNoWarningMessageWithAdditionalHelp", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }

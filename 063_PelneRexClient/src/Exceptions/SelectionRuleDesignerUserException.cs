@@ -66,7 +66,7 @@ namespace PelneRex.Client.Exceptions
 				ResourceGroupName = "Client"
 			};
 			if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.SelectionRuleDesigner.Culture.IsInvariantUICulture()) {
-				exc.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.SelectionRuleDesigner.ResourceManager.GetString("CannotDropSelectionRuleOntoItself");
+				exc.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.SelectionRuleDesigner.ResourceManager.GetString("CannotDropSelectionRuleOntoItself", System.Globalization.CultureInfo.InvariantCulture);
 			}
             return exc.AddMetadata();
         }
@@ -85,7 +85,7 @@ namespace PelneRex.Client.Exceptions
 				ResourceGroupName = "Client"
 			};
 			if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.SelectionRuleDesigner.Culture.IsInvariantUICulture()) {
-				exc.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.SelectionRuleDesigner.ResourceManager.GetString("FailedToEmbedSelectionRule");
+				exc.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.SelectionRuleDesigner.ResourceManager.GetString("FailedToEmbedSelectionRule", System.Globalization.CultureInfo.InvariantCulture);
 			}
             return exc.AddMetadata();
         }
@@ -104,7 +104,7 @@ namespace PelneRex.Client.Exceptions
 				ResourceGroupName = "Client"
 			};
 			if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.SelectionRuleDesigner.Culture.IsInvariantUICulture()) {
-				exc.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.SelectionRuleDesigner.ResourceManager.GetString("ThereAreNoWarningMessagesToDisplay");
+				exc.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.SelectionRuleDesigner.ResourceManager.GetString("ThereAreNoWarningMessagesToDisplay", System.Globalization.CultureInfo.InvariantCulture);
 			}
             return exc.AddMetadata();
         }
@@ -123,7 +123,7 @@ namespace PelneRex.Client.Exceptions
 				ResourceGroupName = "Client"
 			};
 			if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.SelectionRuleDesigner.Culture.IsInvariantUICulture()) {
-				exc.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.SelectionRuleDesigner.ResourceManager.GetString("ThisRuleCannotBeAddedToThisSelectionRule");
+				exc.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.SelectionRuleDesigner.ResourceManager.GetString("ThisRuleCannotBeAddedToThisSelectionRule", System.Globalization.CultureInfo.InvariantCulture);
 			}
             return exc.AddMetadata();
         }

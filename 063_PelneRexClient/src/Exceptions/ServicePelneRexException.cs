@@ -72,7 +72,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The key string must match ResourceKey above character for character, or the
                 // lookup returns a different string or none.
-                result.InvariantMessage = PelneRexExceptions.Service.ResourceManager.GetString("NoHttpclientCouldBeCreatedAsThereIsNoAccesstokenAvailableAndNoUsernamepasswordWasSuppliedToRetrieveNewOne");
+                result.InvariantMessage = PelneRexExceptions.Service.ResourceManager.GetString("NoHttpclientCouldBeCreatedAsThereIsNoAccesstokenAvailableAndNoUsernamepasswordWasSuppliedToRetrieveNewOne", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -92,7 +92,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Service.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.Service.ResourceManager.GetString("UnableToDeserializeResponseInfo");
+                result.InvariantMessage = PelneRexExceptions.Service.ResourceManager.GetString("UnableToDeserializeResponseInfo", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }

@@ -66,7 +66,7 @@ namespace PelneRex.Client.Exceptions
 				ResourceGroupName = "Client"
 			};
 			if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.Culture.IsInvariantUICulture()) {
-				exc.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.ResourceManager.GetString("CurrentLoginSessionCouldNotBeRefreshed");
+				exc.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.ResourceManager.GetString("CurrentLoginSessionCouldNotBeRefreshed", System.Globalization.CultureInfo.InvariantCulture);
 			}
             return exc.AddMetadata();
         }
@@ -85,7 +85,7 @@ namespace PelneRex.Client.Exceptions
 				ResourceGroupName = "Client"
 			};
 			if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.Culture.IsInvariantUICulture()) {
-				exc.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.ResourceManager.GetString("FailedToValidateLoginSettings");
+				exc.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.ResourceManager.GetString("FailedToValidateLoginSettings", System.Globalization.CultureInfo.InvariantCulture);
 			}
             return exc.AddMetadata();
         }
@@ -104,7 +104,7 @@ namespace PelneRex.Client.Exceptions
 				ResourceGroupName = "Client"
 			};
 			if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.Culture.IsInvariantUICulture()) {
-				exc.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.ResourceManager.GetString("LoginSettingsAreCurrentlyBlank");
+				exc.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.ResourceManager.GetString("LoginSettingsAreCurrentlyBlank", System.Globalization.CultureInfo.InvariantCulture);
 			}
             return exc.AddMetadata();
         }
@@ -123,7 +123,7 @@ namespace PelneRex.Client.Exceptions
 				ResourceGroupName = "Client"
 			};
 			if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.Culture.IsInvariantUICulture()) {
-				exc.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.ResourceManager.GetString("OneOrMoreLoginSettingsAreEmpty");
+				exc.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.ResourceManager.GetString("OneOrMoreLoginSettingsAreEmpty", System.Globalization.CultureInfo.InvariantCulture);
 			}
             return exc.AddMetadata();
         }
@@ -142,7 +142,7 @@ namespace PelneRex.Client.Exceptions
 				ResourceGroupName = "Client"
 			};
 			if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.Culture.IsInvariantUICulture()) {
-				exc.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.ResourceManager.GetString("ServerCouldBeContactedButPelneRexInteractionIsEitherNotInstalledOrConfiguredCorrectlyAsUnexpectedDataIsBeingReturnedPleaseContactYourSystemAdministrator");
+				exc.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.ResourceManager.GetString("ServerCouldBeContactedButPelneRexInteractionIsEitherNotInstalledOrConfiguredCorrectlyAsUnexpectedDataIsBeingReturnedPleaseContactYourSystemAdministrator", System.Globalization.CultureInfo.InvariantCulture);
 			}
             return exc.AddMetadata();
         }
@@ -161,7 +161,7 @@ namespace PelneRex.Client.Exceptions
 				ResourceGroupName = "Client"
 			};
 			if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.Culture.IsInvariantUICulture()) {
-				exc.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.ResourceManager.GetString("SignInWasCanceledByUser");
+				exc.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.ResourceManager.GetString("SignInWasCanceledByUser", System.Globalization.CultureInfo.InvariantCulture);
 			}
             return exc.AddMetadata();
         }
@@ -180,7 +180,7 @@ namespace PelneRex.Client.Exceptions
 				ResourceGroupName = "Client"
 			};
 			if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.Culture.IsInvariantUICulture()) {
-				exc.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.ResourceManager.GetString("SignInWasCanceledByUserOrAccessWasDenied");
+				exc.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.ResourceManager.GetString("SignInWasCanceledByUserOrAccessWasDenied", System.Globalization.CultureInfo.InvariantCulture);
 			}
             return exc.AddMetadata();
         }
@@ -199,7 +199,7 @@ namespace PelneRex.Client.Exceptions
 				ResourceGroupName = "Client"
 			};
 			if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.Culture.IsInvariantUICulture()) {
-				exc.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.ResourceManager.GetString("UnableToAuthenticateUser");
+				exc.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.ResourceManager.GetString("UnableToAuthenticateUser", System.Globalization.CultureInfo.InvariantCulture);
 			}
             return exc.AddMetadata();
         }
@@ -218,7 +218,7 @@ namespace PelneRex.Client.Exceptions
 				ResourceGroupName = "Client"
 			};
 			if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.Culture.IsInvariantUICulture()) {
-				exc.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.ResourceManager.GetString("UsernameOrPasswordIsIncorrect");
+				exc.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.ResourceManager.GetString("UsernameOrPasswordIsIncorrect", System.Globalization.CultureInfo.InvariantCulture);
 			}
             return exc.AddMetadata();
         }
@@ -237,7 +237,7 @@ namespace PelneRex.Client.Exceptions
 				ResourceGroupName = "Client"
 			};
 			if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.Culture.IsInvariantUICulture()) {
-				exc.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.ResourceManager.GetString("YourAccountHasNotBeenApprovedToLogin");
+				exc.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.ResourceManager.GetString("YourAccountHasNotBeenApprovedToLogin", System.Globalization.CultureInfo.InvariantCulture);
 			}
             return exc.AddMetadata();
         }
@@ -256,7 +256,7 @@ namespace PelneRex.Client.Exceptions
 				ResourceGroupName = "Client"
 			};
 			if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.Culture.IsInvariantUICulture()) {
-				exc.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.ResourceManager.GetString("YourAccountIsCurrentlyLockedOut");
+				exc.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.ResourceManager.GetString("YourAccountIsCurrentlyLockedOut", System.Globalization.CultureInfo.InvariantCulture);
 			}
             return exc.AddMetadata();
         }

@@ -101,7 +101,7 @@ namespace PelneRex.Client.Exceptions
             // the invariant culture the displayed message already serves that purpose, so
             // InvariantMessage is left unset here. The key passed to GetString must be the same as
             // ResourceKey.
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("AnyFileType");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("AnyFileType", System.Globalization.CultureInfo.InvariantCulture);
             // AddMetadata is called after every property is set, so the metadata reflects the
             // final code and key rather than the constructor's fallback values.
             return exceptionObject.AddMetadata<StorageUserException>();
@@ -117,7 +117,7 @@ namespace PelneRex.Client.Exceptions
             // Same pattern as AnyFileType. The key, code and attribute must agree.
             var message = UserExceptions.Storage.AnyValidFileType;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-B23C9B94", ResourceKey = "AnyValidFileType", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("AnyValidFileType");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("AnyValidFileType", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -134,7 +134,7 @@ namespace PelneRex.Client.Exceptions
             // InnerException stays empty.
             var message = UserExceptions.Storage.CouldNotCreateExternalFolder;
             var exceptionObject = new StorageUserException(message) { ExceptionCode = "Client-Storage-73E90963", ResourceKey = "CouldNotCreateExternalFolder", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("CouldNotCreateExternalFolder");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("CouldNotCreateExternalFolder", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -150,7 +150,7 @@ namespace PelneRex.Client.Exceptions
             // lookup.
             var message = UserExceptions.Storage.CurrentsessionHasNotBeenInitialisedOnDetailsPaneControl;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-93B28E33", ResourceKey = "CurrentsessionHasNotBeenInitialisedOnDetailsPaneControl", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("CurrentsessionHasNotBeenInitialisedOnDetailsPaneControl");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("CurrentsessionHasNotBeenInitialisedOnDetailsPaneControl", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -165,7 +165,7 @@ namespace PelneRex.Client.Exceptions
             // The code suffix has seven hex digits and is used exactly as written. It is not
             // padded, so any lookup by code must use the same string.
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-9E733D7", ResourceKey = "CurrentsessionMustBeInitialisedBeforeInitialisingTagList", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("CurrentsessionMustBeInitialisedBeforeInitialisingTagList");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("CurrentsessionMustBeInitialisedBeforeInitialisingTagList", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -179,7 +179,7 @@ namespace PelneRex.Client.Exceptions
             // the spelling as it is.
             var message = UserExceptions.Storage.DestinationFolderForCopypasteOperationCouldBeDetermined;
             var exceptionObject = new StorageUserException(message) { ExceptionCode = "Client-Storage-4EF81F39", ResourceKey = "DestinationFolderForCopypasteOperationCouldBeDetermined", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("DestinationFolderForCopypasteOperationCouldBeDetermined");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("DestinationFolderForCopypasteOperationCouldBeDetermined", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -192,7 +192,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.ErrorOccurredWhileCopyingSelectedFilesfoldersToClipboard;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-B05EEED7", ResourceKey = "ErrorOccurredWhileCopyingSelectedFilesfoldersToClipboard", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("ErrorOccurredWhileCopyingSelectedFilesfoldersToClipboard");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("ErrorOccurredWhileCopyingSelectedFilesfoldersToClipboard", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -205,7 +205,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.ErrorOccurredWhileFailedToNavigateToFolderPathProvided;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-3872000A", ResourceKey = "ErrorOccurredWhileFailedToNavigateToFolderPathProvided", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("ErrorOccurredWhileFailedToNavigateToFolderPathProvided");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("ErrorOccurredWhileFailedToNavigateToFolderPathProvided", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -218,7 +218,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.ErrorOccurredWhileMovingFile;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-CDA2BAE4", ResourceKey = "ErrorOccurredWhileMovingFile", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("ErrorOccurredWhileMovingFile");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("ErrorOccurredWhileMovingFile", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -231,7 +231,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.ErrorOccurredWhileMovingSelectedFilesfolders;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-932709E5", ResourceKey = "ErrorOccurredWhileMovingSelectedFilesfolders", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("ErrorOccurredWhileMovingSelectedFilesfolders");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("ErrorOccurredWhileMovingSelectedFilesfolders", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -244,7 +244,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.ErrorOccurredWhilePastingCopiedFilesIntoSelectedFolder;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-9226F720", ResourceKey = "ErrorOccurredWhilePastingCopiedFilesIntoSelectedFolder", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("ErrorOccurredWhilePastingCopiedFilesIntoSelectedFolder");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("ErrorOccurredWhilePastingCopiedFilesIntoSelectedFolder", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -257,7 +257,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.ErrorOccurredWhileSearchingForItems;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-E98E3DFF", ResourceKey = "ErrorOccurredWhileSearchingForItems", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("ErrorOccurredWhileSearchingForItems");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("ErrorOccurredWhileSearchingForItems", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -270,7 +270,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToAddNewGroupToFolderPermissions;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-1469BDE7", ResourceKey = "FailedToAddNewGroupToFolderPermissions", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToAddNewGroupToFolderPermissions");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToAddNewGroupToFolderPermissions", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -283,7 +283,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToAddNewMenuItemsToFileContextMenu;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-F46F78BD", ResourceKey = "FailedToAddNewMenuItemsToFileContextMenu", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToAddNewMenuItemsToFileContextMenu");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToAddNewMenuItemsToFileContextMenu", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -296,7 +296,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToAddNewMenuItemsToSerializorObjectContextMenu;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-624979BE", ResourceKey = "FailedToAddNewMenuItemsToSerializorObjectContextMenu", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToAddNewMenuItemsToSerializorObjectContextMenu");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToAddNewMenuItemsToSerializorObjectContextMenu", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -309,7 +309,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToAddSelectedFilesToListOfFilesToImport;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-2F8A0366", ResourceKey = "FailedToAddSelectedFilesToListOfFilesToImport", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToAddSelectedFilesToListOfFilesToImport");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToAddSelectedFilesToListOfFilesToImport", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -322,7 +322,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToApplyChangesToCurrentFile;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-E9894901", ResourceKey = "FailedToApplyChangesToCurrentFile", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToApplyChangesToCurrentFile");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToApplyChangesToCurrentFile", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -335,7 +335,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToApplyNewNameToStorageItem;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-533C7620", ResourceKey = "FailedToApplyNewNameToStorageItem", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToApplyNewNameToStorageItem");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToApplyNewNameToStorageItem", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -348,7 +348,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToApplySortingToSourceObjectProvided;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-CE901F52", ResourceKey = "FailedToApplySortingToSourceObjectProvided", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToApplySortingToSourceObjectProvided");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToApplySortingToSourceObjectProvided", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -363,7 +363,7 @@ namespace PelneRex.Client.Exceptions
             // The code suffix here is six digits long. It appears unpadded both in the attribute
             // and in ExceptionCode, and the two must stay identical.
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-4B566A", ResourceKey = "FailedToCancelDelayedSearch", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToCancelDelayedSearch");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToCancelDelayedSearch", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -376,7 +376,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToCheckAndUpdateEditedObjectAndReturnIt;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-DD28FC1E", ResourceKey = "FailedToCheckAndUpdateEditedObjectAndReturnIt", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToCheckAndUpdateEditedObjectAndReturnIt");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToCheckAndUpdateEditedObjectAndReturnIt", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -389,7 +389,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToCloseFolderPermissionsWindow;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-4D826E82", ResourceKey = "FailedToCloseFolderPermissionsWindow", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToCloseFolderPermissionsWindow");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToCloseFolderPermissionsWindow", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -402,7 +402,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToCreateJobToCopySelectedFilesToSelectedClient;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-F59B7E48", ResourceKey = "FailedToCreateJobToCopySelectedFilesToSelectedClient", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToCreateJobToCopySelectedFilesToSelectedClient");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToCreateJobToCopySelectedFilesToSelectedClient", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -415,7 +415,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToCreateJobToImportSelectedFiles;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-D59FF8DD", ResourceKey = "FailedToCreateJobToImportSelectedFiles", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToCreateJobToImportSelectedFiles");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToCreateJobToImportSelectedFiles", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -428,7 +428,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToDeleteSelectedItems;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-14F4424C", ResourceKey = "FailedToDeleteSelectedItems", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToDeleteSelectedItems");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToDeleteSelectedItems", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -441,7 +441,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToEmptyRecycleBin;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-B872A6DF", ResourceKey = "FailedToEmptyRecycleBin", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToEmptyRecycleBin");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToEmptyRecycleBin", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -454,7 +454,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToExecuteRequestsearchEvent;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-667EFCAA", ResourceKey = "FailedToExecuteRequestsearchEvent", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToExecuteRequestsearchEvent");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToExecuteRequestsearchEvent", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -467,7 +467,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToExportSelectedFilesfolders;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-E3CC51C5", ResourceKey = "FailedToExportSelectedFilesfolders", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToExportSelectedFilesfolders");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToExportSelectedFilesfolders", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -480,7 +480,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToFindTreeviewItemForSpecifiedItem;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-2C0504F7", ResourceKey = "FailedToFindTreeviewItemForSpecifiedItem", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToFindTreeviewItemForSpecifiedItem");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToFindTreeviewItemForSpecifiedItem", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -493,7 +493,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToFinishStorageItemDialog;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-543847BF", ResourceKey = "FailedToFinishStorageItemDialog", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToFinishStorageItemDialog");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToFinishStorageItemDialog", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -506,7 +506,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToGetAssetDetailsForStorageItemProvided;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-8FBE3A28", ResourceKey = "FailedToGetAssetDetailsForStorageItemProvided", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToGetAssetDetailsForStorageItemProvided");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToGetAssetDetailsForStorageItemProvided", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -520,7 +520,7 @@ namespace PelneRex.Client.Exceptions
             var message = UserExceptions.Storage.FailedToHideRefreshingAnimationPanel;
             // A seven-digit code, kept unpadded as in the attribute.
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-2D89E75", ResourceKey = "FailedToHideRefreshingAnimationPanel", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToHideRefreshingAnimationPanel");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToHideRefreshingAnimationPanel", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -533,7 +533,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToInitializeUserFolderDetails;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-94F7F3A5", ResourceKey = "FailedToInitializeUserFolderDetails", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToInitializeUserFolderDetails");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToInitializeUserFolderDetails", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -546,7 +546,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToIntialiseTagList;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-18281DBE", ResourceKey = "FailedToIntialiseTagList", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToIntialiseTagList");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToIntialiseTagList", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -559,7 +559,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToLoadContentsOfSelectedFolder;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-E79EB538", ResourceKey = "FailedToLoadContentsOfSelectedFolder", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToLoadContentsOfSelectedFolder");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToLoadContentsOfSelectedFolder", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -572,7 +572,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToLoadObjectFromServer;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-93B8E336", ResourceKey = "FailedToLoadObjectFromServer", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToLoadObjectFromServer");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToLoadObjectFromServer", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -585,7 +585,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToLoadRootFolders;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-FA8F9989", ResourceKey = "FailedToLoadRootFolders", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToLoadRootFolders");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToLoadRootFolders", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -598,7 +598,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToMoveToNextPage;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-B3B0E934", ResourceKey = "FailedToMoveToNextPage", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToMoveToNextPage");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToMoveToNextPage", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -611,7 +611,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToMoveToNextSearchResultsPage;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-CD9DBFD0", ResourceKey = "FailedToMoveToNextSearchResultsPage", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToMoveToNextSearchResultsPage");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToMoveToNextSearchResultsPage", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -624,7 +624,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToMoveToPreviousPage;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-C44C4A0C", ResourceKey = "FailedToMoveToPreviousPage", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToMoveToPreviousPage");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToMoveToPreviousPage", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -637,7 +637,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToMoveToPreviousSearchResultsPage;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-C6463710", ResourceKey = "FailedToMoveToPreviousSearchResultsPage", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToMoveToPreviousSearchResultsPage");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToMoveToPreviousSearchResultsPage", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -650,7 +650,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToOpenSelectedVersionOfFile;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-883EEE16", ResourceKey = "FailedToOpenSelectedVersionOfFile", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToOpenSelectedVersionOfFile");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToOpenSelectedVersionOfFile", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -663,7 +663,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToPutItemIntoEditMode;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-35E35527", ResourceKey = "FailedToPutItemIntoEditMode", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToPutItemIntoEditMode");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToPutItemIntoEditMode", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -678,7 +678,7 @@ namespace PelneRex.Client.Exceptions
             // The key and the method name are spelled differently from the summary text. The key
             // string, not the summary, is what must match the resource entry.
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-1DB47986", ResourceKey = "FailedToRaiseAfterviewmodelchangedeventEventFromStorageTreeView", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToRaiseAfterviewmodelchangedeventEventFromStorageTreeView");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToRaiseAfterviewmodelchangedeventEventFromStorageTreeView", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -691,7 +691,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToRefreshFileList;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-F5D7ABED", ResourceKey = "FailedToRefreshFileList", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToRefreshFileList");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToRefreshFileList", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -704,7 +704,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToRefreshFolderContents;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-58C5FD41", ResourceKey = "FailedToRefreshFolderContents", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToRefreshFolderContents");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToRefreshFolderContents", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -717,7 +717,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToReloadSearchResultGroups;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-722DDB0A", ResourceKey = "FailedToReloadSearchResultGroups", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToReloadSearchResultGroups");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToReloadSearchResultGroups", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -730,7 +730,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToRemoveGroupFromFolderPermissions;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-A5384CFD", ResourceKey = "FailedToRemoveGroupFromFolderPermissions", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToRemoveGroupFromFolderPermissions");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToRemoveGroupFromFolderPermissions", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -743,7 +743,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToRestoreChosenItem;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-5127EF75", ResourceKey = "FailedToRestoreChosenItem", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToRestoreChosenItem");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToRestoreChosenItem", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -756,7 +756,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToRetrieveAndShowVersionHistoryForCurrentFile;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-29533E20", ResourceKey = "FailedToRetrieveAndShowVersionHistoryForCurrentFile", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToRetrieveAndShowVersionHistoryForCurrentFile");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToRetrieveAndShowVersionHistoryForCurrentFile", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -769,7 +769,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToRetrieveUserGroupsFromSystem;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-FAC5B17C", ResourceKey = "FailedToRetrieveUserGroupsFromSystem", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToRetrieveUserGroupsFromSystem");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToRetrieveUserGroupsFromSystem", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -782,7 +782,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToSaveSpecificVersionAsNewFile;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-1B180783", ResourceKey = "FailedToSaveSpecificVersionAsNewFile", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToSaveSpecificVersionAsNewFile");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToSaveSpecificVersionAsNewFile", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -795,7 +795,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToSelectFolderByIdInStorageItemTreeView;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-C81CF0FC", ResourceKey = "FailedToSelectFolderByIdInStorageItemTreeView", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToSelectFolderByIdInStorageItemTreeView");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToSelectFolderByIdInStorageItemTreeView", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -808,7 +808,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToSelectTemplate;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-73919144", ResourceKey = "FailedToSelectTemplate", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToSelectTemplate");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToSelectTemplate", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -821,7 +821,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToShowDialogToCopyFilesToOtherClients;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-6B0A9E8D", ResourceKey = "FailedToShowDialogToCopyFilesToOtherClients", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToShowDialogToCopyFilesToOtherClients");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToShowDialogToCopyFilesToOtherClients", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -834,7 +834,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToShowFileConflictDialog;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-BC217803", ResourceKey = "FailedToShowFileConflictDialog", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToShowFileConflictDialog");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToShowFileConflictDialog", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -847,7 +847,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToShowFileInformationDialog;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-B35262B5", ResourceKey = "FailedToShowFileInformationDialog", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToShowFileInformationDialog");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToShowFileInformationDialog", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -860,7 +860,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToShowFolderSecurityDialog;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-464716B7", ResourceKey = "FailedToShowFolderSecurityDialog", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToShowFolderSecurityDialog");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToShowFolderSecurityDialog", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -873,7 +873,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToShowhideTagsInformationInPane;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-33F5E5F3", ResourceKey = "FailedToShowhideTagsInformationInPane", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToShowhideTagsInformationInPane");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToShowhideTagsInformationInPane", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -886,7 +886,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToShowHistoryDialog;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-D8B029A5", ResourceKey = "FailedToShowHistoryDialog", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToShowHistoryDialog");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToShowHistoryDialog", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -899,7 +899,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToShowImportFilesPopup;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-82A3501D", ResourceKey = "FailedToShowImportFilesPopup", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToShowImportFilesPopup");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToShowImportFilesPopup", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -912,7 +912,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToShowRefreshingAnimationPanel;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-C458A4E6", ResourceKey = "FailedToShowRefreshingAnimationPanel", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToShowRefreshingAnimationPanel");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToShowRefreshingAnimationPanel", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -925,7 +925,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToStartDelayedSearchUsingWaitTimer;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-1AE2C632", ResourceKey = "FailedToStartDelayedSearchUsingWaitTimer", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToStartDelayedSearchUsingWaitTimer");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToStartDelayedSearchUsingWaitTimer", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -938,7 +938,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToStartRetrievingSerializorObjectForStorageItemProvided;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-F3A183A8", ResourceKey = "FailedToStartRetrievingSerializorObjectForStorageItemProvided", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToStartRetrievingSerializorObjectForStorageItemProvided");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToStartRetrievingSerializorObjectForStorageItemProvided", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -951,7 +951,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToStartSearching;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-4604044E", ResourceKey = "FailedToStartSearching", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToStartSearching");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToStartSearching", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -964,7 +964,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToStartTheFileImport;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-6D6345DA", ResourceKey = "FailedToStartTheFileImport", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToStartTheFileImport");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToStartTheFileImport", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -978,7 +978,7 @@ namespace PelneRex.Client.Exceptions
             var message = UserExceptions.Storage.FailedToUpdateFileTypeFiltersInFolderSearchToolboxControl;
             // A seven-digit code, used as written in both places.
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-81067ED", ResourceKey = "FailedToUpdateFileTypeFiltersInFolderSearchToolboxControl", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToUpdateFileTypeFiltersInFolderSearchToolboxControl");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToUpdateFileTypeFiltersInFolderSearchToolboxControl", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -991,7 +991,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToUpdateFiltersComboboxWithNewSetOfFileTypeFilters;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-BCEADC53", ResourceKey = "FailedToUpdateFiltersComboboxWithNewSetOfFileTypeFilters", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToUpdateFiltersComboboxWithNewSetOfFileTypeFilters");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToUpdateFiltersComboboxWithNewSetOfFileTypeFilters", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -1004,7 +1004,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToUpdatePaneBasedOnNameChange;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-3D355D12", ResourceKey = "FailedToUpdatePaneBasedOnNameChange", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToUpdatePaneBasedOnNameChange");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToUpdatePaneBasedOnNameChange", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -1017,7 +1017,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToUpdateRootViewModelWithRecentItemsAndorRecycleBin;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-E730B5C6", ResourceKey = "FailedToUpdateRootViewModelWithRecentItemsAndorRecycleBin", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToUpdateRootViewModelWithRecentItemsAndorRecycleBin");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToUpdateRootViewModelWithRecentItemsAndorRecycleBin", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -1030,7 +1030,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToUpdateWikiPageEditingAreaUsingCurrentFile;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-FDD2C56A", ResourceKey = "FailedToUpdateWikiPageEditingAreaUsingCurrentFile", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToUpdateWikiPageEditingAreaUsingCurrentFile");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToUpdateWikiPageEditingAreaUsingCurrentFile", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -1043,7 +1043,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FailedToUploadFileToSelectedExternalContentProviderFolder;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-4D092D62", ResourceKey = "FailedToUploadFileToSelectedExternalContentProviderFolder", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToUploadFileToSelectedExternalContentProviderFolder");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedToUploadFileToSelectedExternalContentProviderFolder", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -1057,7 +1057,7 @@ namespace PelneRex.Client.Exceptions
             // a catch.
             var message = UserExceptions.Storage.FailedWhileSavingFileAttachment;
             var exceptionObject = new StorageUserException(message) { ExceptionCode = "Client-Storage-F1084DE7", ResourceKey = "FailedWhileSavingFileAttachment", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedWhileSavingFileAttachment");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FailedWhileSavingFileAttachment", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -1071,7 +1071,7 @@ namespace PelneRex.Client.Exceptions
             // missing before saving.
             var message = UserExceptions.Storage.FileCannotBeSavedWithoutName;
             var exceptionObject = new StorageUserException(message) { ExceptionCode = "Client-Storage-5A20F5A4", ResourceKey = "FileCannotBeSavedWithoutName", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FileCannotBeSavedWithoutName");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FileCannotBeSavedWithoutName", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -1084,7 +1084,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FileHasBeenRolledForwardToCurrentVersion;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-BEF8A5DF", ResourceKey = "FileHasBeenRolledForwardToCurrentVersion", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FileHasBeenRolledForwardToCurrentVersion");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FileHasBeenRolledForwardToCurrentVersion", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -1097,7 +1097,7 @@ namespace PelneRex.Client.Exceptions
             // Raised without an inner exception. The message stands on its own.
             var message = UserExceptions.Storage.FileHasCircularDependenciesOnAnotherFileAndCannotBeSaved;
             var exceptionObject = new StorageUserException(message) { ExceptionCode = "Client-Storage-7A528C90", ResourceKey = "FileHasCircularDependenciesOnAnotherFileAndCannotBeSaved", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FileHasCircularDependenciesOnAnotherFileAndCannotBeSaved");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FileHasCircularDependenciesOnAnotherFileAndCannotBeSaved", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -1113,7 +1113,7 @@ namespace PelneRex.Client.Exceptions
             // code, so the two are not interchangeable.
             var message = UserExceptions.Storage.FilenameMustBeBetween1And100CharactersLong;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-C18FDB22", ResourceKey = "FilenameMustBeBetween1And100CharactersLong", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FilenameMustBeBetween1And100CharactersLong");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FilenameMustBeBetween1And100CharactersLong", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -1126,7 +1126,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.FileNoLongerExists;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-F45FBF52", ResourceKey = "FileNoLongerExists", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FileNoLongerExists");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FileNoLongerExists", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -1140,7 +1140,7 @@ namespace PelneRex.Client.Exceptions
             // checks a length.
             var message = UserExceptions.Storage.FilesDescriptionMustBeBetween1And1000Characters;
             var exceptionObject = new StorageUserException(message) { ExceptionCode = "Client-Storage-90FAFB42", ResourceKey = "FilesDescriptionMustBeBetween1And1000Characters", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FilesDescriptionMustBeBetween1And1000Characters");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FilesDescriptionMustBeBetween1And1000Characters", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -1154,7 +1154,7 @@ namespace PelneRex.Client.Exceptions
             // name.
             var message = UserExceptions.Storage.FilesNameMustBeBetween1And100Characters;
             var exceptionObject = new StorageUserException(message) { ExceptionCode = "Client-Storage-B78BCF41", ResourceKey = "FilesNameMustBeBetween1And100Characters", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FilesNameMustBeBetween1And100Characters");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("FilesNameMustBeBetween1And100Characters", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -1167,7 +1167,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.ModeIsNotSupported;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-83B2CC98", ResourceKey = "ModeIsNotSupported", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("ModeIsNotSupported");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("ModeIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -1180,7 +1180,7 @@ namespace PelneRex.Client.Exceptions
             // The blank check happens in the caller. This factory only builds the message.
             var message = UserExceptions.Storage.NewFolderNameCannotBeBlank;
             var exceptionObject = new StorageUserException(message) { ExceptionCode = "Client-Storage-674D7571", ResourceKey = "NewFolderNameCannotBeBlank", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("NewFolderNameCannotBeBlank");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("NewFolderNameCannotBeBlank", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -1192,7 +1192,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.NewNameCannotBeBlank;
             var exceptionObject = new StorageUserException(message) { ExceptionCode = "Client-Storage-B755285B", ResourceKey = "NewNameCannotBeBlank", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("NewNameCannotBeBlank");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("NewNameCannotBeBlank", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -1205,7 +1205,7 @@ namespace PelneRex.Client.Exceptions
             // No inner exception. The condition is detected by the caller.
             var message = UserExceptions.Storage.ParentRootFolderNoLongerExists;
             var exceptionObject = new StorageUserException(message) { ExceptionCode = "Client-Storage-2619844C", ResourceKey = "ParentRootFolderNoLongerExists", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("ParentRootFolderNoLongerExists");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("ParentRootFolderNoLongerExists", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -1218,7 +1218,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.PleaseChooseItemAndTryAgain;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-B4C2BA50", ResourceKey = "PleaseChooseItemAndTryAgain", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("PleaseChooseItemAndTryAgain");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("PleaseChooseItemAndTryAgain", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -1231,7 +1231,7 @@ namespace PelneRex.Client.Exceptions
             // No inner exception. The message tells the user to pick a version first.
             var message = UserExceptions.Storage.PleaseChooseVersionAndTryAgain;
             var exceptionObject = new StorageUserException(message) { ExceptionCode = "Client-Storage-42A6029D", ResourceKey = "PleaseChooseVersionAndTryAgain", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("PleaseChooseVersionAndTryAgain");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("PleaseChooseVersionAndTryAgain", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -1245,7 +1245,7 @@ namespace PelneRex.Client.Exceptions
             // selected.
             var message = UserExceptions.Storage.PleaseSelectYourUserFolderOrStandardFolderInTreeBeforeStartingNewSearch;
             var exceptionObject = new StorageUserException(message) { ExceptionCode = "Client-Storage-E6090932", ResourceKey = "PleaseSelectYourUserFolderOrStandardFolderInTreeBeforeStartingNewSearch", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("PleaseSelectYourUserFolderOrStandardFolderInTreeBeforeStartingNewSearch");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("PleaseSelectYourUserFolderOrStandardFolderInTreeBeforeStartingNewSearch", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -1258,7 +1258,7 @@ namespace PelneRex.Client.Exceptions
             // No inner exception. The file type check happens in the caller.
             var message = UserExceptions.Storage.PreviousVersionsOfThisFileTypeCannotBeOpened;
             var exceptionObject = new StorageUserException(message) { ExceptionCode = "Client-Storage-1C87C792", ResourceKey = "PreviousVersionsOfThisFileTypeCannotBeOpened", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("PreviousVersionsOfThisFileTypeCannotBeOpened");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("PreviousVersionsOfThisFileTypeCannotBeOpened", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -1276,7 +1276,7 @@ namespace PelneRex.Client.Exceptions
             var exceptionObject = new StorageUserException(message) { ExceptionCode = "Client-Storage-75F8B2C0", ResourceKey = "SubFoldersCannotBeCreatedOnFolder", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             // The untranslated text must be formatted with the same argument. Otherwise support
             // staff would see an unfilled placeholder.
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = string.Format(UserExceptions.Storage.ResourceManager.GetString("SubFoldersCannotBeCreatedOnFolder"), arg0);
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = string.Format(UserExceptions.Storage.ResourceManager.GetString("SubFoldersCannotBeCreatedOnFolder", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -1289,7 +1289,7 @@ namespace PelneRex.Client.Exceptions
             // No inner exception. The scheme check is done by the caller.
             var message = UserExceptions.Storage.TheHyperlinkDoesNotStartWithHttpOrHttpsSoCannotBeOpenedInAWebBrowser;
             var exceptionObject = new StorageUserException(message) { ExceptionCode = "Client-Storage-716242AE", ResourceKey = "TheHyperlinkDoesNotStartWithHttpOrHttpsSoCannotBeOpenedInAWebBrowser", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("TheHyperlinkDoesNotStartWithHttpOrHttpsSoCannotBeOpenedInAWebBrowser");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("TheHyperlinkDoesNotStartWithHttpOrHttpsSoCannotBeOpenedInAWebBrowser", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -1302,7 +1302,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.ThereAreNoFilesCurrentlyInRecycleBinToBeEmptied;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-1A60FBE1", ResourceKey = "ThereAreNoFilesCurrentlyInRecycleBinToBeEmptied", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("ThereAreNoFilesCurrentlyInRecycleBinToBeEmptied");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("ThereAreNoFilesCurrentlyInRecycleBinToBeEmptied", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -1315,7 +1315,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.ThisFileIsNoLongerDeletedAndCannotBeRestored;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-7EB5AAB0", ResourceKey = "ThisFileIsNoLongerDeletedAndCannotBeRestored", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("ThisFileIsNoLongerDeletedAndCannotBeRestored");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("ThisFileIsNoLongerDeletedAndCannotBeRestored", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -1329,7 +1329,7 @@ namespace PelneRex.Client.Exceptions
             // No inner exception, unlike FailedToOpenSelectedVersionOfFile, which wraps a caught
             // error.
             var exceptionObject = new StorageUserException(message) { ExceptionCode = "Client-Storage-547B8CCB", ResourceKey = "ThisFileTypeCannotBeOpened", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("ThisFileTypeCannotBeOpened");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("ThisFileTypeCannotBeOpened", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -1343,7 +1343,7 @@ namespace PelneRex.Client.Exceptions
             // No inner exception. It is raised when a rename is attempted on an item that does not
             // allow it.
             var exceptionObject = new StorageUserException(message) { ExceptionCode = "Client-Storage-9DE68485", ResourceKey = "ThisItemDoesNotSupportRenaming", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("ThisItemDoesNotSupportRenaming");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("ThisItemDoesNotSupportRenaming", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -1356,7 +1356,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.YouCannotSaveFileInRecentItemsOrRecycleBinFolders;
             var exceptionObject = new StorageUserException(message, exception) { ExceptionCode = "Client-Storage-8A810471", ResourceKey = "YouCannotSaveFileInRecentItemsOrRecycleBinFolders", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("YouCannotSaveFileInRecentItemsOrRecycleBinFolders");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("YouCannotSaveFileInRecentItemsOrRecycleBinFolders", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -1369,7 +1369,7 @@ namespace PelneRex.Client.Exceptions
             var message = UserExceptions.Storage.YouDoNotHavePermissionToConfigureThisAttribute;
             // No inner exception. The permission decision is made by the caller.
             var exceptionObject = new StorageUserException(message) { ExceptionCode = "Client-Storage-CF45A0F1", ResourceKey = "YouDoNotHavePermissionToConfigureThisAttribute", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("YouDoNotHavePermissionToConfigureThisAttribute");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("YouDoNotHavePermissionToConfigureThisAttribute", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -1383,7 +1383,7 @@ namespace PelneRex.Client.Exceptions
             // The file and folder variants have separate keys and codes. Pick the one that matches
             // the item being copied.
             var exceptionObject = new StorageUserException(message) { ExceptionCode = "Client-Storage-CEC1D2BA", ResourceKey = "YouNoLongerHaveReadAccessToThisFileToMakeCopy", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("YouNoLongerHaveReadAccessToThisFileToMakeCopy");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("YouNoLongerHaveReadAccessToThisFileToMakeCopy", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
 
@@ -1395,7 +1395,7 @@ namespace PelneRex.Client.Exceptions
         {
             var message = UserExceptions.Storage.YouNoLongerHaveReadAccessToThisFolderToMakeCopy;
             var exceptionObject = new StorageUserException(message) { ExceptionCode = "Client-Storage-BC5F86B4", ResourceKey = "YouNoLongerHaveReadAccessToThisFolderToMakeCopy", ResourceFileName = "Storage", ResourceGroupName = "Client" };
-            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("YouNoLongerHaveReadAccessToThisFolderToMakeCopy");
+            if (!UserExceptions.Storage.Culture.IsInvariantUICulture()) exceptionObject.InvariantMessage = UserExceptions.Storage.ResourceManager.GetString("YouNoLongerHaveReadAccessToThisFolderToMakeCopy", System.Globalization.CultureInfo.InvariantCulture);
             return exceptionObject.AddMetadata<StorageUserException>();
         }
     }

@@ -99,10 +99,10 @@ namespace PelneRex.Client.Exceptions
             // time so the default-language text travels with the exception for support.
             if (!PelneRexExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                // ResourceManager.GetString with no culture argument resolves against the current
-                // UI culture, so this second lookup matches the default-language text only when
-                // the current UI culture falls back to the neutral resources.
-                exception.InvariantMessage = PelneRexExceptions.Widget.ResourceManager.GetString("AccuWeatherHelperWasNotInitializedBeforeRefreshWasAttempted");
+                // ResourceManager.GetString with the invariant culture resolves against the neutral
+                // resources, so this second lookup matches the default-language text whatever the
+                // current UI culture is.
+                exception.InvariantMessage = PelneRexExceptions.Widget.ResourceManager.GetString("AccuWeatherHelperWasNotInitializedBeforeRefreshWasAttempted", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             // Factories without an exception parameter produce an exception with no
@@ -128,7 +128,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!PelneRexExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.Widget.ResourceManager.GetString("ConfigurationQuandlStockMarketPricesAPICredentialsNotFound");
+                exception.InvariantMessage = PelneRexExceptions.Widget.ResourceManager.GetString("ConfigurationQuandlStockMarketPricesAPICredentialsNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception
@@ -159,7 +159,7 @@ namespace PelneRex.Client.Exceptions
             // InvariantMessage is filled.
             if (!PelneRexExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                wrapped.InvariantMessage = PelneRexExceptions.Widget.ResourceManager.GetString("FailedToDetermineCurrentTaskControlOptionFromTaskWidgetOptionProvided");
+                wrapped.InvariantMessage = PelneRexExceptions.Widget.ResourceManager.GetString("FailedToDetermineCurrentTaskControlOptionFromTaskWidgetOptionProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             // The wrapper is returned and not thrown; the caller decides where it is thrown, and
@@ -184,7 +184,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!PelneRexExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                wrapped.InvariantMessage = PelneRexExceptions.Widget.ResourceManager.GetString("FailedToDetermineTheWidgetsPagePartContainerFromTheStorageItemProvided");
+                wrapped.InvariantMessage = PelneRexExceptions.Widget.ResourceManager.GetString("FailedToDetermineTheWidgetsPagePartContainerFromTheStorageItemProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return wrapped
@@ -207,7 +207,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!PelneRexExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                wrapped.InvariantMessage = PelneRexExceptions.Widget.ResourceManager.GetString("FailedToGetListOfDefaultShareAttachmentsFromChartWidgetControl");
+                wrapped.InvariantMessage = PelneRexExceptions.Widget.ResourceManager.GetString("FailedToGetListOfDefaultShareAttachmentsFromChartWidgetControl", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return wrapped
@@ -230,7 +230,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!PelneRexExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                wrapped.InvariantMessage = PelneRexExceptions.Widget.ResourceManager.GetString("FailedToHandleChartWidgetChangingDuringConfiguration");
+                wrapped.InvariantMessage = PelneRexExceptions.Widget.ResourceManager.GetString("FailedToHandleChartWidgetChangingDuringConfiguration", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return wrapped
@@ -253,7 +253,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!PelneRexExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                wrapped.InvariantMessage = PelneRexExceptions.Widget.ResourceManager.GetString("FailedToHandleFullContextChangeWithinWidgetsViewer");
+                wrapped.InvariantMessage = PelneRexExceptions.Widget.ResourceManager.GetString("FailedToHandleFullContextChangeWithinWidgetsViewer", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return wrapped
@@ -279,7 +279,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!PelneRexExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                wrapped.InvariantMessage = PelneRexExceptions.Widget.ResourceManager.GetString("FailedToHandleIndividualItemContextChangeWithinWidgetsViewer");
+                wrapped.InvariantMessage = PelneRexExceptions.Widget.ResourceManager.GetString("FailedToHandleIndividualItemContextChangeWithinWidgetsViewer", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return wrapped
@@ -302,7 +302,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!PelneRexExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                wrapped.InvariantMessage = PelneRexExceptions.Widget.ResourceManager.GetString("FailedToHandleNewsReaderWidgetChanging");
+                wrapped.InvariantMessage = PelneRexExceptions.Widget.ResourceManager.GetString("FailedToHandleNewsReaderWidgetChanging", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return wrapped
@@ -328,7 +328,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!PelneRexExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                wrapped.InvariantMessage = PelneRexExceptions.Widget.ResourceManager.GetString("FailedToOpenTaskControlObject");
+                wrapped.InvariantMessage = PelneRexExceptions.Widget.ResourceManager.GetString("FailedToOpenTaskControlObject", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return wrapped
@@ -351,7 +351,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!PelneRexExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                wrapped.InvariantMessage = PelneRexExceptions.Widget.ResourceManager.GetString("FailedToRefreshFileTypeWidgetControl");
+                wrapped.InvariantMessage = PelneRexExceptions.Widget.ResourceManager.GetString("FailedToRefreshFileTypeWidgetControl", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return wrapped
@@ -374,7 +374,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!PelneRexExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                wrapped.InvariantMessage = PelneRexExceptions.Widget.ResourceManager.GetString("FailedToRetrieveAnExternalLinkForCurrentDailyForecast");
+                wrapped.InvariantMessage = PelneRexExceptions.Widget.ResourceManager.GetString("FailedToRetrieveAnExternalLinkForCurrentDailyForecast", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return wrapped
@@ -397,7 +397,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!PelneRexExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                wrapped.InvariantMessage = PelneRexExceptions.Widget.ResourceManager.GetString("FailedToSetHeatmapPalette");
+                wrapped.InvariantMessage = PelneRexExceptions.Widget.ResourceManager.GetString("FailedToSetHeatmapPalette", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return wrapped
@@ -420,7 +420,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!PelneRexExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                wrapped.InvariantMessage = PelneRexExceptions.Widget.ResourceManager.GetString("FailedToShowTheColorChooserForTheSelectedIndicatorLine");
+                wrapped.InvariantMessage = PelneRexExceptions.Widget.ResourceManager.GetString("FailedToShowTheColorChooserForTheSelectedIndicatorLine", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return wrapped
@@ -443,7 +443,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!PelneRexExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                wrapped.InvariantMessage = PelneRexExceptions.Widget.ResourceManager.GetString("FailedToUpdateAvailableMetricsAfterTheWidgetHasChanged");
+                wrapped.InvariantMessage = PelneRexExceptions.Widget.ResourceManager.GetString("FailedToUpdateAvailableMetricsAfterTheWidgetHasChanged", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return wrapped
@@ -466,7 +466,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!PelneRexExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                wrapped.InvariantMessage = PelneRexExceptions.Widget.ResourceManager.GetString("FailedToUpdateListOfAvailableTaskControlItems");
+                wrapped.InvariantMessage = PelneRexExceptions.Widget.ResourceManager.GetString("FailedToUpdateListOfAvailableTaskControlItems", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return wrapped
@@ -489,7 +489,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!PelneRexExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                wrapped.InvariantMessage = PelneRexExceptions.Widget.ResourceManager.GetString("FailedToUpdateListOfRecentItems");
+                wrapped.InvariantMessage = PelneRexExceptions.Widget.ResourceManager.GetString("FailedToUpdateListOfRecentItems", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return wrapped
@@ -516,7 +516,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!PelneRexExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                wrapped.InvariantMessage = PelneRexExceptions.Widget.ResourceManager.GetString("FailedToUpdateTheAvailableAggregrationsForTheChartWidget");
+                wrapped.InvariantMessage = PelneRexExceptions.Widget.ResourceManager.GetString("FailedToUpdateTheAvailableAggregrationsForTheChartWidget", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return wrapped
@@ -539,7 +539,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!PelneRexExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                wrapped.InvariantMessage = PelneRexExceptions.Widget.ResourceManager.GetString("FailedToUpdateTheAvailableMetrics");
+                wrapped.InvariantMessage = PelneRexExceptions.Widget.ResourceManager.GetString("FailedToUpdateTheAvailableMetrics", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return wrapped
@@ -562,7 +562,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!PelneRexExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                wrapped.InvariantMessage = PelneRexExceptions.Widget.ResourceManager.GetString("FailedToUpdateTheChartWithTheLatestSeriesData");
+                wrapped.InvariantMessage = PelneRexExceptions.Widget.ResourceManager.GetString("FailedToUpdateTheChartWithTheLatestSeriesData", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return wrapped
@@ -588,7 +588,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!PelneRexExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                wrapped.InvariantMessage = PelneRexExceptions.Widget.ResourceManager.GetString("FailedToUpdateTheFiltersComboboxWithNewSetOfFileTypeFilters");
+                wrapped.InvariantMessage = PelneRexExceptions.Widget.ResourceManager.GetString("FailedToUpdateTheFiltersComboboxWithNewSetOfFileTypeFilters", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return wrapped
@@ -611,7 +611,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!PelneRexExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                wrapped.InvariantMessage = PelneRexExceptions.Widget.ResourceManager.GetString("FailedToUpdateTheWidgetsUsingTheCurrentDashboard");
+                wrapped.InvariantMessage = PelneRexExceptions.Widget.ResourceManager.GetString("FailedToUpdateTheWidgetsUsingTheCurrentDashboard", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return wrapped
@@ -638,7 +638,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!PelneRexExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.Widget.ResourceManager.GetString("NoFileWasProvidedToRetrieveWidgetsFrom");
+                exception.InvariantMessage = PelneRexExceptions.Widget.ResourceManager.GetString("NoFileWasProvidedToRetrieveWidgetsFrom", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             // AddMetadata returns the exception so creation and metadata stay in one expression.
