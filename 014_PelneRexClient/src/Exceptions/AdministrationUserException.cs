@@ -99,10 +99,10 @@ namespace PelneRex.Client.Exceptions
             // text, so InvariantMessage keeps whatever the base type gives it.
             if (!Administration.Culture.IsInvariantUICulture())
             {
-                // This lookup goes by the literal key through ResourceManager.GetString with no
-                // culture argument, so the string must stay identical to the ResourceKey above. If
+                // This lookup goes by the literal key through ResourceManager.GetString in the
+                // invariant culture, so the string must stay identical to the ResourceKey above. If
                 // the key is missing, GetString returns null.
-                x.InvariantMessage = Administration.ResourceManager.GetString("CannotModifySystemDefinedGroups");
+                x.InvariantMessage = Administration.ResourceManager.GetString("CannotModifySystemDefinedGroups", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Metadata is attached only after InvariantMessage may have been set, so it sees both
             // texts.
@@ -121,7 +121,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Administration.Culture.IsInvariantUICulture())
             {
-                x.InvariantMessage = Administration.ResourceManager.GetString("CouldNotUnlockThisUserAccount");
+                x.InvariantMessage = Administration.ResourceManager.GetString("CouldNotUnlockThisUserAccount", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<AdministrationUserException>();
         }
@@ -144,7 +144,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Administration.Culture.IsInvariantUICulture())
             {
-                x.InvariantMessage = Administration.ResourceManager.GetString("FailedToChangeUsersProfilePicture");
+                x.InvariantMessage = Administration.ResourceManager.GetString("FailedToChangeUsersProfilePicture", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<AdministrationUserException>();
         }
@@ -161,7 +161,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Administration.Culture.IsInvariantUICulture())
             {
-                x.InvariantMessage = Administration.ResourceManager.GetString("FailedToClearManagedList");
+                x.InvariantMessage = Administration.ResourceManager.GetString("FailedToClearManagedList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<AdministrationUserException>();
         }
@@ -178,7 +178,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Administration.Culture.IsInvariantUICulture())
             {
-                x.InvariantMessage = Administration.ResourceManager.GetString("FailedToClearManagedListDefaultValue");
+                x.InvariantMessage = Administration.ResourceManager.GetString("FailedToClearManagedListDefaultValue", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<AdministrationUserException>();
         }
@@ -195,7 +195,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Administration.Culture.IsInvariantUICulture())
             {
-                x.InvariantMessage = Administration.ResourceManager.GetString("FailedToClearTheValueList");
+                x.InvariantMessage = Administration.ResourceManager.GetString("FailedToClearTheValueList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<AdministrationUserException>();
         }
@@ -212,7 +212,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Administration.Culture.IsInvariantUICulture())
             {
-                x.InvariantMessage = Administration.ResourceManager.GetString("FailedToClearTheValueListDefaultValue");
+                x.InvariantMessage = Administration.ResourceManager.GetString("FailedToClearTheValueListDefaultValue", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<AdministrationUserException>();
         }
@@ -229,7 +229,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Administration.Culture.IsInvariantUICulture())
             {
-                x.InvariantMessage = Administration.ResourceManager.GetString("FailedToInitializeTagsConfigurationPageAfterItHasBeenShown");
+                x.InvariantMessage = Administration.ResourceManager.GetString("FailedToInitializeTagsConfigurationPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<AdministrationUserException>();
         }
@@ -253,7 +253,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Administration.Culture.IsInvariantUICulture())
             {
-                x.InvariantMessage = Administration.ResourceManager.GetString("FailedToIntiailseUserGroupsConfigurationPage");
+                x.InvariantMessage = Administration.ResourceManager.GetString("FailedToIntiailseUserGroupsConfigurationPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<AdministrationUserException>();
         }
@@ -270,7 +270,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Administration.Culture.IsInvariantUICulture())
             {
-                x.InvariantMessage = Administration.ResourceManager.GetString("FailedToRetrieveUsersAndGroupsFromServer");
+                x.InvariantMessage = Administration.ResourceManager.GetString("FailedToRetrieveUsersAndGroupsFromServer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<AdministrationUserException>();
         }
@@ -287,7 +287,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Administration.Culture.IsInvariantUICulture())
             {
-                x.InvariantMessage = Administration.ResourceManager.GetString("FailedToStartLoadingUserRolesAndGroupsFromServer");
+                x.InvariantMessage = Administration.ResourceManager.GetString("FailedToStartLoadingUserRolesAndGroupsFromServer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<AdministrationUserException>();
         }
@@ -304,7 +304,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Administration.Culture.IsInvariantUICulture())
             {
-                x.InvariantMessage = Administration.ResourceManager.GetString("FailedToStartLoadingUsersAndGroupsFromServer");
+                x.InvariantMessage = Administration.ResourceManager.GetString("FailedToStartLoadingUsersAndGroupsFromServer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<AdministrationUserException>();
         }
@@ -321,7 +321,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Administration.Culture.IsInvariantUICulture())
             {
-                x.InvariantMessage = Administration.ResourceManager.GetString("FailedToUpdateListOfPermissionsBasedOnSelectedGroups");
+                x.InvariantMessage = Administration.ResourceManager.GetString("FailedToUpdateListOfPermissionsBasedOnSelectedGroups", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<AdministrationUserException>();
         }
@@ -338,7 +338,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Administration.Culture.IsInvariantUICulture())
             {
-                x.InvariantMessage = Administration.ResourceManager.GetString("FailedToUpdateSelectedDetails");
+                x.InvariantMessage = Administration.ResourceManager.GetString("FailedToUpdateSelectedDetails", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<AdministrationUserException>();
         }
@@ -355,7 +355,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Administration.Culture.IsInvariantUICulture())
             {
-                x.InvariantMessage = Administration.ResourceManager.GetString("NewTagsCannotBeAddedToDeletedTags");
+                x.InvariantMessage = Administration.ResourceManager.GetString("NewTagsCannotBeAddedToDeletedTags", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<AdministrationUserException>();
         }
@@ -372,7 +372,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Administration.Culture.IsInvariantUICulture())
             {
-                x.InvariantMessage = Administration.ResourceManager.GetString("PleaseChooseFolderForUser");
+                x.InvariantMessage = Administration.ResourceManager.GetString("PleaseChooseFolderForUser", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<AdministrationUserException>();
         }
@@ -389,7 +389,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Administration.Culture.IsInvariantUICulture())
             {
-                x.InvariantMessage = Administration.ResourceManager.GetString("PleaseEnterEmailForUser");
+                x.InvariantMessage = Administration.ResourceManager.GetString("PleaseEnterEmailForUser", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<AdministrationUserException>();
         }
@@ -406,7 +406,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Administration.Culture.IsInvariantUICulture())
             {
-                x.InvariantMessage = Administration.ResourceManager.GetString("PleaseEnterFullNameForUser");
+                x.InvariantMessage = Administration.ResourceManager.GetString("PleaseEnterFullNameForUser", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<AdministrationUserException>();
         }
@@ -423,7 +423,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Administration.Culture.IsInvariantUICulture())
             {
-                x.InvariantMessage = Administration.ResourceManager.GetString("PleaseEnterNameForUserGroup");
+                x.InvariantMessage = Administration.ResourceManager.GetString("PleaseEnterNameForUserGroup", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<AdministrationUserException>();
         }
@@ -444,7 +444,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Administration.Culture.IsInvariantUICulture())
             {
-                x.InvariantMessage = Administration.ResourceManager.GetString("PleaseEnterPassword");
+                x.InvariantMessage = Administration.ResourceManager.GetString("PleaseEnterPassword", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<AdministrationUserException>();
         }
@@ -461,7 +461,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Administration.Culture.IsInvariantUICulture())
             {
-                x.InvariantMessage = Administration.ResourceManager.GetString("PleaseEnterUsername");
+                x.InvariantMessage = Administration.ResourceManager.GetString("PleaseEnterUsername", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<AdministrationUserException>();
         }
@@ -478,7 +478,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Administration.Culture.IsInvariantUICulture())
             {
-                x.InvariantMessage = Administration.ResourceManager.GetString("PleaseEnterValidEmailAddress");
+                x.InvariantMessage = Administration.ResourceManager.GetString("PleaseEnterValidEmailAddress", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<AdministrationUserException>();
         }
@@ -498,7 +498,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Administration.Culture.IsInvariantUICulture())
             {
-                x.InvariantMessage = Administration.ResourceManager.GetString("PleaseMakeSureTwoPasswordsAreSame");
+                x.InvariantMessage = Administration.ResourceManager.GetString("PleaseMakeSureTwoPasswordsAreSame", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<AdministrationUserException>();
         }
@@ -518,7 +518,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Administration.Culture.IsInvariantUICulture())
             {
-                x.InvariantMessage = Administration.ResourceManager.GetString("PleaseSelectAtLeastOnePermissionForUserGroup");
+                x.InvariantMessage = Administration.ResourceManager.GetString("PleaseSelectAtLeastOnePermissionForUserGroup", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<AdministrationUserException>();
         }
@@ -535,7 +535,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Administration.Culture.IsInvariantUICulture())
             {
-                x.InvariantMessage = Administration.ResourceManager.GetString("ThisTagHasAlreadyBeenMarkedForDeletion");
+                x.InvariantMessage = Administration.ResourceManager.GetString("ThisTagHasAlreadyBeenMarkedForDeletion", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<AdministrationUserException>();
         }
@@ -552,7 +552,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Administration.Culture.IsInvariantUICulture())
             {
-                x.InvariantMessage = Administration.ResourceManager.GetString("UserDoesNotHaveAccessToThisFolder");
+                x.InvariantMessage = Administration.ResourceManager.GetString("UserDoesNotHaveAccessToThisFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<AdministrationUserException>();
         }
@@ -573,7 +573,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Administration.Culture.IsInvariantUICulture())
             {
-                x.InvariantMessage = Administration.ResourceManager.GetString("UsersCannotBeCreatedAsSystemConfigurationSettingUsersfolderidHasNotBeenSet");
+                x.InvariantMessage = Administration.ResourceManager.GetString("UsersCannotBeCreatedAsSystemConfigurationSettingUsersfolderidHasNotBeenSet", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<AdministrationUserException>();
         }
@@ -603,7 +603,7 @@ namespace PelneRex.Client.Exceptions
                 // The same arg0 and arg1 go into the looked-up text so both copies name the same
                 // values. If the key lookup returns null, string.Format throws
                 // ArgumentNullException here.
-                x.InvariantMessage = string.Format(Administration.ResourceManager.GetString("YouCannotRevokeYourOwnConfigurationPrivileges"), arg0, arg1);
+                x.InvariantMessage = string.Format(Administration.ResourceManager.GetString("YouCannotRevokeYourOwnConfigurationPrivileges", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             // Metadata is attached after both formatted texts are in place.
             return x.AddMetadata<AdministrationUserException>();
@@ -627,7 +627,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Administration.Culture.IsInvariantUICulture())
             {
-                x.InvariantMessage = Administration.ResourceManager.GetString("YouCannotSortOnValueColumn");
+                x.InvariantMessage = Administration.ResourceManager.GetString("YouCannotSortOnValueColumn", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<AdministrationUserException>();
         }

@@ -110,7 +110,7 @@ public class BuilderPelneRexException : PelneRexException
             // always has a message in one common language. When the culture is invariant,
             // InvariantMessage keeps its earlier value, because Message is already the invariant
             // text.
-            exception.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("AttributebuilderbandsAttributeBuilderIsBeingInitializedUsingSomethingOtherThanAttributebandsInstance");
+            exception.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("AttributebuilderbandsAttributeBuilderIsBeingInitializedUsingSomethingOtherThanAttributebandsInstance", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata();
     }
@@ -126,7 +126,7 @@ public class BuilderPelneRexException : PelneRexException
         exception.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Builder.Culture!.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("ComparisonAttributeTryingToBeUsedToViewConstantCriterionBuilderIsNotAttributeconstant");
+            exception.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("ComparisonAttributeTryingToBeUsedToViewConstantCriterionBuilderIsNotAttributeconstant", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata();
     }
@@ -142,7 +142,7 @@ public class BuilderPelneRexException : PelneRexException
         exception.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Builder.Culture!.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("CriterionbuilderlistBuilderOnlyWorksWithCriterionattributeinlist");
+            exception.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("CriterionbuilderlistBuilderOnlyWorksWithCriterionattributeinlist", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata();
     }
@@ -162,7 +162,7 @@ public class BuilderPelneRexException : PelneRexException
         exception.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Builder.Culture!.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("CriterionReturnedFromGetUpdatedCriterionIsNullAndCannotBeUsed");
+            exception.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("CriterionReturnedFromGetUpdatedCriterionIsNullAndCannotBeUsed", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata();
     }
@@ -181,7 +181,7 @@ public class BuilderPelneRexException : PelneRexException
         exceptionObj.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Builder.Culture!.IsInvariantUICulture())
         {
-            exceptionObj.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToBuildAttributeaggregateAttribute");
+            exceptionObj.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToBuildAttributeaggregateAttribute", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exceptionObj.AddMetadata();
     }
@@ -198,7 +198,7 @@ public class BuilderPelneRexException : PelneRexException
         exceptionObj.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Builder.Culture!.IsInvariantUICulture())
         {
-            exceptionObj.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToBuildAttributecolumn");
+            exceptionObj.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToBuildAttributecolumn", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exceptionObj.AddMetadata();
     }
@@ -215,7 +215,7 @@ public class BuilderPelneRexException : PelneRexException
         exceptionObj.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Builder.Culture!.IsInvariantUICulture())
         {
-            exceptionObj.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToBuildAttributeexistsAttribute");
+            exceptionObj.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToBuildAttributeexistsAttribute", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exceptionObj.AddMetadata();
     }
@@ -236,7 +236,7 @@ public class BuilderPelneRexException : PelneRexException
         exceptionObj.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Builder.Culture!.IsInvariantUICulture())
         {
-            exceptionObj.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToBuildAttributeflagAttribute");
+            exceptionObj.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToBuildAttributeflagAttribute", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exceptionObj.AddMetadata();
     }
@@ -253,7 +253,7 @@ public class BuilderPelneRexException : PelneRexException
         exceptionObj.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Builder.Culture!.IsInvariantUICulture())
         {
-            exceptionObj.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToBuildAttributemapitem");
+            exceptionObj.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToBuildAttributemapitem", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exceptionObj.AddMetadata();
     }
@@ -270,7 +270,7 @@ public class BuilderPelneRexException : PelneRexException
         exceptionObj.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Builder.Culture!.IsInvariantUICulture())
         {
-            exceptionObj.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToBuildAttributeparameterAttribute");
+            exceptionObj.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToBuildAttributeparameterAttribute", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exceptionObj.AddMetadata();
     }
@@ -287,7 +287,7 @@ public class BuilderPelneRexException : PelneRexException
         exceptionObj.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Builder.Culture!.IsInvariantUICulture())
         {
-            exceptionObj.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToBuildFunctionAttribute");
+            exceptionObj.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToBuildFunctionAttribute", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exceptionObj.AddMetadata();
     }
@@ -304,7 +304,7 @@ public class BuilderPelneRexException : PelneRexException
         exceptionObj.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Builder.Culture!.IsInvariantUICulture())
         {
-            exceptionObj.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToCreateAttributebuilderwindow");
+            exceptionObj.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToCreateAttributebuilderwindow", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exceptionObj.AddMetadata();
     }
@@ -321,7 +321,7 @@ public class BuilderPelneRexException : PelneRexException
         exceptionObj.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Builder.Culture!.IsInvariantUICulture())
         {
-            exceptionObj.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToFinishAttributeBuilder");
+            exceptionObj.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToFinishAttributeBuilder", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exceptionObj.AddMetadata();
     }
@@ -338,7 +338,7 @@ public class BuilderPelneRexException : PelneRexException
         exceptionObj.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Builder.Culture!.IsInvariantUICulture())
         {
-            exceptionObj.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToHandOnbackbuttonclickedEvent");
+            exceptionObj.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToHandOnbackbuttonclickedEvent", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exceptionObj.AddMetadata();
     }
@@ -355,7 +355,7 @@ public class BuilderPelneRexException : PelneRexException
         exceptionObj.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Builder.Culture!.IsInvariantUICulture())
         {
-            exceptionObj.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToInitializeAttributeBuilder");
+            exceptionObj.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToInitializeAttributeBuilder", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exceptionObj.AddMetadata();
     }
@@ -372,7 +372,7 @@ public class BuilderPelneRexException : PelneRexException
         exceptionObj.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Builder.Culture!.IsInvariantUICulture())
         {
-            exceptionObj.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToInitializeCriterionBuilder");
+            exceptionObj.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToInitializeCriterionBuilder", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exceptionObj.AddMetadata();
     }
@@ -389,7 +389,7 @@ public class BuilderPelneRexException : PelneRexException
         exceptionObj.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Builder.Culture!.IsInvariantUICulture())
         {
-            exceptionObj.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToInitializeStartPage");
+            exceptionObj.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToInitializeStartPage", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exceptionObj.AddMetadata();
     }
@@ -406,7 +406,7 @@ public class BuilderPelneRexException : PelneRexException
         exceptionObj.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Builder.Culture!.IsInvariantUICulture())
         {
-            exceptionObj.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToRetrieveValuesForAttribute");
+            exceptionObj.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToRetrieveValuesForAttribute", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exceptionObj.AddMetadata();
     }
@@ -423,7 +423,7 @@ public class BuilderPelneRexException : PelneRexException
         exceptionObj.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Builder.Culture!.IsInvariantUICulture())
         {
-            exceptionObj.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToSetUpBuilderToAddCustomSqlQueryToCriteria");
+            exceptionObj.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToSetUpBuilderToAddCustomSqlQueryToCriteria", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exceptionObj.AddMetadata();
     }
@@ -440,7 +440,7 @@ public class BuilderPelneRexException : PelneRexException
         exceptionObj.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Builder.Culture!.IsInvariantUICulture())
         {
-            exceptionObj.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToSetUpBuilderToAddSelectionRuleToCriteriaList");
+            exceptionObj.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToSetUpBuilderToAddSelectionRuleToCriteriaList", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exceptionObj.AddMetadata();
     }
@@ -457,7 +457,7 @@ public class BuilderPelneRexException : PelneRexException
         exceptionObj.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Builder.Culture!.IsInvariantUICulture())
         {
-            exceptionObj.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToUpdateControlsOnDataComparisonBuilder");
+            exceptionObj.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToUpdateControlsOnDataComparisonBuilder", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exceptionObj.AddMetadata();
     }
@@ -474,7 +474,7 @@ public class BuilderPelneRexException : PelneRexException
         exceptionObj.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Builder.Culture!.IsInvariantUICulture())
         {
-            exceptionObj.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToUpdateCriterionToCreate");
+            exceptionObj.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToUpdateCriterionToCreate", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exceptionObj.AddMetadata();
     }
@@ -491,7 +491,7 @@ public class BuilderPelneRexException : PelneRexException
         exceptionObj.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Builder.Culture!.IsInvariantUICulture())
         {
-            exceptionObj.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToUpdateListOfQueryFunctionsFromCurrentDatabase");
+            exceptionObj.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToUpdateListOfQueryFunctionsFromCurrentDatabase", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exceptionObj.AddMetadata();
     }
@@ -508,7 +508,7 @@ public class BuilderPelneRexException : PelneRexException
         exceptionObj.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Builder.Culture!.IsInvariantUICulture())
         {
-            exceptionObj.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToUpdateOrCreateNewStringSearchCriterion");
+            exceptionObj.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToUpdateOrCreateNewStringSearchCriterion", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exceptionObj.AddMetadata();
     }
@@ -525,7 +525,7 @@ public class BuilderPelneRexException : PelneRexException
         exceptionObj.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Builder.Culture!.IsInvariantUICulture())
         {
-            exceptionObj.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToUpdateSummaryText");
+            exceptionObj.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToUpdateSummaryText", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exceptionObj.AddMetadata();
     }
@@ -542,7 +542,7 @@ public class BuilderPelneRexException : PelneRexException
         exceptionObj.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Builder.Culture!.IsInvariantUICulture())
         {
-            exceptionObj.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToUpdateViewOfSelectedValuesToShowhideRawValue");
+            exceptionObj.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToUpdateViewOfSelectedValuesToShowhideRawValue", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exceptionObj.AddMetadata();
     }
@@ -559,7 +559,7 @@ public class BuilderPelneRexException : PelneRexException
         exceptionObj.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Builder.Culture!.IsInvariantUICulture())
         {
-            exceptionObj.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToValidateAggregateAttribute");
+            exceptionObj.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToValidateAggregateAttribute", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exceptionObj.AddMetadata();
     }
@@ -576,7 +576,7 @@ public class BuilderPelneRexException : PelneRexException
         exceptionObj.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Builder.Culture!.IsInvariantUICulture())
         {
-            exceptionObj.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToValidateRawSqlAttribute");
+            exceptionObj.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToValidateRawSqlAttribute", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exceptionObj.AddMetadata();
     }
@@ -602,12 +602,11 @@ public class BuilderPelneRexException : PelneRexException
         exceptionObj.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Builder.Culture!.IsInvariantUICulture())
         {
-            // GetString is read without the Culture argument, so it resolves against the current
-            // UI culture. Because this branch runs only when the resource culture is not
-            // invariant, the value is meant to be the invariant-language text. If the lookup
+            // GetString is read with the invariant culture, so it resolves against the invariant
+            // resources and gives the invariant-language text. If the lookup
             // returns null, string.Format throws ArgumentNullException before the exception is
             // returned.
-            exceptionObj.InvariantMessage = string.Format(PelneRexExceptions.Builder.ResourceManager.GetString("FailedToViewBuilderBasedOnMode"), arg0);
+            exceptionObj.InvariantMessage = string.Format(PelneRexExceptions.Builder.ResourceManager.GetString("FailedToViewBuilderBasedOnMode", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return exceptionObj.AddMetadata();
     }
@@ -624,7 +623,7 @@ public class BuilderPelneRexException : PelneRexException
         exceptionObj.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Builder.Culture!.IsInvariantUICulture())
         {
-            exceptionObj.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToViewChosenFunction");
+            exceptionObj.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("FailedToViewChosenFunction", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exceptionObj.AddMetadata();
     }
@@ -640,7 +639,7 @@ public class BuilderPelneRexException : PelneRexException
         exception.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Builder.Culture!.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("RawSqlAttributeBuilderIsBeingInitializedUsingSomethingOtherThanAttributerawsqlInstance");
+            exception.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("RawSqlAttributeBuilderIsBeingInitializedUsingSomethingOtherThanAttributerawsqlInstance", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata();
     }
@@ -660,7 +659,7 @@ public class BuilderPelneRexException : PelneRexException
         exception.ResourceGroupName = "Client";
         if (!PelneRexExceptions.Builder.Culture!.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("UnknownErrorOccurredWhileCreatingNewAttribute");
+            exception.InvariantMessage = PelneRexExceptions.Builder.ResourceManager.GetString("UnknownErrorOccurredWhileCreatingNewAttribute", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata();
     }

@@ -107,7 +107,7 @@ namespace PelneRex.Client.Exceptions
                 // The key passed to GetString must equal the property name used above. If the key
                 // were missing, GetString would return null and string.Format would throw
                 // ArgumentNullException while the error was still being built.
-                exception.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("ArgumentAtIndexWasNotSupplied"), arg0);
+                exception.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("ArgumentAtIndexWasNotSupplied", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             // The factory returns rather than throws, so the caller decides where the throw
             // happens and the stack trace starts there.
@@ -137,7 +137,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // arg0 is formatted a second time here. An argument whose ToString changes between
                 // calls could therefore yield two different texts.
-                exception.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("AttributeIsNotValidForFollowingReasons"), arg0);
+                exception.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("AttributeIsNotValidForFollowingReasons", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -163,7 +163,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // A missing key here does not throw. InvariantMessage would just be left null, so
                 // a typo between this string and the property name goes unnoticed at runtime.
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("CannotEditSelectionRuleCriterionThroughBuilder");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("CannotEditSelectionRuleCriterionThroughBuilder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -185,7 +185,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("ConfigurationOfThisAttributeIsNotCurrentlySupported");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("ConfigurationOfThisAttributeIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -206,7 +206,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("ExistsCriterionCannotBeEdited");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("ExistsCriterionCannotBeEdited", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -232,7 +232,7 @@ namespace PelneRex.Client.Exceptions
             // does not affect translation.
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exceptionV.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FailedToAddNewCustomValueToListOfSelectedValues");
+                exceptionV.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FailedToAddNewCustomValueToListOfSelectedValues", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionV.AddMetadata();
         }
@@ -253,7 +253,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exceptionV.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FailedToAddSelectedValuesToList");
+                exceptionV.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FailedToAddSelectedValuesToList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionV.AddMetadata();
         }
@@ -274,7 +274,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exceptionV.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FailedToCopySelectedValuesToClipboard");
+                exceptionV.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FailedToCopySelectedValuesToClipboard", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionV.AddMetadata();
         }
@@ -294,7 +294,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exceptionV.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FailedToDisplayPopupToAddCustomValueToListOfSelectedValues");
+                exceptionV.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FailedToDisplayPopupToAddCustomValueToListOfSelectedValues", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionV.AddMetadata();
         }
@@ -315,7 +315,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exceptionV.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FailedToPasteClipboardAsSelectedValues");
+                exceptionV.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FailedToPasteClipboardAsSelectedValues", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionV.AddMetadata();
         }
@@ -335,7 +335,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exceptionV.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FailedToRemoveSelectedBands");
+                exceptionV.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FailedToRemoveSelectedBands", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionV.AddMetadata();
         }
@@ -355,7 +355,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exceptionV.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FailedToRemoveSelectedValuesFromList");
+                exceptionV.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FailedToRemoveSelectedValuesFromList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionV.AddMetadata();
         }
@@ -376,7 +376,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exceptionV.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FailedToRetrieveValuesForAttribute");
+                exceptionV.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FailedToRetrieveValuesForAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionV.AddMetadata();
         }
@@ -396,7 +396,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exceptionV.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FailedToStartCreatingAttributes");
+                exceptionV.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FailedToStartCreatingAttributes", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionV.AddMetadata();
         }
@@ -416,7 +416,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FolderSpecifiedDoesNotExist");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FolderSpecifiedDoesNotExist", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -437,7 +437,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FunctionColumnCannotHaveStringDataType");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FunctionColumnCannotHaveStringDataType", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -458,7 +458,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("ModeIsInvalidForThisDateComparison");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("ModeIsInvalidForThisDateComparison", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -481,7 +481,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("OfTheValuesCouldNotBeConvertedToCorrectDataType"), arg0);
+                exception.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("OfTheValuesCouldNotBeConvertedToCorrectDataType", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -502,7 +502,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("OneOfValuesCouldNotBeConvertedToCorrectDataType");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("OneOfValuesCouldNotBeConvertedToCorrectDataType", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -523,7 +523,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("OnlyRulesTargettingSQLDatabaseCanBeUsedInThisContext");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("OnlyRulesTargettingSQLDatabaseCanBeUsedInThisContext", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -543,7 +543,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseChooseAtLeastOneColumnToCreateNewAttributes");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseChooseAtLeastOneColumnToCreateNewAttributes", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -563,7 +563,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseChooseColumnForAttribute");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseChooseColumnForAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -583,7 +583,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseChooseFolderToSaveNewAttributes");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseChooseFolderToSaveNewAttributes", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -604,7 +604,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseChooseLengthGreaterThan0ForStringAttributes");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseChooseLengthGreaterThan0ForStringAttributes", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -624,7 +624,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseChooseSelectionRule");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseChooseSelectionRule", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -645,7 +645,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseLoadTranslationValuesBeforeMakingChangesToThisCriterion");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseLoadTranslationValuesBeforeMakingChangesToThisCriterion", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -665,7 +665,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseLoadValuesBeforeMakingChangesToThisCriterion");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseLoadValuesBeforeMakingChangesToThisCriterion", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -687,7 +687,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseProvideAnAttributeForArgument"), arg0);
+                exception.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseProvideAnAttributeForArgument", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -707,7 +707,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseProvideAttributeToCompareTo");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseProvideAttributeToCompareTo", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -727,7 +727,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseProvideConstantValueForComparison");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseProvideConstantValueForComparison", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -748,7 +748,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseProvideEndValue");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseProvideEndValue", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -768,7 +768,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseProvideIntervalAmount");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseProvideIntervalAmount", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -788,7 +788,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseProvideNameForAttribute");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseProvideNameForAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -808,7 +808,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseProvideSqlExpressionForAttribute");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseProvideSqlExpressionForAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -828,7 +828,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseProvideStartValue");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseProvideStartValue", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -849,7 +849,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseProvideTranslationForComparison");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseProvideTranslationForComparison", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -869,7 +869,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseSelectAggregateFunctionColumn");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseSelectAggregateFunctionColumn", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -889,7 +889,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseSelectAtLeastOneValueFromList");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseSelectAtLeastOneValueFromList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -909,7 +909,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseSelectFunctionToUse");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseSelectFunctionToUse", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -929,7 +929,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseSelectKeyToAggregateBy");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseSelectKeyToAggregateBy", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -949,7 +949,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseSelectLinkedTableForAttribute");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseSelectLinkedTableForAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -969,7 +969,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseSelectTableFromWhichToAggregateInformation");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseSelectTableFromWhichToAggregateInformation", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -990,7 +990,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseSelectTargetTableForAttribute");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseSelectTargetTableForAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -1010,7 +1010,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseValidateCustomFunctionBeforeFinishing");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseValidateCustomFunctionBeforeFinishing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -1030,7 +1030,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseValidateSql");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("PleaseValidateSql", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -1051,7 +1051,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("SpecifiedAttributeIsSourcedFromDifferentDatabase");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("SpecifiedAttributeIsSourcedFromDifferentDatabase", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -1071,7 +1071,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("TargetTableAndLinkedTableMustBelongToSameDatabase");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("TargetTableAndLinkedTableMustBelongToSameDatabase", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -1091,7 +1091,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("ThisAttributeBelongsToDifferentSourceDatabase");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("ThisAttributeBelongsToDifferentSourceDatabase", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -1112,7 +1112,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("YouDoNotHaveSufficientPermissionsToCreateOrConfigureAggregateAttributes");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("YouDoNotHaveSufficientPermissionsToCreateOrConfigureAggregateAttributes", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -1132,7 +1132,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("YouDoNotHaveSufficientPermissionsToCreateOrConfigureBandingAttributes");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("YouDoNotHaveSufficientPermissionsToCreateOrConfigureBandingAttributes", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -1152,7 +1152,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("YouDoNotHaveSufficientPermissionsToCreateOrConfigureDatabaseColumnAttributes");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("YouDoNotHaveSufficientPermissionsToCreateOrConfigureDatabaseColumnAttributes", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -1172,7 +1172,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("YouDoNotHaveSufficientPermissionsToCreateOrConfigureDatabaseMapItemAttributes");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("YouDoNotHaveSufficientPermissionsToCreateOrConfigureDatabaseMapItemAttributes", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -1192,7 +1192,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("YouDoNotHaveSufficientPermissionsToCreateOrConfigureExistsInTableAttributes");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("YouDoNotHaveSufficientPermissionsToCreateOrConfigureExistsInTableAttributes", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -1212,7 +1212,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("YouDoNotHaveSufficientPermissionsToCreateOrConfigureFlagAttributes");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("YouDoNotHaveSufficientPermissionsToCreateOrConfigureFlagAttributes", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -1232,7 +1232,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("YouDoNotHaveSufficientPermissionsToCreateOrConfigureFunctionAttributes");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("YouDoNotHaveSufficientPermissionsToCreateOrConfigureFunctionAttributes", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -1252,7 +1252,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("YouDoNotHaveSufficientPermissionsToCreateOrConfigureParameterAttributes");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("YouDoNotHaveSufficientPermissionsToCreateOrConfigureParameterAttributes", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -1273,7 +1273,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("YouDoNotHaveSufficientPermissionsToCreateOrConfigureSqlAttributes");
+                exception.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("YouDoNotHaveSufficientPermissionsToCreateOrConfigureSqlAttributes", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }

@@ -76,7 +76,7 @@ namespace PelneRex.Client.Exceptions
             // it.
             if (!ExceptionExtensions.IsInvariantUICulture(CatalogueAdminPage.Culture))
             {
-                userException.InvariantMessage = CatalogueAdminPage.ResourceManager.GetString("FailedToChooseSelectedDatabaseColumnAsNewPrimaryKey");
+                userException.InvariantMessage = CatalogueAdminPage.ResourceManager.GetString("FailedToChooseSelectedDatabaseColumnAsNewPrimaryKey", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata comes after the InvariantMessage step, so it sees that value too.
             return userException.AddMetadata();
@@ -96,7 +96,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(CatalogueAdminPage.Culture))
             {
-                userException.InvariantMessage = CatalogueAdminPage.ResourceManager.GetString("FailedToClearSelectedPrimaryKey");
+                userException.InvariantMessage = CatalogueAdminPage.ResourceManager.GetString("FailedToClearSelectedPrimaryKey", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }
@@ -113,7 +113,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(CatalogueAdminPage.Culture))
             {
-                userException.InvariantMessage = CatalogueAdminPage.ResourceManager.GetString("PleaseWaitUntilCurrentOperationHasCompletedAndTryAgain");
+                userException.InvariantMessage = CatalogueAdminPage.ResourceManager.GetString("PleaseWaitUntilCurrentOperationHasCompletedAndTryAgain", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }

@@ -78,10 +78,10 @@ namespace PelneRex.Client.Exceptions
             // culture. With an invariant culture the localized text already serves that role.
             if (!ExceptionExtensions.IsInvariantUICulture(CellListTemplateDesigner.Culture))
             {
-                // GetString is called without a culture argument, so the lookup uses the current
-                // UI culture rather than the Culture property. It returns null when the key is
+                // GetString is called with the invariant culture, so the lookup uses the invariant
+                // resources rather than the Culture property. It returns null when the key is
                 // absent.
-                userException.InvariantMessage = CellListTemplateDesigner.ResourceManager.GetString("FailedToAcceptChangesMadeToSelectedDimension");
+                userException.InvariantMessage = CellListTemplateDesigner.ResourceManager.GetString("FailedToAcceptChangesMadeToSelectedDimension", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is called only after the code, key and InvariantMessage are final, so it
             // records the values shown above.
@@ -102,7 +102,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(CellListTemplateDesigner.Culture))
             {
-                userException.InvariantMessage = CellListTemplateDesigner.ResourceManager.GetString("FailedToAddAllValuesToSelectedDimension");
+                userException.InvariantMessage = CellListTemplateDesigner.ResourceManager.GetString("FailedToAddAllValuesToSelectedDimension", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }
@@ -119,7 +119,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(CellListTemplateDesigner.Culture))
             {
-                userException.InvariantMessage = CellListTemplateDesigner.ResourceManager.GetString("FailedToAddCustomSelectedValueToSelectedDimension");
+                userException.InvariantMessage = CellListTemplateDesigner.ResourceManager.GetString("FailedToAddCustomSelectedValueToSelectedDimension", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }
@@ -136,7 +136,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(CellListTemplateDesigner.Culture))
             {
-                userException.InvariantMessage = CellListTemplateDesigner.ResourceManager.GetString("FailedToAddSelectedValueToSelectedDimension");
+                userException.InvariantMessage = CellListTemplateDesigner.ResourceManager.GetString("FailedToAddSelectedValueToSelectedDimension", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }
@@ -155,7 +155,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(CellListTemplateDesigner.Culture))
             {
-                userException.InvariantMessage = CellListTemplateDesigner.ResourceManager.GetString("FailedToCancelEditLoadingValuesForSelectedDimension");
+                userException.InvariantMessage = CellListTemplateDesigner.ResourceManager.GetString("FailedToCancelEditLoadingValuesForSelectedDimension", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }
@@ -172,7 +172,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(CellListTemplateDesigner.Culture))
             {
-                userException.InvariantMessage = CellListTemplateDesigner.ResourceManager.GetString("FailedToCopySelectedValuesToClipboard");
+                userException.InvariantMessage = CellListTemplateDesigner.ResourceManager.GetString("FailedToCopySelectedValuesToClipboard", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }
@@ -189,7 +189,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(CellListTemplateDesigner.Culture))
             {
-                userException.InvariantMessage = CellListTemplateDesigner.ResourceManager.GetString("FailedToPasteClipboardAsSelectedValues");
+                userException.InvariantMessage = CellListTemplateDesigner.ResourceManager.GetString("FailedToPasteClipboardAsSelectedValues", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }
@@ -208,7 +208,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(CellListTemplateDesigner.Culture))
             {
-                userException.InvariantMessage = CellListTemplateDesigner.ResourceManager.GetString("FailedToRemoveTheeCustomSelectedValueFromSelectedDimension");
+                userException.InvariantMessage = CellListTemplateDesigner.ResourceManager.GetString("FailedToRemoveTheeCustomSelectedValueFromSelectedDimension", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }
@@ -227,7 +227,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(CellListTemplateDesigner.Culture))
             {
-                userException.InvariantMessage = CellListTemplateDesigner.ResourceManager.GetString("FailedToRetrieveValuesForDimensionAttribute");
+                userException.InvariantMessage = CellListTemplateDesigner.ResourceManager.GetString("FailedToRetrieveValuesForDimensionAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }
@@ -244,7 +244,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(CellListTemplateDesigner.Culture))
             {
-                userException.InvariantMessage = CellListTemplateDesigner.ResourceManager.GetString("FailedToStartLoadingValuesForSelectedDimension");
+                userException.InvariantMessage = CellListTemplateDesigner.ResourceManager.GetString("FailedToStartLoadingValuesForSelectedDimension", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }
@@ -263,7 +263,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(CellListTemplateDesigner.Culture))
             {
-                userException.InvariantMessage = CellListTemplateDesigner.ResourceManager.GetString("OneOfValuesCouldNotBeConvertedToCorrectDataType");
+                userException.InvariantMessage = CellListTemplateDesigner.ResourceManager.GetString("OneOfValuesCouldNotBeConvertedToCorrectDataType", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }

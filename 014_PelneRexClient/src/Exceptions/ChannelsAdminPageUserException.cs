@@ -67,7 +67,7 @@ public class ChannelsAdminPageUserException : UserException
         {
             // The key passed to GetString must equal ResourceKey above. If they differ,
             // InvariantMessage comes from a different entry than the one the code reports.
-            result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("ChannelDoesNotSupportReSubscriptions");
+            result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("ChannelDoesNotSupportReSubscriptions", System.Globalization.CultureInfo.InvariantCulture);
         }
         // AddMetadata runs last so that it sees the final code and resource properties set above.
         return result.AddMetadata<ChannelsAdminPageUserException>();
@@ -79,7 +79,7 @@ public class ChannelsAdminPageUserException : UserException
         var result = new ChannelsAdminPageUserException(UserExceptions.ChannelsAdminPage.ChannelDoesNotSupportTestingConnectivity) { ExceptionCode = "Client-ChannelsAdminPage-4AF3FDE7", ResourceKey = "ChannelDoesNotSupportTestingConnectivity", ResourceFileName = "ChannelsAdminPage", ResourceGroupName = "Client" };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.ChannelsAdminPage.Culture))
         {
-            result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("ChannelDoesNotSupportTestingConnectivity");
+            result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("ChannelDoesNotSupportTestingConnectivity", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata<ChannelsAdminPageUserException>();
     }
@@ -90,7 +90,7 @@ public class ChannelsAdminPageUserException : UserException
         var result = new ChannelsAdminPageUserException(UserExceptions.ChannelsAdminPage.ChannelTypeIsNotCurrentlySupported) { ExceptionCode = "Client-ChannelsAdminPage-BE164896", ResourceKey = "ChannelTypeIsNotCurrentlySupported", ResourceFileName = "ChannelsAdminPage", ResourceGroupName = "Client" };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.ChannelsAdminPage.Culture))
         {
-            result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("ChannelTypeIsNotCurrentlySupported");
+            result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("ChannelTypeIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata<ChannelsAdminPageUserException>();
     }
@@ -105,7 +105,7 @@ public class ChannelsAdminPageUserException : UserException
         var result = new ChannelsAdminPageUserException(UserExceptions.ChannelsAdminPage.ChooseChannelToTestConnectivity) { ExceptionCode = "Client-ChannelsAdminPage-74E31AC", ResourceKey = "ChooseChannelToTestConnectivity", ResourceFileName = "ChannelsAdminPage", ResourceGroupName = "Client" };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.ChannelsAdminPage.Culture))
         {
-            result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("ChooseChannelToTestConnectivity");
+            result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("ChooseChannelToTestConnectivity", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata<ChannelsAdminPageUserException>();
     }
@@ -116,7 +116,7 @@ public class ChannelsAdminPageUserException : UserException
         var result = new ChannelsAdminPageUserException(UserExceptions.ChannelsAdminPage.ExternalFolderMustBeSelected) { ExceptionCode = "Client-ChannelsAdminPage-87EE05E0", ResourceKey = "ExternalFolderMustBeSelected", ResourceFileName = "ChannelsAdminPage", ResourceGroupName = "Client" };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.ChannelsAdminPage.Culture))
         {
-            result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("ExternalFolderMustBeSelected");
+            result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("ExternalFolderMustBeSelected", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata<ChannelsAdminPageUserException>();
     }
@@ -129,7 +129,7 @@ public class ChannelsAdminPageUserException : UserException
         var result = new ChannelsAdminPageUserException(UserExceptions.ChannelsAdminPage.FailedToChooseAnIconForSelectedProject, exception) { ExceptionCode = "Client-ChannelsAdminPage-5D86885E", ResourceKey = "FailedToChooseAnIconForSelectedProject", ResourceFileName = "ChannelsAdminPage", ResourceGroupName = "Client" };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.ChannelsAdminPage.Culture))
         {
-            result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("FailedToChooseAnIconForSelectedProject");
+            result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("FailedToChooseAnIconForSelectedProject", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata<ChannelsAdminPageUserException>();
     }
@@ -140,7 +140,7 @@ public class ChannelsAdminPageUserException : UserException
         var result = new ChannelsAdminPageUserException(UserExceptions.ChannelsAdminPage.FailedToCloneSelectedChannel, exception) { ExceptionCode = "Client-ChannelsAdminPage-244031D9", ResourceKey = "FailedToCloneSelectedChannel", ResourceFileName = "ChannelsAdminPage", ResourceGroupName = "Client" };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.ChannelsAdminPage.Culture))
         {
-            result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("FailedToCloneSelectedChannel");
+            result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("FailedToCloneSelectedChannel", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata<ChannelsAdminPageUserException>();
     }
@@ -151,7 +151,7 @@ public class ChannelsAdminPageUserException : UserException
         var result = new ChannelsAdminPageUserException(UserExceptions.ChannelsAdminPage.FailedToCopyContactsToClipboard, exception) { ExceptionCode = "Client-ChannelsAdminPage-4B2D6219", ResourceKey = "FailedToCopyContactsToClipboard", ResourceFileName = "ChannelsAdminPage", ResourceGroupName = "Client" };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.ChannelsAdminPage.Culture))
         {
-            result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("FailedToCopyContactsToClipboard");
+            result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("FailedToCopyContactsToClipboard", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata<ChannelsAdminPageUserException>();
     }
@@ -167,7 +167,7 @@ public class ChannelsAdminPageUserException : UserException
         {
             // The same arg0 is formatted into the GetString text, so both messages carry the same
             // value.
-            result.InvariantMessage = string.Format(UserExceptions.ChannelsAdminPage.ResourceManager.GetString("FailedToCreateJobToReSubscribeTheChosen"), arg0);
+            result.InvariantMessage = string.Format(UserExceptions.ChannelsAdminPage.ResourceManager.GetString("FailedToCreateJobToReSubscribeTheChosen", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result.AddMetadata<ChannelsAdminPageUserException>();
     }
@@ -178,7 +178,7 @@ public class ChannelsAdminPageUserException : UserException
         var result = new ChannelsAdminPageUserException(UserExceptions.ChannelsAdminPage.FailedToCreateTheJobToReSubscribeChosenContactKeys, exception) { ExceptionCode = "Client-ChannelsAdminPage-3CDC2C96", ResourceKey = "FailedToCreateTheJobToReSubscribeChosenContactKeys", ResourceFileName = "ChannelsAdminPage", ResourceGroupName = "Client" };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.ChannelsAdminPage.Culture))
         {
-            result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("FailedToCreateTheJobToReSubscribeChosenContactKeys");
+            result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("FailedToCreateTheJobToReSubscribeChosenContactKeys", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata<ChannelsAdminPageUserException>();
     }
@@ -189,7 +189,7 @@ public class ChannelsAdminPageUserException : UserException
         var result = new ChannelsAdminPageUserException(UserExceptions.ChannelsAdminPage.FailedToPasteClipboardAsSelectedValues, exception) { ExceptionCode = "Client-ChannelsAdminPage-AC047D16", ResourceKey = "FailedToPasteClipboardAsSelectedValues", ResourceFileName = "ChannelsAdminPage", ResourceGroupName = "Client" };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.ChannelsAdminPage.Culture))
         {
-            result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("FailedToPasteClipboardAsSelectedValues");
+            result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("FailedToPasteClipboardAsSelectedValues", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata<ChannelsAdminPageUserException>();
     }
@@ -200,7 +200,7 @@ public class ChannelsAdminPageUserException : UserException
         var result = new ChannelsAdminPageUserException(UserExceptions.ChannelsAdminPage.FailedToShowBrowserForAuthentication, exception) { ExceptionCode = "Client-ChannelsAdminPage-BBB8703C", ResourceKey = "FailedToShowBrowserForAuthentication", ResourceFileName = "ChannelsAdminPage", ResourceGroupName = "Client" };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.ChannelsAdminPage.Culture))
         {
-            result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("FailedToShowBrowserForAuthentication");
+            result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("FailedToShowBrowserForAuthentication", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata<ChannelsAdminPageUserException>();
     }
@@ -211,7 +211,7 @@ public class ChannelsAdminPageUserException : UserException
         var result = new ChannelsAdminPageUserException(UserExceptions.ChannelsAdminPage.FailedToShowTheReSubscribeDialog, exception) { ExceptionCode = "Client-ChannelsAdminPage-E8F29D51", ResourceKey = "FailedToShowTheReSubscribeDialog", ResourceFileName = "ChannelsAdminPage", ResourceGroupName = "Client" };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.ChannelsAdminPage.Culture))
         {
-            result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("FailedToShowTheReSubscribeDialog");
+            result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("FailedToShowTheReSubscribeDialog", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata<ChannelsAdminPageUserException>();
     }
@@ -222,7 +222,7 @@ public class ChannelsAdminPageUserException : UserException
         var result = new ChannelsAdminPageUserException(UserExceptions.ChannelsAdminPage.FailedToStartConnectivityTestForSelectedChannel, exception) { ExceptionCode = "Client-ChannelsAdminPage-22F34FA8", ResourceKey = "FailedToStartConnectivityTestForSelectedChannel", ResourceFileName = "ChannelsAdminPage", ResourceGroupName = "Client" };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.ChannelsAdminPage.Culture))
         {
-            result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("FailedToStartConnectivityTestForSelectedChannel");
+            result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("FailedToStartConnectivityTestForSelectedChannel", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata<ChannelsAdminPageUserException>();
     }
@@ -233,7 +233,7 @@ public class ChannelsAdminPageUserException : UserException
         var result = new ChannelsAdminPageUserException(UserExceptions.ChannelsAdminPage.NoChannelDesignerCouldBeFoundForChosenChannelTypeCreated) { ExceptionCode = "Client-ChannelsAdminPage-1ADB8123", ResourceKey = "NoChannelDesignerCouldBeFoundForChosenChannelTypeCreated", ResourceFileName = "ChannelsAdminPage", ResourceGroupName = "Client" };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.ChannelsAdminPage.Culture))
         {
-            result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("NoChannelDesignerCouldBeFoundForChosenChannelTypeCreated");
+            result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("NoChannelDesignerCouldBeFoundForChosenChannelTypeCreated", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata<ChannelsAdminPageUserException>();
     }
@@ -248,7 +248,7 @@ public class ChannelsAdminPageUserException : UserException
         var result = new ChannelsAdminPageUserException(UserExceptions.ChannelsAdminPage.PleaseMakeSureContactKeysProvidedAreNotBlank) { ExceptionCode = "Client-ChannelsAdminPage-8AD97F3", ResourceKey = "PleaseMakeSureContactKeysProvidedAreNotBlank", ResourceFileName = "ChannelsAdminPage", ResourceGroupName = "Client" };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.ChannelsAdminPage.Culture))
         {
-            result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("PleaseMakeSureContactKeysProvidedAreNotBlank");
+            result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("PleaseMakeSureContactKeysProvidedAreNotBlank", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata<ChannelsAdminPageUserException>();
     }
@@ -261,7 +261,7 @@ public class ChannelsAdminPageUserException : UserException
         {
             // This applies the same format and argument as the Message above so that the two texts
             // stay parallel.
-            result.InvariantMessage = string.Format(UserExceptions.ChannelsAdminPage.ResourceManager.GetString("PleaseMakeSureProvidedAreNotBlank"), arg0);
+            result.InvariantMessage = string.Format(UserExceptions.ChannelsAdminPage.ResourceManager.GetString("PleaseMakeSureProvidedAreNotBlank", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return result.AddMetadata<ChannelsAdminPageUserException>();
     }
@@ -272,7 +272,7 @@ public class ChannelsAdminPageUserException : UserException
         var result = new ChannelsAdminPageUserException(UserExceptions.ChannelsAdminPage.PleaseSelectAnExternalFolder) { ExceptionCode = "Client-ChannelsAdminPage-98E6ACA8", ResourceKey = "PleaseSelectAnExternalFolder", ResourceFileName = "ChannelsAdminPage", ResourceGroupName = "Client" };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.ChannelsAdminPage.Culture))
         {
-            result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("PleaseSelectAnExternalFolder");
+            result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("PleaseSelectAnExternalFolder", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata<ChannelsAdminPageUserException>();
     }
@@ -283,7 +283,7 @@ public class ChannelsAdminPageUserException : UserException
         var result = new ChannelsAdminPageUserException(UserExceptions.ChannelsAdminPage.SelectedChannelTypeCouldNotBeCreated) { ExceptionCode = "Client-ChannelsAdminPage-9232D5D1", ResourceKey = "SelectedChannelTypeCouldNotBeCreated", ResourceFileName = "ChannelsAdminPage", ResourceGroupName = "Client" };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.ChannelsAdminPage.Culture))
         {
-            result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("SelectedChannelTypeCouldNotBeCreated");
+            result.InvariantMessage = UserExceptions.ChannelsAdminPage.ResourceManager.GetString("SelectedChannelTypeCouldNotBeCreated", System.Globalization.CultureInfo.InvariantCulture);
         }
         return result.AddMetadata<ChannelsAdminPageUserException>();
     }

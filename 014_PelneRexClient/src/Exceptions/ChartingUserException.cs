@@ -71,14 +71,14 @@ namespace PelneRex.Client.Exceptions
                 ResourceFileName = "Charting",
                 ResourceGroupName = "Client"
             };
-            // ResourceManager.GetString with no culture argument resolves against the current UI
-            // culture, not UserExceptions.Charting.Culture, so this copy is in the invariant
-            // language only while the thread's UI culture is invariant.
+            // ResourceManager.GetString with the invariant culture resolves against the invariant
+            // resources, not UserExceptions.Charting.Culture, so this copy is in the invariant
+            // language whatever the thread's UI culture is.
             if (!UserExceptions.Charting.Culture.IsInvariantUICulture())
             {
                 // When the resource culture is invariant this stays unset, because Message already
                 // holds the invariant text.
-                userException.InvariantMessage = UserExceptions.Charting.ResourceManager.GetString("CouldntDrilldownIntoSelectedResult");
+                userException.InvariantMessage = UserExceptions.Charting.ResourceManager.GetString("CouldntDrilldownIntoSelectedResult", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }
@@ -97,7 +97,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Charting.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = UserExceptions.Charting.ResourceManager.GetString("CouldntNavigateBackToTopLevelResults");
+                userException.InvariantMessage = UserExceptions.Charting.ResourceManager.GetString("CouldntNavigateBackToTopLevelResults", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }
@@ -119,7 +119,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Charting.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = UserExceptions.Charting.ResourceManager.GetString("ThereAreNoResultsToViewForThisDay");
+                userException.InvariantMessage = UserExceptions.Charting.ResourceManager.GetString("ThereAreNoResultsToViewForThisDay", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }
@@ -137,7 +137,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Charting.Culture.IsInvariantUICulture())
             {
-                userException.InvariantMessage = UserExceptions.Charting.ResourceManager.GetString("ThereAreNoResultsToViewForThisInteraction");
+                userException.InvariantMessage = UserExceptions.Charting.ResourceManager.GetString("ThereAreNoResultsToViewForThisInteraction", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }

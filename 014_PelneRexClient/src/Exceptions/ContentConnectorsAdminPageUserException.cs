@@ -81,7 +81,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The lookup name must match the ResourceKey set above. If the name is wrong,
                 // GetString returns null and InvariantMessage becomes null.
-                ex.InvariantMessage = UserExceptions.ContentConnectorsAdminPage.ResourceManager.GetString("FailedToStartConnectivityTestForSelectedProvider");
+                ex.InvariantMessage = UserExceptions.ContentConnectorsAdminPage.ResourceManager.GetString("FailedToStartConnectivityTestForSelectedProvider", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is called last, after all properties are set, so it receives the fully
             // populated instance.
@@ -102,7 +102,7 @@ namespace PelneRex.Client.Exceptions
             ex.ResourceGroupName = "Client";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.ContentConnectorsAdminPage.Culture))
             {
-                ex.InvariantMessage = UserExceptions.ContentConnectorsAdminPage.ResourceManager.GetString("NoDesignerCouldBeFoundForChosenProviderTypeCreated");
+                ex.InvariantMessage = UserExceptions.ContentConnectorsAdminPage.ResourceManager.GetString("NoDesignerCouldBeFoundForChosenProviderTypeCreated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<ContentConnectorsAdminPageUserException>();
         }
@@ -121,7 +121,7 @@ namespace PelneRex.Client.Exceptions
             ex.ResourceGroupName = "Client";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.ContentConnectorsAdminPage.Culture))
             {
-                ex.InvariantMessage = UserExceptions.ContentConnectorsAdminPage.ResourceManager.GetString("ProviderDoesNotSupportTestingConnectivity");
+                ex.InvariantMessage = UserExceptions.ContentConnectorsAdminPage.ResourceManager.GetString("ProviderDoesNotSupportTestingConnectivity", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<ContentConnectorsAdminPageUserException>();
         }
@@ -140,7 +140,7 @@ namespace PelneRex.Client.Exceptions
             ex.ResourceGroupName = "Client";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.ContentConnectorsAdminPage.Culture))
             {
-                ex.InvariantMessage = UserExceptions.ContentConnectorsAdminPage.ResourceManager.GetString("ProviderTypeIsNotCurrentlySupported");
+                ex.InvariantMessage = UserExceptions.ContentConnectorsAdminPage.ResourceManager.GetString("ProviderTypeIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<ContentConnectorsAdminPageUserException>();
         }
@@ -159,7 +159,7 @@ namespace PelneRex.Client.Exceptions
             ex.ResourceGroupName = "Client";
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.ContentConnectorsAdminPage.Culture))
             {
-                ex.InvariantMessage = UserExceptions.ContentConnectorsAdminPage.ResourceManager.GetString("SelectedProviderTypeCouldNotBeCreated");
+                ex.InvariantMessage = UserExceptions.ContentConnectorsAdminPage.ResourceManager.GetString("SelectedProviderTypeCouldNotBeCreated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<ContentConnectorsAdminPageUserException>();
         }

@@ -50,7 +50,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedApplyHTMLLayout")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedApplyHTMLLayout", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -66,7 +66,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToAcceptTheInboundMessageAssetDialog")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToAcceptTheInboundMessageAssetDialog", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -82,7 +82,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToAcceptTheParameterAttributeAssetDialog")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToAcceptTheParameterAttributeAssetDialog", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -98,7 +98,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToAddANewMetaItem")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToAddANewMetaItem", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -114,7 +114,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToApplyThePreBuiltLayoutProvided")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToApplyThePreBuiltLayoutProvided", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -130,7 +130,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToCallUpChooserDialog")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToCallUpChooserDialog", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -146,7 +146,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToCancelTheDelayedSearch")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToCancelTheDelayedSearch", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -162,7 +162,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToChangeTheEditorToUseRichTextMode")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToChangeTheEditorToUseRichTextMode", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -178,7 +178,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToCheckIfTheCurrentFileIsDirty")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToCheckIfTheCurrentFileIsDirty", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -194,7 +194,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToCheckWhetherANewChildNodeCanBeAdded")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToCheckWhetherANewChildNodeCanBeAdded", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -210,7 +210,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToClearTheCurrentOrganisationHierarchyTreeviewSelection")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToClearTheCurrentOrganisationHierarchyTreeviewSelection", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -226,7 +226,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToClearTheRSSReader")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToClearTheRSSReader", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -242,7 +242,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToCloseThePopups")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToCloseThePopups", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -258,7 +258,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToDetermineIfTheEmbeddedItemProvidedCanBeEdited")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToDetermineIfTheEmbeddedItemProvidedCanBeEdited", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -274,7 +274,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToEditTheEmbeddedObject")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToEditTheEmbeddedObject", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -290,7 +290,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToExecuteTheRequestSearchEvent")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToExecuteTheRequestSearchEvent", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -306,7 +306,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToFindTheViewmodelForTheSpecifiedItem")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToFindTheViewmodelForTheSpecifiedItem", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -322,7 +322,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToForceRefreshOfFileApprovalStatus")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToForceRefreshOfFileApprovalStatus", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -338,7 +338,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToGetAUniqueURLParameterName")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToGetAUniqueURLParameterName", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -354,7 +354,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToHandleChangeInCurrentDatabaseItem")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToHandleChangeInCurrentDatabaseItem", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -370,7 +370,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToHandleChangeOfFileStorageItem")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToHandleChangeOfFileStorageItem", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -386,7 +386,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToHandleChangeOfSerializorObject")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToHandleChangeOfSerializorObject", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -402,7 +402,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToHandleTheChangeInTheAttributeProperty")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToHandleTheChangeInTheAttributeProperty", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -418,7 +418,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToHandleTheChangeInTheCurrentFileProperty")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToHandleTheChangeInTheCurrentFileProperty", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -434,7 +434,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToInitializeAutomaticRefreshForFileApprovalPanel")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToInitializeAutomaticRefreshForFileApprovalPanel", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -450,7 +450,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToInitializeTheContentInsertPlugins")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToInitializeTheContentInsertPlugins", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -466,7 +466,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToInitializeTheDatabaseExplorerTree")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToInitializeTheDatabaseExplorerTree", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -482,7 +482,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToInsertTheDroppedObjectProvided")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToInsertTheDroppedObjectProvided", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -498,7 +498,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToInsertTheHyperlinkProvidedIntoTheTextbox")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToInsertTheHyperlinkProvidedIntoTheTextbox", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -514,7 +514,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToInsertTheTextProvidedIntoTheTextbox")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToInsertTheTextProvidedIntoTheTextbox", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -530,7 +530,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToLoadTheNewsFeed")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToLoadTheNewsFeed", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -546,7 +546,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToLoadTheSerializorObjectFromTheFile")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToLoadTheSerializorObjectFromTheFile", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -562,7 +562,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToLoadTheStorageItemFromTheID")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToLoadTheStorageItemFromTheID", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -578,7 +578,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = string.Format(PelneRexExceptions.Control.ResourceManager.GetString("FailedToParseFeedForUrl")!, (object)arg0);
+                _result.InvariantMessage = string.Format(PelneRexExceptions.Control.ResourceManager.GetString("FailedToParseFeedForUrl", System.Globalization.CultureInfo.InvariantCulture)!, (object)arg0);
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -594,7 +594,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToRefreshTheHTMLTemplateCells")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToRefreshTheHTMLTemplateCells", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -610,7 +610,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToRefreshTheListOfHTMLTemplates")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToRefreshTheListOfHTMLTemplates", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -626,7 +626,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToReloadTheSearchResultGroups")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToReloadTheSearchResultGroups", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -642,7 +642,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToRemoveTheSelectedMetaItems")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToRemoveTheSelectedMetaItems", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -658,7 +658,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToRetrieveTheChosenSerializorObjectFromTheChosenStorageItem")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToRetrieveTheChosenSerializorObjectFromTheChosenStorageItem", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -674,7 +674,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToRetrieveTheValuesForTheAttribute")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToRetrieveTheValuesForTheAttribute", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -690,7 +690,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToScrollTheNewsFeedToTheTop")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToScrollTheNewsFeedToTheTop", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -706,7 +706,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToSelectTheTextProvided")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToSelectTheTextProvided", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -722,7 +722,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToSetChosenAttributeOnAttributeChooser")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToSetChosenAttributeOnAttributeChooser", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -738,7 +738,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToSetTheCheckedNodesToSyncWithTheSelectedNodes")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToSetTheCheckedNodesToSyncWithTheSelectedNodes", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -754,7 +754,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToSetThePreviewParameterValuesOnThePreviewParametersEditor")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToSetThePreviewParameterValuesOnThePreviewParametersEditor", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -770,7 +770,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToSetWhetherOverridesAreToBeShownInThisOrgTreeViewControl")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToSetWhetherOverridesAreToBeShownInThisOrgTreeViewControl", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -786,7 +786,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = string.Format(PelneRexExceptions.Control.ResourceManager.GetString("FailedToShowFeedForUrl")!, (object)arg0);
+                _result.InvariantMessage = string.Format(PelneRexExceptions.Control.ResourceManager.GetString("FailedToShowFeedForUrl", System.Globalization.CultureInfo.InvariantCulture)!, (object)arg0);
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -802,7 +802,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToShowPreApprovalPopup")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToShowPreApprovalPopup", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -818,7 +818,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToStartLoadingValuesUsingTheNewSearchText")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToStartLoadingValuesUsingTheNewSearchText", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -834,7 +834,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToStartTheDelayedPreview")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToStartTheDelayedPreview", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -850,7 +850,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToStartTheDelayedSearchUsingTheWaitTimer")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToStartTheDelayedSearchUsingTheWaitTimer", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -866,7 +866,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToStartTheValueListAsynchronousOperation")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToStartTheValueListAsynchronousOperation", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -882,7 +882,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToUpdateTheChartForTheAttribute")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToUpdateTheChartForTheAttribute", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -898,7 +898,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToUpdateTheContentPreview")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToUpdateTheContentPreview", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -914,7 +914,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToUpdateTheHistoryTab")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToUpdateTheHistoryTab", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -930,7 +930,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToUpdateTheListOfCheckedNodes")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToUpdateTheListOfCheckedNodes", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -946,7 +946,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToUpdateTheListOfOptionsUnderTheCreateNewButton")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToUpdateTheListOfOptionsUnderTheCreateNewButton", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -962,7 +962,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToUpdateTheListOfVisibleTables")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToUpdateTheListOfVisibleTables", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -978,7 +978,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToUpdateThePreview")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToUpdateThePreview", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -994,7 +994,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToUpdateThePreviewForTheCurrentFile")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("FailedToUpdateThePreviewForTheCurrentFile", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -1010,7 +1010,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("NoParentEmbeddedObjectsCollectionWasReturnedFromTheBeforeCopyTextContentEventToAttemptToCopyContentToTheClipboard")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("NoParentEmbeddedObjectsCollectionWasReturnedFromTheBeforeCopyTextContentEventToAttemptToCopyContentToTheClipboard", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -1026,7 +1026,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("NoTextContentWasReturnedFromBeforePasteTextContentEventToPasteContentIntoTheRichTextEditor")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("NoTextContentWasReturnedFromBeforePasteTextContentEventToPasteContentIntoTheRichTextEditor", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -1042,7 +1042,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("OfferOrTemplateIDNotFound")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("OfferOrTemplateIDNotFound", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -1058,7 +1058,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("OnlyDatabaseTableAndDatabaseColumnDatabaseItemsCanHaveTheirUsageListRefreshed")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("OnlyDatabaseTableAndDatabaseColumnDatabaseItemsCanHaveTheirUsageListRefreshed", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -1074,7 +1074,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = string.Format(PelneRexExceptions.Control.ResourceManager.GetString("PluginDesignerForTypeProvidedCouldNotBeFound")!, (object)arg0);
+                _result.InvariantMessage = string.Format(PelneRexExceptions.Control.ResourceManager.GetString("PluginDesignerForTypeProvidedCouldNotBeFound", System.Globalization.CultureInfo.InvariantCulture)!, (object)arg0);
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -1090,7 +1090,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = string.Format(PelneRexExceptions.Control.ResourceManager.GetString("PluginDesignerFoundForTypeProvidedDoesNotCreateIcontentinsertInstance")!, (object)arg0);
+                _result.InvariantMessage = string.Format(PelneRexExceptions.Control.ResourceManager.GetString("PluginDesignerFoundForTypeProvidedDoesNotCreateIcontentinsertInstance", System.Globalization.CultureInfo.InvariantCulture)!, (object)arg0);
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -1106,7 +1106,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = string.Format(PelneRexExceptions.Control.ResourceManager.GetString("TemplateWithIdCouldNotBeFoundInOfferBeingPreviewed")!, (object)arg0);
+                _result.InvariantMessage = string.Format(PelneRexExceptions.Control.ResourceManager.GetString("TemplateWithIdCouldNotBeFoundInOfferBeingPreviewed", System.Globalization.CultureInfo.InvariantCulture)!, (object)arg0);
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -1122,7 +1122,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("TheDependentFilesWorkerCompletedButNoErrorInformationWasProvided")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("TheDependentFilesWorkerCompletedButNoErrorInformationWasProvided", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -1138,7 +1138,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("TheLoadContentWorkerCompletedButNoStringOrErrorWasReturned")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("TheLoadContentWorkerCompletedButNoStringOrErrorWasReturned", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -1154,7 +1154,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("TheSearchWorkerCompletedButNoPagedSearchResultOrErrorWasReturned")!;
+                _result.InvariantMessage = PelneRexExceptions.Control.ResourceManager.GetString("TheSearchWorkerCompletedButNoPagedSearchResultOrErrorWasReturned", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }

@@ -93,7 +93,7 @@ namespace PelneRex.Client.Exceptions
                 // The string passed to GetString must match ResourceKey exactly. If the key is
                 // renamed in only one of the two places, the lookup and the displayed message
                 // would no longer describe the same entry.
-                exception.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("AddressProvidedIsNotValid");
+                exception.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("AddressProvidedIsNotValid", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata runs last so that it sees the final code, key and InvariantMessage.
             // Moving it above the culture check would let it run before InvariantMessage is set.
@@ -121,7 +121,7 @@ namespace PelneRex.Client.Exceptions
                 // The invariant template is formatted with the same arg0 so that both messages
                 // name the same value. If GetString returns null for a missing key, string.Format
                 // throws an ArgumentNullException instead of returning a message.
-                exception_.InvariantMessage = string.Format(UserExceptions.Control.ResourceManager.GetString("AddressProvidedIsNotValidWithMessage"), arg0);
+                exception_.InvariantMessage = string.Format(UserExceptions.Control.ResourceManager.GetString("AddressProvidedIsNotValidWithMessage", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             // The local variable is named exception_ because the parameter already uses the name
             // exception.
@@ -143,7 +143,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("AssetChosenCannotBeUsedAsHtmlTemplate");
+                exception.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("AssetChosenCannotBeUsedAsHtmlTemplate", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ControlUserException>();
         }
@@ -165,7 +165,7 @@ namespace PelneRex.Client.Exceptions
             // InvariantMessage is set only when Control.Culture is not invariant.
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("ChosenFileCouldNotBeLoaded");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("ChosenFileCouldNotBeLoaded", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -185,7 +185,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("ContentCanOnlyBeSharedWhenCreatingContentInRichTextMode");
+                exception.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("ContentCanOnlyBeSharedWhenCreatingContentInRichTextMode", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ControlUserException>();
         }
@@ -205,7 +205,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("DataSampleIsEmptyOrCouldNotBeFound");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("DataSampleIsEmptyOrCouldNotBeFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -225,7 +225,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("DependentFilesWorkerCompletedButNoErrorInformationWasProvided");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("DependentFilesWorkerCompletedButNoErrorInformationWasProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -245,7 +245,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("EmbeddingThisLinkWillCauseCircularReference");
+                exception.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("EmbeddingThisLinkWillCauseCircularReference", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ControlUserException>();
         }
@@ -265,7 +265,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("ErrorOccurredWhileSearchingForItems");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("ErrorOccurredWhileSearchingForItems", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -285,7 +285,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("ErrorOccurredWhileUpdatingListOfValidationIssues");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("ErrorOccurredWhileUpdatingListOfValidationIssues", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -306,7 +306,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToAddANewAttribute");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToAddANewAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -324,7 +324,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToAddANewMetaItem");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToAddANewMetaItem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -342,7 +342,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToAddNewExternalMetadataItemToFile");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToAddNewExternalMetadataItemToFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -360,7 +360,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToAddNewToolbarButtonToControl");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToAddNewToolbarButtonToControl", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -380,7 +380,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToApplySelectedHtmlTemplateToPageLayout");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToApplySelectedHtmlTemplateToPageLayout", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -400,7 +400,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToChangeEditorToUseHtmlMode");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToChangeEditorToUseHtmlMode", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -418,7 +418,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToChangeEditorToUseRichTextMode");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToChangeEditorToUseRichTextMode", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -438,7 +438,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToCopyContentFromTheRichTextEditorToTheClipboard");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToCopyContentFromTheRichTextEditorToTheClipboard", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -458,7 +458,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToDownloadAndExportTheUsageList");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToDownloadAndExportTheUsageList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -476,7 +476,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToEditContentFormatForEmbeddedObject");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToEditContentFormatForEmbeddedObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -494,7 +494,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToEditInboundMessageListAsset");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToEditInboundMessageListAsset", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -512,7 +512,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToEditSelectedEmbeddedObject");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToEditSelectedEmbeddedObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -530,7 +530,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToEditShareContentButton");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToEditShareContentButton", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -548,7 +548,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToEditSocialButton");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToEditSocialButton", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -567,7 +567,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToExportTheUsageList");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToExportTheUsageList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -585,7 +585,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToHandleChangeInAttributeProperty");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToHandleChangeInAttributeProperty", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -605,7 +605,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToHandleChangeInCurrentfileProperty");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToHandleChangeInCurrentfileProperty", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -623,7 +623,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToInitializeDatabaseExplorerTree");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToInitializeDatabaseExplorerTree", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -641,7 +641,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToInitiateSendingTestEmailMessages");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToInitiateSendingTestEmailMessages", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -659,7 +659,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToInsertCurrentPersonalizedLink");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToInsertCurrentPersonalizedLink", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -677,7 +677,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToInsertForwardToFriendButton");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToInsertForwardToFriendButton", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -695,7 +695,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToInsertHyperlinkProvidedIntoTextbox");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToInsertHyperlinkProvidedIntoTextbox", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -713,7 +713,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToInsertShareContentButton");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToInsertShareContentButton", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -731,7 +731,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToInsertSocialButton");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToInsertSocialButton", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -749,7 +749,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToInsertTextProvidedIntoTextbox");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToInsertTextProvidedIntoTextbox", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -769,7 +769,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToInsertTextProvidedIntoTextboxAtProvidedInsertPosition");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToInsertTextProvidedIntoTextboxAtProvidedInsertPosition", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -787,7 +787,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToLoadListOfDependentFiles");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToLoadListOfDependentFiles", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -805,7 +805,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToLoadNewsFeed");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToLoadNewsFeed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -823,7 +823,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToLoadSampleData");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToLoadSampleData", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -844,7 +844,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToLoadSerializorObjectFromFile");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToLoadSerializorObjectFromFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -862,7 +862,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToLoadStorageItemFromId");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToLoadStorageItemFromId", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -880,7 +880,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToOpenLastApprovedFile");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToOpenLastApprovedFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -898,7 +898,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToOpenLatestFile");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToOpenLatestFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -920,7 +920,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // This uses the same arg0 as the localized message so that both texts show the
                 // same URL.
-                exception_.InvariantMessage = string.Format(UserExceptions.Control.ResourceManager.GetString("FailedToParseFeedForUrl"), arg0);
+                exception_.InvariantMessage = string.Format(UserExceptions.Control.ResourceManager.GetString("FailedToParseFeedForUrl", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -940,7 +940,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToPasateSpecialContentFromTheClipboardToTheRichTextEditor");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToPasateSpecialContentFromTheClipboardToTheRichTextEditor", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -958,7 +958,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToRefreshTheDatabaseItemUsage");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToRefreshTheDatabaseItemUsage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -976,7 +976,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToRemoveSelectedExternalMetadataItemFromFile");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToRemoveSelectedExternalMetadataItemFromFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -994,7 +994,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToRemoveSelectedMetaItems");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToRemoveSelectedMetaItems", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -1012,7 +1012,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToRemoveSelectedTextPart");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToRemoveSelectedTextPart", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -1030,7 +1030,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToRetrieveChosenSerializorObjectFromChosenStorageItem");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToRetrieveChosenSerializorObjectFromChosenStorageItem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -1050,7 +1050,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToRetrieveValues");
+                exception.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToRetrieveValues", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ControlUserException>();
         }
@@ -1070,7 +1070,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToRetrieveValuesForAttribute");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToRetrieveValuesForAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -1088,7 +1088,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToSelectTextProvided");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToSelectTextProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -1110,7 +1110,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The invariant message is formatted from the invariant template with the same
                 // argument as the localized text.
-                exception_.InvariantMessage = string.Format(UserExceptions.Control.ResourceManager.GetString("FailedToShowFeedForUrl"), arg0);
+                exception_.InvariantMessage = string.Format(UserExceptions.Control.ResourceManager.GetString("FailedToShowFeedForUrl", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -1128,7 +1128,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToShowListOfModifiedDependentFiles");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToShowListOfModifiedDependentFiles", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -1146,7 +1146,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToShowListOfPreBuiltLayoutsToChooseFrom");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToShowListOfPreBuiltLayoutsToChooseFrom", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -1164,7 +1164,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToShowListOfTextPartsThatCanBeAdded");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToShowListOfTextPartsThatCanBeAdded", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -1182,7 +1182,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToStartLoadingValuesForAttributeProvided");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToStartLoadingValuesForAttributeProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -1200,7 +1200,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToStartLoadingValuesUsingNewSearchText");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToStartLoadingValuesUsingNewSearchText", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -1218,7 +1218,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToStartSearch");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToStartSearch", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -1236,7 +1236,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToStartValueListAsynchronousOperation");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToStartValueListAsynchronousOperation", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -1254,7 +1254,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToUpdateChartForAttribute");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToUpdateChartForAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -1272,7 +1272,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToUpdateCurrentFileApprovalStatus");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToUpdateCurrentFileApprovalStatus", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -1290,7 +1290,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToUpdateListOfVisibleTables");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToUpdateListOfVisibleTables", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -1308,7 +1308,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToUploadSpecifiedFile");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToUploadSpecifiedFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -1326,7 +1326,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToViewFileInformation");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToViewFileInformation", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -1344,7 +1344,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToViewFulfillmentStateChooser");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FailedToViewFulfillmentStateChooser", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -1364,7 +1364,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FormatOfThisFeedIsNotCurrentlySupported");
+                exception.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("FormatOfThisFeedIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ControlUserException>();
         }
@@ -1386,7 +1386,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The same content is formatted into the invariant template, so InvariantMessage
                 // is as long as the localized message.
-                exception_.InvariantMessage = string.Format(UserExceptions.Control.ResourceManager.GetString("HtmlCouldNotBeConvertedToRichText"), arg0);
+                exception_.InvariantMessage = string.Format(UserExceptions.Control.ResourceManager.GetString("HtmlCouldNotBeConvertedToRichText", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -1406,7 +1406,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("HyperlinkDoesNotStartWithHttpOrHttpsSoCannotBeOpenedInAWebBrowser");
+                exception.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("HyperlinkDoesNotStartWithHttpOrHttpsSoCannotBeOpenedInAWebBrowser", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ControlUserException>();
         }
@@ -1425,7 +1425,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("MessageListContainsNoMessageSlotsToDisplayContent");
+                exception.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("MessageListContainsNoMessageSlotsToDisplayContent", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ControlUserException>();
         }
@@ -1443,7 +1443,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("NoTextPartsHaveBeenConfiguredToBeAdded");
+                exception.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("NoTextPartsHaveBeenConfiguredToBeAdded", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ControlUserException>();
         }
@@ -1463,7 +1463,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("OneOrMoreItemsAboveAreInvalid");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("OneOrMoreItemsAboveAreInvalid", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -1483,7 +1483,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("PleaseChangeEditorToUseHtmlBeforeAttemptingToLoadContentFromExistingFile");
+                exception.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("PleaseChangeEditorToUseHtmlBeforeAttemptingToLoadContentFromExistingFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ControlUserException>();
         }
@@ -1503,7 +1503,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("PleaseWaitUntilCurrentSearchHasCompleted");
+                exception.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("PleaseWaitUntilCurrentSearchHasCompleted", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ControlUserException>();
         }
@@ -1524,7 +1524,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // This is formatted with the same arg0 so that the invariant text names the same
                 // type.
-                exception_.InvariantMessage = string.Format(UserExceptions.Control.ResourceManager.GetString("PluginDesignerForTypeProvidedCouldNotBeFound"), arg0);
+                exception_.InvariantMessage = string.Format(UserExceptions.Control.ResourceManager.GetString("PluginDesignerForTypeProvidedCouldNotBeFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -1546,7 +1546,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The key spells Icontentinsert in lower case, and it must match the resource
                 // entry name, not the interface name shown in the text.
-                exception_.InvariantMessage = string.Format(UserExceptions.Control.ResourceManager.GetString("PluginDesignerFoundForTypeProvidedDoesNotCreateIcontentinsertInstance"), arg0);
+                exception_.InvariantMessage = string.Format(UserExceptions.Control.ResourceManager.GetString("PluginDesignerFoundForTypeProvidedDoesNotCreateIcontentinsertInstance", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -1566,7 +1566,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("SelectedAttributeCannotBeUsedAsItCantBeUsedInDatabaseQueries");
+                exception.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("SelectedAttributeCannotBeUsedAsItCantBeUsedInDatabaseQueries", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ControlUserException>();
         }
@@ -1584,7 +1584,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("SelectedAttributeCannotBeUsedAsItDoesNotExposeAnyValues");
+                exception.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("SelectedAttributeCannotBeUsedAsItDoesNotExposeAnyValues", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ControlUserException>();
         }
@@ -1604,7 +1604,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("SelectedAttributeCannotBeUsedAsItIsNotAParameterAttribute");
+                exception.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("SelectedAttributeCannotBeUsedAsItIsNotAParameterAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ControlUserException>();
         }
@@ -1622,7 +1622,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("SelectedAttributeCannotBeUsedAsItIsNotNumeric");
+                exception.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("SelectedAttributeCannotBeUsedAsItIsNotNumeric", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ControlUserException>();
         }
@@ -1642,7 +1642,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("SelectedAttributeCannotBeUsedInThisContext");
+                exception.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("SelectedAttributeCannotBeUsedInThisContext", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ControlUserException>();
         }
@@ -1664,7 +1664,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // This is formatted with the same table name. When the culture is invariant,
                 // InvariantMessage stays unset and the localized text is the only message.
-                exception.InvariantMessage = string.Format(UserExceptions.Control.ResourceManager.GetString("TableIsNoLongerAvailable"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.Control.ResourceManager.GetString("TableIsNoLongerAvailable", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<ControlUserException>();
         }
@@ -1682,7 +1682,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("ThereIsNoContentInChosenFile");
+                exception.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("ThereIsNoContentInChosenFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ControlUserException>();
         }
@@ -1702,7 +1702,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("ThisShareContentButtonTypeIsNotCurrentlySupported");
+                exception.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("ThisShareContentButtonTypeIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ControlUserException>();
         }
@@ -1721,7 +1721,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("ThisSocialButtonTypeIsNotCurrentlySupported");
+                exception_.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("ThisSocialButtonTypeIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_.AddMetadata<ControlUserException>();
         }
@@ -1741,7 +1741,7 @@ namespace PelneRex.Client.Exceptions
             });
             if (!UserExceptions.Control.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("WebFormContainsNoParameters");
+                exception.InvariantMessage = UserExceptions.Control.ResourceManager.GetString("WebFormContainsNoParameters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ControlUserException>();
         }

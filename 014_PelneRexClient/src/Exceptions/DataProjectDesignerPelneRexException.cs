@@ -89,7 +89,7 @@ namespace PelneRex.Client.Exceptions
                 // The text is read again by key through the ResourceManager instead of through the
                 // typed property used for Message. The key string must match the ResourceKey set
                 // above.
-                result.InvariantMessage = PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("ConfigurationSettingsEitherDontExistOrArentValidFileAnalysisDelimitersSeparatorOrFileAnalysisDelimiters")!;
+                result.InvariantMessage = PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("ConfigurationSettingsEitherDontExistOrArentValidFileAnalysisDelimitersSeparatorOrFileAnalysisDelimiters", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             // AddMetadata is called last, after every property is assigned, so whatever it records
             // sees the final code and key and not the constructor defaults.
@@ -115,7 +115,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.DataProjectDesigner.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("DataProjectProjectIsEitherEmptyOrInitialBlockIsNotDatasourceblock")!;
+                result.InvariantMessage = PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("DataProjectProjectIsEitherEmptyOrInitialBlockIsNotDatasourceblock", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return result.AddMetadata<DataProjectDesignerPelneRexException>();
         }
@@ -137,7 +137,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.DataProjectDesigner.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToApplyCurrentStatusToDefinitionFlowchartItems")!;
+                result.InvariantMessage = PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToApplyCurrentStatusToDefinitionFlowchartItems", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return result.AddMetadata<DataProjectDesignerPelneRexException>();
         }
@@ -159,7 +159,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.DataProjectDesigner.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToApplyCurrentStatusToExecutionFlowchartItems")!;
+                result.InvariantMessage = PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToApplyCurrentStatusToExecutionFlowchartItems", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return result.AddMetadata<DataProjectDesignerPelneRexException>();
         }
@@ -179,7 +179,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.DataProjectDesigner.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToApplyNewFieldsCollectionToEditor")!;
+                result.InvariantMessage = PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToApplyNewFieldsCollectionToEditor", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return result.AddMetadata<DataProjectDesignerPelneRexException>();
         }
@@ -199,7 +199,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.DataProjectDesigner.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToClearFixedWidthEditor")!;
+                result.InvariantMessage = PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToClearFixedWidthEditor", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return result.AddMetadata<DataProjectDesignerPelneRexException>();
         }
@@ -221,7 +221,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.DataProjectDesigner.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToClearStatusFromDefinitionFlowchartItems")!;
+                result.InvariantMessage = PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToClearStatusFromDefinitionFlowchartItems", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return result.AddMetadata<DataProjectDesignerPelneRexException>();
         }
@@ -241,7 +241,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.DataProjectDesigner.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToCreateDataProjectTable")!;
+                result.InvariantMessage = PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToCreateDataProjectTable", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return result.AddMetadata<DataProjectDesignerPelneRexException>();
         }
@@ -262,7 +262,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.DataProjectDesigner.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToDetermineIfUserCanNavigateBackFromCurrentItem")!;
+                result.InvariantMessage = PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToDetermineIfUserCanNavigateBackFromCurrentItem", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return result.AddMetadata<DataProjectDesignerPelneRexException>();
         }
@@ -282,7 +282,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.DataProjectDesigner.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToGetAllBlocksFromItems")!;
+                result.InvariantMessage = PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToGetAllBlocksFromItems", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return result.AddMetadata<DataProjectDesignerPelneRexException>();
         }
@@ -310,7 +310,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // Formatted separately from the localized message. Each template is filled in its
                 // own language with the same argument.
-                result.InvariantMessage = string.Format(PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToGetBlockWithName")!, arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToGetBlockWithName", System.Globalization.CultureInfo.InvariantCulture)!, arg0);
             }
             return result.AddMetadata<DataProjectDesignerPelneRexException>();
         }
@@ -331,7 +331,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.DataProjectDesigner.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToHideAdorner")!;
+                result.InvariantMessage = PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToHideAdorner", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return result.AddMetadata<DataProjectDesignerPelneRexException>();
         }
@@ -353,7 +353,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.DataProjectDesigner.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToLoadFilePreviewIntoPreviewwindow")!;
+                result.InvariantMessage = PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToLoadFilePreviewIntoPreviewwindow", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return result.AddMetadata<DataProjectDesignerPelneRexException>();
         }
@@ -373,7 +373,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.DataProjectDesigner.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToLoadPreview")!;
+                result.InvariantMessage = PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToLoadPreview", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return result.AddMetadata<DataProjectDesignerPelneRexException>();
         }
@@ -393,7 +393,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.DataProjectDesigner.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToPopulateDataProjectFields")!;
+                result.InvariantMessage = PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToPopulateDataProjectFields", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return result.AddMetadata<DataProjectDesignerPelneRexException>();
         }
@@ -413,7 +413,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.DataProjectDesigner.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToShowAdorner")!;
+                result.InvariantMessage = PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToShowAdorner", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return result.AddMetadata<DataProjectDesignerPelneRexException>();
         }
@@ -433,7 +433,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.DataProjectDesigner.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToStartFileAnalysis")!;
+                result.InvariantMessage = PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToStartFileAnalysis", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return result.AddMetadata<DataProjectDesignerPelneRexException>();
         }
@@ -453,7 +453,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.DataProjectDesigner.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToUpdateCurrentDisplay")!;
+                result.InvariantMessage = PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToUpdateCurrentDisplay", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return result.AddMetadata<DataProjectDesignerPelneRexException>();
         }
@@ -473,7 +473,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.DataProjectDesigner.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToUpdateInformationalMessage")!;
+                result.InvariantMessage = PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToUpdateInformationalMessage", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return result.AddMetadata<DataProjectDesignerPelneRexException>();
         }
@@ -494,7 +494,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.DataProjectDesigner.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToUpdatePrimaryKeyAgainstFileFields")!;
+                result.InvariantMessage = PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("FailedToUpdatePrimaryKeyAgainstFileFields", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return result.AddMetadata<DataProjectDesignerPelneRexException>();
         }
@@ -515,7 +515,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.DataProjectDesigner.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("ReferenceTableIsNotValid")!;
+                result.InvariantMessage = PelneRexExceptions.DataProjectDesigner.ResourceManager.GetString("ReferenceTableIsNotValid", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return result.AddMetadata<DataProjectDesignerPelneRexException>();
         }

@@ -73,7 +73,7 @@ namespace PelneRex.Client.Exceptions
             // culture.
             if (!ExceptionExtensions.IsInvariantUICulture(DataflowDesignerPage.Culture))
             {
-                userException.InvariantMessage = DataflowDesignerPage.ResourceManager.GetString("AudienceBlockYouAreTryingToConnectToAlreadyHasParent");
+                userException.InvariantMessage = DataflowDesignerPage.ResourceManager.GetString("AudienceBlockYouAreTryingToConnectToAlreadyHasParent", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<DataflowDesignerPageUserException>();
         }
@@ -91,7 +91,7 @@ namespace PelneRex.Client.Exceptions
                 { ExceptionCode = "Client-DataflowDesignerPage-A6F127F6", ResourceKey = "NoMetaItemHasBeenSelectedToOpenAssociatedWikiPage", ResourceFileName = "DataflowDesignerPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(DataflowDesignerPage.Culture))
             {
-                userException.InvariantMessage = DataflowDesignerPage.ResourceManager.GetString("NoMetaItemHasBeenSelectedToOpenAssociatedWikiPage");
+                userException.InvariantMessage = DataflowDesignerPage.ResourceManager.GetString("NoMetaItemHasBeenSelectedToOpenAssociatedWikiPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<DataflowDesignerPageUserException>();
         }
@@ -109,7 +109,7 @@ namespace PelneRex.Client.Exceptions
                 { ExceptionCode = "Client-DataflowDesignerPage-A25AF85", ResourceKey = "OnlyDocumentDatabaseDecisionRulesCanBeAddedToFilterBlocks", ResourceFileName = "DataflowDesignerPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(DataflowDesignerPage.Culture))
             {
-                userException.InvariantMessage = DataflowDesignerPage.ResourceManager.GetString("OnlyDocumentDatabaseDecisionRulesCanBeAddedToFilterBlocks");
+                userException.InvariantMessage = DataflowDesignerPage.ResourceManager.GetString("OnlyDocumentDatabaseDecisionRulesCanBeAddedToFilterBlocks", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<DataflowDesignerPageUserException>();
         }
@@ -126,7 +126,7 @@ namespace PelneRex.Client.Exceptions
                 { ExceptionCode = "Client-DataflowDesignerPage-D3CBD97F", ResourceKey = "SelectedMetaItemDoesNotHaveAssociatedWikiPageToOpen", ResourceFileName = "DataflowDesignerPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(DataflowDesignerPage.Culture))
             {
-                userException.InvariantMessage = DataflowDesignerPage.ResourceManager.GetString("SelectedMetaItemDoesNotHaveAssociatedWikiPageToOpen");
+                userException.InvariantMessage = DataflowDesignerPage.ResourceManager.GetString("SelectedMetaItemDoesNotHaveAssociatedWikiPageToOpen", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<DataflowDesignerPageUserException>();
         }
@@ -143,7 +143,7 @@ namespace PelneRex.Client.Exceptions
                 { ExceptionCode = "Client-DataflowDesignerPage-E73977E6", ResourceKey = "ThisBlockTypeIsNotSupported", ResourceFileName = "DataflowDesignerPage", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(DataflowDesignerPage.Culture))
             {
-                userException.InvariantMessage = DataflowDesignerPage.ResourceManager.GetString("ThisBlockTypeIsNotSupported");
+                userException.InvariantMessage = DataflowDesignerPage.ResourceManager.GetString("ThisBlockTypeIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<DataflowDesignerPageUserException>();
         }

@@ -76,7 +76,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The key string passed to GetString must equal the resource property name, or the
                 // invariant copy will not match the localized message.
-                userException.InvariantMessage = DataflowDesigner.ResourceManager.GetString("AudienceBlockYouAreTryingToConnectToAlreadyHasParent");
+                userException.InvariantMessage = DataflowDesigner.ResourceManager.GetString("AudienceBlockYouAreTryingToConnectToAlreadyHasParent", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<DataflowDesignerUserException>();
         }
@@ -94,7 +94,7 @@ namespace PelneRex.Client.Exceptions
                 { ExceptionCode = "Client-DataflowDesigner-3C4339C2", ResourceKey = "FailedToShowMetadataEditorToConfigureParametersForAudienceActivity", ResourceFileName = "DataflowDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(DataflowDesigner.Culture))
             {
-                userException.InvariantMessage = DataflowDesigner.ResourceManager.GetString("FailedToShowMetadataEditorToConfigureParametersForAudienceActivity");
+                userException.InvariantMessage = DataflowDesigner.ResourceManager.GetString("FailedToShowMetadataEditorToConfigureParametersForAudienceActivity", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<DataflowDesignerUserException>();
         }
@@ -112,7 +112,7 @@ namespace PelneRex.Client.Exceptions
                 { ExceptionCode = "Client-DataflowDesigner-742D25B9", ResourceKey = "FailedToShowMetadataEditorToConfigureTestParametersForSelectionRule", ResourceFileName = "DataflowDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(DataflowDesigner.Culture))
             {
-                userException.InvariantMessage = DataflowDesigner.ResourceManager.GetString("FailedToShowMetadataEditorToConfigureTestParametersForSelectionRule");
+                userException.InvariantMessage = DataflowDesigner.ResourceManager.GetString("FailedToShowMetadataEditorToConfigureTestParametersForSelectionRule", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<DataflowDesignerUserException>();
         }
@@ -130,7 +130,7 @@ namespace PelneRex.Client.Exceptions
                 { ExceptionCode = "Client-DataflowDesigner-D4100604", ResourceKey = "FailedToShowTheMetadataEditorToConfigureTestPlaceholdersForTheSelectionRulePanelProvided", ResourceFileName = "DataflowDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(DataflowDesigner.Culture))
             {
-                userException.InvariantMessage = DataflowDesigner.ResourceManager.GetString("FailedToShowTheMetadataEditorToConfigureTestPlaceholdersForTheSelectionRulePanelProvided");
+                userException.InvariantMessage = DataflowDesigner.ResourceManager.GetString("FailedToShowTheMetadataEditorToConfigureTestPlaceholdersForTheSelectionRulePanelProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<DataflowDesignerUserException>();
         }
@@ -148,7 +148,7 @@ namespace PelneRex.Client.Exceptions
                 { ExceptionCode = "Client-DataflowDesigner-A6F127F6", ResourceKey = "NoMetaItemHasBeenSelectedToOpenAssociatedWikiPage", ResourceFileName = "DataflowDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(DataflowDesigner.Culture))
             {
-                userException.InvariantMessage = DataflowDesigner.ResourceManager.GetString("NoMetaItemHasBeenSelectedToOpenAssociatedWikiPage");
+                userException.InvariantMessage = DataflowDesigner.ResourceManager.GetString("NoMetaItemHasBeenSelectedToOpenAssociatedWikiPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<DataflowDesignerUserException>();
         }
@@ -166,7 +166,7 @@ namespace PelneRex.Client.Exceptions
                 { ExceptionCode = "Client-DataflowDesigner-A25AF85", ResourceKey = "OnlyDocumentDatabaseDecisionRulesCanBeAddedToFilterBlocks", ResourceFileName = "DataflowDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(DataflowDesigner.Culture))
             {
-                userException.InvariantMessage = DataflowDesigner.ResourceManager.GetString("OnlyDocumentDatabaseDecisionRulesCanBeAddedToFilterBlocks");
+                userException.InvariantMessage = DataflowDesigner.ResourceManager.GetString("OnlyDocumentDatabaseDecisionRulesCanBeAddedToFilterBlocks", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<DataflowDesignerUserException>();
         }
@@ -183,7 +183,7 @@ namespace PelneRex.Client.Exceptions
                 { ExceptionCode = "Client-DataflowDesigner-D3CBD97F", ResourceKey = "SelectedMetaItemDoesNotHaveAssociatedWikiPageToOpen", ResourceFileName = "DataflowDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(DataflowDesigner.Culture))
             {
-                userException.InvariantMessage = DataflowDesigner.ResourceManager.GetString("SelectedMetaItemDoesNotHaveAssociatedWikiPageToOpen");
+                userException.InvariantMessage = DataflowDesigner.ResourceManager.GetString("SelectedMetaItemDoesNotHaveAssociatedWikiPageToOpen", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<DataflowDesignerUserException>();
         }
@@ -200,7 +200,7 @@ namespace PelneRex.Client.Exceptions
                 { ExceptionCode = "Client-DataflowDesigner-E73977E6", ResourceKey = "ThisBlockTypeIsNotSupported", ResourceFileName = "DataflowDesigner", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(DataflowDesigner.Culture))
             {
-                userException.InvariantMessage = DataflowDesigner.ResourceManager.GetString("ThisBlockTypeIsNotSupported");
+                userException.InvariantMessage = DataflowDesigner.ResourceManager.GetString("ThisBlockTypeIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata<DataflowDesignerUserException>();
         }

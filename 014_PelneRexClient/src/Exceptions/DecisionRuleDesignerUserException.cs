@@ -85,7 +85,7 @@ public class DecisionRuleDesignerUserException : UserException
         // the user interface uses.
         if (!UserExceptions.DecisionRuleDesigner.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = UserExceptions.DecisionRuleDesigner.ResourceManager.GetString("FailedToAddANewCriteriaGroupToTheCurrentRule");
+            result.InvariantMessage = UserExceptions.DecisionRuleDesigner.ResourceManager.GetString("FailedToAddANewCriteriaGroupToTheCurrentRule", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return result.AddMetadata();
@@ -106,7 +106,7 @@ public class DecisionRuleDesignerUserException : UserException
         };
         if (!UserExceptions.DecisionRuleDesigner.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = UserExceptions.DecisionRuleDesigner.ResourceManager.GetString("FailedToConvertTheBasicSelectionRuleToAStandardSelectionRule");
+            result.InvariantMessage = UserExceptions.DecisionRuleDesigner.ResourceManager.GetString("FailedToConvertTheBasicSelectionRuleToAStandardSelectionRule", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return result.AddMetadata();
@@ -127,7 +127,7 @@ public class DecisionRuleDesignerUserException : UserException
         };
         if (!UserExceptions.DecisionRuleDesigner.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = UserExceptions.DecisionRuleDesigner.ResourceManager.GetString("FailedToRemoveSelectedItem");
+            result.InvariantMessage = UserExceptions.DecisionRuleDesigner.ResourceManager.GetString("FailedToRemoveSelectedItem", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return result.AddMetadata();
@@ -148,7 +148,7 @@ public class DecisionRuleDesignerUserException : UserException
         };
         if (!UserExceptions.DecisionRuleDesigner.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = UserExceptions.DecisionRuleDesigner.ResourceManager.GetString("FailedToRemoveSelectedWeight");
+            result.InvariantMessage = UserExceptions.DecisionRuleDesigner.ResourceManager.GetString("FailedToRemoveSelectedWeight", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return result.AddMetadata();
@@ -169,7 +169,7 @@ public class DecisionRuleDesignerUserException : UserException
         };
         if (!UserExceptions.DecisionRuleDesigner.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = UserExceptions.DecisionRuleDesigner.ResourceManager.GetString("SelectedItemCannotBeAdded");
+            result.InvariantMessage = UserExceptions.DecisionRuleDesigner.ResourceManager.GetString("SelectedItemCannotBeAdded", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return result.AddMetadata();
@@ -196,7 +196,7 @@ public class DecisionRuleDesignerUserException : UserException
         {
             // If the resource lookup returned null, string.Format would throw
             // ArgumentNullException here, so the key must exist in the invariant resources.
-            result.InvariantMessage = string.Format(UserExceptions.DecisionRuleDesigner.ResourceManager.GetString("SelectedItemCannotBeAddedWithMessage"), arg0);
+            result.InvariantMessage = string.Format(UserExceptions.DecisionRuleDesigner.ResourceManager.GetString("SelectedItemCannotBeAddedWithMessage", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
 
         // The ResourceKey stays the unformatted key, so the argument is present only in Message
@@ -221,7 +221,7 @@ public class DecisionRuleDesignerUserException : UserException
         };
         if (!UserExceptions.DecisionRuleDesigner.Culture.IsInvariantUICulture())
         {
-            result.InvariantMessage = UserExceptions.DecisionRuleDesigner.ResourceManager.GetString("ThisBasicSelectionRuleCannotBeConvertedToAStandardSelectionRule");
+            result.InvariantMessage = UserExceptions.DecisionRuleDesigner.ResourceManager.GetString("ThisBasicSelectionRuleCannotBeConvertedToAStandardSelectionRule", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return result.AddMetadata();

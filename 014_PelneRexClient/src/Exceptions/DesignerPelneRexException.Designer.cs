@@ -29,7 +29,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Exceptions.Globalization.PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToAddTheDesignedElementUsingTheContentProvided");
+                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToAddTheDesignedElementUsingTheContentProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ret.AddMetadata();
@@ -46,7 +46,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Exceptions.Globalization.PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToBringTheSelectedDesignerElementsForward");
+                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToBringTheSelectedDesignerElementsForward", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ret.AddMetadata();
@@ -63,7 +63,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Exceptions.Globalization.PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToBuildUpTheDesignerDiagramObjectFromTheCanvas");
+                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToBuildUpTheDesignerDiagramObjectFromTheCanvas", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ret.AddMetadata();
@@ -80,7 +80,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Exceptions.Globalization.PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToClearTheCanvas");
+                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToClearTheCanvas", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ret.AddMetadata();
@@ -97,7 +97,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Exceptions.Globalization.PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToClearTheSelectedElementsOnTheCanvas");
+                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToClearTheSelectedElementsOnTheCanvas", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ret.AddMetadata();
@@ -114,7 +114,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Exceptions.Globalization.PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToConstructTheDesignerConnection");
+                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToConstructTheDesignerConnection", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ret.AddMetadata();
@@ -131,7 +131,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Exceptions.Globalization.PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToConstructTheDesignerConnectionWithTheParentAndChildProvided");
+                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToConstructTheDesignerConnectionWithTheParentAndChildProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ret.AddMetadata();
@@ -148,7 +148,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Exceptions.Globalization.PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToDetermineIfTheObjectIsOnTheDesignerCanvasProvided");
+                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToDetermineIfTheObjectIsOnTheDesignerCanvasProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ret.AddMetadata();
@@ -165,7 +165,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Exceptions.Globalization.PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToDetermineWhetherTheConnectionIsValid");
+                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToDetermineWhetherTheConnectionIsValid", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ret.AddMetadata();
@@ -182,7 +182,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Exceptions.Globalization.PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToDetermineWhetherThisElementIsConnectedToTheSinkElementProvided");
+                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToDetermineWhetherThisElementIsConnectedToTheSinkElementProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ret.AddMetadata();
@@ -199,7 +199,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Exceptions.Globalization.PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToFindAnElementThatIsWithinTheDistanceProvided");
+                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToFindAnElementThatIsWithinTheDistanceProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ret.AddMetadata();
@@ -216,7 +216,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Exceptions.Globalization.PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToFindTheDesignerCanvasForThisConnector");
+                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToFindTheDesignerCanvasForThisConnector", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ret.AddMetadata();
@@ -233,7 +233,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Exceptions.Globalization.PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToFireTheAfterElementChangedEventEventOnTheElementProvided");
+                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToFireTheAfterElementChangedEventEventOnTheElementProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ret.AddMetadata();
@@ -250,7 +250,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Exceptions.Globalization.PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToForceAConnectionBetweenTheTwoConnectors");
+                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToForceAConnectionBetweenTheTwoConnectors", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ret.AddMetadata();
@@ -267,7 +267,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Exceptions.Globalization.PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToGetExtendedInformationAboutThisConnector");
+                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToGetExtendedInformationAboutThisConnector", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ret.AddMetadata();
@@ -284,7 +284,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Exceptions.Globalization.PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToGetTheElementFromTheObjectProvided");
+                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToGetTheElementFromTheObjectProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ret.AddMetadata();
@@ -301,7 +301,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Exceptions.Globalization.PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToGetTheNearestElementToTheLocationProvided");
+                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToGetTheNearestElementToTheLocationProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ret.AddMetadata();
@@ -318,7 +318,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Exceptions.Globalization.PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToHandleOnAfterConnectionAddedForTheSinkProvided");
+                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToHandleOnAfterConnectionAddedForTheSinkProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ret.AddMetadata();
@@ -335,7 +335,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Exceptions.Globalization.PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToHandleOnBeforeConnectionAddedForTheSinkProvided");
+                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToHandleOnBeforeConnectionAddedForTheSinkProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ret.AddMetadata();
@@ -352,7 +352,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Exceptions.Globalization.PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToHandleTheOnVisualDragOverEventOnTheDesignerCanvas");
+                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToHandleTheOnVisualDragOverEventOnTheDesignerCanvas", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ret.AddMetadata();
@@ -369,7 +369,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Exceptions.Globalization.PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToHandleTheOnVisualDropEventOnTheDesignerCanvas");
+                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToHandleTheOnVisualDropEventOnTheDesignerCanvas", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ret.AddMetadata();
@@ -386,7 +386,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Exceptions.Globalization.PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToLinkTheParentAndChildElements");
+                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToLinkTheParentAndChildElements", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ret.AddMetadata();
@@ -403,7 +403,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Exceptions.Globalization.PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToRemoveTheDesignerConnection");
+                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToRemoveTheDesignerConnection", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ret.AddMetadata();
@@ -420,7 +420,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Exceptions.Globalization.PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToRemoveTheDesignerElementFromTheCanvas");
+                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToRemoveTheDesignerElementFromTheCanvas", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ret.AddMetadata();
@@ -437,7 +437,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Exceptions.Globalization.PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToRetrieveOrientation");
+                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToRetrieveOrientation", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ret.AddMetadata();
@@ -454,7 +454,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Exceptions.Globalization.PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToRetrieveThePanelFromTheDesignerUsingTheObjectProvided");
+                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToRetrieveThePanelFromTheDesignerUsingTheObjectProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ret.AddMetadata();
@@ -471,7 +471,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Exceptions.Globalization.PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToRetrieveThePanelFromTheDesignerUsingTheVersionControlIDProvided");
+                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToRetrieveThePanelFromTheDesignerUsingTheVersionControlIDProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ret.AddMetadata();
@@ -491,7 +491,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Exceptions.Globalization.PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = string.Format(Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToSearchForDesignerElementOnCanvasThatHasIdesignercontentThatSupportsIserializorWithIdOf"), arg0);
+                ret.InvariantMessage = string.Format(Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToSearchForDesignerElementOnCanvasThatHasIdesignercontentThatSupportsIserializorWithIdOf", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return ret.AddMetadata();
@@ -508,7 +508,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Exceptions.Globalization.PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToSelectAllElements");
+                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToSelectAllElements", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ret.AddMetadata();
@@ -528,7 +528,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Exceptions.Globalization.PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = string.Format(Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToSelectElementByIdProvidedOnCanvas"), arg0);
+                ret.InvariantMessage = string.Format(Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToSelectElementByIdProvidedOnCanvas", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return ret.AddMetadata();
@@ -545,7 +545,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Exceptions.Globalization.PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToSelectTheElementProvidedOnTheCanvas");
+                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToSelectTheElementProvidedOnTheCanvas", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ret.AddMetadata();
@@ -562,7 +562,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Exceptions.Globalization.PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToUpdateTheAnchorPositionsForTheDesignerConnection");
+                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToUpdateTheAnchorPositionsForTheDesignerConnection", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ret.AddMetadata();
@@ -579,7 +579,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Exceptions.Globalization.PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToUpdateTheCanvasUsingTheDesignerDiagramObjectProvided");
+                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToUpdateTheCanvasUsingTheDesignerDiagramObjectProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ret.AddMetadata();
@@ -596,7 +596,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Exceptions.Globalization.PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToUpdateTheSelectionBasedOnTheRubberbandSBounds");
+                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("FailedToUpdateTheSelectionBasedOnTheRubberbandSBounds", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ret.AddMetadata();
@@ -613,7 +613,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Exceptions.Globalization.PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("NoContentWasProvidedToCreateANewDesignerElementOutOf");
+                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("NoContentWasProvidedToCreateANewDesignerElementOutOf", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ret.AddMetadata();
@@ -630,7 +630,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Exceptions.Globalization.PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("NoNeighourCornersFound");
+                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("NoNeighourCornersFound", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ret.AddMetadata();
@@ -647,7 +647,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Exceptions.Globalization.PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("NoOppositeCornersFound");
+                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("NoOppositeCornersFound", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ret.AddMetadata();
@@ -664,7 +664,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Exceptions.Globalization.PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("OnlyDesignerElementsWithContentThatSupportsIDesignerConentCanHaveAnAttachedObject");
+                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("OnlyDesignerElementsWithContentThatSupportsIDesignerConentCanHaveAnAttachedObject", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ret.AddMetadata();
@@ -681,7 +681,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Exceptions.Globalization.PelneRexExceptions.Designer.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("UnknownConnectorOrientation");
+                ret.InvariantMessage = Exceptions.Globalization.PelneRexExceptions.Designer.ResourceManager.GetString("UnknownConnectorOrientation", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return ret.AddMetadata();

@@ -91,7 +91,7 @@ namespace PelneRex.Client.Exceptions
                 // The lookup key is the literal resource name and must match both ResourceKey and
                 // the Designer property used for the message. A renamed resource entry that was
                 // updated in only one of these places would give mismatched texts.
-                instance.InvariantMessage = Designer.ResourceManager.GetString("ConnectionBetweenTwoElementsCouldNotBeMade");
+                instance.InvariantMessage = Designer.ResourceManager.GetString("ConnectionBetweenTwoElementsCouldNotBeMade", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is called last so that it sees the final code, key and messages,
             // including InvariantMessage.
@@ -105,7 +105,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(Designer.Culture))
             {
-                instance.InvariantMessage = Designer.ResourceManager.GetString("ConnectionBetweenTwoElementsIsNotValid");
+                instance.InvariantMessage = Designer.ResourceManager.GetString("ConnectionBetweenTwoElementsIsNotValid", System.Globalization.CultureInfo.InvariantCulture);
             }
             return instance.AddMetadata<DesignerUserException>();
         }
@@ -117,7 +117,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(Designer.Culture))
             {
-                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToAddDesignedElementUsingContentProvided");
+                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToAddDesignedElementUsingContentProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return instance.AddMetadata<DesignerUserException>();
         }
@@ -129,7 +129,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(Designer.Culture))
             {
-                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToBuildUpDesignerdiagramObjectFromCanvas");
+                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToBuildUpDesignerdiagramObjectFromCanvas", System.Globalization.CultureInfo.InvariantCulture);
             }
             return instance.AddMetadata<DesignerUserException>();
         }
@@ -141,7 +141,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(Designer.Culture))
             {
-                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToCascadeAllElementsInDesigner");
+                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToCascadeAllElementsInDesigner", System.Globalization.CultureInfo.InvariantCulture);
             }
             return instance.AddMetadata<DesignerUserException>();
         }
@@ -153,7 +153,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(Designer.Culture))
             {
-                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToClearCanvas");
+                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToClearCanvas", System.Globalization.CultureInfo.InvariantCulture);
             }
             return instance.AddMetadata<DesignerUserException>();
         }
@@ -165,7 +165,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(Designer.Culture))
             {
-                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToClearSelectedElementsOnCanvas");
+                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToClearSelectedElementsOnCanvas", System.Globalization.CultureInfo.InvariantCulture);
             }
             return instance.AddMetadata<DesignerUserException>();
         }
@@ -177,7 +177,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(Designer.Culture))
             {
-                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToConstructDesignerconnection");
+                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToConstructDesignerconnection", System.Globalization.CultureInfo.InvariantCulture);
             }
             return instance.AddMetadata<DesignerUserException>();
         }
@@ -189,7 +189,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(Designer.Culture))
             {
-                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToConstructDesignerconnectionWithParentAndChildProvided");
+                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToConstructDesignerconnectionWithParentAndChildProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return instance.AddMetadata<DesignerUserException>();
         }
@@ -201,7 +201,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(Designer.Culture))
             {
-                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToCopyDesignerCanvasToClipboardAsImage");
+                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToCopyDesignerCanvasToClipboardAsImage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return instance.AddMetadata<DesignerUserException>();
         }
@@ -213,7 +213,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(Designer.Culture))
             {
-                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToCopySelectedBlockToClipboard");
+                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToCopySelectedBlockToClipboard", System.Globalization.CultureInfo.InvariantCulture);
             }
             return instance.AddMetadata<DesignerUserException>();
         }
@@ -225,7 +225,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(Designer.Culture))
             {
-                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToDetermineIfObjectIsOnDesignerCanvasProvided");
+                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToDetermineIfObjectIsOnDesignerCanvasProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return instance.AddMetadata<DesignerUserException>();
         }
@@ -237,7 +237,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(Designer.Culture))
             {
-                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToDetermineWhetherConnectionIsValid");
+                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToDetermineWhetherConnectionIsValid", System.Globalization.CultureInfo.InvariantCulture);
             }
             return instance.AddMetadata<DesignerUserException>();
         }
@@ -249,7 +249,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(Designer.Culture))
             {
-                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToDetermineWhetherThisElementIsConnectedToSinkElementProvided");
+                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToDetermineWhetherThisElementIsConnectedToSinkElementProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return instance.AddMetadata<DesignerUserException>();
         }
@@ -261,7 +261,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(Designer.Culture))
             {
-                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToFindDesignerCanvasForThisConnector");
+                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToFindDesignerCanvasForThisConnector", System.Globalization.CultureInfo.InvariantCulture);
             }
             return instance.AddMetadata<DesignerUserException>();
         }
@@ -273,7 +273,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(Designer.Culture))
             {
-                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToFindElementThatIsWithinDistanceProvided");
+                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToFindElementThatIsWithinDistanceProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return instance.AddMetadata<DesignerUserException>();
         }
@@ -285,7 +285,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(Designer.Culture))
             {
-                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToForceConnectionBetweenTwoConnectors");
+                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToForceConnectionBetweenTwoConnectors", System.Globalization.CultureInfo.InvariantCulture);
             }
             return instance.AddMetadata<DesignerUserException>();
         }
@@ -297,7 +297,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(Designer.Culture))
             {
-                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToGetElementFromObjectProvided");
+                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToGetElementFromObjectProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return instance.AddMetadata<DesignerUserException>();
         }
@@ -309,7 +309,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(Designer.Culture))
             {
-                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToGetExtendedInformationAboutThisConnector");
+                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToGetExtendedInformationAboutThisConnector", System.Globalization.CultureInfo.InvariantCulture);
             }
             return instance.AddMetadata<DesignerUserException>();
         }
@@ -321,7 +321,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(Designer.Culture))
             {
-                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToGetNearestElementToLocationProvided");
+                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToGetNearestElementToLocationProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return instance.AddMetadata<DesignerUserException>();
         }
@@ -333,7 +333,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(Designer.Culture))
             {
-                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToHandleOnafterconnectionaddedForSinkProvided");
+                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToHandleOnafterconnectionaddedForSinkProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return instance.AddMetadata<DesignerUserException>();
         }
@@ -345,7 +345,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(Designer.Culture))
             {
-                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToHandleOnbeforeconnectionaddedForSinkProvided");
+                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToHandleOnbeforeconnectionaddedForSinkProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return instance.AddMetadata<DesignerUserException>();
         }
@@ -357,7 +357,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(Designer.Culture))
             {
-                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToHandleOnvisualdragoverEventOnDesignerCanvas");
+                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToHandleOnvisualdragoverEventOnDesignerCanvas", System.Globalization.CultureInfo.InvariantCulture);
             }
             return instance.AddMetadata<DesignerUserException>();
         }
@@ -369,7 +369,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(Designer.Culture))
             {
-                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToHandleOnvisualdropEventOnDesignerCanvas");
+                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToHandleOnvisualdropEventOnDesignerCanvas", System.Globalization.CultureInfo.InvariantCulture);
             }
             return instance.AddMetadata<DesignerUserException>();
         }
@@ -381,7 +381,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(Designer.Culture))
             {
-                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToLinkParentAndChildElements");
+                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToLinkParentAndChildElements", System.Globalization.CultureInfo.InvariantCulture);
             }
             return instance.AddMetadata<DesignerUserException>();
         }
@@ -393,7 +393,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(Designer.Culture))
             {
-                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToPasteItemsFromClipboard");
+                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToPasteItemsFromClipboard", System.Globalization.CultureInfo.InvariantCulture);
             }
             return instance.AddMetadata<DesignerUserException>();
         }
@@ -405,7 +405,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(Designer.Culture))
             {
-                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToRemoveDesignerConnection");
+                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToRemoveDesignerConnection", System.Globalization.CultureInfo.InvariantCulture);
             }
             return instance.AddMetadata<DesignerUserException>();
         }
@@ -417,7 +417,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(Designer.Culture))
             {
-                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToRemoveDesignerElementFromCanvas");
+                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToRemoveDesignerElementFromCanvas", System.Globalization.CultureInfo.InvariantCulture);
             }
             return instance.AddMetadata<DesignerUserException>();
         }
@@ -436,7 +436,7 @@ namespace PelneRex.Client.Exceptions
                 // The invariant text is formatted with the same arg0 as the localized message so
                 // both describe the same id. If GetString finds no entry for this key it returns
                 // null, and String.Format then throws ArgumentNullException.
-                instance.InvariantMessage = String.Format(Designer.ResourceManager.GetString("FailedToSearchForDesignerElementOnCanvasThatHasIdesignercontentThatSupportsIserializorWithIdOf"), arg0);
+                instance.InvariantMessage = String.Format(Designer.ResourceManager.GetString("FailedToSearchForDesignerElementOnCanvasThatHasIdesignercontentThatSupportsIserializorWithIdOf", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return instance.AddMetadata<DesignerUserException>();
         }
@@ -448,7 +448,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(Designer.Culture))
             {
-                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToUpdateAnchorPositionsForDesignerConnection");
+                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToUpdateAnchorPositionsForDesignerConnection", System.Globalization.CultureInfo.InvariantCulture);
             }
             return instance.AddMetadata<DesignerUserException>();
         }
@@ -460,7 +460,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(Designer.Culture))
             {
-                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToUpdateCanvasUsingDesignerDiagramObjectProvided");
+                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToUpdateCanvasUsingDesignerDiagramObjectProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return instance.AddMetadata<DesignerUserException>();
         }
@@ -472,7 +472,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(Designer.Culture))
             {
-                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToUpdateSelectionBasedOnRubberbandsBounds");
+                instance.InvariantMessage = Designer.ResourceManager.GetString("FailedToUpdateSelectionBasedOnRubberbandsBounds", System.Globalization.CultureInfo.InvariantCulture);
             }
             return instance.AddMetadata<DesignerUserException>();
         }
@@ -484,7 +484,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(Designer.Culture))
             {
-                instance.InvariantMessage = Designer.ResourceManager.GetString("NoContentWasProvidedToCreateNewDesignerElementOutOf");
+                instance.InvariantMessage = Designer.ResourceManager.GetString("NoContentWasProvidedToCreateNewDesignerElementOutOf", System.Globalization.CultureInfo.InvariantCulture);
             }
             return instance.AddMetadata<DesignerUserException>();
         }
@@ -496,7 +496,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(Designer.Culture))
             {
-                instance.InvariantMessage = Designer.ResourceManager.GetString("NoNeighourCornersFound");
+                instance.InvariantMessage = Designer.ResourceManager.GetString("NoNeighourCornersFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return instance.AddMetadata<DesignerUserException>();
         }
@@ -508,7 +508,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(Designer.Culture))
             {
-                instance.InvariantMessage = Designer.ResourceManager.GetString("OnlyDesignerElementsWithContentThatSupportsIdesignerconentCanHaveAttachedObject");
+                instance.InvariantMessage = Designer.ResourceManager.GetString("OnlyDesignerElementsWithContentThatSupportsIdesignerconentCanHaveAttachedObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return instance.AddMetadata<DesignerUserException>();
         }
@@ -520,7 +520,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(Designer.Culture))
             {
-                instance.InvariantMessage = Designer.ResourceManager.GetString("ThisConnectionIsNotValid");
+                instance.InvariantMessage = Designer.ResourceManager.GetString("ThisConnectionIsNotValid", System.Globalization.CultureInfo.InvariantCulture);
             }
             return instance.AddMetadata<DesignerUserException>();
         }

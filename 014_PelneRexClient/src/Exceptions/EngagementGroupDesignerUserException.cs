@@ -74,12 +74,12 @@ public class EngagementGroupDesignerUserException : UserException
             ResourceGroupName = "Client",
         };
         // When the resource culture is not invariant, the localized Message is kept and the same
-        // key is also looked up through ResourceManager.GetString without a culture argument,
-        // which falls back to the current UI culture's resources; this fills InvariantMessage only
+        // key is also looked up through ResourceManager.GetString with the invariant culture,
+        // which reads the neutral resources; this fills InvariantMessage only
         // in that case, so it stays unset for invariant-culture runs.
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.EngagementGroupDesigner.Culture))
         {
-            ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.EngagementGroupDesigner.ResourceManager.GetString("FailedToRemoveSelectedContactFilter");
+            ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.EngagementGroupDesigner.ResourceManager.GetString("FailedToRemoveSelectedContactFilter", System.Globalization.CultureInfo.InvariantCulture);
         }
         // AddMetadata runs last so it sees the final code and resource fields; returning its
         // result keeps the concrete exception type for callers.
@@ -99,7 +99,7 @@ public class EngagementGroupDesignerUserException : UserException
         };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.EngagementGroupDesigner.Culture))
         {
-            ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.EngagementGroupDesigner.ResourceManager.GetString("FailedToShowAddContactFilterDialog");
+            ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.EngagementGroupDesigner.ResourceManager.GetString("FailedToShowAddContactFilterDialog", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata<EngagementGroupDesignerUserException>();
     }
@@ -120,7 +120,7 @@ public class EngagementGroupDesignerUserException : UserException
         };
         if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.EngagementGroupDesigner.Culture))
         {
-            ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.EngagementGroupDesigner.ResourceManager.GetString("OnlySelectionRulesDataflowsOffersAndInteractionsCanBeUsedToCreateNewContactRules");
+            ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.EngagementGroupDesigner.ResourceManager.GetString("OnlySelectionRulesDataflowsOffersAndInteractionsCanBeUsedToCreateNewContactRules", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata<EngagementGroupDesignerUserException>();
     }

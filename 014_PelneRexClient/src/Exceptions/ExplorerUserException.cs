@@ -81,7 +81,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The null-forgiving operator only silences the compiler. If the key were missing
                 // from the resources, GetString would return null and that null would be stored.
-                ex.InvariantMessage = UserExceptions.Explorer.ResourceManager.GetString("FailedToAcceptValuesChosenAndCloseDialog")!;
+                ex.InvariantMessage = UserExceptions.Explorer.ResourceManager.GetString("FailedToAcceptValuesChosenAndCloseDialog", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             // Metadata is added last so it captures the final code, key and invariant message.
             // Every factory follows this same order.
@@ -101,7 +101,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Explorer.Culture))
             {
-                ex.InvariantMessage = UserExceptions.Explorer.ResourceManager.GetString("FailedToAddNewCustomValueToListOfSelectedValues")!;
+                ex.InvariantMessage = UserExceptions.Explorer.ResourceManager.GetString("FailedToAddNewCustomValueToListOfSelectedValues", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata();
         }        [ExceptionDisplay("Client-Explorer-8D48FC6E", "8D48FC6E", "Client", "Explorer", "FailedToAddSelectedValues", "ExplorerUserException")]
@@ -116,7 +116,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Explorer.Culture))
             {
-                ex.InvariantMessage = UserExceptions.Explorer.ResourceManager.GetString("FailedToAddSelectedValues")!;
+                ex.InvariantMessage = UserExceptions.Explorer.ResourceManager.GetString("FailedToAddSelectedValues", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata();
         }        [ExceptionDisplay("Client-Explorer-621BCD52", "621BCD52", "Client", "Explorer", "FailedToCopyDataViewerResultsToClipboard", "ExplorerUserException")]
@@ -131,7 +131,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Explorer.Culture))
             {
-                ex.InvariantMessage = UserExceptions.Explorer.ResourceManager.GetString("FailedToCopyDataViewerResultsToClipboard")!;
+                ex.InvariantMessage = UserExceptions.Explorer.ResourceManager.GetString("FailedToCopyDataViewerResultsToClipboard", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata();
         }        [ExceptionDisplay("Client-Explorer-C5A263B3", "C5A263B3", "Client", "Explorer", "FailedToCopySelectedValuesToClipboard", "ExplorerUserException")]
@@ -146,7 +146,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Explorer.Culture))
             {
-                ex.InvariantMessage = UserExceptions.Explorer.ResourceManager.GetString("FailedToCopySelectedValuesToClipboard")!;
+                ex.InvariantMessage = UserExceptions.Explorer.ResourceManager.GetString("FailedToCopySelectedValuesToClipboard", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata();
         }        [ExceptionDisplay("Client-Explorer-3C71B497", "3C71B497", "Client", "Explorer", "FailedToDisplayPopupToAddCustomValueToListOfSelectedValues", "ExplorerUserException")]
@@ -161,7 +161,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Explorer.Culture))
             {
-                ex.InvariantMessage = UserExceptions.Explorer.ResourceManager.GetString("FailedToDisplayPopupToAddCustomValueToListOfSelectedValues")!;
+                ex.InvariantMessage = UserExceptions.Explorer.ResourceManager.GetString("FailedToDisplayPopupToAddCustomValueToListOfSelectedValues", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata();
         }        [ExceptionDisplay("Client-Explorer-7778CE48", "7778CE48", "Client", "Explorer", "FailedToInitialize", "ExplorerUserException")]
@@ -176,7 +176,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Explorer.Culture))
             {
-                ex.InvariantMessage = UserExceptions.Explorer.ResourceManager.GetString("FailedToInitialize")!;
+                ex.InvariantMessage = UserExceptions.Explorer.ResourceManager.GetString("FailedToInitialize", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata();
         }        [ExceptionDisplay("Client-Explorer-811673F5", "811673F5", "Client", "Explorer", "FailedToInitiateSendingTestEmailMessages", "ExplorerUserException")]
@@ -191,7 +191,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Explorer.Culture))
             {
-                ex.InvariantMessage = UserExceptions.Explorer.ResourceManager.GetString("FailedToInitiateSendingTestEmailMessages")!;
+                ex.InvariantMessage = UserExceptions.Explorer.ResourceManager.GetString("FailedToInitiateSendingTestEmailMessages", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata();
         }        [ExceptionDisplay("Client-Explorer-AC047D16", "AC047D16", "Client", "Explorer", "FailedToPasteClipboardAsSelectedValues", "ExplorerUserException")]
@@ -206,7 +206,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Explorer.Culture))
             {
-                ex.InvariantMessage = UserExceptions.Explorer.ResourceManager.GetString("FailedToPasteClipboardAsSelectedValues")!;
+                ex.InvariantMessage = UserExceptions.Explorer.ResourceManager.GetString("FailedToPasteClipboardAsSelectedValues", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata();
         }        [ExceptionDisplay("Client-Explorer-D233B5BB", "D233B5BB", "Client", "Explorer", "FailedToRemoveSelectedValues", "ExplorerUserException")]
@@ -221,7 +221,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Explorer.Culture))
             {
-                ex.InvariantMessage = UserExceptions.Explorer.ResourceManager.GetString("FailedToRemoveSelectedValues")!;
+                ex.InvariantMessage = UserExceptions.Explorer.ResourceManager.GetString("FailedToRemoveSelectedValues", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata();
         }        [ExceptionDisplay("Client-Explorer-27A3AFD3", "27A3AFD3", "Client", "Explorer", "FailedToRetrieveResultsFromServer", "ExplorerUserException")]
@@ -236,7 +236,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Explorer.Culture))
             {
-                ex.InvariantMessage = UserExceptions.Explorer.ResourceManager.GetString("FailedToRetrieveResultsFromServer")!;
+                ex.InvariantMessage = UserExceptions.Explorer.ResourceManager.GetString("FailedToRetrieveResultsFromServer", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata();
         }        [ExceptionDisplay("Client-Explorer-8AF1B626", "8AF1B626", "Client", "Explorer", "FailedToStartSearch", "ExplorerUserException")]
@@ -251,7 +251,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Explorer.Culture))
             {
-                ex.InvariantMessage = UserExceptions.Explorer.ResourceManager.GetString("FailedToStartSearch")!;
+                ex.InvariantMessage = UserExceptions.Explorer.ResourceManager.GetString("FailedToStartSearch", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata();
         }        [ExceptionDisplay("Client-Explorer-BF36EE10", "BF36EE10", "Client", "Explorer", "FailedToUpdateContentPreview", "ExplorerUserException")]
@@ -266,7 +266,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Explorer.Culture))
             {
-                ex.InvariantMessage = UserExceptions.Explorer.ResourceManager.GetString("FailedToUpdateContentPreview")!;
+                ex.InvariantMessage = UserExceptions.Explorer.ResourceManager.GetString("FailedToUpdateContentPreview", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata();
         }        [ExceptionDisplay("Client-Explorer-C5AF14C", "C5AF14C", "Client", "Explorer", "FailedToViewPreviewSelected", "ExplorerUserException")]
@@ -284,7 +284,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Explorer.Culture))
             {
-                ex.InvariantMessage = UserExceptions.Explorer.ResourceManager.GetString("FailedToViewPreviewSelected")!;
+                ex.InvariantMessage = UserExceptions.Explorer.ResourceManager.GetString("FailedToViewPreviewSelected", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata();
         }        [ExceptionDisplay("Client-Explorer-510C9592", "510C9592", "Client", "Explorer", "LoadcontentworkerCompletedButNoStringOrErrorWasReturned", "ExplorerUserException")]
@@ -301,7 +301,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Explorer.Culture))
             {
-                ex.InvariantMessage = UserExceptions.Explorer.ResourceManager.GetString("LoadcontentworkerCompletedButNoStringOrErrorWasReturned")!;
+                ex.InvariantMessage = UserExceptions.Explorer.ResourceManager.GetString("LoadcontentworkerCompletedButNoStringOrErrorWasReturned", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata();
         }        [ExceptionDisplay("Client-Explorer-79A4C0D", "79A4C0D", "Client", "Explorer", "OfValuesCouldNotBeConvertedToCorrectDataType", "ExplorerUserException")]
@@ -322,7 +322,7 @@ namespace PelneRex.Client.Exceptions
                 // The same argument is formatted into the invariant template, so both copies of
                 // the message show the same value. Example: with arg0 = 3, both texts carry "3" in
                 // place of {0}.
-                ex.InvariantMessage = string.Format(UserExceptions.Explorer.ResourceManager.GetString("OfValuesCouldNotBeConvertedToCorrectDataType")!, arg0);
+                ex.InvariantMessage = string.Format(UserExceptions.Explorer.ResourceManager.GetString("OfValuesCouldNotBeConvertedToCorrectDataType", System.Globalization.CultureInfo.InvariantCulture)!, arg0);
             }
             return ex.AddMetadata();
         }        [ExceptionDisplay("Client-Explorer-3A19D911", "3A19D911", "Client", "Explorer", "OneOfValuesCouldNotBeConvertedToCorrectDataType", "ExplorerUserException")]
@@ -339,7 +339,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Explorer.Culture))
             {
-                ex.InvariantMessage = UserExceptions.Explorer.ResourceManager.GetString("OneOfValuesCouldNotBeConvertedToCorrectDataType")!;
+                ex.InvariantMessage = UserExceptions.Explorer.ResourceManager.GetString("OneOfValuesCouldNotBeConvertedToCorrectDataType", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata();
         }        [ExceptionDisplay("Client-Explorer-26F8C2EB", "26F8C2EB", "Client", "Explorer", "PleaseWaitUntilCurrentSearchHasCompleted", "ExplorerUserException")]
@@ -356,7 +356,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Explorer.Culture))
             {
-                ex.InvariantMessage = UserExceptions.Explorer.ResourceManager.GetString("PleaseWaitUntilCurrentSearchHasCompleted")!;
+                ex.InvariantMessage = UserExceptions.Explorer.ResourceManager.GetString("PleaseWaitUntilCurrentSearchHasCompleted", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata();
         }        [ExceptionDisplay("Client-Explorer-9614B1E7", "9614B1E7", "Client", "Explorer", "ResultsRequestedCouldNotBeFound", "ExplorerUserException")]
@@ -373,7 +373,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Explorer.Culture))
             {
-                ex.InvariantMessage = UserExceptions.Explorer.ResourceManager.GetString("ResultsRequestedCouldNotBeFound")!;
+                ex.InvariantMessage = UserExceptions.Explorer.ResourceManager.GetString("ResultsRequestedCouldNotBeFound", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata();
         }        [ExceptionDisplay("Client-Explorer-86AC78C", "86AC78C", "Client", "Explorer", "SearchworkerCompletedButNoPagedsearchresultOrErrorWasReturned", "ExplorerUserException")]
@@ -390,7 +390,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Explorer.Culture))
             {
-                ex.InvariantMessage = UserExceptions.Explorer.ResourceManager.GetString("SearchworkerCompletedButNoPagedsearchresultOrErrorWasReturned")!;
+                ex.InvariantMessage = UserExceptions.Explorer.ResourceManager.GetString("SearchworkerCompletedButNoPagedsearchresultOrErrorWasReturned", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata();
         }        [ExceptionDisplay("Client-Explorer-B8EDC25", "B8EDC25", "Client", "Explorer", "TemplateWithIdCouldNotBeFoundInOfferBeingPreviewed", "ExplorerUserException")]
@@ -409,7 +409,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The invariant text is formatted with the same arg0 as the localized one, which
                 // keeps the identifier identical in both messages.
-                ex.InvariantMessage = string.Format(UserExceptions.Explorer.ResourceManager.GetString("TemplateWithIdCouldNotBeFoundInOfferBeingPreviewed")!, arg0);
+                ex.InvariantMessage = string.Format(UserExceptions.Explorer.ResourceManager.GetString("TemplateWithIdCouldNotBeFoundInOfferBeingPreviewed", System.Globalization.CultureInfo.InvariantCulture)!, arg0);
             }
             return ex.AddMetadata();
         }        [ExceptionDisplay("Client-Explorer-9903FA61", "9903FA61", "Client", "Explorer", "WorkerCompletedButNoResultsWereReturned", "ExplorerUserException")]
@@ -424,7 +424,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Explorer.Culture))
             {
-                ex.InvariantMessage = UserExceptions.Explorer.ResourceManager.GetString("WorkerCompletedButNoResultsWereReturned")!;
+                ex.InvariantMessage = UserExceptions.Explorer.ResourceManager.GetString("WorkerCompletedButNoResultsWereReturned", System.Globalization.CultureInfo.InvariantCulture)!;
             }
             return ex.AddMetadata();
         }    }

@@ -93,11 +93,11 @@ public class HelperPelneRexException : PelneRexException
         // invariant text, so the second lookup is skipped and InvariantMessage stays unset.
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            // ResourceManager.GetString(name) without a culture argument resolves against the
-            // current UI culture of the thread. If the resource key were absent, GetString would
-            // return null and string.Format would throw ArgumentNullException, so the key string
-            // must match the resource name exactly.
-            exception.InvariantMessage = string.Format(PelneRexExceptions.Helper.ResourceManager.GetString("AssemblyForThePluginCouldNotBeLoaded"), arg0);
+            // ResourceManager.GetString(name) with the invariant culture resolves against the
+            // invariant resources, not the current UI culture of the thread. If the resource key
+            // were absent, GetString would return null and string.Format would throw
+            // ArgumentNullException, so the key string must match the resource name exactly.
+            exception.InvariantMessage = string.Format(PelneRexExceptions.Helper.ResourceManager.GetString("AssemblyForThePluginCouldNotBeLoaded", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         // AddMetadata runs only after InvariantMessage has been decided, so it sees every property
         // in its final state.
@@ -123,7 +123,7 @@ public class HelperPelneRexException : PelneRexException
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
             // Unformatted lookup: a missing key leaves InvariantMessage null instead of throwing.
-            exception.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("ExcelFileNotFound");
+            exception.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("ExcelFileNotFound", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata<HelperPelneRexException>();
     }
@@ -144,7 +144,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("ExpressionDidNotProvidePropertyName");
+            exception.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("ExpressionDidNotProvidePropertyName", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata<HelperPelneRexException>();
     }
@@ -169,7 +169,7 @@ public class HelperPelneRexException : PelneRexException
         {
             // Only the resource text goes into InvariantMessage. The inner exception's own message
             // is not merged into it.
-            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToApplySortingToTheSourceObjectProvided");
+            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToApplySortingToTheSourceObjectProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception_.AddMetadata<HelperPelneRexException>();
     }
@@ -189,7 +189,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToBindTheDatatableToTheResultsGridview");
+            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToBindTheDatatableToTheResultsGridview", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception_.AddMetadata<HelperPelneRexException>();
     }
@@ -210,7 +210,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToBindTheSearchResultsToResultsGridview");
+            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToBindTheSearchResultsToResultsGridview", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception_.AddMetadata<HelperPelneRexException>();
     }
@@ -230,7 +230,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToBuildTheProcessBlockCollection");
+            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToBuildTheProcessBlockCollection", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception_.AddMetadata<HelperPelneRexException>();
     }
@@ -250,7 +250,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToBuildTheSearchStringUsingTheParameters");
+            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToBuildTheSearchStringUsingTheParameters", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception_.AddMetadata<HelperPelneRexException>();
     }
@@ -270,7 +270,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToCheckForAvailablePlugInUpdates");
+            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToCheckForAvailablePlugInUpdates", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception_.AddMetadata<HelperPelneRexException>();
     }
@@ -290,7 +290,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToClearTheSelectionFromTheTree");
+            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToClearTheSelectionFromTheTree", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception_.AddMetadata<HelperPelneRexException>();
     }
@@ -310,7 +310,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToClearTheSessionWorkspaceSettings");
+            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToClearTheSessionWorkspaceSettings", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception_.AddMetadata<HelperPelneRexException>();
     }
@@ -331,7 +331,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToConvertTheBitmapSourceProvidedToAnImage");
+            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToConvertTheBitmapSourceProvidedToAnImage", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception_.AddMetadata<HelperPelneRexException>();
     }
@@ -352,7 +352,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToCopyTheProvidedUIElementToTheClipboard");
+            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToCopyTheProvidedUIElementToTheClipboard", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception_.AddMetadata<HelperPelneRexException>();
     }
@@ -373,7 +373,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToCreateFileToStoreListOfFilesToRemoveDuringClientUpgrade");
+            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToCreateFileToStoreListOfFilesToRemoveDuringClientUpgrade", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception_.AddMetadata<HelperPelneRexException>();
     }
@@ -393,7 +393,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToCreateTheThumbnailFromTheImageProvided");
+            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToCreateTheThumbnailFromTheImageProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception_.AddMetadata<HelperPelneRexException>();
     }
@@ -413,7 +413,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToDownloadPlugInUpdates");
+            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToDownloadPlugInUpdates", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception_.AddMetadata<HelperPelneRexException>();
     }
@@ -434,7 +434,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToExportTheAuditLogItems");
+            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToExportTheAuditLogItems", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception_.AddMetadata<HelperPelneRexException>();
     }
@@ -454,7 +454,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToExportTheDataflowStatusSummaryItems");
+            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToExportTheDataflowStatusSummaryItems", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception_.AddMetadata<HelperPelneRexException>();
     }
@@ -475,7 +475,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToExportTheHealthMonitorDetails");
+            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToExportTheHealthMonitorDetails", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception_.AddMetadata<HelperPelneRexException>();
     }
@@ -496,7 +496,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToExportTheHouseKeepingLogItemItems");
+            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToExportTheHouseKeepingLogItemItems", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception_.AddMetadata<HelperPelneRexException>();
     }
@@ -516,7 +516,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToExportTheLogItemItems");
+            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToExportTheLogItemItems", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception_.AddMetadata<HelperPelneRexException>();
     }
@@ -536,7 +536,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToExportTheSQLTraceLogItems");
+            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToExportTheSQLTraceLogItems", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception_.AddMetadata<HelperPelneRexException>();
     }
@@ -556,7 +556,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToExportTheWorkflowInfoItems");
+            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToExportTheWorkflowInfoItems", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception_.AddMetadata<HelperPelneRexException>();
     }
@@ -576,7 +576,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToFindTheListboxItemFromTheFrameworkElementSourceProvided");
+            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToFindTheListboxItemFromTheFrameworkElementSourceProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception_.AddMetadata<HelperPelneRexException>();
     }
@@ -596,7 +596,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToGetTheAssetDetailsForTheStorageItemProvided");
+            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToGetTheAssetDetailsForTheStorageItemProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception_.AddMetadata<HelperPelneRexException>();
     }
@@ -616,7 +616,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToGetTheDetailsForTheFolderViewModelProvided");
+            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToGetTheDetailsForTheFolderViewModelProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception_.AddMetadata<HelperPelneRexException>();
     }
@@ -637,7 +637,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToGetTheDetailsForTheSerailizorObjectProvided");
+            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToGetTheDetailsForTheSerailizorObjectProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception_.AddMetadata<HelperPelneRexException>();
     }
@@ -658,7 +658,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToGetTheImageFromTheMemoryStreamProvided");
+            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToGetTheImageFromTheMemoryStreamProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception_.AddMetadata<HelperPelneRexException>();
     }
@@ -678,7 +678,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToGetTheListOfStringValuesAsLines");
+            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToGetTheListOfStringValuesAsLines", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception_.AddMetadata<HelperPelneRexException>();
     }
@@ -702,7 +702,7 @@ public class HelperPelneRexException : PelneRexException
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
             // Same argument as the user message, so both texts name the same property.
-            exception_.InvariantMessage = string.Format(PelneRexExceptions.Helper.ResourceManager.GetString("FailedToGetValueFromTheTargetUsingThePropertyName"), arg0);
+            exception_.InvariantMessage = string.Format(PelneRexExceptions.Helper.ResourceManager.GetString("FailedToGetValueFromTheTargetUsingThePropertyName", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return exception_.AddMetadata<HelperPelneRexException>();
     }
@@ -723,7 +723,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToLoadAnAttachAndImageToTheImageContentFile");
+            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToLoadAnAttachAndImageToTheImageContentFile", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception_.AddMetadata<HelperPelneRexException>();
     }
@@ -743,7 +743,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToLoadAndAttachAFileToTheDigitalContentFile");
+            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToLoadAndAttachAFileToTheDigitalContentFile", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception_.AddMetadata<HelperPelneRexException>();
     }
@@ -764,7 +764,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToLoadTheComboboxUsingTheSearchFieldSConstrainedValueList");
+            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToLoadTheComboboxUsingTheSearchFieldSConstrainedValueList", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception_.AddMetadata<HelperPelneRexException>();
     }
@@ -786,7 +786,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception_.InvariantMessage = string.Format(PelneRexExceptions.Helper.ResourceManager.GetString("FailedToLoadThePagePartFromPluginType"), arg0);
+            exception_.InvariantMessage = string.Format(PelneRexExceptions.Helper.ResourceManager.GetString("FailedToLoadThePagePartFromPluginType", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return exception_.AddMetadata<HelperPelneRexException>();
     }
@@ -806,7 +806,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception_.InvariantMessage = string.Format(PelneRexExceptions.Helper.ResourceManager.GetString("FailedToLoadTheSpecifiedPlugin"), arg0);
+            exception_.InvariantMessage = string.Format(PelneRexExceptions.Helper.ResourceManager.GetString("FailedToLoadTheSpecifiedPlugin", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return exception_.AddMetadata<HelperPelneRexException>();
     }
@@ -827,7 +827,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToRecursivelyExportTheHealthMonitorDetails");
+            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToRecursivelyExportTheHealthMonitorDetails", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception_.AddMetadata<HelperPelneRexException>();
     }
@@ -847,7 +847,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToRepositionTheDesignerElementsOnTheCanvas");
+            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToRepositionTheDesignerElementsOnTheCanvas", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception_.AddMetadata<HelperPelneRexException>();
     }
@@ -867,7 +867,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToRetrieveTheActivityInputMetaForTheActivityProvided");
+            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToRetrieveTheActivityInputMetaForTheActivityProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception_.AddMetadata<HelperPelneRexException>();
     }
@@ -888,7 +888,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToRetrieveTheAssociationSActivitiesAsAFlatList");
+            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToRetrieveTheAssociationSActivitiesAsAFlatList", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception_.AddMetadata<HelperPelneRexException>();
     }
@@ -908,7 +908,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToRetrieveTheCollectionOfObjectsFromTheInteraction");
+            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToRetrieveTheCollectionOfObjectsFromTheInteraction", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception_.AddMetadata<HelperPelneRexException>();
     }
@@ -928,7 +928,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToRetrieveTheMemoryStreamFromTheImageProvided");
+            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToRetrieveTheMemoryStreamFromTheImageProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception_.AddMetadata<HelperPelneRexException>();
     }
@@ -948,7 +948,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToRetrieveTheObjectFromTheElement");
+            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToRetrieveTheObjectFromTheElement", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception_.AddMetadata<HelperPelneRexException>();
     }
@@ -968,7 +968,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToReverseTheContentsOfTheString");
+            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToReverseTheContentsOfTheString", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception_.AddMetadata<HelperPelneRexException>();
     }
@@ -989,7 +989,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToSelectTheFirstItemWithinTheSourceObjectProvided");
+            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToSelectTheFirstItemWithinTheSourceObjectProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception_.AddMetadata<HelperPelneRexException>();
     }
@@ -1009,7 +1009,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToSelectTheFirstVisibleTabInTheTabControlProvided");
+            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToSelectTheFirstVisibleTabInTheTabControlProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception_.AddMetadata<HelperPelneRexException>();
     }
@@ -1029,7 +1029,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToSelectTheItemWithinTheSourceObjectProvided");
+            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToSelectTheItemWithinTheSourceObjectProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception_.AddMetadata<HelperPelneRexException>();
     }
@@ -1049,7 +1049,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToSelectTheLastItemWithinTheSourceObjectProvided");
+            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToSelectTheLastItemWithinTheSourceObjectProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception_.AddMetadata<HelperPelneRexException>();
     }
@@ -1069,7 +1069,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToSelectTheRowWhereTheSourceProvidedIsAnItem");
+            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToSelectTheRowWhereTheSourceProvidedIsAnItem", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception_.AddMetadata<HelperPelneRexException>();
     }
@@ -1089,7 +1089,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToUpdateTheDetailsForTheLoadedAttribute");
+            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToUpdateTheDetailsForTheLoadedAttribute", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception_.AddMetadata<HelperPelneRexException>();
     }
@@ -1109,7 +1109,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToUpdateTheDetailsForTheSearchResultItemTooltip");
+            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToUpdateTheDetailsForTheSearchResultItemTooltip", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception_.AddMetadata<HelperPelneRexException>();
     }
@@ -1129,7 +1129,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToUpdateTheSearchOptionsFromTheSearchText");
+            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("FailedToUpdateTheSearchOptionsFromTheSearchText", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception_.AddMetadata<HelperPelneRexException>();
     }
@@ -1150,7 +1150,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("InstallerDownloadWasNotSuccessful");
+            exception.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("InstallerDownloadWasNotSuccessful", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata<HelperPelneRexException>();
     }
@@ -1170,7 +1170,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("InstallerNotFoundInInstalledList");
+            exception.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("InstallerNotFoundInInstalledList", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata<HelperPelneRexException>();
     }
@@ -1190,7 +1190,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("NoAssembliesWereFoundToUpdate");
+            exception.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("NoAssembliesWereFoundToUpdate", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata<HelperPelneRexException>();
     }
@@ -1210,7 +1210,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("PluginRequestedDoesNotMatchTheTypeProvided");
+            exception.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("PluginRequestedDoesNotMatchTheTypeProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata<HelperPelneRexException>();
     }
@@ -1235,7 +1235,7 @@ public class HelperPelneRexException : PelneRexException
         {
             // Both arguments are passed in the same order as for the user message, so the two
             // texts stay consistent.
-            exception.InvariantMessage = string.Format(PelneRexExceptions.Helper.ResourceManager.GetString("TaskSpecifiedCouldNotBeFoundAndMayNoLongerExist"), arg0, arg1);
+            exception.InvariantMessage = string.Format(PelneRexExceptions.Helper.ResourceManager.GetString("TaskSpecifiedCouldNotBeFoundAndMayNoLongerExist", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
         }
         return exception.AddMetadata<HelperPelneRexException>();
     }
@@ -1255,7 +1255,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("TheClientPageHostCouldNotBeFound");
+            exception.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("TheClientPageHostCouldNotBeFound", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata<HelperPelneRexException>();
     }
@@ -1275,7 +1275,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("TheCurrentApplicationDoesNotSupportIClientPageHost");
+            exception.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("TheCurrentApplicationDoesNotSupportIClientPageHost", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata<HelperPelneRexException>();
     }
@@ -1295,7 +1295,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception_.InvariantMessage = string.Format(PelneRexExceptions.Helper.ResourceManager.GetString("UnableToTranslateMessage"), arg0);
+            exception_.InvariantMessage = string.Format(PelneRexExceptions.Helper.ResourceManager.GetString("UnableToTranslateMessage", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return exception_.AddMetadata<HelperPelneRexException>();
     }
@@ -1316,7 +1316,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("UnableToTranslateMessageCodeWasNullOrEmpty");
+            exception_.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("UnableToTranslateMessageCodeWasNullOrEmpty", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception_.AddMetadata<HelperPelneRexException>();
     }
@@ -1337,7 +1337,7 @@ public class HelperPelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Helper.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("WindowMustBeShownBeforeExtendingGlass");
+            exception.InvariantMessage = PelneRexExceptions.Helper.ResourceManager.GetString("WindowMustBeShownBeforeExtendingGlass", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata<HelperPelneRexException>();
     }

@@ -68,7 +68,7 @@ namespace PelneRex.Client.Exceptions
             var result = new MessageListDesignerPelneRexException(PelneRexExceptions.MessageListDesigner.FailedToExpandAllItemsInMessageListPanel, exception) { ExceptionCode = "Client-MessageListDesigner-FB7F6719", ResourceKey = "FailedToExpandAllItemsInMessageListPanel", ResourceFileName = "MessageListDesigner", ResourceGroupName = "Client" };
             if (!PelneRexExceptions.MessageListDesigner.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.MessageListDesigner.ResourceManager.GetString("FailedToExpandAllItemsInMessageListPanel");
+                result.InvariantMessage = PelneRexExceptions.MessageListDesigner.ResourceManager.GetString("FailedToExpandAllItemsInMessageListPanel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -87,9 +87,9 @@ namespace PelneRex.Client.Exceptions
             // culture. A culture set there decides whether the default-language text is added.
             if (!PelneRexExceptions.MessageListDesigner.Culture.IsInvariantUICulture())
             {
-                // This fetches the text under the resource manager's default lookup, which is
-                // independent of the Culture check above.
-                result.InvariantMessage = PelneRexExceptions.MessageListDesigner.ResourceManager.GetString("FailedToLoadRootFolders");
+                // This fetches the text in the invariant culture, which is independent of the
+                // Culture check above.
+                result.InvariantMessage = PelneRexExceptions.MessageListDesigner.ResourceManager.GetString("FailedToLoadRootFolders", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -104,7 +104,7 @@ namespace PelneRex.Client.Exceptions
             var result = new MessageListDesignerPelneRexException(PelneRexExceptions.MessageListDesigner.FailedToMoveProvidedMessageViewModelToDestination, exception) { ExceptionCode = "Client-MessageListDesigner-BEE3C776", ResourceKey = "FailedToMoveProvidedMessageViewModelToDestination", ResourceFileName = "MessageListDesigner", ResourceGroupName = "Client" };
             if (!PelneRexExceptions.MessageListDesigner.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.MessageListDesigner.ResourceManager.GetString("FailedToMoveProvidedMessageViewModelToDestination");
+                result.InvariantMessage = PelneRexExceptions.MessageListDesigner.ResourceManager.GetString("FailedToMoveProvidedMessageViewModelToDestination", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -119,7 +119,7 @@ namespace PelneRex.Client.Exceptions
             var result = new MessageListDesignerPelneRexException(PelneRexExceptions.MessageListDesigner.FailedToPasteMessage, exception) { ExceptionCode = "Client-MessageListDesigner-38CA1C28", ResourceKey = "FailedToPasteMessage", ResourceFileName = "MessageListDesigner", ResourceGroupName = "Client" };
             if (!PelneRexExceptions.MessageListDesigner.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.MessageListDesigner.ResourceManager.GetString("FailedToPasteMessage");
+                result.InvariantMessage = PelneRexExceptions.MessageListDesigner.ResourceManager.GetString("FailedToPasteMessage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -130,7 +130,7 @@ namespace PelneRex.Client.Exceptions
             var result = new MessageListDesignerPelneRexException(PelneRexExceptions.MessageListDesigner.FailedToPasteMessageRule, exception) { ExceptionCode = "Client-MessageListDesigner-2537B53E", ResourceKey = "FailedToPasteMessageRule", ResourceFileName = "MessageListDesigner", ResourceGroupName = "Client" };
             if (!PelneRexExceptions.MessageListDesigner.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.MessageListDesigner.ResourceManager.GetString("FailedToPasteMessageRule");
+                result.InvariantMessage = PelneRexExceptions.MessageListDesigner.ResourceManager.GetString("FailedToPasteMessageRule", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -147,7 +147,7 @@ namespace PelneRex.Client.Exceptions
             var result = new MessageListDesignerPelneRexException(PelneRexExceptions.MessageListDesigner.FailedToRunCreationAnimationOnMessagelistPanel, exception) { ExceptionCode = "Client-MessageListDesigner-C1993A", ResourceKey = "FailedToRunCreationAnimationOnMessagelistPanel", ResourceFileName = "MessageListDesigner", ResourceGroupName = "Client" };
             if (!PelneRexExceptions.MessageListDesigner.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.MessageListDesigner.ResourceManager.GetString("FailedToRunCreationAnimationOnMessagelistPanel");
+                result.InvariantMessage = PelneRexExceptions.MessageListDesigner.ResourceManager.GetString("FailedToRunCreationAnimationOnMessagelistPanel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -162,7 +162,7 @@ namespace PelneRex.Client.Exceptions
             var result = new MessageListDesignerPelneRexException(PelneRexExceptions.MessageListDesigner.FailedToSetupSelectedMessagesConverter, exception) { ExceptionCode = "Client-MessageListDesigner-28D5CFA6", ResourceKey = "FailedToSetupSelectedMessagesConverter", ResourceFileName = "MessageListDesigner", ResourceGroupName = "Client" };
             if (!PelneRexExceptions.MessageListDesigner.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.MessageListDesigner.ResourceManager.GetString("FailedToSetupSelectedMessagesConverter");
+                result.InvariantMessage = PelneRexExceptions.MessageListDesigner.ResourceManager.GetString("FailedToSetupSelectedMessagesConverter", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -177,7 +177,7 @@ namespace PelneRex.Client.Exceptions
             var result = new MessageListDesignerPelneRexException(PelneRexExceptions.MessageListDesigner.FailedToUpdateAdvancedPropertiesTabForCurrentMessageListPanel, exception) { ExceptionCode = "Client-MessageListDesigner-3FE35E6C", ResourceKey = "FailedToUpdateAdvancedPropertiesTabForCurrentMessageListPanel", ResourceFileName = "MessageListDesigner", ResourceGroupName = "Client" };
             if (!PelneRexExceptions.MessageListDesigner.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.MessageListDesigner.ResourceManager.GetString("FailedToUpdateAdvancedPropertiesTabForCurrentMessageListPanel");
+                result.InvariantMessage = PelneRexExceptions.MessageListDesigner.ResourceManager.GetString("FailedToUpdateAdvancedPropertiesTabForCurrentMessageListPanel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -192,7 +192,7 @@ namespace PelneRex.Client.Exceptions
             var result = new MessageListDesignerPelneRexException(PelneRexExceptions.MessageListDesigner.FailedToUpdateDefaultContentPublishFolder, exception) { ExceptionCode = "Client-MessageListDesigner-1221F700", ResourceKey = "FailedToUpdateDefaultContentPublishFolder", ResourceFileName = "MessageListDesigner", ResourceGroupName = "Client" };
             if (!PelneRexExceptions.MessageListDesigner.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.MessageListDesigner.ResourceManager.GetString("FailedToUpdateDefaultContentPublishFolder");
+                result.InvariantMessage = PelneRexExceptions.MessageListDesigner.ResourceManager.GetString("FailedToUpdateDefaultContentPublishFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -207,7 +207,7 @@ namespace PelneRex.Client.Exceptions
             var result = new MessageListDesignerPelneRexException(PelneRexExceptions.MessageListDesigner.FailedToUpdateRootViewModelForMessageListPanel, exception) { ExceptionCode = "Client-MessageListDesigner-6D673829", ResourceKey = "FailedToUpdateRootViewModelForMessageListPanel", ResourceFileName = "MessageListDesigner", ResourceGroupName = "Client" };
             if (!PelneRexExceptions.MessageListDesigner.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.MessageListDesigner.ResourceManager.GetString("FailedToUpdateRootViewModelForMessageListPanel");
+                result.InvariantMessage = PelneRexExceptions.MessageListDesigner.ResourceManager.GetString("FailedToUpdateRootViewModelForMessageListPanel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }

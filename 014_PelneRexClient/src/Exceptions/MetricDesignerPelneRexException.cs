@@ -82,10 +82,9 @@ namespace PelneRex.Client.Exceptions
             // whatever the base type defaults to.
             if (!PelneRexExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                // This lookup passes no culture, so ResourceManager resolves it with the current
-                // UI culture. Treat it as the invariant text only as far as IsInvariantUICulture
-                // and the resource setup make it so.
-                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("ErrorOccurredWhileCopyingCurrentResultsToStringBuilderProvided");
+                // This lookup passes the invariant culture, so ResourceManager resolves it against
+                // the invariant resources whatever the current UI culture is.
+                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("ErrorOccurredWhileCopyingCurrentResultsToStringBuilderProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             // The fully configured exception is returned, not thrown. Callers decide whether to
             // throw it, and the inner exception stays attached as InnerException.
@@ -105,7 +104,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("ExcelWorkerProcessHasCompletedWithoutErrorButNoFilenameWasReturned");
+                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("ExcelWorkerProcessHasCompletedWithoutErrorButNoFilenameWasReturned", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -123,7 +122,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToAddFulfillmentItemToToolboxAndInteraction");
+                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToAddFulfillmentItemToToolboxAndInteraction", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -139,7 +138,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToApplyExpandedNodeList");
+                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToApplyExpandedNodeList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -155,7 +154,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToCheckFirstSwitch");
+                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToCheckFirstSwitch", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -178,7 +177,7 @@ namespace PelneRex.Client.Exceptions
                 // String.Format receives the same three arguments, so both messages name the same
                 // items. If the fetched string is null, String.Format throws ArgumentNullException
                 // here instead of returning the exception.
-                ex.InvariantMessage = string.Format(PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToCopyMetricResultOverridesFor"), arg0, arg1, arg2);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToCopyMetricResultOverridesFor", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1, arg2);
             }
             return ex.AddMetadata();
         }
@@ -199,7 +198,7 @@ namespace PelneRex.Client.Exceptions
                 // This is the same two-argument formatting as the localized message above. It must
                 // stay in step with the resource's placeholders; a resource with a {2} placeholder
                 // and only two arguments throws FormatException.
-                ex.InvariantMessage = string.Format(PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToCopyMetricResultOverridesTheMetricResultIsNull"), arg0, arg1);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToCopyMetricResultOverridesTheMetricResultIsNull", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return ex.AddMetadata();
         }
@@ -215,7 +214,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToRemoveFulfillmentItemFromToolboxAndInteraction");
+                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToRemoveFulfillmentItemFromToolboxAndInteraction", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -231,7 +230,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToReturnListOfExpandedNodes");
+                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToReturnListOfExpandedNodes", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -247,7 +246,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToStartUpdatingMetricTreeView");
+                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToStartUpdatingMetricTreeView", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -263,7 +262,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToUpdateChangerTextOnMetricchoicepanel");
+                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToUpdateChangerTextOnMetricchoicepanel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -279,7 +278,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToUpdateMetaeditboxControlUsingCurrentModeAndRestrictions");
+                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToUpdateMetaeditboxControlUsingCurrentModeAndRestrictions", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -295,7 +294,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToUpdateMetricgenericpanelAfterAttachedmetricChanged");
+                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToUpdateMetricgenericpanelAfterAttachedmetricChanged", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -311,7 +310,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToUpdateMetricResultsUsingCurrentSwitch");
+                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToUpdateMetricResultsUsingCurrentSwitch", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -327,7 +326,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToUpdateNavigationToolbox");
+                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToUpdateNavigationToolbox", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -345,7 +344,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToUpdatePlanResultsButNoErrorInformationWasProvided");
+                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToUpdatePlanResultsButNoErrorInformationWasProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -361,7 +360,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.MetricDesigner.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToUpdateSummaryGroupComboboxBasedOnAttachedMetric");
+                ex.InvariantMessage = PelneRexExceptions.MetricDesigner.ResourceManager.GetString("FailedToUpdateSummaryGroupComboboxBasedOnAttachedMetric", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }

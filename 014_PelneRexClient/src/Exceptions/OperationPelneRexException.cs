@@ -79,7 +79,7 @@ namespace PelneRex.Client.Exceptions
             // text, so InvariantMessage stays unset.
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Operation.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.Operation.ResourceManager.GetString("FailedToApplySortingToWorkflowSummaryTreeView");
+                ex.InvariantMessage = PelneRexExceptions.Operation.ResourceManager.GetString("FailedToApplySortingToWorkflowSummaryTreeView", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -92,7 +92,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new OperationPelneRexException(PelneRexExceptions.Operation.FailedToFindOperationsPageHost) { ExceptionCode = "Client-Operation-FB24941A", ResourceKey = "FailedToFindOperationsPageHost", ResourceFileName = "Operation", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Operation.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.Operation.ResourceManager.GetString("FailedToFindOperationsPageHost");
+                ex.InvariantMessage = PelneRexExceptions.Operation.ResourceManager.GetString("FailedToFindOperationsPageHost", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -103,7 +103,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new OperationPelneRexException(PelneRexExceptions.Operation.FailedToGetFileSummaryUsingCurrentlySelectedTreeviewItem, exception) { ExceptionCode = "Client-Operation-8BDC67ED", ResourceKey = "FailedToGetFileSummaryUsingCurrentlySelectedTreeviewItem", ResourceFileName = "Operation", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Operation.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.Operation.ResourceManager.GetString("FailedToGetFileSummaryUsingCurrentlySelectedTreeviewItem");
+                ex.InvariantMessage = PelneRexExceptions.Operation.ResourceManager.GetString("FailedToGetFileSummaryUsingCurrentlySelectedTreeviewItem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -114,7 +114,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new OperationPelneRexException(PelneRexExceptions.Operation.FailedToRetrieveLatestWorkflowManagersStatus, exception) { ExceptionCode = "Client-Operation-9389422A", ResourceKey = "FailedToRetrieveLatestWorkflowManagersStatus", ResourceFileName = "Operation", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Operation.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.Operation.ResourceManager.GetString("FailedToRetrieveLatestWorkflowManagersStatus");
+                ex.InvariantMessage = PelneRexExceptions.Operation.ResourceManager.GetString("FailedToRetrieveLatestWorkflowManagersStatus", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -127,7 +127,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new OperationPelneRexException(PelneRexExceptions.Operation.ForceWorkflowStatusCompletedButNoUpdatedWorkflowInfoWasProvided) { ExceptionCode = "Client-Operation-8EB7A307", ResourceKey = "ForceWorkflowStatusCompletedButNoUpdatedWorkflowInfoWasProvided", ResourceFileName = "Operation", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Operation.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.Operation.ResourceManager.GetString("ForceWorkflowStatusCompletedButNoUpdatedWorkflowInfoWasProvided");
+                ex.InvariantMessage = PelneRexExceptions.Operation.ResourceManager.GetString("ForceWorkflowStatusCompletedButNoUpdatedWorkflowInfoWasProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -140,7 +140,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new OperationPelneRexException(PelneRexExceptions.Operation.LogRefreshCompletedButNoResultOrErrorWasReturned) { ExceptionCode = "Client-Operation-C9A08BD4", ResourceKey = "LogRefreshCompletedButNoResultOrErrorWasReturned", ResourceFileName = "Operation", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Operation.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.Operation.ResourceManager.GetString("LogRefreshCompletedButNoResultOrErrorWasReturned");
+                ex.InvariantMessage = PelneRexExceptions.Operation.ResourceManager.GetString("LogRefreshCompletedButNoResultOrErrorWasReturned", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }

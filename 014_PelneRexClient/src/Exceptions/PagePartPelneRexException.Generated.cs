@@ -22,7 +22,7 @@ namespace PelneRex.Client.Exceptions
             // InvariantMessage is filled only when the resource culture differs from the invariant
             // one. Under the invariant UI culture it stays unset, because Message already holds
             // that text.
-            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("ArgumentMustBeRefreshworkersearchargs"); }
+            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("ArgumentMustBeRefreshworkersearchargs", System.Globalization.CultureInfo.InvariantCulture); }
             // AddMetadata runs last, so it sees the final code, key and both messages. Reordering
             // it before the InvariantMessage assignment would hand it a partially filled
             // exception.
@@ -39,7 +39,7 @@ namespace PelneRex.Client.Exceptions
             // Message is read from the culture-bound resource property. A missing entry yields
             // whatever that generated property returns for the current culture.
             var result = new PagePartPelneRexException(PelneRexExceptions.PagePart.FailedToAddWidgetProvidedToTheList, exception) { ExceptionCode = "Client-PagePart-D3E6C53A", ResourceKey = "FailedToAddWidgetProvidedToTheList", ResourceFileName = "PagePart", ResourceGroupName = "Client" };
-            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToAddWidgetProvidedToTheList"); }
+            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToAddWidgetProvidedToTheList", System.Globalization.CultureInfo.InvariantCulture); }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePartPelneRexException>(result);
         }
 
@@ -51,7 +51,7 @@ namespace PelneRex.Client.Exceptions
         public static PagePartPelneRexException FailedToConfigureWidgetProvided(Exception exception)
         {
             var result = new PagePartPelneRexException(PelneRexExceptions.PagePart.FailedToConfigureWidgetProvided, exception) { ExceptionCode = "Client-PagePart-177F4D13", ResourceKey = "FailedToConfigureWidgetProvided", ResourceFileName = "PagePart", ResourceGroupName = "Client" };
-            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToConfigureWidgetProvided"); }
+            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToConfigureWidgetProvided", System.Globalization.CultureInfo.InvariantCulture); }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePartPelneRexException>(result);
         }
 
@@ -63,7 +63,7 @@ namespace PelneRex.Client.Exceptions
         public static PagePartPelneRexException FailedToCreateAndConfigureNewWidgetFromViewModelProvided(Exception exception)
         {
             var result = new PagePartPelneRexException(PelneRexExceptions.PagePart.FailedToCreateAndConfigureNewWidgetFromViewModelProvided, exception) { ExceptionCode = "Client-PagePart-B354DBAE", ResourceKey = "FailedToCreateAndConfigureNewWidgetFromViewModelProvided", ResourceFileName = "PagePart", ResourceGroupName = "Client" };
-            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToCreateAndConfigureNewWidgetFromViewModelProvided"); }
+            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToCreateAndConfigureNewWidgetFromViewModelProvided", System.Globalization.CultureInfo.InvariantCulture); }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePartPelneRexException>(result);
         }
 
@@ -75,7 +75,7 @@ namespace PelneRex.Client.Exceptions
         public static PagePartPelneRexException FailedToGetCurrentFeedUrlTextboxValue(Exception exception)
         {
             var result = new PagePartPelneRexException(PelneRexExceptions.PagePart.FailedToGetCurrentFeedUrlTextboxValue, exception) { ExceptionCode = "Client-PagePart-7E667ACD", ResourceKey = "FailedToGetCurrentFeedUrlTextboxValue", ResourceFileName = "PagePart", ResourceGroupName = "Client" };
-            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToGetCurrentFeedUrlTextboxValue"); }
+            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToGetCurrentFeedUrlTextboxValue", System.Globalization.CultureInfo.InvariantCulture); }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePartPelneRexException>(result);
         }
 
@@ -88,7 +88,7 @@ namespace PelneRex.Client.Exceptions
         public static PagePartPelneRexException FailedToHandleBroadcastOfParametersToWidgetsPagePart(Exception exception)
         {
             var result = new PagePartPelneRexException(PelneRexExceptions.PagePart.FailedToHandleBroadcastOfParametersToWidgetsPagePart, exception) { ExceptionCode = "Client-PagePart-BF6BA156", ResourceKey = "FailedToHandleBroadcastOfParametersToWidgetsPagePart", ResourceFileName = "PagePart", ResourceGroupName = "Client" };
-            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToHandleBroadcastOfParametersToWidgetsPagePart"); }
+            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToHandleBroadcastOfParametersToWidgetsPagePart", System.Globalization.CultureInfo.InvariantCulture); }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePartPelneRexException>(result);
         }
 
@@ -100,7 +100,7 @@ namespace PelneRex.Client.Exceptions
         public static PagePartPelneRexException FailedToHandleChangeInTaskcontrolitemProperty(Exception exception)
         {
             var result = new PagePartPelneRexException(PelneRexExceptions.PagePart.FailedToHandleChangeInTaskcontrolitemProperty, exception) { ExceptionCode = "Client-PagePart-B42B97D3", ResourceKey = "FailedToHandleChangeInTaskcontrolitemProperty", ResourceFileName = "PagePart", ResourceGroupName = "Client" };
-            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToHandleChangeInTaskcontrolitemProperty"); }
+            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToHandleChangeInTaskcontrolitemProperty", System.Globalization.CultureInfo.InvariantCulture); }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePartPelneRexException>(result);
         }
 
@@ -115,7 +115,7 @@ namespace PelneRex.Client.Exceptions
             // When the current culture is not invariant, the invariant resource is formatted
             // separately. If that resource lacks the key, GetString returns null and string.Format
             // throws ArgumentNullException.
-            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = string.Format(PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToHandleTheDashboardContextChangeForItem"), arg0); }
+            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = string.Format(PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToHandleTheDashboardContextChangeForItem", System.Globalization.CultureInfo.InvariantCulture), arg0); }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePartPelneRexException>(result);
         }
 
@@ -127,7 +127,7 @@ namespace PelneRex.Client.Exceptions
         public static PagePartPelneRexException FailedToHandleTheDashboardContextChangeForNewContext(Exception exception)
         {
             var result = new PagePartPelneRexException(PelneRexExceptions.PagePart.FailedToHandleTheDashboardContextChangeForNewContext, exception) { ExceptionCode = "Client-PagePart-4FF6844E", ResourceKey = "FailedToHandleTheDashboardContextChangeForNewContext", ResourceFileName = "PagePart", ResourceGroupName = "Client" };
-            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToHandleTheDashboardContextChangeForNewContext"); }
+            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToHandleTheDashboardContextChangeForNewContext", System.Globalization.CultureInfo.InvariantCulture); }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePartPelneRexException>(result);
         }
 
@@ -138,7 +138,7 @@ namespace PelneRex.Client.Exceptions
         public static PagePartPelneRexException FailedToInitializePageNavigationPart(Exception exception)
         {
             var result = new PagePartPelneRexException(PelneRexExceptions.PagePart.FailedToInitializePageNavigationPart, exception) { ExceptionCode = "Client-PagePart-C8CCD74C", ResourceKey = "FailedToInitializePageNavigationPart", ResourceFileName = "PagePart", ResourceGroupName = "Client" };
-            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToInitializePageNavigationPart"); }
+            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToInitializePageNavigationPart", System.Globalization.CultureInfo.InvariantCulture); }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePartPelneRexException>(result);
         }
 
@@ -150,7 +150,7 @@ namespace PelneRex.Client.Exceptions
         public static PagePartPelneRexException FailedToInitializeTheFileApprovalPagePartAfterPageHostHasLoaded(Exception exception)
         {
             var result = new PagePartPelneRexException(PelneRexExceptions.PagePart.FailedToInitializeTheFileApprovalPagePartAfterPageHostHasLoaded, exception) { ExceptionCode = "Client-PagePart-80E5100C", ResourceKey = "FailedToInitializeTheFileApprovalPagePartAfterPageHostHasLoaded", ResourceFileName = "PagePart", ResourceGroupName = "Client" };
-            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToInitializeTheFileApprovalPagePartAfterPageHostHasLoaded"); }
+            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToInitializeTheFileApprovalPagePartAfterPageHostHasLoaded", System.Globalization.CultureInfo.InvariantCulture); }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePartPelneRexException>(result);
         }
 
@@ -164,7 +164,7 @@ namespace PelneRex.Client.Exceptions
             // The code here is seven hex digits, while the other codes have eight. The attribute
             // and the initializer both use this exact string and must agree.
             var result = new PagePartPelneRexException(PelneRexExceptions.PagePart.FailedToLoadAndApplyMetricresultsrefreshfrequencyToMetricResultsPagePart, exception) { ExceptionCode = "Client-PagePart-2E9193B", ResourceKey = "FailedToLoadAndApplyMetricresultsrefreshfrequencyToMetricResultsPagePart", ResourceFileName = "PagePart", ResourceGroupName = "Client" };
-            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToLoadAndApplyMetricresultsrefreshfrequencyToMetricResultsPagePart"); }
+            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToLoadAndApplyMetricresultsrefreshfrequencyToMetricResultsPagePart", System.Globalization.CultureInfo.InvariantCulture); }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePartPelneRexException>(result);
         }
 
@@ -176,7 +176,7 @@ namespace PelneRex.Client.Exceptions
         public static PagePartPelneRexException FailedToLoadAndApplyPlansummaryrefreshfrequencyToMetricResultsPagePart(Exception exception)
         {
             var result = new PagePartPelneRexException(PelneRexExceptions.PagePart.FailedToLoadAndApplyPlansummaryrefreshfrequencyToMetricResultsPagePart, exception) { ExceptionCode = "Client-PagePart-3E48A3EC", ResourceKey = "FailedToLoadAndApplyPlansummaryrefreshfrequencyToMetricResultsPagePart", ResourceFileName = "PagePart", ResourceGroupName = "Client" };
-            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToLoadAndApplyPlansummaryrefreshfrequencyToMetricResultsPagePart"); }
+            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToLoadAndApplyPlansummaryrefreshfrequencyToMetricResultsPagePart", System.Globalization.CultureInfo.InvariantCulture); }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePartPelneRexException>(result);
         }
 
@@ -188,7 +188,7 @@ namespace PelneRex.Client.Exceptions
         public static PagePartPelneRexException FailedToLoadAndApplyStateresultsrefreshfrequencyToMetricResultsPagePart(Exception exception)
         {
             var result = new PagePartPelneRexException(PelneRexExceptions.PagePart.FailedToLoadAndApplyStateresultsrefreshfrequencyToMetricResultsPagePart, exception) { ExceptionCode = "Client-PagePart-BCEF8846", ResourceKey = "FailedToLoadAndApplyStateresultsrefreshfrequencyToMetricResultsPagePart", ResourceFileName = "PagePart", ResourceGroupName = "Client" };
-            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToLoadAndApplyStateresultsrefreshfrequencyToMetricResultsPagePart"); }
+            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToLoadAndApplyStateresultsrefreshfrequencyToMetricResultsPagePart", System.Globalization.CultureInfo.InvariantCulture); }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePartPelneRexException>(result);
         }
 
@@ -200,7 +200,7 @@ namespace PelneRex.Client.Exceptions
         public static PagePartPelneRexException FailedToLoadChartPointsFromServer(Exception exception)
         {
             var result = new PagePartPelneRexException(PelneRexExceptions.PagePart.FailedToLoadChartPointsFromServer, exception) { ExceptionCode = "Client-PagePart-23535226", ResourceKey = "FailedToLoadChartPointsFromServer", ResourceFileName = "PagePart", ResourceGroupName = "Client" };
-            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToLoadChartPointsFromServer"); }
+            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToLoadChartPointsFromServer", System.Globalization.CultureInfo.InvariantCulture); }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePartPelneRexException>(result);
         }
 
@@ -212,7 +212,7 @@ namespace PelneRex.Client.Exceptions
         public static PagePartPelneRexException FailedToRefreshAllWidgetsDisplayed(Exception exception)
         {
             var result = new PagePartPelneRexException(PelneRexExceptions.PagePart.FailedToRefreshAllWidgetsDisplayed, exception) { ExceptionCode = "Client-PagePart-599B7544", ResourceKey = "FailedToRefreshAllWidgetsDisplayed", ResourceFileName = "PagePart", ResourceGroupName = "Client" };
-            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToRefreshAllWidgetsDisplayed"); }
+            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToRefreshAllWidgetsDisplayed", System.Globalization.CultureInfo.InvariantCulture); }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePartPelneRexException>(result);
         }
 
@@ -224,7 +224,7 @@ namespace PelneRex.Client.Exceptions
         public static PagePartPelneRexException FailedToRefreshChartAfterConfigurationHasChanged(Exception exception)
         {
             var result = new PagePartPelneRexException(PelneRexExceptions.PagePart.FailedToRefreshChartAfterConfigurationHasChanged, exception) { ExceptionCode = "Client-PagePart-3291D479", ResourceKey = "FailedToRefreshChartAfterConfigurationHasChanged", ResourceFileName = "PagePart", ResourceGroupName = "Client" };
-            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToRefreshChartAfterConfigurationHasChanged"); }
+            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToRefreshChartAfterConfigurationHasChanged", System.Globalization.CultureInfo.InvariantCulture); }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePartPelneRexException>(result);
         }
 
@@ -235,7 +235,7 @@ namespace PelneRex.Client.Exceptions
         public static PagePartPelneRexException FailedToRefreshLayoutOfWidgetsPanel(Exception exception)
         {
             var result = new PagePartPelneRexException(PelneRexExceptions.PagePart.FailedToRefreshLayoutOfWidgetsPanel, exception) { ExceptionCode = "Client-PagePart-50EBB9A3", ResourceKey = "FailedToRefreshLayoutOfWidgetsPanel", ResourceFileName = "PagePart", ResourceGroupName = "Client" };
-            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToRefreshLayoutOfWidgetsPanel"); }
+            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToRefreshLayoutOfWidgetsPanel", System.Globalization.CultureInfo.InvariantCulture); }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePartPelneRexException>(result);
         }
 
@@ -247,7 +247,7 @@ namespace PelneRex.Client.Exceptions
         public static PagePartPelneRexException FailedToRefreshMetricResultsChart(Exception exception)
         {
             var result = new PagePartPelneRexException(PelneRexExceptions.PagePart.FailedToRefreshMetricResultsChart, exception) { ExceptionCode = "Client-PagePart-C05CAE83", ResourceKey = "FailedToRefreshMetricResultsChart", ResourceFileName = "PagePart", ResourceGroupName = "Client" };
-            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToRefreshMetricResultsChart"); }
+            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToRefreshMetricResultsChart", System.Globalization.CultureInfo.InvariantCulture); }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePartPelneRexException>(result);
         }
 
@@ -255,7 +255,7 @@ namespace PelneRex.Client.Exceptions
         public static PagePartPelneRexException FailedToSetCurrentFeedUrlTextboxValue(Exception exception)
         {
             var result = new PagePartPelneRexException(PelneRexExceptions.PagePart.FailedToSetCurrentFeedUrlTextboxValue, exception) { ExceptionCode = "Client-PagePart-D29029C1", ResourceKey = "FailedToSetCurrentFeedUrlTextboxValue", ResourceFileName = "PagePart", ResourceGroupName = "Client" };
-            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToSetCurrentFeedUrlTextboxValue"); }
+            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToSetCurrentFeedUrlTextboxValue", System.Globalization.CultureInfo.InvariantCulture); }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePartPelneRexException>(result);
         }
 
@@ -267,7 +267,7 @@ namespace PelneRex.Client.Exceptions
         public static PagePartPelneRexException FailedToShowAddNewWidgetDialog(Exception exception)
         {
             var result = new PagePartPelneRexException(PelneRexExceptions.PagePart.FailedToShowAddNewWidgetDialog, exception) { ExceptionCode = "Client-PagePart-CE172D98", ResourceKey = "FailedToShowAddNewWidgetDialog", ResourceFileName = "PagePart", ResourceGroupName = "Client" };
-            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToShowAddNewWidgetDialog"); }
+            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToShowAddNewWidgetDialog", System.Globalization.CultureInfo.InvariantCulture); }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePartPelneRexException>(result);
         }
 
@@ -279,7 +279,7 @@ namespace PelneRex.Client.Exceptions
         public static PagePartPelneRexException FailedToStopRefreshingPulses(Exception exception)
         {
             var result = new PagePartPelneRexException(PelneRexExceptions.PagePart.FailedToStopRefreshingPulses, exception) { ExceptionCode = "Client-PagePart-C4BC57E1", ResourceKey = "FailedToStopRefreshingPulses", ResourceFileName = "PagePart", ResourceGroupName = "Client" };
-            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToStopRefreshingPulses"); }
+            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToStopRefreshingPulses", System.Globalization.CultureInfo.InvariantCulture); }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePartPelneRexException>(result);
         }
 
@@ -290,7 +290,7 @@ namespace PelneRex.Client.Exceptions
         public static PagePartPelneRexException FailedToViewThePulsesProvided(Exception exception)
         {
             var result = new PagePartPelneRexException(PelneRexExceptions.PagePart.FailedToViewThePulsesProvided, exception) { ExceptionCode = "Client-PagePart-70802F23", ResourceKey = "FailedToViewThePulsesProvided", ResourceFileName = "PagePart", ResourceGroupName = "Client" };
-            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToViewThePulsesProvided"); }
+            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("FailedToViewThePulsesProvided", System.Globalization.CultureInfo.InvariantCulture); }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePartPelneRexException>(result);
         }
 
@@ -302,7 +302,7 @@ namespace PelneRex.Client.Exceptions
         public static PagePartPelneRexException OneOrMoreWidgetsCouldNotHandleBroadcastOfParameters()
         {
             var result = new PagePartPelneRexException(PelneRexExceptions.PagePart.OneOrMoreWidgetsCouldNotHandleBroadcastOfParameters) { ExceptionCode = "Client-PagePart-B519F55D", ResourceKey = "OneOrMoreWidgetsCouldNotHandleBroadcastOfParameters", ResourceFileName = "PagePart", ResourceGroupName = "Client" };
-            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("OneOrMoreWidgetsCouldNotHandleBroadcastOfParameters"); }
+            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("OneOrMoreWidgetsCouldNotHandleBroadcastOfParameters", System.Globalization.CultureInfo.InvariantCulture); }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePartPelneRexException>(result);
         }
 
@@ -314,7 +314,7 @@ namespace PelneRex.Client.Exceptions
         public static PagePartPelneRexException PagehostCurrentsessionHasntBeenSetSoResultsCannotBeLoaded()
         {
             var result = new PagePartPelneRexException(PelneRexExceptions.PagePart.PagehostCurrentsessionHasntBeenSetSoResultsCannotBeLoaded) { ExceptionCode = "Client-PagePart-F202FD85", ResourceKey = "PagehostCurrentsessionHasntBeenSetSoResultsCannotBeLoaded", ResourceFileName = "PagePart", ResourceGroupName = "Client" };
-            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("PagehostCurrentsessionHasntBeenSetSoResultsCannotBeLoaded"); }
+            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("PagehostCurrentsessionHasntBeenSetSoResultsCannotBeLoaded", System.Globalization.CultureInfo.InvariantCulture); }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePartPelneRexException>(result);
         }
 
@@ -326,7 +326,7 @@ namespace PelneRex.Client.Exceptions
         public static PagePartPelneRexException RefreshCompletedButNoResultWasProduced()
         {
             var result = new PagePartPelneRexException(PelneRexExceptions.PagePart.RefreshCompletedButNoResultWasProduced) { ExceptionCode = "Client-PagePart-B80E13E0", ResourceKey = "RefreshCompletedButNoResultWasProduced", ResourceFileName = "PagePart", ResourceGroupName = "Client" };
-            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("RefreshCompletedButNoResultWasProduced"); }
+            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("RefreshCompletedButNoResultWasProduced", System.Globalization.CultureInfo.InvariantCulture); }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePartPelneRexException>(result);
         }
 
@@ -338,7 +338,7 @@ namespace PelneRex.Client.Exceptions
         public static PagePartPelneRexException RefreshworkerRequiresStringArgumentThatDenotesFileType()
         {
             var result = new PagePartPelneRexException(PelneRexExceptions.PagePart.RefreshworkerRequiresStringArgumentThatDenotesFileType) { ExceptionCode = "Client-PagePart-80406166", ResourceKey = "RefreshworkerRequiresStringArgumentThatDenotesFileType", ResourceFileName = "PagePart", ResourceGroupName = "Client" };
-            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("RefreshworkerRequiresStringArgumentThatDenotesFileType"); }
+            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("RefreshworkerRequiresStringArgumentThatDenotesFileType", System.Globalization.CultureInfo.InvariantCulture); }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePartPelneRexException>(result);
         }
 
@@ -350,7 +350,7 @@ namespace PelneRex.Client.Exceptions
         public static PagePartPelneRexException SelectedViewModelHasAnEmptyFileStorageItem()
         {
             var result = new PagePartPelneRexException(PelneRexExceptions.PagePart.SelectedViewModelHasAnEmptyFileStorageItem) { ExceptionCode = "Client-PagePart-D9207E85", ResourceKey = "SelectedViewModelHasAnEmptyFileStorageItem", ResourceFileName = "PagePart", ResourceGroupName = "Client" };
-            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("SelectedViewModelHasAnEmptyFileStorageItem"); }
+            if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PagePart.Culture)) { result.InvariantMessage = PelneRexExceptions.PagePart.ResourceManager.GetString("SelectedViewModelHasAnEmptyFileStorageItem", System.Globalization.CultureInfo.InvariantCulture); }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<PagePartPelneRexException>(result);
         }
     }

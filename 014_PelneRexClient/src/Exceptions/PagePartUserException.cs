@@ -94,7 +94,7 @@ public class PagePartUserException : UserException
         {
             // The key string has to match the resource property name exactly; a mismatch makes
             // GetString return null, so InvariantMessage ends up null with no error raised.
-            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("ChosenFileCannotBeUsed");
+            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("ChosenFileCannotBeUsed", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -109,7 +109,7 @@ public class PagePartUserException : UserException
         ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("ChosenReportDoesNotHaveValidUrlToView");
+            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("ChosenReportDoesNotHaveValidUrlToView", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -126,7 +126,7 @@ public class PagePartUserException : UserException
         ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToApplyConfiguration");
+            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToApplyConfiguration", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -141,7 +141,7 @@ public class PagePartUserException : UserException
         ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToApplyReportPagepartConfiguration");
+            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToApplyReportPagepartConfiguration", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -156,7 +156,7 @@ public class PagePartUserException : UserException
         ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToCallUpAddFileAttachmentsDialog");
+            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToCallUpAddFileAttachmentsDialog", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -171,7 +171,7 @@ public class PagePartUserException : UserException
         ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToClearRecipientForThisPulse");
+            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToClearRecipientForThisPulse", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -186,7 +186,7 @@ public class PagePartUserException : UserException
         ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToCloneTheSelectedWidget");
+            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToCloneTheSelectedWidget", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -201,7 +201,7 @@ public class PagePartUserException : UserException
         ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToDeleteSelectedPulseFromServer");
+            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToDeleteSelectedPulseFromServer", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -216,7 +216,7 @@ public class PagePartUserException : UserException
         ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToGetCurrentFeedUrlTextboxValue");
+            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToGetCurrentFeedUrlTextboxValue", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -240,7 +240,7 @@ public class PagePartUserException : UserException
         {
             // The lookup key must stay identical to ResourceKey above and to the generated
             // resource property, or the two stored messages come from different entries.
-            ex.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToHandleDashboardContextChangeForItem"), arg0);
+            ex.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToHandleDashboardContextChangeForItem", global::System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return ex.AddMetadata();
     }
@@ -255,7 +255,7 @@ public class PagePartUserException : UserException
         ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToHandleDashboardContextChangeForNewContext");
+            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToHandleDashboardContextChangeForNewContext", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -270,7 +270,7 @@ public class PagePartUserException : UserException
         ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToInitialize");
+            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToInitialize", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -285,7 +285,7 @@ public class PagePartUserException : UserException
         ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToInitializeConfigurationPanel");
+            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToInitializeConfigurationPanel", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -304,7 +304,7 @@ public class PagePartUserException : UserException
         ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToInitializeFileApprovalPagePartAfterPageHostHasLoaded");
+            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToInitializeFileApprovalPagePartAfterPageHostHasLoaded", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -319,7 +319,7 @@ public class PagePartUserException : UserException
         ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToLoadTheChosenWidgetAndAddItToTheDashboard");
+            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToLoadTheChosenWidgetAndAddItToTheDashboard", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -334,7 +334,7 @@ public class PagePartUserException : UserException
         ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToLoadUpListOfPossibleRecipients");
+            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToLoadUpListOfPossibleRecipients", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -353,7 +353,7 @@ public class PagePartUserException : UserException
         ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToOpenAttachment");
+            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToOpenAttachment", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -368,7 +368,7 @@ public class PagePartUserException : UserException
         ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToOpenConfiguration");
+            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToOpenConfiguration", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -383,7 +383,7 @@ public class PagePartUserException : UserException
         ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToOpenLatestVersionOfSelectedFile");
+            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToOpenLatestVersionOfSelectedFile", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -398,7 +398,7 @@ public class PagePartUserException : UserException
         ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToOpenSelectedInteraction");
+            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToOpenSelectedInteraction", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -413,7 +413,7 @@ public class PagePartUserException : UserException
         ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToPostNewPulseToServer");
+            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToPostNewPulseToServer", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -428,7 +428,7 @@ public class PagePartUserException : UserException
         ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToRefreshChartAfterConfigurationHasChanged");
+            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToRefreshChartAfterConfigurationHasChanged", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -443,7 +443,7 @@ public class PagePartUserException : UserException
         ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToRefreshFeedForCategoryItem");
+            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToRefreshFeedForCategoryItem", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -461,7 +461,7 @@ public class PagePartUserException : UserException
         ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToRefreshFeedForTaskPane");
+            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToRefreshFeedForTaskPane", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -476,7 +476,7 @@ public class PagePartUserException : UserException
         ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToRefreshListOfFilesInFileApprovalDashboardPart");
+            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToRefreshListOfFilesInFileApprovalDashboardPart", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -491,7 +491,7 @@ public class PagePartUserException : UserException
         ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToRefreshMessages");
+            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToRefreshMessages", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -506,7 +506,7 @@ public class PagePartUserException : UserException
         ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToRefreshSummaryDetails");
+            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToRefreshSummaryDetails", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -521,7 +521,7 @@ public class PagePartUserException : UserException
         ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToRefreshWidget");
+            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToRefreshWidget", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -536,7 +536,7 @@ public class PagePartUserException : UserException
         ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToRemoveWidget");
+            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToRemoveWidget", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -551,7 +551,7 @@ public class PagePartUserException : UserException
         ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToReplyToSelectedPulse");
+            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToReplyToSelectedPulse", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -566,7 +566,7 @@ public class PagePartUserException : UserException
         ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToRetrieveLatestPulses");
+            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToRetrieveLatestPulses", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -581,7 +581,7 @@ public class PagePartUserException : UserException
         ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToRetrieveMoreMessages");
+            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToRetrieveMoreMessages", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -596,7 +596,7 @@ public class PagePartUserException : UserException
         ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToSaveTheWidget");
+            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToSaveTheWidget", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -611,7 +611,7 @@ public class PagePartUserException : UserException
         ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToSearchForRecentlyCreatedItems");
+            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToSearchForRecentlyCreatedItems", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -626,7 +626,7 @@ public class PagePartUserException : UserException
         ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToSetCurrentFeedUrlTextboxValue");
+            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToSetCurrentFeedUrlTextboxValue", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -641,7 +641,7 @@ public class PagePartUserException : UserException
         ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToShareTheSelectedWidget");
+            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToShareTheSelectedWidget", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -656,7 +656,7 @@ public class PagePartUserException : UserException
         ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToStopRefreshingPulses");
+            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToStopRefreshingPulses", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -671,7 +671,7 @@ public class PagePartUserException : UserException
         ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToViewPulsesProvided");
+            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("FailedToViewPulsesProvided", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -690,7 +690,7 @@ public class PagePartUserException : UserException
         ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("MaximumOf10ItemsCanBeViewedAtOneTime");
+            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("MaximumOf10ItemsCanBeViewedAtOneTime", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -708,7 +708,7 @@ public class PagePartUserException : UserException
         ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("MaximumOf5TasksCanBeViewedAsKeyTasks");
+            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("MaximumOf5TasksCanBeViewedAsKeyTasks", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -726,7 +726,7 @@ public class PagePartUserException : UserException
         ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("NoOrganizationDefinitionWasFound");
+            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("NoOrganizationDefinitionWasFound", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -745,7 +745,7 @@ public class PagePartUserException : UserException
         ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("RefreshFailed");
+            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("RefreshFailed", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -760,7 +760,7 @@ public class PagePartUserException : UserException
         ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("SelectedArticleDoesntHaveLinkToNavigateTo");
+            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("SelectedArticleDoesntHaveLinkToNavigateTo", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -779,7 +779,7 @@ public class PagePartUserException : UserException
         ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("SelectedViewModelHasEmptyFilestorageitem");
+            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("SelectedViewModelHasEmptyFilestorageitem", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -798,7 +798,7 @@ public class PagePartUserException : UserException
         ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("UrlSpecifiedIsNotValid");
+            ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.PagePart.ResourceManager.GetString("UrlSpecifiedIsNotValid", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }

@@ -17,7 +17,7 @@ public partial class PageUserException
         // beneath the localized message.
         var e = new PageUserException(UserExceptions.Page.FailedToRemoveSelectedItemsFromCurrentInteraction, exception) { ExceptionCode = "Client-Page-B875337A", ResourceKey = "FailedToRemoveSelectedItemsFromCurrentInteraction", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!UserExceptions.Page.Culture.IsInvariantUICulture())
-            e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRemoveSelectedItemsFromCurrentInteraction")!;
+            e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRemoveSelectedItemsFromCurrentInteraction", System.Globalization.CultureInfo.InvariantCulture)!;
         return e.AddMetadata();
     }
 }

@@ -17,7 +17,7 @@ public partial class PageUserException
         // what differs across cultures.
         var e = new PageUserException(UserExceptions.Page.FailedToRetrieveAnyCompanyDetailsButNoErrorWasReturned, exception) { ExceptionCode = "Client-Page-7357DAC5", ResourceKey = "FailedToRetrieveAnyCompanyDetailsButNoErrorWasReturned", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!UserExceptions.Page.Culture.IsInvariantUICulture())
-            e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRetrieveAnyCompanyDetailsButNoErrorWasReturned")!;
+            e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRetrieveAnyCompanyDetailsButNoErrorWasReturned", System.Globalization.CultureInfo.InvariantCulture)!;
         return e.AddMetadata();
     }
 }

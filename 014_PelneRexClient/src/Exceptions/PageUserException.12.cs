@@ -17,7 +17,7 @@ public partial class PageUserException
         // The invariant message is added only outside the invariant culture. Otherwise it is left
         // as the constructor set it.
         if (!UserExceptions.Page.Culture.IsInvariantUICulture())
-            e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRetrieveLatestHealthAndWorkflowServicesInformation")!;
+            e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRetrieveLatestHealthAndWorkflowServicesInformation", System.Globalization.CultureInfo.InvariantCulture)!;
         return e.AddMetadata();
     }
 }

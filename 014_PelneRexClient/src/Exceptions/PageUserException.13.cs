@@ -17,7 +17,7 @@ public partial class PageUserException
         // the visible message for the current Page culture.
         var e = new PageUserException(UserExceptions.Page.FailedToRetrieveLatestSystemHealthInformation, exception) { ExceptionCode = "Client-Page-5039A304", ResourceKey = "FailedToRetrieveLatestSystemHealthInformation", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!UserExceptions.Page.Culture.IsInvariantUICulture())
-            e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRetrieveLatestSystemHealthInformation")!;
+            e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRetrieveLatestSystemHealthInformation", System.Globalization.CultureInfo.InvariantCulture)!;
         return e.AddMetadata();
     }
 }

@@ -17,7 +17,7 @@ public partial class PageUserException
         // The invariant text is looked up by the same literal key. A mismatch with ResourceKey
         // would make GetString return a different or missing entry.
         if (!UserExceptions.Page.Culture.IsInvariantUICulture())
-            e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRetrieveLatestSystemHealthSystemTasksPerformanceMonitorsAndAudienceSnapshots")!;
+            e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRetrieveLatestSystemHealthSystemTasksPerformanceMonitorsAndAudienceSnapshots", System.Globalization.CultureInfo.InvariantCulture)!;
         return e.AddMetadata();
     }
 }

@@ -19,7 +19,7 @@ public partial class PageUserException
         // The invariant template is formatted with the same arg0, so both messages carry the same
         // inserted value.
         if (!UserExceptions.Page.Culture.IsInvariantUICulture())
-            e.InvariantMessage = string.Format(UserExceptions.Page.ResourceManager.GetString("FailedToRetrieveTheLatest")!, arg0);
+            e.InvariantMessage = string.Format(UserExceptions.Page.ResourceManager.GetString("FailedToRetrieveTheLatest", System.Globalization.CultureInfo.InvariantCulture)!, arg0);
         return e.AddMetadata();
     }
 }

@@ -17,7 +17,7 @@ public partial class PageUserException
         // error.
         var e = new PageUserException(UserExceptions.Page.FailedToRetrieveValuesForDimensionAttribute) { ExceptionCode = "Client-Page-58B956F1", ResourceKey = "FailedToRetrieveValuesForDimensionAttribute", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!UserExceptions.Page.Culture.IsInvariantUICulture())
-            e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRetrieveValuesForDimensionAttribute")!;
+            e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRetrieveValuesForDimensionAttribute", System.Globalization.CultureInfo.InvariantCulture)!;
         return e.AddMetadata();
     }
 }

@@ -17,7 +17,7 @@ public partial class PageUserException
         // generic and localized.
         var e = new PageUserException(UserExceptions.Page.FailedToRollbackWorkflow, exception) { ExceptionCode = "Client-Page-CBD89611", ResourceKey = "FailedToRollbackWorkflow", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!UserExceptions.Page.Culture.IsInvariantUICulture())
-            e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRollbackWorkflow")!;
+            e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRollbackWorkflow", System.Globalization.CultureInfo.InvariantCulture)!;
         return e.AddMetadata();
     }
 }

@@ -17,7 +17,7 @@ public partial class PageUserException
         // itself names no part.
         var e = new PageUserException(UserExceptions.Page.FailedToSaveAllDashboardParts, exception) { ExceptionCode = "Client-Page-5E7FC25C", ResourceKey = "FailedToSaveAllDashboardParts", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!UserExceptions.Page.Culture.IsInvariantUICulture())
-            e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToSaveAllDashboardParts")!;
+            e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToSaveAllDashboardParts", System.Globalization.CultureInfo.InvariantCulture)!;
         return e.AddMetadata();
     }
 }

@@ -17,7 +17,7 @@ public partial class PageUserException
         // close-time wording.
         var e = new PageUserException(UserExceptions.Page.FailedToSaveAllDashboardPartsBeforeClosingThisDashboard, exception) { ExceptionCode = "Client-Page-FF172B4E", ResourceKey = "FailedToSaveAllDashboardPartsBeforeClosingThisDashboard", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!UserExceptions.Page.Culture.IsInvariantUICulture())
-            e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToSaveAllDashboardPartsBeforeClosingThisDashboard")!;
+            e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToSaveAllDashboardPartsBeforeClosingThisDashboard", System.Globalization.CultureInfo.InvariantCulture)!;
         return e.AddMetadata();
     }
 }

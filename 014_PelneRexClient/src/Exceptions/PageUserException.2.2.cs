@@ -18,7 +18,7 @@ public partial class PageUserException
         // attached.
         var e = new PageUserException(UserExceptions.Page.FailedToRemoveGroupFromListOfExcludedEngagementGroups, exception) { ExceptionCode = "Client-Page-1590BC77", ResourceKey = "FailedToRemoveGroupFromListOfExcludedEngagementGroups", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!UserExceptions.Page.Culture.IsInvariantUICulture())
-            e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRemoveGroupFromListOfExcludedEngagementGroups")!;
+            e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRemoveGroupFromListOfExcludedEngagementGroups", System.Globalization.CultureInfo.InvariantCulture)!;
         return e.AddMetadata();
     }
 }

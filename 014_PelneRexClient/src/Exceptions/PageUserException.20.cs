@@ -16,7 +16,7 @@ public partial class PageUserException
         var e = new PageUserException(UserExceptions.Page.FailedToSaveAllDashboardPartsBeforeOpeningExistingDashboard, exception) { ExceptionCode = "Client-Page-A0CE1D90", ResourceKey = "FailedToSaveAllDashboardPartsBeforeOpeningExistingDashboard", ResourceFileName = "Page", ResourceGroupName = "Client" };
         // As elsewhere, the invariant copy is set only when the Page culture is not invariant.
         if (!UserExceptions.Page.Culture.IsInvariantUICulture())
-            e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToSaveAllDashboardPartsBeforeOpeningExistingDashboard")!;
+            e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToSaveAllDashboardPartsBeforeOpeningExistingDashboard", System.Globalization.CultureInfo.InvariantCulture)!;
         return e.AddMetadata();
     }
 }

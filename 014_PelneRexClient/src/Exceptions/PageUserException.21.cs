@@ -17,7 +17,7 @@ public partial class PageUserException
         // metadata built there can read them.
         var e = new PageUserException(UserExceptions.Page.FailedToSaveAllDashboardPartsBeforeSavingThisDashboard, exception) { ExceptionCode = "Client-Page-E5F21FEF", ResourceKey = "FailedToSaveAllDashboardPartsBeforeSavingThisDashboard", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!UserExceptions.Page.Culture.IsInvariantUICulture())
-            e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToSaveAllDashboardPartsBeforeSavingThisDashboard")!;
+            e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToSaveAllDashboardPartsBeforeSavingThisDashboard", System.Globalization.CultureInfo.InvariantCulture)!;
         return e.AddMetadata();
     }
 }

@@ -17,7 +17,7 @@ public partial class PageUserException
         // user.
         var e = new PageUserException(UserExceptions.Page.FailedToSaveAllWorkingItems, exception) { ExceptionCode = "Client-Page-629ECE43", ResourceKey = "FailedToSaveAllWorkingItems", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!UserExceptions.Page.Culture.IsInvariantUICulture())
-            e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToSaveAllWorkingItems")!;
+            e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToSaveAllWorkingItems", System.Globalization.CultureInfo.InvariantCulture)!;
         return e.AddMetadata();
     }
 }

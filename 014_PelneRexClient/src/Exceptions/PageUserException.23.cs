@@ -17,7 +17,7 @@ public partial class PageUserException
         // unset.
         var e = new PageUserException(UserExceptions.Page.FailedToSaveAudienceSnapshotsChanges) { ExceptionCode = "Client-Page-25231857", ResourceKey = "FailedToSaveAudienceSnapshotsChanges", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!UserExceptions.Page.Culture.IsInvariantUICulture())
-            e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToSaveAudienceSnapshotsChanges")!;
+            e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToSaveAudienceSnapshotsChanges", System.Globalization.CultureInfo.InvariantCulture)!;
         return e.AddMetadata();
     }
 }

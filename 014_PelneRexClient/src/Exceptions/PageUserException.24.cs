@@ -16,7 +16,7 @@ public partial class PageUserException
         // is the stable identifier.
         var e = new PageUserException(UserExceptions.Page.FailedToSaveChangesMadeToSystemTasks) { ExceptionCode = "Client-Page-51F60251", ResourceKey = "FailedToSaveChangesMadeToSystemTasks", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!UserExceptions.Page.Culture.IsInvariantUICulture())
-            e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToSaveChangesMadeToSystemTasks")!;
+            e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToSaveChangesMadeToSystemTasks", System.Globalization.CultureInfo.InvariantCulture)!;
         return e.AddMetadata();
     }
 }

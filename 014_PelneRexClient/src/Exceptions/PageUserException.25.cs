@@ -16,7 +16,7 @@ public partial class PageUserException
         // The cause is kept as the inner exception so the failing save step can still be traced.
         var e = new PageUserException(UserExceptions.Page.FailedToSaveCurrentScheduleViewInformation, exception) { ExceptionCode = "Client-Page-86CF89AA", ResourceKey = "FailedToSaveCurrentScheduleViewInformation", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!UserExceptions.Page.Culture.IsInvariantUICulture())
-            e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToSaveCurrentScheduleViewInformation")!;
+            e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToSaveCurrentScheduleViewInformation", System.Globalization.CultureInfo.InvariantCulture)!;
         return e.AddMetadata();
     }
 }

@@ -16,7 +16,7 @@ public partial class PageUserException
         // The inner exception records why this part's save failed beneath the localized message.
         var e = new PageUserException(UserExceptions.Page.FailedToSaveThisDashboardPart, exception) { ExceptionCode = "Client-Page-CEE24698", ResourceKey = "FailedToSaveThisDashboardPart", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!UserExceptions.Page.Culture.IsInvariantUICulture())
-            e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToSaveThisDashboardPart")!;
+            e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToSaveThisDashboardPart", System.Globalization.CultureInfo.InvariantCulture)!;
         return e.AddMetadata();
     }
 }

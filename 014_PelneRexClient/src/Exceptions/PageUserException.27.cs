@@ -17,7 +17,7 @@ public partial class PageUserException
         // The invariant message is resolved by key only when the current Page culture is not
         // invariant.
         if (!UserExceptions.Page.Culture.IsInvariantUICulture())
-            e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToSelectEmbeddedItem")!;
+            e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToSelectEmbeddedItem", System.Globalization.CultureInfo.InvariantCulture)!;
         return e.AddMetadata();
     }
 }

@@ -17,7 +17,7 @@ public partial class PageUserException
         // fields mirror the attribute.
         var e = new PageUserException(UserExceptions.Page.FailedToSelectEmbeddedObject, exception) { ExceptionCode = "Client-Page-99D6EEE3", ResourceKey = "FailedToSelectEmbeddedObject", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!UserExceptions.Page.Culture.IsInvariantUICulture())
-            e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToSelectEmbeddedObject")!;
+            e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToSelectEmbeddedObject", System.Globalization.CultureInfo.InvariantCulture)!;
         return e.AddMetadata();
     }
 }

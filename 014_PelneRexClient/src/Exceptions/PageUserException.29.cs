@@ -17,7 +17,7 @@ public partial class PageUserException
         // InvariantMessage is filled only when the Page culture is not invariant; under the
         // invariant culture it is not set here.
         if (!UserExceptions.Page.Culture.IsInvariantUICulture())
-            e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRemoveEngagementGroupFromDesigner")!;
+            e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRemoveEngagementGroupFromDesigner", System.Globalization.CultureInfo.InvariantCulture)!;
         return e.AddMetadata();
     }
 }

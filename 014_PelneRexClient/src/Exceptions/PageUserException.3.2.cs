@@ -17,7 +17,7 @@ public partial class PageUserException
         // The second, invariant-language copy of the message is read only when the active Page
         // culture differs from the invariant one.
         if (!UserExceptions.Page.Culture.IsInvariantUICulture())
-            e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRemoveLinkedOrganizationNode")!;
+            e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRemoveLinkedOrganizationNode", System.Globalization.CultureInfo.InvariantCulture)!;
         return e.AddMetadata();
     }
 }

@@ -29,7 +29,7 @@ public partial class PageUserException : UserException
         // invariant, the constructor message is that text, so the property stays unset and
         // anything reading it must handle null.
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToCallUpPopupToEditSelectedSystemTask));
+            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToCallUpPopupToEditSelectedSystemTask), System.Globalization.CultureInfo.InvariantCulture);
         // Every factory returns through AddMetadata after all properties are set, so the metadata
         // sees the final code, key and invariant message. Keep this call last in any new factory.
         return ex.AddMetadata();
@@ -56,7 +56,7 @@ public partial class PageUserException : UserException
         // Page.Culture to invariant therefore suppresses the second lookup for every factory in
         // this class.
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToCancelCreatingNewDimension));
+            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToCancelCreatingNewDimension), System.Globalization.CultureInfo.InvariantCulture);
         return ex.AddMetadata();
     }
 
@@ -75,7 +75,7 @@ public partial class PageUserException : UserException
             ResourceGroupName = "Client"
         };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToCancelCurrentFileUpload));
+            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToCancelCurrentFileUpload), System.Globalization.CultureInfo.InvariantCulture);
         return ex.AddMetadata();
     }
 
@@ -94,7 +94,7 @@ public partial class PageUserException : UserException
             ResourceGroupName = "Client"
         };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToCascadeAllPanels));
+            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToCascadeAllPanels), System.Globalization.CultureInfo.InvariantCulture);
         return ex.AddMetadata();
     }
 
@@ -113,7 +113,7 @@ public partial class PageUserException : UserException
             ResourceGroupName = "Client"
         };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToChangeCurrentCalendarViewToMakeCurrentPlanOrInteractionVisible));
+            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToChangeCurrentCalendarViewToMakeCurrentPlanOrInteractionVisible), System.Globalization.CultureInfo.InvariantCulture);
         return ex.AddMetadata();
     }
 
@@ -132,7 +132,7 @@ public partial class PageUserException : UserException
             ResourceGroupName = "Client"
         };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToCheckColumnForAnyOutstandingPagePartContainersToSaveBeforeRemoval));
+            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToCheckColumnForAnyOutstandingPagePartContainersToSaveBeforeRemoval), System.Globalization.CultureInfo.InvariantCulture);
         return ex.AddMetadata();
     }
 
@@ -151,7 +151,7 @@ public partial class PageUserException : UserException
             ResourceGroupName = "Client"
         };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToCheckIfCellNeedsToBeSavedBeforeItIsOverwritten));
+            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToCheckIfCellNeedsToBeSavedBeforeItIsOverwritten), System.Globalization.CultureInfo.InvariantCulture);
         return ex.AddMetadata();
     }
 
@@ -169,7 +169,7 @@ public partial class PageUserException : UserException
             ResourceGroupName = "Client"
         };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToCheckIfCurrentInteractionIsDirty));
+            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToCheckIfCurrentInteractionIsDirty), System.Globalization.CultureInfo.InvariantCulture);
         return ex.AddMetadata();
     }
 
@@ -188,7 +188,7 @@ public partial class PageUserException : UserException
             ResourceGroupName = "Client"
         };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToCheckIfCurrentUserCanStillAccessConfiguration));
+            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToCheckIfCurrentUserCanStillAccessConfiguration), System.Globalization.CultureInfo.InvariantCulture);
         return ex.AddMetadata();
     }
 
@@ -207,7 +207,7 @@ public partial class PageUserException : UserException
             ResourceGroupName = "Client"
         };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToCheckRowForAnyOutstandingPagePartContainersToSaveBeforeRemoval));
+            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToCheckRowForAnyOutstandingPagePartContainersToSaveBeforeRemoval), System.Globalization.CultureInfo.InvariantCulture);
         return ex.AddMetadata();
     }
 
@@ -225,7 +225,7 @@ public partial class PageUserException : UserException
             ResourceGroupName = "Client"
         };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToCheckWhetherInteractionDesignerPageContainsStorageItem));
+            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToCheckWhetherInteractionDesignerPageContainsStorageItem), System.Globalization.CultureInfo.InvariantCulture);
         return ex.AddMetadata();
     }
 
@@ -243,7 +243,7 @@ public partial class PageUserException : UserException
             ResourceGroupName = "Client"
         };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToChooseAndAssignNewItemToBlock));
+            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToChooseAndAssignNewItemToBlock), System.Globalization.CultureInfo.InvariantCulture);
         return ex.AddMetadata();
     }
 
@@ -261,7 +261,7 @@ public partial class PageUserException : UserException
             ResourceGroupName = "Client"
         };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToChooseFileToUseAsYourProfileImage));
+            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToChooseFileToUseAsYourProfileImage), System.Globalization.CultureInfo.InvariantCulture);
         return ex.AddMetadata();
     }
 
@@ -280,7 +280,7 @@ public partial class PageUserException : UserException
             ResourceGroupName = "Client"
         };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToClearCellCodeValue));
+            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToClearCellCodeValue), System.Globalization.CultureInfo.InvariantCulture);
         return ex.AddMetadata();
     }
 
@@ -298,7 +298,7 @@ public partial class PageUserException : UserException
             ResourceGroupName = "Client"
         };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToClearSearchCriteria));
+            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToClearSearchCriteria), System.Globalization.CultureInfo.InvariantCulture);
         return ex.AddMetadata();
     }
 
@@ -316,7 +316,7 @@ public partial class PageUserException : UserException
             ResourceGroupName = "Client"
         };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToCloneSelectedCell));
+            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToCloneSelectedCell), System.Globalization.CultureInfo.InvariantCulture);
         return ex.AddMetadata();
     }
 
@@ -334,7 +334,7 @@ public partial class PageUserException : UserException
             ResourceGroupName = "Client"
         };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToCloseCurrentConfigurationPanel));
+            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToCloseCurrentConfigurationPanel), System.Globalization.CultureInfo.InvariantCulture);
         return ex.AddMetadata();
     }
 
@@ -352,7 +352,7 @@ public partial class PageUserException : UserException
             ResourceGroupName = "Client"
         };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToConfigureBlock));
+            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToConfigureBlock), System.Globalization.CultureInfo.InvariantCulture);
         return ex.AddMetadata();
     }
 
@@ -371,7 +371,7 @@ public partial class PageUserException : UserException
             ResourceGroupName = "Client"
         };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToCopyLatestResultsToClipboard));
+            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToCopyLatestResultsToClipboard), System.Globalization.CultureInfo.InvariantCulture);
         return ex.AddMetadata();
     }
 
@@ -389,7 +389,7 @@ public partial class PageUserException : UserException
             ResourceGroupName = "Client"
         };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToCopySelectedBlockToClipboard));
+            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToCopySelectedBlockToClipboard), System.Globalization.CultureInfo.InvariantCulture);
         return ex.AddMetadata();
     }
 
@@ -408,7 +408,7 @@ public partial class PageUserException : UserException
             ResourceGroupName = "Client"
         };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToCreateJobToPublishEngagementGroupInboundRulesToWebCache));
+            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToCreateJobToPublishEngagementGroupInboundRulesToWebCache), System.Globalization.CultureInfo.InvariantCulture);
         return ex.AddMetadata();
     }
 
@@ -426,7 +426,7 @@ public partial class PageUserException : UserException
             ResourceGroupName = "Client"
         };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToCreateJobToPublishLandingPage));
+            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToCreateJobToPublishLandingPage), System.Globalization.CultureInfo.InvariantCulture);
         return ex.AddMetadata();
     }
 
@@ -445,7 +445,7 @@ public partial class PageUserException : UserException
             ResourceGroupName = "Client"
         };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToCreateNewAudience));
+            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToCreateNewAudience), System.Globalization.CultureInfo.InvariantCulture);
         return ex.AddMetadata();
     }
 
@@ -463,7 +463,7 @@ public partial class PageUserException : UserException
             ResourceGroupName = "Client"
         };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToCreateNewAudienceFromCurrentTemplate));
+            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToCreateNewAudienceFromCurrentTemplate), System.Globalization.CultureInfo.InvariantCulture);
         return ex.AddMetadata();
     }
 
@@ -481,7 +481,7 @@ public partial class PageUserException : UserException
             ResourceGroupName = "Client"
         };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToCreateNewAudienceSnapshot));
+            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToCreateNewAudienceSnapshot), System.Globalization.CultureInfo.InvariantCulture);
         return ex.AddMetadata();
     }
 
@@ -499,7 +499,7 @@ public partial class PageUserException : UserException
             ResourceGroupName = "Client"
         };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToCreateNewControlCells));
+            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToCreateNewControlCells), System.Globalization.CultureInfo.InvariantCulture);
         return ex.AddMetadata();
     }
 
@@ -517,7 +517,7 @@ public partial class PageUserException : UserException
             ResourceGroupName = "Client"
         };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToCreateNewDataProject));
+            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToCreateNewDataProject), System.Globalization.CultureInfo.InvariantCulture);
         return ex.AddMetadata();
     }
 
@@ -536,7 +536,7 @@ public partial class PageUserException : UserException
             ResourceGroupName = "Client"
         };
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.Page.Culture))
-            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToCreateNewDimension));
+            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString(nameof(UserExceptions.Page.FailedToCreateNewDimension), System.Globalization.CultureInfo.InvariantCulture);
         return ex.AddMetadata();
     }
 }

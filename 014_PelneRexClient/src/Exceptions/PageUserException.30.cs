@@ -35,7 +35,7 @@ namespace PelneRex.Client.Exceptions
                 // The lookup key is the same literal as ResourceKey and the method name. Renaming
                 // the resource entry without changing all three leaves GetString returning null
                 // here, and InvariantMessage is then null.
-                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToSetSelectedPageAsDefaultWikiPage");
+                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToSetSelectedPageAsDefaultWikiPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata runs last so it sees every property set above, including
             // InvariantMessage. Callers use the returned instance, so throw that value rather than
@@ -65,7 +65,7 @@ namespace PelneRex.Client.Exceptions
             // only for a non-invariant resource culture.
             if (!ExceptionExtensions.IsInvariantUICulture(ResCulture.Culture))
             {
-                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToSetSelectedSystemTasksToRunNow");
+                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToSetSelectedSystemTasksToRunNow", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pageUserException.AddMetadata<PageUserException>();
         }
@@ -90,7 +90,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!ExceptionExtensions.IsInvariantUICulture(ResCulture.Culture))
             {
-                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToSetSelectedSystemTaskToRunNow");
+                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToSetSelectedSystemTaskToRunNow", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pageUserException.AddMetadata<PageUserException>();
         }
@@ -113,7 +113,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!ExceptionExtensions.IsInvariantUICulture(ResCulture.Culture))
             {
-                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToSetSystemHealthMonitorTaskToRunNow");
+                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToSetSystemHealthMonitorTaskToRunNow", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pageUserException.AddMetadata<PageUserException>();
         }
@@ -136,7 +136,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!ExceptionExtensions.IsInvariantUICulture(ResCulture.Culture))
             {
-                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToShowAudienceMetadata");
+                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToShowAudienceMetadata", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pageUserException.AddMetadata<PageUserException>();
         }
@@ -159,7 +159,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!ExceptionExtensions.IsInvariantUICulture(ResCulture.Culture))
             {
-                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToShowCreateControlCellsPopup");
+                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToShowCreateControlCellsPopup", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pageUserException.AddMetadata<PageUserException>();
         }
@@ -181,7 +181,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!ExceptionExtensions.IsInvariantUICulture(ResCulture.Culture))
             {
-                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToShowFieldAnalysis");
+                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToShowFieldAnalysis", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pageUserException.AddMetadata<PageUserException>();
         }
@@ -204,7 +204,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!ExceptionExtensions.IsInvariantUICulture(ResCulture.Culture))
             {
-                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToShowValidationIssuesForCurrentEngagementGroup");
+                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToShowValidationIssuesForCurrentEngagementGroup", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pageUserException.AddMetadata<PageUserException>();
         }
@@ -227,7 +227,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!ExceptionExtensions.IsInvariantUICulture(ResCulture.Culture))
             {
-                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToShowWarningsForCurrentItem");
+                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToShowWarningsForCurrentItem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pageUserException.AddMetadata<PageUserException>();
         }
@@ -249,7 +249,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!ExceptionExtensions.IsInvariantUICulture(ResCulture.Culture))
             {
-                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToShowWarningsForCurrentMetric");
+                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToShowWarningsForCurrentMetric", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pageUserException.AddMetadata<PageUserException>();
         }
@@ -271,7 +271,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!ExceptionExtensions.IsInvariantUICulture(ResCulture.Culture))
             {
-                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToShowWarningsForCurrentRealtimeDecision");
+                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToShowWarningsForCurrentRealtimeDecision", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pageUserException.AddMetadata<PageUserException>();
         }
@@ -293,7 +293,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!ExceptionExtensions.IsInvariantUICulture(ResCulture.Culture))
             {
-                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToShowWorkflowBuilder");
+                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToShowWorkflowBuilder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pageUserException.AddMetadata<PageUserException>();
         }
@@ -316,7 +316,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!ExceptionExtensions.IsInvariantUICulture(ResCulture.Culture))
             {
-                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToStartASystemHealthRefresh");
+                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToStartASystemHealthRefresh", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pageUserException.AddMetadata<PageUserException>();
         }
@@ -338,7 +338,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!ExceptionExtensions.IsInvariantUICulture(ResCulture.Culture))
             {
-                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToStartASystemTaskRefresh");
+                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToStartASystemTaskRefresh", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pageUserException.AddMetadata<PageUserException>();
         }
@@ -360,7 +360,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!ExceptionExtensions.IsInvariantUICulture(ResCulture.Culture))
             {
-                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToStartAudienceInstancesSearch");
+                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToStartAudienceInstancesSearch", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pageUserException.AddMetadata<PageUserException>();
         }
@@ -382,7 +382,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!ExceptionExtensions.IsInvariantUICulture(ResCulture.Culture))
             {
-                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToStartAuditLogSearch");
+                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToStartAuditLogSearch", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pageUserException.AddMetadata<PageUserException>();
         }
@@ -404,7 +404,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!ExceptionExtensions.IsInvariantUICulture(ResCulture.Culture))
             {
-                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToStartBackgroundInitializationOfDashboardViewerPage");
+                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToStartBackgroundInitializationOfDashboardViewerPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pageUserException.AddMetadata<PageUserException>();
         }
@@ -427,7 +427,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!ExceptionExtensions.IsInvariantUICulture(ResCulture.Culture))
             {
-                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToStartBackgroundStatusUpdate");
+                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToStartBackgroundStatusUpdate", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pageUserException.AddMetadata<PageUserException>();
         }
@@ -450,7 +450,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!ExceptionExtensions.IsInvariantUICulture(ResCulture.Culture))
             {
-                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToStartBackgroundStatusUpdatesForThisInteraction");
+                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToStartBackgroundStatusUpdatesForThisInteraction", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pageUserException.AddMetadata<PageUserException>();
         }
@@ -472,7 +472,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!ExceptionExtensions.IsInvariantUICulture(ResCulture.Culture))
             {
-                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToStartBulkImport");
+                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToStartBulkImport", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pageUserException.AddMetadata<PageUserException>();
         }
@@ -494,7 +494,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!ExceptionExtensions.IsInvariantUICulture(ResCulture.Culture))
             {
-                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToStartDelayedSearchUsingWaitTimer");
+                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToStartDelayedSearchUsingWaitTimer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pageUserException.AddMetadata<PageUserException>();
         }
@@ -516,7 +516,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!ExceptionExtensions.IsInvariantUICulture(ResCulture.Culture))
             {
-                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToStartDownloadAndExport");
+                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToStartDownloadAndExport", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pageUserException.AddMetadata<PageUserException>();
         }
@@ -538,7 +538,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!ExceptionExtensions.IsInvariantUICulture(ResCulture.Culture))
             {
-                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToStartFileUploadProcess");
+                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToStartFileUploadProcess", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pageUserException.AddMetadata<PageUserException>();
         }
@@ -560,7 +560,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!ExceptionExtensions.IsInvariantUICulture(ResCulture.Culture))
             {
-                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToStartHousekeepingLogRefresh");
+                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToStartHousekeepingLogRefresh", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pageUserException.AddMetadata<PageUserException>();
         }
@@ -582,7 +582,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!ExceptionExtensions.IsInvariantUICulture(ResCulture.Culture))
             {
-                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToStartLoadingCompanyInformation");
+                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToStartLoadingCompanyInformation", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pageUserException.AddMetadata<PageUserException>();
         }
@@ -604,7 +604,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!ExceptionExtensions.IsInvariantUICulture(ResCulture.Culture))
             {
-                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToStartLoadingEngagementGroupInBackground");
+                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToStartLoadingEngagementGroupInBackground", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pageUserException.AddMetadata<PageUserException>();
         }
@@ -626,7 +626,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!ExceptionExtensions.IsInvariantUICulture(ResCulture.Culture))
             {
-                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToStartLoadingInteractionInBackground");
+                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToStartLoadingInteractionInBackground", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pageUserException.AddMetadata<PageUserException>();
         }
@@ -648,7 +648,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!ExceptionExtensions.IsInvariantUICulture(ResCulture.Culture))
             {
-                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToStartLoadingValuesForSelectedDimension");
+                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToStartLoadingValuesForSelectedDimension", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pageUserException.AddMetadata<PageUserException>();
         }
@@ -671,7 +671,7 @@ namespace PelneRex.Client.Exceptions
                 };
             if (!ExceptionExtensions.IsInvariantUICulture(ResCulture.Culture))
             {
-                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToStartSavingAudienceSnapshots");
+                pageUserException.InvariantMessage = ResCulture.ResourceManager.GetString("FailedToStartSavingAudienceSnapshots", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pageUserException.AddMetadata<PageUserException>();
         }

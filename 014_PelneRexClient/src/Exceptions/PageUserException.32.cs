@@ -28,7 +28,7 @@ namespace PelneRex.Client.Exceptions
                 // renaming the resource entry breaks this lookup silently, not at compile time.
                 // GetString returns null for an unknown key, which leaves InvariantMessage null
                 // with no error raised.
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToViewSegmentSummaryWindow");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToViewSegmentSummaryWindow", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata runs last, after the code, resource identifiers and InvariantMessage are
             // assigned, so anything it reads from the exception is already filled in. Its generic
@@ -46,7 +46,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.FailedToViewSelectedAudienceSnapshotInstance, exception) { ExceptionCode = "Client-Page-45AB63D1", ResourceKey = "FailedToViewSelectedAudienceSnapshotInstance", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToViewSelectedAudienceSnapshotInstance");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToViewSelectedAudienceSnapshotInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -61,7 +61,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.FailedToViewWikiPageProvided, exception) { ExceptionCode = "Client-Page-17D9E9A1", ResourceKey = "FailedToViewWikiPageProvided", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToViewWikiPageProvided");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToViewWikiPageProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -76,7 +76,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.FailedToViewWorkflowResults, exception) { ExceptionCode = "Client-Page-1B8C5878", ResourceKey = "FailedToViewWorkflowResults", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToViewWorkflowResults");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToViewWorkflowResults", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -91,7 +91,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.FileChosenIsNotValidReport) { ExceptionCode = "Client-Page-FE6214ED", ResourceKey = "FileChosenIsNotValidReport", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FileChosenIsNotValidReport");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FileChosenIsNotValidReport", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -102,7 +102,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.FileCouldntBeOpenedInDesigner) { ExceptionCode = "Client-Page-AFBDEDB1", ResourceKey = "FileCouldntBeOpenedInDesigner", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FileCouldntBeOpenedInDesigner");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FileCouldntBeOpenedInDesigner", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -117,7 +117,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.FileToUploadDoesNotExist) { ExceptionCode = "Client-Page-7DB14201", ResourceKey = "FileToUploadDoesNotExist", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FileToUploadDoesNotExist");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FileToUploadDoesNotExist", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -131,7 +131,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.InteractionThatCreatedThisInstanceCouldNotBeLoaded) { ExceptionCode = "Client-Page-28A2373C", ResourceKey = "InteractionThatCreatedThisInstanceCouldNotBeLoaded", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("InteractionThatCreatedThisInstanceCouldNotBeLoaded");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("InteractionThatCreatedThisInstanceCouldNotBeLoaded", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -148,7 +148,7 @@ namespace PelneRex.Client.Exceptions
                 // The same arg0 fills the second template so both messages describe the same file
                 // name. If the two resource entries disagree on placeholders, only this branch
                 // throws, and only under a non-invariant culture.
-                ex.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("InvalidFileName"), arg0);
+                ex.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("InvalidFileName", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -159,7 +159,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ItemCouldntBeOpened) { ExceptionCode = "Client-Page-43DED7FC", ResourceKey = "ItemCouldntBeOpened", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("ItemCouldntBeOpened");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("ItemCouldntBeOpened", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -170,7 +170,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ItemCouldntBeOpenedInDesigner) { ExceptionCode = "Client-Page-F9FA226E", ResourceKey = "ItemCouldntBeOpenedInDesigner", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("ItemCouldntBeOpenedInDesigner");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("ItemCouldntBeOpenedInDesigner", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -186,7 +186,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The same arguments in the same order fill the second template, so the two
                 // messages always carry identical values.
-                ex.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("ItemsOutOfCouldNotBeRemoved"), arg0, arg1);
+                ex.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("ItemsOutOfCouldNotBeRemoved", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -202,7 +202,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // Both templates must accept exactly the placeholders {0} and {1}. A mismatch
                 // throws only when the culture is not invariant.
-                ex.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("ItemsOutOfWereNotRemoved"), arg0, arg1);
+                ex.InvariantMessage = string.Format(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("ItemsOutOfWereNotRemoved", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -213,7 +213,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.LandingPageCouldntBeOpened) { ExceptionCode = "Client-Page-49645E4D", ResourceKey = "LandingPageCouldntBeOpened", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("LandingPageCouldntBeOpened");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("LandingPageCouldntBeOpened", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -224,7 +224,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.MetricCouldntBeOpenedInDesigner) { ExceptionCode = "Client-Page-215C32F3", ResourceKey = "MetricCouldntBeOpenedInDesigner", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("MetricCouldntBeOpenedInDesigner");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("MetricCouldntBeOpenedInDesigner", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -235,7 +235,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ModelProjectCouldnTBeOpened) { ExceptionCode = "Client-Page-50EB3EA7", ResourceKey = "ModelProjectCouldnTBeOpened", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("ModelProjectCouldnTBeOpened");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("ModelProjectCouldnTBeOpened", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -250,7 +250,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.NewAudienceCannotBeCreatedAsNoAudienceDefinitionsHaveBeenConfigured) { ExceptionCode = "Client-Page-F40E96F1", ResourceKey = "NewAudienceCannotBeCreatedAsNoAudienceDefinitionsHaveBeenConfigured", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("NewAudienceCannotBeCreatedAsNoAudienceDefinitionsHaveBeenConfigured");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("NewAudienceCannotBeCreatedAsNoAudienceDefinitionsHaveBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -261,7 +261,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.NewAudienceCannotBeCreatedAsNoDocumentDatabaseOfferHistoryDefinitionsHaveBeenConfigured) { ExceptionCode = "Client-Page-DAB81C51", ResourceKey = "NewAudienceCannotBeCreatedAsNoDocumentDatabaseOfferHistoryDefinitionsHaveBeenConfigured", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("NewAudienceCannotBeCreatedAsNoDocumentDatabaseOfferHistoryDefinitionsHaveBeenConfigured");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("NewAudienceCannotBeCreatedAsNoDocumentDatabaseOfferHistoryDefinitionsHaveBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -272,7 +272,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.NewAudienceCannotBeCreatedAsNoNoSQLCollectionDefinitionsHaveBeenConfigured) { ExceptionCode = "Client-Page-ADB2517E", ResourceKey = "NewAudienceCannotBeCreatedAsNoNoSQLCollectionDefinitionsHaveBeenConfigured", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("NewAudienceCannotBeCreatedAsNoNoSQLCollectionDefinitionsHaveBeenConfigured");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("NewAudienceCannotBeCreatedAsNoNoSQLCollectionDefinitionsHaveBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -283,7 +283,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.NewAudienceCannotBeCreatedAsNoNoSQLOfferHistoryDefinitionsHaveBeenConfigured) { ExceptionCode = "Client-Page-4928802C", ResourceKey = "NewAudienceCannotBeCreatedAsNoNoSQLOfferHistoryDefinitionsHaveBeenConfigured", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("NewAudienceCannotBeCreatedAsNoNoSQLOfferHistoryDefinitionsHaveBeenConfigured");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("NewAudienceCannotBeCreatedAsNoNoSQLOfferHistoryDefinitionsHaveBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -294,7 +294,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.NoAudienceInstancesHaveBeenGeneratedForThisAudienceSnapshot) { ExceptionCode = "Client-Page-78E3F3F7", ResourceKey = "NoAudienceInstancesHaveBeenGeneratedForThisAudienceSnapshot", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("NoAudienceInstancesHaveBeenGeneratedForThisAudienceSnapshot");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("NoAudienceInstancesHaveBeenGeneratedForThisAudienceSnapshot", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -309,7 +309,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.NoDashboardPartHasBeenAssignedToThisCellToConfigure, exception) { ExceptionCode = "Client-Page-C22AF678", ResourceKey = "NoDashboardPartHasBeenAssignedToThisCellToConfigure", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("NoDashboardPartHasBeenAssignedToThisCellToConfigure");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("NoDashboardPartHasBeenAssignedToThisCellToConfigure", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -320,7 +320,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.NoDashboardWasProvidedToView) { ExceptionCode = "Client-Page-9ECE1E79", ResourceKey = "NoDashboardWasProvidedToView", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("NoDashboardWasProvidedToView");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("NoDashboardWasProvidedToView", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -335,7 +335,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.NoDefaultPageHasBeenConfigured, exception) { ExceptionCode = "Client-Page-95CAC78F", ResourceKey = "NoDefaultPageHasBeenConfigured", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("NoDefaultPageHasBeenConfigured");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("NoDefaultPageHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -350,7 +350,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.NoOrganizationDefinitionHasBeenCreated) { ExceptionCode = "Client-Page-793E5691", ResourceKey = "NoOrganizationDefinitionHasBeenCreated", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("NoOrganizationDefinitionHasBeenCreated");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("NoOrganizationDefinitionHasBeenCreated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -361,7 +361,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.NoURLHasBeenSpecifiedForThisReport) { ExceptionCode = "Client-Page-F46BC491", ResourceKey = "NoURLHasBeenSpecifiedForThisReport", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("NoURLHasBeenSpecifiedForThisReport");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("NoURLHasBeenSpecifiedForThisReport", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -379,7 +379,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.NoUrlreportHasBeenSpecifiedForThisReport) { ExceptionCode = "Client-Page-3F6ED97", ResourceKey = "NoUrlreportHasBeenSpecifiedForThisReport", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("NoUrlreportHasBeenSpecifiedForThisReport");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("NoUrlreportHasBeenSpecifiedForThisReport", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }
@@ -394,7 +394,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.OfferCouldntBeOpenedInDesigner) { ExceptionCode = "Client-Page-F8662FC7", ResourceKey = "OfferCouldntBeOpenedInDesigner", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("OfferCouldntBeOpenedInDesigner");
+                ex.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("OfferCouldntBeOpenedInDesigner", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<PageUserException>();
         }

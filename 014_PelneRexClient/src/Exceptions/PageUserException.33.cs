@@ -29,7 +29,7 @@ namespace PelneRex.Client.Exceptions
                 // GetString is keyed by a literal that must match the resource property name used
                 // in the constructor. Renaming the property without this string lets the lookup
                 // return null, which leaves InvariantMessage null.
-                result.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("Over100PagesOfResultsWereFoundThatMatchYourCurrentFiltersearchCriteria");
+                result.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("Over100PagesOfResultsWereFoundThatMatchYourCurrentFiltersearchCriteria", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata runs last, after ExceptionCode, the resource fields and InvariantMessage
             // are all assigned, so whatever it reads from the exception is already in place. Every
@@ -54,7 +54,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                result.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("OnlyImageDigitalAssetsCanBeAddedToEngagementWhiteboard");
+                result.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("OnlyImageDigitalAssetsCanBeAddedToEngagementWhiteboard", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -76,7 +76,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                result.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("OnlyLatestVersionOfSelectionRulesCanBeOpened");
+                result.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("OnlyLatestVersionOfSelectionRulesCanBeOpened", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -97,7 +97,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                result.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("OnlySqlBasedAudiencesCurrentlySupportSnapshots");
+                result.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("OnlySqlBasedAudiencesCurrentlySupportSnapshots", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -118,7 +118,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                result.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("OnlyLandingPagesDynamicDigitalAssetsAndInboundMessageListsCanBeOpenedInThisPage");
+                result.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("OnlyLandingPagesDynamicDigitalAssetsAndInboundMessageListsCanBeOpenedInThisPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -139,7 +139,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                result.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("OnlyDynamicDigitalAssetsBasedOnRealtimeDecisionsCanBeOpenedInThisPage");
+                result.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("OnlyDynamicDigitalAssetsBasedOnRealtimeDecisionsCanBeOpenedInThisPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -160,7 +160,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                result.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("OnlyAttributesAndSelectionRulesCanBeAddedAsDimensions");
+                result.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("OnlyAttributesAndSelectionRulesCanBeAddedAsDimensions", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -181,7 +181,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                result.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("OnlyModelProjectsAreSupportedByThisDesigner");
+                result.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("OnlyModelProjectsAreSupportedByThisDesigner", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -202,7 +202,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                result.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("RealtimeDecisionCouldntBeOpenedInDesigner");
+                result.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("RealtimeDecisionCouldntBeOpenedInDesigner", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -227,7 +227,7 @@ namespace PelneRex.Client.Exceptions
                 // The same arg0 is formatted into the second copy, so both messages name the same
                 // panel. Formatting a null from GetString throws ArgumentNullException, so the key
                 // literal must stay in step with the property name.
-                result.InvariantMessage = string.Format(Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("PanelIsNotValidAndCannotBeRefreshed"), arg0);
+                result.InvariantMessage = string.Format(Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("PanelIsNotValidAndCannotBeRefreshed", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata();
         }
@@ -251,7 +251,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // Only the resource text is stored here, and the inner exception passed to the
                 // constructor is left out of this copy.
-                result.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("PleaseEnterAnswerToYourSecurityQuestion");
+                result.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("PleaseEnterAnswerToYourSecurityQuestion", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -274,7 +274,7 @@ namespace PelneRex.Client.Exceptions
             if (!ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
                 // The inner exception is kept on the object but is not repeated in this copy.
-                result.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("PleaseEnterSecurityQuestion");
+                result.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("PleaseEnterSecurityQuestion", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -294,7 +294,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                result.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("RepeatOfNewPasswordMustMatchNewPasswordToApplyChanges");
+                result.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("RepeatOfNewPasswordMustMatchNewPasswordToApplyChanges", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -315,7 +315,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                result.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("PleaseEnterYourPasswordToChangeYourUserDetails");
+                result.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("PleaseEnterYourPasswordToChangeYourUserDetails", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -336,7 +336,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                result.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("PleaseEnterFullName");
+                result.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("PleaseEnterFullName", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -357,7 +357,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                result.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("PleaseEnterNewPassword");
+                result.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("PleaseEnterNewPassword", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -377,7 +377,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                result.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("PleaseWaitUntilCurrentDownloadFinishesAndTryAgain");
+                result.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("PleaseWaitUntilCurrentDownloadFinishesAndTryAgain", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -398,7 +398,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                result.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("RemovingItemFromParentThatHasntBeenLoadedIsNotCurrentlySupported");
+                result.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("RemovingItemFromParentThatHasntBeenLoadedIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -418,7 +418,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                result.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("PleaseEnterValidDateRange");
+                result.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("PleaseEnterValidDateRange", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -438,7 +438,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                result.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("PleaseAssignInputAudienceToAddMetadataDimensions");
+                result.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("PleaseAssignInputAudienceToAddMetadataDimensions", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -458,7 +458,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                result.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("PleaseChooseMetadataItemToCreateNewDimension");
+                result.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("PleaseChooseMetadataItemToCreateNewDimension", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -479,7 +479,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                result.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("PleaseChooseExportTemplate");
+                result.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("PleaseChooseExportTemplate", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -500,7 +500,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                result.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("PleaseWaitUntilCurrentUploadCompletesOrCancelThisUploadBeforeUploadingNewFile");
+                result.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("PleaseWaitUntilCurrentUploadCompletesOrCancelThisUploadBeforeUploadingNewFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -521,7 +521,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                result.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("PleaseSelectContentCellAndTryAgain");
+                result.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("PleaseSelectContentCellAndTryAgain", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -544,7 +544,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // This literal must match the property name above character for character, or the
                 // lookup returns null.
-                result.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("PleaseWaitUntilPageCompletesRefreshSoResultsCannotBeDisplayed");
+                result.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("PleaseWaitUntilPageCompletesRefreshSoResultsCannotBeDisplayed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -565,7 +565,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                result.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("PleaseEnterValidEmail");
+                result.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("PleaseEnterValidEmail", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }
@@ -586,7 +586,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                result.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("PleaseChooseAttributeToPrioritizeSample");
+                result.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("PleaseChooseAttributeToPrioritizeSample", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata();
         }

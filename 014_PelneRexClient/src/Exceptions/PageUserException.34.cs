@@ -27,7 +27,7 @@ public partial class PageUserException : UserException
         {
             // This is a second lookup by key through the ResourceManager, not through the typed
             // property. A mistyped key here returns null without raising any error.
-            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ReportCouldNotBeOpened");
+            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ReportCouldNotBeOpened", System.Globalization.CultureInfo.InvariantCulture);
         }
         // AddMetadata runs last so it sees every property set above, including InvariantMessage.
         // The exception is returned rather than thrown, so callers write "throw
@@ -40,7 +40,7 @@ public partial class PageUserException : UserException
         var ex = new PageUserException(UserExceptions.Page.ReportToBeEditedIsNotSupported) { ExceptionCode = "Client-Page-3186CE24", ResourceKey = "ReportToBeEditedIsNotSupported", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!UserExceptions.Page.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ReportToBeEditedIsNotSupported");
+            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ReportToBeEditedIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -50,7 +50,7 @@ public partial class PageUserException : UserException
         var ex = new PageUserException(UserExceptions.Page.SelectedAttributeCannotBeUsedAsItCantBeUsedInDatabaseQueries) { ExceptionCode = "Client-Page-70868485", ResourceKey = "SelectedAttributeCannotBeUsedAsItCantBeUsedInDatabaseQueries", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!UserExceptions.Page.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SelectedAttributeCannotBeUsedAsItCantBeUsedInDatabaseQueries");
+            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SelectedAttributeCannotBeUsedAsItCantBeUsedInDatabaseQueries", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -60,7 +60,7 @@ public partial class PageUserException : UserException
         var ex = new PageUserException(UserExceptions.Page.SelectedAttributeCannotBeUsedAsItDoesNotExposeAnyValues) { ExceptionCode = "Client-Page-FF17590D", ResourceKey = "SelectedAttributeCannotBeUsedAsItDoesNotExposeAnyValues", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!UserExceptions.Page.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SelectedAttributeCannotBeUsedAsItDoesNotExposeAnyValues");
+            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SelectedAttributeCannotBeUsedAsItDoesNotExposeAnyValues", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -70,7 +70,7 @@ public partial class PageUserException : UserException
         var ex = new PageUserException(UserExceptions.Page.SelectedAttributeCannotBeUsedInThisContext) { ExceptionCode = "Client-Page-25F1E6E0", ResourceKey = "SelectedAttributeCannotBeUsedInThisContext", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!UserExceptions.Page.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SelectedAttributeCannotBeUsedInThisContext");
+            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SelectedAttributeCannotBeUsedInThisContext", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -80,7 +80,7 @@ public partial class PageUserException : UserException
         var ex = new PageUserException(UserExceptions.Page.SelectedAudienceCannotBeUsedAsItMakesUseOfThisCellList) { ExceptionCode = "Client-Page-B88BEDB8", ResourceKey = "SelectedAudienceCannotBeUsedAsItMakesUseOfThisCellList", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!UserExceptions.Page.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SelectedAudienceCannotBeUsedAsItMakesUseOfThisCellList");
+            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SelectedAudienceCannotBeUsedAsItMakesUseOfThisCellList", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -95,7 +95,7 @@ public partial class PageUserException : UserException
         var ex = new PageUserException(UserExceptions.Page.SelectedBlockCouldNotBeRemoved) { ExceptionCode = "Client-Page-104691", ResourceKey = "SelectedBlockCouldNotBeRemoved", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!UserExceptions.Page.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SelectedBlockCouldNotBeRemoved");
+            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SelectedBlockCouldNotBeRemoved", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -105,7 +105,7 @@ public partial class PageUserException : UserException
         var ex = new PageUserException(UserExceptions.Page.SelectedConnectionCouldNotBeRemoved) { ExceptionCode = "Client-Page-37D02B0C", ResourceKey = "SelectedConnectionCouldNotBeRemoved", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!UserExceptions.Page.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SelectedConnectionCouldNotBeRemoved");
+            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SelectedConnectionCouldNotBeRemoved", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -115,7 +115,7 @@ public partial class PageUserException : UserException
         var ex = new PageUserException(UserExceptions.Page.SelectedConnectionWasNotRemoved) { ExceptionCode = "Client-Page-3E2AE57D", ResourceKey = "SelectedConnectionWasNotRemoved", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!UserExceptions.Page.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SelectedConnectionWasNotRemoved");
+            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SelectedConnectionWasNotRemoved", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -129,7 +129,7 @@ public partial class PageUserException : UserException
         var ex = new PageUserException(UserExceptions.Page.SelectedEngagementGroupHasAlreadyBeenAddedToEngagementWhiteboard) { ExceptionCode = "Client-Page-4B7E1EC4", ResourceKey = "SelectedEngagementGroupHasAlreadyBeenAddedToEngagementWhiteboard", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!UserExceptions.Page.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SelectedEngagementGroupHasAlreadyBeenAddedToEngagementWhiteboard");
+            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SelectedEngagementGroupHasAlreadyBeenAddedToEngagementWhiteboard", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -139,7 +139,7 @@ public partial class PageUserException : UserException
         var ex = new PageUserException(UserExceptions.Page.SelectedItemWasNotRemoved) { ExceptionCode = "Client-Page-14A479EE", ResourceKey = "SelectedItemWasNotRemoved", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!UserExceptions.Page.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SelectedItemWasNotRemoved");
+            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SelectedItemWasNotRemoved", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -149,7 +149,7 @@ public partial class PageUserException : UserException
         var ex = new PageUserException(UserExceptions.Page.SelectedNoteCouldNotBeRemoved) { ExceptionCode = "Client-Page-E4CDB450", ResourceKey = "SelectedNoteCouldNotBeRemoved", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!UserExceptions.Page.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SelectedNoteCouldNotBeRemoved");
+            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SelectedNoteCouldNotBeRemoved", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -162,7 +162,7 @@ public partial class PageUserException : UserException
         var ex = new PageUserException(UserExceptions.Page.SelectedPlanCouldNotBeFoundOnThisPage) { ExceptionCode = "Client-Page-8C92515F", ResourceKey = "SelectedPlanCouldNotBeFoundOnThisPage", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!UserExceptions.Page.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SelectedPlanCouldNotBeFoundOnThisPage");
+            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SelectedPlanCouldNotBeFoundOnThisPage", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -172,7 +172,7 @@ public partial class PageUserException : UserException
         var ex = new PageUserException(UserExceptions.Page.SelectedWorkflowInstanceHasNotYetBeenCreated) { ExceptionCode = "Client-Page-6115C790", ResourceKey = "SelectedWorkflowInstanceHasNotYetBeenCreated", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!UserExceptions.Page.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SelectedWorkflowInstanceHasNotYetBeenCreated");
+            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SelectedWorkflowInstanceHasNotYetBeenCreated", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -188,7 +188,7 @@ public partial class PageUserException : UserException
             // The same argument is formatted into the text fetched by key. If GetString returns
             // null because the key is missing, string.Format throws ArgumentNullException, and the
             // factory fails instead of returning an exception.
-            ex.InvariantMessage = string.Format(UserExceptions.Page.ResourceManager.GetString("SelectionRuleIsNotValidAndAnExportCannotBeStarted"), arg0);
+            ex.InvariantMessage = string.Format(UserExceptions.Page.ResourceManager.GetString("SelectionRuleIsNotValidAndAnExportCannotBeStarted", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return ex.AddMetadata();
     }
@@ -201,7 +201,7 @@ public partial class PageUserException : UserException
         {
             // The argument must be passed to both calls so that Message and InvariantMessage
             // describe the same rule.
-            ex.InvariantMessage = string.Format(UserExceptions.Page.ResourceManager.GetString("SelectionRuleIsNotValidAndAWaterfallReportCannotBeCreated"), arg0);
+            ex.InvariantMessage = string.Format(UserExceptions.Page.ResourceManager.GetString("SelectionRuleIsNotValidAndAWaterfallReportCannotBeCreated", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return ex.AddMetadata();
     }
@@ -214,7 +214,7 @@ public partial class PageUserException : UserException
         {
             // The argument must be passed to both calls so that Message and InvariantMessage
             // describe the same rule.
-            ex.InvariantMessage = string.Format(UserExceptions.Page.ResourceManager.GetString("SelectionRuleIsNotValidAndCountCannotBeRefreshed"), arg0);
+            ex.InvariantMessage = string.Format(UserExceptions.Page.ResourceManager.GetString("SelectionRuleIsNotValidAndCountCannotBeRefreshed", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return ex.AddMetadata();
     }
@@ -224,7 +224,7 @@ public partial class PageUserException : UserException
         var ex = new PageUserException(UserExceptions.Page.SpecificVersionOfLandingPageCouldntBeOpenedInDesigner) { ExceptionCode = "Client-Page-939B08C2", ResourceKey = "SpecificVersionOfLandingPageCouldntBeOpenedInDesigner", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!UserExceptions.Page.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SpecificVersionOfLandingPageCouldntBeOpenedInDesigner");
+            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SpecificVersionOfLandingPageCouldntBeOpenedInDesigner", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -234,7 +234,7 @@ public partial class PageUserException : UserException
         var ex = new PageUserException(UserExceptions.Page.SpecificVersionOfThisDigitalAssetCouldntBeOpenedInDesigner) { ExceptionCode = "Client-Page-E39D50D0", ResourceKey = "SpecificVersionOfThisDigitalAssetCouldntBeOpenedInDesigner", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!UserExceptions.Page.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SpecificVersionOfThisDigitalAssetCouldntBeOpenedInDesigner");
+            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SpecificVersionOfThisDigitalAssetCouldntBeOpenedInDesigner", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -244,7 +244,7 @@ public partial class PageUserException : UserException
         var ex = new PageUserException(UserExceptions.Page.SpecificVersionOfThisOfferCouldntBeOpenedInDesigner) { ExceptionCode = "Client-Page-A55CAF84", ResourceKey = "SpecificVersionOfThisOfferCouldntBeOpenedInDesigner", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!UserExceptions.Page.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SpecificVersionOfThisOfferCouldntBeOpenedInDesigner");
+            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SpecificVersionOfThisOfferCouldntBeOpenedInDesigner", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -254,7 +254,7 @@ public partial class PageUserException : UserException
         var ex = new PageUserException(UserExceptions.Page.SubscriptionGroupCouldntBeOpened) { ExceptionCode = "Client-Page-DAE20B35", ResourceKey = "SubscriptionGroupCouldntBeOpened", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!UserExceptions.Page.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SubscriptionGroupCouldntBeOpened");
+            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SubscriptionGroupCouldntBeOpened", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -264,7 +264,7 @@ public partial class PageUserException : UserException
         var ex = new PageUserException(UserExceptions.Page.SubscriptionGroupDesignerPluginCouldNotBeLoaded) { ExceptionCode = "Client-Page-BC3C6CC6", ResourceKey = "SubscriptionGroupDesignerPluginCouldNotBeLoaded", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!UserExceptions.Page.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SubscriptionGroupDesignerPluginCouldNotBeLoaded");
+            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("SubscriptionGroupDesignerPluginCouldNotBeLoaded", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -278,7 +278,7 @@ public partial class PageUserException : UserException
         var ex = new PageUserException(UserExceptions.Page.ThePublishedURLDoesNotStartWithHttpOrHttpsSoCannotBeOpenedInAWebBrowser) { ExceptionCode = "Client-Page-1213037B", ResourceKey = "ThePublishedURLDoesNotStartWithHttpOrHttpsSoCannotBeOpenedInAWebBrowser", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!UserExceptions.Page.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThePublishedURLDoesNotStartWithHttpOrHttpsSoCannotBeOpenedInAWebBrowser");
+            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThePublishedURLDoesNotStartWithHttpOrHttpsSoCannotBeOpenedInAWebBrowser", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -292,7 +292,7 @@ public partial class PageUserException : UserException
         var ex = new PageUserException(UserExceptions.Page.ThereAreNoErrorDetailsToCopyToClipboard) { ExceptionCode = "Client-Page-9A483D62", ResourceKey = "ThereAreNoErrorDetailsToCopyToClipboard", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!UserExceptions.Page.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThereAreNoErrorDetailsToCopyToClipboard");
+            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThereAreNoErrorDetailsToCopyToClipboard", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -304,7 +304,7 @@ public partial class PageUserException : UserException
         var ex = new PageUserException(UserExceptions.Page.ThereIsNoPageToBeSaved, exception) { ExceptionCode = "Client-Page-11CA29DF", ResourceKey = "ThereIsNoPageToBeSaved", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!UserExceptions.Page.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThereIsNoPageToBeSaved");
+            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThereIsNoPageToBeSaved", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -314,7 +314,7 @@ public partial class PageUserException : UserException
         var ex = new PageUserException(UserExceptions.Page.ThisActivityBlockDoesNotHaveAnyConfiguration) { ExceptionCode = "Client-Page-99AE591C", ResourceKey = "ThisActivityBlockDoesNotHaveAnyConfiguration", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!UserExceptions.Page.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisActivityBlockDoesNotHaveAnyConfiguration");
+            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisActivityBlockDoesNotHaveAnyConfiguration", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -328,7 +328,7 @@ public partial class PageUserException : UserException
         var ex = new PageUserException(UserExceptions.Page.ThisActivityIsSupportedButFailedToBeCreated) { ExceptionCode = "Client-Page-3865DE03", ResourceKey = "ThisActivityIsSupportedButFailedToBeCreated", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!UserExceptions.Page.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisActivityIsSupportedButFailedToBeCreated");
+            ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisActivityIsSupportedButFailedToBeCreated", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }

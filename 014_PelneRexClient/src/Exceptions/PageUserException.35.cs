@@ -39,7 +39,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // This is looked up by the literal key through ResourceManager, not through the
                 // property. A misspelt key yields null here without any error.
-                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisBlockDoesNotSupportResults");
+                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisBlockDoesNotSupportResults", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata runs last so it sees ExceptionCode, the resource names and
             // InvariantMessage already assigned. Moving it above the culture check would record
@@ -69,7 +69,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisBlockTypeIsNotCurrentlySupported");
+                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisBlockTypeIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<PageUserException>();
 
@@ -96,7 +96,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisBlockTypeIsSupportedButFailedToBeCreated");
+                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisBlockTypeIsSupportedButFailedToBeCreated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<PageUserException>();
 
@@ -121,7 +121,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisConnectionCannotBeRemoved");
+                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisConnectionCannotBeRemoved", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<PageUserException>();
 
@@ -150,7 +150,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisEngagementActivityCannotBeActivatedDueToItsParentEngagementGroupBeingInvalid");
+                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisEngagementActivityCannotBeActivatedDueToItsParentEngagementGroupBeingInvalid", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<PageUserException>();
 
@@ -175,7 +175,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisEngagementActivityIsCurrentlyInvalidAndCannotBeActivated");
+                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisEngagementActivityIsCurrentlyInvalidAndCannotBeActivated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<PageUserException>();
 
@@ -204,7 +204,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisInteractionIsLinkedToPartOfOrganizationToWhichYouDoNotHaveAccess");
+                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisInteractionIsLinkedToPartOfOrganizationToWhichYouDoNotHaveAccess", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<PageUserException>();
 
@@ -229,7 +229,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisIsTemplateInteractionAndCannotBeUsedInProduction");
+                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisIsTemplateInteractionAndCannotBeUsedInProduction", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<PageUserException>();
 
@@ -254,7 +254,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisMetricTypeIsNotSupported");
+                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisMetricTypeIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<PageUserException>();
 
@@ -279,7 +279,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisObjectTypeIsNotSupported");
+                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisObjectTypeIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<PageUserException>();
 
@@ -304,7 +304,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisPanelDoesNotSupportRefreshingResults");
+                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisPanelDoesNotSupportRefreshingResults", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<PageUserException>();
 
@@ -333,7 +333,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisPlanIsLinkedToPartOfOrganizationToWhichYouDoNotHaveAccess");
+                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisPlanIsLinkedToPartOfOrganizationToWhichYouDoNotHaveAccess", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<PageUserException>();
 
@@ -358,7 +358,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisRealtimeDecisionTypeIsNotSupported");
+                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisRealtimeDecisionTypeIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<PageUserException>();
 
@@ -383,7 +383,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisWorkflowIsCurrentlyInvalidAndCannotBeActivated");
+                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ThisWorkflowIsCurrentlyInvalidAndCannotBeActivated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<PageUserException>();
 
@@ -412,7 +412,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("TooManyAuditLogEntriesMatchDateRangePleaseLimitDateRangeAndTryAgain");
+                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("TooManyAuditLogEntriesMatchDateRangePleaseLimitDateRangeAndTryAgain", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<PageUserException>();
 
@@ -437,7 +437,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("TooManyServerLogEntriesMatchDateRangePleaseLimitDateRangeAndTryAgain");
+                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("TooManyServerLogEntriesMatchDateRangePleaseLimitDateRangeAndTryAgain", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<PageUserException>();
 
@@ -466,7 +466,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("TooManySqlTraceLogEntriesPleaseLimitDateRangeAndTryAgain");
+                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("TooManySqlTraceLogEntriesPleaseLimitDateRangeAndTryAgain", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<PageUserException>();
 
@@ -491,7 +491,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("TypeOfAnalysisPanelIsNotSupported");
+                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("TypeOfAnalysisPanelIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<PageUserException>();
 
@@ -516,7 +516,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("TypeOfDigitalAssetIsNotSupported");
+                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("TypeOfDigitalAssetIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<PageUserException>();
 
@@ -545,7 +545,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("TypeOfItemIsNotSupported");
+                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("TypeOfItemIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<PageUserException>();
 
@@ -581,7 +581,7 @@ namespace PelneRex.Client.Exceptions
                 // This applies the same arg0 to the text fetched by key, so both messages carry
                 // the same value. If the key lookup returns null, string.Format throws
                 // ArgumentNullException instead of leaving InvariantMessage unset.
-                result.InvariantMessage = string.Format(UserExceptions.Page.ResourceManager.GetString("UnableToAuthenticateTheUser"), arg0);
+                result.InvariantMessage = string.Format(UserExceptions.Page.ResourceManager.GetString("UnableToAuthenticateTheUser", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<PageUserException>();
 
@@ -610,7 +610,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("URLDoesNotStartWithHttpOrHttpsSoCannotBeOpenedInAWebBrowser");
+                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("URLDoesNotStartWithHttpOrHttpsSoCannotBeOpenedInAWebBrowser", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<PageUserException>();
 
@@ -635,7 +635,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ViewingAudienceSnapshotInstanceResultsIsNotCurrentlySupported");
+                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("ViewingAudienceSnapshotInstanceResultsIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<PageUserException>();
 
@@ -664,7 +664,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("WikiPageCouldntBeOpened");
+                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("WikiPageCouldntBeOpened", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<PageUserException>();
 
@@ -689,7 +689,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("WikiPageNoLongerExists");
+                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("WikiPageNoLongerExists", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<PageUserException>();
 
@@ -724,7 +724,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The inner exception's details are not appended here, so readers of
                 // InvariantMessage see only the fixed resource text.
-                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("WikiSearchCompletedButNoErrorInformationWasProvided");
+                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("WikiSearchCompletedButNoErrorInformationWasProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<PageUserException>();
 
@@ -749,7 +749,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("WorkspaceChosenDoesntContainSelectionRulesOrAnalysisPanels");
+                result.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("WorkspaceChosenDoesntContainSelectionRulesOrAnalysisPanels", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<PageUserException>();
 

@@ -32,7 +32,7 @@ public partial class PageUserException : UserException
             // The key string must name an existing entry in the Page resources. A key that is
             // missing or misspelled is not detected at compile time, unlike the strongly typed
             // property used for the constructor.
-            exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("YouDoNotHavePermissionToOpenRealtimeDecisions");
+            exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("YouDoNotHavePermissionToOpenRealtimeDecisions", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         // AddMetadata runs last so that it sees the code, the resource fields and any invariant
         // message already set.
@@ -55,7 +55,7 @@ public partial class PageUserException : UserException
         };
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("YouDoNotHavePermissionToOpenAnalysisPanels");
+            exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("YouDoNotHavePermissionToOpenAnalysisPanels", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata();
     }
@@ -72,7 +72,7 @@ public partial class PageUserException : UserException
         };
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("YouDoNotHavePermissionToOpenScorecards");
+            exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("YouDoNotHavePermissionToOpenScorecards", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata();
     }
@@ -89,7 +89,7 @@ public partial class PageUserException : UserException
         };
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("YouDoNotHavePermissionToCopyInteractionActivitiesToClipboard");
+            exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("YouDoNotHavePermissionToCopyInteractionActivitiesToClipboard", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata();
     }
@@ -106,7 +106,7 @@ public partial class PageUserException : UserException
         };
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("YouDoNotHavePermissionToOpenDecisionRules");
+            exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("YouDoNotHavePermissionToOpenDecisionRules", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata();
     }
@@ -127,7 +127,7 @@ public partial class PageUserException : UserException
         };
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("YouDoNotHavePermissionToOpenSelectionRules");
+            exception.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("YouDoNotHavePermissionToOpenSelectionRules", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata();
     }
@@ -150,7 +150,7 @@ public partial class PageUserException : UserException
         };
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
         {
-            exceptionObj.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("YouDoNotHavePermissionToCreateNewWikiPage");
+            exceptionObj.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("YouDoNotHavePermissionToCreateNewWikiPage", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return exceptionObj.AddMetadata();
     }
@@ -171,7 +171,7 @@ public partial class PageUserException : UserException
         };
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
         {
-            exceptionObj.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("YourDetailsHaveBeenUpdatedButProfileImageCouldNotBeSaved");
+            exceptionObj.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("YourDetailsHaveBeenUpdatedButProfileImageCouldNotBeSaved", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return exceptionObj.AddMetadata();
     }

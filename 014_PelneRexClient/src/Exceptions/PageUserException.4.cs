@@ -27,7 +27,7 @@ namespace PelneRex.Client.Exceptions
                 // not caught at compile time, and ResourceManager.GetString returns null for a
                 // name it cannot find, which would leave InvariantMessage null. Keep it identical
                 // to ResourceKey.
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewEngagementGroup");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewEngagementGroup", System.Globalization.CultureInfo.InvariantCulture);
             }
             // InvariantMessage is assigned before the object is handed to AddMetadata, so that
             // call sees the finished exception. Keep this as the last step. The generic argument
@@ -47,7 +47,7 @@ namespace PelneRex.Client.Exceptions
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
                 // The key string must match ResourceKey, or the lookup yields null.
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewExportTemplate");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewExportTemplate", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<PageUserException>(userException);
         }
@@ -66,7 +66,7 @@ namespace PelneRex.Client.Exceptions
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
                 // The key must stay equal to the property name and to ResourceKey.
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewInteraction");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewInteraction", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<PageUserException>(userException);
         }
@@ -81,7 +81,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new PageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.FailedToCreateNewItem, exception) { ExceptionCode = "Client-Page-4A367FD5", ResourceKey = "FailedToCreateNewItem", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewItem");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewItem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<PageUserException>(userException);
         }
@@ -96,7 +96,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new PageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.FailedToCreateNewLandingPage, exception) { ExceptionCode = "Client-Page-E5A0DAA4", ResourceKey = "FailedToCreateNewLandingPage", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewLandingPage");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewLandingPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<PageUserException>(userException);
         }
@@ -111,7 +111,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new PageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.FailedToCreateNewModelProject, exception) { ExceptionCode = "Client-Page-262481BA", ResourceKey = "FailedToCreateNewModelProject", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewModelProject");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewModelProject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<PageUserException>(userException);
         }
@@ -126,7 +126,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new PageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.FailedToCreateNewOffer, exception) { ExceptionCode = "Client-Page-E0E9926A", ResourceKey = "FailedToCreateNewOffer", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewOffer");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewOffer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<PageUserException>(userException);
         }
@@ -141,7 +141,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new PageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.FailedToCreateNewPlan, exception) { ExceptionCode = "Client-Page-134F0CD7", ResourceKey = "FailedToCreateNewPlan", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewPlan");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewPlan", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<PageUserException>(userException);
         }
@@ -156,7 +156,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new PageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.FailedToCreateNewSubscriptionGroup, exception) { ExceptionCode = "Client-Page-603C29FC", ResourceKey = "FailedToCreateNewSubscriptionGroup", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewSubscriptionGroup");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewSubscriptionGroup", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<PageUserException>(userException);
         }
@@ -172,7 +172,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new PageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.FailedToCreateNewWikiPage, exception) { ExceptionCode = "Client-Page-5F5C6F9B", ResourceKey = "FailedToCreateNewWikiPage", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewWikiPage");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewWikiPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<PageUserException>(userException);
         }
@@ -188,7 +188,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new PageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.FailedToCreateNewWikiPageAndInsertThisLinkIntoCurrentWikiPage, exception) { ExceptionCode = "Client-Page-4288C23B", ResourceKey = "FailedToCreateNewWikiPageAndInsertThisLinkIntoCurrentWikiPage", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewWikiPageAndInsertThisLinkIntoCurrentWikiPage");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToCreateNewWikiPageAndInsertThisLinkIntoCurrentWikiPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<PageUserException>(userException);
         }
@@ -203,7 +203,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new PageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.FailedToDeactivateAllWorkflowTriggersInThisInteraction, exception) { ExceptionCode = "Client-Page-B2C189F8", ResourceKey = "FailedToDeactivateAllWorkflowTriggersInThisInteraction", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToDeactivateAllWorkflowTriggersInThisInteraction");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToDeactivateAllWorkflowTriggersInThisInteraction", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<PageUserException>(userException);
         }
@@ -218,7 +218,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new PageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.FailedToDeactivateWorkflow, exception) { ExceptionCode = "Client-Page-1686BC77", ResourceKey = "FailedToDeactivateWorkflow", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToDeactivateWorkflow");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToDeactivateWorkflow", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<PageUserException>(userException);
         }
@@ -233,7 +233,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new PageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.FailedToDeleteCurrentPlaninteraction, exception) { ExceptionCode = "Client-Page-42C1909D", ResourceKey = "FailedToDeleteCurrentPlaninteraction", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToDeleteCurrentPlaninteraction");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToDeleteCurrentPlaninteraction", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<PageUserException>(userException);
         }
@@ -250,7 +250,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new PageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.FailedToDeleteCurrentWikiPage, exception) { ExceptionCode = "Client-Page-AA99977", ResourceKey = "FailedToDeleteCurrentWikiPage", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToDeleteCurrentWikiPage");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToDeleteCurrentWikiPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<PageUserException>(userException);
         }
@@ -265,7 +265,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new PageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.FailedToDeleteSpecifiedFile, exception) { ExceptionCode = "Client-Page-45CC91C5", ResourceKey = "FailedToDeleteSpecifiedFile", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToDeleteSpecifiedFile");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToDeleteSpecifiedFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<PageUserException>(userException);
         }
@@ -280,7 +280,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new PageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.FailedToDetachSelectedPlaninteractionFromItsParentPlan, exception) { ExceptionCode = "Client-Page-3F1634FE", ResourceKey = "FailedToDetachSelectedPlaninteractionFromItsParentPlan", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToDetachSelectedPlaninteractionFromItsParentPlan");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToDetachSelectedPlaninteractionFromItsParentPlan", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<PageUserException>(userException);
         }
@@ -295,7 +295,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new PageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.FailedToDetermineIfAnyOfOpenConfigurationPagesNeedsToBeSaved, exception) { ExceptionCode = "Client-Page-F6A935C9", ResourceKey = "FailedToDetermineIfAnyOfOpenConfigurationPagesNeedsToBeSaved", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToDetermineIfAnyOfOpenConfigurationPagesNeedsToBeSaved");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToDetermineIfAnyOfOpenConfigurationPagesNeedsToBeSaved", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<PageUserException>(userException);
         }
@@ -310,7 +310,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new PageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.FailedToDetermineIfStorageItemProvidedIsContainedWithinThisPage, exception) { ExceptionCode = "Client-Page-63AFB59A", ResourceKey = "FailedToDetermineIfStorageItemProvidedIsContainedWithinThisPage", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToDetermineIfStorageItemProvidedIsContainedWithinThisPage");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToDetermineIfStorageItemProvidedIsContainedWithinThisPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<PageUserException>(userException);
         }
@@ -325,7 +325,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new PageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.FailedToDownloadErrorLogFile, exception) { ExceptionCode = "Client-Page-E96D2284", ResourceKey = "FailedToDownloadErrorLogFile", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToDownloadErrorLogFile");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToDownloadErrorLogFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<PageUserException>(userException);
         }
@@ -340,7 +340,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new PageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.FailedToEditCurrentReport, exception) { ExceptionCode = "Client-Page-754CD67B", ResourceKey = "FailedToEditCurrentReport", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToEditCurrentReport");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToEditCurrentReport", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<PageUserException>(userException);
         }
@@ -354,7 +354,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new PageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.FailedToEditCurrentWikiPage, exception) { ExceptionCode = "Client-Page-D3A6B2C8", ResourceKey = "FailedToEditCurrentWikiPage", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToEditCurrentWikiPage");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToEditCurrentWikiPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<PageUserException>(userException);
         }
@@ -369,7 +369,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new PageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.FailedToEditLayoutColumn, exception) { ExceptionCode = "Client-Page-7A1720E6", ResourceKey = "FailedToEditLayoutColumn", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToEditLayoutColumn");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToEditLayoutColumn", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<PageUserException>(userException);
         }
@@ -384,7 +384,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new PageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.FailedToEditLayoutRow, exception) { ExceptionCode = "Client-Page-6EF148B0", ResourceKey = "FailedToEditLayoutRow", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToEditLayoutRow");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToEditLayoutRow", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<PageUserException>(userException);
         }
@@ -398,7 +398,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new PageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.FailedToEditSelectedDimension, exception) { ExceptionCode = "Client-Page-D18274CD", ResourceKey = "FailedToEditSelectedDimension", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToEditSelectedDimension");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToEditSelectedDimension", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<PageUserException>(userException);
         }
@@ -412,7 +412,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new PageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.FailedToEditSelectedPlan, exception) { ExceptionCode = "Client-Page-EA65D2E4", ResourceKey = "FailedToEditSelectedPlan", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToEditSelectedPlan");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToEditSelectedPlan", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<PageUserException>(userException);
         }
@@ -427,7 +427,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new PageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.FailedToExportAuditLog, exception) { ExceptionCode = "Client-Page-43B1F2D5", ResourceKey = "FailedToExportAuditLog", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToExportAuditLog");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToExportAuditLog", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<PageUserException>(userException);
         }
@@ -441,7 +441,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new PageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.FailedToExportHousekeepingDetails, exception) { ExceptionCode = "Client-Page-43ADEF19", ResourceKey = "FailedToExportHousekeepingDetails", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToExportHousekeepingDetails");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToExportHousekeepingDetails", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<PageUserException>(userException);
         }
@@ -457,7 +457,7 @@ namespace PelneRex.Client.Exceptions
             var userException = new PageUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.FailedToExportServerLog, exception) { ExceptionCode = "Client-Page-49362E59", ResourceKey = "FailedToExportServerLog", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToExportServerLog");
+                userException.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToExportServerLog", System.Globalization.CultureInfo.InvariantCulture);
             }
             return PelneRex.Shared.ExceptionExtensions.AddMetadata<PageUserException>(userException);
         }

@@ -29,7 +29,7 @@ namespace PelneRex.Client.Exceptions
                 // The lookup string must equal ResourceKey exactly, because GetString goes by
                 // name. A misspelled key does not fail at compile time the way the generated
                 // property above would.
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializePage");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializePage", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata runs after the initializer and after the invariant lookup, so it sees
             // the code, the keys and any invariant message already set. The factory returns its
@@ -45,7 +45,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(UserExceptions.Page.FailedToInitializePageBeforeItHasBeenShown, exception) { ExceptionCode = "Client-Page-B254FE7E", ResourceKey = "FailedToInitializePageBeforeItHasBeenShown", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializePageBeforeItHasBeenShown");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializePageBeforeItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -57,7 +57,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(UserExceptions.Page.FailedToInitializeBrowserPageBeforeItHasBeenShown, exception) { ExceptionCode = "Client-Page-1A3044C2", ResourceKey = "FailedToInitializeBrowserPageBeforeItHasBeenShown", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeBrowserPageBeforeItHasBeenShown");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeBrowserPageBeforeItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -69,7 +69,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(UserExceptions.Page.FailedToInitializeDashboardViewer, exception) { ExceptionCode = "Client-Page-E516A206", ResourceKey = "FailedToInitializeDashboardViewer", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeDashboardViewer");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeDashboardViewer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -79,7 +79,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(UserExceptions.Page.FailedToInitializeDashboardViewerPage, exception) { ExceptionCode = "Client-Page-103ABF01", ResourceKey = "FailedToInitializeDashboardViewerPage", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeDashboardViewerPage");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeDashboardViewerPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -91,7 +91,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(UserExceptions.Page.FailedToGetUniquePartNameFromCurrentDashboard, exception) { ExceptionCode = "Client-Page-3BC392A4", ResourceKey = "FailedToGetUniquePartNameFromCurrentDashboard", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToGetUniquePartNameFromCurrentDashboard");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToGetUniquePartNameFromCurrentDashboard", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -108,7 +108,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(UserExceptions.Page.FailedToHandleCurrentItemChanging, exception) { ExceptionCode = "Client-Page-4E89FE1", ResourceKey = "FailedToHandleCurrentItemChanging", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToHandleCurrentItemChanging");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToHandleCurrentItemChanging", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -122,7 +122,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(UserExceptions.Page.FailedToInitializeMetricDesigner, exception) { ExceptionCode = "Client-Page-162B9F1", ResourceKey = "FailedToInitializeMetricDesigner", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeMetricDesigner");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeMetricDesigner", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -132,7 +132,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(UserExceptions.Page.FailedToInitializeMessageListDesigner, exception) { ExceptionCode = "Client-Page-965A529E", ResourceKey = "FailedToInitializeMessageListDesigner", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeMessageListDesigner");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeMessageListDesigner", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -142,7 +142,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(UserExceptions.Page.FailedToInitializeOfferDesigner, exception) { ExceptionCode = "Client-Page-19F57AD9", ResourceKey = "FailedToInitializeOfferDesigner", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeOfferDesigner");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeOfferDesigner", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -152,7 +152,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(UserExceptions.Page.FailedToInitializeRuleDesigner, exception) { ExceptionCode = "Client-Page-EF8241F3", ResourceKey = "FailedToInitializeRuleDesigner", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeRuleDesigner");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeRuleDesigner", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -162,7 +162,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(UserExceptions.Page.FailedToInitializeEngagementGroupDesigner, exception) { ExceptionCode = "Client-Page-A4F5AB3B", ResourceKey = "FailedToInitializeEngagementGroupDesigner", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeEngagementGroupDesigner");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeEngagementGroupDesigner", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -172,7 +172,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(UserExceptions.Page.FailedToInitializeInteractionDesigner, exception) { ExceptionCode = "Client-Page-281D5ACF", ResourceKey = "FailedToInitializeInteractionDesigner", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeInteractionDesigner");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeInteractionDesigner", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -182,7 +182,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(UserExceptions.Page.FailedToInitializeRealtimeDecisionDesigner, exception) { ExceptionCode = "Client-Page-A40D84D2", ResourceKey = "FailedToInitializeRealtimeDecisionDesigner", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeRealtimeDecisionDesigner");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeRealtimeDecisionDesigner", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -195,7 +195,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(UserExceptions.Page.FailedToInitializePublishedContentTracker, exception) { ExceptionCode = "Client-Page-DF23169", ResourceKey = "FailedToInitializePublishedContentTracker", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializePublishedContentTracker");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializePublishedContentTracker", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -205,7 +205,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(UserExceptions.Page.FailedToInitializeMessageListTracker, exception) { ExceptionCode = "Client-Page-3E9F9EA5", ResourceKey = "FailedToInitializeMessageListTracker", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeMessageListTracker");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeMessageListTracker", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -215,7 +215,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(UserExceptions.Page.FailedToInitializeTriggerTracker, exception) { ExceptionCode = "Client-Page-6BDAA520", ResourceKey = "FailedToInitializeTriggerTracker", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeTriggerTracker");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeTriggerTracker", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -225,7 +225,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(UserExceptions.Page.FailedToInitializeDesignerToolbox, exception) { ExceptionCode = "Client-Page-72BB30F8", ResourceKey = "FailedToInitializeDesignerToolbox", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeDesignerToolbox");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeDesignerToolbox", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -235,7 +235,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(UserExceptions.Page.FailedToInitializePlanSchedulePage, exception) { ExceptionCode = "Client-Page-C018A7A5", ResourceKey = "FailedToInitializePlanSchedulePage", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializePlanSchedulePage");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializePlanSchedulePage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -249,7 +249,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(UserExceptions.Page.FailedToInitializeThePage, exception) { ExceptionCode = "Client-Page-F5663B88", ResourceKey = "FailedToInitializeThePage", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeThePage");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeThePage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -259,7 +259,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(UserExceptions.Page.FailedToInsertLinkIntoCurrentWikiPage, exception) { ExceptionCode = "Client-Page-A8D46919", ResourceKey = "FailedToInsertLinkIntoCurrentWikiPage", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInsertLinkIntoCurrentWikiPage");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInsertLinkIntoCurrentWikiPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -273,7 +273,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(UserExceptions.Page.FailedToInsertHyperlink, exception) { ExceptionCode = "Client-Page-58571565", ResourceKey = "FailedToInsertHyperlink", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInsertHyperlink");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInsertHyperlink", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -287,7 +287,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(UserExceptions.Page.FailedToLinkThisInteractionToOrganizationNode, exception) { ExceptionCode = "Client-Page-DC91BD10", ResourceKey = "FailedToLinkThisInteractionToOrganizationNode", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToLinkThisInteractionToOrganizationNode");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToLinkThisInteractionToOrganizationNode", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -302,7 +302,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(UserExceptions.Page.FailedToInitializeSingleCustomerViewPage, exception) { ExceptionCode = "Client-Page-1F0EE072", ResourceKey = "FailedToInitializeSingleCustomerViewPage", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeSingleCustomerViewPage");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeSingleCustomerViewPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -317,7 +317,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(UserExceptions.Page.FailedToInitializeReportingPageAfterItHasBeenShown) { ExceptionCode = "Client-Page-6625A95F", ResourceKey = "FailedToInitializeReportingPageAfterItHasBeenShown", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeReportingPageAfterItHasBeenShown");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeReportingPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -327,7 +327,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(UserExceptions.Page.FailedToFindCurrentFileContextWithinReportViewer, exception) { ExceptionCode = "Client-Page-8C441A8C", ResourceKey = "FailedToFindCurrentFileContextWithinReportViewer", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToFindCurrentFileContextWithinReportViewer");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToFindCurrentFileContextWithinReportViewer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -341,7 +341,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(UserExceptions.Page.FailedToInitializeUserProfilePageAfterItHasBeenShown, exception) { ExceptionCode = "Client-Page-ED901F97", ResourceKey = "FailedToInitializeUserProfilePageAfterItHasBeenShown", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeUserProfilePageAfterItHasBeenShown");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitializeUserProfilePageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -358,7 +358,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The string passed here must keep that same casing for the name lookup to find
                 // the entry.
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitiateviewTestOnThisAudience");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToInitiateviewTestOnThisAudience", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -373,7 +373,7 @@ namespace PelneRex.Client.Exceptions
             var ex = new PageUserException(UserExceptions.Page.FailedToGetDetailsForSelectedAudienceSnapshotInstance) { ExceptionCode = "Client-Page-C867CB2B", ResourceKey = "FailedToGetDetailsForSelectedAudienceSnapshotInstance", ResourceFileName = "Page", ResourceGroupName = "Client" };
             if (!UserExceptions.Page.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToGetDetailsForSelectedAudienceSnapshotInstance");
+                ex.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToGetDetailsForSelectedAudienceSnapshotInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }

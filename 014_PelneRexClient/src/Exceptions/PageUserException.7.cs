@@ -17,7 +17,7 @@ public partial class PageUserException
         // user sees only the localized text.
         var e = new PageUserException(UserExceptions.Page.FailedToRemoveSelectedConnection, exception) { ExceptionCode = "Client-Page-D13B8535", ResourceKey = "FailedToRemoveSelectedConnection", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!UserExceptions.Page.Culture.IsInvariantUICulture())
-            e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRemoveSelectedConnection")!;
+            e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRemoveSelectedConnection", System.Globalization.CultureInfo.InvariantCulture)!;
         return e.AddMetadata();
     }
 }

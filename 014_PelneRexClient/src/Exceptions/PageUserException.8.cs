@@ -17,7 +17,7 @@ public partial class PageUserException
         // This is skipped when the culture is invariant, so InvariantMessage is only assigned
         // under a non-invariant Page culture.
         if (!UserExceptions.Page.Culture.IsInvariantUICulture())
-            e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRemoveSelectedDimension")!;
+            e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRemoveSelectedDimension", System.Globalization.CultureInfo.InvariantCulture)!;
         return e.AddMetadata();
     }
 }

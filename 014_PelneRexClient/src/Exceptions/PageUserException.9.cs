@@ -17,7 +17,7 @@ public partial class PageUserException
         // attribute arguments. They locate the resource set this message came from.
         var e = new PageUserException(UserExceptions.Page.FailedToRemoveSelectedItemsFromCurrentEngagementWhiteboard, exception) { ExceptionCode = "Client-Page-84349B5E", ResourceKey = "FailedToRemoveSelectedItemsFromCurrentEngagementWhiteboard", ResourceFileName = "Page", ResourceGroupName = "Client" };
         if (!UserExceptions.Page.Culture.IsInvariantUICulture())
-            e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRemoveSelectedItemsFromCurrentEngagementWhiteboard")!;
+            e.InvariantMessage = UserExceptions.Page.ResourceManager.GetString("FailedToRemoveSelectedItemsFromCurrentEngagementWhiteboard", System.Globalization.CultureInfo.InvariantCulture)!;
         return e.AddMetadata();
     }
 }

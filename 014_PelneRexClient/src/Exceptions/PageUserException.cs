@@ -88,7 +88,7 @@ public partial class PageUserException : UserException
         {
             // This looks up by the key string rather than the typed property. If the resource has
             // no entry with this name, GetString returns null and InvariantMessage is null.
-            _ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("ActivityThatCreatedThisInstanceLogIsNotAudienceActivity");
+            _ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("ActivityThatCreatedThisInstanceLogIsNotAudienceActivity", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         // Metadata is added last, after code, key, file, group and invariant text are all
         // assigned. The typed result is what callers receive and throw.
@@ -113,7 +113,7 @@ public partial class PageUserException : UserException
         _ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
         {
-            _ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("AnotherEngagementGroupIsBeingLoadedPleaseWaitUntilThisHasCompletedAndTriedAgain");
+            _ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("AnotherEngagementGroupIsBeingLoadedPleaseWaitUntilThisHasCompletedAndTriedAgain", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return _ex.AddMetadata<PageUserException>();
     }
@@ -134,7 +134,7 @@ public partial class PageUserException : UserException
         _ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
         {
-            _ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("AnotherInteractionIsBeingLoadedPleaseWaitUntilThisHasCompletedAndTriedAgain");
+            _ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("AnotherInteractionIsBeingLoadedPleaseWaitUntilThisHasCompletedAndTriedAgain", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return _ex.AddMetadata<PageUserException>();
     }
@@ -155,7 +155,7 @@ public partial class PageUserException : UserException
         _ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
         {
-            _ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("AudienceCouldntBeOpenedInDesigner");
+            _ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("AudienceCouldntBeOpenedInDesigner", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return _ex.AddMetadata<PageUserException>();
     }
@@ -176,7 +176,7 @@ public partial class PageUserException : UserException
         _ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
         {
-            _ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("AudienceIsAlreadyBeingViewed");
+            _ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("AudienceIsAlreadyBeingViewed", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return _ex.AddMetadata<PageUserException>();
     }
@@ -195,7 +195,7 @@ public partial class PageUserException : UserException
         _ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
         {
-            _ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("AudienceUsedToGenerateThisInstanceNoLongerExistsInFileSystem");
+            _ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("AudienceUsedToGenerateThisInstanceNoLongerExistsInFileSystem", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return _ex.AddMetadata<PageUserException>();
     }
@@ -217,7 +217,7 @@ public partial class PageUserException : UserException
         _ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
         {
-            _ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("BlockCopiedToClipboardCannotBePastedOntoCanvasAsItIsNotSupported");
+            _ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("BlockCopiedToClipboardCannotBePastedOntoCanvasAsItIsNotSupported", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return _ex.AddMetadata<PageUserException>();
     }
@@ -243,7 +243,7 @@ public partial class PageUserException : UserException
             // The same argument is formatted into the second lookup, so both texts name the same
             // item. If GetString returns null here, string.Format throws ArgumentNullException
             // while the error is being built, so the resource entry must exist under this key.
-            _ex.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("CannotBeAddedAsAGroupToExclude"), arg0);
+            _ex.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("CannotBeAddedAsAGroupToExclude", global::System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return _ex.AddMetadata<PageUserException>();
     }
@@ -263,7 +263,7 @@ public partial class PageUserException : UserException
         _ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
         {
-            _ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("CellListCouldntBeOpened");
+            _ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("CellListCouldntBeOpened", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return _ex.AddMetadata<PageUserException>();
     }
@@ -284,7 +284,7 @@ public partial class PageUserException : UserException
         _ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
         {
-            _ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("CellListCouldntBeOpenedInDesigner");
+            _ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("CellListCouldntBeOpenedInDesigner", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return _ex.AddMetadata<PageUserException>();
     }
@@ -307,7 +307,7 @@ public partial class PageUserException : UserException
         {
             // The inner exception is attached to the exception itself and is not added to the
             // invariant copy, which is the plain resource text.
-            _ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("CompanyDetailsCouldNotBeRetrieved");
+            _ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("CompanyDetailsCouldNotBeRetrieved", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return _ex.AddMetadata<PageUserException>();
     }
@@ -328,7 +328,7 @@ public partial class PageUserException : UserException
         _ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
         {
-            _ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("CouldNotCreateReportingHubWidgetsOnLoad");
+            _ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("CouldNotCreateReportingHubWidgetsOnLoad", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return _ex.AddMetadata<PageUserException>();
     }
@@ -348,7 +348,7 @@ public partial class PageUserException : UserException
         _ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
         {
-            _ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("CouldNotFindSystemHealthMonitorTasksToRun");
+            _ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("CouldNotFindSystemHealthMonitorTasksToRun", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return _ex.AddMetadata<PageUserException>();
     }
@@ -371,7 +371,7 @@ public partial class PageUserException : UserException
         _ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
         {
-            _ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("CouldntLoadLatestStatusForAudienceTestExecutionSelected");
+            _ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("CouldntLoadLatestStatusForAudienceTestExecutionSelected", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return _ex.AddMetadata<PageUserException>();
     }
@@ -391,7 +391,7 @@ public partial class PageUserException : UserException
         _ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
         {
-            _ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("CurrentLogTypeCannotBeDownloadedAndExported");
+            _ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("CurrentLogTypeCannotBeDownloadedAndExported", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return _ex.AddMetadata<PageUserException>();
     }
@@ -411,7 +411,7 @@ public partial class PageUserException : UserException
         _ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
         {
-            _ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("DashboardCouldntBeOpened");
+            _ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("DashboardCouldntBeOpened", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return _ex.AddMetadata<PageUserException>();
     }
@@ -431,7 +431,7 @@ public partial class PageUserException : UserException
         _ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
         {
-            _ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("DataProjectCouldntBeOpenedInDesigner");
+            _ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("DataProjectCouldntBeOpenedInDesigner", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return _ex.AddMetadata<PageUserException>();
     }
@@ -451,7 +451,7 @@ public partial class PageUserException : UserException
         _ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
         {
-            _ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("DefaultPageCouldNotBeSetAsCurrentWikiPageCouldNotBeFoundInFileSystem");
+            _ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("DefaultPageCouldNotBeSetAsCurrentWikiPageCouldNotBeFoundInFileSystem", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return _ex.AddMetadata<PageUserException>();
     }
@@ -471,7 +471,7 @@ public partial class PageUserException : UserException
         _ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
         {
-            _ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("DigitalAssetCouldntBeOpened");
+            _ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("DigitalAssetCouldntBeOpened", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return _ex.AddMetadata<PageUserException>();
     }
@@ -495,7 +495,7 @@ public partial class PageUserException : UserException
             // The key-based lookup is formatted with the same arg0, so both texts name the same
             // component. A missing entry makes string.Format throw rather than return an empty
             // text.
-            _ex.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("EmbeddingAudienceWillCauseACircularReference"), arg0);
+            _ex.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("EmbeddingAudienceWillCauseACircularReference", global::System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return _ex.AddMetadata<PageUserException>();
     }
@@ -515,7 +515,7 @@ public partial class PageUserException : UserException
         _ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
         {
-            _ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("EndDateMustBeGreaterThanStartDate");
+            _ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("EndDateMustBeGreaterThanStartDate", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return _ex.AddMetadata<PageUserException>();
     }
@@ -535,7 +535,7 @@ public partial class PageUserException : UserException
         _ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
         {
-            _ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("EngagementGroupCouldntBeOpenedInDesigner");
+            _ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("EngagementGroupCouldntBeOpenedInDesigner", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return _ex.AddMetadata<PageUserException>();
     }
@@ -555,7 +555,7 @@ public partial class PageUserException : UserException
         _ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
         {
-            _ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("EngagementWhiteboardCouldntBeOpened");
+            _ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("EngagementWhiteboardCouldntBeOpened", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return _ex.AddMetadata<PageUserException>();
     }
@@ -575,7 +575,7 @@ public partial class PageUserException : UserException
         _ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
         {
-            _ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("ErrorOccurredWhileSearchingForPlans");
+            _ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("ErrorOccurredWhileSearchingForPlans", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return _ex.AddMetadata<PageUserException>();
     }
@@ -595,7 +595,7 @@ public partial class PageUserException : UserException
         _ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
         {
-            _ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("ExportTemplateCouldntBeOpened");
+            _ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("ExportTemplateCouldntBeOpened", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return _ex.AddMetadata<PageUserException>();
     }
@@ -616,7 +616,7 @@ public partial class PageUserException : UserException
         _ex.ResourceGroupName = "Client";
         if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.Culture.IsInvariantUICulture())
         {
-            _ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedFindWorkflowAssociationForThisInstance");
+            _ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedFindWorkflowAssociationForThisInstance", global::System.Globalization.CultureInfo.InvariantCulture);
         }
         return _ex.AddMetadata<PageUserException>();
     }

@@ -38,7 +38,7 @@ namespace PelneRex.Client.Exceptions
                 // The lookup key must be exactly the ResourceKey string set above. If one is
                 // renamed and the other is not, GetString finds no entry, and InvariantMessage is
                 // set to null while the displayed message still appears.
-                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToOpenSpecifiedReport");
+                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToOpenSpecifiedReport", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             // AddMetadata is called last, after the code, the resource fields and InvariantMessage
@@ -71,7 +71,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // The key string repeats the method name and the ResourceKey value. All three must
                 // stay identical for the lookup to succeed.
-                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToOpenSpecifiedWikiPage");
+                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToOpenSpecifiedWikiPage", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             // Metadata is attached after every property is set, and the result of AddMetadata is
@@ -101,7 +101,7 @@ namespace PelneRex.Client.Exceptions
             if (!ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
                 // The key here is the same as the ResourceKey set in the initializer above.
-                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToOpenWorkflowInstance");
+                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToOpenWorkflowInstance", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             // This must stay the final step so that AddMetadata sees the finished exception.
@@ -129,7 +129,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // If the key has no entry, GetString returns null and InvariantMessage ends up
                 // null.
-                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToPasteBlockFromClipboardIntoAudience");
+                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToPasteBlockFromClipboardIntoAudience", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             // The value returned is the result of AddMetadata.
@@ -156,7 +156,7 @@ namespace PelneRex.Client.Exceptions
             if (!ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
                 // The lookup uses the same key as ResourceKey.
-                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToPauseWorkflow");
+                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToPauseWorkflow", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             // Metadata is added last.
@@ -181,7 +181,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToPerformAudienceInstanceSearch");
+                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToPerformAudienceInstanceSearch", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata();
@@ -206,7 +206,7 @@ namespace PelneRex.Client.Exceptions
             if (!ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
                 // The key matches ResourceKey exactly.
-                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToPerformChecksBeforeNewItemIsCreated");
+                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToPerformChecksBeforeNewItemIsCreated", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             // AddMetadata runs on the completed exception.
@@ -232,7 +232,7 @@ namespace PelneRex.Client.Exceptions
             if (!ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
                 // The lookup uses the same resource key.
-                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToPerformFindWithinContent");
+                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToPerformFindWithinContent", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             // The result of AddMetadata is returned.
@@ -257,7 +257,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToPerformSearch");
+                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToPerformSearch", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata();
@@ -281,7 +281,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToPerformSearchOnWorkflowInstances");
+                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToPerformSearchOnWorkflowInstances", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata();
@@ -304,7 +304,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToPlayWorkflow");
+                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToPlayWorkflow", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata();
@@ -328,7 +328,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToReActivateWorkflow");
+                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToReActivateWorkflow", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata();
@@ -352,7 +352,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToReAnalyzeFile");
+                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToReAnalyzeFile", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata();
@@ -375,7 +375,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshAllEngagementGroupPanels");
+                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshAllEngagementGroupPanels", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata();
@@ -397,7 +397,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshCalendar");
+                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshCalendar", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata();
@@ -423,7 +423,7 @@ namespace PelneRex.Client.Exceptions
             if (!ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
                 // The key must keep the trailing "S" to match ResourceKey.
-                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshChartUsingCurrentDateRangeAndNodeFilterS");
+                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshChartUsingCurrentDateRangeAndNodeFilterS", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata();
@@ -446,7 +446,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshCurrentStatus");
+                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshCurrentStatus", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata();
@@ -469,7 +469,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshCurrentSystemHealthAndTasks");
+                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshCurrentSystemHealthAndTasks", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata();
@@ -492,7 +492,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshCustomerView");
+                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshCustomerView", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata();
@@ -516,7 +516,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshHousekeepingLog");
+                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshHousekeepingLog", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata();
@@ -539,7 +539,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshListOfInteractions");
+                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshListOfInteractions", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata();
@@ -562,7 +562,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshListOfPublishedInstances");
+                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshListOfPublishedInstances", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata();
@@ -585,7 +585,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshListOfWikiPages");
+                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshListOfWikiPages", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata();
@@ -608,7 +608,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshMessageLists");
+                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshMessageLists", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata();
@@ -631,7 +631,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshPublishedContentTracker");
+                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshPublishedContentTracker", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata();
@@ -654,7 +654,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshTriggerTracker");
+                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshTriggerTracker", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata();
@@ -677,7 +677,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshWikiBrowser");
+                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRefreshWikiBrowser", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata();
@@ -701,7 +701,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRemoveBlockFromAudience");
+                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRemoveBlockFromAudience", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata();
@@ -725,7 +725,7 @@ namespace PelneRex.Client.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(Client.Exceptions.Globalization.UserExceptions.Page.Culture))
             {
-                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRemoveBlockFromDesigner");
+                e.InvariantMessage = Client.Exceptions.Globalization.UserExceptions.Page.ResourceManager.GetString("FailedToRemoveBlockFromDesigner", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             // Metadata is added last and that result is returned.

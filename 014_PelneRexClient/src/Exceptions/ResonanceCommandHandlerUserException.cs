@@ -80,7 +80,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "ApprovalsCanOnlyBeRequestedForValid", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : string.Format(UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("ApprovalsCanOnlyBeRequestedForValid"), arg0)
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : string.Format(UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("ApprovalsCanOnlyBeRequestedForValid", System.Globalization.CultureInfo.InvariantCulture), arg0)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         /// <summary>
@@ -96,7 +96,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "ApprovalsCanOnlyBeRequestedForValidFiles", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("ApprovalsCanOnlyBeRequestedForValidFiles")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("ApprovalsCanOnlyBeRequestedForValidFiles", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         /// <summary>
@@ -111,7 +111,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "ChosenFileCannotBeTemplateFile", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("ChosenFileCannotBeTemplateFile")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("ChosenFileCannotBeTemplateFile", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         [ExceptionDisplay("Client-ResonanceCommandHandler-D877D9BE", "D877D9BE", "Client", "ResonanceCommandHandler", "ChosenFileMustHaveOneOfTheTypes", "ResonanceCommandHandlerUserException")]
@@ -121,7 +121,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "ChosenFileMustHaveOneOfTheTypes", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : string.Format(UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("ChosenFileMustHaveOneOfTheTypes"), arg0)
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : string.Format(UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("ChosenFileMustHaveOneOfTheTypes", System.Globalization.CultureInfo.InvariantCulture), arg0)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         /// <summary>
@@ -135,7 +135,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "ChosenFileMustHaveTheType", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : string.Format(UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("ChosenFileMustHaveTheType"), arg0, arg1)
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : string.Format(UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("ChosenFileMustHaveTheType", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         /// <summary>
@@ -149,7 +149,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "ChosenFileMustHaveTypeWithFormats", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : string.Format(UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("ChosenFileMustHaveTypeWithFormats"), arg0, arg1)
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : string.Format(UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("ChosenFileMustHaveTypeWithFormats", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         [ExceptionDisplay("Client-ResonanceCommandHandler-B1297BCA", "B1297BCA", "Client", "ResonanceCommandHandler", "CouldNotCreateNewFolder", "ResonanceCommandHandlerUserException")]
@@ -159,7 +159,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "CouldNotCreateNewFolder", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("CouldNotCreateNewFolder")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("CouldNotCreateNewFolder", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         [ExceptionDisplay("Client-ResonanceCommandHandler-33381861", "33381861", "Client", "ResonanceCommandHandler", "CouldNotLoadFileRequired", "ResonanceCommandHandlerUserException")]
@@ -169,7 +169,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "CouldNotLoadFileRequired", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("CouldNotLoadFileRequired")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("CouldNotLoadFileRequired", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         [ExceptionDisplay("Client-ResonanceCommandHandler-F38E7F3D", "F38E7F3D", "Client", "ResonanceCommandHandler", "CouldNotLoadFileToViewRelatedPulses", "ResonanceCommandHandlerUserException")]
@@ -179,7 +179,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "CouldNotLoadFileToViewRelatedPulses", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("CouldNotLoadFileToViewRelatedPulses")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("CouldNotLoadFileToViewRelatedPulses", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         /// <summary>
@@ -193,7 +193,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "CouldNotLoadVersionOfTheFileRequired", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("CouldNotLoadVersionOfTheFileRequired")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("CouldNotLoadVersionOfTheFileRequired", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         /// <summary>
@@ -208,7 +208,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "FailedToApproveTheFile", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToApproveTheFile")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToApproveTheFile", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         [ExceptionDisplay("Client-ResonanceCommandHandler-A7396AA4", "A7396AA4", "Client", "ResonanceCommandHandler", "FailedToChooseAnAttribute", "ResonanceCommandHandlerUserException")]
@@ -218,7 +218,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "FailedToChooseAnAttribute", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToChooseAnAttribute")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToChooseAnAttribute", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         [ExceptionDisplay("Client-ResonanceCommandHandler-C1F6D92A", "C1F6D92A", "Client", "ResonanceCommandHandler", "FailedToCopySelectedFilesToSelectedClient", "ResonanceCommandHandlerUserException")]
@@ -228,7 +228,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "FailedToCopySelectedFilesToSelectedClient", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToCopySelectedFilesToSelectedClient")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToCopySelectedFilesToSelectedClient", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         [ExceptionDisplay("Client-ResonanceCommandHandler-BA453D02", "BA453D02", "Client", "ResonanceCommandHandler", "FailedToCreateAndScheduleJobToExportAndDownloadSelectedFilesFolders", "ResonanceCommandHandlerUserException")]
@@ -238,7 +238,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "FailedToCreateAndScheduleJobToExportAndDownloadSelectedFilesFolders", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToCreateAndScheduleJobToExportAndDownloadSelectedFilesFolders")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToCreateAndScheduleJobToExportAndDownloadSelectedFilesFolders", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         [ExceptionDisplay("Client-ResonanceCommandHandler-2FEAC97C", "2FEAC97C", "Client", "ResonanceCommandHandler", "FailedToCreateJobToDownloadSelectedFileFromExternalContentProvider", "ResonanceCommandHandlerUserException")]
@@ -248,7 +248,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "FailedToCreateJobToDownloadSelectedFileFromExternalContentProvider", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToCreateJobToDownloadSelectedFileFromExternalContentProvider")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToCreateJobToDownloadSelectedFileFromExternalContentProvider", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         [ExceptionDisplay("Client-ResonanceCommandHandler-E82B9510", "E82B9510", "Client", "ResonanceCommandHandler", "FailedToCreateJobToUploadSelectedFileToExternalContentProvider", "ResonanceCommandHandlerUserException")]
@@ -258,7 +258,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "FailedToCreateJobToUploadSelectedFileToExternalContentProvider", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToCreateJobToUploadSelectedFileToExternalContentProvider")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToCreateJobToUploadSelectedFileToExternalContentProvider", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         /// <summary>
@@ -272,7 +272,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "FailedToDeleteSpecifiedFolderFoldersCannotBeDeletedIfTheyContainFiles", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToDeleteSpecifiedFolderFoldersCannotBeDeletedIfTheyContainFiles")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToDeleteSpecifiedFolderFoldersCannotBeDeletedIfTheyContainFiles", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         [ExceptionDisplay("Client-ResonanceCommandHandler-EDAA6084", "EDAA6084", "Client", "ResonanceCommandHandler", "FailedToDenyApprovalOfThisFile", "ResonanceCommandHandlerUserException")]
@@ -282,7 +282,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "FailedToDenyApprovalOfThisFile", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToDenyApprovalOfThisFile")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToDenyApprovalOfThisFile", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         [ExceptionDisplay("Client-ResonanceCommandHandler-AA26AC50", "AA26AC50", "Client", "ResonanceCommandHandler", "FailedToDetermineIfRecentItemExists", "ResonanceCommandHandlerUserException")]
@@ -292,7 +292,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "FailedToDetermineIfRecentItemExists", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToDetermineIfRecentItemExists")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToDetermineIfRecentItemExists", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         /// <summary>
@@ -305,7 +305,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "FailedToFindLoadFormatFromTheFileSystemToShowTheMetadataEditor", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : string.Format(UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToFindLoadFormatFromTheFileSystemToShowTheMetadataEditor"), arg0)
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : string.Format(UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToFindLoadFormatFromTheFileSystemToShowTheMetadataEditor", System.Globalization.CultureInfo.InvariantCulture), arg0)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         [ExceptionDisplay("Client-ResonanceCommandHandler-90C918D4", "90C918D4", "Client", "ResonanceCommandHandler", "FailedToHideMyJobsWindow", "ResonanceCommandHandlerUserException")]
@@ -315,7 +315,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "FailedToHideMyJobsWindow", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToHideMyJobsWindow")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToHideMyJobsWindow", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         [ExceptionDisplay("Client-ResonanceCommandHandler-93A44A64", "93A44A64", "Client", "ResonanceCommandHandler", "FailedToImportSelectedFilesIntoFileSystem", "ResonanceCommandHandlerUserException")]
@@ -325,7 +325,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "FailedToImportSelectedFilesIntoFileSystem", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToImportSelectedFilesIntoFileSystem")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToImportSelectedFilesIntoFileSystem", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         [ExceptionDisplay("Client-ResonanceCommandHandler-F1A8C7A3", "F1A8C7A3", "Client", "ResonanceCommandHandler", "FailedToManageApprovalOfThisFile", "ResonanceCommandHandlerUserException")]
@@ -335,7 +335,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "FailedToManageApprovalOfThisFile", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToManageApprovalOfThisFile")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToManageApprovalOfThisFile", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         /// <summary>
@@ -350,7 +350,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "FailedToPerformSearch", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToPerformSearch")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToPerformSearch", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         [ExceptionDisplay("Client-ResonanceCommandHandler-35A20964", "35A20964", "Client", "ResonanceCommandHandler", "FailedToPerformTheSearchWithError", "ResonanceCommandHandlerUserException")]
@@ -360,7 +360,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "FailedToPerformTheSearchWithError", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToPerformTheSearchWithError")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToPerformTheSearchWithError", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         [ExceptionDisplay("Client-ResonanceCommandHandler-FF74E366", "FF74E366", "Client", "ResonanceCommandHandler", "FailedToRequestFileApproval", "ResonanceCommandHandlerUserException")]
@@ -370,7 +370,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "FailedToRequestFileApproval", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToRequestFileApproval")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToRequestFileApproval", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         /// <summary>
@@ -383,7 +383,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "FailedToResendFileApprovalRequests", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToResendFileApprovalRequests")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToResendFileApprovalRequests", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         [ExceptionDisplay("Client-ResonanceCommandHandler-6A2B3E1A", "6A2B3E1A", "Client", "ResonanceCommandHandler", "FailedToRevokeFileApprovalRequest", "ResonanceCommandHandlerUserException")]
@@ -393,7 +393,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "FailedToRevokeFileApprovalRequest", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToRevokeFileApprovalRequest")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToRevokeFileApprovalRequest", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         [ExceptionDisplay("Client-ResonanceCommandHandler-83625EE3", "83625EE3", "Client", "ResonanceCommandHandler", "FailedToSaveSelectedDigitalAssetAsFileOnSelectedExternalContentProvider", "ResonanceCommandHandlerUserException")]
@@ -403,7 +403,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "FailedToSaveSelectedDigitalAssetAsFileOnSelectedExternalContentProvider", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToSaveSelectedDigitalAssetAsFileOnSelectedExternalContentProvider")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToSaveSelectedDigitalAssetAsFileOnSelectedExternalContentProvider", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         [ExceptionDisplay("Client-ResonanceCommandHandler-A1032D83", "A1032D83", "Client", "ResonanceCommandHandler", "FailedToSaveSelectedFileAsADigitalAsset", "ResonanceCommandHandlerUserException")]
@@ -413,7 +413,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "FailedToSaveSelectedFileAsADigitalAsset", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToSaveSelectedFileAsADigitalAsset")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToSaveSelectedFileAsADigitalAsset", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         [ExceptionDisplay("Client-ResonanceCommandHandler-258513C3", "258513C3", "Client", "ResonanceCommandHandler", "FailedToShowMyJobsWindow", "ResonanceCommandHandlerUserException")]
@@ -423,7 +423,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "FailedToShowMyJobsWindow", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToShowMyJobsWindow")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToShowMyJobsWindow", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         [ExceptionDisplay("Client-ResonanceCommandHandler-48E4DD06", "48E4DD06", "Client", "ResonanceCommandHandler", "FailedToShowTheMetadataEditor", "ResonanceCommandHandlerUserException")]
@@ -433,7 +433,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "FailedToShowTheMetadataEditor", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToShowTheMetadataEditor")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToShowTheMetadataEditor", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         [ExceptionDisplay("Client-ResonanceCommandHandler-42CF1770", "42CF1770", "Client", "ResonanceCommandHandler", "FailedToShowTheParameterEditor", "ResonanceCommandHandlerUserException")]
@@ -443,7 +443,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "FailedToShowTheParameterEditor", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToShowTheParameterEditor")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToShowTheParameterEditor", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         [ExceptionDisplay("Client-ResonanceCommandHandler-63DBD921", "63DBD921", "Client", "ResonanceCommandHandler", "FailedToViewConfigurationForSpecifiedAudienceBlock", "ResonanceCommandHandlerUserException")]
@@ -453,7 +453,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "FailedToViewConfigurationForSpecifiedAudienceBlock", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToViewConfigurationForSpecifiedAudienceBlock")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToViewConfigurationForSpecifiedAudienceBlock", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         [ExceptionDisplay("Client-ResonanceCommandHandler-EF8D3857", "EF8D3857", "Client", "ResonanceCommandHandler", "FailedToViewSampleOfDataLoadedForTheSelectedItem", "ResonanceCommandHandlerUserException")]
@@ -463,7 +463,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "FailedToViewSampleOfDataLoadedForTheSelectedItem", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToViewSampleOfDataLoadedForTheSelectedItem")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FailedToViewSampleOfDataLoadedForTheSelectedItem", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         [ExceptionDisplay("Client-ResonanceCommandHandler-44D89039", "44D89039", "Client", "ResonanceCommandHandler", "FileNameCannotBeBlank", "ResonanceCommandHandlerUserException")]
@@ -473,7 +473,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "FileNameCannotBeBlank", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FileNameCannotBeBlank")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FileNameCannotBeBlank", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         [ExceptionDisplay("Client-ResonanceCommandHandler-91D00842", "91D00842", "Client", "ResonanceCommandHandler", "FileWasSavedSuccessfullyButCouldNotBeOpened", "ResonanceCommandHandlerUserException")]
@@ -483,7 +483,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "FileWasSavedSuccessfullyButCouldNotBeOpened", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FileWasSavedSuccessfullyButCouldNotBeOpened")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FileWasSavedSuccessfullyButCouldNotBeOpened", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         [ExceptionDisplay("Client-ResonanceCommandHandler-53A15A55", "53A15A55", "Client", "ResonanceCommandHandler", "FolderNameCannotBeBlank", "ResonanceCommandHandlerUserException")]
@@ -493,7 +493,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "FolderNameCannotBeBlank", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FolderNameCannotBeBlank")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("FolderNameCannotBeBlank", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         [ExceptionDisplay("Client-ResonanceCommandHandler-E61C4C82", "E61C4C82", "Client", "ResonanceCommandHandler", "HelpHomePageHasNotBeenConfigured", "ResonanceCommandHandlerUserException")]
@@ -503,7 +503,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "HelpHomePageHasNotBeenConfigured", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("HelpHomePageHasNotBeenConfigured")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("HelpHomePageHasNotBeenConfigured", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         /// <summary>
@@ -516,7 +516,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "PreviousVersionsOfCannotBeLoaded", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : string.Format(UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("PreviousVersionsOfCannotBeLoaded"), arg0)
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : string.Format(UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("PreviousVersionsOfCannotBeLoaded", System.Globalization.CultureInfo.InvariantCulture), arg0)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         [ExceptionDisplay("Client-ResonanceCommandHandler-8EF26E92", "8EF26E92", "Client", "ResonanceCommandHandler", "SelectedFileCouldNotBeFound", "ResonanceCommandHandlerUserException")]
@@ -526,7 +526,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "SelectedFileCouldNotBeFound", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("SelectedFileCouldNotBeFound")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("SelectedFileCouldNotBeFound", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         [ExceptionDisplay("Client-ResonanceCommandHandler-4FF78A73", "4FF78A73", "Client", "ResonanceCommandHandler", "SelectedFileCouldNotBeLoaded", "ResonanceCommandHandlerUserException")]
@@ -536,7 +536,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "SelectedFileCouldNotBeLoaded", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("SelectedFileCouldNotBeLoaded")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("SelectedFileCouldNotBeLoaded", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         [ExceptionDisplay("Client-ResonanceCommandHandler-9FAC7053", "9FAC7053", "Client", "ResonanceCommandHandler", "SelectedFileCouldNotBeLoadedToShowInformation", "ResonanceCommandHandlerUserException")]
@@ -546,7 +546,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "SelectedFileCouldNotBeLoadedToShowInformation", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("SelectedFileCouldNotBeLoadedToShowInformation")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("SelectedFileCouldNotBeLoadedToShowInformation", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         [ExceptionDisplay("Client-ResonanceCommandHandler-7DAFC259", "7DAFC259", "Client", "ResonanceCommandHandler", "SpecifiedFileCouldNotBeFound", "ResonanceCommandHandlerUserException")]
@@ -556,7 +556,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "SpecifiedFileCouldNotBeFound", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("SpecifiedFileCouldNotBeFound")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("SpecifiedFileCouldNotBeFound", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         [ExceptionDisplay("Client-ResonanceCommandHandler-DCF3B6C4", "DCF3B6C4", "Client", "ResonanceCommandHandler", "TheConfiguredURLForTheOnlineHelpConfigurationSettingHelpStartPageURLIsNotValid", "ResonanceCommandHandlerUserException")]
@@ -566,7 +566,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "TheConfiguredURLForTheOnlineHelpConfigurationSettingHelpStartPageURLIsNotValid", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("TheConfiguredURLForTheOnlineHelpConfigurationSettingHelpStartPageURLIsNotValid")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("TheConfiguredURLForTheOnlineHelpConfigurationSettingHelpStartPageURLIsNotValid", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         [ExceptionDisplay("Client-ResonanceCommandHandler-45DA5D2D", "45DA5D2D", "Client", "ResonanceCommandHandler", "TheLocationOfThisFileCannotBeOpenedAsItIsStoredWithinTheHiddenSystemFolder", "ResonanceCommandHandlerUserException")]
@@ -576,7 +576,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "TheLocationOfThisFileCannotBeOpenedAsItIsStoredWithinTheHiddenSystemFolder", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("TheLocationOfThisFileCannotBeOpenedAsItIsStoredWithinTheHiddenSystemFolder")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("TheLocationOfThisFileCannotBeOpenedAsItIsStoredWithinTheHiddenSystemFolder", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         [ExceptionDisplay("Client-ResonanceCommandHandler-B032A019", "B032A019", "Client", "ResonanceCommandHandler", "TheObjectLoadedToManageValuesIsNotAnAttribute", "ResonanceCommandHandlerUserException")]
@@ -586,7 +586,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "TheObjectLoadedToManageValuesIsNotAnAttribute", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("TheObjectLoadedToManageValuesIsNotAnAttribute")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("TheObjectLoadedToManageValuesIsNotAnAttribute", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         [ExceptionDisplay("Client-ResonanceCommandHandler-56CFC057", "56CFC057", "Client", "ResonanceCommandHandler", "ValuesCannotBeManagedForAnExistsAttribute", "ResonanceCommandHandlerUserException")]
@@ -596,7 +596,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "ValuesCannotBeManagedForAnExistsAttribute", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("ValuesCannotBeManagedForAnExistsAttribute")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("ValuesCannotBeManagedForAnExistsAttribute", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         [ExceptionDisplay("Client-ResonanceCommandHandler-20E90BDC", "20E90BDC", "Client", "ResonanceCommandHandler", "ValuesCannotBeManagedForAParameterAttribute", "ResonanceCommandHandlerUserException")]
@@ -606,7 +606,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "ValuesCannotBeManagedForAParameterAttribute", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("ValuesCannotBeManagedForAParameterAttribute")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("ValuesCannotBeManagedForAParameterAttribute", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         [ExceptionDisplay("Client-ResonanceCommandHandler-820A22FB", "820A22FB", "Client", "ResonanceCommandHandler", "ValuesCannotBeManagedForDateAttributes", "ResonanceCommandHandlerUserException")]
@@ -616,7 +616,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "ValuesCannotBeManagedForDateAttributes", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("ValuesCannotBeManagedForDateAttributes")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("ValuesCannotBeManagedForDateAttributes", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         [ExceptionDisplay("Client-ResonanceCommandHandler-7CC02F0C", "7CC02F0C", "Client", "ResonanceCommandHandler", "ValuesCannotBeManagedForDecimalAttributes", "ResonanceCommandHandlerUserException")]
@@ -626,7 +626,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "ValuesCannotBeManagedForDecimalAttributes", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("ValuesCannotBeManagedForDecimalAttributes")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("ValuesCannotBeManagedForDecimalAttributes", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         [ExceptionDisplay("Client-ResonanceCommandHandler-BC8BF5A3", "BC8BF5A3", "Client", "ResonanceCommandHandler", "ValuesCannotBeManagedForMoneyAttributes", "ResonanceCommandHandlerUserException")]
@@ -636,7 +636,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "ValuesCannotBeManagedForMoneyAttributes", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("ValuesCannotBeManagedForMoneyAttributes")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("ValuesCannotBeManagedForMoneyAttributes", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         [ExceptionDisplay("Client-ResonanceCommandHandler-16B74022", "16B74022", "Client", "ResonanceCommandHandler", "ValuesCannotBeManagedForThisAttribute", "ResonanceCommandHandlerUserException")]
@@ -646,7 +646,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "ValuesCannotBeManagedForThisAttribute", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("ValuesCannotBeManagedForThisAttribute")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("ValuesCannotBeManagedForThisAttribute", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         [ExceptionDisplay("Client-ResonanceCommandHandler-13A6245C", "13A6245C", "Client", "ResonanceCommandHandler", "ValuesCanOnlyBeManagedForAttributes", "ResonanceCommandHandlerUserException")]
@@ -656,7 +656,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "ValuesCanOnlyBeManagedForAttributes", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("ValuesCanOnlyBeManagedForAttributes")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("ValuesCanOnlyBeManagedForAttributes", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         /// <summary>
@@ -669,7 +669,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "YouCannotCurrentlyApproveThisFile", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("YouCannotCurrentlyApproveThisFile")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("YouCannotCurrentlyApproveThisFile", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         [ExceptionDisplay("Client-ResonanceCommandHandler-ADA55031", "ADA55031", "Client", "ResonanceCommandHandler", "YouCannotCurrentlyCancelFileApprovalRequestOnThisFile", "ResonanceCommandHandlerUserException")]
@@ -679,7 +679,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "YouCannotCurrentlyCancelFileApprovalRequestOnThisFile", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("YouCannotCurrentlyCancelFileApprovalRequestOnThisFile")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("YouCannotCurrentlyCancelFileApprovalRequestOnThisFile", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         [ExceptionDisplay("Client-ResonanceCommandHandler-ECED92CE", "ECED92CE", "Client", "ResonanceCommandHandler", "YouCannotCurrentlyDenyApprovalOfThisFile", "ResonanceCommandHandlerUserException")]
@@ -689,7 +689,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "YouCannotCurrentlyDenyApprovalOfThisFile", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("YouCannotCurrentlyDenyApprovalOfThisFile")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("YouCannotCurrentlyDenyApprovalOfThisFile", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         [ExceptionDisplay("Client-ResonanceCommandHandler-62C46AED", "62C46AED", "Client", "ResonanceCommandHandler", "YouCannotCurrentlyRequestApprovalOnThisFile", "ResonanceCommandHandlerUserException")]
@@ -699,7 +699,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "YouCannotCurrentlyRequestApprovalOnThisFile", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("YouCannotCurrentlyRequestApprovalOnThisFile")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("YouCannotCurrentlyRequestApprovalOnThisFile", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         [ExceptionDisplay("Client-ResonanceCommandHandler-F9BCE209", "F9BCE209", "Client", "ResonanceCommandHandler", "YouCannotCurrentlyResendFileApprovalRequestsForThisFile", "ResonanceCommandHandlerUserException")]
@@ -709,7 +709,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "YouCannotCurrentlyResendFileApprovalRequestsForThisFile", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("YouCannotCurrentlyResendFileApprovalRequestsForThisFile")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("YouCannotCurrentlyResendFileApprovalRequestsForThisFile", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         [ExceptionDisplay("Client-ResonanceCommandHandler-30CA1124", "30CA1124", "Client", "ResonanceCommandHandler", "YouCannotNavigateDirectlyToThisFile", "ResonanceCommandHandlerUserException")]
@@ -719,7 +719,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "YouCannotNavigateDirectlyToThisFile", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("YouCannotNavigateDirectlyToThisFile")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("YouCannotNavigateDirectlyToThisFile", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         [ExceptionDisplay("Client-ResonanceCommandHandler-CD315AE2", "CD315AE2", "Client", "ResonanceCommandHandler", "YouDoNotHavePermissionToViewThisFile", "ResonanceCommandHandlerUserException")]
@@ -729,7 +729,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "YouDoNotHavePermissionToViewThisFile", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("YouDoNotHavePermissionToViewThisFile")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("YouDoNotHavePermissionToViewThisFile", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         [ExceptionDisplay("Client-ResonanceCommandHandler-87AAEB3D", "87AAEB3D", "Client", "ResonanceCommandHandler", "YouDoNotHaveSufficientPermissionToCreateRootFolder", "ResonanceCommandHandlerUserException")]
@@ -739,7 +739,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "YouDoNotHaveSufficientPermissionToCreateRootFolder", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("YouDoNotHaveSufficientPermissionToCreateRootFolder")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("YouDoNotHaveSufficientPermissionToCreateRootFolder", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         /// <summary>
@@ -753,7 +753,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "YouVeReachedTheMaximumAmountOfVisualizeWindowsThatCanBeOpenedAtOneTime", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("YouVeReachedTheMaximumAmountOfVisualizeWindowsThatCanBeOpenedAtOneTime")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("YouVeReachedTheMaximumAmountOfVisualizeWindowsThatCanBeOpenedAtOneTime", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
         /// <summary>
@@ -767,7 +767,7 @@ namespace PelneRex.Client.Exceptions
             ResourceKey = "YouVeReachedTheMaximumAmountOfVisualizeWindowsThatCanBeOpenedAtOneTimeNoParam", 
             ResourceFileName = "ResonanceCommandHandler", 
             ResourceGroupName = "Client",
-            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("YouVeReachedTheMaximumAmountOfVisualizeWindowsThatCanBeOpenedAtOneTimeNoParam")
+            InvariantMessage = UserExceptions.ResonanceCommandHandler.Culture.IsInvariantUICulture() ? null : UserExceptions.ResonanceCommandHandler.ResourceManager.GetString("YouVeReachedTheMaximumAmountOfVisualizeWindowsThatCanBeOpenedAtOneTimeNoParam", System.Globalization.CultureInfo.InvariantCulture)
         }.AddMetadata<ResonanceCommandHandlerUserException>();
 
     }

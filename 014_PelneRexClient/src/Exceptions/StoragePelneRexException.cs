@@ -85,7 +85,7 @@ namespace PelneRex.Client.Exceptions
             // culture. Otherwise it stays unset, and the localized message is the only text.
             if (!(PelneRexExceptions.Storage.Culture.IsInvariantUICulture()))
             {
-                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("CurrentSessionHasNotBeenInitialisedOnTheDetailsPaneControl");
+                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("CurrentSessionHasNotBeenInitialisedOnTheDetailsPaneControl", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata runs last, so it sees the code, resource key, file and group that were
             // already set.
@@ -97,7 +97,7 @@ namespace PelneRex.Client.Exceptions
             var x = new StoragePelneRexException(PelneRexExceptions.Storage.CurrentSessionMustBeInitialisedBeforeInitialisingTheTagList) { ExceptionCode = "Client-Storage-C37B5164", ResourceKey = "CurrentSessionMustBeInitialisedBeforeInitialisingTheTagList", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!(PelneRexExceptions.Storage.Culture.IsInvariantUICulture()))
             {
-                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("CurrentSessionMustBeInitialisedBeforeInitialisingTheTagList");
+                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("CurrentSessionMustBeInitialisedBeforeInitialisingTheTagList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<StoragePelneRexException>();
         }
@@ -107,7 +107,7 @@ namespace PelneRex.Client.Exceptions
             var x = new StoragePelneRexException(PelneRexExceptions.Storage.ExternalFolderNotCreated) { ExceptionCode = "Client-Storage-460BF66", ResourceKey = "ExternalFolderNotCreated", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!(PelneRexExceptions.Storage.Culture.IsInvariantUICulture()))
             {
-                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("ExternalFolderNotCreated");
+                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("ExternalFolderNotCreated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<StoragePelneRexException>();
         }
@@ -119,7 +119,7 @@ namespace PelneRex.Client.Exceptions
             var x = new StoragePelneRexException(PelneRexExceptions.Storage.FailedToAddANewGroupToTheFolderPermissions, exception) { ExceptionCode = "Client-Storage-6EAD14F3", ResourceKey = "FailedToAddANewGroupToTheFolderPermissions", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!(PelneRexExceptions.Storage.Culture.IsInvariantUICulture()))
             {
-                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToAddANewGroupToTheFolderPermissions");
+                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToAddANewGroupToTheFolderPermissions", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<StoragePelneRexException>();
         }
@@ -129,7 +129,7 @@ namespace PelneRex.Client.Exceptions
             var x = new StoragePelneRexException(PelneRexExceptions.Storage.FailedToAddNewMenuItemsToTheFileContextMenu, exception) { ExceptionCode = "Client-Storage-8871139C", ResourceKey = "FailedToAddNewMenuItemsToTheFileContextMenu", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!(PelneRexExceptions.Storage.Culture.IsInvariantUICulture()))
             {
-                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToAddNewMenuItemsToTheFileContextMenu");
+                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToAddNewMenuItemsToTheFileContextMenu", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<StoragePelneRexException>();
         }
@@ -139,7 +139,7 @@ namespace PelneRex.Client.Exceptions
             var x = new StoragePelneRexException(PelneRexExceptions.Storage.FailedToAddNewMenuItemsToTheSerializorObjectContextMenu, exception) { ExceptionCode = "Client-Storage-A858DC99", ResourceKey = "FailedToAddNewMenuItemsToTheSerializorObjectContextMenu", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!(PelneRexExceptions.Storage.Culture.IsInvariantUICulture()))
             {
-                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToAddNewMenuItemsToTheSerializorObjectContextMenu");
+                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToAddNewMenuItemsToTheSerializorObjectContextMenu", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<StoragePelneRexException>();
         }
@@ -149,7 +149,7 @@ namespace PelneRex.Client.Exceptions
             var x = new StoragePelneRexException(PelneRexExceptions.Storage.FailedToAddTheFolderPathToTheListOfRecentPaths, exception) { ExceptionCode = "Client-Storage-C10331BB", ResourceKey = "FailedToAddTheFolderPathToTheListOfRecentPaths", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!(PelneRexExceptions.Storage.Culture.IsInvariantUICulture()))
             {
-                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToAddTheFolderPathToTheListOfRecentPaths");
+                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToAddTheFolderPathToTheListOfRecentPaths", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<StoragePelneRexException>();
         }
@@ -159,7 +159,7 @@ namespace PelneRex.Client.Exceptions
             var x = new StoragePelneRexException(PelneRexExceptions.Storage.FailedToApplySortingToTheSourceObjectProvided, exception) { ExceptionCode = "Client-Storage-5438CCAF", ResourceKey = "FailedToApplySortingToTheSourceObjectProvided", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!(PelneRexExceptions.Storage.Culture.IsInvariantUICulture()))
             {
-                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToApplySortingToTheSourceObjectProvided");
+                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToApplySortingToTheSourceObjectProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<StoragePelneRexException>();
         }
@@ -169,7 +169,7 @@ namespace PelneRex.Client.Exceptions
             var x = new StoragePelneRexException(PelneRexExceptions.Storage.FailedToApplyTheChangesToTheCurrentFile, exception) { ExceptionCode = "Client-Storage-E7DE13BD", ResourceKey = "FailedToApplyTheChangesToTheCurrentFile", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!(PelneRexExceptions.Storage.Culture.IsInvariantUICulture()))
             {
-                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToApplyTheChangesToTheCurrentFile");
+                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToApplyTheChangesToTheCurrentFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<StoragePelneRexException>();
         }
@@ -179,7 +179,7 @@ namespace PelneRex.Client.Exceptions
             var x = new StoragePelneRexException(PelneRexExceptions.Storage.FailedToApplyTheNewNameToTheStorageItem, exception) { ExceptionCode = "Client-Storage-978845A0", ResourceKey = "FailedToApplyTheNewNameToTheStorageItem", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!(PelneRexExceptions.Storage.Culture.IsInvariantUICulture()))
             {
-                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToApplyTheNewNameToTheStorageItem");
+                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToApplyTheNewNameToTheStorageItem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<StoragePelneRexException>();
         }
@@ -189,7 +189,7 @@ namespace PelneRex.Client.Exceptions
             var x = new StoragePelneRexException(PelneRexExceptions.Storage.FailedToCancelTheDelayedSearch, exception) { ExceptionCode = "Client-Storage-E4D60E3D", ResourceKey = "FailedToCancelTheDelayedSearch", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!(PelneRexExceptions.Storage.Culture.IsInvariantUICulture()))
             {
-                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToCancelTheDelayedSearch");
+                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToCancelTheDelayedSearch", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<StoragePelneRexException>();
         }
@@ -199,7 +199,7 @@ namespace PelneRex.Client.Exceptions
             var x = new StoragePelneRexException(PelneRexExceptions.Storage.FailedToCheckAndUpdateTheEditedObjectAndReturnIt, exception) { ExceptionCode = "Client-Storage-B6E9D0ED", ResourceKey = "FailedToCheckAndUpdateTheEditedObjectAndReturnIt", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!(PelneRexExceptions.Storage.Culture.IsInvariantUICulture()))
             {
-                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToCheckAndUpdateTheEditedObjectAndReturnIt");
+                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToCheckAndUpdateTheEditedObjectAndReturnIt", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<StoragePelneRexException>();
         }
@@ -209,7 +209,7 @@ namespace PelneRex.Client.Exceptions
             var x = new StoragePelneRexException(PelneRexExceptions.Storage.FailedToCloseTheFolderPermissionsWindow, exception) { ExceptionCode = "Client-Storage-94D53E61", ResourceKey = "FailedToCloseTheFolderPermissionsWindow", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!(PelneRexExceptions.Storage.Culture.IsInvariantUICulture()))
             {
-                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToCloseTheFolderPermissionsWindow");
+                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToCloseTheFolderPermissionsWindow", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<StoragePelneRexException>();
         }
@@ -219,7 +219,7 @@ namespace PelneRex.Client.Exceptions
             var x = new StoragePelneRexException(PelneRexExceptions.Storage.FailedToDeleteTheSelectedItems, exception) { ExceptionCode = "Client-Storage-16D3BD07", ResourceKey = "FailedToDeleteTheSelectedItems", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!(PelneRexExceptions.Storage.Culture.IsInvariantUICulture()))
             {
-                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToDeleteTheSelectedItems");
+                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToDeleteTheSelectedItems", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<StoragePelneRexException>();
         }
@@ -229,7 +229,7 @@ namespace PelneRex.Client.Exceptions
             var x = new StoragePelneRexException(PelneRexExceptions.Storage.FailedToEmptyTheRecycleBin, exception) { ExceptionCode = "Client-Storage-FB4C3E94", ResourceKey = "FailedToEmptyTheRecycleBin", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!(PelneRexExceptions.Storage.Culture.IsInvariantUICulture()))
             {
-                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToEmptyTheRecycleBin");
+                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToEmptyTheRecycleBin", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<StoragePelneRexException>();
         }
@@ -239,7 +239,7 @@ namespace PelneRex.Client.Exceptions
             var x = new StoragePelneRexException(PelneRexExceptions.Storage.FailedToExecuteTheRequestSearchEvent, exception) { ExceptionCode = "Client-Storage-C3B81A5D", ResourceKey = "FailedToExecuteTheRequestSearchEvent", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!(PelneRexExceptions.Storage.Culture.IsInvariantUICulture()))
             {
-                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToExecuteTheRequestSearchEvent");
+                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToExecuteTheRequestSearchEvent", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<StoragePelneRexException>();
         }
@@ -249,7 +249,7 @@ namespace PelneRex.Client.Exceptions
             var x = new StoragePelneRexException(PelneRexExceptions.Storage.FailedToFinishTheStorageItemDialog, exception) { ExceptionCode = "Client-Storage-55769556", ResourceKey = "FailedToFinishTheStorageItemDialog", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!(PelneRexExceptions.Storage.Culture.IsInvariantUICulture()))
             {
-                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToFinishTheStorageItemDialog");
+                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToFinishTheStorageItemDialog", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<StoragePelneRexException>();
         }
@@ -259,7 +259,7 @@ namespace PelneRex.Client.Exceptions
             var x = new StoragePelneRexException(PelneRexExceptions.Storage.FailedToHideTheRefreshingAnimationPanel, exception) { ExceptionCode = "Client-Storage-E979CDA8", ResourceKey = "FailedToHideTheRefreshingAnimationPanel", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!(PelneRexExceptions.Storage.Culture.IsInvariantUICulture()))
             {
-                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToHideTheRefreshingAnimationPanel");
+                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToHideTheRefreshingAnimationPanel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<StoragePelneRexException>();
         }
@@ -269,7 +269,7 @@ namespace PelneRex.Client.Exceptions
             var x = new StoragePelneRexException(PelneRexExceptions.Storage.FailedToInitializeTheUserFolderDetails, exception) { ExceptionCode = "Client-Storage-EEB06E12", ResourceKey = "FailedToInitializeTheUserFolderDetails", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!(PelneRexExceptions.Storage.Culture.IsInvariantUICulture()))
             {
-                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToInitializeTheUserFolderDetails");
+                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToInitializeTheUserFolderDetails", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<StoragePelneRexException>();
         }
@@ -279,7 +279,7 @@ namespace PelneRex.Client.Exceptions
             var x = new StoragePelneRexException(PelneRexExceptions.Storage.FailedToIntialiseTheTagList, exception) { ExceptionCode = "Client-Storage-E30C96D1", ResourceKey = "FailedToIntialiseTheTagList", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!(PelneRexExceptions.Storage.Culture.IsInvariantUICulture()))
             {
-                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToIntialiseTheTagList");
+                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToIntialiseTheTagList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<StoragePelneRexException>();
         }
@@ -289,7 +289,7 @@ namespace PelneRex.Client.Exceptions
             var x = new StoragePelneRexException(PelneRexExceptions.Storage.FailedToLoadTheContentsOfTheSelectedFolder, exception) { ExceptionCode = "Client-Storage-E32CFEB0", ResourceKey = "FailedToLoadTheContentsOfTheSelectedFolder", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!(PelneRexExceptions.Storage.Culture.IsInvariantUICulture()))
             {
-                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToLoadTheContentsOfTheSelectedFolder");
+                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToLoadTheContentsOfTheSelectedFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<StoragePelneRexException>();
         }
@@ -299,7 +299,7 @@ namespace PelneRex.Client.Exceptions
             var x = new StoragePelneRexException(PelneRexExceptions.Storage.FailedToLoadTheObjectFromTheServer, exception) { ExceptionCode = "Client-Storage-99C62FA2", ResourceKey = "FailedToLoadTheObjectFromTheServer", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!(PelneRexExceptions.Storage.Culture.IsInvariantUICulture()))
             {
-                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToLoadTheObjectFromTheServer");
+                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToLoadTheObjectFromTheServer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<StoragePelneRexException>();
         }
@@ -309,7 +309,7 @@ namespace PelneRex.Client.Exceptions
             var x = new StoragePelneRexException(PelneRexExceptions.Storage.FailedToLoadTheRootFolders, exception) { ExceptionCode = "Client-Storage-7666684A", ResourceKey = "FailedToLoadTheRootFolders", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!(PelneRexExceptions.Storage.Culture.IsInvariantUICulture()))
             {
-                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToLoadTheRootFolders");
+                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToLoadTheRootFolders", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<StoragePelneRexException>();
         }
@@ -319,7 +319,7 @@ namespace PelneRex.Client.Exceptions
             var x = new StoragePelneRexException(PelneRexExceptions.Storage.FailedToLoadTheRootFoldersWithoutException) { ExceptionCode = "Client-Storage-671F2F0F", ResourceKey = "FailedToLoadTheRootFoldersWithoutException", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!(PelneRexExceptions.Storage.Culture.IsInvariantUICulture()))
             {
-                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToLoadTheRootFoldersWithoutException");
+                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToLoadTheRootFoldersWithoutException", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<StoragePelneRexException>();
         }
@@ -329,7 +329,7 @@ namespace PelneRex.Client.Exceptions
             var x = new StoragePelneRexException(PelneRexExceptions.Storage.FailedToPutTheItemIntoEditMode, exception) { ExceptionCode = "Client-Storage-B026779C", ResourceKey = "FailedToPutTheItemIntoEditMode", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!(PelneRexExceptions.Storage.Culture.IsInvariantUICulture()))
             {
-                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToPutTheItemIntoEditMode");
+                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToPutTheItemIntoEditMode", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<StoragePelneRexException>();
         }
@@ -339,7 +339,7 @@ namespace PelneRex.Client.Exceptions
             var x = new StoragePelneRexException(PelneRexExceptions.Storage.FailedToRaiseTheAfterViewModelChangedEventEventFromTheStorageTreeView, exception) { ExceptionCode = "Client-Storage-D193B4BA", ResourceKey = "FailedToRaiseTheAfterViewModelChangedEventEventFromTheStorageTreeView", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!(PelneRexExceptions.Storage.Culture.IsInvariantUICulture()))
             {
-                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToRaiseTheAfterViewModelChangedEventEventFromTheStorageTreeView");
+                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToRaiseTheAfterViewModelChangedEventEventFromTheStorageTreeView", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<StoragePelneRexException>();
         }
@@ -349,7 +349,7 @@ namespace PelneRex.Client.Exceptions
             var x = new StoragePelneRexException(PelneRexExceptions.Storage.FailedToRefreshTheFileList, exception) { ExceptionCode = "Client-Storage-DECF8FA2", ResourceKey = "FailedToRefreshTheFileList", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!(PelneRexExceptions.Storage.Culture.IsInvariantUICulture()))
             {
-                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToRefreshTheFileList");
+                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToRefreshTheFileList", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<StoragePelneRexException>();
         }
@@ -359,7 +359,7 @@ namespace PelneRex.Client.Exceptions
             var x = new StoragePelneRexException(PelneRexExceptions.Storage.FailedToRefreshTheFolderContents, exception) { ExceptionCode = "Client-Storage-9469EC6", ResourceKey = "FailedToRefreshTheFolderContents", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!(PelneRexExceptions.Storage.Culture.IsInvariantUICulture()))
             {
-                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToRefreshTheFolderContents");
+                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToRefreshTheFolderContents", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<StoragePelneRexException>();
         }
@@ -369,7 +369,7 @@ namespace PelneRex.Client.Exceptions
             var x = new StoragePelneRexException(PelneRexExceptions.Storage.FailedToReloadTheSearchResultGroups, exception) { ExceptionCode = "Client-Storage-9B0A2B3F", ResourceKey = "FailedToReloadTheSearchResultGroups", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!(PelneRexExceptions.Storage.Culture.IsInvariantUICulture()))
             {
-                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToReloadTheSearchResultGroups");
+                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToReloadTheSearchResultGroups", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<StoragePelneRexException>();
         }
@@ -379,7 +379,7 @@ namespace PelneRex.Client.Exceptions
             var x = new StoragePelneRexException(PelneRexExceptions.Storage.FailedToRemoveTheGroupFromTheFolderPermissions, exception) { ExceptionCode = "Client-Storage-24241679", ResourceKey = "FailedToRemoveTheGroupFromTheFolderPermissions", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!(PelneRexExceptions.Storage.Culture.IsInvariantUICulture()))
             {
-                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToRemoveTheGroupFromTheFolderPermissions");
+                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToRemoveTheGroupFromTheFolderPermissions", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<StoragePelneRexException>();
         }
@@ -389,7 +389,7 @@ namespace PelneRex.Client.Exceptions
             var x = new StoragePelneRexException(PelneRexExceptions.Storage.FailedToRestoreTheChosenItem, exception) { ExceptionCode = "Client-Storage-D871030E", ResourceKey = "FailedToRestoreTheChosenItem", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!(PelneRexExceptions.Storage.Culture.IsInvariantUICulture()))
             {
-                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToRestoreTheChosenItem");
+                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToRestoreTheChosenItem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<StoragePelneRexException>();
         }
@@ -399,7 +399,7 @@ namespace PelneRex.Client.Exceptions
             var x = new StoragePelneRexException(PelneRexExceptions.Storage.FailedToRetrieveAndShowTheVersionHistoryForTheCurrentFile, exception) { ExceptionCode = "Client-Storage-DE337762", ResourceKey = "FailedToRetrieveAndShowTheVersionHistoryForTheCurrentFile", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!(PelneRexExceptions.Storage.Culture.IsInvariantUICulture()))
             {
-                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToRetrieveAndShowTheVersionHistoryForTheCurrentFile");
+                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToRetrieveAndShowTheVersionHistoryForTheCurrentFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<StoragePelneRexException>();
         }
@@ -409,7 +409,7 @@ namespace PelneRex.Client.Exceptions
             var x = new StoragePelneRexException(PelneRexExceptions.Storage.FailedToRetrieveTheUserGroupsFromTheSystem, exception) { ExceptionCode = "Client-Storage-1CE207B0", ResourceKey = "FailedToRetrieveTheUserGroupsFromTheSystem", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!(PelneRexExceptions.Storage.Culture.IsInvariantUICulture()))
             {
-                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToRetrieveTheUserGroupsFromTheSystem");
+                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToRetrieveTheUserGroupsFromTheSystem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<StoragePelneRexException>();
         }
@@ -419,7 +419,7 @@ namespace PelneRex.Client.Exceptions
             var x = new StoragePelneRexException(PelneRexExceptions.Storage.FailedToSelectTheFolderByIDInTheStorageItemTreeView, exception) { ExceptionCode = "Client-Storage-40B1EC78", ResourceKey = "FailedToSelectTheFolderByIDInTheStorageItemTreeView", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!(PelneRexExceptions.Storage.Culture.IsInvariantUICulture()))
             {
-                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToSelectTheFolderByIDInTheStorageItemTreeView");
+                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToSelectTheFolderByIDInTheStorageItemTreeView", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<StoragePelneRexException>();
         }
@@ -429,7 +429,7 @@ namespace PelneRex.Client.Exceptions
             var x = new StoragePelneRexException(PelneRexExceptions.Storage.FailedToShowHideTheTagsInformationInThePane, exception) { ExceptionCode = "Client-Storage-F8B7D48B", ResourceKey = "FailedToShowHideTheTagsInformationInThePane", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!(PelneRexExceptions.Storage.Culture.IsInvariantUICulture()))
             {
-                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToShowHideTheTagsInformationInThePane");
+                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToShowHideTheTagsInformationInThePane", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<StoragePelneRexException>();
         }
@@ -439,7 +439,7 @@ namespace PelneRex.Client.Exceptions
             var x = new StoragePelneRexException(PelneRexExceptions.Storage.FailedToShowTheFileConflictDialog, exception) { ExceptionCode = "Client-Storage-BABD8F3A", ResourceKey = "FailedToShowTheFileConflictDialog", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!(PelneRexExceptions.Storage.Culture.IsInvariantUICulture()))
             {
-                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToShowTheFileConflictDialog");
+                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToShowTheFileConflictDialog", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<StoragePelneRexException>();
         }
@@ -449,7 +449,7 @@ namespace PelneRex.Client.Exceptions
             var x = new StoragePelneRexException(PelneRexExceptions.Storage.FailedToShowTheHistoryDialog, exception) { ExceptionCode = "Client-Storage-6727F81A", ResourceKey = "FailedToShowTheHistoryDialog", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!(PelneRexExceptions.Storage.Culture.IsInvariantUICulture()))
             {
-                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToShowTheHistoryDialog");
+                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToShowTheHistoryDialog", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<StoragePelneRexException>();
         }
@@ -459,7 +459,7 @@ namespace PelneRex.Client.Exceptions
             var x = new StoragePelneRexException(PelneRexExceptions.Storage.FailedToShowTheRefreshingAnimationPanel, exception) { ExceptionCode = "Client-Storage-84A1C9A3", ResourceKey = "FailedToShowTheRefreshingAnimationPanel", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!(PelneRexExceptions.Storage.Culture.IsInvariantUICulture()))
             {
-                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToShowTheRefreshingAnimationPanel");
+                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToShowTheRefreshingAnimationPanel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<StoragePelneRexException>();
         }
@@ -469,7 +469,7 @@ namespace PelneRex.Client.Exceptions
             var x = new StoragePelneRexException(PelneRexExceptions.Storage.FailedToStartRetrievingTheSerializorObjectForTheStorageItemProvided, exception) { ExceptionCode = "Client-Storage-50F786E8", ResourceKey = "FailedToStartRetrievingTheSerializorObjectForTheStorageItemProvided", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!(PelneRexExceptions.Storage.Culture.IsInvariantUICulture()))
             {
-                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToStartRetrievingTheSerializorObjectForTheStorageItemProvided");
+                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToStartRetrievingTheSerializorObjectForTheStorageItemProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<StoragePelneRexException>();
         }
@@ -479,7 +479,7 @@ namespace PelneRex.Client.Exceptions
             var x = new StoragePelneRexException(PelneRexExceptions.Storage.FailedToStartTheDelayedSearchUsingTheWaitTimer, exception) { ExceptionCode = "Client-Storage-C55ED874", ResourceKey = "FailedToStartTheDelayedSearchUsingTheWaitTimer", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!(PelneRexExceptions.Storage.Culture.IsInvariantUICulture()))
             {
-                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToStartTheDelayedSearchUsingTheWaitTimer");
+                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToStartTheDelayedSearchUsingTheWaitTimer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<StoragePelneRexException>();
         }
@@ -489,7 +489,7 @@ namespace PelneRex.Client.Exceptions
             var x = new StoragePelneRexException(PelneRexExceptions.Storage.FailedToUpdatedTheDetailsPaneBasedOnTheFolderTreeSelection, exception) { ExceptionCode = "Client-Storage-AEF52931", ResourceKey = "FailedToUpdatedTheDetailsPaneBasedOnTheFolderTreeSelection", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!(PelneRexExceptions.Storage.Culture.IsInvariantUICulture()))
             {
-                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToUpdatedTheDetailsPaneBasedOnTheFolderTreeSelection");
+                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToUpdatedTheDetailsPaneBasedOnTheFolderTreeSelection", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<StoragePelneRexException>();
         }
@@ -499,7 +499,7 @@ namespace PelneRex.Client.Exceptions
             var x = new StoragePelneRexException(PelneRexExceptions.Storage.FailedToUpdateTheDatabasesFilterCombobox, exception) { ExceptionCode = "Client-Storage-3CD5D513", ResourceKey = "FailedToUpdateTheDatabasesFilterCombobox", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!(PelneRexExceptions.Storage.Culture.IsInvariantUICulture()))
             {
-                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToUpdateTheDatabasesFilterCombobox");
+                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToUpdateTheDatabasesFilterCombobox", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<StoragePelneRexException>();
         }
@@ -509,7 +509,7 @@ namespace PelneRex.Client.Exceptions
             var x = new StoragePelneRexException(PelneRexExceptions.Storage.FailedToUpdateTheFileTypeFiltersInTheFolderSearchToolboxControl, exception) { ExceptionCode = "Client-Storage-47B787D1", ResourceKey = "FailedToUpdateTheFileTypeFiltersInTheFolderSearchToolboxControl", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!(PelneRexExceptions.Storage.Culture.IsInvariantUICulture()))
             {
-                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToUpdateTheFileTypeFiltersInTheFolderSearchToolboxControl");
+                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToUpdateTheFileTypeFiltersInTheFolderSearchToolboxControl", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<StoragePelneRexException>();
         }
@@ -519,7 +519,7 @@ namespace PelneRex.Client.Exceptions
             var x = new StoragePelneRexException(PelneRexExceptions.Storage.FailedToUpdateTheFiltersComboboxWithTheNewSetOfFileTypeFilters, exception) { ExceptionCode = "Client-Storage-F7253CB3", ResourceKey = "FailedToUpdateTheFiltersComboboxWithTheNewSetOfFileTypeFilters", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!(PelneRexExceptions.Storage.Culture.IsInvariantUICulture()))
             {
-                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToUpdateTheFiltersComboboxWithTheNewSetOfFileTypeFilters");
+                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToUpdateTheFiltersComboboxWithTheNewSetOfFileTypeFilters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<StoragePelneRexException>();
         }
@@ -529,7 +529,7 @@ namespace PelneRex.Client.Exceptions
             var x = new StoragePelneRexException(PelneRexExceptions.Storage.FailedToUpdateTheListOfRecentFolderPaths, exception) { ExceptionCode = "Client-Storage-98D0E458", ResourceKey = "FailedToUpdateTheListOfRecentFolderPaths", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!(PelneRexExceptions.Storage.Culture.IsInvariantUICulture()))
             {
-                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToUpdateTheListOfRecentFolderPaths");
+                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToUpdateTheListOfRecentFolderPaths", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<StoragePelneRexException>();
         }
@@ -539,7 +539,7 @@ namespace PelneRex.Client.Exceptions
             var x = new StoragePelneRexException(PelneRexExceptions.Storage.FailedToUpdateThePaneBasedOnANameChange, exception) { ExceptionCode = "Client-Storage-9D47F4D2", ResourceKey = "FailedToUpdateThePaneBasedOnANameChange", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!(PelneRexExceptions.Storage.Culture.IsInvariantUICulture()))
             {
-                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToUpdateThePaneBasedOnANameChange");
+                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToUpdateThePaneBasedOnANameChange", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<StoragePelneRexException>();
         }
@@ -549,7 +549,7 @@ namespace PelneRex.Client.Exceptions
             var x = new StoragePelneRexException(PelneRexExceptions.Storage.FailedToUpdateTheRootViewModelWithTheRecentItemsAndOrRecycleBin, exception) { ExceptionCode = "Client-Storage-2FBF1A3E", ResourceKey = "FailedToUpdateTheRootViewModelWithTheRecentItemsAndOrRecycleBin", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!(PelneRexExceptions.Storage.Culture.IsInvariantUICulture()))
             {
-                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToUpdateTheRootViewModelWithTheRecentItemsAndOrRecycleBin");
+                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToUpdateTheRootViewModelWithTheRecentItemsAndOrRecycleBin", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<StoragePelneRexException>();
         }
@@ -559,7 +559,7 @@ namespace PelneRex.Client.Exceptions
             var x = new StoragePelneRexException(PelneRexExceptions.Storage.FailedToUpdateTheWikiPageEditingAreaUsingTheCurrentFile, exception) { ExceptionCode = "Client-Storage-4A7629A0", ResourceKey = "FailedToUpdateTheWikiPageEditingAreaUsingTheCurrentFile", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!(PelneRexExceptions.Storage.Culture.IsInvariantUICulture()))
             {
-                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToUpdateTheWikiPageEditingAreaUsingTheCurrentFile");
+                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("FailedToUpdateTheWikiPageEditingAreaUsingTheCurrentFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<StoragePelneRexException>();
         }
@@ -569,7 +569,7 @@ namespace PelneRex.Client.Exceptions
             var x = new StoragePelneRexException(PelneRexExceptions.Storage.ModeIsNotSupported) { ExceptionCode = "Client-Storage-83B2CC98", ResourceKey = "ModeIsNotSupported", ResourceFileName = "Storage", ResourceGroupName = "Client" };
             if (!(PelneRexExceptions.Storage.Culture.IsInvariantUICulture()))
             {
-                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("ModeIsNotSupported");
+                x.InvariantMessage = PelneRexExceptions.Storage.ResourceManager.GetString("ModeIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return x.AddMetadata<StoragePelneRexException>();
         }
@@ -585,7 +585,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // This is the same key as the localized message above. The string is formatted
                 // here rather than copied, so the arguments appear in this text too.
-                x.InvariantMessage = string.Format(PelneRexExceptions.Storage.ResourceManager.GetString("UnableToSetTheFileAttachmentForFile"), arg0, arg1);
+                x.InvariantMessage = string.Format(PelneRexExceptions.Storage.ResourceManager.GetString("UnableToSetTheFileAttachmentForFile", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return x.AddMetadata<StoragePelneRexException>();
         }

@@ -97,7 +97,7 @@ namespace PelneRex.Client.Exceptions
             // The extra lookup is skipped when the resource culture is already the invariant UI
             // culture. In that case InvariantMessage is left untouched by this method.
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.ViewModel.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedBuildListRecentNavigations");
+                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedBuildListRecentNavigations", System.Globalization.CultureInfo.InvariantCulture);
             // AddMetadata comes after InvariantMessage is assigned, so whatever it records
             // includes the final code, key and both messages.
             return result.AddMetadata<ViewModelPelneRexException>();
@@ -114,7 +114,7 @@ namespace PelneRex.Client.Exceptions
             // message comes only from the resource, not from the inner exception.
             var result = new ViewModelPelneRexException(Globalization.PelneRexExceptions.ViewModel.FailedLoadRecentNavigationsFrom, exception) { ExceptionCode = "Client-ViewModel-4D8066B9", ResourceKey = "FailedLoadRecentNavigationsFrom", ResourceFileName = "ViewModel", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.ViewModel.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedLoadRecentNavigationsFrom");
+                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedLoadRecentNavigationsFrom", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<ViewModelPelneRexException>();
         }
 
@@ -127,7 +127,7 @@ namespace PelneRex.Client.Exceptions
         {
             var result = new ViewModelPelneRexException(Globalization.PelneRexExceptions.ViewModel.FailedRecentNavigation, exception) { ExceptionCode = "Client-ViewModel-BC9E33A2", ResourceKey = "FailedRecentNavigation", ResourceFileName = "ViewModel", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.ViewModel.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedRecentNavigation");
+                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedRecentNavigation", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<ViewModelPelneRexException>();
         }
 
@@ -140,7 +140,7 @@ namespace PelneRex.Client.Exceptions
         {
             var result = new ViewModelPelneRexException(Globalization.PelneRexExceptions.ViewModel.FailedReSyncChildrenDecisionItemViewModelWithCurrentDecisionItems, exception) { ExceptionCode = "Client-ViewModel-48C959F2", ResourceKey = "FailedReSyncChildrenDecisionItemViewModelWithCurrentDecisionItems", ResourceFileName = "ViewModel", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.ViewModel.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedReSyncChildrenDecisionItemViewModelWithCurrentDecisionItems");
+                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedReSyncChildrenDecisionItemViewModelWithCurrentDecisionItems", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<ViewModelPelneRexException>();
         }
 
@@ -153,7 +153,7 @@ namespace PelneRex.Client.Exceptions
         {
             var result = new ViewModelPelneRexException(Globalization.PelneRexExceptions.ViewModel.FailedToAddNewColumnToGridViewSettings, exception) { ExceptionCode = "Client-ViewModel-819B5E9E", ResourceKey = "FailedToAddNewColumnToGridViewSettings", ResourceFileName = "ViewModel", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.ViewModel.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToAddNewColumnToGridViewSettings");
+                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToAddNewColumnToGridViewSettings", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<ViewModelPelneRexException>();
         }
 
@@ -166,7 +166,7 @@ namespace PelneRex.Client.Exceptions
         {
             var result = new ViewModelPelneRexException(Globalization.PelneRexExceptions.ViewModel.FailedToAddNewRecentItemToCollection, exception) { ExceptionCode = "Client-ViewModel-2CFDBE34", ResourceKey = "FailedToAddNewRecentItemToCollection", ResourceFileName = "ViewModel", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.ViewModel.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToAddNewRecentItemToCollection");
+                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToAddNewRecentItemToCollection", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<ViewModelPelneRexException>();
         }
 
@@ -175,7 +175,7 @@ namespace PelneRex.Client.Exceptions
         {
             var result = new ViewModelPelneRexException(Globalization.PelneRexExceptions.ViewModel.FailedToApplyTheChangesMadeToOutboundEvents, exception) { ExceptionCode = "Client-ViewModel-5E1B1861", ResourceKey = "FailedToApplyTheChangesMadeToOutboundEvents", ResourceFileName = "ViewModel", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.ViewModel.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToApplyTheChangesMadeToOutboundEvents");
+                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToApplyTheChangesMadeToOutboundEvents", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<ViewModelPelneRexException>();
         }
 
@@ -188,7 +188,7 @@ namespace PelneRex.Client.Exceptions
         {
             var result = new ViewModelPelneRexException(Globalization.PelneRexExceptions.ViewModel.FailedToCheckAllVisibleColumns, exception) { ExceptionCode = "Client-ViewModel-A1B16744", ResourceKey = "FailedToCheckAllVisibleColumns", ResourceFileName = "ViewModel", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.ViewModel.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToCheckAllVisibleColumns");
+                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToCheckAllVisibleColumns", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<ViewModelPelneRexException>();
         }
 
@@ -197,7 +197,7 @@ namespace PelneRex.Client.Exceptions
         {
             var result = new ViewModelPelneRexException(Globalization.PelneRexExceptions.ViewModel.FailedToCheckIfSpecifiedColumnIsChecked, exception) { ExceptionCode = "Client-ViewModel-5E6CB2C4", ResourceKey = "FailedToCheckIfSpecifiedColumnIsChecked", ResourceFileName = "ViewModel", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.ViewModel.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToCheckIfSpecifiedColumnIsChecked");
+                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToCheckIfSpecifiedColumnIsChecked", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<ViewModelPelneRexException>();
         }
 
@@ -210,7 +210,7 @@ namespace PelneRex.Client.Exceptions
         {
             var result = new ViewModelPelneRexException(Globalization.PelneRexExceptions.ViewModel.FailedToConvertRowInfoListIntoListOfCategoryViewModels, exception) { ExceptionCode = "Client-ViewModel-28085D17", ResourceKey = "FailedToConvertRowInfoListIntoListOfCategoryViewModels", ResourceFileName = "ViewModel", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.ViewModel.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToConvertRowInfoListIntoListOfCategoryViewModels");
+                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToConvertRowInfoListIntoListOfCategoryViewModels", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<ViewModelPelneRexException>();
         }
 
@@ -223,7 +223,7 @@ namespace PelneRex.Client.Exceptions
         {
             var result = new ViewModelPelneRexException(Globalization.PelneRexExceptions.ViewModel.FailedToCreateTheFolderViewModel, exception) { ExceptionCode = "Client-ViewModel-38DAF3E9", ResourceKey = "FailedToCreateTheFolderViewModel", ResourceFileName = "ViewModel", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.ViewModel.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToCreateTheFolderViewModel");
+                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToCreateTheFolderViewModel", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<ViewModelPelneRexException>();
         }
 
@@ -232,7 +232,7 @@ namespace PelneRex.Client.Exceptions
         {
             var result = new ViewModelPelneRexException(Globalization.PelneRexExceptions.ViewModel.FailedToCreateUserFolderViewModel, exception) { ExceptionCode = "Client-ViewModel-58B959DD", ResourceKey = "FailedToCreateUserFolderViewModel", ResourceFileName = "ViewModel", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.ViewModel.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToCreateUserFolderViewModel");
+                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToCreateUserFolderViewModel", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<ViewModelPelneRexException>();
         }
 
@@ -241,7 +241,7 @@ namespace PelneRex.Client.Exceptions
         {
             var result = new ViewModelPelneRexException(Globalization.PelneRexExceptions.ViewModel.FailedToDetermineIfItemIsAllowedIntoTheRecentItemsList, exception) { ExceptionCode = "Client-ViewModel-4DAA60BF", ResourceKey = "FailedToDetermineIfItemIsAllowedIntoTheRecentItemsList", ResourceFileName = "ViewModel", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.ViewModel.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToDetermineIfItemIsAllowedIntoTheRecentItemsList");
+                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToDetermineIfItemIsAllowedIntoTheRecentItemsList", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<ViewModelPelneRexException>();
         }
 
@@ -254,7 +254,7 @@ namespace PelneRex.Client.Exceptions
         {
             var result = new ViewModelPelneRexException(Globalization.PelneRexExceptions.ViewModel.FailedToFindColumnSettingsForBoundColumnNameProvided, exception) { ExceptionCode = "Client-ViewModel-A3EF1D5", ResourceKey = "FailedToFindColumnSettingsForBoundColumnNameProvided", ResourceFileName = "ViewModel", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.ViewModel.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToFindColumnSettingsForBoundColumnNameProvided");
+                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToFindColumnSettingsForBoundColumnNameProvided", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<ViewModelPelneRexException>();
         }
 
@@ -267,7 +267,7 @@ namespace PelneRex.Client.Exceptions
         {
             var result = new ViewModelPelneRexException(Globalization.PelneRexExceptions.ViewModel.FailedToHideAllColumns, exception) { ExceptionCode = "Client-ViewModel-4078508", ResourceKey = "FailedToHideAllColumns", ResourceFileName = "ViewModel", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.ViewModel.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToHideAllColumns");
+                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToHideAllColumns", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<ViewModelPelneRexException>();
         }
 
@@ -276,7 +276,7 @@ namespace PelneRex.Client.Exceptions
         {
             var result = new ViewModelPelneRexException(Globalization.PelneRexExceptions.ViewModel.FailedToLoadChildrenFoldersAndFilesForCurrentFolder, exception) { ExceptionCode = "Client-ViewModel-1A4A741A", ResourceKey = "FailedToLoadChildrenFoldersAndFilesForCurrentFolder", ResourceFileName = "ViewModel", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.ViewModel.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToLoadChildrenFoldersAndFilesForCurrentFolder");
+                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToLoadChildrenFoldersAndFilesForCurrentFolder", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<ViewModelPelneRexException>();
         }
 
@@ -289,7 +289,7 @@ namespace PelneRex.Client.Exceptions
         {
             var result = new ViewModelPelneRexException(Globalization.PelneRexExceptions.ViewModel.FailedToLoadRecentItemsFromXML, exception) { ExceptionCode = "Client-ViewModel-7849BC5C", ResourceKey = "FailedToLoadRecentItemsFromXML", ResourceFileName = "ViewModel", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.ViewModel.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToLoadRecentItemsFromXML");
+                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToLoadRecentItemsFromXML", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<ViewModelPelneRexException>();
         }
 
@@ -302,7 +302,7 @@ namespace PelneRex.Client.Exceptions
         {
             var result = new ViewModelPelneRexException(Globalization.PelneRexExceptions.ViewModel.FailedToLoadTheGridViewSettingsFromXML, exception) { ExceptionCode = "Client-ViewModel-F361EBBE", ResourceKey = "FailedToLoadTheGridViewSettingsFromXML", ResourceFileName = "ViewModel", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.ViewModel.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToLoadTheGridViewSettingsFromXML");
+                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToLoadTheGridViewSettingsFromXML", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<ViewModelPelneRexException>();
         }
 
@@ -315,7 +315,7 @@ namespace PelneRex.Client.Exceptions
         {
             var result = new ViewModelPelneRexException(Globalization.PelneRexExceptions.ViewModel.FailedToRetrieveFileIDsFrom, exception) { ExceptionCode = "Client-ViewModel-B242E4F6", ResourceKey = "FailedToRetrieveFileIDsFrom", ResourceFileName = "ViewModel", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.ViewModel.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToRetrieveFileIDsFrom");
+                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToRetrieveFileIDsFrom", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<ViewModelPelneRexException>();
         }
 
@@ -324,7 +324,7 @@ namespace PelneRex.Client.Exceptions
         {
             var result = new ViewModelPelneRexException(Globalization.PelneRexExceptions.ViewModel.FailedToRetrieveFolderViewModelFromChildrenOfThisFolderViewModel, exception) { ExceptionCode = "Client-ViewModel-AF2A5FC", ResourceKey = "FailedToRetrieveFolderViewModelFromChildrenOfThisFolderViewModel", ResourceFileName = "ViewModel", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.ViewModel.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToRetrieveFolderViewModelFromChildrenOfThisFolderViewModel");
+                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToRetrieveFolderViewModelFromChildrenOfThisFolderViewModel", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<ViewModelPelneRexException>();
         }
 
@@ -340,7 +340,7 @@ namespace PelneRex.Client.Exceptions
             // formatted as an empty string rather than throwing.
             var result = new ViewModelPelneRexException(string.Format(Globalization.PelneRexExceptions.ViewModel.FailedToRetrieveListOfRecentItemsForTheProvidedTypename, arg0), exception) { ExceptionCode = "Client-ViewModel-B1FA942", ResourceKey = "FailedToRetrieveListOfRecentItemsForTheProvidedTypename", ResourceFileName = "ViewModel", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.ViewModel.Culture))
-                result.InvariantMessage = string.Format(Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToRetrieveListOfRecentItemsForTheProvidedTypename"), arg0);
+                result.InvariantMessage = string.Format(Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToRetrieveListOfRecentItemsForTheProvidedTypename", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return result.AddMetadata<ViewModelPelneRexException>();
         }
 
@@ -353,7 +353,7 @@ namespace PelneRex.Client.Exceptions
         {
             var result = new ViewModelPelneRexException(Globalization.PelneRexExceptions.ViewModel.FailedToRetrieveTheXMLForTheDatabaseRecentItem, exception) { ExceptionCode = "Client-ViewModel-46D41B8B", ResourceKey = "FailedToRetrieveTheXMLForTheDatabaseRecentItem", ResourceFileName = "ViewModel", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.ViewModel.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToRetrieveTheXMLForTheDatabaseRecentItem");
+                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToRetrieveTheXMLForTheDatabaseRecentItem", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<ViewModelPelneRexException>();
         }
 
@@ -365,7 +365,7 @@ namespace PelneRex.Client.Exceptions
         {
             var result = new ViewModelPelneRexException(Globalization.PelneRexExceptions.ViewModel.FailedToRetrieveTheXMLForTheRecentItem, exception) { ExceptionCode = "Client-ViewModel-C5F7ADB8", ResourceKey = "FailedToRetrieveTheXMLForTheRecentItem", ResourceFileName = "ViewModel", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.ViewModel.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToRetrieveTheXMLForTheRecentItem");
+                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToRetrieveTheXMLForTheRecentItem", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<ViewModelPelneRexException>();
         }
 
@@ -378,7 +378,7 @@ namespace PelneRex.Client.Exceptions
         {
             var result = new ViewModelPelneRexException(Globalization.PelneRexExceptions.ViewModel.FailedToRetrieveXMLForTheGridViewSettings, exception) { ExceptionCode = "Client-ViewModel-9316CA61", ResourceKey = "FailedToRetrieveXMLForTheGridViewSettings", ResourceFileName = "ViewModel", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.ViewModel.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToRetrieveXMLForTheGridViewSettings");
+                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToRetrieveXMLForTheGridViewSettings", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<ViewModelPelneRexException>();
         }
 
@@ -391,7 +391,7 @@ namespace PelneRex.Client.Exceptions
         {
             var result = new ViewModelPelneRexException(Globalization.PelneRexExceptions.ViewModel.FailedToRetrieveXMLForTheRecentItems, exception) { ExceptionCode = "Client-ViewModel-564757E", ResourceKey = "FailedToRetrieveXMLForTheRecentItems", ResourceFileName = "ViewModel", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.ViewModel.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToRetrieveXMLForTheRecentItems");
+                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToRetrieveXMLForTheRecentItems", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<ViewModelPelneRexException>();
         }
 
@@ -400,7 +400,7 @@ namespace PelneRex.Client.Exceptions
         {
             var result = new ViewModelPelneRexException(Globalization.PelneRexExceptions.ViewModel.FailedToShowSpecifiedColumns, exception) { ExceptionCode = "Client-ViewModel-67CF2092", ResourceKey = "FailedToShowSpecifiedColumns", ResourceFileName = "ViewModel", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.ViewModel.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToShowSpecifiedColumns");
+                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToShowSpecifiedColumns", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<ViewModelPelneRexException>();
         }
 
@@ -413,7 +413,7 @@ namespace PelneRex.Client.Exceptions
         {
             var result = new ViewModelPelneRexException(Globalization.PelneRexExceptions.ViewModel.FailedToTrimAnyExcessRecentItemsFromTheCollection, exception) { ExceptionCode = "Client-ViewModel-2A195A7", ResourceKey = "FailedToTrimAnyExcessRecentItemsFromTheCollection", ResourceFileName = "ViewModel", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.ViewModel.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToTrimAnyExcessRecentItemsFromTheCollection");
+                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToTrimAnyExcessRecentItemsFromTheCollection", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<ViewModelPelneRexException>();
         }
 
@@ -422,7 +422,7 @@ namespace PelneRex.Client.Exceptions
         {
             var result = new ViewModelPelneRexException(Globalization.PelneRexExceptions.ViewModel.FailedToUncheckAllVisibleColumns, exception) { ExceptionCode = "Client-ViewModel-71E802E7", ResourceKey = "FailedToUncheckAllVisibleColumns", ResourceFileName = "ViewModel", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.ViewModel.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToUncheckAllVisibleColumns");
+                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedToUncheckAllVisibleColumns", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<ViewModelPelneRexException>();
         }
 
@@ -431,7 +431,7 @@ namespace PelneRex.Client.Exceptions
         {
             var result = new ViewModelPelneRexException(Globalization.PelneRexExceptions.ViewModel.FailedTrimExcessItemsFromRecentNavigations, exception) { ExceptionCode = "Client-ViewModel-F86601D6", ResourceKey = "FailedTrimExcessItemsFromRecentNavigations", ResourceFileName = "ViewModel", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.ViewModel.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedTrimExcessItemsFromRecentNavigations");
+                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("FailedTrimExcessItemsFromRecentNavigations", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<ViewModelPelneRexException>();
         }
 
@@ -446,7 +446,7 @@ namespace PelneRex.Client.Exceptions
             // entry.
             var result = new ViewModelPelneRexException(Globalization.PelneRexExceptions.ViewModel.TheXMLElementMustBeRecentItemToLoadAFileRecentItem) { ExceptionCode = "Client-ViewModel-6F5BE37C", ResourceKey = "TheXMLElementMustBeRecentItemToLoadAFileRecentItem", ResourceFileName = "ViewModel", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.ViewModel.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("TheXMLElementMustBeRecentItemToLoadAFileRecentItem");
+                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("TheXMLElementMustBeRecentItemToLoadAFileRecentItem", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<ViewModelPelneRexException>();
         }
 
@@ -461,7 +461,7 @@ namespace PelneRex.Client.Exceptions
             // element.
             var result = new ViewModelPelneRexException(Globalization.PelneRexExceptions.ViewModel.XMLElementMustBeDatabaseRecentItemToLoadADatabaseRecentItem) { ExceptionCode = "Client-ViewModel-8E58D20B", ResourceKey = "XMLElementMustBeDatabaseRecentItemToLoadADatabaseRecentItem", ResourceFileName = "ViewModel", ResourceGroupName = "Client" };
             if (!ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.ViewModel.Culture))
-                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("XMLElementMustBeDatabaseRecentItemToLoadADatabaseRecentItem");
+                result.InvariantMessage = Globalization.PelneRexExceptions.ViewModel.ResourceManager.GetString("XMLElementMustBeDatabaseRecentItemToLoadADatabaseRecentItem", System.Globalization.CultureInfo.InvariantCulture);
             return result.AddMetadata<ViewModelPelneRexException>();
         }
     }

@@ -87,11 +87,10 @@ namespace PelneRex.Client.Exceptions
             // duplicate it.
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                // GetString uses the invariant key here, so no culture argument is passed.
-                // ResourceManager then resolves against the current UI culture, not against
-                // Widget.Culture. Whether that yields neutral text depends on how Widget.Culture
-                // and CurrentUICulture relate.
-                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("AnErrorOccurredWhileRetrievingCountResults");
+                // GetString uses the invariant key here with the invariant culture. ResourceManager
+                // then resolves against the neutral resources, not against Widget.Culture or
+                // CurrentUICulture.
+                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("AnErrorOccurredWhileRetrievingCountResults", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata runs last, so any metadata it gathers sees the final code, key and
             // invariant message.
@@ -122,7 +121,7 @@ namespace PelneRex.Client.Exceptions
                 // The same arg0 fills both the localized and the invariant template. If a
                 // translation uses a placeholder index that the invariant text lacks, or the other
                 // way round, only one of the two string.Format calls throws a FormatException.
-                __ex.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("ConfigurationNotFound"), arg0);
+                __ex.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("ConfigurationNotFound", global::System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return __ex.AddMetadata<WidgetUserException>();
         }
@@ -141,7 +140,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("CredentialsToAccessAccuweatherHaveNotBeenConfigured");
+                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("CredentialsToAccessAccuweatherHaveNotBeenConfigured", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return __ex.AddMetadata<WidgetUserException>();
         }
@@ -161,7 +160,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("FailedToAddANewTask");
+                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("FailedToAddANewTask", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return __ex.AddMetadata<WidgetUserException>();
         }
@@ -181,7 +180,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("FailedToChooseANewItem");
+                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("FailedToChooseANewItem", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return __ex.AddMetadata<WidgetUserException>();
         }
@@ -201,7 +200,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("FailedToCopyCurrentInsightResultsToClipboardAsImage");
+                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("FailedToCopyCurrentInsightResultsToClipboardAsImage", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return __ex.AddMetadata<WidgetUserException>();
         }
@@ -225,7 +224,7 @@ namespace PelneRex.Client.Exceptions
             {
                 // Both the localized and the invariant format use arg0 and arg1 in the same order,
                 // so both templates need the same two placeholders.
-                __ex.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("FailedToPerformAnAutoCompleteSearchInWeatherWidget"), arg0, arg1);
+                __ex.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("FailedToPerformAnAutoCompleteSearchInWeatherWidget", global::System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return __ex.AddMetadata<WidgetUserException>();
         }
@@ -248,7 +247,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                __ex.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("FailedToPerformAutoCompleteSearchInWeatherWidget"), arg0);
+                __ex.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("FailedToPerformAutoCompleteSearchInWeatherWidget", global::System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return __ex.AddMetadata<WidgetUserException>();
         }
@@ -272,7 +271,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("FailedToPerformLocationSearch");
+                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("FailedToPerformLocationSearch", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return __ex.AddMetadata<WidgetUserException>();
         }
@@ -296,7 +295,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("FailedToPerformPtheLocationSearchDueToNetworkIssue");
+                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("FailedToPerformPtheLocationSearchDueToNetworkIssue", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return __ex.AddMetadata<WidgetUserException>();
         }
@@ -316,7 +315,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("FailedToPerformStockSymbolSearch");
+                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("FailedToPerformStockSymbolSearch", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return __ex.AddMetadata<WidgetUserException>();
         }
@@ -338,7 +337,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                __ex.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("FailedToPerformWeatherLocationSearchInWeatherWidget"), arg0, arg1);
+                __ex.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("FailedToPerformWeatherLocationSearchInWeatherWidget", global::System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return __ex.AddMetadata<WidgetUserException>();
         }
@@ -358,7 +357,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("FailedToRefreshAudienceOverviewWidget");
+                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("FailedToRefreshAudienceOverviewWidget", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return __ex.AddMetadata<WidgetUserException>();
         }
@@ -378,7 +377,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("FailedToRefreshCountResultsWidget");
+                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("FailedToRefreshCountResultsWidget", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return __ex.AddMetadata<WidgetUserException>();
         }
@@ -398,7 +397,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("FailedToRefreshNewsReaderWidget");
+                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("FailedToRefreshNewsReaderWidget", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return __ex.AddMetadata<WidgetUserException>();
         }
@@ -418,7 +417,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("FailedToRefreshPulsesWidget");
+                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("FailedToRefreshPulsesWidget", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return __ex.AddMetadata<WidgetUserException>();
         }
@@ -438,7 +437,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("FailedToRefreshStockMarketPrices");
+                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("FailedToRefreshStockMarketPrices", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return __ex.AddMetadata<WidgetUserException>();
         }
@@ -458,7 +457,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("FailedToRefreshTheWebBrowserWidget");
+                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("FailedToRefreshTheWebBrowserWidget", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return __ex.AddMetadata<WidgetUserException>();
         }
@@ -478,7 +477,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("FailedToRefreshWeatherWidget");
+                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("FailedToRefreshWeatherWidget", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return __ex.AddMetadata<WidgetUserException>();
         }
@@ -499,7 +498,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("FailedToRemoveStockSymbol");
+                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("FailedToRemoveStockSymbol", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return __ex.AddMetadata<WidgetUserException>();
         }
@@ -523,7 +522,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                __ex.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("FailedToRetrieveTheWeatherWidget5DayForecast"), arg0, arg1);
+                __ex.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("FailedToRetrieveTheWeatherWidget5DayForecast", global::System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return __ex.AddMetadata<WidgetUserException>();
         }
@@ -546,7 +545,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                __ex.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("FailedToRetrieveWeatherWidget5DayForecast"), arg0);
+                __ex.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("FailedToRetrieveWeatherWidget5DayForecast", global::System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return __ex.AddMetadata<WidgetUserException>();
         }
@@ -567,7 +566,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                __ex.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("FailedToRetrieveWeatherWidgetLocationDetails"), arg0, arg1);
+                __ex.InvariantMessage = string.Format(global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("FailedToRetrieveWeatherWidgetLocationDetails", global::System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return __ex.AddMetadata<WidgetUserException>();
         }
@@ -587,7 +586,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("FailedToSelectStockSymbol");
+                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("FailedToSelectStockSymbol", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return __ex.AddMetadata<WidgetUserException>();
         }
@@ -607,7 +606,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("FailedToSetTheNewInstanceIDOnTheCurrentAudienceInsights");
+                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("FailedToSetTheNewInstanceIDOnTheCurrentAudienceInsights", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return __ex.AddMetadata<WidgetUserException>();
         }
@@ -627,7 +626,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("FailedToStartRefreshOfAudienceResults");
+                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("FailedToStartRefreshOfAudienceResults", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return __ex.AddMetadata<WidgetUserException>();
         }
@@ -647,7 +646,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("FailedToUpdateChartUsingLatestResults");
+                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("FailedToUpdateChartUsingLatestResults", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return __ex.AddMetadata<WidgetUserException>();
         }
@@ -667,7 +666,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("FailedToUpdateListOfAvailableWorkflowAssociationsUsingSelectedInteraction");
+                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("FailedToUpdateListOfAvailableWorkflowAssociationsUsingSelectedInteraction", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return __ex.AddMetadata<WidgetUserException>();
         }
@@ -687,7 +686,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("FailedToUpdateTheAudienceOverviewChartUsingTheLatestResults");
+                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("FailedToUpdateTheAudienceOverviewChartUsingTheLatestResults", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return __ex.AddMetadata<WidgetUserException>();
         }
@@ -707,7 +706,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("FailedToUpdateTheAudienceResultsChartUsingTheLatestResults");
+                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("FailedToUpdateTheAudienceResultsChartUsingTheLatestResults", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return __ex.AddMetadata<WidgetUserException>();
         }
@@ -730,7 +729,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("NoFileHasBeenAssignedToThisTask");
+                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("NoFileHasBeenAssignedToThisTask", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return __ex.AddMetadata<WidgetUserException>();
         }
@@ -749,7 +748,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("NoResultsWereRetrievedDuringRefresh");
+                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("NoResultsWereRetrievedDuringRefresh", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return __ex.AddMetadata<WidgetUserException>();
         }
@@ -768,7 +767,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("SelectedArticleDoesntHaveLinkToNavigateTo");
+                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("SelectedArticleDoesntHaveLinkToNavigateTo", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return __ex.AddMetadata<WidgetUserException>();
         }
@@ -791,7 +790,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("ThisActionCannotBeExecutedAsItNoLongerExists");
+                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("ThisActionCannotBeExecutedAsItNoLongerExists", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return __ex.AddMetadata<WidgetUserException>();
         }
@@ -810,7 +809,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("YouDoNotHaveAnyPermissionsToAddNewTask");
+                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("YouDoNotHaveAnyPermissionsToAddNewTask", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return __ex.AddMetadata<WidgetUserException>();
         }
@@ -833,7 +832,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("YouDoNotHavePermissionToAccessAnyOfAvailableFileTypes");
+                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("YouDoNotHavePermissionToAccessAnyOfAvailableFileTypes", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return __ex.AddMetadata<WidgetUserException>();
         }
@@ -852,7 +851,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.Culture.IsInvariantUICulture())
             {
-                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("YouDoNotHavePermissionToExecuteTask");
+                __ex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.UserExceptions.Widget.ResourceManager.GetString("YouDoNotHavePermissionToExecuteTask", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return __ex.AddMetadata<WidgetUserException>();
         }

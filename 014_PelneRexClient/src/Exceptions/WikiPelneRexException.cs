@@ -87,7 +87,7 @@ public class WikiPelneRexException : PelneRexException
         {
             // The key string here must match the resource property used above, or the fallback
             // text would differ from the displayed message or come back null.
-            ex.InvariantMessage = Globalization.PelneRexExceptions.Wiki.ResourceManager.GetString("FailedToClearLinkedFiles");
+            ex.InvariantMessage = Globalization.PelneRexExceptions.Wiki.ResourceManager.GetString("FailedToClearLinkedFiles", System.Globalization.CultureInfo.InvariantCulture);
         }
         // AddMetadata runs last so that it sees the final code, key and fallback text set above.
         return ex.AddMetadata();
@@ -108,7 +108,7 @@ public class WikiPelneRexException : PelneRexException
         };
         if (!Globalization.PelneRexExceptions.Wiki.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = Globalization.PelneRexExceptions.Wiki.ResourceManager.GetString("FailedToClearWikiBrowser");
+            ex.InvariantMessage = Globalization.PelneRexExceptions.Wiki.ResourceManager.GetString("FailedToClearWikiBrowser", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -129,7 +129,7 @@ public class WikiPelneRexException : PelneRexException
         };
         if (!Globalization.PelneRexExceptions.Wiki.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = Globalization.PelneRexExceptions.Wiki.ResourceManager.GetString("FailedToNavigateToPageProvided");
+            ex.InvariantMessage = Globalization.PelneRexExceptions.Wiki.ResourceManager.GetString("FailedToNavigateToPageProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -147,7 +147,7 @@ public class WikiPelneRexException : PelneRexException
         };
         if (!Globalization.PelneRexExceptions.Wiki.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = Globalization.PelneRexExceptions.Wiki.ResourceManager.GetString("FailedToRefreshWikiBrowser");
+            ex.InvariantMessage = Globalization.PelneRexExceptions.Wiki.ResourceManager.GetString("FailedToRefreshWikiBrowser", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -167,7 +167,7 @@ public class WikiPelneRexException : PelneRexException
         };
         if (!Globalization.PelneRexExceptions.Wiki.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = Globalization.PelneRexExceptions.Wiki.ResourceManager.GetString("FailedToUpdateIsViewingDefaultWikiPage");
+            ex.InvariantMessage = Globalization.PelneRexExceptions.Wiki.ResourceManager.GetString("FailedToUpdateIsViewingDefaultWikiPage", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
@@ -187,7 +187,7 @@ public class WikiPelneRexException : PelneRexException
         };
         if (!Globalization.PelneRexExceptions.Wiki.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = Globalization.PelneRexExceptions.Wiki.ResourceManager.GetString("FailedToUpdateLinkedFilesForCurrentWikiPageBeingViewedInBrowser");
+            ex.InvariantMessage = Globalization.PelneRexExceptions.Wiki.ResourceManager.GetString("FailedToUpdateLinkedFilesForCurrentWikiPageBeingViewedInBrowser", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }

@@ -72,9 +72,9 @@ namespace PelneRex.Client.Exceptions
             // stays unset.
             if (!Wiki.Culture.IsInvariantUICulture())
             {
-                // GetString(name) without a culture argument resolves through the thread's current
-                // UI culture, not through Wiki.Culture.
-                exception_with_code.InvariantMessage = Wiki.ResourceManager.GetString("FailedToLinkFileToThisWikiPage");
+                // GetString(name) with the invariant culture resolves through the invariant
+                // resources, not through the thread's UI culture or Wiki.Culture.
+                exception_with_code.InvariantMessage = Wiki.ResourceManager.GetString("FailedToLinkFileToThisWikiPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata runs last so it sees the final code and keys rather than the constructor
             // defaults.
@@ -87,7 +87,7 @@ namespace PelneRex.Client.Exceptions
             { ExceptionCode = "Client-Wiki-A6502B83", ResourceKey = "FailedToNavigateToWikiPage", ResourceFileName = "Wiki", ResourceGroupName = "Client" };
             if (!Wiki.Culture.IsInvariantUICulture())
             {
-                exception_with_code.InvariantMessage = Wiki.ResourceManager.GetString("FailedToNavigateToWikiPage");
+                exception_with_code.InvariantMessage = Wiki.ResourceManager.GetString("FailedToNavigateToWikiPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_with_code.AddMetadata<WikiUserException>();
         }
@@ -98,7 +98,7 @@ namespace PelneRex.Client.Exceptions
             { ExceptionCode = "Client-Wiki-944FD5B9", ResourceKey = "FailedToRemoveLinkBetweenSelectedFileAndThisWikiPage", ResourceFileName = "Wiki", ResourceGroupName = "Client" };
             if (!Wiki.Culture.IsInvariantUICulture())
             {
-                exception_with_code.InvariantMessage = Wiki.ResourceManager.GetString("FailedToRemoveLinkBetweenSelectedFileAndThisWikiPage");
+                exception_with_code.InvariantMessage = Wiki.ResourceManager.GetString("FailedToRemoveLinkBetweenSelectedFileAndThisWikiPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_with_code.AddMetadata<WikiUserException>();
         }
@@ -109,7 +109,7 @@ namespace PelneRex.Client.Exceptions
             { ExceptionCode = "Client-Wiki-1331DDA7", ResourceKey = "FailedToRetrieveFilesForWikiPage", ResourceFileName = "Wiki", ResourceGroupName = "Client" };
             if (!Wiki.Culture.IsInvariantUICulture())
             {
-                exception_with_code.InvariantMessage = Wiki.ResourceManager.GetString("FailedToRetrieveFilesForWikiPage");
+                exception_with_code.InvariantMessage = Wiki.ResourceManager.GetString("FailedToRetrieveFilesForWikiPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_with_code.AddMetadata<WikiUserException>();
         }
@@ -120,7 +120,7 @@ namespace PelneRex.Client.Exceptions
             { ExceptionCode = "Client-Wiki-4747880E", ResourceKey = "FailedToRetrieveLinkedFilesForThisWikiPage", ResourceFileName = "Wiki", ResourceGroupName = "Client" };
             if (!Wiki.Culture.IsInvariantUICulture())
             {
-                exception_with_code.InvariantMessage = Wiki.ResourceManager.GetString("FailedToRetrieveLinkedFilesForThisWikiPage");
+                exception_with_code.InvariantMessage = Wiki.ResourceManager.GetString("FailedToRetrieveLinkedFilesForThisWikiPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_with_code.AddMetadata<WikiUserException>();
         }

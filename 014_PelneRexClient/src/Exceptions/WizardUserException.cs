@@ -59,7 +59,7 @@ namespace PelneRex.Client.Exceptions
             // that case Message is localized and the invariant text is kept alongside it.
             if (!Wizard.Culture.IsInvariantUICulture())
             {
-                exception_with_code.InvariantMessage = Wizard.ResourceManager.GetString("ErrorOccurredWhileSavingAudienceRequiredToExecuteThisInteraction");
+                exception_with_code.InvariantMessage = Wizard.ResourceManager.GetString("ErrorOccurredWhileSavingAudienceRequiredToExecuteThisInteraction", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_with_code.AddMetadata<WizardUserException>();
         }
@@ -74,7 +74,7 @@ namespace PelneRex.Client.Exceptions
             { ExceptionCode = "Client-Wizard-AA3B349B", ResourceKey = "SelectionRuleChosenResolvesToAuxiliaryDatabaseAndCannotBeUsed", ResourceFileName = "Wizard", ResourceGroupName = "Client" };
             if (!Wizard.Culture.IsInvariantUICulture())
             {
-                exception_with_code.InvariantMessage = Wizard.ResourceManager.GetString("SelectionRuleChosenResolvesToAuxiliaryDatabaseAndCannotBeUsed");
+                exception_with_code.InvariantMessage = Wizard.ResourceManager.GetString("SelectionRuleChosenResolvesToAuxiliaryDatabaseAndCannotBeUsed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception_with_code.AddMetadata<WizardUserException>();
         }

@@ -77,7 +77,7 @@ public class XamlToHtmlParserPelneRexException : PelneRexException
         {
             // The same arg0 is formatted into the fallback so both texts describe the same failed
             // assertion.
-            ex.InvariantMessage = string.Format(Globalization.PelneRexExceptions.XamlToHtmlParser.ResourceManager.GetString("AssertionError"), arg0);
+            ex.InvariantMessage = string.Format(Globalization.PelneRexExceptions.XamlToHtmlParser.ResourceManager.GetString("AssertionError", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return ex.AddMetadata();
     }
@@ -99,7 +99,7 @@ public class XamlToHtmlParserPelneRexException : PelneRexException
         // UI the message above already serves as the English text.
         if (!Globalization.PelneRexExceptions.XamlToHtmlParser.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = Globalization.PelneRexExceptions.XamlToHtmlParser.ResourceManager.GetString("GetnextcharacterMethodCalledAtEndOfStream");
+            ex.InvariantMessage = Globalization.PelneRexExceptions.XamlToHtmlParser.ResourceManager.GetString("GetnextcharacterMethodCalledAtEndOfStream", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata();
     }
