@@ -342,7 +342,7 @@ namespace PelneRex.Resonance.Client.Administration
                     var fileRollForwardComplete = (Guid)parameters["fileRollForwardComplete"];
                     // A refresh happens only when the completed roll-forward belongs to this
                     // page's collection. Refresh can still stop if the user keeps unsaved changes.
-                    if (fileRollForwardComplete == this.CurrentAdaptors.VersionControlID.Value)
+                    if (fileRollForwardComplete == this.CurrentAdaptors?.VersionControlID)
                     {
                         this.Refresh();
                     }
@@ -433,6 +433,7 @@ namespace PelneRex.Resonance.Client.Administration
                 }
 
                 var addNewAdaptorContextMenu = (ContextMenu)Resources["addContextMenu"];
+                addNewAdaptorContextMenu.Items.Clear();
 
                 // Fill in the menu
                 var designers = AdaptorDesigners.OrderBy(designer => designer.DisplayName);
@@ -969,6 +970,7 @@ namespace PelneRex.Resonance.Client.Administration
                         if (navigationCancelled)
                         {
                             this.IsAuthBrowserVisible = false;
+                            this.IsAuthBrowserLoading = false;
                             this.authWebBrowser.Clear();
                         }
                     }
