@@ -59,9 +59,9 @@ namespace PelneRex.Resonance.ClientFramework.Services
             return PerformAPIWebRequest<int>(string.Format("api/Configuration/Collections/CachedAttributes/{0}/{1}", calID.ToString(), folderID.ToString()), APIRequestVerb.Get);
         }
 
-        public static void CreateAttributesFromMetadataLists(Guid listID, Guid folderID)
+        public static int CreateAttributesFromMetadataLists(Guid listID, Guid folderID)
         {
-            PerformAPIWebRequest(string.Format("api/Configuration/Collections/MetadataLists/{0}/{1}", listID.ToString(), folderID.ToString()), APIRequestVerb.Get);
+            return PerformAPIWebRequest<int>(string.Format("api/Configuration/Collections/MetadataLists/{0}/{1}", listID.ToString(), folderID.ToString()), APIRequestVerb.Get);
         }
 
         public static void NotifyOnOrganizationHierarchyChange()

@@ -649,7 +649,7 @@ namespace PelneRex.Resonance.Client.AdministrationPages
                             Mouse.OverrideCursor = Cursors.Wait;
 
                             //get the new attributes 
-                            PelneRex.Resonance.ClientFramework.Services.ConfigurationService.CreateAttributesFromMetadataLists(dynamicListItem.ID, destinationFolder);
+                            var attributesCreated = PelneRex.Resonance.ClientFramework.Services.ConfigurationService.CreateAttributesFromMetadataLists(dynamicListItem.ID, destinationFolder);
 
                             FolderStorageItem folder =
                                     StorageItemHelper.GetFolder(this.CurrentSession, destinationFolder);
@@ -662,7 +662,18 @@ namespace PelneRex.Resonance.Client.AdministrationPages
                             }
 
                             //set the message
-                            UIHelper.SetStatusBarText(string.Format(PelneRex.Client.Globalization.Shared.AllAttributesHaveBeenCreatedAndSavedInWithFormat, explorer.ChosenFolder.Name));
+                            if (attributesCreated < 1)
+                            {
+                                UIHelper.SetStatusBarText(string.Format(PelneRex.Client.Globalization.Shared.AllAttributesHaveBeenCreatedAndSavedInWithFormat, explorer.ChosenFolder.Name));
+                            }
+                            else if (attributesCreated == 1)
+                            {
+                                UIHelper.SetWarningStatusBarText(string.Format(Shared.OneAttributeCouldNotBeCreatedWhileSavingToWithFormat, explorer.ChosenFolder.Name));
+                            }
+                            else
+                            {
+                                UIHelper.SetWarningStatusBarText(string.Format(Shared.AttributesCouldNotBeCreatedWhileSavingToWithFormat, attributesCreated, explorer.ChosenFolder.Name));
+                            }
                         }
                     }
                 }
