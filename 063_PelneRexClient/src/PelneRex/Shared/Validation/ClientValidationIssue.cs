@@ -1,6 +1,7 @@
 namespace PelneRex.Shared.Validation
 {
     using System;
+    using System.Globalization;
     using PelneRex.Shared;
     using Resources = PelneRex.Client.Validation.Globalization.ValidationIssue;
 
@@ -42,9 +43,9 @@ namespace PelneRex.Shared.Validation
 			// text.
 			if (!Resources.Culture.IsInvariantUICulture())
 			{
-				// This overload passes no culture, so ResourceManager resolves the string with the
-				// thread's current UI culture rather than with Resources.Culture.
-				v.InvariantMessage = Resources.ResourceManager.GetString(@"InteractionMustBeApproved");
+				// This overload passes the invariant culture, so ResourceManager resolves the string
+				// from the neutral set rather than with Resources.Culture.
+				v.InvariantMessage = Resources.ResourceManager.GetString(@"InteractionMustBeApproved", CultureInfo.InvariantCulture);
 			}
 			// A new instance is returned on every call. Callers may change it without affecting
 			// later issues of the same kind.
@@ -64,7 +65,7 @@ namespace PelneRex.Shared.Validation
 			} ;
 			if (!Resources.Culture.IsInvariantUICulture())
 			{
-				v.InvariantMessage = Resources.ResourceManager.GetString(@"MessageListMustBeApproved");
+				v.InvariantMessage = Resources.ResourceManager.GetString(@"MessageListMustBeApproved", CultureInfo.InvariantCulture);
 			}
 			return v;
 		}
@@ -88,9 +89,9 @@ namespace PelneRex.Shared.Validation
 			if (!Resources.Culture.IsInvariantUICulture())
 			{
 				// The same argument is formatted into the second lookup, so both texts name the
-				// same file. Any translation of this entry must keep {0} as its only placeholder,
-				// or this call throws in that culture.
-				v.InvariantMessage = String.Format(Resources.ResourceManager.GetString(@"NoFileHasBeenSpecifiedWithFormat"), arg0);
+				// same file. This call reads the neutral entry; any translation must still keep {0}
+				// as its only placeholder, or the Message line above throws in that culture.
+				v.InvariantMessage = String.Format(Resources.ResourceManager.GetString(@"NoFileHasBeenSpecifiedWithFormat", CultureInfo.InvariantCulture), arg0);
 			}
 			return v;
 		}
@@ -108,7 +109,7 @@ namespace PelneRex.Shared.Validation
 			} ;
 			if (!Resources.Culture.IsInvariantUICulture())
 			{
-				v.InvariantMessage = Resources.ResourceManager.GetString(@"PleaseEnsureTheFilterIsFromTheSameDatabaseFromTheChosenAttribute");
+				v.InvariantMessage = Resources.ResourceManager.GetString(@"PleaseEnsureTheFilterIsFromTheSameDatabaseFromTheChosenAttribute", CultureInfo.InvariantCulture);
 			}
 			return v;
 		}
@@ -126,7 +127,7 @@ namespace PelneRex.Shared.Validation
 			} ;
 			if (!Resources.Culture.IsInvariantUICulture())
 			{
-				v.InvariantMessage = Resources.ResourceManager.GetString(@"PleaseEnsureTheFunctionAttributeDiffersFromTheChosenAttribute");
+				v.InvariantMessage = Resources.ResourceManager.GetString(@"PleaseEnsureTheFunctionAttributeDiffersFromTheChosenAttribute", CultureInfo.InvariantCulture);
 			}
 			return v;
 		}
@@ -144,7 +145,7 @@ namespace PelneRex.Shared.Validation
 			} ;
 			if (!Resources.Culture.IsInvariantUICulture())
 			{
-				v.InvariantMessage = Resources.ResourceManager.GetString(@"PleaseEnsureTheFunctionAttributeIsFromTheSameDatabaseFromTheChosenAttribute");
+				v.InvariantMessage = Resources.ResourceManager.GetString(@"PleaseEnsureTheFunctionAttributeIsFromTheSameDatabaseFromTheChosenAttribute", CultureInfo.InvariantCulture);
 			}
 			return v;
 		}
@@ -162,7 +163,7 @@ namespace PelneRex.Shared.Validation
 			} ;
 			if (!Resources.Culture.IsInvariantUICulture())
 			{
-				v.InvariantMessage = Resources.ResourceManager.GetString(@"PleaseEnsureTheHeatmapAttributeDiffersFromTheChosenAttribute");
+				v.InvariantMessage = Resources.ResourceManager.GetString(@"PleaseEnsureTheHeatmapAttributeDiffersFromTheChosenAttribute", CultureInfo.InvariantCulture);
 			}
 			return v;
 		}
@@ -180,7 +181,7 @@ namespace PelneRex.Shared.Validation
 			} ;
 			if (!Resources.Culture.IsInvariantUICulture())
 			{
-				v.InvariantMessage = Resources.ResourceManager.GetString(@"PleaseEnsureTheHeatmapAttributeDiffersFromTheChosenFunctionAttribute");
+				v.InvariantMessage = Resources.ResourceManager.GetString(@"PleaseEnsureTheHeatmapAttributeDiffersFromTheChosenFunctionAttribute", CultureInfo.InvariantCulture);
 			}
 			return v;
 		}
@@ -198,7 +199,7 @@ namespace PelneRex.Shared.Validation
 			} ;
 			if (!Resources.Culture.IsInvariantUICulture())
 			{
-				v.InvariantMessage = Resources.ResourceManager.GetString(@"PleaseEnsureTheHeatmapAttributeIsFromTheSameDatabaseFromTheChosenAttribute");
+				v.InvariantMessage = Resources.ResourceManager.GetString(@"PleaseEnsureTheHeatmapAttributeIsFromTheSameDatabaseFromTheChosenAttribute", CultureInfo.InvariantCulture);
 			}
 			return v;
 		}
@@ -216,7 +217,7 @@ namespace PelneRex.Shared.Validation
 			} ;
 			if (!Resources.Culture.IsInvariantUICulture())
 			{
-				v.InvariantMessage = Resources.ResourceManager.GetString(@"PleaseEnsureTheHeatmapAttributeIsFromTheSameDatabaseFromTheChosenFunctionAttribute");
+				v.InvariantMessage = Resources.ResourceManager.GetString(@"PleaseEnsureTheHeatmapAttributeIsFromTheSameDatabaseFromTheChosenFunctionAttribute", CultureInfo.InvariantCulture);
 			}
 			return v;
 		}
@@ -234,7 +235,7 @@ namespace PelneRex.Shared.Validation
 			} ;
 			if (!Resources.Culture.IsInvariantUICulture())
 			{
-				v.InvariantMessage = Resources.ResourceManager.GetString(@"PleaseMakeSureEveryRuleToChartHasBeenAssignedASelectionRule");
+				v.InvariantMessage = Resources.ResourceManager.GetString(@"PleaseMakeSureEveryRuleToChartHasBeenAssignedASelectionRule", CultureInfo.InvariantCulture);
 			}
 			return v;
 		}
@@ -252,7 +253,7 @@ namespace PelneRex.Shared.Validation
 			} ;
 			if (!Resources.Culture.IsInvariantUICulture())
 			{
-				v.InvariantMessage = Resources.ResourceManager.GetString(@"PleaseMakeSureEveryTaskHasAName");
+				v.InvariantMessage = Resources.ResourceManager.GetString(@"PleaseMakeSureEveryTaskHasAName", CultureInfo.InvariantCulture);
 			}
 			return v;
 		}
@@ -274,7 +275,7 @@ namespace PelneRex.Shared.Validation
 			} ;
 			if (!Resources.Culture.IsInvariantUICulture())
 			{
-				v.InvariantMessage = Resources.ResourceManager.GetString(@"PleaseSelectAtLeastOneAggregation");
+				v.InvariantMessage = Resources.ResourceManager.GetString(@"PleaseSelectAtLeastOneAggregation", CultureInfo.InvariantCulture);
 			}
 			return v;
 		}
@@ -296,7 +297,7 @@ namespace PelneRex.Shared.Validation
 			{
 				// The second copy is built from the same arg0. Code comparing Message with
 				// InvariantMessage therefore sees the same value substituted in both.
-				v.InvariantMessage = String.Format(Resources.ResourceManager.GetString(@"RulePlaceholderMustBeProvidedWithAValueWithFormat"), arg0);
+				v.InvariantMessage = String.Format(Resources.ResourceManager.GetString(@"RulePlaceholderMustBeProvidedWithAValueWithFormat", CultureInfo.InvariantCulture), arg0);
 			}
 			return v;
 		}
@@ -314,7 +315,7 @@ namespace PelneRex.Shared.Validation
 			} ;
 			if (!Resources.Culture.IsInvariantUICulture())
 			{
-				v.InvariantMessage = Resources.ResourceManager.GetString(@"UnnamedNoNameHasBeenSpecified");
+				v.InvariantMessage = Resources.ResourceManager.GetString(@"UnnamedNoNameHasBeenSpecified", CultureInfo.InvariantCulture);
 			}
 			return v;
 		}
