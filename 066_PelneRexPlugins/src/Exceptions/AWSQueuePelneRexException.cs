@@ -103,7 +103,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // This key string must stay the same as the property name used above, or the
                 // lookup returns null.
-                result.InvariantMessage = PelneRexExceptions.AWSQueue.ResourceManager.GetString("FailedToCreateANewAmazonSimpleQueueServiceConnectorObject");
+                result.InvariantMessage = PelneRexExceptions.AWSQueue.ResourceManager.GetString("FailedToCreateANewAmazonSimpleQueueServiceConnectorObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AWSQueuePelneRexException>();
         }
