@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using PelneRex.Plugins.Exceptions.Globalization;
 using PelneRex.Shared;
 using PelneRex.Shared.Exceptions;
@@ -86,7 +87,7 @@ namespace PelneRex.Plugins.Exceptions
                 // The lookup string must equal the ResourceKey set above and the property read on
                 // the first line. Renaming the resource in only one of those places would break
                 // the pairing.
-                ex.InvariantMessage = PelneRexExceptions.AzureStorage.ResourceManager.GetString("CannotAddABlankMetadataKey");
+                ex.InvariantMessage = PelneRexExceptions.AzureStorage.ResourceManager.GetString("CannotAddABlankMetadataKey", CultureInfo.InvariantCulture);
             }
             // Callers throw whatever AddMetadata returns, so it must stay the last step, after
             // every field has been assigned.
@@ -103,7 +104,7 @@ namespace PelneRex.Plugins.Exceptions
             var ex = new AzureStoragePelneRexException(message, exception) { ExceptionCode = "Plugins-AzureStorage-35411F73", ResourceKey = "FailedToCreateANewAzureStorageConnectorObject", ResourceFileName = "AzureStorage", ResourceGroupName = "Plugins" };
             if (!PelneRexExceptions.AzureStorage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToCreateANewAzureStorageConnectorObject");
+                ex.InvariantMessage = PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToCreateANewAzureStorageConnectorObject", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -122,7 +123,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The same argument is formatted into both texts, so the localized and invariant
                 // messages describe the same folder.
-                ex.InvariantMessage = string.Format(PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToCreateFolderInParentFolderProvided"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToCreateFolderInParentFolderProvided", CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }
@@ -134,7 +135,7 @@ namespace PelneRex.Plugins.Exceptions
             var ex = new AzureStoragePelneRexException(message, exception) { ExceptionCode = "Plugins-AzureStorage-6B7AA627", ResourceKey = "FailedToCreateTheAzureContainer", ResourceFileName = "AzureStorage", ResourceGroupName = "Plugins" };
             if (!PelneRexExceptions.AzureStorage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToCreateTheAzureContainer"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToCreateTheAzureContainer", CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }
@@ -150,7 +151,7 @@ namespace PelneRex.Plugins.Exceptions
             var ex = new AzureStoragePelneRexException(message, exception) { ExceptionCode = "Plugins-AzureStorage-273C0D6", ResourceKey = "FailedToDeleteTheAzureContainer", ResourceFileName = "AzureStorage", ResourceGroupName = "Plugins" };
             if (!PelneRexExceptions.AzureStorage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToDeleteTheAzureContainer"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToDeleteTheAzureContainer", CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }
@@ -168,7 +169,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // Any change to the argument list must be made in both string.Format calls, or the
                 // two messages will disagree.
-                ex.InvariantMessage = string.Format(PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToDeleteTheAzureFileFromContainer"), arg0, arg1);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToDeleteTheAzureFileFromContainer", CultureInfo.InvariantCulture), arg0, arg1);
             }
             return ex.AddMetadata();
         }
@@ -180,7 +181,7 @@ namespace PelneRex.Plugins.Exceptions
             var ex = new AzureStoragePelneRexException(message, exception) { ExceptionCode = "Plugins-AzureStorage-14A6F304", ResourceKey = "FailedToDownloadTheAzureBlobFileFromContainer", ResourceFileName = "AzureStorage", ResourceGroupName = "Plugins" };
             if (!PelneRexExceptions.AzureStorage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToDownloadTheAzureBlobFileFromContainer"), arg0, arg1);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToDownloadTheAzureBlobFileFromContainer", CultureInfo.InvariantCulture), arg0, arg1);
             }
             return ex.AddMetadata();
         }
@@ -192,7 +193,7 @@ namespace PelneRex.Plugins.Exceptions
             var ex = new AzureStoragePelneRexException(message, exception) { ExceptionCode = "Plugins-AzureStorage-AA6DAEA2", ResourceKey = "FailedToGetFileFromAzureUsingTheUriFilenameContainer", ResourceFileName = "AzureStorage", ResourceGroupName = "Plugins" };
             if (!PelneRexExceptions.AzureStorage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToGetFileFromAzureUsingTheUriFilenameContainer"), arg0, arg1);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToGetFileFromAzureUsingTheUriFilenameContainer", CultureInfo.InvariantCulture), arg0, arg1);
             }
             return ex.AddMetadata();
         }
@@ -207,7 +208,7 @@ namespace PelneRex.Plugins.Exceptions
             var ex = new AzureStoragePelneRexException(message, exception) { ExceptionCode = "Plugins-AzureStorage-34CB18E", ResourceKey = "FailedToGetTheMetadataForTheAzureFileFromContainer", ResourceFileName = "AzureStorage", ResourceGroupName = "Plugins" };
             if (!PelneRexExceptions.AzureStorage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToGetTheMetadataForTheAzureFileFromContainer"), arg0, arg1);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToGetTheMetadataForTheAzureFileFromContainer", CultureInfo.InvariantCulture), arg0, arg1);
             }
             return ex.AddMetadata();
         }
@@ -223,7 +224,7 @@ namespace PelneRex.Plugins.Exceptions
             var ex = new AzureStoragePelneRexException(message, exception) { ExceptionCode = "Plugins-AzureStorage-36FF16DE", ResourceKey = "FailedToLoadAzureStorageItems", ResourceFileName = "AzureStorage", ResourceGroupName = "Plugins" };
             if (!PelneRexExceptions.AzureStorage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToLoadAzureStorageItems");
+                ex.InvariantMessage = PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToLoadAzureStorageItems", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -235,7 +236,7 @@ namespace PelneRex.Plugins.Exceptions
             var ex = new AzureStoragePelneRexException(message, exception) { ExceptionCode = "Plugins-AzureStorage-7CC297AC", ResourceKey = "FailedToReturnFolderContentsFromAzureContainer", ResourceFileName = "AzureStorage", ResourceGroupName = "Plugins" };
             if (!PelneRexExceptions.AzureStorage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToReturnFolderContentsFromAzureContainer"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToReturnFolderContentsFromAzureContainer", CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }
@@ -247,7 +248,7 @@ namespace PelneRex.Plugins.Exceptions
             var ex = new AzureStoragePelneRexException(message, exception) { ExceptionCode = "Plugins-AzureStorage-A92375C8", ResourceKey = "FailedToSearchAzureStorageFileItemWithName", ResourceFileName = "AzureStorage", ResourceGroupName = "Plugins" };
             if (!PelneRexExceptions.AzureStorage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToSearchAzureStorageFileItemWithName"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToSearchAzureStorageFileItemWithName", CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }
@@ -263,7 +264,7 @@ namespace PelneRex.Plugins.Exceptions
             var ex = new AzureStoragePelneRexException(message, exception) { ExceptionCode = "Plugins-AzureStorage-1DA9BBA5", ResourceKey = "FailedToUpdateAzureFileMetaForFilenameInContainer", ResourceFileName = "AzureStorage", ResourceGroupName = "Plugins" };
             if (!PelneRexExceptions.AzureStorage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToUpdateAzureFileMetaForFilenameInContainer"), arg0, arg1);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToUpdateAzureFileMetaForFilenameInContainer", CultureInfo.InvariantCulture), arg0, arg1);
             }
             return ex.AddMetadata();
         }
@@ -275,7 +276,7 @@ namespace PelneRex.Plugins.Exceptions
             var ex = new AzureStoragePelneRexException(message, exception) { ExceptionCode = "Plugins-AzureStorage-663AF614", ResourceKey = "FailedToUpdateTheMetadataForTheAzureFileInContainer", ResourceFileName = "AzureStorage", ResourceGroupName = "Plugins" };
             if (!PelneRexExceptions.AzureStorage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToUpdateTheMetadataForTheAzureFileInContainer"), arg0, arg1);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToUpdateTheMetadataForTheAzureFileInContainer", CultureInfo.InvariantCulture), arg0, arg1);
             }
             return ex.AddMetadata();
         }
@@ -293,7 +294,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // All three arguments must be repeated here in the same order as in the localized
                 // message.
-                ex.InvariantMessage = string.Format(PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToUploadTheAzureFileToContainerFromFilePath"), arg0, arg1, arg2);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToUploadTheAzureFileToContainerFromFilePath", CultureInfo.InvariantCulture), arg0, arg1, arg2);
             }
             return ex.AddMetadata();
         }
@@ -305,7 +306,7 @@ namespace PelneRex.Plugins.Exceptions
             var ex = new AzureStoragePelneRexException(message, exception) { ExceptionCode = "Plugins-AzureStorage-19F48286", ResourceKey = "FailedToUploadTheAzureFileToTheContainerAndBlob", ResourceFileName = "AzureStorage", ResourceGroupName = "Plugins" };
             if (!PelneRexExceptions.AzureStorage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToUploadTheAzureFileToTheContainerAndBlob"), arg0, arg1);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.AzureStorage.ResourceManager.GetString("FailedToUploadTheAzureFileToTheContainerAndBlob", CultureInfo.InvariantCulture), arg0, arg1);
             }
             return ex.AddMetadata();
         }
@@ -322,7 +323,7 @@ namespace PelneRex.Plugins.Exceptions
             var ex = new AzureStoragePelneRexException(message) { ExceptionCode = "Plugins-AzureStorage-5DEF3947", ResourceKey = "RootFolderNotFound", ResourceFileName = "AzureStorage", ResourceGroupName = "Plugins" };
             if (!PelneRexExceptions.AzureStorage.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.AzureStorage.ResourceManager.GetString("RootFolderNotFound");
+                ex.InvariantMessage = PelneRexExceptions.AzureStorage.ResourceManager.GetString("RootFolderNotFound", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
