@@ -60,7 +60,7 @@ namespace PelneRex.Plugins.Exceptions
 			// text.
 			if (!PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AzureStorage.Culture.IsInvariantUICulture())
 			{
-				exception2.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AzureStorage.ResourceManager.GetString("FailedToUploadFile");
+				exception2.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AzureStorage.ResourceManager.GetString("FailedToUploadFile", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return exception2.AddMetadata<AzureStorageUserException>();
 		}
