@@ -101,9 +101,9 @@ namespace PelneRex.Plugins.Exceptions
             // because otherwise the message is already that copy.
             if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Bitly.Culture))
             {
-                // GetString without a culture reads the resource under its key; the key must match
+                // GetString with the invariant culture reads the resource under its key; the key must match
                 // the property name, or the invariant copy would differ from the message.
-                ex.InvariantMessage = string.Format(PelneRexExceptions.Bitly.ResourceManager.GetString("AutorizationError"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.Bitly.ResourceManager.GetString("AutorizationError", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             // Every factory ends this way, so all exceptions of this type leave with their
             // metadata attached.
@@ -132,7 +132,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The same three arguments in the same order are given to the invariant copy, so
                 // both texts describe the same failure.
-                ex.InvariantMessage = string.Format(PelneRexExceptions.Bitly.ResourceManager.GetString("BitlyAPIReturnedTheFollowingErrorFromStatusCodeReason"), arg0, arg1, arg2);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.Bitly.ResourceManager.GetString("BitlyAPIReturnedTheFollowingErrorFromStatusCodeReason", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1, arg2);
             }
             return ex.AddMetadata<BitlyPelneRexException>();
         }
@@ -157,7 +157,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Bitly.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.Bitly.ResourceManager.GetString("FailedToCreateABitlinkForTheURL");
+                ex.InvariantMessage = PelneRexExceptions.Bitly.ResourceManager.GetString("FailedToCreateABitlinkForTheURL", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BitlyPelneRexException>();
         }
@@ -182,7 +182,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Bitly.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.Bitly.ResourceManager.GetString("FailedToCreateANewBitlyAdapterObject");
+                ex.InvariantMessage = PelneRexExceptions.Bitly.ResourceManager.GetString("FailedToCreateANewBitlyAdapterObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BitlyPelneRexException>();
         }
@@ -205,7 +205,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Bitly.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.Bitly.ResourceManager.GetString("FailedToRetrieveADefaultGroupAssociatedToTheBitlyAccount");
+                ex.InvariantMessage = PelneRexExceptions.Bitly.ResourceManager.GetString("FailedToRetrieveADefaultGroupAssociatedToTheBitlyAccount", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BitlyPelneRexException>();
         }
@@ -228,7 +228,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Bitly.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.Bitly.ResourceManager.GetString("FailedToRetrieveTheAuthenticationURLForTheBitlyChannel");
+                ex.InvariantMessage = PelneRexExceptions.Bitly.ResourceManager.GetString("FailedToRetrieveTheAuthenticationURLForTheBitlyChannel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BitlyPelneRexException>();
         }
@@ -251,7 +251,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Bitly.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.Bitly.ResourceManager.GetString("ShortenedUrlNotFoundInResponseFromBitly");
+                ex.InvariantMessage = PelneRexExceptions.Bitly.ResourceManager.GetString("ShortenedUrlNotFoundInResponseFromBitly", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BitlyPelneRexException>();
         }
@@ -276,7 +276,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Bitly.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.Bitly.ResourceManager.GetString("UnexpectedResponseReceivedFromBitlyAPI");
+                ex.InvariantMessage = PelneRexExceptions.Bitly.ResourceManager.GetString("UnexpectedResponseReceivedFromBitlyAPI", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<BitlyPelneRexException>();
         }
