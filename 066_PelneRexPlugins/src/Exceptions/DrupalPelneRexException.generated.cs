@@ -3,6 +3,7 @@ namespace PelneRex.Plugins.Exceptions
     using PelneRex.Shared;
     using PelneRex.Shared.Exceptions;
     using System;
+    using System.Globalization;
     using PelneRex.Plugins.Exceptions.Globalization;
 
     /// <summary>
@@ -98,10 +99,10 @@ namespace PelneRex.Plugins.Exceptions
             // InvariantMessage stays unset.
             if (!PelneRexExceptions.Drupal.Culture.IsInvariantUICulture())
             {
-                // Calling GetString with no culture argument reads the invariant resources. The
+                // Calling GetString with the invariant culture reads the invariant resources. The
                 // key is the same literal as ResourceKey, so renaming one without the other leaves
                 // this null.
-                exc.InvariantMessage = PelneRexExceptions.Drupal.ResourceManager.GetString("FailedToCreateANewDrupalConnectorObject");
+                exc.InvariantMessage = PelneRexExceptions.Drupal.ResourceManager.GetString("FailedToCreateANewDrupalConnectorObject", CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata<DrupalPelneRexException>();
         }
@@ -127,7 +128,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The same argument goes into the invariant template, so both texts name the same
                 // folder.
-                exc.InvariantMessage = string.Format(PelneRexExceptions.Drupal.ResourceManager.GetString("RootFolderWithNameNotFound"), arg0);
+                exc.InvariantMessage = string.Format(PelneRexExceptions.Drupal.ResourceManager.GetString("RootFolderWithNameNotFound", CultureInfo.InvariantCulture), arg0);
             }
             return exc.AddMetadata<DrupalPelneRexException>();
         }
@@ -150,7 +151,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Drupal.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = PelneRexExceptions.Drupal.ResourceManager.GetString("UnableToExtractFile");
+                exc.InvariantMessage = PelneRexExceptions.Drupal.ResourceManager.GetString("UnableToExtractFile", CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata<DrupalPelneRexException>();
         }
@@ -171,7 +172,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Drupal.Culture.IsInvariantUICulture())
             {
-                exc.InvariantMessage = PelneRexExceptions.Drupal.ResourceManager.GetString("UnableToExtractToken");
+                exc.InvariantMessage = PelneRexExceptions.Drupal.ResourceManager.GetString("UnableToExtractToken", CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata<DrupalPelneRexException>();
         }
