@@ -68,7 +68,7 @@ namespace PelneRex.Plugins.Exceptions
               {
                   // The invariant template is formatted separately, so any change to its
                   // placeholders must be made in every culture's resource.
-                  ex.InvariantMessage = string.Format(Globalization.UserExceptions.Drupal.ResourceManager.GetString("AFileWithTheNameAlreadyExists"), arg0);
+                  ex.InvariantMessage = string.Format(Globalization.UserExceptions.Drupal.ResourceManager.GetString("AFileWithTheNameAlreadyExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
               }
                   
               return ex.AddMetadata<DrupalUserException>();
