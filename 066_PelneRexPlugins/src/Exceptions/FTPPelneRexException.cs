@@ -2,6 +2,7 @@ using PelneRex.Plugins.Exceptions.Globalization;
 using PelneRex.Shared;
 using PelneRex.Shared.Exceptions;
 using System;
+using System.Globalization;
 
 namespace PelneRex.Plugins.Exceptions
 {
@@ -87,7 +88,7 @@ namespace PelneRex.Plugins.Exceptions
             // unset because Message already holds that text.
             if (!PelneRexExceptions.FTP.Culture.IsInvariantUICulture())
             {
-                exceptionToReturn.InvariantMessage = PelneRexExceptions.FTP.ResourceManager.GetString("FailedToCreateANewFTPConnectorObject");
+                exceptionToReturn.InvariantMessage = PelneRexExceptions.FTP.ResourceManager.GetString("FailedToCreateANewFTPConnectorObject", CultureInfo.InvariantCulture);
             }
 
             return exceptionToReturn.AddMetadata();
@@ -111,7 +112,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.FTP.Culture.IsInvariantUICulture())
             {
-                exceptionToReturn.InvariantMessage = PelneRexExceptions.FTP.ResourceManager.GetString("FolderNotFound");
+                exceptionToReturn.InvariantMessage = PelneRexExceptions.FTP.ResourceManager.GetString("FolderNotFound", CultureInfo.InvariantCulture);
             }
 
             return exceptionToReturn.AddMetadata();
