@@ -68,7 +68,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // This uses the same resource key as the UI text, so both strings describe the
                 // same error.
-                ex.InvariantMessage = Globalization.UserExceptions.GoogleAnalytics.ResourceManager.GetString("MetaDataShouldNotBeEmpty");
+                ex.InvariantMessage = Globalization.UserExceptions.GoogleAnalytics.ResourceManager.GetString("MetaDataShouldNotBeEmpty", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<GoogleAnalyticsUserException>();
         }
@@ -84,7 +84,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The same arg0 is formatted into the second lookup so the two messages carry
                 // identical details.
-                ex.InvariantMessage = string.Format(Globalization.UserExceptions.GoogleAnalytics.ResourceManager.GetString("MetaTagUsedMoreThanOnce"), arg0);
+                ex.InvariantMessage = string.Format(Globalization.UserExceptions.GoogleAnalytics.ResourceManager.GetString("MetaTagUsedMoreThanOnce", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<GoogleAnalyticsUserException>();
         }
@@ -100,7 +100,7 @@ namespace PelneRex.Plugins.Exceptions
             var ex = new GoogleAnalyticsUserException(messageInUICulture) { ExceptionCode = "Plugins-GoogleAnalytics-C45D63B", ResourceKey = "PleaseEnterTheCodeProvidedByGoogle", ResourceFileName = "GoogleAnalytics", ResourceGroupName = "Plugins" };
             if (!Globalization.UserExceptions.GoogleAnalytics.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Globalization.UserExceptions.GoogleAnalytics.ResourceManager.GetString("PleaseEnterTheCodeProvidedByGoogle");
+                ex.InvariantMessage = Globalization.UserExceptions.GoogleAnalytics.ResourceManager.GetString("PleaseEnterTheCodeProvidedByGoogle", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<GoogleAnalyticsUserException>();
         }
@@ -114,7 +114,7 @@ namespace PelneRex.Plugins.Exceptions
             var ex = new GoogleAnalyticsUserException(messageInUICulture, exception) { ExceptionCode = "Plugins-GoogleAnalytics-CFE378DD", ResourceKey = "TheCodeYouHaveEnteredIsNotValid", ResourceFileName = "GoogleAnalytics", ResourceGroupName = "Plugins" };
             if (!Globalization.UserExceptions.GoogleAnalytics.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Globalization.UserExceptions.GoogleAnalytics.ResourceManager.GetString("TheCodeYouHaveEnteredIsNotValid");
+                ex.InvariantMessage = Globalization.UserExceptions.GoogleAnalytics.ResourceManager.GetString("TheCodeYouHaveEnteredIsNotValid", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<GoogleAnalyticsUserException>();
         }
