@@ -93,7 +93,7 @@ namespace PelneRex.Plugins.Exceptions
             // invariant.
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleCloudStorage.Culture))
             {
-                ret.InvariantMessage = PelneRexExceptions.GoogleCloudStorage.ResourceManager.GetString("FailedToCreateANewGoogleDriveConnectorObject");
+                ret.InvariantMessage = PelneRexExceptions.GoogleCloudStorage.ResourceManager.GetString("FailedToCreateANewGoogleDriveConnectorObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is called after all properties are set so it records the final code.
             return ret.AddMetadata<GoogleCloudStoragePelneRexException>();
