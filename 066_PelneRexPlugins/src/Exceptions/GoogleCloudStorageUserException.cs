@@ -82,10 +82,10 @@ namespace PelneRex.Plugins.Exceptions
             // Otherwise the message is already invariant and InvariantMessage stays unset.
             if (!UserExceptions.GoogleCloudStorage.Culture.IsInvariantUICulture())
             {
-                // ResourceManager.GetString without a culture argument. The invariant text comes
+                // ResourceManager.GetString with the invariant culture. The invariant text comes
                 // from this call, not from the localized property above.
                 exception.InvariantMessage =
-                    UserExceptions.GoogleCloudStorage.ResourceManager.GetString("OnlyEmptyFoldersCanBeDeleted");
+                    UserExceptions.GoogleCloudStorage.ResourceManager.GetString("OnlyEmptyFoldersCanBeDeleted", global::System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<GoogleCloudStorageUserException>();
