@@ -1,5 +1,6 @@
 using System;
 using System.Text;
+using System.Globalization;
 using PelneRex.Shared;
 using PelneRex.Plugins.Exceptions.Globalization;
 using PelneRex.Shared.Exceptions;
@@ -90,10 +91,9 @@ namespace PelneRex.Plugins.Exceptions
             // keeps whatever the base gives it.
             if (!PelneRexExceptions.GoogleDataStore.Culture.IsInvariantUICulture())
             {
-                // GetString without a culture argument resolves against the current UI culture,
-                // which may differ from the accessor's Culture. Both reads use the same key, which
-                // must match ResourceKey.
-                e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("AtLeastOneGroupByAttributeIsRequired");
+                // GetString is given the invariant culture, so the current UI culture does not
+                // change the text. Both reads use the same key, which must match ResourceKey.
+                e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("AtLeastOneGroupByAttributeIsRequired", CultureInfo.InvariantCulture);
             }
             // AddMetadata is called last, after the code and key are final, so the metadata it
             // attaches reflects the specific values and not the defaults.
@@ -118,7 +118,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The invariant copy is formatted with the same argument, so both texts name the
                 // same collection.
-                e.InvariantMessage = String.Format(PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("CollectionName0DoesNotExistsWithFormat"), arg0);
+                e.InvariantMessage = String.Format(PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("CollectionName0DoesNotExistsWithFormat", CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata();
         }
@@ -136,7 +136,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.GoogleDataStore.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("DataStoreNamespaceDoesNotExists");
+                e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("DataStoreNamespaceDoesNotExists", CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -156,7 +156,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.GoogleDataStore.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = String.Format(PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("DataStoreNamespaceWithNameDoesNotExists"), arg0);
+                e.InvariantMessage = String.Format(PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("DataStoreNamespaceWithNameDoesNotExists", CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata();
         }
@@ -174,7 +174,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.GoogleDataStore.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("GoogleProjectIdIsMissing");
+                e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("GoogleProjectIdIsMissing", CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -197,7 +197,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.GoogleDataStore.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("MongoDBPluginDoesNotCurrentlySupportCountDistinctAggregations");
+                e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("MongoDBPluginDoesNotCurrentlySupportCountDistinctAggregations", CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -215,7 +215,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.GoogleDataStore.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("OnlyNumericTypeValuesAreAllowed");
+                e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("OnlyNumericTypeValuesAreAllowed", CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -233,7 +233,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.GoogleDataStore.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("OnlyScalarTypeValuesAreAllowed");
+                e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("OnlyScalarTypeValuesAreAllowed", CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -251,7 +251,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.GoogleDataStore.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("OnlyScalarValuesAreAllowed");
+                e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("OnlyScalarValuesAreAllowed", CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -271,7 +271,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.GoogleDataStore.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = String.Format(PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("PropertyWithName0NotFound"), arg0);
+                e.InvariantMessage = String.Format(PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("PropertyWithName0NotFound", CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata();
         }
@@ -293,7 +293,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.GoogleDataStore.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("PropertyWithNamePropertyNameNotFound");
+                e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("PropertyWithNamePropertyNameNotFound", CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -311,7 +311,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.GoogleDataStore.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("TheMongoDBPluginDoesNotCurrentlySupportCountDistinctAggregations");
+                e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("TheMongoDBPluginDoesNotCurrentlySupportCountDistinctAggregations", CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -329,7 +329,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.GoogleDataStore.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("UnexpectedDecisionRuleType");
+                e.InvariantMessage = PelneRexExceptions.GoogleDataStore.ResourceManager.GetString("UnexpectedDecisionRuleType", CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
