@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using PelneRex.Plugins.Exceptions.Globalization;
 using PelneRex.Shared;
 using PelneRex.Shared.Exceptions;
@@ -85,7 +86,7 @@ namespace PelneRex.Plugins.Exceptions
                 // The same argument is formatted into the invariant template, so both copies name
                 // the same operator. A null from GetString would make string.Format throw here.
                 exception.InvariantMessage =
-                    string.Format(UserExceptions.GoogleDataStore.ResourceManager.GetString("DatetimeOperatorIsNotCurrentlySupportedByGoogleDataStore"), arg0);
+                    string.Format(UserExceptions.GoogleDataStore.ResourceManager.GetString("DatetimeOperatorIsNotCurrentlySupportedByGoogleDataStore", CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<GoogleDataStoreUserException>();
@@ -107,7 +108,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!UserExceptions.GoogleDataStore.Culture.IsInvariantUICulture())
             {
                 exception.InvariantMessage =
-                    UserExceptions.GoogleDataStore.ResourceManager.GetString("EntityJoinsAreNotSupportedByGoogleDataStore");
+                    UserExceptions.GoogleDataStore.ResourceManager.GetString("EntityJoinsAreNotSupportedByGoogleDataStore", CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<GoogleDataStoreUserException>();
@@ -128,7 +129,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!UserExceptions.GoogleDataStore.Culture.IsInvariantUICulture())
             {
                 exception.InvariantMessage =
-                    UserExceptions.GoogleDataStore.ResourceManager.GetString("NotOperatorIsNotSupportedByGoogleDataStore");
+                    UserExceptions.GoogleDataStore.ResourceManager.GetString("NotOperatorIsNotSupportedByGoogleDataStore", CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<GoogleDataStoreUserException>();
@@ -153,7 +154,7 @@ namespace PelneRex.Plugins.Exceptions
                 // Formatted twice, once per language, because the argument can differ in how each
                 // template places it.
                 exception.InvariantMessage =
-                    string.Format(UserExceptions.GoogleDataStore.ResourceManager.GetString("NumericOperatorIsNotCurrentlySupportedByGoogleDataStore"), arg0);
+                    string.Format(UserExceptions.GoogleDataStore.ResourceManager.GetString("NumericOperatorIsNotCurrentlySupportedByGoogleDataStore", CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<GoogleDataStoreUserException>();
@@ -174,7 +175,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!UserExceptions.GoogleDataStore.Culture.IsInvariantUICulture())
             {
                 exception.InvariantMessage =
-                    UserExceptions.GoogleDataStore.ResourceManager.GetString("OrOperatorIsNotSupportedByGoogleDataStore");
+                    UserExceptions.GoogleDataStore.ResourceManager.GetString("OrOperatorIsNotSupportedByGoogleDataStore", CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<GoogleDataStoreUserException>();
@@ -197,7 +198,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!UserExceptions.GoogleDataStore.Culture.IsInvariantUICulture())
             {
                 exception.InvariantMessage =
-                    string.Format(UserExceptions.GoogleDataStore.ResourceManager.GetString("StringOperatorIsNotCurrentlySupportedByGoogleDataStore"), arg0);
+                    string.Format(UserExceptions.GoogleDataStore.ResourceManager.GetString("StringOperatorIsNotCurrentlySupportedByGoogleDataStore", CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<GoogleDataStoreUserException>();
