@@ -1,5 +1,6 @@
 using System;
 using System.Text;
+using System.Globalization;
 using PelneRex.Shared;
 using PelneRex.Plugins.Exceptions.Globalization;
 using PelneRex.Shared.Exceptions;
@@ -71,7 +72,7 @@ namespace PelneRex.Plugins.Exceptions
             // key's text, read through the ResourceManager.
             if (!PelneRexExceptions.GoogleDrive.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.GoogleDrive.ResourceManager.GetString("FailedToCreateANewGoogleDriveConnectorObject");
+                e.InvariantMessage = PelneRexExceptions.GoogleDrive.ResourceManager.GetString("FailedToCreateANewGoogleDriveConnectorObject", CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -89,7 +90,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.GoogleDrive.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.GoogleDrive.ResourceManager.GetString("FailedToCreateFolder");
+                e.InvariantMessage = PelneRexExceptions.GoogleDrive.ResourceManager.GetString("FailedToCreateFolder", CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -107,7 +108,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.GoogleDrive.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.GoogleDrive.ResourceManager.GetString("FailedToCreateSubfolder");
+                e.InvariantMessage = PelneRexExceptions.GoogleDrive.ResourceManager.GetString("FailedToCreateSubfolder", CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -125,7 +126,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.GoogleDrive.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.GoogleDrive.ResourceManager.GetString("FailedToDownloadFile");
+                e.InvariantMessage = PelneRexExceptions.GoogleDrive.ResourceManager.GetString("FailedToDownloadFile", CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -143,7 +144,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.GoogleDrive.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.GoogleDrive.ResourceManager.GetString("FailedToLoadCreateFolder");
+                e.InvariantMessage = PelneRexExceptions.GoogleDrive.ResourceManager.GetString("FailedToLoadCreateFolder", CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
@@ -162,7 +163,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!PelneRexExceptions.GoogleDrive.Culture.IsInvariantUICulture())
             {
                 // The same argument is reused here, so both messages name the same folder.
-                e.InvariantMessage = String.Format(PelneRexExceptions.GoogleDrive.ResourceManager.GetString("FolderWithNameAlreadyExists"), arg0);
+                e.InvariantMessage = String.Format(PelneRexExceptions.GoogleDrive.ResourceManager.GetString("FolderWithNameAlreadyExists", CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata();
         }
@@ -180,7 +181,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.GoogleDrive.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = String.Format(PelneRexExceptions.GoogleDrive.ResourceManager.GetString("RootFolderWithNameNotFound"), arg0);
+                e.InvariantMessage = String.Format(PelneRexExceptions.GoogleDrive.ResourceManager.GetString("RootFolderWithNameNotFound", CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata();
         }
@@ -198,7 +199,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.GoogleDrive.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.GoogleDrive.ResourceManager.GetString("UnexpectedResponseFromGoogleAuthenticationNoAccessToken");
+                e.InvariantMessage = PelneRexExceptions.GoogleDrive.ResourceManager.GetString("UnexpectedResponseFromGoogleAuthenticationNoAccessToken", CultureInfo.InvariantCulture);
             }
             return e.AddMetadata();
         }
