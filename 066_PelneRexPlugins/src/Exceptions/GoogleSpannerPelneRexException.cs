@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using PelneRex.Plugins.Exceptions.Globalization;
 using PelneRex.Shared;
 using PelneRex.Shared.Exceptions;
@@ -69,7 +70,7 @@ namespace PelneRex.Plugins.Exceptions
             // Skipped for the invariant culture, since Message would already hold the same text.
             if (!PelneRexExceptions.GoogleSpanner.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.GoogleSpanner.ResourceManager.GetString("AggregateAttributeTableRequiresAPrimaryKey");
+                result.InvariantMessage = PelneRexExceptions.GoogleSpanner.ResourceManager.GetString("AggregateAttributeTableRequiresAPrimaryKey", CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<GoogleSpannerPelneRexException>();    
         }
@@ -95,7 +96,7 @@ namespace PelneRex.Plugins.Exceptions
                 // The same arg0 is formatted into the invariant template, so both messages name
                 // the same table. The invariant resource must keep the same placeholders as the
                 // localized one.
-                result.InvariantMessage = string.Format(PelneRexExceptions.GoogleSpanner.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTable"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.GoogleSpanner.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTable", CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<GoogleSpannerPelneRexException>();    
         }
