@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using PelneRex.Shared;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Plugins.Exceptions.Globalization;
@@ -83,10 +84,9 @@ namespace PelneRex.Plugins.Exceptions
             // would repeat it.
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.GoogleSpanner.Culture))
             {
-                // This GetString call passes no culture, so the lookup falls back on the current
-                // UI culture rather than being forced to invariant. That is unlike the typed
-                // property used for raw.
-                userException.InvariantMessage = UserExceptions.GoogleSpanner.ResourceManager.GetString("AttributeAggregateJoinNotFound");
+                // This GetString call passes the invariant culture, so the lookup does not fall
+                // back on the current UI culture. That is unlike the typed property used for raw.
+                userException.InvariantMessage = UserExceptions.GoogleSpanner.ResourceManager.GetString("AttributeAggregateJoinNotFound", CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }
@@ -104,7 +104,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.GoogleSpanner.Culture))
             {
-                userException.InvariantMessage = UserExceptions.GoogleSpanner.ResourceManager.GetString("AttributeComparisonIsNotCurrentlySupported");
+                userException.InvariantMessage = UserExceptions.GoogleSpanner.ResourceManager.GetString("AttributeComparisonIsNotCurrentlySupported", CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }
@@ -128,7 +128,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // string.Format throws on a null format, so a missing resource key would fail here
                 // instead of leaving InvariantMessage null.
-                userException.InvariantMessage = string.Format(UserExceptions.GoogleSpanner.ResourceManager.GetString("AttributeTypeDoesNotSupportGettingValues"), arg0);
+                userException.InvariantMessage = string.Format(UserExceptions.GoogleSpanner.ResourceManager.GetString("AttributeTypeDoesNotSupportGettingValues", CultureInfo.InvariantCulture), arg0);
             }
             return userException.AddMetadata();
         }
@@ -146,7 +146,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.GoogleSpanner.Culture))
             {
-                userException.InvariantMessage = UserExceptions.GoogleSpanner.ResourceManager.GetString("CannotOutputDataSampleToSameTable");
+                userException.InvariantMessage = UserExceptions.GoogleSpanner.ResourceManager.GetString("CannotOutputDataSampleToSameTable", CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }
@@ -164,7 +164,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.GoogleSpanner.Culture))
             {
-                userException.InvariantMessage = UserExceptions.GoogleSpanner.ResourceManager.GetString("UnknownDatePart");
+                userException.InvariantMessage = UserExceptions.GoogleSpanner.ResourceManager.GetString("UnknownDatePart", CultureInfo.InvariantCulture);
             }
             return userException.AddMetadata();
         }
