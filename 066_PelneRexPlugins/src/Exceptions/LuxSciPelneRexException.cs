@@ -88,10 +88,9 @@ namespace PelneRex.Plugins.Exceptions
             // InvariantMessage is left as the base type sets it.
             if (!PelneRexExceptions.LuxSci.Culture.IsInvariantUICulture())
             {
-                // GetString without a culture argument uses the current UI culture, not the
-                // resource class's Culture. Which text it yields therefore depends on how the two
-                // cultures relate.
-                exception.InvariantMessage = PelneRexExceptions.LuxSci.ResourceManager.GetString("FailedToCreateNewLuxSciChannelObject");
+                // GetString with the invariant culture argument yields the neutral resource text,
+                // whatever the current UI culture or the resource class's Culture is.
+                exception.InvariantMessage = PelneRexExceptions.LuxSci.ResourceManager.GetString("FailedToCreateNewLuxSciChannelObject", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -118,7 +117,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // String.Format throws ArgumentNullException if GetString finds no entry for this
                 // key and returns null.
-                exception.InvariantMessage = String.Format(PelneRexExceptions.LuxSci.ResourceManager.GetString("FailedToDeleteTemplate0"), arg0);
+                exception.InvariantMessage = String.Format(PelneRexExceptions.LuxSci.ResourceManager.GetString("FailedToDeleteTemplate0", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata();
@@ -140,7 +139,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!PelneRexExceptions.LuxSci.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.LuxSci.ResourceManager.GetString("NoEmailsToSend");
+                exception.InvariantMessage = PelneRexExceptions.LuxSci.ResourceManager.GetString("NoEmailsToSend", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -166,7 +165,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!PelneRexExceptions.LuxSci.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.LuxSci.ResourceManager.GetString("NoMailMergeHasBeenGeneratedSendingWillBeTerminated");
+                exception.InvariantMessage = PelneRexExceptions.LuxSci.ResourceManager.GetString("NoMailMergeHasBeenGeneratedSendingWillBeTerminated", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -188,7 +187,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!PelneRexExceptions.LuxSci.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.LuxSci.ResourceManager.GetString("OfferContentIDIsMissing");
+                exception.InvariantMessage = PelneRexExceptions.LuxSci.ResourceManager.GetString("OfferContentIDIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -210,7 +209,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!PelneRexExceptions.LuxSci.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.LuxSci.ResourceManager.GetString("OperationalActivityConfigFileIsMissing");
+                exception.InvariantMessage = PelneRexExceptions.LuxSci.ResourceManager.GetString("OperationalActivityConfigFileIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -232,7 +231,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!PelneRexExceptions.LuxSci.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.LuxSci.ResourceManager.GetString("TemplateIDIsMissing");
+                exception.InvariantMessage = PelneRexExceptions.LuxSci.ResourceManager.GetString("TemplateIDIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
