@@ -82,7 +82,7 @@ namespace PelneRex.Plugins.Exceptions
             // is the neutral text and InvariantMessage stays unset.
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.OracleDatabaseAdapter.Culture))
             {
-                exc.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.OracleDatabaseAdapter.ResourceManager.GetString("AggregateAttributeTableRequiresPrimaryKeyToBeConfigured");
+                exc.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.OracleDatabaseAdapter.ResourceManager.GetString("AggregateAttributeTableRequiresPrimaryKeyToBeConfigured", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata<OracleDatabaseAdapterPelneRexException>();
             
@@ -103,7 +103,7 @@ namespace PelneRex.Plugins.Exceptions
             exc.ResourceGroupName = "Plugins";
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.OracleDatabaseAdapter.Culture))
             {
-                exc.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.OracleDatabaseAdapter.ResourceManager.GetString("NoAttributeKeyValueIsSpecified");
+                exc.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.OracleDatabaseAdapter.ResourceManager.GetString("NoAttributeKeyValueIsSpecified", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata<OracleDatabaseAdapterPelneRexException>();
             
@@ -124,7 +124,7 @@ namespace PelneRex.Plugins.Exceptions
             exc.ResourceGroupName = "Plugins";
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.OracleDatabaseAdapter.Culture))
             {
-                exc.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.OracleDatabaseAdapter.ResourceManager.GetString("NoMapColumnIsSpecified");
+                exc.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.OracleDatabaseAdapter.ResourceManager.GetString("NoMapColumnIsSpecified", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata<OracleDatabaseAdapterPelneRexException>();
             
@@ -143,7 +143,7 @@ namespace PelneRex.Plugins.Exceptions
             exc.ResourceGroupName = "Plugins";
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.OracleDatabaseAdapter.Culture))
             {
-                exc.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.OracleDatabaseAdapter.ResourceManager.GetString("OracleTNSAdminRootFolderPathHasBeenConfiguredPleaseRestartAllNORTALIAServicesToTakeEffect");
+                exc.InvariantMessage = global::PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.OracleDatabaseAdapter.ResourceManager.GetString("OracleTNSAdminRootFolderPathHasBeenConfiguredPleaseRestartAllNORTALIAServicesToTakeEffect", global::System.Globalization.CultureInfo.InvariantCulture);
             }
             return exc.AddMetadata<OracleDatabaseAdapterPelneRexException>();
             
