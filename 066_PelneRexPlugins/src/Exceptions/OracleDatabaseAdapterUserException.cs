@@ -2,6 +2,7 @@ using PelneRex.Plugins.Exceptions.Globalization;
 using PelneRex.Shared;
 using PelneRex.Shared.Exceptions;
 using System;
+using System.Globalization;
 
 namespace PelneRex.Plugins.Exceptions
 {
@@ -83,7 +84,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The key string must equal the resource property name, or GetString returns null
                 // and the invariant copy is lost.
-                ex.InvariantMessage = UserExceptions.OracleDatabaseAdapter.ResourceManager.GetString("AttributeAggregateJoinNotFound");
+                ex.InvariantMessage = UserExceptions.OracleDatabaseAdapter.ResourceManager.GetString("AttributeAggregateJoinNotFound", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -101,7 +102,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.OracleDatabaseAdapter.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.OracleDatabaseAdapter.ResourceManager.GetString("AttributeComparisonIsNotCurrentlySupported");
+                ex.InvariantMessage = UserExceptions.OracleDatabaseAdapter.ResourceManager.GetString("AttributeComparisonIsNotCurrentlySupported", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -124,7 +125,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.OracleDatabaseAdapter.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.OracleDatabaseAdapter.ResourceManager.GetString("BulkInsertHasFailed");
+                ex.InvariantMessage = UserExceptions.OracleDatabaseAdapter.ResourceManager.GetString("BulkInsertHasFailed", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -142,7 +143,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.OracleDatabaseAdapter.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.OracleDatabaseAdapter.ResourceManager.GetString("DatePartIsNotSupported");
+                ex.InvariantMessage = UserExceptions.OracleDatabaseAdapter.ResourceManager.GetString("DatePartIsNotSupported", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -164,7 +165,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.OracleDatabaseAdapter.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.OracleDatabaseAdapter.ResourceManager.GetString("MapAttributesMustBeBasedOnStringColumnsContainingValidJSON");
+                ex.InvariantMessage = UserExceptions.OracleDatabaseAdapter.ResourceManager.GetString("MapAttributesMustBeBasedOnStringColumnsContainingValidJSON", CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
