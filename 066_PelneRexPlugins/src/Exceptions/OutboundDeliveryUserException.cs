@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using PelneRex.Shared.Exceptions;
 using PelneRex.Plugins.Exceptions.Globalization;
 using PelneRex.Shared;
@@ -103,10 +104,10 @@ namespace PelneRex.Plugins.Exceptions
             // is left unset.
             if (!UserExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
             {
-                // GetString is called with no culture argument. This key must be the same string
+                // GetString is called with the invariant culture. This key must be the same string
                 // as the ResourceKey above and the generated property read at the start of the
                 // method.
-                e.InvariantMessage = UserExceptions.OutboundDelivery.ResourceManager.GetString("AttributesUsedPartChannelActivityConfigurationResultedZeroRowsBeingExported");
+                e.InvariantMessage = UserExceptions.OutboundDelivery.ResourceManager.GetString("AttributesUsedPartChannelActivityConfigurationResultedZeroRowsBeingExported", CultureInfo.InvariantCulture);
             }
             // Every factory ends with AddMetadata using its own class as the type argument, so the
             // metadata is attached for the concrete type.
@@ -130,7 +131,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.OutboundDelivery.ResourceManager.GetString("ExternalFolderMustBeSelected");
+                e.InvariantMessage = UserExceptions.OutboundDelivery.ResourceManager.GetString("ExternalFolderMustBeSelected", CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<OutboundDeliveryUserException>();
         }
@@ -152,7 +153,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.OutboundDelivery.ResourceManager.GetString("FailedToReTagAllCustomFormattingFunctions");
+                e.InvariantMessage = UserExceptions.OutboundDelivery.ResourceManager.GetString("FailedToReTagAllCustomFormattingFunctions", CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<OutboundDeliveryUserException>();
         }
@@ -174,7 +175,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.OutboundDelivery.ResourceManager.GetString("FailedToSearchCustomFormattingFunctions");
+                e.InvariantMessage = UserExceptions.OutboundDelivery.ResourceManager.GetString("FailedToSearchCustomFormattingFunctions", CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<OutboundDeliveryUserException>();
         }
@@ -196,7 +197,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.OutboundDelivery.ResourceManager.GetString("FTPSettingsHaveNotBeenSet");
+                e.InvariantMessage = UserExceptions.OutboundDelivery.ResourceManager.GetString("FTPSettingsHaveNotBeenSet", CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<OutboundDeliveryUserException>();
         }
@@ -218,7 +219,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.OutboundDelivery.ResourceManager.GetString("JoinCardinalityAttributesUsedPartThisChannelActivityResultedMoreRowsBeingExportedThanExpected");
+                e.InvariantMessage = UserExceptions.OutboundDelivery.ResourceManager.GetString("JoinCardinalityAttributesUsedPartThisChannelActivityResultedMoreRowsBeingExportedThanExpected", CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<OutboundDeliveryUserException>();
         }
@@ -236,7 +237,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.OutboundDelivery.ResourceManager.GetString("NoDefaultContentLocationHasBeenConfigured");
+                e.InvariantMessage = UserExceptions.OutboundDelivery.ResourceManager.GetString("NoDefaultContentLocationHasBeenConfigured", CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<OutboundDeliveryUserException>();
         }
@@ -258,7 +259,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.OutboundDelivery.ResourceManager.GetString("NoSFTPHostHasBeenConfigured");
+                e.InvariantMessage = UserExceptions.OutboundDelivery.ResourceManager.GetString("NoSFTPHostHasBeenConfigured", CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<OutboundDeliveryUserException>();
         }
@@ -276,7 +277,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.OutboundDelivery.ResourceManager.GetString("NoSFTPPasswordHasBeenConfigured");
+                e.InvariantMessage = UserExceptions.OutboundDelivery.ResourceManager.GetString("NoSFTPPasswordHasBeenConfigured", CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<OutboundDeliveryUserException>();
         }
@@ -294,7 +295,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.OutboundDelivery.ResourceManager.GetString("NoSFTPUserNameHasBeenConfigured");
+                e.InvariantMessage = UserExceptions.OutboundDelivery.ResourceManager.GetString("NoSFTPUserNameHasBeenConfigured", CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<OutboundDeliveryUserException>();
         }
@@ -316,7 +317,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.OutboundDelivery.ResourceManager.GetString("OnlyExternalFoldersCanBeUsed");
+                e.InvariantMessage = UserExceptions.OutboundDelivery.ResourceManager.GetString("OnlyExternalFoldersCanBeUsed", CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<OutboundDeliveryUserException>();
         }
@@ -334,7 +335,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.OutboundDelivery.ResourceManager.GetString("TheExportTemplateHasNoAttributesAssociatedWithIt");
+                e.InvariantMessage = UserExceptions.OutboundDelivery.ResourceManager.GetString("TheExportTemplateHasNoAttributesAssociatedWithIt", CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<OutboundDeliveryUserException>();
         }
