@@ -102,7 +102,7 @@ namespace PelneRex.Plugins.Exceptions
             // neutral text. The key passed to GetString must equal ResourceKey.
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.Salesforce.Culture))
             {
-                exception.InvariantMessage = Globalization.PelneRexExceptions.Salesforce.ResourceManager.GetString("BatchMonitoringRetriesHaveReachedItsMaximumLimit");
+                exception.InvariantMessage = Globalization.PelneRexExceptions.Salesforce.ResourceManager.GetString("BatchMonitoringRetriesHaveReachedItsMaximumLimit", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             // AddMetadata is called last, after the code, key, resource names and optional
@@ -127,7 +127,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.Salesforce.Culture))
             {
-                exception.InvariantMessage = Globalization.PelneRexExceptions.Salesforce.ResourceManager.GetString("CampaignDoesNotExists");
+                exception.InvariantMessage = Globalization.PelneRexExceptions.Salesforce.ResourceManager.GetString("CampaignDoesNotExists", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception
@@ -158,7 +158,7 @@ namespace PelneRex.Plugins.Exceptions
             // That keeps the localized and invariant messages naming the same field and target.
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.Salesforce.Culture))
             {
-                exception.InvariantMessage = string.Format(Globalization.PelneRexExceptions.Salesforce.ResourceManager.GetString("CustomFieldNotCreated"), arg0, arg1);
+                exception.InvariantMessage = string.Format(Globalization.PelneRexExceptions.Salesforce.ResourceManager.GetString("CustomFieldNotCreated", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
 
             return exception
@@ -185,7 +185,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.Salesforce.Culture))
             {
-                exception1.InvariantMessage = Globalization.PelneRexExceptions.Salesforce.ResourceManager.GetString("DataFieldsCouldNotBeLoaded");
+                exception1.InvariantMessage = Globalization.PelneRexExceptions.Salesforce.ResourceManager.GetString("DataFieldsCouldNotBeLoaded", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception1
@@ -207,7 +207,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.Salesforce.Culture))
             {
-                exception.InvariantMessage = Globalization.PelneRexExceptions.Salesforce.ResourceManager.GetString("DocumentDatabaseIsNotSupported");
+                exception.InvariantMessage = Globalization.PelneRexExceptions.Salesforce.ResourceManager.GetString("DocumentDatabaseIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception
@@ -232,7 +232,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.Salesforce.Culture))
             {
-                exception1.InvariantMessage = Globalization.PelneRexExceptions.Salesforce.ResourceManager.GetString("FailedToCreateANewSalesforceChannelObject");
+                exception1.InvariantMessage = Globalization.PelneRexExceptions.Salesforce.ResourceManager.GetString("FailedToCreateANewSalesforceChannelObject", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception1
@@ -263,7 +263,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The invariant text is formatted with the same arg0, so both messages name the
                 // same value.
-                exception1.InvariantMessage = string.Format(Globalization.PelneRexExceptions.Salesforce.ResourceManager.GetString("FailedToGetAUniqueName"), arg0);
+                exception1.InvariantMessage = string.Format(Globalization.PelneRexExceptions.Salesforce.ResourceManager.GetString("FailedToGetAUniqueName", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception1
@@ -285,7 +285,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.Salesforce.Culture))
             {
-                exception.InvariantMessage = Globalization.PelneRexExceptions.Salesforce.ResourceManager.GetString("FileInfoIsNull");
+                exception.InvariantMessage = Globalization.PelneRexExceptions.Salesforce.ResourceManager.GetString("FileInfoIsNull", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception
@@ -307,7 +307,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.Salesforce.Culture))
             {
-                exception.InvariantMessage = Globalization.PelneRexExceptions.Salesforce.ResourceManager.GetString("HeadersIsNull");
+                exception.InvariantMessage = Globalization.PelneRexExceptions.Salesforce.ResourceManager.GetString("HeadersIsNull", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception
@@ -333,7 +333,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.Salesforce.Culture))
             {
-                exception.InvariantMessage = Globalization.PelneRexExceptions.Salesforce.ResourceManager.GetString("NORTALIACustomFieldsCouldNotBeCreated");
+                exception.InvariantMessage = Globalization.PelneRexExceptions.Salesforce.ResourceManager.GetString("NORTALIACustomFieldsCouldNotBeCreated", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception
@@ -355,7 +355,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.Salesforce.Culture))
             {
-                exception.InvariantMessage = Globalization.PelneRexExceptions.Salesforce.ResourceManager.GetString("SalesforceChannelIsMissing");
+                exception.InvariantMessage = Globalization.PelneRexExceptions.Salesforce.ResourceManager.GetString("SalesforceChannelIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception
@@ -381,7 +381,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!Shared.ExceptionExtensions.IsInvariantUICulture(Globalization.PelneRexExceptions.Salesforce.Culture))
             {
-                exception.InvariantMessage = Globalization.PelneRexExceptions.Salesforce.ResourceManager.GetString("SOAPDocumentIsNotValid");
+                exception.InvariantMessage = Globalization.PelneRexExceptions.Salesforce.ResourceManager.GetString("SOAPDocumentIsNotValid", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception
