@@ -2,6 +2,7 @@ using PelneRex.Plugins.Exceptions.Globalization;
 using PelneRex.Shared;
 using PelneRex.Shared.Exceptions;
 using System;
+using System.Globalization;
 
 namespace PelneRex.Plugins.Exceptions
 {
@@ -78,7 +79,7 @@ namespace PelneRex.Plugins.Exceptions
             // culture set on the resource class alone decides whether the copy is made.
             if (!PelneRexExceptions.Snowflake.Culture.IsInvariantUICulture())
             {
-                exceptionObject.InvariantMessage = PelneRexExceptions.Snowflake.ResourceManager.GetString("AggregateAttributeTableRequiresAPrimaryKeyToBeConfigured");
+                exceptionObject.InvariantMessage = PelneRexExceptions.Snowflake.ResourceManager.GetString("AggregateAttributeTableRequiresAPrimaryKeyToBeConfigured", CultureInfo.InvariantCulture);
             }
             return (SnowflakePelneRexException)exceptionObject.AddMetadata();
         }
@@ -94,7 +95,7 @@ namespace PelneRex.Plugins.Exceptions
             exceptionObject.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.Snowflake.Culture.IsInvariantUICulture())
             {
-                exceptionObject.InvariantMessage = PelneRexExceptions.Snowflake.ResourceManager.GetString("AtLeastOneAWSS3ContentProviderIsConfigured");
+                exceptionObject.InvariantMessage = PelneRexExceptions.Snowflake.ResourceManager.GetString("AtLeastOneAWSS3ContentProviderIsConfigured", CultureInfo.InvariantCulture);
             }
             return (SnowflakePelneRexException)exceptionObject.AddMetadata();
         }
@@ -114,7 +115,7 @@ namespace PelneRex.Plugins.Exceptions
             exceptionObject.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.Snowflake.Culture.IsInvariantUICulture())
             {
-                exceptionObject.InvariantMessage = PelneRexExceptions.Snowflake.ResourceManager.GetString("AttributeAggregateJoinNotFound");
+                exceptionObject.InvariantMessage = PelneRexExceptions.Snowflake.ResourceManager.GetString("AttributeAggregateJoinNotFound", CultureInfo.InvariantCulture);
             }
             return (SnowflakePelneRexException)exceptionObject.AddMetadata();
         }
@@ -138,7 +139,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The same argument is applied to the untranslated text so both messages name the
                 // same bucket.
-                exceptionObject.InvariantMessage = string.Format(PelneRexExceptions.Snowflake.ResourceManager.GetString("AWSS3BucketWithNameDoesNotExists"), arg0);
+                exceptionObject.InvariantMessage = string.Format(PelneRexExceptions.Snowflake.ResourceManager.GetString("AWSS3BucketWithNameDoesNotExists", CultureInfo.InvariantCulture), arg0);
             }
             return (SnowflakePelneRexException)exceptionObject.AddMetadata();
         }
@@ -154,7 +155,7 @@ namespace PelneRex.Plugins.Exceptions
             exceptionObject.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.Snowflake.Culture.IsInvariantUICulture())
             {
-                exceptionObject.InvariantMessage = PelneRexExceptions.Snowflake.ResourceManager.GetString("AWSS3ContentProviderAndABucketNameIsMissing");
+                exceptionObject.InvariantMessage = PelneRexExceptions.Snowflake.ResourceManager.GetString("AWSS3ContentProviderAndABucketNameIsMissing", CultureInfo.InvariantCulture);
             }
             return (SnowflakePelneRexException)exceptionObject.AddMetadata();
         }
@@ -175,7 +176,7 @@ namespace PelneRex.Plugins.Exceptions
             exceptionObject.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.Snowflake.Culture.IsInvariantUICulture())
             {
-                exceptionObject.InvariantMessage = string.Format(PelneRexExceptions.Snowflake.ResourceManager.GetString("AWSS3ContentProviderWithNameDoesNotExists"), arg0);
+                exceptionObject.InvariantMessage = string.Format(PelneRexExceptions.Snowflake.ResourceManager.GetString("AWSS3ContentProviderWithNameDoesNotExists", CultureInfo.InvariantCulture), arg0);
             }
             return (SnowflakePelneRexException)exceptionObject.AddMetadata();
         }
@@ -191,7 +192,7 @@ namespace PelneRex.Plugins.Exceptions
             exceptionObject.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.Snowflake.Culture.IsInvariantUICulture())
             {
-                exceptionObject.InvariantMessage = PelneRexExceptions.Snowflake.ResourceManager.GetString("ContentProviderRootFolderDoesNotExists");
+                exceptionObject.InvariantMessage = PelneRexExceptions.Snowflake.ResourceManager.GetString("ContentProviderRootFolderDoesNotExists", CultureInfo.InvariantCulture);
             }
             return (SnowflakePelneRexException)exceptionObject.AddMetadata();
         }
@@ -207,7 +208,7 @@ namespace PelneRex.Plugins.Exceptions
             exceptionObject.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.Snowflake.Culture.IsInvariantUICulture())
             {
-                exceptionObject.InvariantMessage = PelneRexExceptions.Snowflake.ResourceManager.GetString("ContentProviderRootFoldersAreNotAvailable");
+                exceptionObject.InvariantMessage = PelneRexExceptions.Snowflake.ResourceManager.GetString("ContentProviderRootFoldersAreNotAvailable", CultureInfo.InvariantCulture);
             }
             return (SnowflakePelneRexException)exceptionObject.AddMetadata();
         }
@@ -227,7 +228,7 @@ namespace PelneRex.Plugins.Exceptions
             exceptionObject.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.Snowflake.Culture.IsInvariantUICulture())
             {
-                exceptionObject.InvariantMessage = PelneRexExceptions.Snowflake.ResourceManager.GetString("ErrorExceedsMaximumRetryCount");
+                exceptionObject.InvariantMessage = PelneRexExceptions.Snowflake.ResourceManager.GetString("ErrorExceedsMaximumRetryCount", CultureInfo.InvariantCulture);
             }
             return (SnowflakePelneRexException)exceptionObject.AddMetadata();
         }
@@ -243,7 +244,7 @@ namespace PelneRex.Plugins.Exceptions
             exceptionObject.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.Snowflake.Culture.IsInvariantUICulture())
             {
-                exceptionObject.InvariantMessage = PelneRexExceptions.Snowflake.ResourceManager.GetString("InvalidValueFormatForAWSS3ContentProviderAndBucketName");
+                exceptionObject.InvariantMessage = PelneRexExceptions.Snowflake.ResourceManager.GetString("InvalidValueFormatForAWSS3ContentProviderAndBucketName", CultureInfo.InvariantCulture);
             }
             return (SnowflakePelneRexException)exceptionObject.AddMetadata();
         }
@@ -259,7 +260,7 @@ namespace PelneRex.Plugins.Exceptions
             exceptionObject.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.Snowflake.Culture.IsInvariantUICulture())
             {
-                exceptionObject.InvariantMessage = PelneRexExceptions.Snowflake.ResourceManager.GetString("NoAttributeKeyValueIsSpecified");
+                exceptionObject.InvariantMessage = PelneRexExceptions.Snowflake.ResourceManager.GetString("NoAttributeKeyValueIsSpecified", CultureInfo.InvariantCulture);
             }
             return (SnowflakePelneRexException)exceptionObject.AddMetadata();
         }
@@ -275,7 +276,7 @@ namespace PelneRex.Plugins.Exceptions
             exceptionObject.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.Snowflake.Culture.IsInvariantUICulture())
             {
-                exceptionObject.InvariantMessage = PelneRexExceptions.Snowflake.ResourceManager.GetString("NoMapColumnIsSpecified");
+                exceptionObject.InvariantMessage = PelneRexExceptions.Snowflake.ResourceManager.GetString("NoMapColumnIsSpecified", CultureInfo.InvariantCulture);
             }
             return (SnowflakePelneRexException)exceptionObject.AddMetadata();
         }
@@ -297,7 +298,7 @@ namespace PelneRex.Plugins.Exceptions
             exceptionObject.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.Snowflake.Culture.IsInvariantUICulture())
             {
-                exceptionObject.InvariantMessage = string.Format(PelneRexExceptions.Snowflake.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTable0ThisIsRequiredAsDatabaseDoesNotSupportSubqueries"), arg0);
+                exceptionObject.InvariantMessage = string.Format(PelneRexExceptions.Snowflake.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTable0ThisIsRequiredAsDatabaseDoesNotSupportSubqueries", CultureInfo.InvariantCulture), arg0);
             }
             return (SnowflakePelneRexException)exceptionObject.AddMetadata();
         }
@@ -313,7 +314,7 @@ namespace PelneRex.Plugins.Exceptions
             exceptionObject.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.Snowflake.Culture.IsInvariantUICulture())
             {
-                exceptionObject.InvariantMessage = PelneRexExceptions.Snowflake.ResourceManager.GetString("ThereAreNoResultsHaveBeenReturned");
+                exceptionObject.InvariantMessage = PelneRexExceptions.Snowflake.ResourceManager.GetString("ThereAreNoResultsHaveBeenReturned", CultureInfo.InvariantCulture);
             }
             return (SnowflakePelneRexException)exceptionObject.AddMetadata();
         }
@@ -333,7 +334,7 @@ namespace PelneRex.Plugins.Exceptions
             exceptionObject.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.Snowflake.Culture.IsInvariantUICulture())
             {
-                exceptionObject.InvariantMessage = string.Format(PelneRexExceptions.Snowflake.ResourceManager.GetString("TheTable0RequiresAPrimaryKeyToBeConfiguredToHandleThisTypeOfCorrelatedQuery"), arg0);
+                exceptionObject.InvariantMessage = string.Format(PelneRexExceptions.Snowflake.ResourceManager.GetString("TheTable0RequiresAPrimaryKeyToBeConfiguredToHandleThisTypeOfCorrelatedQuery", CultureInfo.InvariantCulture), arg0);
             }
             return (SnowflakePelneRexException)exceptionObject.AddMetadata();
         }
@@ -349,7 +350,7 @@ namespace PelneRex.Plugins.Exceptions
             exceptionObject.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.Snowflake.Culture.IsInvariantUICulture())
             {
-                exceptionObject.InvariantMessage = PelneRexExceptions.Snowflake.ResourceManager.GetString("UnknownDatepart");
+                exceptionObject.InvariantMessage = PelneRexExceptions.Snowflake.ResourceManager.GetString("UnknownDatepart", CultureInfo.InvariantCulture);
             }
             return (SnowflakePelneRexException)exceptionObject.AddMetadata();
         }
@@ -369,7 +370,7 @@ namespace PelneRex.Plugins.Exceptions
             exceptionObject.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.Snowflake.Culture.IsInvariantUICulture())
             {
-                exceptionObject.InvariantMessage = PelneRexExceptions.Snowflake.ResourceManager.GetString("UnretryableError");
+                exceptionObject.InvariantMessage = PelneRexExceptions.Snowflake.ResourceManager.GetString("UnretryableError", CultureInfo.InvariantCulture);
             }
             return (SnowflakePelneRexException)exceptionObject.AddMetadata();
         }
