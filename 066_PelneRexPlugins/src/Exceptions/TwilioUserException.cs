@@ -68,7 +68,7 @@ public class TwilioUserException : UserException
         // message.
         if (!Globalization.UserExceptions.Twilio.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = Globalization.UserExceptions.Twilio.ResourceManager.GetString("TwilioNotifyTemplateIsNotProvided");
+            ex.InvariantMessage = Globalization.UserExceptions.Twilio.ResourceManager.GetString("TwilioNotifyTemplateIsNotProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata<TwilioUserException>();
     }
