@@ -83,7 +83,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The invariant template is formatted with the same two arguments. A translation
                 // that drops or adds placeholders changes only one of the two texts.
-                exception.InvariantMessage = System.String.Format(PelneRexExceptions.WebDAV.ResourceManager.GetString("FailedCreatingFolderStatusCode"), arg0, arg1);
+                exception.InvariantMessage = System.String.Format(PelneRexExceptions.WebDAV.ResourceManager.GetString("FailedCreatingFolderStatusCode", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
 
             return exception.AddMetadata<WebDAVPelneRexException>();
@@ -113,7 +113,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.WebDAV.Culture))
             {
-                exception.InvariantMessage = System.String.Format(PelneRexExceptions.WebDAV.ResourceManager.GetString("FailedDeletingItemStatusCode"), arg0, arg1);
+                exception.InvariantMessage = System.String.Format(PelneRexExceptions.WebDAV.ResourceManager.GetString("FailedDeletingItemStatusCode", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
 
             return exception.AddMetadata<WebDAVPelneRexException>();
@@ -144,7 +144,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.WebDAV.Culture))
             {
                 // Read by key. A missing entry leaves InvariantMessage null rather than throwing.
-                exception.InvariantMessage = PelneRexExceptions.WebDAV.ResourceManager.GetString("FailedDeserializingDataReturnedFromServer");
+                exception.InvariantMessage = PelneRexExceptions.WebDAV.ResourceManager.GetString("FailedDeserializingDataReturnedFromServer", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<WebDAVPelneRexException>();
@@ -174,7 +174,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.WebDAV.Culture))
             {
-                exception.InvariantMessage = System.String.Format(PelneRexExceptions.WebDAV.ResourceManager.GetString("FailedRetrievingFileStatusCode"), arg0, arg1);
+                exception.InvariantMessage = System.String.Format(PelneRexExceptions.WebDAV.ResourceManager.GetString("FailedRetrievingFileStatusCode", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
 
             return exception.AddMetadata<WebDAVPelneRexException>();
@@ -204,7 +204,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.WebDAV.Culture))
             {
-                exception.InvariantMessage = System.String.Format(PelneRexExceptions.WebDAV.ResourceManager.GetString("FailedRetrievingItemFolderStatusCode"), arg0, arg1);
+                exception.InvariantMessage = System.String.Format(PelneRexExceptions.WebDAV.ResourceManager.GetString("FailedRetrievingItemFolderStatusCode", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
 
             return exception.AddMetadata<WebDAVPelneRexException>();
@@ -234,7 +234,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.WebDAV.Culture))
             {
-                exception.InvariantMessage = System.String.Format(PelneRexExceptions.WebDAV.ResourceManager.GetString("FailedRetrievingItemsInFolderStatusCode"), arg0, arg1);
+                exception.InvariantMessage = System.String.Format(PelneRexExceptions.WebDAV.ResourceManager.GetString("FailedRetrievingItemsInFolderStatusCode", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
 
             return exception.AddMetadata<WebDAVPelneRexException>();
@@ -263,7 +263,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.WebDAV.Culture))
             {
-                exception2.InvariantMessage = PelneRexExceptions.WebDAV.ResourceManager.GetString("FailedToCreateANewWebDAVConnectorObject");
+                exception2.InvariantMessage = PelneRexExceptions.WebDAV.ResourceManager.GetString("FailedToCreateANewWebDAVConnectorObject", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception2.AddMetadata<WebDAVPelneRexException>();
@@ -293,7 +293,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.WebDAV.Culture))
             {
-                exception.InvariantMessage = System.String.Format(PelneRexExceptions.WebDAV.ResourceManager.GetString("FailedUploadingFileStatusCode"), arg0, arg1);
+                exception.InvariantMessage = System.String.Format(PelneRexExceptions.WebDAV.ResourceManager.GetString("FailedUploadingFileStatusCode", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
 
             return exception.AddMetadata<WebDAVPelneRexException>();
