@@ -44,8 +44,8 @@ namespace PelneRex.Resonance.ClusterShared.ClientJobs.Database
         protected override void OnRootConfigurationElementChanged()
         {
             // Only RunScripts elements with a type attribute are counted, but Execute visits every
-            // RunScripts element and reads type without a null check, so an element lacking it
-            // throws and ends the whole run in the outer catch.
+            // RunScripts element and reads type without a null check when building the executor, so
+            // an element lacking it throws there and is logged for that connection.
             this.TotalStepCount = this.RootConfigurationElement.Elements("RunScripts").Count(e => e.Attribute("type") != null);
         }
 
@@ -100,7 +100,7 @@ namespace PelneRex.Resonance.ClusterShared.ClientJobs.Database
                             }
                         }
                     }
-                    else if (dbname == "Pulse" && !execute.Attribute("type").Value.Equals("install", StringComparison.InvariantCultureIgnoreCase))
+                    else if (dbname == "Pulse" && !(execute.Attribute("type")?.Value.Equals("install", StringComparison.InvariantCultureIgnoreCase) ?? false))
                     {
                         // non install Pulse update
                         var cstring = this.PulseConnectionString;
@@ -120,7 +120,7 @@ namespace PelneRex.Resonance.ClusterShared.ClientJobs.Database
                             DatabaseName = dbname
                         });
                     }
-                    else if (dbname == "Pulse_Logging" && !execute.Attribute("type").Value.Equals("install", StringComparison.InvariantCultureIgnoreCase))
+                    else if (dbname == "Pulse_Logging" && !(execute.Attribute("type")?.Value.Equals("install", StringComparison.InvariantCultureIgnoreCase) ?? false))
                     {
                         // non install Pulse_logging update, has to be handled specially because the connection string might not be valid at the point in time that the schema update is run
                         var cstring = this.OpsDatabaseHelper?.GetSysAdminConnectionString(this.ConfigurationParameters.OperationalDatabase.ConnectionParameters,
