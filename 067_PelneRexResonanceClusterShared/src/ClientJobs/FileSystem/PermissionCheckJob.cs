@@ -63,11 +63,9 @@ namespace PelneRex.Resonance.ClusterShared.ClientJobs.FileSystem
                         folderMustExistAttribute?.Value.Equals("True", StringComparison.CurrentCultureIgnoreCase) ??
                         false;
 
-                    // Service credentials are honoured only when the folder must exist. A folder
-                    // that need not exist therefore never gets rights applied, whether it exists
-                    // or not, and the parent walk only checks for an existing parent.
-                    var useServiceCredentials = folderMustExist &&
-                                                element.Attribute("useServiceCredentials")?.Value != null &&
+                    // Service credentials are honoured whether or not the folder must exist. When
+                    // the folder is missing, rights are applied to its closest existing parent.
+                    var useServiceCredentials = element.Attribute("useServiceCredentials")?.Value != null &&
                                                 element.Attribute("useServiceCredentials").Value.Equals("True", StringComparison.CurrentCultureIgnoreCase);
 
                     // This is checked after parameter replacement, because a name can become empty
