@@ -122,8 +122,12 @@ namespace PelneRex.Resonance.ClusterShared.ClientJobs.WindowsServices {
             processNetShA.StartInfo.Arguments = argsNetSh;
             processNetShA.StartInfo.CreateNoWindow = true;
             processNetShA.Start();
-            // Waits up to thirty seconds, then continues whether or not the add finished.
-            processNetShA.WaitForExit(30000);
+            // Waits up to thirty seconds, then continues whether or not the add finished; a finished
+            // add that reports a nonzero exit code ends the job without completing it.
+            if (processNetShA.WaitForExit(30000) && processNetShA.ExitCode != 0) {
+              LogWarningMessage(string.Format("Error encountered setting port with SSL certificate, exit code {0}", processNetShA.ExitCode));
+              return;
+            }
           } catch (Exception ex) {
             LogWarningMessage("Error encountered setting port with SSL certificate, " + ex.Message);
           }
