@@ -122,6 +122,8 @@ namespace PelneRex.Resonance.ClusterShared.ClientJobs.WindowsServices {
           } else {
             LogErrorMessage("Service '{0}' is not installed", serviceName);
           }
+
+          CompletedStepCount++;
         }
 
         LogInfoMessage("Completed");
