@@ -975,8 +975,8 @@ namespace PelneRex.Resonance.ClusterShared
                             case AdditionalCacheProvider.Couchbase:
 
                                 // This additional-cache assembly differs from the one written for
-                                // a default Couchbase cache. The import switch only recognises
-                                // "PelneRex.Resonance.CouchbaseCache".
+                                // a default Couchbase cache. The import switch recognises both
+                                // names.
                                 cacheItem.Assembly = "PelneRex.CouchbaseCache";
                                 cacheItem.Class = "PelneRex.CouchbaseCache.CouchbaseCacheHandler";
 
@@ -1598,7 +1598,9 @@ namespace PelneRex.Resonance.ClusterShared
                     {
                         var newLookupItem = new ProductRecommendationsLookupConfig
                         {
-                            Type = lookup.RecoLkupType.ToString(),
+                            Type = lookup.RecoLkupType == RecoLkupType.OfflineTable ? "Table" :
+                                lookup.RecoLkupType == RecoLkupType.CALProfile ? "Profile" :
+                                lookup.RecoLkupType.ToString(),
                             ResponseName = lookup.ResponseName,
                             DefaultResponse = lookup.DefaultResponse
                         };
@@ -2011,33 +2013,31 @@ namespace PelneRex.Resonance.ClusterShared
                                     {
                                         var item = cacheConfig[i];
 
-                                        // For SAP Hana, the file keys are expected to carry the
-                                        // provider prefix ("SAPHanaServer"). The export writes
-                                        // "Server", "Schema" and so on, so those exported values
-                                        // are not picked up here.
+                                        // For SAP Hana, the file keys are the unprefixed names
+                                        // the export writes, such as "Server" and "Schema".
                                         if (item.Value<string>("Key")
-                                            .Equals("SAPHanaServer",
+                                            .Equals("Server",
                                                 StringComparison.InvariantCultureIgnoreCase))
                                         {
                                             defCacheSettings.Add("SAPHanaServer", item.Value<string>("Value"));
                                         }
 
                                         if (item.Value<string>("Key")
-                                            .Equals("SAPHanaSchema",
+                                            .Equals("Schema",
                                                 StringComparison.InvariantCultureIgnoreCase))
                                         {
                                             defCacheSettings.Add("SAPHanaSchema", item.Value<string>("Value"));
                                         }
 
                                         if (item.Value<string>("Key")
-                                            .Equals("SAPHanaUsername",
+                                            .Equals("Username",
                                                 StringComparison.InvariantCultureIgnoreCase))
                                         {
                                             defCacheSettings.Add("SAPHanaUsername", item.Value<string>("Value"));
                                         }
 
                                         if (item.Value<string>("Key")
-                                            .Equals("SAPHanaPassword",
+                                            .Equals("Password",
                                                 StringComparison.InvariantCultureIgnoreCase))
                                         {
                                             defCacheSettings.Add("SAPHanaPassword", item.Value<string>("Value"));
@@ -2055,28 +2055,28 @@ namespace PelneRex.Resonance.ClusterShared
 
                                     foreach (var item in cacheConfig)
                                     {
-                                        if (item.Value<string>("Key").Equals("SAPHanaServer",
+                                        if (item.Value<string>("Key").Equals("Server",
                                             StringComparison.InvariantCultureIgnoreCase))
                                         {
                                             additSAPCache.AdditionalCacheSettings.First(p => p.Key == "SAPHanaServer").Value =
                                                 item.Value<string>("Value");
                                         }
 
-                                        if (item.Value<string>("Key").Equals("SAPHanaSchema",
+                                        if (item.Value<string>("Key").Equals("Schema",
                                             StringComparison.InvariantCultureIgnoreCase))
                                         {
                                             additSAPCache.AdditionalCacheSettings.First(p => p.Key == "SAPHanaSchema").Value =
                                                 item.Value<string>("Value");
                                         }
 
-                                        if (item.Value<string>("Key").Equals("SAPHanaUsername",
+                                        if (item.Value<string>("Key").Equals("Username",
                                             StringComparison.InvariantCultureIgnoreCase))
                                         {
                                             additSAPCache.AdditionalCacheSettings.First(p => p.Key == "SAPHanaUsername").Value =
                                                 item.Value<string>("Value");
                                         }
 
-                                        if (item.Value<string>("Key").Equals("SAPHanaPassword",
+                                        if (item.Value<string>("Key").Equals("Password",
                                             StringComparison.InvariantCultureIgnoreCase))
                                         {
                                             additSAPCache.AdditionalCacheSettings.First(p => p.Key == "SAPHanaPassword").Value =
@@ -2232,6 +2232,7 @@ namespace PelneRex.Resonance.ClusterShared
                             break;
 
                         case "PelneRex.Resonance.CouchbaseCache":
+                        case "PelneRex.CouchbaseCache":
                             if (isDefCache)
                             {
                                 defCacheType = "Couchbase";
