@@ -1318,6 +1318,7 @@ namespace PelneRex.Resonance.ClusterShared
                             if (currentVersion.Major < 5)
                             {
                                 logBuilder.AppendFormat("* Error * The current version of the Realtime agent service is '{0}'. This upgrader can only be used on v5.0 or greater.", currentVersion).AppendLine();
+                                isValid = false;
                             }
                             else
                             {
@@ -1567,13 +1568,19 @@ namespace PelneRex.Resonance.ClusterShared
                         }
 
                         // The installed site version decides which config defaults apply. The
-                        // result is ignored here, so a config merge failure does not set others.
-                        UpgradeRealtimeWebConfig(logBuilder, currentVersion, realtimesiteconfigfile, realtimesiteDeploymentConfigfile);
+                        // result of each config merge marks the run as having errors on failure.
+                        if (UpgradeRealtimeWebConfig(logBuilder, currentVersion, realtimesiteconfigfile, realtimesiteDeploymentConfigfile) == false)
+                        {
+                            others = true;
+                        }
 
                         if (currentVersion.Major >= 5)
                         {
                             // json configuration file upgrade
-                            UpgradeRealtimeAppSettingsJson(logBuilder, currentVersion, realtimesettingsfile, Path.Combine(sourceFolder, realtimesettingsconfigfile));
+                            if (UpgradeRealtimeAppSettingsJson(logBuilder, currentVersion, realtimesettingsfile, Path.Combine(sourceFolder, realtimesettingsconfigfile)) == false)
+                            {
+                                others = true;
+                            }
                         }
                     }
                 }
@@ -1636,8 +1643,8 @@ namespace PelneRex.Resonance.ClusterShared
                             }
                         }
 
-                        // The agent config result, unlike the site one, does mark the run as
-                        // having errors.
+                        // The agent config result, like the site one, marks the run as having
+                        // errors.
                         bool configUpgradeStatus = UpgradeRealtimeAgentWebConfig(logBuilder, currentVersion, dataDecisionserviceconfigfile, dataDecisionDeploymentConfigfile, null);
                         if (configUpgradeStatus == false)
                         {
