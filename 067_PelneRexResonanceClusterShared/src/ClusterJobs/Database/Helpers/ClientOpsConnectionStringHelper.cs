@@ -75,8 +75,8 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.Database.Helpers
                 {
                     // Connection Timeout=0 means the client waits indefinitely for a connection
                     // rather than timing out.
-                    connection = $@"Server={connSettings.Server};Database={interactionDB};User ID={connSettings.Username};Password={connSettings.Password};Trusted_Connection=False;Encrypt=True;Connection Timeout=0;ConnectRetryCount=3;ConnectRetryInterval=10;TrustServerCertificate=True;";
-                    auditConnection = $@"Server={connSettings.Server};Database={interactionAuditDB};User ID={connSettings.Username};Password={connSettings.Password};Trusted_Connection=False;Encrypt=True;Connection Timeout=0;ConnectRetryCount=3;ConnectRetryInterval=10;TrustServerCertificate=True;";
+                    connection = $@"Server={connSettings.Server};Database={interactionDB};User ID={connSettings.Username};Password={connSettings.Password};Trusted_Connection=False;Encrypt=True;Connection Timeout=0;ConnectRetryCount=3;ConnectRetryInterval=10;TrustServerCertificate={connSettings.SQLServerSettings.TrustServerCertificate};";
+                    auditConnection = $@"Server={connSettings.Server};Database={interactionAuditDB};User ID={connSettings.Username};Password={connSettings.Password};Trusted_Connection=False;Encrypt=True;Connection Timeout=0;ConnectRetryCount=3;ConnectRetryInterval=10;TrustServerCertificate={connSettings.SQLServerSettings.TrustServerCertificate};";
                 }
                 else if (configurationParameters.CoreDatabaseType == OpDatabaseType.AmazonRDSSQL)
                 {
