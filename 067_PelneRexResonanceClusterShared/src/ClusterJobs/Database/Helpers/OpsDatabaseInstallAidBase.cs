@@ -580,9 +580,9 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.Database.Helpers
                                         }
                                         else
                                         {
-                                            // The text is placed between quotes without doubling
-                                            // any single quotes inside it.
-                                            sqlBuilder.Append($"N'{value}'");
+                                            // The text is placed between quotes, with any single
+                                            // quotes inside it doubled.
+                                            sqlBuilder.Append($"N'{value.ToString().Replace("'", "''")}'");
                                         }
                                     }
                                     else
@@ -1342,9 +1342,22 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.Database.Helpers
                                             var aLines = new List<string>();
                                             string currLine = string.Empty;
                                             bool inQuote = false;
+                                            int i = 0;
+                                            bool escapedQuote = false;
                                             foreach (var character in values)
                                             {
-                                                if (character == '\'')
+                                                // A doubled quote inside the text is an escaped apostrophe and stays
+                                                // doubled, since the description goes back between quotes.
+                                                if (escapedQuote)
+                                                {
+                                                    escapedQuote = false;
+                                                }
+                                                else if (character == '\'' && inQuote && i + 1 < values.Length && values[i + 1] == '\'')
+                                                {
+                                                    currLine += "''";
+                                                    escapedQuote = true;
+                                                }
+                                                else if (character == '\'')
                                                 {
                                                     if (inQuote)
                                                     {
@@ -1364,6 +1377,7 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.Database.Helpers
                                                         currLine += character;
                                                     }
                                                 }
+                                                i++;
                                                 if (aLines.Count >= 2)
                                                     break;
                                             }
@@ -1665,9 +1679,14 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.Database.Helpers
                 if (i >= skipTill)
                 {
                     // A quote closes the current value if one is open, otherwise opens one. A
-                    // doubled quote inside a value (an escaped apostrophe) therefore splits it
-                    // into two entries and shifts every later index.
-                    if (character == '\'')
+                    // doubled quote inside a value (an escaped apostrophe) stays in the value,
+                    // still doubled, since callers put the value back between quotes.
+                    if (character == '\'' && inQuote && i + 1 < values.Length && values[i + 1] == '\'')
+                    {
+                        currLine += "''";
+                        skipTill = i + 2;
+                    }
+                    else if (character == '\'')
                     {
                         if (inQuote)
                         {
