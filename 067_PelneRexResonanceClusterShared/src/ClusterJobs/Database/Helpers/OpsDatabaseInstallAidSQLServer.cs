@@ -502,7 +502,7 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.Database.Helpers
                 // statement is held in a single-quoted literal, so updateFrom must not contain
                 // unescaped quotes.
                 sql.AppendLine($"   DECLARE @sql NVARCHAR(2048) = 'UPDATE [dbo].[{item.Table}] SET [{item.Column}] = {updateFrom};'");
-                sql.AppendLine($"   EXEC sys.sp_executesql @query = @sql;");
+                sql.AppendLine($"   EXEC sys.sp_executesql @stmt = @sql;");
             }
 
             sql.AppendLine("END");
