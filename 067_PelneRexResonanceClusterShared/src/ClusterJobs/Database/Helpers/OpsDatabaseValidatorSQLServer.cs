@@ -167,7 +167,7 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.Database.Helpers
         {
             // Rows are ordered by key_ordinal so composite index columns arrive in key order. The
             // selected columns must match the reader indexes used above.
-            return $"SELECT T.NAME, I.NAME INDEX_NAME, I.is_primary_key IS_PRIMARY_KEY, I.[type] INDEX_TYPE, I.is_unique IS_UNIQUE, C.[NAME] COLUMN_NAME, IC.is_descending_key IS_DESC FROM SYS.TABLES T INNER JOIN SYS.SCHEMAS S ON T.SCHEMA_ID = S.SCHEMA_ID INNER JOIN SYS.INDEXES I ON I.OBJECT_ID = T.OBJECT_ID INNER JOIN SYS.INDEX_COLUMNS IC ON IC.OBJECT_ID = T.OBJECT_ID INNER JOIN SYS.COLUMNS C ON C.OBJECT_ID  = T.OBJECT_ID AND IC.INDEX_ID = I.INDEX_ID  AND IC.COLUMN_ID = C.COLUMN_ID WHERE S.name='{DefaultSchema}' ORDER BY T.NAME,I.NAME,I.INDEX_ID,IC.KEY_ORDINAL";
+            return $"SELECT T.NAME, I.NAME INDEX_NAME, I.is_primary_key IS_PRIMARY_KEY, I.[type] INDEX_TYPE, I.is_unique IS_UNIQUE, C.[NAME] COLUMN_NAME, IC.is_descending_key IS_DESC FROM SYS.TABLES T INNER JOIN SYS.SCHEMAS S ON T.SCHEMA_ID = S.SCHEMA_ID INNER JOIN SYS.INDEXES I ON I.OBJECT_ID = T.OBJECT_ID INNER JOIN SYS.INDEX_COLUMNS IC ON IC.OBJECT_ID = T.OBJECT_ID INNER JOIN SYS.COLUMNS C ON C.OBJECT_ID  = T.OBJECT_ID AND IC.INDEX_ID = I.INDEX_ID  AND IC.COLUMN_ID = C.COLUMN_ID WHERE S.name='{DefaultSchema}' AND IC.is_included_column = 0 ORDER BY T.NAME,I.NAME,I.INDEX_ID,IC.KEY_ORDINAL";
         }
 
         private string GetSQL_GetAllTablePrimaryKeys()
