@@ -56,10 +56,9 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.FileSystem
                     // Only a case-insensitive "True" enables the flag; a missing attribute or any
                     // other value leaves it false.
                     var folderMustExist = element.Attribute("folderMustExist") != null && element.Attribute("folderMustExist").Value?.Equals("True", StringComparison.CurrentCultureIgnoreCase) == true;
-                    // Service credentials are only honoured when the folder must exist, so for
-                    // folders that will be created later this is always false and ApplyPermission
-                    // returns without changing anything.
-                    var useServiceCreds = folderMustExist && element.Attribute("useServiceCredentials") != null && element.Attribute("useServiceCredentials").Value?.Equals("True", StringComparison.CurrentCultureIgnoreCase) == true;
+                    // Service credentials are honoured whether or not the folder must exist; when
+                    // this is false ApplyPermission returns without changing anything.
+                    var useServiceCreds = element.Attribute("useServiceCredentials") != null && element.Attribute("useServiceCredentials").Value?.Equals("True", StringComparison.CurrentCultureIgnoreCase) == true;
 
                     if (string.IsNullOrEmpty(folderName))
                     {
