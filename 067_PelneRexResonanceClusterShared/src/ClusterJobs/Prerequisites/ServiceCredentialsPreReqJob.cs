@@ -58,6 +58,7 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.Prerequisites
 
         public override void Execute()
         {
+            PrincipalContext principalContext = null;
             try
             {
                 bool credentialsValid = false;
@@ -66,7 +67,7 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.Prerequisites
                 if (ConfigurationParameters.IsUsingCustomServiceCredentials)
                 {
                     // principal context will be null if it fails to connect
-                    PrincipalContext principalContext = null;
+                    principalContext = null;
                     // The domain context is tried first; a machine that is not joined to a domain
                     // falls back to the local machine context.
                     try
@@ -88,9 +89,8 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.Prerequisites
                     
                     if (principalContext != null)
                     {
-                        // The context is disposed at the end of this block, so the user principal
-                        // found here is only used later for its membership test.
-                        using (principalContext)
+                        // The context is disposed when the job ends, so the user principal
+                        // found here can still be used later for its membership test.
                         {
                             // Validate the credentials using the standardised username
                             credentialsValid = principalContext.ValidateCredentials(this.ConfigurationParameters.ServiceCredentialsUsernameStandardized, ConfigurationParameters.ServiceCredentialsPassword ?? string.Empty);
@@ -227,6 +227,10 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.Prerequisites
             catch (Exception ex)
             {
                 LogException(ex);
+            }
+            finally
+            {
+                principalContext?.Dispose();
             }
         }
 
