@@ -10,7 +10,7 @@ namespace PelneRex.Client.Exceptions
     /// Factory for the user-facing widget errors. Each factory method gives its error a fixed
     /// ExceptionCode and ResourceKey under the "Client" group and the "Widget" resource file. It
     /// builds the message from the localized resource. When the resource culture is not the
-    /// invariant UI culture, it also stores the same text again in InvariantMessage.
+    /// invariant UI culture, it also stores the invariant-culture text in InvariantMessage.
     /// </summary>
     public class WidgetUserException : UserException
     {
