@@ -105,10 +105,9 @@ namespace PelneRex.Plugins.Exceptions
             // whatever the base class gives it.
             if (!PelneRexExceptions.AWS.Culture.IsInvariantUICulture())
             {
-                // GetString with no culture argument follows the resource manager's fallback for
-                // its current thread culture, so the resulting text depends on the thread at the
-                // time of the call.
-                result.InvariantMessage = PelneRexExceptions.AWS.ResourceManager.GetString("CheckProvidedAWSCredentials");
+                // GetString with the invariant culture reads the neutral resources, so the
+                // resulting text does not depend on the thread at the time of the call.
+                result.InvariantMessage = PelneRexExceptions.AWS.ResourceManager.GetString("CheckProvidedAWSCredentials", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AWSPelneRexException>();
         }
@@ -137,7 +136,7 @@ namespace PelneRex.Plugins.Exceptions
                 // The key string must match the property name used above; a key the resource
                 // manager does not know returns null, and string.Format then throws an
                 // ArgumentNullException.
-                result.InvariantMessage = string.Format(PelneRexExceptions.AWS.ResourceManager.GetString("ErrorNumberOccurredWhenGettingFullFileDetails"), arg0, arg1);
+                result.InvariantMessage = string.Format(PelneRexExceptions.AWS.ResourceManager.GetString("ErrorNumberOccurredWhenGettingFullFileDetails", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return result.AddMetadata<AWSPelneRexException>();
         }
@@ -162,7 +161,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.AWS.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.AWS.ResourceManager.GetString("ErrorNumberOccurredWhenListingBucketsWithTheMessage"), arg0, arg1);
+                result.InvariantMessage = string.Format(PelneRexExceptions.AWS.ResourceManager.GetString("ErrorNumberOccurredWhenListingBucketsWithTheMessage", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return result.AddMetadata<AWSPelneRexException>();
         }
@@ -187,7 +186,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.AWS.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.AWS.ResourceManager.GetString("ErrorNumberOccurredWhenListingObjectsWithMessage"), arg0, arg1);
+                result.InvariantMessage = string.Format(PelneRexExceptions.AWS.ResourceManager.GetString("ErrorNumberOccurredWhenListingObjectsWithMessage", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return result.AddMetadata<AWSPelneRexException>();
         }
@@ -211,7 +210,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.AWS.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.AWS.ResourceManager.GetString("FailedToCreateNewAmazonWebServicesS3ConnectorObject");
+                result.InvariantMessage = PelneRexExceptions.AWS.ResourceManager.GetString("FailedToCreateNewAmazonWebServicesS3ConnectorObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AWSPelneRexException>();
         }
@@ -234,7 +233,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.AWS.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = string.Format(PelneRexExceptions.AWS.ResourceManager.GetString("FolderPathDoesNotExists"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.AWS.ResourceManager.GetString("FolderPathDoesNotExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<AWSPelneRexException>();
         }
@@ -257,7 +256,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.AWS.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.AWS.ResourceManager.GetString("NewFolderNotFound");
+                result.InvariantMessage = PelneRexExceptions.AWS.ResourceManager.GetString("NewFolderNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AWSPelneRexException>();
         }
@@ -280,7 +279,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.AWS.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.AWS.ResourceManager.GetString("RootFolderNotFound");
+                result.InvariantMessage = PelneRexExceptions.AWS.ResourceManager.GetString("RootFolderNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AWSPelneRexException>();
         }

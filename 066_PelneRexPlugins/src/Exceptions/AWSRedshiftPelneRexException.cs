@@ -99,7 +99,7 @@ namespace PelneRex.Plugins.Exceptions
             // Only cultures other than the invariant one get the untranslated copy.
             if (!PelneRexExceptions.AWSRedshift.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.AWSRedshift.ResourceManager.GetString("AtLeastOneContentProviderIsConfigured");
+                result.InvariantMessage = PelneRexExceptions.AWSRedshift.ResourceManager.GetString("AtLeastOneContentProviderIsConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AWSRedshiftPelneRexException>();
         }
@@ -125,7 +125,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // If the invariant template has more placeholders than the one argument supplied,
                 // string.Format throws here instead of returning the exception.
-                result.InvariantMessage = string.Format(PelneRexExceptions.AWSRedshift.ResourceManager.GetString("BucketWithNameDoesNotExists"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.AWSRedshift.ResourceManager.GetString("BucketWithNameDoesNotExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<AWSRedshiftPelneRexException>();
         }
@@ -148,7 +148,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.AWSRedshift.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.AWSRedshift.ResourceManager.GetString("ContentProviderAndBucketNameIsMissing");
+                result.InvariantMessage = PelneRexExceptions.AWSRedshift.ResourceManager.GetString("ContentProviderAndBucketNameIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AWSRedshiftPelneRexException>();
         }
@@ -171,7 +171,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.AWSRedshift.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.AWSRedshift.ResourceManager.GetString("ContentProviderRootFolderDoesNotExists");
+                result.InvariantMessage = PelneRexExceptions.AWSRedshift.ResourceManager.GetString("ContentProviderRootFolderDoesNotExists", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AWSRedshiftPelneRexException>();
         }
@@ -193,7 +193,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.AWSRedshift.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.AWSRedshift.ResourceManager.GetString("ContentProviderRootFoldersAreNotAvailable");
+                result.InvariantMessage = PelneRexExceptions.AWSRedshift.ResourceManager.GetString("ContentProviderRootFoldersAreNotAvailable", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AWSRedshiftPelneRexException>();
         }
@@ -218,7 +218,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // This uses the same key and argument as above, so the two texts differ only in
                 // language.
-                result.InvariantMessage = string.Format(PelneRexExceptions.AWSRedshift.ResourceManager.GetString("ContentProviderWithNameDoesNotExists"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.AWSRedshift.ResourceManager.GetString("ContentProviderWithNameDoesNotExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<AWSRedshiftPelneRexException>();
         }
@@ -241,7 +241,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.AWSRedshift.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.AWSRedshift.ResourceManager.GetString("InvalidValueFormatForContentProviderAndBucketName");
+                result.InvariantMessage = PelneRexExceptions.AWSRedshift.ResourceManager.GetString("InvalidValueFormatForContentProviderAndBucketName", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AWSRedshiftPelneRexException>();
         }
@@ -263,7 +263,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.AWSRedshift.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.AWSRedshift.ResourceManager.GetString("NoAttributeKeyValueIsSpecified");
+                result.InvariantMessage = PelneRexExceptions.AWSRedshift.ResourceManager.GetString("NoAttributeKeyValueIsSpecified", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AWSRedshiftPelneRexException>();
         }
@@ -286,7 +286,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.AWSRedshift.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.AWSRedshift.ResourceManager.GetString("NoMapColumnIsSpecified");
+                result.InvariantMessage = PelneRexExceptions.AWSRedshift.ResourceManager.GetString("NoMapColumnIsSpecified", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AWSRedshiftPelneRexException>();
         }
@@ -308,7 +308,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.AWSRedshift.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.AWSRedshift.ResourceManager.GetString("OneOrMoreTableJoinsNotFound");
+                result.InvariantMessage = PelneRexExceptions.AWSRedshift.ResourceManager.GetString("OneOrMoreTableJoinsNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AWSRedshiftPelneRexException>();
         }

@@ -70,7 +70,7 @@ namespace PelneRex.Plugins.Exceptions
             // because the message is already in that language.
             if (!Globalization.UserExceptions.AWSRedshift.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Globalization.UserExceptions.AWSRedshift.ResourceManager.GetString("MapAttributesMustBeBasedOnStringColumnsContainingValidJSON");
+                exception.InvariantMessage = Globalization.UserExceptions.AWSRedshift.ResourceManager.GetString("MapAttributesMustBeBasedOnStringColumnsContainingValidJSON", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -90,7 +90,7 @@ namespace PelneRex.Plugins.Exceptions
             // describe the same table.
             if (!Globalization.UserExceptions.AWSRedshift.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(Globalization.UserExceptions.AWSRedshift.ResourceManager.GetString("TableRequiresPrimaryKeyToBeConfiguredInOrderToExecuteOrLogic"), arg0);
+                exception.InvariantMessage = string.Format(Globalization.UserExceptions.AWSRedshift.ResourceManager.GetString("TableRequiresPrimaryKeyToBeConfiguredInOrderToExecuteOrLogic", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }

@@ -83,10 +83,9 @@ namespace PelneRex.Plugins.Exceptions
             // unset.
             if (!Globalization.UserExceptions.AWS.Culture.IsInvariantUICulture())
             {
-                // ResourceManager.GetString with no culture argument uses the current UI culture,
-                // so it must resolve to the invariant text here for the copy to differ from the
-                // message.
-                exception.InvariantMessage = string.Format(Globalization.UserExceptions.AWS.ResourceManager.GetString("FolderWithNameAlreadyExists"), arg0);
+                // ResourceManager.GetString with the invariant culture reads the invariant text,
+                // so the copy differs from the message.
+                exception.InvariantMessage = string.Format(Globalization.UserExceptions.AWS.ResourceManager.GetString("FolderWithNameAlreadyExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             // AddMetadata runs last so it sees the final code, key and messages.
             return exception.AddMetadata();
@@ -103,7 +102,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!Globalization.UserExceptions.AWS.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Globalization.UserExceptions.AWS.ResourceManager.GetString("OnlyEmptyFoldersCanBeDeleted");
+                exception.InvariantMessage = Globalization.UserExceptions.AWS.ResourceManager.GetString("OnlyEmptyFoldersCanBeDeleted", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -123,7 +122,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!Globalization.UserExceptions.AWS.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(Globalization.UserExceptions.AWS.ResourceManager.GetString("SelectedFolderWithNameWasCreatedUsingOtherRegion"), arg0, arg1);
+                exception.InvariantMessage = string.Format(Globalization.UserExceptions.AWS.ResourceManager.GetString("SelectedFolderWithNameWasCreatedUsingOtherRegion", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exception.AddMetadata();
         }

@@ -91,7 +91,7 @@ namespace PelneRex.Plugins.Exceptions
                 // The same argument is formatted into the invariant text. If GetString returns
                 // null, string.Format throws ArgumentNullException, so a key missing from the
                 // resources stops the exception from being built.
-                result.InvariantMessage = string.Format(PelneRexExceptions.ApacheCassandra.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTableThisIsRequiredAsDatabaseDoesNotSupportSubQueries"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.ApacheCassandra.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTableThisIsRequiredAsDatabaseDoesNotSupportSubQueries", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<ApacheCassandraPelneRexException>();
         }
@@ -113,7 +113,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.ApacheCassandra.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.ApacheCassandra.ResourceManager.GetString("ResolutionLevelNotFound");
+                result.InvariantMessage = PelneRexExceptions.ApacheCassandra.ResourceManager.GetString("ResolutionLevelNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<ApacheCassandraPelneRexException>();
         }
@@ -138,7 +138,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The invariant text must take the same single placeholder as the localized one.
                 // Otherwise the two messages will differ in more than their language.
-                result.InvariantMessage = string.Format(PelneRexExceptions.ApacheCassandra.ResourceManager.GetString("TheResolutionKeyFieldForTheResolutionLevelIsNull"), arg0);
+                result.InvariantMessage = string.Format(PelneRexExceptions.ApacheCassandra.ResourceManager.GetString("TheResolutionKeyFieldForTheResolutionLevelIsNull", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<ApacheCassandraPelneRexException>();
         }

@@ -98,7 +98,7 @@ namespace PelneRex.Plugins.Exceptions
                 // The lookup is by string, so renaming the resource entry without renaming this
                 // key makes GetString return null. string.Format then throws ArgumentNullException
                 // while the error is being built.
-                exception.InvariantMessage = string.Format(Globalization.UserExceptions.ApacheCassandra.ResourceManager.GetString("AttributeAggregateTypeDoesNotSupportGettingValues"), arg0);
+                exception.InvariantMessage = string.Format(Globalization.UserExceptions.ApacheCassandra.ResourceManager.GetString("AttributeAggregateTypeDoesNotSupportGettingValues", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<ApacheCassandraUserException>();
         }
@@ -126,7 +126,7 @@ namespace PelneRex.Plugins.Exceptions
                 // The key string must equal the resource property name used for msg. Otherwise the
                 // two messages come from different entries, or the lookup yields null and the
                 // format throws.
-                exception.InvariantMessage = string.Format(Globalization.UserExceptions.ApacheCassandra.ResourceManager.GetString("AttributeBasedFromTemporaryTableDoesNotSupportGettingValues"), arg0);
+                exception.InvariantMessage = string.Format(Globalization.UserExceptions.ApacheCassandra.ResourceManager.GetString("AttributeBasedFromTemporaryTableDoesNotSupportGettingValues", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<ApacheCassandraUserException>();
         }
@@ -152,7 +152,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // This call must pass the same argument as msg so the invariant text describes the
                 // same attribute.
-                exception.InvariantMessage = string.Format(Globalization.UserExceptions.ApacheCassandra.ResourceManager.GetString("AttributeTypeDoesNotSupportGettingValues"), arg0);
+                exception.InvariantMessage = string.Format(Globalization.UserExceptions.ApacheCassandra.ResourceManager.GetString("AttributeTypeDoesNotSupportGettingValues", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<ApacheCassandraUserException>();
         }
@@ -177,7 +177,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The resource key is duplicated in three places: the attribute, the initializer
                 // and this lookup. All three must change together.
-                exception.InvariantMessage = string.Format(Globalization.UserExceptions.ApacheCassandra.ResourceManager.GetString("AttributeWithMultipleTableReferencesDoesNotSupportGettingValues"), arg0);
+                exception.InvariantMessage = string.Format(Globalization.UserExceptions.ApacheCassandra.ResourceManager.GetString("AttributeWithMultipleTableReferencesDoesNotSupportGettingValues", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<ApacheCassandraUserException>();
         }
@@ -203,7 +203,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // Unlike the formatted variants, a missing resource key here does not throw.
                 // InvariantMessage simply becomes null.
-                exception.InvariantMessage = Globalization.UserExceptions.ApacheCassandra.ResourceManager.GetString("CQLXMLPayloadIsNotValid");
+                exception.InvariantMessage = Globalization.UserExceptions.ApacheCassandra.ResourceManager.GetString("CQLXMLPayloadIsNotValid", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ApacheCassandraUserException>();
         }
@@ -228,7 +228,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The value is stored as returned. No formatting is applied, because the message
                 // takes no arguments.
-                exception.InvariantMessage = Globalization.UserExceptions.ApacheCassandra.ResourceManager.GetString("ExcludeCannotBeUsedAsTheCorrespondingGeneratedQueryIsNotSupportedYetInApacheCassandra");
+                exception.InvariantMessage = Globalization.UserExceptions.ApacheCassandra.ResourceManager.GetString("ExcludeCannotBeUsedAsTheCorrespondingGeneratedQueryIsNotSupportedYetInApacheCassandra", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ApacheCassandraUserException>();
         }
@@ -252,7 +252,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The same key as the typed property above must be used here, or a different text
                 // is recorded as the invariant message.
-                exception.InvariantMessage = Globalization.UserExceptions.ApacheCassandra.ResourceManager.GetString("FullTextSearchIsNotSupportedYetInApacheCassandra");
+                exception.InvariantMessage = Globalization.UserExceptions.ApacheCassandra.ResourceManager.GetString("FullTextSearchIsNotSupportedYetInApacheCassandra", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ApacheCassandraUserException>();
         }
@@ -276,7 +276,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!Globalization.UserExceptions.ApacheCassandra.Culture.IsInvariantUICulture())
             {
                 // A missing resource key yields null here instead of an exception.
-                exception.InvariantMessage = Globalization.UserExceptions.ApacheCassandra.ResourceManager.GetString("NeitherDateComputationNorComparisonAreSupportedYetInApacheCassandra");
+                exception.InvariantMessage = Globalization.UserExceptions.ApacheCassandra.ResourceManager.GetString("NeitherDateComputationNorComparisonAreSupportedYetInApacheCassandra", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ApacheCassandraUserException>();
         }
@@ -299,7 +299,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!Globalization.UserExceptions.ApacheCassandra.Culture.IsInvariantUICulture())
             {
                 // The key must be kept equal to the resource property name above.
-                exception.InvariantMessage = Globalization.UserExceptions.ApacheCassandra.ResourceManager.GetString("OperatorCannotBeUsedAsItIsNotCurrentlySupportedInApacheCassandra");
+                exception.InvariantMessage = Globalization.UserExceptions.ApacheCassandra.ResourceManager.GetString("OperatorCannotBeUsedAsItIsNotCurrentlySupportedInApacheCassandra", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ApacheCassandraUserException>();
         }
@@ -324,7 +324,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // This lookup uses the same "IsnT" key as the property, the initializer and the
                 // attribute.
-                exception.InvariantMessage = Globalization.UserExceptions.ApacheCassandra.ResourceManager.GetString("ORCannotBeUsedAsThisOperatorIsnTSupportedYetInApacheCassandra");
+                exception.InvariantMessage = Globalization.UserExceptions.ApacheCassandra.ResourceManager.GetString("ORCannotBeUsedAsThisOperatorIsnTSupportedYetInApacheCassandra", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ApacheCassandraUserException>();
         }
@@ -348,7 +348,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!Globalization.UserExceptions.ApacheCassandra.Culture.IsInvariantUICulture())
             {
                 // A missing key yields null here rather than an exception.
-                exception.InvariantMessage = Globalization.UserExceptions.ApacheCassandra.ResourceManager.GetString("QueryAggregationSuchMaxOrMinOrCountOrSumOrAVGAreNotCurrentlySupportedByApacheCassandra");
+                exception.InvariantMessage = Globalization.UserExceptions.ApacheCassandra.ResourceManager.GetString("QueryAggregationSuchMaxOrMinOrCountOrSumOrAVGAreNotCurrentlySupportedByApacheCassandra", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ApacheCassandraUserException>();
         }
@@ -371,7 +371,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!Globalization.UserExceptions.ApacheCassandra.Culture.IsInvariantUICulture())
             {
                 // The key must equal the resource property name above.
-                exception.InvariantMessage = Globalization.UserExceptions.ApacheCassandra.ResourceManager.GetString("SubQueriesAndJoinsAreNotSupportedInApacheCassandra");
+                exception.InvariantMessage = Globalization.UserExceptions.ApacheCassandra.ResourceManager.GetString("SubQueriesAndJoinsAreNotSupportedInApacheCassandra", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ApacheCassandraUserException>();
         }
@@ -395,7 +395,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!Globalization.UserExceptions.ApacheCassandra.Culture.IsInvariantUICulture())
             {
                 // The key must equal the resource property name above.
-                exception.InvariantMessage = Globalization.UserExceptions.ApacheCassandra.ResourceManager.GetString("TheQueryIsNotSupportedInApacheCassandra");
+                exception.InvariantMessage = Globalization.UserExceptions.ApacheCassandra.ResourceManager.GetString("TheQueryIsNotSupportedInApacheCassandra", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ApacheCassandraUserException>();
         }
@@ -418,7 +418,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!Globalization.UserExceptions.ApacheCassandra.Culture.IsInvariantUICulture())
             {
                 // The key must equal the resource property name above.
-                exception.InvariantMessage = Globalization.UserExceptions.ApacheCassandra.ResourceManager.GetString("ThisTypeOfAttributeComparisonIsNotCurrentlySupported");
+                exception.InvariantMessage = Globalization.UserExceptions.ApacheCassandra.ResourceManager.GetString("ThisTypeOfAttributeComparisonIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ApacheCassandraUserException>();
         }

@@ -74,9 +74,9 @@ namespace PelneRex.Plugins.Exceptions
             // Otherwise Message already holds that text and InvariantMessage stays unset.
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AzureDatabaseMySQL.Culture))
             {
-                // The lookup passes no culture, so the key must match the resource entry exactly
-                // or the copy comes back null.
-                result.InvariantMessage = PelneRexExceptions.AzureDatabaseMySQL.ResourceManager.GetString("AggregateAttributeTableRequiresPrimaryKeyToBeConfigured");
+                // The lookup passes the invariant culture, so the key must match the resource entry
+                // exactly or the copy comes back null.
+                result.InvariantMessage = PelneRexExceptions.AzureDatabaseMySQL.ResourceManager.GetString("AggregateAttributeTableRequiresPrimaryKeyToBeConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AzureDatabaseMySQLPelneRexException>();
         }
@@ -98,7 +98,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AzureDatabaseMySQL.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.AzureDatabaseMySQL.ResourceManager.GetString("NoAttributeKeyValueIsSpecified");
+                result.InvariantMessage = PelneRexExceptions.AzureDatabaseMySQL.ResourceManager.GetString("NoAttributeKeyValueIsSpecified", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AzureDatabaseMySQLPelneRexException>();
         }
@@ -116,7 +116,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AzureDatabaseMySQL.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.AzureDatabaseMySQL.ResourceManager.GetString("NoMapColumnIsSpecified");
+                result.InvariantMessage = PelneRexExceptions.AzureDatabaseMySQL.ResourceManager.GetString("NoMapColumnIsSpecified", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AzureDatabaseMySQLPelneRexException>();
         }
@@ -143,7 +143,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The invariant text gets the same arg0 as the localized one, so both copies name
                 // the same table.
-                result.InvariantMessage = String.Format(PelneRexExceptions.AzureDatabaseMySQL.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTable"), arg0);
+                result.InvariantMessage = String.Format(PelneRexExceptions.AzureDatabaseMySQL.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTable", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<AzureDatabaseMySQLPelneRexException>();
         }

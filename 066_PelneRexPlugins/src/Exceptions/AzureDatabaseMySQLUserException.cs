@@ -72,7 +72,7 @@ namespace PelneRex.Plugins.Exceptions
             // Only a non-invariant resource culture gets a separate invariant copy of the message.
             if (!Globalization.UserExceptions.AzureDatabaseMySQL.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Globalization.UserExceptions.AzureDatabaseMySQL.ResourceManager.GetString("AttributeAggregateJoinNotFound");
+                exception.InvariantMessage = Globalization.UserExceptions.AzureDatabaseMySQL.ResourceManager.GetString("AttributeAggregateJoinNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -92,7 +92,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!Globalization.UserExceptions.AzureDatabaseMySQL.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Globalization.UserExceptions.AzureDatabaseMySQL.ResourceManager.GetString("MapAttributesMustBeBasedOnStringColumnsContainingValidJSON");
+                exception.InvariantMessage = Globalization.UserExceptions.AzureDatabaseMySQL.ResourceManager.GetString("MapAttributesMustBeBasedOnStringColumnsContainingValidJSON", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -110,7 +110,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!Globalization.UserExceptions.AzureDatabaseMySQL.Culture.IsInvariantUICulture())
             {
                 // Formatted with the same arg0 so both copies name the same table.
-                exception.InvariantMessage = string.Format(Globalization.UserExceptions.AzureDatabaseMySQL.ResourceManager.GetString("TableRequiresPrimaryKeyToBeConfiguredToHandleThisTypeOfCorrelatedQuery"), arg0);
+                exception.InvariantMessage = string.Format(Globalization.UserExceptions.AzureDatabaseMySQL.ResourceManager.GetString("TableRequiresPrimaryKeyToBeConfiguredToHandleThisTypeOfCorrelatedQuery", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             // AddMetadata is called after all fields are set, so it sees the final values.
             return exception.AddMetadata();
@@ -128,7 +128,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!Globalization.UserExceptions.AzureDatabaseMySQL.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Globalization.UserExceptions.AzureDatabaseMySQL.ResourceManager.GetString("UnknownDatePart");
+                exception.InvariantMessage = Globalization.UserExceptions.AzureDatabaseMySQL.ResourceManager.GetString("UnknownDatePart", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }

@@ -69,7 +69,7 @@ namespace PelneRex.Plugins.Exceptions
             // in the other plugin exception types.
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AzureEventHubs.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.AzureEventHubs.ResourceManager.GetString("FailedToCreateANewAzureEventHubsConnectorObject");
+                result.InvariantMessage = PelneRexExceptions.AzureEventHubs.ResourceManager.GetString("FailedToCreateANewAzureEventHubsConnectorObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AzureEventHubsPelneRexException>();
         }

@@ -69,7 +69,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AzurePostgreSQL.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.AzurePostgreSQL.ResourceManager.GetString("AggregateAttributeTableRequiresAPrimaryKeyToBeConfigured");
+                result.InvariantMessage = PelneRexExceptions.AzurePostgreSQL.ResourceManager.GetString("AggregateAttributeTableRequiresAPrimaryKeyToBeConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AzurePostgreSQLPelneRexException>();
         }
@@ -91,7 +91,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AzurePostgreSQL.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.AzurePostgreSQL.ResourceManager.GetString("NoAttributeKeyValueIsSpecified");
+                result.InvariantMessage = PelneRexExceptions.AzurePostgreSQL.ResourceManager.GetString("NoAttributeKeyValueIsSpecified", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AzurePostgreSQLPelneRexException>();
         }
@@ -109,7 +109,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AzurePostgreSQL.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.AzurePostgreSQL.ResourceManager.GetString("NoMapColumnIsSpecified");
+                result.InvariantMessage = PelneRexExceptions.AzurePostgreSQL.ResourceManager.GetString("NoMapColumnIsSpecified", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AzurePostgreSQLPelneRexException>();
         }
@@ -135,7 +135,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AzurePostgreSQL.Culture))
             {
                 // The invariant text is formatted with the same arg0 so that both copies match.
-                result.InvariantMessage = String.Format(PelneRexExceptions.AzurePostgreSQL.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTableThisIsRequiredAsDatabaseDoesNotSupportSubQueries"), arg0);
+                result.InvariantMessage = String.Format(PelneRexExceptions.AzurePostgreSQL.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTableThisIsRequiredAsDatabaseDoesNotSupportSubQueries", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<AzurePostgreSQLPelneRexException>();
         }
@@ -159,7 +159,7 @@ namespace PelneRex.Plugins.Exceptions
             // holds the invariant text.
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AzurePostgreSQL.Culture))
             {
-                result.InvariantMessage = PelneRexExceptions.AzurePostgreSQL.ResourceManager.GetString("ResolutionLevelNotFound");
+                result.InvariantMessage = PelneRexExceptions.AzurePostgreSQL.ResourceManager.GetString("ResolutionLevelNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<AzurePostgreSQLPelneRexException>();
         }

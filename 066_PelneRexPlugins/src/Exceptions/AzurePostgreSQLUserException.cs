@@ -70,7 +70,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!Globalization.UserExceptions.AzurePostgreSQL.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Globalization.UserExceptions.AzurePostgreSQL.ResourceManager.GetString("AttributeAggregateJoinNotFound");
+                exception.InvariantMessage = Globalization.UserExceptions.AzurePostgreSQL.ResourceManager.GetString("AttributeAggregateJoinNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -93,7 +93,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The invariant lookup uses the key string, so it must equal the ResourceKey set
                 // above.
-                exception.InvariantMessage = string.Format(Globalization.UserExceptions.AzurePostgreSQL.ResourceManager.GetString("AttributeTypeDoesNotSupportGettingValues"), arg0);
+                exception.InvariantMessage = string.Format(Globalization.UserExceptions.AzurePostgreSQL.ResourceManager.GetString("AttributeTypeDoesNotSupportGettingValues", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -114,7 +114,7 @@ namespace PelneRex.Plugins.Exceptions
             // Skipped for an invariant resource culture, leaving InvariantMessage unset.
             if (!Globalization.UserExceptions.AzurePostgreSQL.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Globalization.UserExceptions.AzurePostgreSQL.ResourceManager.GetString("AzurePostgreSQLMapAttributesMustBeBasedOnStringColumnsContainingValidJSON");
+                exception.InvariantMessage = Globalization.UserExceptions.AzurePostgreSQL.ResourceManager.GetString("AzurePostgreSQLMapAttributesMustBeBasedOnStringColumnsContainingValidJSON", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -134,7 +134,7 @@ namespace PelneRex.Plugins.Exceptions
             // An invariant copy is added only when the current resource culture is not invariant.
             if (!Globalization.UserExceptions.AzurePostgreSQL.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Globalization.UserExceptions.AzurePostgreSQL.ResourceManager.GetString("DatePartIsNotSupported");
+                exception.InvariantMessage = Globalization.UserExceptions.AzurePostgreSQL.ResourceManager.GetString("DatePartIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -153,7 +153,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if (!Globalization.UserExceptions.AzurePostgreSQL.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = Globalization.UserExceptions.AzurePostgreSQL.ResourceManager.GetString("ThisAttributeComparisonIsNotCurrentlySupported");
+                exception.InvariantMessage = Globalization.UserExceptions.AzurePostgreSQL.ResourceManager.GetString("ThisAttributeComparisonIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata runs after every field is final.
             return exception.AddMetadata();

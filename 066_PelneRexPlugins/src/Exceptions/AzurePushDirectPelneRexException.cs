@@ -72,7 +72,7 @@ namespace PelneRex.Plugins.Exceptions
             // The invariant copy is filled only when the current resource culture is not the
             // invariant one. Under the invariant culture the localized message already is the
             // invariant text, and InvariantMessage is left unset.
-            if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AzurePushDirect.Culture)) exception.InvariantMessage = PelneRexExceptions.AzurePushDirect.ResourceManager.GetString("AzurePushDirectIdIMissingSendingWillBeTerminated");
+            if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AzurePushDirect.Culture)) exception.InvariantMessage = PelneRexExceptions.AzurePushDirect.ResourceManager.GetString("AzurePushDirectIdIMissingSendingWillBeTerminated", System.Globalization.CultureInfo.InvariantCulture);
 
             return exception.AddMetadata();
         }
@@ -82,7 +82,7 @@ namespace PelneRex.Plugins.Exceptions
         {
             var message = PelneRexExceptions.AzurePushDirect.FailedCrossPlatformNotifications;
             var exception = new AzurePushDirectPelneRexException(message) { ExceptionCode = "Plugins-AzurePushDirect-8D2432DE", ResourceKey = "FailedCrossPlatformNotifications", ResourceFileName = "AzurePushDirect", ResourceGroupName = "Plugins" };
-            if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AzurePushDirect.Culture)) exception.InvariantMessage = PelneRexExceptions.AzurePushDirect.ResourceManager.GetString("FailedCrossPlatformNotifications");
+            if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AzurePushDirect.Culture)) exception.InvariantMessage = PelneRexExceptions.AzurePushDirect.ResourceManager.GetString("FailedCrossPlatformNotifications", System.Globalization.CultureInfo.InvariantCulture);
 
             return exception.AddMetadata();
         }
@@ -94,7 +94,7 @@ namespace PelneRex.Plugins.Exceptions
             // The parameter is named exception, so the new instance is named exception2 to avoid a
             // clash. The caught error becomes InnerException.
             var exception2 = new AzurePushDirectPelneRexException(message, exception) { ExceptionCode = "Plugins-AzurePushDirect-15433A1C", ResourceKey = "FailedSendingPushNotification", ResourceFileName = "AzurePushDirect", ResourceGroupName = "Plugins" };
-            if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AzurePushDirect.Culture)) exception2.InvariantMessage = PelneRexExceptions.AzurePushDirect.ResourceManager.GetString("FailedSendingPushNotification");
+            if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AzurePushDirect.Culture)) exception2.InvariantMessage = PelneRexExceptions.AzurePushDirect.ResourceManager.GetString("FailedSendingPushNotification", System.Globalization.CultureInfo.InvariantCulture);
 
             return exception2.AddMetadata();
         }
@@ -104,7 +104,7 @@ namespace PelneRex.Plugins.Exceptions
         {
             var message = PelneRexExceptions.AzurePushDirect.FailedToBuildPrimaryOfferContent;
             var exception2 = new AzurePushDirectPelneRexException(message, exception) { ExceptionCode = "Plugins-AzurePushDirect-A059F16B", ResourceKey = "FailedToBuildPrimaryOfferContent", ResourceFileName = "AzurePushDirect", ResourceGroupName = "Plugins" };
-            if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AzurePushDirect.Culture)) exception2.InvariantMessage = PelneRexExceptions.AzurePushDirect.ResourceManager.GetString("FailedToBuildPrimaryOfferContent");
+            if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AzurePushDirect.Culture)) exception2.InvariantMessage = PelneRexExceptions.AzurePushDirect.ResourceManager.GetString("FailedToBuildPrimaryOfferContent", System.Globalization.CultureInfo.InvariantCulture);
 
             return exception2.AddMetadata();
         }
@@ -114,7 +114,7 @@ namespace PelneRex.Plugins.Exceptions
         {
             var message = PelneRexExceptions.AzurePushDirect.FailedToCreateOfferTemplate;
             var exception2 = new AzurePushDirectPelneRexException(message, exception) { ExceptionCode = "Plugins-AzurePushDirect-AFB0E636", ResourceKey = "FailedToCreateOfferTemplate", ResourceFileName = "AzurePushDirect", ResourceGroupName = "Plugins" };
-            if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AzurePushDirect.Culture)) exception2.InvariantMessage = PelneRexExceptions.AzurePushDirect.ResourceManager.GetString("FailedToCreateOfferTemplate");
+            if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AzurePushDirect.Culture)) exception2.InvariantMessage = PelneRexExceptions.AzurePushDirect.ResourceManager.GetString("FailedToCreateOfferTemplate", System.Globalization.CultureInfo.InvariantCulture);
 
             return exception2.AddMetadata();
         }
@@ -124,7 +124,7 @@ namespace PelneRex.Plugins.Exceptions
         {
             var message = PelneRexExceptions.AzurePushDirect.NoMailMergeHasBeenGeneratedSendingWillBeTerminated;
             var exception = new AzurePushDirectPelneRexException(message) { ExceptionCode = "Plugins-AzurePushDirect-8AB2D769", ResourceKey = "NoMailMergeHasBeenGeneratedSendingWillBeTerminated", ResourceFileName = "AzurePushDirect", ResourceGroupName = "Plugins" };
-            if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AzurePushDirect.Culture)) exception.InvariantMessage = PelneRexExceptions.AzurePushDirect.ResourceManager.GetString("NoMailMergeHasBeenGeneratedSendingWillBeTerminated");
+            if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AzurePushDirect.Culture)) exception.InvariantMessage = PelneRexExceptions.AzurePushDirect.ResourceManager.GetString("NoMailMergeHasBeenGeneratedSendingWillBeTerminated", System.Globalization.CultureInfo.InvariantCulture);
 
             return exception.AddMetadata();
         }
@@ -139,7 +139,7 @@ namespace PelneRex.Plugins.Exceptions
             var exception = new AzurePushDirectPelneRexException(message) { ExceptionCode = "Plugins-AzurePushDirect-EF660089", ResourceKey = "SendingCouldNotBeExecutedOutgoingListPathDoesNotExistsSendingWillBeTerminated", ResourceFileName = "AzurePushDirect", ResourceGroupName = "Plugins" };
             // The invariant text is formatted separately and is not translated from the localized
             // message.
-            if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AzurePushDirect.Culture)) exception.InvariantMessage = string.Format(PelneRexExceptions.AzurePushDirect.ResourceManager.GetString("SendingCouldNotBeExecutedOutgoingListPathDoesNotExistsSendingWillBeTerminated"), arg0);
+            if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AzurePushDirect.Culture)) exception.InvariantMessage = string.Format(PelneRexExceptions.AzurePushDirect.ResourceManager.GetString("SendingCouldNotBeExecutedOutgoingListPathDoesNotExistsSendingWillBeTerminated", System.Globalization.CultureInfo.InvariantCulture), arg0);
 
             return exception.AddMetadata();
         }
@@ -149,7 +149,7 @@ namespace PelneRex.Plugins.Exceptions
         {
             var message = PelneRexExceptions.AzurePushDirect.SendQueueRootFolderCanBeRetrieved;
             var exception2 = new AzurePushDirectPelneRexException(message, exception) { ExceptionCode = "Plugins-AzurePushDirect-6A167302", ResourceKey = "SendQueueRootFolderCanBeRetrieved", ResourceFileName = "AzurePushDirect", ResourceGroupName = "Plugins" };
-            if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AzurePushDirect.Culture)) exception2.InvariantMessage = PelneRexExceptions.AzurePushDirect.ResourceManager.GetString("SendQueueRootFolderCanBeRetrieved");
+            if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AzurePushDirect.Culture)) exception2.InvariantMessage = PelneRexExceptions.AzurePushDirect.ResourceManager.GetString("SendQueueRootFolderCanBeRetrieved", System.Globalization.CultureInfo.InvariantCulture);
 
             return exception2.AddMetadata();
         }

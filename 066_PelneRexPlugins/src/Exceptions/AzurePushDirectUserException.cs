@@ -71,7 +71,7 @@ namespace PelneRex.Plugins.Exceptions
 			// not assigned.
 			if (!PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AzurePushDirect.Culture.IsInvariantUICulture())
 			{
-				exception2.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AzurePushDirect.ResourceManager.GetString("FailedToPreviewMessageContent");
+				exception2.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AzurePushDirect.ResourceManager.GetString("FailedToPreviewMessageContent", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			// Metadata is added last, after the code and resource fields are final.
 			return exception2.AddMetadata<AzurePushDirectUserException>();
@@ -84,7 +84,7 @@ namespace PelneRex.Plugins.Exceptions
 			var exception2 = new AzurePushDirectUserException(messageInvariant) {ExceptionCode = @"Plugins-AzurePushDirect-CA805736", ResourceKey = "NoRecipientAddressHasBeenConfigured", ResourceFileName = "AzurePushDirect", ResourceGroupName = "Plugins"} ;
 			if (!PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AzurePushDirect.Culture.IsInvariantUICulture())
 			{
-				exception2.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AzurePushDirect.ResourceManager.GetString("NoRecipientAddressHasBeenConfigured");
+				exception2.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AzurePushDirect.ResourceManager.GetString("NoRecipientAddressHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return exception2.AddMetadata<AzurePushDirectUserException>();
 		}

@@ -63,7 +63,7 @@ namespace PelneRex.Plugins.Exceptions
             var exception2 = new AzureQueuePelneRexException(message, exception) { ExceptionCode = "Plugins-AzureQueue-A52B521B", ResourceKey = "FailedToCreateANewAzureServiceBusConnectorObject", ResourceFileName = "AzureQueue", ResourceGroupName = "Plugins" };
             // The invariant copy is set only under a non-invariant resource culture. The key
             // string must match the resource entry exactly.
-            if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AzureQueue.Culture)) exception2.InvariantMessage = PelneRexExceptions.AzureQueue.ResourceManager.GetString("FailedToCreateANewAzureServiceBusConnectorObject");
+            if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AzureQueue.Culture)) exception2.InvariantMessage = PelneRexExceptions.AzureQueue.ResourceManager.GetString("FailedToCreateANewAzureServiceBusConnectorObject", System.Globalization.CultureInfo.InvariantCulture);
 
             return exception2.AddMetadata();
         }

@@ -66,7 +66,7 @@ namespace PelneRex.Plugins.Exceptions
             var exception = new AzureSQLDatabasePelneRexException(message) { ExceptionCode = "Plugins-AzureSQLDatabase-74F066BE", ResourceKey = "AddressKeyAttributeIsRequired", ResourceFileName = "AzureSQLDatabase", ResourceGroupName = "Plugins" };
             // The invariant text is produced only when the resource culture is not invariant, and
             // it is formatted independently of the localized message.
-            if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AzureSQLDatabase.Culture)) exception.InvariantMessage = string.Format(PelneRexExceptions.AzureSQLDatabase.ResourceManager.GetString("AddressKeyAttributeIsRequired"), arg0);
+            if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AzureSQLDatabase.Culture)) exception.InvariantMessage = string.Format(PelneRexExceptions.AzureSQLDatabase.ResourceManager.GetString("AddressKeyAttributeIsRequired", System.Globalization.CultureInfo.InvariantCulture), arg0);
 
             return exception.AddMetadata();
         }
@@ -77,7 +77,7 @@ namespace PelneRex.Plugins.Exceptions
             var message = PelneRexExceptions.AzureSQLDatabase.NoAttributeKeyValueIsSpecified;
             // This method takes no arguments, so the resource text is used as is.
             var exception = new AzureSQLDatabasePelneRexException(message) { ExceptionCode = "Plugins-AzureSQLDatabase-22857481", ResourceKey = "NoAttributeKeyValueIsSpecified", ResourceFileName = "AzureSQLDatabase", ResourceGroupName = "Plugins" };
-            if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AzureSQLDatabase.Culture)) exception.InvariantMessage = PelneRexExceptions.AzureSQLDatabase.ResourceManager.GetString("NoAttributeKeyValueIsSpecified");
+            if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AzureSQLDatabase.Culture)) exception.InvariantMessage = PelneRexExceptions.AzureSQLDatabase.ResourceManager.GetString("NoAttributeKeyValueIsSpecified", System.Globalization.CultureInfo.InvariantCulture);
 
             return exception.AddMetadata();
         }
@@ -88,7 +88,7 @@ namespace PelneRex.Plugins.Exceptions
             var message = PelneRexExceptions.AzureSQLDatabase.NoMapColumnIsSpecified;
             // The resource key must match the entry name, or the invariant lookup returns nothing.
             var exception = new AzureSQLDatabasePelneRexException(message) { ExceptionCode = "Plugins-AzureSQLDatabase-13B37DBB", ResourceKey = "NoMapColumnIsSpecified", ResourceFileName = "AzureSQLDatabase", ResourceGroupName = "Plugins" };
-            if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AzureSQLDatabase.Culture)) exception.InvariantMessage = PelneRexExceptions.AzureSQLDatabase.ResourceManager.GetString("NoMapColumnIsSpecified");
+            if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.AzureSQLDatabase.Culture)) exception.InvariantMessage = PelneRexExceptions.AzureSQLDatabase.ResourceManager.GetString("NoMapColumnIsSpecified", System.Globalization.CultureInfo.InvariantCulture);
 
             return exception.AddMetadata();
         }

@@ -59,7 +59,7 @@ namespace PelneRex.Plugins.Exceptions
 			var exception2 = new AzureSQLDatabaseUserException(messageInvariant) {ExceptionCode = @"Plugins-AzureSQLDatabase-136B878", ResourceKey = "AzureSQLMapAttributesMustBeBasedOnStringColumnsContainingValidJSON", ResourceFileName = "AzureSQLDatabase", ResourceGroupName = "Plugins"} ;
 			if (!PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AzureSQLDatabase.Culture.IsInvariantUICulture())
 			{
-				exception2.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AzureSQLDatabase.ResourceManager.GetString("AzureSQLMapAttributesMustBeBasedOnStringColumnsContainingValidJSON");
+				exception2.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AzureSQLDatabase.ResourceManager.GetString("AzureSQLMapAttributesMustBeBasedOnStringColumnsContainingValidJSON", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return exception2.AddMetadata<AzureSQLDatabaseUserException>();
 		}
@@ -75,7 +75,7 @@ namespace PelneRex.Plugins.Exceptions
 			var exception2 = new AzureSQLDatabaseUserException(messageInvariant, @exception) {ExceptionCode = @"Plugins-AzureSQLDatabase-2A502C36", ResourceKey = "DataImportFailed", ResourceFileName = "AzureSQLDatabase", ResourceGroupName = "Plugins"} ;
 			if (!PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AzureSQLDatabase.Culture.IsInvariantUICulture())
 			{
-				exception2.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AzureSQLDatabase.ResourceManager.GetString("DataImportFailed");
+				exception2.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.AzureSQLDatabase.ResourceManager.GetString("DataImportFailed", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return exception2.AddMetadata<AzureSQLDatabaseUserException>();
 		}

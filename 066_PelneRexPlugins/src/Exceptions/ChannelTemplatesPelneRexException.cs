@@ -76,10 +76,9 @@ namespace PelneRex.Plugins.Exceptions
             // culture; otherwise it stays unset, because Message already holds the invariant text.
             if(!PelneRexExceptions.ChannelTemplates.Culture.IsInvariantUICulture())
             {
-                // ResourceManager.GetString with no culture argument reads the current UI culture,
-                // not the Culture property tested above, so InvariantMessage is the neutral text
-                // only when those two agree.
-                exceptionObj.InvariantMessage = PelneRexExceptions.ChannelTemplates.ResourceManager.GetString("FailedToCreateANewBroadcastChannelObject");
+                // ResourceManager.GetString with the invariant culture reads the neutral text,
+                // whatever the current UI culture and the Culture property tested above.
+                exceptionObj.InvariantMessage = PelneRexExceptions.ChannelTemplates.ResourceManager.GetString("FailedToCreateANewBroadcastChannelObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata runs last so it sees the final code, resource key and invariant message.
             return exceptionObj.AddMetadata<ChannelTemplatesPelneRexException>();
@@ -102,7 +101,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if(!PelneRexExceptions.ChannelTemplates.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = PelneRexExceptions.ChannelTemplates.ResourceManager.GetString("FailedToCreateANewDirectCustomDataTransferChannelObject");
+                exceptionObj.InvariantMessage = PelneRexExceptions.ChannelTemplates.ResourceManager.GetString("FailedToCreateANewDirectCustomDataTransferChannelObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata<ChannelTemplatesPelneRexException>();
         }
@@ -120,7 +119,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if(!PelneRexExceptions.ChannelTemplates.Culture.IsInvariantUICulture())
             {
-                exceptionObj.InvariantMessage = PelneRexExceptions.ChannelTemplates.ResourceManager.GetString("FailedToUpdateBroadcastPreview");
+                exceptionObj.InvariantMessage = PelneRexExceptions.ChannelTemplates.ResourceManager.GetString("FailedToUpdateBroadcastPreview", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exceptionObj.AddMetadata<ChannelTemplatesPelneRexException>();
         }

@@ -68,7 +68,7 @@ namespace PelneRex.Plugins.Exceptions
             // In the invariant case Message already holds that text.
             if (!PelneRexExceptions.DocumentDB.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.DocumentDB.ResourceManager.GetString("DatabaseTransactionIsNotSupported");
+                exception.InvariantMessage = PelneRexExceptions.DocumentDB.ResourceManager.GetString("DatabaseTransactionIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<DocumentDBPelneRexException>();
         }
@@ -91,7 +91,7 @@ namespace PelneRex.Plugins.Exceptions
                 // The same arg0 is formatted into the invariant template, so both messages name
                 // the same table. A template with a placeholder other than {0} would throw
                 // FormatException here.
-                exception.InvariantMessage = string.Format(PelneRexExceptions.DocumentDB.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTableThisIsRequiredAsDatabaseDoesNotSupportSubQueries"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.DocumentDB.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTableThisIsRequiredAsDatabaseDoesNotSupportSubQueries", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<DocumentDBPelneRexException>();
         }
@@ -112,7 +112,7 @@ namespace PelneRex.Plugins.Exceptions
             }
             if (!PelneRexExceptions.DocumentDB.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.DocumentDB.ResourceManager.GetString("PerformingBulkInsertIsNotSupported");
+                exception.InvariantMessage = PelneRexExceptions.DocumentDB.ResourceManager.GetString("PerformingBulkInsertIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<DocumentDBPelneRexException>();
         }
@@ -129,7 +129,7 @@ namespace PelneRex.Plugins.Exceptions
             }
             if (!PelneRexExceptions.DocumentDB.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.DocumentDB.ResourceManager.GetString("ThereAreNoResultsHaveBeenReturned");
+                exception.InvariantMessage = PelneRexExceptions.DocumentDB.ResourceManager.GetString("ThereAreNoResultsHaveBeenReturned", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<DocumentDBPelneRexException>();
         }
@@ -152,7 +152,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The invariant text is formatted with the same argument, so both languages report
                 // the same level.
-                exception.InvariantMessage = string.Format(PelneRexExceptions.DocumentDB.ResourceManager.GetString("TheResolutionKeyFieldForTheResolutionLevelIsNull"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.DocumentDB.ResourceManager.GetString("TheResolutionKeyFieldForTheResolutionLevelIsNull", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<DocumentDBPelneRexException>();
         }        

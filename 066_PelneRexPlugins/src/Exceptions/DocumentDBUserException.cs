@@ -71,7 +71,7 @@ namespace PelneRex.Plugins.Exceptions
               {
                   // The untranslated template gets the same argument, so both messages describe
                   // the same value.
-                  ex.InvariantMessage = string.Format(Globalization.UserExceptions.DocumentDB.ResourceManager.GetString("AttributeTypeDoesNotSupportGetingValues"), arg0);
+                  ex.InvariantMessage = string.Format(Globalization.UserExceptions.DocumentDB.ResourceManager.GetString("AttributeTypeDoesNotSupportGetingValues", System.Globalization.CultureInfo.InvariantCulture), arg0);
               }
                   
               return ex.AddMetadata<DocumentDBUserException>();
@@ -95,7 +95,7 @@ namespace PelneRex.Plugins.Exceptions
                 
               if (!Globalization.UserExceptions.DocumentDB.Culture.IsInvariantUICulture())
               {
-                  ex.InvariantMessage = Globalization.UserExceptions.DocumentDB.ResourceManager.GetString("NeitherDateComputationNorComparisonAreSupportedYetInAzureCosmosDB");
+                  ex.InvariantMessage = Globalization.UserExceptions.DocumentDB.ResourceManager.GetString("NeitherDateComputationNorComparisonAreSupportedYetInAzureCosmosDB", System.Globalization.CultureInfo.InvariantCulture);
               }
                   
               return ex.AddMetadata<DocumentDBUserException>();
@@ -115,7 +115,7 @@ namespace PelneRex.Plugins.Exceptions
                 
               if (!Globalization.UserExceptions.DocumentDB.Culture.IsInvariantUICulture())
               {
-                  ex.InvariantMessage = Globalization.UserExceptions.DocumentDB.ResourceManager.GetString("TheQueryIsNotSupportedInAzureCosmosDB");
+                  ex.InvariantMessage = Globalization.UserExceptions.DocumentDB.ResourceManager.GetString("TheQueryIsNotSupportedInAzureCosmosDB", System.Globalization.CultureInfo.InvariantCulture);
               }
                   
               return ex.AddMetadata<DocumentDBUserException>();
@@ -139,7 +139,7 @@ namespace PelneRex.Plugins.Exceptions
                 
               if (!Globalization.UserExceptions.DocumentDB.Culture.IsInvariantUICulture())
               {
-                  ex.InvariantMessage = Globalization.UserExceptions.DocumentDB.ResourceManager.GetString("ThisTypeOfAttributeComparisonIsNotCurrentlySupported");
+                  ex.InvariantMessage = Globalization.UserExceptions.DocumentDB.ResourceManager.GetString("ThisTypeOfAttributeComparisonIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
               }
                   
               return ex.AddMetadata<DocumentDBUserException>();

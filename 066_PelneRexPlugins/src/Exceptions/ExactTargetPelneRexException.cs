@@ -94,7 +94,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceGroupName = "Plugins",
                 InvariantMessage = PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture()
                 ? null
-                : PelneRexExceptions.ExactTarget.ResourceManager.GetString("AttributeParameterIsNotSupportedInDatabaseQueries")
+                : PelneRexExceptions.ExactTarget.ResourceManager.GetString("AttributeParameterIsNotSupportedInDatabaseQueries", System.Globalization.CultureInfo.InvariantCulture)
             }.AddMetadata();
         }
 
@@ -113,7 +113,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceGroupName = "Plugins",
                 InvariantMessage = PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture()
                 ? null
-                : PelneRexExceptions.ExactTarget.ResourceManager.GetString("DataExtensionWasNotCreated")
+                : PelneRexExceptions.ExactTarget.ResourceManager.GetString("DataExtensionWasNotCreated", System.Globalization.CultureInfo.InvariantCulture)
             }.AddMetadata();
         }
 
@@ -135,7 +135,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceGroupName = "Plugins",
                 InvariantMessage = PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture()
                 ? null
-                : string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("EmailNameWithPreviousExecutionsCannotBeUsed"), arg0)
+                : string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("EmailNameWithPreviousExecutionsCannotBeUsed", System.Globalization.CultureInfo.InvariantCulture), arg0)
             }.AddMetadata();
         }
 
@@ -155,7 +155,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceGroupName = "Plugins",
                 InvariantMessage = PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture()
                 ? null
-                : PelneRexExceptions.ExactTarget.ResourceManager.GetString("EmailTemplateImageNotFound")
+                : PelneRexExceptions.ExactTarget.ResourceManager.GetString("EmailTemplateImageNotFound", System.Globalization.CultureInfo.InvariantCulture)
             }.AddMetadata();
         }
 
@@ -175,7 +175,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceGroupName = "Plugins",
                 InvariantMessage = PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture()
                 ? null
-                : PelneRexExceptions.ExactTarget.ResourceManager.GetString("EncryptedDataIsNotValid")
+                : PelneRexExceptions.ExactTarget.ResourceManager.GetString("EncryptedDataIsNotValid", System.Globalization.CultureInfo.InvariantCulture)
             }.AddMetadata();
         }
 
@@ -195,7 +195,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceGroupName = "Plugins",
                 InvariantMessage = PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture()
                 ? null
-                : string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("ErrorImportingData"), arg0, arg1)
+                : string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("ErrorImportingData", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1)
             }.AddMetadata();
         }
 
@@ -215,7 +215,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceGroupName = "Plugins",
                 InvariantMessage = PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture()
                 ? null
-                : string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("ErrorWasEncounteredDuringNoResultsOrErrorCodeWereReturned"), arg0, arg1)
+                : string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("ErrorWasEncounteredDuringNoResultsOrErrorCodeWereReturned", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1)
             }.AddMetadata();
         }
 
@@ -234,7 +234,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceGroupName = "Plugins",
                 InvariantMessage = PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture()
                 ? null
-                : string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("ExactTargetCheckingEventType"), arg0, arg1)
+                : string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("ExactTargetCheckingEventType", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1)
             }.AddMetadata();
         }
 
@@ -256,7 +256,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceGroupName = "Plugins",
                 InvariantMessage = PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture()
                 ? null
-                : string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("ExactTargetErrorWasEncounteredDuringStatusErrorCodeStatusMessageStatusCode"), arg0, arg1, arg2, arg3, arg4)
+                : string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("ExactTargetErrorWasEncounteredDuringStatusErrorCodeStatusMessageStatusCode", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1, arg2, arg3, arg4)
             }.AddMetadata();
         }
 
@@ -275,7 +275,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceGroupName = "Plugins",
                 InvariantMessage = PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture()
                 ? null
-                : string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("ExactTargetErrorWithIDAndStatus"), arg0, arg1, arg2)
+                : string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("ExactTargetErrorWithIDAndStatus", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1, arg2)
             }.AddMetadata();
         }
 
@@ -296,7 +296,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceGroupName = "Plugins",
                 InvariantMessage = PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture()
                 ? null
-                : PelneRexExceptions.ExactTarget.ResourceManager.GetString("FailedToCreateANewChannelEmailDataTransferChannelObject")
+                : PelneRexExceptions.ExactTarget.ResourceManager.GetString("FailedToCreateANewChannelEmailDataTransferChannelObject", System.Globalization.CultureInfo.InvariantCulture)
             }.AddMetadata();
         }
 
@@ -315,7 +315,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceGroupName = "Plugins",
                 InvariantMessage = PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture()
                 ? null
-                : PelneRexExceptions.ExactTarget.ResourceManager.GetString("FailedToCreateANewChannelExactTargetEmailChannelObject")
+                : PelneRexExceptions.ExactTarget.ResourceManager.GetString("FailedToCreateANewChannelExactTargetEmailChannelObject", System.Globalization.CultureInfo.InvariantCulture)
             }.AddMetadata();
         }
 
@@ -335,7 +335,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceGroupName = "Plugins",
                 InvariantMessage = PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture()
                 ? null
-                : PelneRexExceptions.ExactTarget.ResourceManager.GetString("FailedToCreateANewExactTargetSMSChannelObject")
+                : PelneRexExceptions.ExactTarget.ResourceManager.GetString("FailedToCreateANewExactTargetSMSChannelObject", System.Globalization.CultureInfo.InvariantCulture)
             }.AddMetadata();
         }
 
@@ -357,7 +357,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceGroupName = "Plugins",
                 InvariantMessage = PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture()
                 ? null
-                : PelneRexExceptions.ExactTarget.ResourceManager.GetString("FailedToImportEmailStatesViaDataManagementFileImportJobVerifyIfDataManagementServerIsRunningAndProvidedAValidCredentials")
+                : PelneRexExceptions.ExactTarget.ResourceManager.GetString("FailedToImportEmailStatesViaDataManagementFileImportJobVerifyIfDataManagementServerIsRunningAndProvidedAValidCredentials", System.Globalization.CultureInfo.InvariantCulture)
             }.AddMetadata();
         }
 
@@ -377,7 +377,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceGroupName = "Plugins",
                 InvariantMessage = PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture()
                 ? null
-                : PelneRexExceptions.ExactTarget.ResourceManager.GetString("FileToDecryptNotFound")
+                : PelneRexExceptions.ExactTarget.ResourceManager.GetString("FileToDecryptNotFound", System.Globalization.CultureInfo.InvariantCulture)
             }.AddMetadata();
         }
 
@@ -397,7 +397,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceGroupName = "Plugins",
                 InvariantMessage = PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture()
                 ? null
-                : PelneRexExceptions.ExactTarget.ResourceManager.GetString("FileToEncryptNotFound")
+                : PelneRexExceptions.ExactTarget.ResourceManager.GetString("FileToEncryptNotFound", System.Globalization.CultureInfo.InvariantCulture)
             }.AddMetadata();
         }
 
@@ -416,7 +416,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceGroupName = "Plugins",
                 InvariantMessage = PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture()
                 ? null
-                : PelneRexExceptions.ExactTarget.ResourceManager.GetString("ImportTaskIdWasNotGenerated")
+                : PelneRexExceptions.ExactTarget.ResourceManager.GetString("ImportTaskIdWasNotGenerated", System.Globalization.CultureInfo.InvariantCulture)
             }.AddMetadata();
         }
 
@@ -435,7 +435,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceGroupName = "Plugins",
                 InvariantMessage = PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture()
                 ? null
-                : string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("ImportTimedOut"), arg0, arg1)
+                : string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("ImportTimedOut", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1)
             }.AddMetadata();
         }
 
@@ -454,7 +454,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceGroupName = "Plugins",
                 InvariantMessage = PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture()
                 ? null
-                : PelneRexExceptions.ExactTarget.ResourceManager.GetString("NeitherEmailAddressNorSubscriberKeyIsConfigured")
+                : PelneRexExceptions.ExactTarget.ResourceManager.GetString("NeitherEmailAddressNorSubscriberKeyIsConfigured", System.Globalization.CultureInfo.InvariantCulture)
             }.AddMetadata();
         }
 
@@ -473,7 +473,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceGroupName = "Plugins",
                 InvariantMessage = PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture()
                 ? null
-                : PelneRexExceptions.ExactTarget.ResourceManager.GetString("NoDataImportTaskDetailsHaveBeenReceivedFromSalesforceMarketingCloud")
+                : PelneRexExceptions.ExactTarget.ResourceManager.GetString("NoDataImportTaskDetailsHaveBeenReceivedFromSalesforceMarketingCloud", System.Globalization.CultureInfo.InvariantCulture)
             }.AddMetadata();
         }
 
@@ -492,7 +492,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceGroupName = "Plugins",
                 InvariantMessage = PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture()
                 ? null
-                : string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("NoEmailSendResultsFound"), arg0)
+                : string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("NoEmailSendResultsFound", System.Globalization.CultureInfo.InvariantCulture), arg0)
             }.AddMetadata();
         }
 
@@ -512,7 +512,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceGroupName = "Plugins",
                 InvariantMessage = PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture()
                 ? null
-                : PelneRexExceptions.ExactTarget.ResourceManager.GetString("NoEncryptionKeyFoundInPublicKeyRing")
+                : PelneRexExceptions.ExactTarget.ResourceManager.GetString("NoEncryptionKeyFoundInPublicKeyRing", System.Globalization.CultureInfo.InvariantCulture)
             }.AddMetadata();
         }
 
@@ -531,7 +531,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceGroupName = "Plugins",
                 InvariantMessage = PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture()
                 ? null
-                : string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("NoImportResultsFound"), arg0, arg1)
+                : string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("NoImportResultsFound", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1)
             }.AddMetadata();
         }
 
@@ -550,7 +550,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceGroupName = "Plugins",
                 InvariantMessage = PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture()
                 ? null
-                : PelneRexExceptions.ExactTarget.ResourceManager.GetString("NoImportSummaryRetrievedFromSalesforceMarketingCloud")
+                : PelneRexExceptions.ExactTarget.ResourceManager.GetString("NoImportSummaryRetrievedFromSalesforceMarketingCloud", System.Globalization.CultureInfo.InvariantCulture)
             }.AddMetadata();
         }
 
@@ -569,7 +569,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceGroupName = "Plugins",
                 InvariantMessage = PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture()
                 ? null
-                : PelneRexExceptions.ExactTarget.ResourceManager.GetString("NoPrivateKeyFoundInSecretKey")
+                : PelneRexExceptions.ExactTarget.ResourceManager.GetString("NoPrivateKeyFoundInSecretKey", System.Globalization.CultureInfo.InvariantCulture)
             }.AddMetadata();
         }
 
@@ -588,7 +588,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceGroupName = "Plugins",
                 InvariantMessage = PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture()
                 ? null
-                : string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("NoRecordsWereImportedSuccessfullyToTheDataExtension"), arg0)
+                : string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("NoRecordsWereImportedSuccessfullyToTheDataExtension", System.Globalization.CultureInfo.InvariantCulture), arg0)
             }.AddMetadata();
         }
 
@@ -607,7 +607,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceGroupName = "Plugins",
                 InvariantMessage = PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture()
                 ? null
-                : PelneRexExceptions.ExactTarget.ResourceManager.GetString("PrivateKeyWasNotProvided")
+                : PelneRexExceptions.ExactTarget.ResourceManager.GetString("PrivateKeyWasNotProvided", System.Globalization.CultureInfo.InvariantCulture)
             }.AddMetadata();
         }
 
@@ -626,7 +626,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceGroupName = "Plugins",
                 InvariantMessage = PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture()
                 ? null
-                : string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("RetrieveErrorFor"), arg0, arg1)
+                : string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("RetrieveErrorFor", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1)
             }.AddMetadata();
         }
 
@@ -645,7 +645,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceGroupName = "Plugins",
                 InvariantMessage = PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture()
                 ? null
-                : string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("SalesforceMarketingCloudRetrievingSendMetricsFinishedWithAnErrorState"), arg0)
+                : string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("SalesforceMarketingCloudRetrievingSendMetricsFinishedWithAnErrorState", System.Globalization.CultureInfo.InvariantCulture), arg0)
             }.AddMetadata();
         }
 
@@ -664,7 +664,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceGroupName = "Plugins",
                 InvariantMessage = PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture()
                 ? null
-                : string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("SendClassificationNotFound"), arg0)
+                : string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("SendClassificationNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0)
             }.AddMetadata();
         }
 
@@ -683,7 +683,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceGroupName = "Plugins",
                 InvariantMessage = PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture()
                 ? null
-                : string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("SendLogDataExtensionIsNotValid"), arg0)
+                : string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("SendLogDataExtensionIsNotValid", System.Globalization.CultureInfo.InvariantCulture), arg0)
             }.AddMetadata();
         }
 
@@ -703,7 +703,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceGroupName = "Plugins",
                 InvariantMessage = PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture()
                 ? null
-                : string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("SendLogDataExtensionTemplateNotFound"), arg0)
+                : string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("SendLogDataExtensionTemplateNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0)
             }.AddMetadata();
         }
 
@@ -723,7 +723,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceGroupName = "Plugins",
                 InvariantMessage = PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture()
                 ? null
-                : PelneRexExceptions.ExactTarget.ResourceManager.GetString("SMSActivityTimedOutAwaitingNotificationOfCompletion")
+                : PelneRexExceptions.ExactTarget.ResourceManager.GetString("SMSActivityTimedOutAwaitingNotificationOfCompletion", System.Globalization.CultureInfo.InvariantCulture)
             }.AddMetadata();
         }
 
@@ -742,7 +742,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceGroupName = "Plugins",
                 InvariantMessage = PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture()
                 ? null
-                : PelneRexExceptions.ExactTarget.ResourceManager.GetString("SMSSendFinishedWithErrors")
+                : PelneRexExceptions.ExactTarget.ResourceManager.GetString("SMSSendFinishedWithErrors", System.Globalization.CultureInfo.InvariantCulture)
             }.AddMetadata();
         }
 
@@ -761,7 +761,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceGroupName = "Plugins",
                 InvariantMessage = PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture()
                 ? null
-                : PelneRexExceptions.ExactTarget.ResourceManager.GetString("TestSendFinishedWithErrors")
+                : PelneRexExceptions.ExactTarget.ResourceManager.GetString("TestSendFinishedWithErrors", System.Globalization.CultureInfo.InvariantCulture)
             }.AddMetadata();
         }
 
@@ -780,7 +780,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceGroupName = "Plugins",
                 InvariantMessage = PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture()
                 ? null
-                : PelneRexExceptions.ExactTarget.ResourceManager.GetString("TestSendTimedOutAwaitingNotificationOfCompletion")
+                : PelneRexExceptions.ExactTarget.ResourceManager.GetString("TestSendTimedOutAwaitingNotificationOfCompletion", System.Globalization.CultureInfo.InvariantCulture)
             }.AddMetadata();
         }
 
@@ -800,7 +800,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceGroupName = "Plugins",
                 InvariantMessage = PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture()
                 ? null
-                : PelneRexExceptions.ExactTarget.ResourceManager.GetString("ThereWasAProblemWithThePrivateKeyRing")
+                : PelneRexExceptions.ExactTarget.ResourceManager.GetString("ThereWasAProblemWithThePrivateKeyRing", System.Globalization.CultureInfo.InvariantCulture)
             }.AddMetadata();
         }
 
@@ -820,7 +820,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceGroupName = "Plugins",
                 InvariantMessage = PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture()
                 ? null
-                : PelneRexExceptions.ExactTarget.ResourceManager.GetString("ThereWasAProblemWithThePublicKeyRing")
+                : PelneRexExceptions.ExactTarget.ResourceManager.GetString("ThereWasAProblemWithThePublicKeyRing", System.Globalization.CultureInfo.InvariantCulture)
             }.AddMetadata();
         }
 
@@ -839,7 +839,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceGroupName = "Plugins",
                 InvariantMessage = PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture()
                 ? null
-                : PelneRexExceptions.ExactTarget.ResourceManager.GetString("TimedoutWaitingForImagesToUpload")
+                : PelneRexExceptions.ExactTarget.ResourceManager.GetString("TimedoutWaitingForImagesToUpload", System.Globalization.CultureInfo.InvariantCulture)
             }.AddMetadata();
         }
 
@@ -858,7 +858,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceGroupName = "Plugins",
                 InvariantMessage = PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture()
                 ? null
-                : string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("TimeoutHasOccurredWhenPollingRetrieveRequest"), arg0)
+                : string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("TimeoutHasOccurredWhenPollingRetrieveRequest", System.Globalization.CultureInfo.InvariantCulture), arg0)
             }.AddMetadata();
         }
 
@@ -877,7 +877,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceGroupName = "Plugins",
                 InvariantMessage = PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture()
                 ? null
-                : string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("UnableToGetResultOfStartingUnsubscriberDataExtractRequestIDAndStatus"), arg0, arg1)
+                : string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("UnableToGetResultOfStartingUnsubscriberDataExtractRequestIDAndStatus", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1)
             }.AddMetadata();
         }
 
@@ -896,7 +896,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceGroupName = "Plugins",
                 InvariantMessage = PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture()
                 ? null
-                : PelneRexExceptions.ExactTarget.ResourceManager.GetString("UnsubscribeImportTimedOut")
+                : PelneRexExceptions.ExactTarget.ResourceManager.GetString("UnsubscribeImportTimedOut", System.Globalization.CultureInfo.InvariantCulture)
             }.AddMetadata();
         }
 
@@ -915,7 +915,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceGroupName = "Plugins",
                 InvariantMessage = PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture()
                 ? null
-                : PelneRexExceptions.ExactTarget.ResourceManager.GetString("UnsubscribeImportWithErrors")
+                : PelneRexExceptions.ExactTarget.ResourceManager.GetString("UnsubscribeImportWithErrors", System.Globalization.CultureInfo.InvariantCulture)
             }.AddMetadata();
         }
 
@@ -934,7 +934,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceGroupName = "Plugins",
                 InvariantMessage = PelneRexExceptions.ExactTarget.Culture.IsInvariantUICulture()
                 ? null
-                : string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("WaitingHasTimedoutWasNotFound"), arg0)
+                : string.Format(PelneRexExceptions.ExactTarget.ResourceManager.GetString("WaitingHasTimedoutWasNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0)
             }.AddMetadata();
         }
     }

@@ -83,7 +83,7 @@ namespace PelneRex.Plugins.Exceptions
                 // The invariant copy formats the same argument with the same key, so the
                 // user-facing and logged messages differ only in language.
                 ex.InvariantMessage = string.Format(
-                    UserExceptions.ExactTarget.ResourceManager.GetString("DataExtensionNotFound"),
+                    UserExceptions.ExactTarget.ResourceManager.GetString("DataExtensionNotFound", System.Globalization.CultureInfo.InvariantCulture),
                     arg0);
             }
             return ex.AddMetadata<ExactTargetUserException>();
@@ -106,7 +106,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // GetString with a key is looked up in the invariant culture here, so this key
                 // must match the property name used for the user-facing text exactly.
-                ex.InvariantMessage = UserExceptions.ExactTarget.ResourceManager.GetString("FailedToAddPublicKeyFile");
+                ex.InvariantMessage = UserExceptions.ExactTarget.ResourceManager.GetString("FailedToAddPublicKeyFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<ExactTargetUserException>();
         }
@@ -124,7 +124,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.ExactTarget.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.ExactTarget.ResourceManager.GetString("FailedToLoadDataExtensionFolder");
+                ex.InvariantMessage = UserExceptions.ExactTarget.ResourceManager.GetString("FailedToLoadDataExtensionFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<ExactTargetUserException>();
         }
@@ -147,7 +147,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.ExactTarget.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.ExactTarget.ResourceManager.GetString("MessageLengthExceeded160Characters");
+                ex.InvariantMessage = UserExceptions.ExactTarget.ResourceManager.GetString("MessageLengthExceeded160Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<ExactTargetUserException>();
         }
@@ -165,7 +165,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.ExactTarget.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.ExactTarget.ResourceManager.GetString("PleaseProvideAPIServiceAddress");
+                ex.InvariantMessage = UserExceptions.ExactTarget.ResourceManager.GetString("PleaseProvideAPIServiceAddress", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<ExactTargetUserException>();
         }
@@ -183,7 +183,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.ExactTarget.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.ExactTarget.ResourceManager.GetString("PleaseProvideServiceUsername");
+                ex.InvariantMessage = UserExceptions.ExactTarget.ResourceManager.GetString("PleaseProvideServiceUsername", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<ExactTargetUserException>();
         }
@@ -205,7 +205,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.ExactTarget.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.ExactTarget.ResourceManager.GetString("PleaseProvideTheServicePassword");
+                ex.InvariantMessage = UserExceptions.ExactTarget.ResourceManager.GetString("PleaseProvideTheServicePassword", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<ExactTargetUserException>();
         }
@@ -223,7 +223,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.ExactTarget.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.ExactTarget.ResourceManager.GetString("PleaseSelectDataExtensionSubfolder");
+                ex.InvariantMessage = UserExceptions.ExactTarget.ResourceManager.GetString("PleaseSelectDataExtensionSubfolder", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<ExactTargetUserException>();
         }
@@ -248,7 +248,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!UserExceptions.ExactTarget.Culture.IsInvariantUICulture())
             {
                 ex.InvariantMessage = string.Format(
-                    UserExceptions.ExactTarget.ResourceManager.GetString("ReceivedNotificationOfAnErrorDuringSendFromSalesforceMarketingCloud"),
+                    UserExceptions.ExactTarget.ResourceManager.GetString("ReceivedNotificationOfAnErrorDuringSendFromSalesforceMarketingCloud", System.Globalization.CultureInfo.InvariantCulture),
                     arg0);
             }
             return ex.AddMetadata<ExactTargetUserException>();
@@ -267,7 +267,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.ExactTarget.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.ExactTarget.ResourceManager.GetString("SMSMessageFailedValidationTheLengthExceeded160Characters");
+                ex.InvariantMessage = UserExceptions.ExactTarget.ResourceManager.GetString("SMSMessageFailedValidationTheLengthExceeded160Characters", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<ExactTargetUserException>();
         }

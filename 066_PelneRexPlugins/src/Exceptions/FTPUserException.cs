@@ -69,7 +69,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The same arg0 is formatted into the untranslated template, so both messages name
                 // the same file.
-                exception.InvariantMessage = string.Format(UserExceptions.FTP.ResourceManager.GetString("FileWithTheNameAlreadyExists"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.FTP.ResourceManager.GetString("FileWithTheNameAlreadyExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<FTPUserException>();
         }
@@ -85,7 +85,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if(!UserExceptions.FTP.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(UserExceptions.FTP.ResourceManager.GetString("FolderWithTheNameAlreadyExists"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.FTP.ResourceManager.GetString("FolderWithTheNameAlreadyExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<FTPUserException>();
         }
@@ -104,7 +104,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if(!UserExceptions.FTP.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.FTP.ResourceManager.GetString("OnlyEmptyFoldersCanBeDeleted");
+                exception.InvariantMessage = UserExceptions.FTP.ResourceManager.GetString("OnlyEmptyFoldersCanBeDeleted", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<FTPUserException>();
         }
@@ -120,7 +120,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if(!UserExceptions.FTP.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.FTP.ResourceManager.GetString("RootFolderNotFound");
+                exception.InvariantMessage = UserExceptions.FTP.ResourceManager.GetString("RootFolderNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<FTPUserException>();
         }

@@ -109,7 +109,7 @@ namespace PelneRex.Plugins.Exceptions
 		        // through the typed property, and formatted with the same argument. If the key
 		        // string is misspelled, GetString returns null and string.Format throws
 		        // ArgumentNullException. Keep this key identical to ResourceKey above.
-		        ex.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("CannotFindFacebookAudienceID0"), @arg0);
+		        ex.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("CannotFindFacebookAudienceID0", System.Globalization.CultureInfo.InvariantCulture), @arg0);
 	        }
 	        // The object is returned, not thrown, so callers write "throw
 	        // FacebookPelneRexException.X(...)". Because nothing is thrown here, the stack trace
@@ -142,7 +142,7 @@ namespace PelneRex.Plugins.Exceptions
 		        // Both placeholders are filled here in the same order as in the localized message.
 		        // Reordering the arguments in only one of the two calls would make the logged text
 		        // disagree with the displayed one.
-		        ex.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("CannotSaveFileToPathMaximumFilePathExceedsCharacters"), @arg0, @arg1);
+		        ex.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("CannotSaveFileToPathMaximumFilePathExceedsCharacters", System.Globalization.CultureInfo.InvariantCulture), @arg0, @arg1);
 	        }
 	        return ex.AddMetadata<FacebookPelneRexException>();
         }
@@ -172,7 +172,7 @@ namespace PelneRex.Plugins.Exceptions
 	        {
 		        // For argument-free messages, the invariant copy is a plain key lookup with no
 		        // formatting.
-		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("ChannelMustBeConfiguredWithAWebPublishSite");
+		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("ChannelMustBeConfiguredWithAWebPublishSite", System.Globalization.CultureInfo.InvariantCulture);
 	        }
 	        return ex.AddMetadata<FacebookPelneRexException>();
         }
@@ -199,7 +199,7 @@ namespace PelneRex.Plugins.Exceptions
 	        {
 		        // The key string must include the trailing "2". Without it, this would log the
 		        // sibling message's text under this code.
-		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("ChannelMustBeConfiguredWithAWebPublishSite2");
+		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("ChannelMustBeConfiguredWithAWebPublishSite2", System.Globalization.CultureInfo.InvariantCulture);
 	        }
 	        return ex.AddMetadata<FacebookPelneRexException>();
         }
@@ -226,7 +226,7 @@ namespace PelneRex.Plugins.Exceptions
 	        // Same culture guard as above.
 	        if (!PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
 	        {
-		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("CustomAudienceUploadFailedWithUnretryableError");
+		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("CustomAudienceUploadFailedWithUnretryableError", System.Globalization.CultureInfo.InvariantCulture);
 	        }
 	        // Returned for the caller to throw, with the wrapped cause attached.
 	        return ex.AddMetadata<FacebookPelneRexException>();
@@ -251,7 +251,7 @@ namespace PelneRex.Plugins.Exceptions
 	        // Same culture guard as above.
 	        if (!PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
 	        {
-		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("CustomAudienceUploadStillFailedAfterReachingRetryLimit");
+		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("CustomAudienceUploadStillFailedAfterReachingRetryLimit", System.Globalization.CultureInfo.InvariantCulture);
 	        }
 	        return ex.AddMetadata<FacebookPelneRexException>();
         }
@@ -275,7 +275,7 @@ namespace PelneRex.Plugins.Exceptions
 	        // Same culture guard as above.
 	        if (!PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
 	        {
-		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FacebookActionForChannelAndOfferDoesnTMatch");
+		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FacebookActionForChannelAndOfferDoesnTMatch", System.Globalization.CultureInfo.InvariantCulture);
 	        }
 	        return ex.AddMetadata<FacebookPelneRexException>();
         }
@@ -299,7 +299,7 @@ namespace PelneRex.Plugins.Exceptions
 	        // Same culture guard as above.
 	        if (!PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
 	        {
-		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FacebookAudienceOfferChannelDoesnTMatchWithTheOfferActivityChannel");
+		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FacebookAudienceOfferChannelDoesnTMatchWithTheOfferActivityChannel", System.Globalization.CultureInfo.InvariantCulture);
 	        }
 	        return ex.AddMetadata<FacebookPelneRexException>();
         }
@@ -324,7 +324,7 @@ namespace PelneRex.Plugins.Exceptions
 	        // Same culture guard as above.
 	        if (!PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
 	        {
-		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FacebookAuthenticationWasNotSuccessful");
+		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FacebookAuthenticationWasNotSuccessful", System.Globalization.CultureInfo.InvariantCulture);
 	        }
 	        return ex.AddMetadata<FacebookPelneRexException>();
         }
@@ -351,7 +351,7 @@ namespace PelneRex.Plugins.Exceptions
 	        {
 		        // This must be formatted with the same argument as the localized text, or the two
 		        // messages will not correspond.
-		        ex.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FacebookAuthenticationWasNotSuccessfulDueToTheFollowingReason"), @arg0);
+		        ex.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FacebookAuthenticationWasNotSuccessfulDueToTheFollowingReason", System.Globalization.CultureInfo.InvariantCulture), @arg0);
 	        }
 	        return ex.AddMetadata<FacebookPelneRexException>();
         }
@@ -375,7 +375,7 @@ namespace PelneRex.Plugins.Exceptions
 	        // Same culture guard as above.
 	        if (!PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
 	        {
-		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FacebookAuthenticationWasNotSuccessfulDueToTheFollowingReasonErrorValidatingClientSecret");
+		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FacebookAuthenticationWasNotSuccessfulDueToTheFollowingReasonErrorValidatingClientSecret", System.Globalization.CultureInfo.InvariantCulture);
 	        }
 	        return ex.AddMetadata<FacebookPelneRexException>();
         }
@@ -399,7 +399,7 @@ namespace PelneRex.Plugins.Exceptions
 	        // Same culture guard as above.
 	        if (!PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
 	        {
-		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FacebookAuthenticationWasNotSuccessfulPleaseSeeErrorLogForMoreDetailsOfTheError");
+		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FacebookAuthenticationWasNotSuccessfulPleaseSeeErrorLogForMoreDetailsOfTheError", System.Globalization.CultureInfo.InvariantCulture);
 	        }
 	        return ex.AddMetadata<FacebookPelneRexException>();
         }
@@ -422,7 +422,7 @@ namespace PelneRex.Plugins.Exceptions
 	        // Same culture guard as above.
 	        if (!PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
 	        {
-		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FacebookBroadcastInstanceIsEmpty");
+		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FacebookBroadcastInstanceIsEmpty", System.Globalization.CultureInfo.InvariantCulture);
 	        }
 	        return ex.AddMetadata<FacebookPelneRexException>();
         }
@@ -445,7 +445,7 @@ namespace PelneRex.Plugins.Exceptions
 	        // Same culture guard as above.
 	        if (!PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
 	        {
-		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FacebookTemplateIsNotOfTheCorrectType");
+		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FacebookTemplateIsNotOfTheCorrectType", System.Globalization.CultureInfo.InvariantCulture);
 	        }
 	        return ex.AddMetadata<FacebookPelneRexException>();
         }
@@ -469,7 +469,7 @@ namespace PelneRex.Plugins.Exceptions
 	        // Same culture guard as above.
 	        if (!PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
 	        {
-		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedRetrieveAuthenticationFacebookCustomAudienceChannel");
+		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedRetrieveAuthenticationFacebookCustomAudienceChannel", System.Globalization.CultureInfo.InvariantCulture);
 	        }
 	        return ex.AddMetadata<FacebookPelneRexException>();
         }
@@ -492,7 +492,7 @@ namespace PelneRex.Plugins.Exceptions
 	        // Same culture guard as above.
 	        if (!PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
 	        {
-		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedRetrieveAuthenticationFacebookMarketingChannel");
+		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedRetrieveAuthenticationFacebookMarketingChannel", System.Globalization.CultureInfo.InvariantCulture);
 	        }
 	        return ex.AddMetadata<FacebookPelneRexException>();
         }
@@ -516,7 +516,7 @@ namespace PelneRex.Plugins.Exceptions
 	        // Same culture guard as above.
 	        if (!PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
 	        {
-		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToAssignAdAccountInOfflineEvent");
+		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToAssignAdAccountInOfflineEvent", System.Globalization.CultureInfo.InvariantCulture);
 	        }
 	        return ex.AddMetadata<FacebookPelneRexException>();
         }
@@ -541,7 +541,7 @@ namespace PelneRex.Plugins.Exceptions
 	        if (!PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
 	        {
 		        // Formatted with the same argument as the localized message.
-		        ex.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToAssignAdAccountInOfflineEventWithMessage"), @arg0);
+		        ex.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToAssignAdAccountInOfflineEventWithMessage", System.Globalization.CultureInfo.InvariantCulture), @arg0);
 	        }
 	        return ex.AddMetadata<FacebookPelneRexException>();
         }
@@ -565,7 +565,7 @@ namespace PelneRex.Plugins.Exceptions
 	        // Same culture guard as above.
 	        if (!PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
 	        {
-		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToCreateANewFacebookAudienceChannelObject");
+		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToCreateANewFacebookAudienceChannelObject", System.Globalization.CultureInfo.InvariantCulture);
 	        }
 	        return ex.AddMetadata<FacebookPelneRexException>();
         }
@@ -588,7 +588,7 @@ namespace PelneRex.Plugins.Exceptions
 	        // Same culture guard as above.
 	        if (!PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
 	        {
-		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToCreateANewFacebookCallChannelObject");
+		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToCreateANewFacebookCallChannelObject", System.Globalization.CultureInfo.InvariantCulture);
 	        }
 	        return ex.AddMetadata<FacebookPelneRexException>();
         }
@@ -611,7 +611,7 @@ namespace PelneRex.Plugins.Exceptions
 	        // Same culture guard as above.
 	        if (!PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
 	        {
-		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToCreateANewFacebookCustomAudienceChannelObject");
+		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToCreateANewFacebookCustomAudienceChannelObject", System.Globalization.CultureInfo.InvariantCulture);
 	        }
 	        return ex.AddMetadata<FacebookPelneRexException>();
         }
@@ -634,7 +634,7 @@ namespace PelneRex.Plugins.Exceptions
 	        // Same culture guard as above.
 	        if (!PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
 	        {
-		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToCreateANewFacebookMarketingCallChannelObject");
+		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToCreateANewFacebookMarketingCallChannelObject", System.Globalization.CultureInfo.InvariantCulture);
 	        }
 	        return ex.AddMetadata<FacebookPelneRexException>();
         }
@@ -657,7 +657,7 @@ namespace PelneRex.Plugins.Exceptions
 	        // Same culture guard as above.
 	        if (!PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
 	        {
-		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToCreateANewFacebookOfflineEventChannelObject");
+		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToCreateANewFacebookOfflineEventChannelObject", System.Globalization.CultureInfo.InvariantCulture);
 	        }
 	        return ex.AddMetadata<FacebookPelneRexException>();
         }
@@ -682,7 +682,7 @@ namespace PelneRex.Plugins.Exceptions
 	        if (!PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
 	        {
 		        // Formatted with the same argument order as the localized message.
-		        ex.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToCreateFacebookLookalikeAudience0WithError"), @arg0, @arg1);
+		        ex.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToCreateFacebookLookalikeAudience0WithError", System.Globalization.CultureInfo.InvariantCulture), @arg0, @arg1);
 	        }
 	        return ex.AddMetadata<FacebookPelneRexException>();
         }
@@ -706,7 +706,7 @@ namespace PelneRex.Plugins.Exceptions
 	        // Same culture guard as above.
 	        if (!PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
 	        {
-		        ex.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToDeleteFile"), @arg0);
+		        ex.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToDeleteFile", System.Globalization.CultureInfo.InvariantCulture), @arg0);
 	        }
 	        return ex.AddMetadata<FacebookPelneRexException>();
         }
@@ -729,7 +729,7 @@ namespace PelneRex.Plugins.Exceptions
 	        // Same culture guard as above.
 	        if (!PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
 	        {
-		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToGetDataFromFacebookCom");
+		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToGetDataFromFacebookCom", System.Globalization.CultureInfo.InvariantCulture);
 	        }
 	        return ex.AddMetadata<FacebookPelneRexException>();
         }
@@ -752,7 +752,7 @@ namespace PelneRex.Plugins.Exceptions
 	        // Same culture guard as above.
 	        if (!PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
 	        {
-		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToGetListOfCustomAudience");
+		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToGetListOfCustomAudience", System.Globalization.CultureInfo.InvariantCulture);
 	        }
 	        return ex.AddMetadata<FacebookPelneRexException>();
         }
@@ -775,7 +775,7 @@ namespace PelneRex.Plugins.Exceptions
 	        // Same culture guard as above.
 	        if (!PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
 	        {
-		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToGetListOfOfflineEvents");
+		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToGetListOfOfflineEvents", System.Globalization.CultureInfo.InvariantCulture);
 	        }
 	        return ex.AddMetadata<FacebookPelneRexException>();
         }
@@ -798,7 +798,7 @@ namespace PelneRex.Plugins.Exceptions
 	        // Same culture guard as above.
 	        if (!PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
 	        {
-		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToInitializeTheFacebookMarketingOfferDesigner");
+		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToInitializeTheFacebookMarketingOfferDesigner", System.Globalization.CultureInfo.InvariantCulture);
 	        }
 	        return ex.AddMetadata<FacebookPelneRexException>();
         }
@@ -821,7 +821,7 @@ namespace PelneRex.Plugins.Exceptions
 	        // Same culture guard as above.
 	        if (!PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
 	        {
-		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToRetrieveTheAuthenticationURL");
+		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToRetrieveTheAuthenticationURL", System.Globalization.CultureInfo.InvariantCulture);
 	        }
 	        return ex.AddMetadata<FacebookPelneRexException>();
         }
@@ -844,7 +844,7 @@ namespace PelneRex.Plugins.Exceptions
 	        // Same culture guard as above.
 	        if (!PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
 	        {
-		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToRetrieveTheAuthenticationURLForTheFacebookOfflineEventChannel");
+		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("FailedToRetrieveTheAuthenticationURLForTheFacebookOfflineEventChannel", System.Globalization.CultureInfo.InvariantCulture);
 	        }
 	        return ex.AddMetadata<FacebookPelneRexException>();
         }
@@ -867,7 +867,7 @@ namespace PelneRex.Plugins.Exceptions
 	        // Same culture guard as above.
 	        if (!PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
 	        {
-		        ex.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("ImageNotFound"), @arg0);
+		        ex.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("ImageNotFound", System.Globalization.CultureInfo.InvariantCulture), @arg0);
 	        }
 	        return ex.AddMetadata<FacebookPelneRexException>();
         }
@@ -890,7 +890,7 @@ namespace PelneRex.Plugins.Exceptions
 	        // Same culture guard as above.
 	        if (!PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
 	        {
-		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("InvalidCampaignObjective");
+		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("InvalidCampaignObjective", System.Globalization.CultureInfo.InvariantCulture);
 	        }
 	        return ex.AddMetadata<FacebookPelneRexException>();
         }
@@ -913,7 +913,7 @@ namespace PelneRex.Plugins.Exceptions
 	        // Same culture guard as above.
 	        if (!PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
 	        {
-		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("InvalidChannelFailedToBuildAudienceUsers");
+		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("InvalidChannelFailedToBuildAudienceUsers", System.Globalization.CultureInfo.InvariantCulture);
 	        }
 	        return ex.AddMetadata<FacebookPelneRexException>();
         }
@@ -936,7 +936,7 @@ namespace PelneRex.Plugins.Exceptions
 	        // Same culture guard as above.
 	        if (!PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
 	        {
-		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("InvalidOfflineOperationType");
+		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("InvalidOfflineOperationType", System.Globalization.CultureInfo.InvariantCulture);
 	        }
 	        return ex.AddMetadata<FacebookPelneRexException>();
         }
@@ -959,7 +959,7 @@ namespace PelneRex.Plugins.Exceptions
 	        // Same culture guard as above.
 	        if (!PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
 	        {
-		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("InvalidVerificationURL");
+		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("InvalidVerificationURL", System.Globalization.CultureInfo.InvariantCulture);
 	        }
 	        return ex.AddMetadata<FacebookPelneRexException>();
         }
@@ -982,7 +982,7 @@ namespace PelneRex.Plugins.Exceptions
 	        // Same culture guard as above.
 	        if (!PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
 	        {
-		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("OfferContentIDIsMissing");
+		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("OfferContentIDIsMissing", System.Globalization.CultureInfo.InvariantCulture);
 	        }
 	        return ex.AddMetadata<FacebookPelneRexException>();
         }
@@ -1005,7 +1005,7 @@ namespace PelneRex.Plugins.Exceptions
 	        // Same culture guard as above.
 	        if (!PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
 	        {
-		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("PublishLocationTypeNotSupported");
+		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("PublishLocationTypeNotSupported", System.Globalization.CultureInfo.InvariantCulture);
 	        }
 	        return ex.AddMetadata<FacebookPelneRexException>();
         }
@@ -1032,7 +1032,7 @@ namespace PelneRex.Plugins.Exceptions
 	        {
 		        // The same four arguments in the same order as the localized text, so the logged
 		        // message lines up field for field.
-		        ex.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("ReceivedFacebookErrorWithErrorCodeSubcodeAndTraceID"), @arg0, @arg1, @arg2, @arg3);
+		        ex.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("ReceivedFacebookErrorWithErrorCodeSubcodeAndTraceID", System.Globalization.CultureInfo.InvariantCulture), @arg0, @arg1, @arg2, @arg3);
 	        }
 	        return ex.AddMetadata<FacebookPelneRexException>();
         }
@@ -1057,7 +1057,7 @@ namespace PelneRex.Plugins.Exceptions
 	        if (!PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
 	        {
 		        // Keep the argument order identical to the localized call above.
-		        ex.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("ReceivedFacebookMarketingErrorWithErrorCodeSubcodeAndTraceID"), @arg0, @arg1, @arg2, @arg3);
+		        ex.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("ReceivedFacebookMarketingErrorWithErrorCodeSubcodeAndTraceID", System.Globalization.CultureInfo.InvariantCulture), @arg0, @arg1, @arg2, @arg3);
 	        }
 	        return ex.AddMetadata<FacebookPelneRexException>();
         }
@@ -1080,7 +1080,7 @@ namespace PelneRex.Plugins.Exceptions
 	        // Same culture guard as above.
 	        if (!PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
 	        {
-		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("SelectedAdAccountMustBePartOfABusiness");
+		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("SelectedAdAccountMustBePartOfABusiness", System.Globalization.CultureInfo.InvariantCulture);
 	        }
 	        return ex.AddMetadata<FacebookPelneRexException>();
         }
@@ -1103,7 +1103,7 @@ namespace PelneRex.Plugins.Exceptions
 	        // Same culture guard as above.
 	        if (!PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
 	        {
-		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("TargetMustBeVisibility");
+		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("TargetMustBeVisibility", System.Globalization.CultureInfo.InvariantCulture);
 	        }
 	        return ex.AddMetadata<FacebookPelneRexException>();
         }
@@ -1126,7 +1126,7 @@ namespace PelneRex.Plugins.Exceptions
 	        // Same culture guard as above.
 	        if (!PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
 	        {
-		        ex.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("TheProvidedLookalikeName0AlreadyExists"), @arg0);
+		        ex.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("TheProvidedLookalikeName0AlreadyExists", System.Globalization.CultureInfo.InvariantCulture), @arg0);
 	        }
 	        return ex.AddMetadata<FacebookPelneRexException>();
         }
@@ -1149,7 +1149,7 @@ namespace PelneRex.Plugins.Exceptions
 	        // Same culture guard as above.
 	        if (!PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
 	        {
-		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("UnableToCreateExportDirectory");
+		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("UnableToCreateExportDirectory", System.Globalization.CultureInfo.InvariantCulture);
 	        }
 	        return ex.AddMetadata<FacebookPelneRexException>();
         }
@@ -1172,7 +1172,7 @@ namespace PelneRex.Plugins.Exceptions
 	        // Same culture guard as above.
 	        if (!PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
 	        {
-		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("UnableToDetermineTheExportDirectory");
+		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("UnableToDetermineTheExportDirectory", System.Globalization.CultureInfo.InvariantCulture);
 	        }
 	        return ex.AddMetadata<FacebookPelneRexException>();
         }
@@ -1195,7 +1195,7 @@ namespace PelneRex.Plugins.Exceptions
 	        // Same culture guard as above.
 	        if (!PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
 	        {
-		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("UnableToGetOfflineEventDetails");
+		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("UnableToGetOfflineEventDetails", System.Globalization.CultureInfo.InvariantCulture);
 	        }
 	        return ex.AddMetadata<FacebookPelneRexException>();
         }
@@ -1221,7 +1221,7 @@ namespace PelneRex.Plugins.Exceptions
 	        {
 		        // A long key repeated verbatim. A single changed character makes GetString return
 		        // null, and string.Format then throws ArgumentNullException.
-		        ex.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("UploadingCouldExecutedInformationAboutCustomAudienceFile0DoesExists"), @arg0);
+		        ex.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("UploadingCouldExecutedInformationAboutCustomAudienceFile0DoesExists", System.Globalization.CultureInfo.InvariantCulture), @arg0);
 	        }
 	        return ex.AddMetadata<FacebookPelneRexException>();
         }
@@ -1245,7 +1245,7 @@ namespace PelneRex.Plugins.Exceptions
 	        if (!PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
 	        {
 		        // The key string must match the ResourceKey value above.
-		        ex.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("UploadingCouldExecutedOutgoingListPath0DoesExists"), @arg0);
+		        ex.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("UploadingCouldExecutedOutgoingListPath0DoesExists", System.Globalization.CultureInfo.InvariantCulture), @arg0);
 	        }
 	        return ex.AddMetadata<FacebookPelneRexException>();
         }
@@ -1271,7 +1271,7 @@ namespace PelneRex.Plugins.Exceptions
 	        {
 		        // A mismatch in this long key string would make GetString return null, and
 		        // string.Format then throws ArgumentNullException.
-		        ex.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("UploadingCouldNotBeExecutedInformationAboutTheOfflineEventIDInFile0DoesNotExistsUploadingWillBeTerminated"), @arg0);
+		        ex.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("UploadingCouldNotBeExecutedInformationAboutTheOfflineEventIDInFile0DoesNotExistsUploadingWillBeTerminated", System.Globalization.CultureInfo.InvariantCulture), @arg0);
 	        }
 	        return ex.AddMetadata<FacebookPelneRexException>();
         }
@@ -1294,7 +1294,7 @@ namespace PelneRex.Plugins.Exceptions
 	        // Same culture guard as above.
 	        if (!PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
 	        {
-		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("UploadQueueRootFolderCannotBeRetrieved");
+		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("UploadQueueRootFolderCannotBeRetrieved", System.Globalization.CultureInfo.InvariantCulture);
 	        }
 	        return ex.AddMetadata<FacebookPelneRexException>();
         }
@@ -1317,7 +1317,7 @@ namespace PelneRex.Plugins.Exceptions
 	        // Same culture guard as above.
 	        if (!PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
 	        {
-		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("ValueMustBeOfTypeCustomAudienceModeAndParameterIsString");
+		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("ValueMustBeOfTypeCustomAudienceModeAndParameterIsString", System.Globalization.CultureInfo.InvariantCulture);
 	        }
 	        return ex.AddMetadata<FacebookPelneRexException>();
         }
@@ -1340,7 +1340,7 @@ namespace PelneRex.Plugins.Exceptions
 	        // Same culture guard as above.
 	        if (!PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.Culture.IsInvariantUICulture())
 	        {
-		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("VideoFailedToUpload");
+		        ex.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.PelneRexExceptions.Facebook.ResourceManager.GetString("VideoFailedToUpload", System.Globalization.CultureInfo.InvariantCulture);
 	        }
 	        return ex.AddMetadata<FacebookPelneRexException>();
         }

@@ -94,10 +94,9 @@ namespace PelneRex.Plugins.Exceptions
             // unset.
             if(!UserExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                // GetString with no culture argument reads the resource for the current UI culture
-                // rather than the invariant one, so which text this yields depends on that culture
-                // and on the resources shipped.
-                exception.InvariantMessage = string.Format(UserExceptions.Facebook.ResourceManager.GetString("AuthenticationWasNotSuccessfulDueToTheFollowingReason"), arg0);
+                // GetString with the invariant culture reads the invariant resource rather than the
+                // one for the current UI culture, so this text does not depend on that culture.
+                exception.InvariantMessage = string.Format(UserExceptions.Facebook.ResourceManager.GetString("AuthenticationWasNotSuccessfulDueToTheFollowingReason", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             // AddMetadata is applied last, after every property is set, so whatever it records
             // sees the final code and key.
@@ -117,7 +116,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if(!UserExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Facebook.ResourceManager.GetString("AuthenticationWasNotSuccessfulSeeErrorLog");
+                exception.InvariantMessage = UserExceptions.Facebook.ResourceManager.GetString("AuthenticationWasNotSuccessfulSeeErrorLog", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<FacebookUserException>();
         }
@@ -133,7 +132,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if(!UserExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Facebook.ResourceManager.GetString("ErrorValidatingClientSecret");
+                exception.InvariantMessage = UserExceptions.Facebook.ResourceManager.GetString("ErrorValidatingClientSecret", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<FacebookUserException>();
         }
@@ -149,7 +148,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if(!UserExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Facebook.ResourceManager.GetString("FacebookAppAdTemplateIsNotProvided");
+                exception.InvariantMessage = UserExceptions.Facebook.ResourceManager.GetString("FacebookAppAdTemplateIsNotProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<FacebookUserException>();
         }
@@ -165,7 +164,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if(!UserExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Facebook.ResourceManager.GetString("FacebookDidNotFindAnyValidInterestFromYourSelection");
+                exception.InvariantMessage = UserExceptions.Facebook.ResourceManager.GetString("FacebookDidNotFindAnyValidInterestFromYourSelection", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<FacebookUserException>();
         }
@@ -181,7 +180,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if(!UserExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Facebook.ResourceManager.GetString("FacebookDidNotFindAnyValidLocationFromYourSelection");
+                exception.InvariantMessage = UserExceptions.Facebook.ResourceManager.GetString("FacebookDidNotFindAnyValidLocationFromYourSelection", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<FacebookUserException>();
         }
@@ -197,7 +196,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if(!UserExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Facebook.ResourceManager.GetString("FacebookMarketingAuthenticationWasNotSuccessful");
+                exception.InvariantMessage = UserExceptions.Facebook.ResourceManager.GetString("FacebookMarketingAuthenticationWasNotSuccessful", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<FacebookUserException>();
         }
@@ -217,7 +216,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if(!UserExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(UserExceptions.Facebook.ResourceManager.GetString("FacebookMarketingAuthenticationWasNotSuccessful2"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.Facebook.ResourceManager.GetString("FacebookMarketingAuthenticationWasNotSuccessful2", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<FacebookUserException>();
         }
@@ -233,7 +232,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if(!UserExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Facebook.ResourceManager.GetString("FacebookMarketingAuthenticationWasNotSuccessful3");
+                exception.InvariantMessage = UserExceptions.Facebook.ResourceManager.GetString("FacebookMarketingAuthenticationWasNotSuccessful3", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<FacebookUserException>();
         }
@@ -249,7 +248,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if(!UserExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Facebook.ResourceManager.GetString("FacebookMarketingChannelCredentialsAreInvalid");
+                exception.InvariantMessage = UserExceptions.Facebook.ResourceManager.GetString("FacebookMarketingChannelCredentialsAreInvalid", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<FacebookUserException>();
         }
@@ -265,7 +264,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if(!UserExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Facebook.ResourceManager.GetString("FacebookTemplateIsNotProvided");
+                exception.InvariantMessage = UserExceptions.Facebook.ResourceManager.GetString("FacebookTemplateIsNotProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<FacebookUserException>();
         }
@@ -281,7 +280,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if(!UserExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Facebook.ResourceManager.GetString("NoMessageSuppliedWithThePost");
+                exception.InvariantMessage = UserExceptions.Facebook.ResourceManager.GetString("NoMessageSuppliedWithThePost", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<FacebookUserException>();
         }
@@ -301,7 +300,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if(!UserExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Facebook.ResourceManager.GetString("OfflineEventAuthenticationWasNotSuccessfulDueToErrorValidatingClientSecret");
+                exception.InvariantMessage = UserExceptions.Facebook.ResourceManager.GetString("OfflineEventAuthenticationWasNotSuccessfulDueToErrorValidatingClientSecret", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<FacebookUserException>();
         }
@@ -321,7 +320,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if(!UserExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(UserExceptions.Facebook.ResourceManager.GetString("OfflineEventAuthenticationWasNotSuccessfulDueToTheFollowingReason0"), arg0);
+                exception.InvariantMessage = string.Format(UserExceptions.Facebook.ResourceManager.GetString("OfflineEventAuthenticationWasNotSuccessfulDueToTheFollowingReason0", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<FacebookUserException>();
         }
@@ -337,7 +336,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if(!UserExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Facebook.ResourceManager.GetString("OfflineEventAuthenticationWasNotSuccessfulSeeErrorLog");
+                exception.InvariantMessage = UserExceptions.Facebook.ResourceManager.GetString("OfflineEventAuthenticationWasNotSuccessfulSeeErrorLog", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<FacebookUserException>();
         }
@@ -353,7 +352,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if(!UserExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Facebook.ResourceManager.GetString("SessionDoesNotMatchCurrentStoredSession");
+                exception.InvariantMessage = UserExceptions.Facebook.ResourceManager.GetString("SessionDoesNotMatchCurrentStoredSession", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<FacebookUserException>();
         }
@@ -369,7 +368,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if(!UserExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Facebook.ResourceManager.GetString("TheFacebookChannelSCredentialsAreInvalid");
+                exception.InvariantMessage = UserExceptions.Facebook.ResourceManager.GetString("TheFacebookChannelSCredentialsAreInvalid", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<FacebookUserException>();
         }
@@ -385,7 +384,7 @@ namespace PelneRex.Plugins.Exceptions
             exception.ResourceGroupName = "Plugins";
             if(!UserExceptions.Facebook.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = UserExceptions.Facebook.ResourceManager.GetString("TheVerificationUrlYouHaveEnteredIsNotValid");
+                exception.InvariantMessage = UserExceptions.Facebook.ResourceManager.GetString("TheVerificationUrlYouHaveEnteredIsNotValid", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<FacebookUserException>();
         }

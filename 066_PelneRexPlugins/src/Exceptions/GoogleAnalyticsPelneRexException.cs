@@ -97,7 +97,7 @@ namespace PelneRex.Plugins.Exceptions
                 // The lookup key must match the ResourceKey set above and the resource property
                 // read for Message. Otherwise the localized and invariant texts describe different
                 // errors.
-                exception0.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("FailedToCreateANewGoogleAnalyticsAdapterObject");
+                exception0.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("FailedToCreateANewGoogleAnalyticsAdapterObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception0.AddMetadata<GoogleAnalyticsPelneRexException>();
         }
@@ -112,7 +112,7 @@ namespace PelneRex.Plugins.Exceptions
             exception0.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.GoogleAnalytics.Culture.IsInvariantUICulture())
             {
-                exception0.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("FailedToGetClientSecret");
+                exception0.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("FailedToGetClientSecret", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception0.AddMetadata<GoogleAnalyticsPelneRexException>();
         }
@@ -127,7 +127,7 @@ namespace PelneRex.Plugins.Exceptions
             exception0.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.GoogleAnalytics.Culture.IsInvariantUICulture())
             {
-                exception0.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("FailedToHandleWebBrowserEvent");
+                exception0.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("FailedToHandleWebBrowserEvent", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception0.AddMetadata<GoogleAnalyticsPelneRexException>();
         }
@@ -142,7 +142,7 @@ namespace PelneRex.Plugins.Exceptions
             exception0.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.GoogleAnalytics.Culture.IsInvariantUICulture())
             {
-                exception0.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("FailedToRequestAccessToken");
+                exception0.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("FailedToRequestAccessToken", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception0.AddMetadata<GoogleAnalyticsPelneRexException>();
         }
@@ -168,7 +168,7 @@ namespace PelneRex.Plugins.Exceptions
                 // If the resource lookup returns null, string.Format throws ArgumentNullException
                 // here, so a missing invariant entry for this key fails the factory instead of
                 // leaving InvariantMessage empty.
-                exception0.InvariantMessage = string.Format(PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("FailedToRetrieveMetrics"), arg0);
+                exception0.InvariantMessage = string.Format(PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("FailedToRetrieveMetrics", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception0.AddMetadata<GoogleAnalyticsPelneRexException>();
         }
@@ -190,7 +190,7 @@ namespace PelneRex.Plugins.Exceptions
             exception0.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.GoogleAnalytics.Culture.IsInvariantUICulture())
             {
-                exception0.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("FailedToRetrieveMetricsMessage");
+                exception0.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("FailedToRetrieveMetricsMessage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception0.AddMetadata<GoogleAnalyticsPelneRexException>();
         }
@@ -213,7 +213,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The invariant text is formatted separately from the localized one and is not
                 // copied from it, so both resource entries must accept the same three arguments.
-                exception0.InvariantMessage = string.Format(PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("FailedToRetrieveMetricsWithDetails"), arg0, arg1, arg2);
+                exception0.InvariantMessage = string.Format(PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("FailedToRetrieveMetricsWithDetails", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1, arg2);
             }
             return exception0.AddMetadata<GoogleAnalyticsPelneRexException>();
         }
@@ -232,7 +232,7 @@ namespace PelneRex.Plugins.Exceptions
             exception0.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.GoogleAnalytics.Culture.IsInvariantUICulture())
             {
-                exception0.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("FailedToRetrieveTheAuthenticationUrlForTheGoogleAnalyticsWebAdaptor");
+                exception0.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("FailedToRetrieveTheAuthenticationUrlForTheGoogleAnalyticsWebAdaptor", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception0.AddMetadata<GoogleAnalyticsPelneRexException>();
         }
@@ -247,7 +247,7 @@ namespace PelneRex.Plugins.Exceptions
             exception0.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.GoogleAnalytics.Culture.IsInvariantUICulture())
             {
-                exception0.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("InvalidClientEitherClientIdOrClientSecretIsInvalid");
+                exception0.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("InvalidClientEitherClientIdOrClientSecretIsInvalid", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception0.AddMetadata<GoogleAnalyticsPelneRexException>();
         }
@@ -268,7 +268,7 @@ namespace PelneRex.Plugins.Exceptions
             exception0.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.GoogleAnalytics.Culture.IsInvariantUICulture())
             {
-                exception0.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("InvalidGrantInvalidRefreshTokenAuthorizationTokenMustBeReset");
+                exception0.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("InvalidGrantInvalidRefreshTokenAuthorizationTokenMustBeReset", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception0.AddMetadata<GoogleAnalyticsPelneRexException>();
         }
@@ -283,7 +283,7 @@ namespace PelneRex.Plugins.Exceptions
             exception0.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.GoogleAnalytics.Culture.IsInvariantUICulture())
             {
-                exception0.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("InvalidRequestEitherClientIdClientSecretOrRefreshTokenIsMissing");
+                exception0.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("InvalidRequestEitherClientIdClientSecretOrRefreshTokenIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception0.AddMetadata<GoogleAnalyticsPelneRexException>();
         }
@@ -298,7 +298,7 @@ namespace PelneRex.Plugins.Exceptions
             exception0.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.GoogleAnalytics.Culture.IsInvariantUICulture())
             {
-                exception0.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("MissingClientIdOrClientSecret");
+                exception0.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("MissingClientIdOrClientSecret", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception0.AddMetadata<GoogleAnalyticsPelneRexException>();
         }
@@ -317,7 +317,7 @@ namespace PelneRex.Plugins.Exceptions
             exception0.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.GoogleAnalytics.Culture.IsInvariantUICulture())
             {
-                exception0.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("RefreshTokenIsInvalidOrMissingAuthorizationTokenMustBeReset");
+                exception0.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("RefreshTokenIsInvalidOrMissingAuthorizationTokenMustBeReset", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception0.AddMetadata<GoogleAnalyticsPelneRexException>();
         }
@@ -332,7 +332,7 @@ namespace PelneRex.Plugins.Exceptions
             exception0.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.GoogleAnalytics.Culture.IsInvariantUICulture())
             {
-                exception0.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("UnauthorizedClientUnauthorizedClientAuthorizationTokenMustBeReset");
+                exception0.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("UnauthorizedClientUnauthorizedClientAuthorizationTokenMustBeReset", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception0.AddMetadata<GoogleAnalyticsPelneRexException>();
         }
@@ -351,7 +351,7 @@ namespace PelneRex.Plugins.Exceptions
             exception0.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.GoogleAnalytics.Culture.IsInvariantUICulture())
             {
-                exception0.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("UnexpectedResponseFromGoogleAuthenticationNoAccessTokenHasBeenGenerated");
+                exception0.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("UnexpectedResponseFromGoogleAuthenticationNoAccessTokenHasBeenGenerated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception0.AddMetadata<GoogleAnalyticsPelneRexException>();
         }
@@ -370,7 +370,7 @@ namespace PelneRex.Plugins.Exceptions
             exception0.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.GoogleAnalytics.Culture.IsInvariantUICulture())
             {
-                exception0.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("UnexpectedResponseFromGoogleAuthenticationNoRefreshToken");
+                exception0.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("UnexpectedResponseFromGoogleAuthenticationNoRefreshToken", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception0.AddMetadata<GoogleAnalyticsPelneRexException>();
         }
@@ -389,7 +389,7 @@ namespace PelneRex.Plugins.Exceptions
             exception0.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.GoogleAnalytics.Culture.IsInvariantUICulture())
             {
-                exception0.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("UnexpectedResponseFromGoogleAuthenticationNoRefreshTokenHasBeenGenerated");
+                exception0.InvariantMessage = PelneRexExceptions.GoogleAnalytics.ResourceManager.GetString("UnexpectedResponseFromGoogleAuthenticationNoRefreshTokenHasBeenGenerated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception0.AddMetadata<GoogleAnalyticsPelneRexException>();
         }

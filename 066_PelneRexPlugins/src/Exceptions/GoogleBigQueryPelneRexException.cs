@@ -99,10 +99,9 @@ namespace PelneRex.Plugins.Exceptions
             // otherwise Message is already untranslated and InvariantMessage stays unset.
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleBigQuery.Culture))
             {
-                // GetString without a culture argument looks up the neutral resources only if
-                // ResourceManager is resolving for the invariant culture; the key string must
-                // match ResourceKey exactly.
-                ret.InvariantMessage = PelneRexExceptions.GoogleBigQuery.ResourceManager.GetString("GoogleBigQueryIsMissingAPIConfigurationDetails");
+                // GetString with the invariant culture looks up the neutral resources; the key
+                // string must match ResourceKey exactly.
+                ret.InvariantMessage = PelneRexExceptions.GoogleBigQuery.ResourceManager.GetString("GoogleBigQueryIsMissingAPIConfigurationDetails", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata runs last so it sees the final code and keys rather than the constructor
             // defaults.
@@ -124,7 +123,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleBigQuery.Culture))
             {
-                ret.InvariantMessage = PelneRexExceptions.GoogleBigQuery.ResourceManager.GetString("GoogleBigQueryPluginFailedToDeserializeAPIConfigurationDetails");
+                ret.InvariantMessage = PelneRexExceptions.GoogleBigQuery.ResourceManager.GetString("GoogleBigQueryPluginFailedToDeserializeAPIConfigurationDetails", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<GoogleBigQueryPelneRexException>();
         }
@@ -146,7 +145,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleBigQuery.Culture))
             {
-                ret.InvariantMessage = PelneRexExceptions.GoogleBigQuery.ResourceManager.GetString("ODBCCommandIsRequired");
+                ret.InvariantMessage = PelneRexExceptions.GoogleBigQuery.ResourceManager.GetString("ODBCCommandIsRequired", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<GoogleBigQueryPelneRexException>();
         }
@@ -164,7 +163,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleBigQuery.Culture))
             {
-                ret.InvariantMessage = PelneRexExceptions.GoogleBigQuery.ResourceManager.GetString("ProjectIdIsRequiredForAPIImports");
+                ret.InvariantMessage = PelneRexExceptions.GoogleBigQuery.ResourceManager.GetString("ProjectIdIsRequiredForAPIImports", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<GoogleBigQueryPelneRexException>();
         }
@@ -182,7 +181,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleBigQuery.Culture))
             {
-                ret.InvariantMessage = PelneRexExceptions.GoogleBigQuery.ResourceManager.GetString("ServiceAccountJsonPathIsRequiredForAPIImports");
+                ret.InvariantMessage = PelneRexExceptions.GoogleBigQuery.ResourceManager.GetString("ServiceAccountJsonPathIsRequiredForAPIImports", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<GoogleBigQueryPelneRexException>();
         }
@@ -204,7 +203,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The same arg0 is formatted into the invariant text, so both messages name the
                 // same table.
-                ret.InvariantMessage = string.Format(PelneRexExceptions.GoogleBigQuery.ResourceManager.GetString("TableNotFound"), arg0);
+                ret.InvariantMessage = string.Format(PelneRexExceptions.GoogleBigQuery.ResourceManager.GetString("TableNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ret.AddMetadata<GoogleBigQueryPelneRexException>();
         }
@@ -222,7 +221,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleBigQuery.Culture))
             {
-                ret.InvariantMessage = PelneRexExceptions.GoogleBigQuery.ResourceManager.GetString("ThereAreNoResultsHaveBeenReturned");
+                ret.InvariantMessage = PelneRexExceptions.GoogleBigQuery.ResourceManager.GetString("ThereAreNoResultsHaveBeenReturned", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<GoogleBigQueryPelneRexException>();
         }

@@ -73,7 +73,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The key is passed as a literal string, so it must be kept in step with the
                 // property name used above.
-                ex.InvariantMessage = string.Format(Globalization.UserExceptions.GoogleBigQuery.ResourceManager.GetString("AttributeColumnCannotBeUsedInThisContextAsItHoldsAListOfComplexTypesOfRecordsThatIsNotCurrentlySupported"), arg0);
+                ex.InvariantMessage = string.Format(Globalization.UserExceptions.GoogleBigQuery.ResourceManager.GetString("AttributeColumnCannotBeUsedInThisContextAsItHoldsAListOfComplexTypesOfRecordsThatIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<GoogleBigQueryUserException>();
         }
@@ -86,7 +86,7 @@ namespace PelneRex.Plugins.Exceptions
             var ex = new GoogleBigQueryUserException(messageInUICulture) { ExceptionCode = "Plugins-GoogleBigQuery-1A551C2D", ResourceKey = "AttributeTypeDoesNotSupportGetingValues", ResourceFileName = "GoogleBigQuery", ResourceGroupName = "Plugins" };
             if (!Globalization.UserExceptions.GoogleBigQuery.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(Globalization.UserExceptions.GoogleBigQuery.ResourceManager.GetString("AttributeTypeDoesNotSupportGetingValues"), arg0);
+                ex.InvariantMessage = string.Format(Globalization.UserExceptions.GoogleBigQuery.ResourceManager.GetString("AttributeTypeDoesNotSupportGetingValues", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<GoogleBigQueryUserException>();
         }
@@ -103,7 +103,7 @@ namespace PelneRex.Plugins.Exceptions
             var ex = new GoogleBigQueryUserException(messageInUICulture) { ExceptionCode = "Plugins-GoogleBigQuery-B6316861", ResourceKey = "GreaterThanOperatorUsingAttributeColumnOfTypeIsNotSupportedInGoogleBigQuery", ResourceFileName = "GoogleBigQuery", ResourceGroupName = "Plugins" };
             if (!Globalization.UserExceptions.GoogleBigQuery.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(Globalization.UserExceptions.GoogleBigQuery.ResourceManager.GetString("GreaterThanOperatorUsingAttributeColumnOfTypeIsNotSupportedInGoogleBigQuery"), arg0);
+                ex.InvariantMessage = string.Format(Globalization.UserExceptions.GoogleBigQuery.ResourceManager.GetString("GreaterThanOperatorUsingAttributeColumnOfTypeIsNotSupportedInGoogleBigQuery", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<GoogleBigQueryUserException>();
         }
@@ -117,7 +117,7 @@ namespace PelneRex.Plugins.Exceptions
             var ex = new GoogleBigQueryUserException(messageInUICulture) { ExceptionCode = "Plugins-GoogleBigQuery-128247FA", ResourceKey = "GreaterThanOrEqualOperatorUsingAttributeColumnOfTypeIsNotSupportedInGoogleBigQuery", ResourceFileName = "GoogleBigQuery", ResourceGroupName = "Plugins" };
             if (!Globalization.UserExceptions.GoogleBigQuery.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(Globalization.UserExceptions.GoogleBigQuery.ResourceManager.GetString("GreaterThanOrEqualOperatorUsingAttributeColumnOfTypeIsNotSupportedInGoogleBigQuery"), arg0);
+                ex.InvariantMessage = string.Format(Globalization.UserExceptions.GoogleBigQuery.ResourceManager.GetString("GreaterThanOrEqualOperatorUsingAttributeColumnOfTypeIsNotSupportedInGoogleBigQuery", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<GoogleBigQueryUserException>();
         }
@@ -131,7 +131,7 @@ namespace PelneRex.Plugins.Exceptions
             var ex = new GoogleBigQueryUserException(messageInUICulture) { ExceptionCode = "Plugins-GoogleBigQuery-D66869F4", ResourceKey = "LessThanOperatorUsingAttributeColumnOfTypeIsNotSupportedInGoogleBigQuery", ResourceFileName = "GoogleBigQuery", ResourceGroupName = "Plugins" };
             if (!Globalization.UserExceptions.GoogleBigQuery.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(Globalization.UserExceptions.GoogleBigQuery.ResourceManager.GetString("LessThanOperatorUsingAttributeColumnOfTypeIsNotSupportedInGoogleBigQuery"), arg0);
+                ex.InvariantMessage = string.Format(Globalization.UserExceptions.GoogleBigQuery.ResourceManager.GetString("LessThanOperatorUsingAttributeColumnOfTypeIsNotSupportedInGoogleBigQuery", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<GoogleBigQueryUserException>();
         }
@@ -145,7 +145,7 @@ namespace PelneRex.Plugins.Exceptions
             var ex = new GoogleBigQueryUserException(messageInUICulture) { ExceptionCode = "Plugins-GoogleBigQuery-1DC1F866", ResourceKey = "LessThanOrEqualToOperatorUsingAttributeColumnOfTypeIsNotSupportedInGoogleBigQuery", ResourceFileName = "GoogleBigQuery", ResourceGroupName = "Plugins" };
             if (!Globalization.UserExceptions.GoogleBigQuery.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(Globalization.UserExceptions.GoogleBigQuery.ResourceManager.GetString("LessThanOrEqualToOperatorUsingAttributeColumnOfTypeIsNotSupportedInGoogleBigQuery"), arg0);
+                ex.InvariantMessage = string.Format(Globalization.UserExceptions.GoogleBigQuery.ResourceManager.GetString("LessThanOrEqualToOperatorUsingAttributeColumnOfTypeIsNotSupportedInGoogleBigQuery", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<GoogleBigQueryUserException>();
         }
@@ -163,7 +163,7 @@ namespace PelneRex.Plugins.Exceptions
             var ex = new GoogleBigQueryUserException(messageInUICulture) { ExceptionCode = "Plugins-GoogleBigQuery-46C1CA23", ResourceKey = "NthingIsNotNotSupportedWithGoggleBigQuery", ResourceFileName = "GoogleBigQuery", ResourceGroupName = "Plugins" };
             if (!Globalization.UserExceptions.GoogleBigQuery.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Globalization.UserExceptions.GoogleBigQuery.ResourceManager.GetString("NthingIsNotNotSupportedWithGoggleBigQuery");
+                ex.InvariantMessage = Globalization.UserExceptions.GoogleBigQuery.ResourceManager.GetString("NthingIsNotNotSupportedWithGoggleBigQuery", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<GoogleBigQueryUserException>();
         }
@@ -176,7 +176,7 @@ namespace PelneRex.Plugins.Exceptions
             var ex = new GoogleBigQueryUserException(messageInUICulture) { ExceptionCode = "Plugins-GoogleBigQuery-E0BF8EA0", ResourceKey = "TheQueryIsNotSupportedInGoogleBigQuery", ResourceFileName = "GoogleBigQuery", ResourceGroupName = "Plugins" };
             if (!Globalization.UserExceptions.GoogleBigQuery.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Globalization.UserExceptions.GoogleBigQuery.ResourceManager.GetString("TheQueryIsNotSupportedInGoogleBigQuery");
+                ex.InvariantMessage = Globalization.UserExceptions.GoogleBigQuery.ResourceManager.GetString("TheQueryIsNotSupportedInGoogleBigQuery", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<GoogleBigQueryUserException>();
         }
@@ -190,7 +190,7 @@ namespace PelneRex.Plugins.Exceptions
             var ex = new GoogleBigQueryUserException(messageInUICulture) { ExceptionCode = "Plugins-GoogleBigQuery-B7BE06B4", ResourceKey = "ThisAttributeComparisonIsNotCurrentlySupported", ResourceFileName = "GoogleBigQuery", ResourceGroupName = "Plugins" };
             if (!Globalization.UserExceptions.GoogleBigQuery.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Globalization.UserExceptions.GoogleBigQuery.ResourceManager.GetString("ThisAttributeComparisonIsNotCurrentlySupported");
+                ex.InvariantMessage = Globalization.UserExceptions.GoogleBigQuery.ResourceManager.GetString("ThisAttributeComparisonIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<GoogleBigQueryUserException>();
         }

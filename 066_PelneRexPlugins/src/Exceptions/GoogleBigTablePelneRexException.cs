@@ -90,7 +90,7 @@ namespace PelneRex.Plugins.Exceptions
             // since each file keeps its own culture.
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleBigTable.Culture))
             {
-                ret.InvariantMessage = PelneRexExceptions.GoogleBigTable.ResourceManager.GetString("AggregateAttributeTableRequiresAPrimaryKey");
+                ret.InvariantMessage = PelneRexExceptions.GoogleBigTable.ResourceManager.GetString("AggregateAttributeTableRequiresAPrimaryKey", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<GoogleBigTablePelneRexException>();
         }
@@ -112,7 +112,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The invariant text is formatted with the same argument so both messages describe
                 // the same table.
-                ret.InvariantMessage = string.Format(PelneRexExceptions.GoogleBigTable.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTable"), arg0);
+                ret.InvariantMessage = string.Format(PelneRexExceptions.GoogleBigTable.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTable", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ret.AddMetadata<GoogleBigTablePelneRexException>();
         }
@@ -131,7 +131,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleBigTable.Culture))
             {
-                ret.InvariantMessage = PelneRexExceptions.GoogleBigTable.ResourceManager.GetString("NoResultsHaveBeenReturned");
+                ret.InvariantMessage = PelneRexExceptions.GoogleBigTable.ResourceManager.GetString("NoResultsHaveBeenReturned", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<GoogleBigTablePelneRexException>();
         }

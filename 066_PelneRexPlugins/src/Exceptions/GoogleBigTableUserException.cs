@@ -67,7 +67,7 @@ namespace PelneRex.Plugins.Exceptions
             // When the resource culture is invariant, InvariantMessage is not assigned here.
             if (!Globalization.UserExceptions.GoogleBigTable.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Globalization.UserExceptions.GoogleBigTable.ResourceManager.GetString("AttributeAggregateJoinNotFound");
+                ex.InvariantMessage = Globalization.UserExceptions.GoogleBigTable.ResourceManager.GetString("AttributeAggregateJoinNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<GoogleBigTableUserException>();
         }
@@ -81,7 +81,7 @@ namespace PelneRex.Plugins.Exceptions
             var ex = new GoogleBigTableUserException(messageInUICulture) { ExceptionCode = "Plugins-GoogleBigTable-6DB5E31C", ResourceKey = "AttributeComparisonIsNotCurrentlySupported", ResourceFileName = "GoogleBigTable", ResourceGroupName = "Plugins" };
             if (!Globalization.UserExceptions.GoogleBigTable.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = Globalization.UserExceptions.GoogleBigTable.ResourceManager.GetString("AttributeComparisonIsNotCurrentlySupported");
+                ex.InvariantMessage = Globalization.UserExceptions.GoogleBigTable.ResourceManager.GetString("AttributeComparisonIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<GoogleBigTableUserException>();
         }
@@ -96,7 +96,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!Globalization.UserExceptions.GoogleBigTable.Culture.IsInvariantUICulture())
             {
                 // The same arg0 is formatted so both messages name the same attribute type.
-                ex.InvariantMessage = string.Format(Globalization.UserExceptions.GoogleBigTable.ResourceManager.GetString("AttributeTypeDoesNotSupportGettingValues"), arg0);
+                ex.InvariantMessage = string.Format(Globalization.UserExceptions.GoogleBigTable.ResourceManager.GetString("AttributeTypeDoesNotSupportGettingValues", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata<GoogleBigTableUserException>();
         }
@@ -111,7 +111,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The literal key must match the property name used above, or the lookup returns a
                 // different result from the UI text.
-                ex.InvariantMessage = Globalization.UserExceptions.GoogleBigTable.ResourceManager.GetString("QueryIsNotSupportedInGoogleBigTable");
+                ex.InvariantMessage = Globalization.UserExceptions.GoogleBigTable.ResourceManager.GetString("QueryIsNotSupportedInGoogleBigTable", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata<GoogleBigTableUserException>();
         }

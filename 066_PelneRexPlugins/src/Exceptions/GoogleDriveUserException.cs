@@ -79,7 +79,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!UserExceptions.GoogleDrive.Culture.IsInvariantUICulture())
             {
                 exception_instance.InvariantMessage =
-                    UserExceptions.GoogleDrive.ResourceManager.GetString("AuthorizingCodeHasFailed");
+                    UserExceptions.GoogleDrive.ResourceManager.GetString("AuthorizingCodeHasFailed", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception_instance.AddMetadata<GoogleDriveUserException>();
@@ -100,7 +100,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!UserExceptions.GoogleDrive.Culture.IsInvariantUICulture())
             {
                 exception_instance.InvariantMessage =
-                    UserExceptions.GoogleDrive.ResourceManager.GetString("FailedToCheckFolderContents");
+                    UserExceptions.GoogleDrive.ResourceManager.GetString("FailedToCheckFolderContents", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception_instance.AddMetadata<GoogleDriveUserException>();
@@ -125,7 +125,7 @@ namespace PelneRex.Plugins.Exceptions
                 // The invariant copy gets the same argument, so logs name the same folder the user
                 // saw.
                 exception_instance.InvariantMessage =
-                    string.Format(UserExceptions.GoogleDrive.ResourceManager.GetString("FailedToDeleteFolder"), arg0);
+                    string.Format(UserExceptions.GoogleDrive.ResourceManager.GetString("FailedToDeleteFolder", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception_instance.AddMetadata<GoogleDriveUserException>();
@@ -146,7 +146,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!UserExceptions.GoogleDrive.Culture.IsInvariantUICulture())
             {
                 exception_instance.InvariantMessage =
-                    UserExceptions.GoogleDrive.ResourceManager.GetString("FailedToLoadContents");
+                    UserExceptions.GoogleDrive.ResourceManager.GetString("FailedToLoadContents", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception_instance.AddMetadata<GoogleDriveUserException>();
@@ -171,7 +171,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!UserExceptions.GoogleDrive.Culture.IsInvariantUICulture())
             {
                 exception_instance.InvariantMessage =
-                    UserExceptions.GoogleDrive.ResourceManager.GetString("FailedToLoadContentsOrContentsNotFound");
+                    UserExceptions.GoogleDrive.ResourceManager.GetString("FailedToLoadContentsOrContentsNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception_instance.AddMetadata<GoogleDriveUserException>();
@@ -192,7 +192,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!UserExceptions.GoogleDrive.Culture.IsInvariantUICulture())
             {
                 exception_instance.InvariantMessage =
-                    UserExceptions.GoogleDrive.ResourceManager.GetString("FailedToLoadRootFolders");
+                    UserExceptions.GoogleDrive.ResourceManager.GetString("FailedToLoadRootFolders", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception_instance.AddMetadata<GoogleDriveUserException>();
@@ -217,7 +217,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!UserExceptions.GoogleDrive.Culture.IsInvariantUICulture())
             {
                 exception_instance.InvariantMessage =
-                    UserExceptions.GoogleDrive.ResourceManager.GetString("FailedToMakeFilePubliclyAvailable");
+                    UserExceptions.GoogleDrive.ResourceManager.GetString("FailedToMakeFilePubliclyAvailable", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception_instance.AddMetadata<GoogleDriveUserException>();
@@ -238,7 +238,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!UserExceptions.GoogleDrive.Culture.IsInvariantUICulture())
             {
                 exception_instance.InvariantMessage =
-                    UserExceptions.GoogleDrive.ResourceManager.GetString("FailedToUploadFile");
+                    UserExceptions.GoogleDrive.ResourceManager.GetString("FailedToUploadFile", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception_instance.AddMetadata<GoogleDriveUserException>();
@@ -263,7 +263,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!UserExceptions.GoogleDrive.Culture.IsInvariantUICulture())
             {
                 exception.InvariantMessage =
-                    string.Format(UserExceptions.GoogleDrive.ResourceManager.GetString("FileWithTheNameAlreadyExists"), arg0);
+                    string.Format(UserExceptions.GoogleDrive.ResourceManager.GetString("FileWithTheNameAlreadyExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<GoogleDriveUserException>();
@@ -287,7 +287,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!UserExceptions.GoogleDrive.Culture.IsInvariantUICulture())
             {
                 exception.InvariantMessage =
-                    UserExceptions.GoogleDrive.ResourceManager.GetString("FolderCannotBeDeletedBecauseItHasContents");
+                    UserExceptions.GoogleDrive.ResourceManager.GetString("FolderCannotBeDeletedBecauseItHasContents", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<GoogleDriveUserException>();

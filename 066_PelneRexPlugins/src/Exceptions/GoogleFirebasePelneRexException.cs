@@ -77,7 +77,7 @@ namespace PelneRex.Plugins.Exceptions
             // one. Otherwise Message is already invariant and InvariantMessage keeps its default.
             if (!PelneRexExceptions.GoogleFirebase.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.GoogleFirebase.ResourceManager.GetString("NoMailMergeHasBeenGeneratedSendingWillBeTerminated");
+                result.InvariantMessage = PelneRexExceptions.GoogleFirebase.ResourceManager.GetString("NoMailMergeHasBeenGeneratedSendingWillBeTerminated", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata runs last, so it sees the final code and resource fields from the
             // initializer.

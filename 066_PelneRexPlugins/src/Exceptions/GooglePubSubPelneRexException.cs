@@ -73,7 +73,7 @@ namespace PelneRex.Plugins.Exceptions
             // one may differ. It is fetched by the same key as the ResourceKey set above.
             if (!PelneRexExceptions.GooglePubSub.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.GooglePubSub.ResourceManager.GetString("FailedToCreateNewGooglePubSubConnector");
+                result.InvariantMessage = PelneRexExceptions.GooglePubSub.ResourceManager.GetString("FailedToCreateNewGooglePubSubConnector", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<GooglePubSubPelneRexException>();    
         }

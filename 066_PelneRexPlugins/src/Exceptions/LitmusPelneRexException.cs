@@ -74,7 +74,7 @@ namespace PelneRex.Plugins.Exceptions
             // left unset to avoid a duplicate of the message.
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Litmus.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.Litmus.ResourceManager.GetString("LitmusEmailTestIDHasNotBeenSet");
+                ex.InvariantMessage = PelneRexExceptions.Litmus.ResourceManager.GetString("LitmusEmailTestIDHasNotBeenSet", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }

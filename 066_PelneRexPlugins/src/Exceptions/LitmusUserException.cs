@@ -74,7 +74,7 @@ namespace PelneRex.Plugins.Exceptions
             // InvariantMessage must cope with it being left unset in the invariant case.
             if (!UserExceptions.Litmus.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Litmus.ResourceManager.GetString("NoLitmusCredentialsHaveBeenConfigured");
+                ex.InvariantMessage = UserExceptions.Litmus.ResourceManager.GetString("NoLitmusCredentialsHaveBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -96,7 +96,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!UserExceptions.Litmus.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Litmus.ResourceManager.GetString("UnableToCreateALitmusEmailTest");
+                ex.InvariantMessage = UserExceptions.Litmus.ResourceManager.GetString("UnableToCreateALitmusEmailTest", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }

@@ -81,7 +81,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The invariant copy is formatted with the same arg0, so both copies carry the
                 // same error detail even when the surrounding text differs.
-                ex.InvariantMessage = string.Format(PelneRexExceptions.LiveRamp.ResourceManager.GetString("DistributeSegmentToDestinationAccountWasRequestedButReturnedAnError"), arg0);
+                ex.InvariantMessage = string.Format(PelneRexExceptions.LiveRamp.ResourceManager.GetString("DistributeSegmentToDestinationAccountWasRequestedButReturnedAnError", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }
@@ -109,7 +109,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.LiveRamp.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.LiveRamp.ResourceManager.GetString("DistributeSegmentToDestinationAccountWasRequestedButReturnedZeroValue");
+                ex.InvariantMessage = PelneRexExceptions.LiveRamp.ResourceManager.GetString("DistributeSegmentToDestinationAccountWasRequestedButReturnedZeroValue", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -140,7 +140,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // InvariantMessage holds only the resource text; the inner exception's own message
                 // is not added to it.
-                ex.InvariantMessage = PelneRexExceptions.LiveRamp.ResourceManager.GetString("FailedToAddSegmentToDestinationAccount");
+                ex.InvariantMessage = PelneRexExceptions.LiveRamp.ResourceManager.GetString("FailedToAddSegmentToDestinationAccount", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -169,7 +169,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.LiveRamp.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.LiveRamp.ResourceManager.GetString("FailedToCreateANewChannelLiveRampChannelObject");
+                ex.InvariantMessage = PelneRexExceptions.LiveRamp.ResourceManager.GetString("FailedToCreateANewChannelLiveRampChannelObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -198,7 +198,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.LiveRamp.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.LiveRamp.ResourceManager.GetString("FailedToFetchDestinationAccounts");
+                ex.InvariantMessage = PelneRexExceptions.LiveRamp.ResourceManager.GetString("FailedToFetchDestinationAccounts", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -227,7 +227,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.LiveRamp.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.LiveRamp.ResourceManager.GetString("FailedToPerformLiveRampPreExecutionInitialization");
+                ex.InvariantMessage = PelneRexExceptions.LiveRamp.ResourceManager.GetString("FailedToPerformLiveRampPreExecutionInitialization", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -256,7 +256,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.LiveRamp.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.LiveRamp.ResourceManager.GetString("FailedToPerformSegmentLookup");
+                ex.InvariantMessage = PelneRexExceptions.LiveRamp.ResourceManager.GetString("FailedToPerformSegmentLookup", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -285,7 +285,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.LiveRamp.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.LiveRamp.ResourceManager.GetString("FailedToRemoveTheAttributes");
+                ex.InvariantMessage = PelneRexExceptions.LiveRamp.ResourceManager.GetString("FailedToRemoveTheAttributes", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -310,7 +310,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.LiveRamp.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.LiveRamp.ResourceManager.GetString("NoLiveRampSubscriptionGroupHasBeenProvided");
+                ex.InvariantMessage = PelneRexExceptions.LiveRamp.ResourceManager.GetString("NoLiveRampSubscriptionGroupHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -339,7 +339,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.LiveRamp.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.LiveRamp.ResourceManager.GetString("TheConfiguredLiveRampIdentityLinkSubscriptionGroupChannelNotMatchToTheCurrentExecutingChannel");
+                ex.InvariantMessage = PelneRexExceptions.LiveRamp.ResourceManager.GetString("TheConfiguredLiveRampIdentityLinkSubscriptionGroupChannelNotMatchToTheCurrentExecutingChannel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }

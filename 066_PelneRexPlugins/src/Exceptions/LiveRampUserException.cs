@@ -71,7 +71,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!UserExceptions.LiveRamp.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.LiveRamp.ResourceManager.GetString("CannotUploadLessThan25Records");
+                ex.InvariantMessage = UserExceptions.LiveRamp.ResourceManager.GetString("CannotUploadLessThan25Records", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -93,7 +93,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!UserExceptions.LiveRamp.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.LiveRamp.ResourceManager.GetString("CannotUploadMoreThan500000000Records");
+                ex.InvariantMessage = UserExceptions.LiveRamp.ResourceManager.GetString("CannotUploadMoreThan500000000Records", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -113,7 +113,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!UserExceptions.LiveRamp.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.LiveRamp.ResourceManager.GetString("OfferActivityIsConfiguredWithAMismatchedChannel");
+                ex.InvariantMessage = UserExceptions.LiveRamp.ResourceManager.GetString("OfferActivityIsConfiguredWithAMismatchedChannel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -138,7 +138,7 @@ namespace PelneRex.Plugins.Exceptions
             // the same placeholder count for this to succeed.
             if (!UserExceptions.LiveRamp.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(UserExceptions.LiveRamp.ResourceManager.GetString("TheAPIBaseURL0IsInvalid"), arg0);
+                ex.InvariantMessage = string.Format(UserExceptions.LiveRamp.ResourceManager.GetString("TheAPIBaseURL0IsInvalid", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }

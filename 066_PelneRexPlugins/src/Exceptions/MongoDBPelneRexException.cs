@@ -87,7 +87,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // Looked up by the same key name as the property on the line above. Renaming a
                 // resource entry means changing both places.
-                e.InvariantMessage = PelneRexExceptions.MongoDB.ResourceManager.GetString("AggregateAttributeTableRequiresAPrimaryKeyToBeConfigured");
+                e.InvariantMessage = PelneRexExceptions.MongoDB.ResourceManager.GetString("AggregateAttributeTableRequiresAPrimaryKeyToBeConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             // These assignments must come after the constructor, because the constructor has just
             // set the generic defaults. Setting them earlier would let the defaults win.
@@ -114,7 +114,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The same arg0 is applied to both templates, so the localized and original
                 // messages name the same value.
-                e.InvariantMessage = string.Format(PelneRexExceptions.MongoDB.ResourceManager.GetString("CollectionWasNotFound"), arg0);
+                e.InvariantMessage = string.Format(PelneRexExceptions.MongoDB.ResourceManager.GetString("CollectionWasNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             e.ExceptionCode = "Plugins-MongoDB-D3D73300";
             e.ResourceKey = "CollectionWasNotFound";
@@ -130,7 +130,7 @@ namespace PelneRex.Plugins.Exceptions
             var e = new MongoDBPelneRexException(message);
             if(!PelneRexExceptions.MongoDB.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.MongoDB.ResourceManager.GetString("ConnectionStringWasNotSet");
+                e.InvariantMessage = PelneRexExceptions.MongoDB.ResourceManager.GetString("ConnectionStringWasNotSet", System.Globalization.CultureInfo.InvariantCulture);
             }
             e.ExceptionCode = "Plugins-MongoDB-E4B20129";
             e.ResourceKey = "ConnectionStringWasNotSet";
@@ -150,7 +150,7 @@ namespace PelneRex.Plugins.Exceptions
             var e = new MongoDBPelneRexException(message);
             if(!PelneRexExceptions.MongoDB.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = string.Format(PelneRexExceptions.MongoDB.ResourceManager.GetString("DecisionAttributeIsNotSupported"), arg0);
+                e.InvariantMessage = string.Format(PelneRexExceptions.MongoDB.ResourceManager.GetString("DecisionAttributeIsNotSupported", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             e.ExceptionCode = "Plugins-MongoDB-BC24C9CD";
             e.ResourceKey = "DecisionAttributeIsNotSupported";
@@ -166,7 +166,7 @@ namespace PelneRex.Plugins.Exceptions
             var e = new MongoDBPelneRexException(message);
             if(!PelneRexExceptions.MongoDB.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.MongoDB.ResourceManager.GetString("DeleteIsNotPermittedWithoutAFilter");
+                e.InvariantMessage = PelneRexExceptions.MongoDB.ResourceManager.GetString("DeleteIsNotPermittedWithoutAFilter", System.Globalization.CultureInfo.InvariantCulture);
             }
             e.ExceptionCode = "Plugins-MongoDB-6FF9DAB5";
             e.ResourceKey = "DeleteIsNotPermittedWithoutAFilter";
@@ -182,7 +182,7 @@ namespace PelneRex.Plugins.Exceptions
             var e = new MongoDBPelneRexException(message);
             if(!PelneRexExceptions.MongoDB.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.MongoDB.ResourceManager.GetString("InvalidContextType");
+                e.InvariantMessage = PelneRexExceptions.MongoDB.ResourceManager.GetString("InvalidContextType", System.Globalization.CultureInfo.InvariantCulture);
             }
             e.ExceptionCode = "Plugins-MongoDB-58C5B164";
             e.ResourceKey = "InvalidContextType";
@@ -198,7 +198,7 @@ namespace PelneRex.Plugins.Exceptions
             var e = new MongoDBPelneRexException(message);
             if(!PelneRexExceptions.MongoDB.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.MongoDB.ResourceManager.GetString("MongoDBDatabaseIsNotSet");
+                e.InvariantMessage = PelneRexExceptions.MongoDB.ResourceManager.GetString("MongoDBDatabaseIsNotSet", System.Globalization.CultureInfo.InvariantCulture);
             }
             e.ExceptionCode = "Plugins-MongoDB-CFAC048A";
             e.ResourceKey = "MongoDBDatabaseIsNotSet";
@@ -214,7 +214,7 @@ namespace PelneRex.Plugins.Exceptions
             var e = new MongoDBPelneRexException(message);
             if(!PelneRexExceptions.MongoDB.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.MongoDB.ResourceManager.GetString("MongodbOperationFailed");
+                e.InvariantMessage = PelneRexExceptions.MongoDB.ResourceManager.GetString("MongodbOperationFailed", System.Globalization.CultureInfo.InvariantCulture);
             }
             e.ExceptionCode = "Plugins-MongoDB-24ECE294";
             e.ResourceKey = "MongodbOperationFailed";
@@ -234,7 +234,7 @@ namespace PelneRex.Plugins.Exceptions
             var e = new MongoDBPelneRexException(message);
             if(!PelneRexExceptions.MongoDB.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.MongoDB.ResourceManager.GetString("MongoDBPluginDoesNotCurrentlySupportCountDistinctAggregations");
+                e.InvariantMessage = PelneRexExceptions.MongoDB.ResourceManager.GetString("MongoDBPluginDoesNotCurrentlySupportCountDistinctAggregations", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Must match the first argument of the ExceptionDisplay attribute above character for
             // character.
@@ -252,7 +252,7 @@ namespace PelneRex.Plugins.Exceptions
             var e = new MongoDBPelneRexException(message);
             if(!PelneRexExceptions.MongoDB.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.MongoDB.ResourceManager.GetString("OdbcCommandWasNotSet");
+                e.InvariantMessage = PelneRexExceptions.MongoDB.ResourceManager.GetString("OdbcCommandWasNotSet", System.Globalization.CultureInfo.InvariantCulture);
             }
             e.ExceptionCode = "Plugins-MongoDB-AF64AB27";
             e.ResourceKey = "OdbcCommandWasNotSet";
@@ -268,7 +268,7 @@ namespace PelneRex.Plugins.Exceptions
             var e = new MongoDBPelneRexException(message);
             if(!PelneRexExceptions.MongoDB.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.MongoDB.ResourceManager.GetString("ThereAreNoResultsHaveBeenReturned");
+                e.InvariantMessage = PelneRexExceptions.MongoDB.ResourceManager.GetString("ThereAreNoResultsHaveBeenReturned", System.Globalization.CultureInfo.InvariantCulture);
             }
             e.ExceptionCode = "Plugins-MongoDB-474CB7BE";
             e.ResourceKey = "ThereAreNoResultsHaveBeenReturned";
@@ -284,7 +284,7 @@ namespace PelneRex.Plugins.Exceptions
             var e = new MongoDBPelneRexException(message);
             if(!PelneRexExceptions.MongoDB.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.MongoDB.ResourceManager.GetString("UnexpectedDatabaseConnector");
+                e.InvariantMessage = PelneRexExceptions.MongoDB.ResourceManager.GetString("UnexpectedDatabaseConnector", System.Globalization.CultureInfo.InvariantCulture);
             }
             e.ExceptionCode = "Plugins-MongoDB-9617C9B7";
             e.ResourceKey = "UnexpectedDatabaseConnector";
@@ -300,7 +300,7 @@ namespace PelneRex.Plugins.Exceptions
             var e = new MongoDBPelneRexException(message);
             if(!PelneRexExceptions.MongoDB.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.MongoDB.ResourceManager.GetString("UnexpectedDecisionRuleType");
+                e.InvariantMessage = PelneRexExceptions.MongoDB.ResourceManager.GetString("UnexpectedDecisionRuleType", System.Globalization.CultureInfo.InvariantCulture);
             }
             e.ExceptionCode = "Plugins-MongoDB-2AEA1B47";
             e.ResourceKey = "UnexpectedDecisionRuleType";

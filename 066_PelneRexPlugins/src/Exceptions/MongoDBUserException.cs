@@ -65,7 +65,7 @@ namespace PelneRex.Plugins.Exceptions
             return new MongoDBUserException(message)
             {
             ExceptionCode = "Plugins-MongoDB-7F8482E" , ResourceKey = "AttributeAggregateJoinNotFound" , ResourceFileName = "MongoDB" , ResourceGroupName = "Plugins"
-            , InvariantMessage = UserExceptions.MongoDB.Culture.IsInvariantUICulture() ? null : UserExceptions.MongoDB.ResourceManager.GetString("AttributeAggregateJoinNotFound")}
+            , InvariantMessage = UserExceptions.MongoDB.Culture.IsInvariantUICulture() ? null : UserExceptions.MongoDB.ResourceManager.GetString("AttributeAggregateJoinNotFound", System.Globalization.CultureInfo.InvariantCulture)}
             .AddMetadata<MongoDBUserException>();
         }
 
@@ -77,7 +77,7 @@ namespace PelneRex.Plugins.Exceptions
             return new MongoDBUserException(message)
             {
             ExceptionCode = "Plugins-MongoDB-1A551C2D" , ResourceKey = "AttributeTypeDoesNotSupportGetingValues" , ResourceFileName = "MongoDB" , ResourceGroupName = "Plugins"
-            , InvariantMessage = UserExceptions.MongoDB.Culture.IsInvariantUICulture() ? null : string.Format(UserExceptions.MongoDB.ResourceManager.GetString("AttributeTypeDoesNotSupportGetingValues"), arg0)}
+            , InvariantMessage = UserExceptions.MongoDB.Culture.IsInvariantUICulture() ? null : string.Format(UserExceptions.MongoDB.ResourceManager.GetString("AttributeTypeDoesNotSupportGetingValues", System.Globalization.CultureInfo.InvariantCulture), arg0)}
             .AddMetadata<MongoDBUserException>();
         }
 
@@ -87,7 +87,7 @@ namespace PelneRex.Plugins.Exceptions
             return new MongoDBUserException(message)
             {
             ExceptionCode = "Plugins-MongoDB-48DCBCE" , ResourceKey = "MongoDBPluginDoesNotCurrentlySupportCountDistinctAggregations" , ResourceFileName = "MongoDB" , ResourceGroupName = "Plugins"
-            , InvariantMessage = UserExceptions.MongoDB.Culture.IsInvariantUICulture() ? null : UserExceptions.MongoDB.ResourceManager.GetString("MongoDBPluginDoesNotCurrentlySupportCountDistinctAggregations")}
+            , InvariantMessage = UserExceptions.MongoDB.Culture.IsInvariantUICulture() ? null : UserExceptions.MongoDB.ResourceManager.GetString("MongoDBPluginDoesNotCurrentlySupportCountDistinctAggregations", System.Globalization.CultureInfo.InvariantCulture)}
             .AddMetadata<MongoDBUserException>();
         }
 
@@ -97,7 +97,7 @@ namespace PelneRex.Plugins.Exceptions
             return new MongoDBUserException(message)
             {
             ExceptionCode = "Plugins-MongoDB-FD126CA8" , ResourceKey = "NThingSamplingRuleIsNotCurrentlySupported" , ResourceFileName = "MongoDB" , ResourceGroupName = "Plugins"
-            , InvariantMessage = UserExceptions.MongoDB.Culture.IsInvariantUICulture() ? null : UserExceptions.MongoDB.ResourceManager.GetString("NThingSamplingRuleIsNotCurrentlySupported")}
+            , InvariantMessage = UserExceptions.MongoDB.Culture.IsInvariantUICulture() ? null : UserExceptions.MongoDB.ResourceManager.GetString("NThingSamplingRuleIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture)}
             .AddMetadata<MongoDBUserException>();
         }
 
@@ -107,7 +107,7 @@ namespace PelneRex.Plugins.Exceptions
             return new MongoDBUserException(message)
             {
             ExceptionCode = "Plugins-MongoDB-B7BE06B4" , ResourceKey = "ThisAttributeComparisonIsNotCurrentlySupported" , ResourceFileName = "MongoDB" , ResourceGroupName = "Plugins"
-            , InvariantMessage = UserExceptions.MongoDB.Culture.IsInvariantUICulture() ? null : UserExceptions.MongoDB.ResourceManager.GetString("ThisAttributeComparisonIsNotCurrentlySupported")}
+            , InvariantMessage = UserExceptions.MongoDB.Culture.IsInvariantUICulture() ? null : UserExceptions.MongoDB.ResourceManager.GetString("ThisAttributeComparisonIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture)}
             .AddMetadata<MongoDBUserException>();
         }
     }

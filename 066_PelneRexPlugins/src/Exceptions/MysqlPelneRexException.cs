@@ -78,7 +78,7 @@ namespace PelneRex.Plugins.Exceptions
             // original language.
             if(!PelneRexExceptions.Mysql.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Mysql.ResourceManager.GetString("AggregateAttributeTableRequiresPrimaryKeyToBeConfigured");
+                e.InvariantMessage = PelneRexExceptions.Mysql.ResourceManager.GetString("AggregateAttributeTableRequiresPrimaryKeyToBeConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Must come after the constructor call, because that call sets the generic code.
             e.ExceptionCode = "Plugins-Mysql-8AA53A14";
@@ -98,7 +98,7 @@ namespace PelneRex.Plugins.Exceptions
             var e = new MysqlPelneRexException(message);
             if(!PelneRexExceptions.Mysql.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Mysql.ResourceManager.GetString("NoAttributeKeyValueIsSpecified");
+                e.InvariantMessage = PelneRexExceptions.Mysql.ResourceManager.GetString("NoAttributeKeyValueIsSpecified", System.Globalization.CultureInfo.InvariantCulture);
             }
             e.ExceptionCode = "Plugins-Mysql-22857481";
             e.ResourceKey = "NoAttributeKeyValueIsSpecified";
@@ -118,7 +118,7 @@ namespace PelneRex.Plugins.Exceptions
             var e = new MysqlPelneRexException(message);
             if(!PelneRexExceptions.Mysql.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.Mysql.ResourceManager.GetString("NoMapColumnIsSpecified");
+                e.InvariantMessage = PelneRexExceptions.Mysql.ResourceManager.GetString("NoMapColumnIsSpecified", System.Globalization.CultureInfo.InvariantCulture);
             }
             e.ExceptionCode = "Plugins-Mysql-13B37DBB";
             e.ResourceKey = "NoMapColumnIsSpecified";

@@ -52,7 +52,7 @@ namespace PelneRex.Plugins.Exceptions
             return new MysqlUserException(message)
             {
             ExceptionCode = "Plugins-Mysql-7F8482E" , ResourceKey = "AttributeAggregateJoinNotFound" , ResourceFileName = "Mysql" , ResourceGroupName = "Plugins"
-            , InvariantMessage = UserExceptions.Mysql.Culture.IsInvariantUICulture() ? null : UserExceptions.Mysql.ResourceManager.GetString("AttributeAggregateJoinNotFound")}
+            , InvariantMessage = UserExceptions.Mysql.Culture.IsInvariantUICulture() ? null : UserExceptions.Mysql.ResourceManager.GetString("AttributeAggregateJoinNotFound", System.Globalization.CultureInfo.InvariantCulture)}
             .AddMetadata<MysqlUserException>();
         }
 
@@ -65,7 +65,7 @@ namespace PelneRex.Plugins.Exceptions
             return new MysqlUserException(message)
             {
             ExceptionCode = "Plugins-Mysql-D532AAE6" , ResourceKey = "ForMySQLMapAttributesMustBeBasedOnStringColumnsContainingValidJSON" , ResourceFileName = "Mysql" , ResourceGroupName = "Plugins"
-            , InvariantMessage = UserExceptions.Mysql.Culture.IsInvariantUICulture() ? null : UserExceptions.Mysql.ResourceManager.GetString("ForMySQLMapAttributesMustBeBasedOnStringColumnsContainingValidJSON")}
+            , InvariantMessage = UserExceptions.Mysql.Culture.IsInvariantUICulture() ? null : UserExceptions.Mysql.ResourceManager.GetString("ForMySQLMapAttributesMustBeBasedOnStringColumnsContainingValidJSON", System.Globalization.CultureInfo.InvariantCulture)}
             .AddMetadata<MysqlUserException>();
         }
 
@@ -77,7 +77,7 @@ namespace PelneRex.Plugins.Exceptions
             return new MysqlUserException(message)
             {
             ExceptionCode = "Plugins-Mysql-18F7B326" , ResourceKey = "TableRequiresPrimaryKeyToBeConfiguredToHandleThisTypeOfCorrelatedQuery" , ResourceFileName = "Mysql" , ResourceGroupName = "Plugins"
-            , InvariantMessage = UserExceptions.Mysql.Culture.IsInvariantUICulture() ? null : string.Format(UserExceptions.Mysql.ResourceManager.GetString("TableRequiresPrimaryKeyToBeConfiguredToHandleThisTypeOfCorrelatedQuery"), arg0)}
+            , InvariantMessage = UserExceptions.Mysql.Culture.IsInvariantUICulture() ? null : string.Format(UserExceptions.Mysql.ResourceManager.GetString("TableRequiresPrimaryKeyToBeConfiguredToHandleThisTypeOfCorrelatedQuery", System.Globalization.CultureInfo.InvariantCulture), arg0)}
             .AddMetadata<MysqlUserException>();
         }
 
@@ -90,7 +90,7 @@ namespace PelneRex.Plugins.Exceptions
             return new MysqlUserException(message)
             {
             ExceptionCode = "Plugins-Mysql-E106FE2B" , ResourceKey = "UnknownDatePart" , ResourceFileName = "Mysql" , ResourceGroupName = "Plugins"
-            , InvariantMessage = UserExceptions.Mysql.Culture.IsInvariantUICulture() ? null : UserExceptions.Mysql.ResourceManager.GetString("UnknownDatePart")}
+            , InvariantMessage = UserExceptions.Mysql.Culture.IsInvariantUICulture() ? null : UserExceptions.Mysql.ResourceManager.GetString("UnknownDatePart", System.Globalization.CultureInfo.InvariantCulture)}
             .AddMetadata<MysqlUserException>();
         }
     }

@@ -80,9 +80,9 @@ namespace PelneRex.Plugins.Exceptions
             // InvariantMessage is left unset.
             if (!PelneRexExceptions.NotificationHub.Culture.IsInvariantUICulture())
             {
-                // GetString with no culture argument falls back to the neutral resources here.
+                // GetString with the invariant culture reads the neutral resources here.
                 // That neutral text is the untranslated copy kept for support staff.
-                exception.InvariantMessage = PelneRexExceptions.NotificationHub.ResourceManager.GetString("AzureNotificationTemplateIsNotOfTheCorrectType");
+                exception.InvariantMessage = PelneRexExceptions.NotificationHub.ResourceManager.GetString("AzureNotificationTemplateIsNotOfTheCorrectType", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -104,7 +104,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.NotificationHub.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.NotificationHub.ResourceManager.GetString("FailedToCreateANewBroadcastChannelObject");
+                ex.InvariantMessage = PelneRexExceptions.NotificationHub.ResourceManager.GetString("FailedToCreateANewBroadcastChannelObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -122,7 +122,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.NotificationHub.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.NotificationHub.ResourceManager.GetString("PleaseCheckYourHubConnectionStringIfCorrect");
+                ex.InvariantMessage = PelneRexExceptions.NotificationHub.ResourceManager.GetString("PleaseCheckYourHubConnectionStringIfCorrect", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }

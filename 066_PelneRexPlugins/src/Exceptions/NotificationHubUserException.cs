@@ -53,7 +53,7 @@ namespace PelneRex.Plugins.Exceptions
             return new NotificationHubUserException(message)
             {
             ExceptionCode = "Plugins-NotificationHub-DC37FA97" , ResourceKey = "AzureNotificationChannelIsRequiredForThisAction" , ResourceFileName = "NotificationHub" , ResourceGroupName = "Plugins"
-            , InvariantMessage = UserExceptions.NotificationHub.Culture.IsInvariantUICulture() ? null : UserExceptions.NotificationHub.ResourceManager.GetString("AzureNotificationChannelIsRequiredForThisAction")}
+            , InvariantMessage = UserExceptions.NotificationHub.Culture.IsInvariantUICulture() ? null : UserExceptions.NotificationHub.ResourceManager.GetString("AzureNotificationChannelIsRequiredForThisAction", System.Globalization.CultureInfo.InvariantCulture)}
             .AddMetadata<NotificationHubUserException>();
         }
 
@@ -67,7 +67,7 @@ namespace PelneRex.Plugins.Exceptions
             return new NotificationHubUserException(message)
             {
             ExceptionCode = "Plugins-NotificationHub-FE0C861E" , ResourceKey = "AzureNotificationTemplateIsNotProvided" , ResourceFileName = "NotificationHub" , ResourceGroupName = "Plugins"
-            , InvariantMessage = UserExceptions.NotificationHub.Culture.IsInvariantUICulture() ? null : UserExceptions.NotificationHub.ResourceManager.GetString("AzureNotificationTemplateIsNotProvided")}
+            , InvariantMessage = UserExceptions.NotificationHub.Culture.IsInvariantUICulture() ? null : UserExceptions.NotificationHub.ResourceManager.GetString("AzureNotificationTemplateIsNotProvided", System.Globalization.CultureInfo.InvariantCulture)}
             .AddMetadata<NotificationHubUserException>();
         }
     }

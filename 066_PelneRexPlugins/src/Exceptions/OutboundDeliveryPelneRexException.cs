@@ -99,13 +99,13 @@ namespace PelneRex.Plugins.Exceptions
             };
             // The display message above was resolved with Culture, which is null until someone
             // sets it, and a null culture makes ResourceManager fall back to the thread's
-            // CurrentUICulture. The InvariantMessage lookup below passes no culture at all, so it
-            // also resolves against CurrentUICulture and ignores Culture. The extra lookup and the
+            // CurrentUICulture. The InvariantMessage lookup below passes the invariant culture, so
+            // it reads the neutral text whatever Culture is. The extra lookup and the
             // InvariantMessage assignment only run when the IsInvariantUICulture test on Culture
             // is false.
             if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
                 __exception.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager
-                    .GetString("ClientIdNotFound");
+                    .GetString("ClientIdNotFound", System.Globalization.CultureInfo.InvariantCulture);
             return __exception.AddMetadata();
         }
 
@@ -126,7 +126,7 @@ namespace PelneRex.Plugins.Exceptions
             // carries the same value as the display message.
             if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
                 __exception.InvariantMessage = string.Format(PelneRexExceptions.OutboundDelivery.ResourceManager
-                    .GetString("ExternalContentConnectorWithIdNotFound"),arg0);
+                    .GetString("ExternalContentConnectorWithIdNotFound", System.Globalization.CultureInfo.InvariantCulture),arg0);
             return __exception.AddMetadata();
         }
 
@@ -144,7 +144,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
                 __exception.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager
-                    .GetString("FailedToBuildPrimaryContentForTemplate");
+                    .GetString("FailedToBuildPrimaryContentForTemplate", System.Globalization.CultureInfo.InvariantCulture);
             return __exception.AddMetadata();
         }
 
@@ -160,7 +160,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
                 __exception.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager
-                    .GetString("FailedToCalculateMailMergeContentHashcode");
+                    .GetString("FailedToCalculateMailMergeContentHashcode", System.Globalization.CultureInfo.InvariantCulture);
             return __exception.AddMetadata();
         }
 
@@ -176,7 +176,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
                 __exception.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager
-                    .GetString("FailedToCombineRowAndAssetData");
+                    .GetString("FailedToCombineRowAndAssetData", System.Globalization.CultureInfo.InvariantCulture);
             return __exception.AddMetadata();
         }
 
@@ -192,7 +192,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
                 __exception.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager
-                    .GetString("FailedToConvertRowToAMailMergeSRowFormat");
+                    .GetString("FailedToConvertRowToAMailMergeSRowFormat", System.Globalization.CultureInfo.InvariantCulture);
             return __exception.AddMetadata();
         }
 
@@ -208,7 +208,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
                 __exception.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager
-                    .GetString("FailedToCreateANewChannelOutboundDeliveryChannelObject");
+                    .GetString("FailedToCreateANewChannelOutboundDeliveryChannelObject", System.Globalization.CultureInfo.InvariantCulture);
             return __exception.AddMetadata();
         }
 
@@ -224,7 +224,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
                 __exception.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager
-                    .GetString("FailedToCreateTemplateContent");
+                    .GetString("FailedToCreateTemplateContent", System.Globalization.CultureInfo.InvariantCulture);
             return __exception.AddMetadata();
         }
 
@@ -240,7 +240,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
                 __exception.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager
-                    .GetString("FailedToGetTheRowContentAssets");
+                    .GetString("FailedToGetTheRowContentAssets", System.Globalization.CultureInfo.InvariantCulture);
             return __exception.AddMetadata();
         }
 
@@ -259,7 +259,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
                 __exception.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager
-                    .GetString("FailedToInitializeTheFTPLocationsWhenLoadingTheOutboundDeliveryChannelAdminPage");
+                    .GetString("FailedToInitializeTheFTPLocationsWhenLoadingTheOutboundDeliveryChannelAdminPage", System.Globalization.CultureInfo.InvariantCulture);
             return __exception.AddMetadata();
         }
 
@@ -278,7 +278,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
                 __exception.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager
-                    .GetString("FailedToLoadRootFolders");
+                    .GetString("FailedToLoadRootFolders", System.Globalization.CultureInfo.InvariantCulture);
             return __exception.AddMetadata();
         }
 
@@ -296,7 +296,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
                 __exception.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager
-                    .GetString("FailedToLoadRootFoldersException");
+                    .GetString("FailedToLoadRootFoldersException", System.Globalization.CultureInfo.InvariantCulture);
             return __exception.AddMetadata();
         }
 
@@ -314,7 +314,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
                 __exception.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager
-                    .GetString("FailedToParseAssetContentOnAGivenRow");
+                    .GetString("FailedToParseAssetContentOnAGivenRow", System.Globalization.CultureInfo.InvariantCulture);
             return __exception.AddMetadata();
         }
 
@@ -330,7 +330,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
                 __exception.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager
-                    .GetString("FailedToReConstructAssetContentOnAGivenRow");
+                    .GetString("FailedToReConstructAssetContentOnAGivenRow", System.Globalization.CultureInfo.InvariantCulture);
             return __exception.AddMetadata();
         }
 
@@ -346,7 +346,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
                 __exception.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager
-                    .GetString("FailedToRemoveSelectedAttributes");
+                    .GetString("FailedToRemoveSelectedAttributes", System.Globalization.CultureInfo.InvariantCulture);
             return __exception.AddMetadata();
         }
 
@@ -362,7 +362,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
                 __exception.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager
-                    .GetString("FailedToReTagAllCustomFormattingFunctions");
+                    .GetString("FailedToReTagAllCustomFormattingFunctions", System.Globalization.CultureInfo.InvariantCulture);
             return __exception.AddMetadata();
         }
 
@@ -378,7 +378,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
                 __exception.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager
-                    .GetString("FailedToSearchCustomFormattingFunctions");
+                    .GetString("FailedToSearchCustomFormattingFunctions", System.Globalization.CultureInfo.InvariantCulture);
             return __exception.AddMetadata();
         }
 
@@ -394,7 +394,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
                 __exception.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager
-                    .GetString("FailedToSetAttributesFormat");
+                    .GetString("FailedToSetAttributesFormat", System.Globalization.CultureInfo.InvariantCulture);
             return __exception.AddMetadata();
         }
 
@@ -410,7 +410,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
                 __exception.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager
-                    .GetString("FailedToSetTheFormattingFunctions");
+                    .GetString("FailedToSetTheFormattingFunctions", System.Globalization.CultureInfo.InvariantCulture);
             return __exception.AddMetadata();
         }
 
@@ -427,7 +427,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
                 __exception.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager
-                    .GetString("FailedToUpdateThePreview");
+                    .GetString("FailedToUpdateThePreview", System.Globalization.CultureInfo.InvariantCulture);
             return __exception.AddMetadata();
         }
 
@@ -445,7 +445,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
                 __exception.InvariantMessage = string.Format(PelneRexExceptions.OutboundDelivery.ResourceManager
-                    .GetString("MailMergeOutputForContentIsEmpty"),arg0);
+                    .GetString("MailMergeOutputForContentIsEmpty", System.Globalization.CultureInfo.InvariantCulture),arg0);
             return __exception.AddMetadata();
         }
 
@@ -462,7 +462,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
                 __exception.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager
-                    .GetString("NoExternalContentConnectorsHaveBeenConfigured");
+                    .GetString("NoExternalContentConnectorsHaveBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             return __exception.AddMetadata();
         }
 
@@ -481,7 +481,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
                 __exception.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager
-                    .GetString("NoTemplateHasBeenGeneratedForMailMerge");
+                    .GetString("NoTemplateHasBeenGeneratedForMailMerge", System.Globalization.CultureInfo.InvariantCulture);
             return __exception.AddMetadata();
         }
 
@@ -501,7 +501,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
                 __exception.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager
-                    .GetString("SaveFile");
+                    .GetString("SaveFile", System.Globalization.CultureInfo.InvariantCulture);
             return __exception.AddMetadata();
         }
 
@@ -520,7 +520,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
                 __exception.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager
-                    .GetString("TemplateContentDoesnTMatchThePreviousValue");
+                    .GetString("TemplateContentDoesnTMatchThePreviousValue", System.Globalization.CultureInfo.InvariantCulture);
             return __exception.AddMetadata();
         }
 
@@ -536,7 +536,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
                 __exception.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager
-                    .GetString("TemplateContentDoesnTMatchWithThePreviousValue");
+                    .GetString("TemplateContentDoesnTMatchWithThePreviousValue", System.Globalization.CultureInfo.InvariantCulture);
             return __exception.AddMetadata();
         }
 
@@ -554,7 +554,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
                 __exception.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager
-                    .GetString("TheDynamicViewCompilationToGenerateMailMergeTemplatesHasFailed");
+                    .GetString("TheDynamicViewCompilationToGenerateMailMergeTemplatesHasFailed", System.Globalization.CultureInfo.InvariantCulture);
             return __exception.AddMetadata();
         }
 
@@ -570,7 +570,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
                 __exception.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager
-                    .GetString("TheTemplateForMailMergeCouldNotBeFound");
+                    .GetString("TheTemplateForMailMergeCouldNotBeFound", System.Globalization.CultureInfo.InvariantCulture);
             return __exception.AddMetadata();
         }
 
@@ -589,7 +589,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
                 __exception.InvariantMessage = string.Format(PelneRexExceptions.OutboundDelivery.ResourceManager
-                    .GetString("UnableToFindCustomEncoding"),arg0);
+                    .GetString("UnableToFindCustomEncoding", System.Globalization.CultureInfo.InvariantCulture),arg0);
             return __exception.AddMetadata();
         }
 
@@ -613,7 +613,7 @@ namespace PelneRex.Plugins.Exceptions
             // throw FormatException while the exception is being built.
             if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
                 __exception.InvariantMessage = string.Format(PelneRexExceptions.OutboundDelivery.ResourceManager
-                    .GetString("UnableToLoadCustomEncoding"),arg0,arg1);
+                    .GetString("UnableToLoadCustomEncoding", System.Globalization.CultureInfo.InvariantCulture),arg0,arg1);
             return __exception.AddMetadata();
         }
 
@@ -631,7 +631,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.OutboundDelivery.Culture.IsInvariantUICulture())
                 __exception.InvariantMessage = PelneRexExceptions.OutboundDelivery.ResourceManager
-                    .GetString("UnexpectedAudienceDefintionType");
+                    .GetString("UnexpectedAudienceDefintionType", System.Globalization.CultureInfo.InvariantCulture);
             return __exception.AddMetadata();
         }
     }

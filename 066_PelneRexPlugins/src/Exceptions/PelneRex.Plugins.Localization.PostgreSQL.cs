@@ -71,7 +71,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceKey = "AggregateAttributeTableRequiresPrimaryKeyToBeConfigured",
                 ResourceFileName = "PostgreSQL",
                 ResourceGroupName = "Plugins",
-                InvariantMessage = PelneRexExceptions.PostgreSQL.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.PostgreSQL.ResourceManager.GetString("AggregateAttributeTableRequiresPrimaryKeyToBeConfigured"),
+                InvariantMessage = PelneRexExceptions.PostgreSQL.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.PostgreSQL.ResourceManager.GetString("AggregateAttributeTableRequiresPrimaryKeyToBeConfigured", System.Globalization.CultureInfo.InvariantCulture),
             }.AddMetadata();
         }
 
@@ -85,7 +85,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceKey = "NoAttributeKeyValueIsSpecified",
                 ResourceFileName = "PostgreSQL",
                 ResourceGroupName = "Plugins",
-                InvariantMessage = PelneRexExceptions.PostgreSQL.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.PostgreSQL.ResourceManager.GetString("NoAttributeKeyValueIsSpecified"),
+                InvariantMessage = PelneRexExceptions.PostgreSQL.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.PostgreSQL.ResourceManager.GetString("NoAttributeKeyValueIsSpecified", System.Globalization.CultureInfo.InvariantCulture),
             }.AddMetadata();
         }
 
@@ -99,7 +99,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceKey = "NoMapColumnIsSpecified",
                 ResourceFileName = "PostgreSQL",
                 ResourceGroupName = "Plugins",
-                InvariantMessage = PelneRexExceptions.PostgreSQL.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.PostgreSQL.ResourceManager.GetString("NoMapColumnIsSpecified"),
+                InvariantMessage = PelneRexExceptions.PostgreSQL.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.PostgreSQL.ResourceManager.GetString("NoMapColumnIsSpecified", System.Globalization.CultureInfo.InvariantCulture),
             }.AddMetadata();
         }
 
@@ -115,7 +115,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceKey = "NoPrimaryKeyIsDefinedForTable",
                 ResourceFileName = "PostgreSQL",
                 ResourceGroupName = "Plugins",
-                InvariantMessage = PelneRexExceptions.PostgreSQL.Culture.IsInvariantUICulture() ? null : string.Format(PelneRexExceptions.PostgreSQL.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTable"), arg0),
+                InvariantMessage = PelneRexExceptions.PostgreSQL.Culture.IsInvariantUICulture() ? null : string.Format(PelneRexExceptions.PostgreSQL.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTable", System.Globalization.CultureInfo.InvariantCulture), arg0),
             }.AddMetadata();
         }
 
@@ -131,7 +131,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceKey = "ResourceWithNameNotFound",
                 ResourceFileName = "PostgreSQL",
                 ResourceGroupName = "Plugins",
-                InvariantMessage = PelneRexExceptions.PostgreSQL.Culture.IsInvariantUICulture() ? null : string.Format(PelneRexExceptions.PostgreSQL.ResourceManager.GetString("ResourceWithNameNotFound"), arg0),
+                InvariantMessage = PelneRexExceptions.PostgreSQL.Culture.IsInvariantUICulture() ? null : string.Format(PelneRexExceptions.PostgreSQL.ResourceManager.GetString("ResourceWithNameNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0),
             }.AddMetadata();
         }
     }

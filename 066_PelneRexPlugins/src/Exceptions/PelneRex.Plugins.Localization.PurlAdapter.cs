@@ -64,7 +64,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceKey = "FailedToCreateANewPURLAdapterObject",
                 ResourceFileName = "PurlAdapter",
                 ResourceGroupName = "Plugins",
-                InvariantMessage = PelneRexExceptions.PurlAdapter.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.PurlAdapter.ResourceManager.GetString("FailedToCreateANewPURLAdapterObject"),
+                InvariantMessage = PelneRexExceptions.PurlAdapter.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.PurlAdapter.ResourceManager.GetString("FailedToCreateANewPURLAdapterObject", System.Globalization.CultureInfo.InvariantCulture),
             }.AddMetadata();
         }
 
@@ -80,7 +80,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceKey = "FailedToGetAUniqueParameterName",
                 ResourceFileName = "PurlAdapter",
                 ResourceGroupName = "Plugins",
-                InvariantMessage = PelneRexExceptions.PurlAdapter.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.PurlAdapter.ResourceManager.GetString("FailedToGetAUniqueParameterName"),
+                InvariantMessage = PelneRexExceptions.PurlAdapter.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.PurlAdapter.ResourceManager.GetString("FailedToGetAUniqueParameterName", System.Globalization.CultureInfo.InvariantCulture),
             }.AddMetadata();
         }
     }

@@ -61,7 +61,7 @@ namespace PelneRex.Plugins.Exceptions
                 ResourceKey = "FailedToCreateANewRabbitMQConnectorObject",
                 ResourceFileName = "RabbitMQ",
                 ResourceGroupName = "Plugins",
-                InvariantMessage = PelneRexExceptions.RabbitMQ.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.RabbitMQ.ResourceManager.GetString("FailedToCreateANewRabbitMQConnectorObject"),
+                InvariantMessage = PelneRexExceptions.RabbitMQ.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.RabbitMQ.ResourceManager.GetString("FailedToCreateANewRabbitMQConnectorObject", System.Globalization.CultureInfo.InvariantCulture),
             }.AddMetadata();
         }
     }

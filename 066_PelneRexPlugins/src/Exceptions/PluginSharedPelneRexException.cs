@@ -90,7 +90,7 @@ namespace PelneRex.Plugins.Exceptions
             // back to Message.
             if (!PelneRexExceptions.PluginShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.PluginShared.ResourceManager.GetString("BufferSizeTooSmall");
+                exception.InvariantMessage = PelneRexExceptions.PluginShared.ResourceManager.GetString("BufferSizeTooSmall", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<PluginSharedPelneRexException>();
         }
@@ -108,7 +108,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.PluginShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.PluginShared.ResourceManager.GetString("CampaignListNameUsedToSendListrakEmailCampaign");
+                exception.InvariantMessage = PelneRexExceptions.PluginShared.ResourceManager.GetString("CampaignListNameUsedToSendListrakEmailCampaign", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<PluginSharedPelneRexException>();
         }
@@ -137,7 +137,7 @@ namespace PelneRex.Plugins.Exceptions
                 // The same arguments are formatted into the invariant template, so both texts
                 // describe the same object even when the localized template orders placeholders
                 // differently.
-                exception.InvariantMessage = String.Format(PelneRexExceptions.PluginShared.ResourceManager.GetString("CannotAccessDisposedObject"), arg0);
+                exception.InvariantMessage = String.Format(PelneRexExceptions.PluginShared.ResourceManager.GetString("CannotAccessDisposedObject", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<PluginSharedPelneRexException>();
         }
@@ -160,7 +160,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.PluginShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = String.Format(PelneRexExceptions.PluginShared.ResourceManager.GetString("CannotReadRecordAtIndex"), arg0);
+                exception.InvariantMessage = String.Format(PelneRexExceptions.PluginShared.ResourceManager.GetString("CannotReadRecordAtIndex", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<PluginSharedPelneRexException>();
         }
@@ -178,7 +178,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.PluginShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.PluginShared.ResourceManager.GetString("EnumerationVersionCheckFailed");
+                exception.InvariantMessage = PelneRexExceptions.PluginShared.ResourceManager.GetString("EnumerationVersionCheckFailed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<PluginSharedPelneRexException>();
         }
@@ -204,7 +204,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.PluginShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = String.Format(PelneRexExceptions.PluginShared.ResourceManager.GetString("FailedToSetEncodingOriginalEncodingStringOriginalExceptionMessage"), arg0, arg1, arg2);
+                exception.InvariantMessage = String.Format(PelneRexExceptions.PluginShared.ResourceManager.GetString("FailedToSetEncodingOriginalEncodingStringOriginalExceptionMessage", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1, arg2);
             }
             return exception.AddMetadata<PluginSharedPelneRexException>();
         }
@@ -222,7 +222,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.PluginShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.PluginShared.ResourceManager.GetString("FastHashIsFullAndCanTAddMoreKeys");
+                exception.InvariantMessage = PelneRexExceptions.PluginShared.ResourceManager.GetString("FastHashIsFullAndCanTAddMoreKeys", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<PluginSharedPelneRexException>();
         }
@@ -245,7 +245,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.PluginShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = String.Format(PelneRexExceptions.PluginShared.ResourceManager.GetString("FieldHeaderNotFound"), arg0);
+                exception.InvariantMessage = String.Format(PelneRexExceptions.PluginShared.ResourceManager.GetString("FieldHeaderNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<PluginSharedPelneRexException>();
         }
@@ -264,7 +264,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.PluginShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = String.Format(PelneRexExceptions.PluginShared.ResourceManager.GetString("FieldIndexOutOfRange"), arg0);
+                exception.InvariantMessage = String.Format(PelneRexExceptions.PluginShared.ResourceManager.GetString("FieldIndexOutOfRange", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<PluginSharedPelneRexException>();
         }
@@ -290,7 +290,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.PluginShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = String.Format(PelneRexExceptions.PluginShared.ResourceManager.GetString("MalformedCsvException"), arg0, arg1, arg2, arg3);
+                exception.InvariantMessage = String.Format(PelneRexExceptions.PluginShared.ResourceManager.GetString("MalformedCsvException", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1, arg2, arg3);
             }
             return exception.AddMetadata<PluginSharedPelneRexException>();
         }
@@ -313,7 +313,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.PluginShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = String.Format(PelneRexExceptions.PluginShared.ResourceManager.GetString("MissingFieldActionNotSupported"), arg0);
+                exception.InvariantMessage = String.Format(PelneRexExceptions.PluginShared.ResourceManager.GetString("MissingFieldActionNotSupported", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<PluginSharedPelneRexException>();
         }
@@ -331,7 +331,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.PluginShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.PluginShared.ResourceManager.GetString("NoCurrentRecord");
+                exception.InvariantMessage = PelneRexExceptions.PluginShared.ResourceManager.GetString("NoCurrentRecord", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<PluginSharedPelneRexException>();
         }
@@ -349,7 +349,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.PluginShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.PluginShared.ResourceManager.GetString("NoHeaders");
+                exception.InvariantMessage = PelneRexExceptions.PluginShared.ResourceManager.GetString("NoHeaders", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<PluginSharedPelneRexException>();
         }
@@ -367,7 +367,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.PluginShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.PluginShared.ResourceManager.GetString("NotEnoughSpaceInArray");
+                exception.InvariantMessage = PelneRexExceptions.PluginShared.ResourceManager.GetString("NotEnoughSpaceInArray", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<PluginSharedPelneRexException>();
         }
@@ -385,7 +385,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.PluginShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.PluginShared.ResourceManager.GetString("NumberOfBytesReadIsLessThanExpectedNumberOfBytesInAFile");
+                exception.InvariantMessage = PelneRexExceptions.PluginShared.ResourceManager.GetString("NumberOfBytesReadIsLessThanExpectedNumberOfBytesInAFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<PluginSharedPelneRexException>();
         }
@@ -411,7 +411,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.PluginShared.Culture.IsInvariantUICulture())
             {
-                exception1.InvariantMessage = String.Format(PelneRexExceptions.PluginShared.ResourceManager.GetString("ParseErrorActionInvalidInsideParseErrorEvent"), arg0);
+                exception1.InvariantMessage = String.Format(PelneRexExceptions.PluginShared.ResourceManager.GetString("ParseErrorActionInvalidInsideParseErrorEvent", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception1.AddMetadata<PluginSharedPelneRexException>();
         }
@@ -435,7 +435,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.PluginShared.Culture.IsInvariantUICulture())
             {
-                exception1.InvariantMessage = String.Format(PelneRexExceptions.PluginShared.ResourceManager.GetString("ParseErrorActionNotSupported"), arg0);
+                exception1.InvariantMessage = String.Format(PelneRexExceptions.PluginShared.ResourceManager.GetString("ParseErrorActionNotSupported", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception1.AddMetadata<PluginSharedPelneRexException>();
         }
@@ -453,7 +453,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.PluginShared.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.PluginShared.ResourceManager.GetString("ReaderClosed");
+                exception.InvariantMessage = PelneRexExceptions.PluginShared.ResourceManager.GetString("ReaderClosed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<PluginSharedPelneRexException>();
         }

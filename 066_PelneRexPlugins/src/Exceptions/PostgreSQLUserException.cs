@@ -83,7 +83,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.PostgreSQL.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.PostgreSQL.ResourceManager.GetString("AttributeAggregateJoinNotFound");
+                e.InvariantMessage = UserExceptions.PostgreSQL.ResourceManager.GetString("AttributeAggregateJoinNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PostgreSQLUserException>();
         }
@@ -101,7 +101,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.PostgreSQL.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.PostgreSQL.ResourceManager.GetString("AttributeComparisonIsNotCurrentlySupported");
+                e.InvariantMessage = UserExceptions.PostgreSQL.ResourceManager.GetString("AttributeComparisonIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PostgreSQLUserException>();
         }
@@ -128,7 +128,7 @@ namespace PelneRex.Plugins.Exceptions
                 // The English template goes through the same single-argument Format, so its
                 // placeholders must also stay within {0}. A null arg0 is formatted as an empty
                 // string.
-                e.InvariantMessage = string.Format(UserExceptions.PostgreSQL.ResourceManager.GetString("AttributeTypeDoesNotSupportGetingValues"), arg0);
+                e.InvariantMessage = string.Format(UserExceptions.PostgreSQL.ResourceManager.GetString("AttributeTypeDoesNotSupportGetingValues", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<PostgreSQLUserException>();
         }
@@ -146,7 +146,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.PostgreSQL.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.PostgreSQL.ResourceManager.GetString("DatePartIsNotSupported");
+                e.InvariantMessage = UserExceptions.PostgreSQL.ResourceManager.GetString("DatePartIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PostgreSQLUserException>();
         }
@@ -168,7 +168,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.PostgreSQL.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.PostgreSQL.ResourceManager.GetString("PostgreSQLMapAttributesMustBeBasedOnStringColumnsContainingValidJSON");
+                e.InvariantMessage = UserExceptions.PostgreSQL.ResourceManager.GetString("PostgreSQLMapAttributesMustBeBasedOnStringColumnsContainingValidJSON", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PostgreSQLUserException>();
         }
@@ -190,7 +190,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!UserExceptions.PostgreSQL.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = UserExceptions.PostgreSQL.ResourceManager.GetString("ResolutionLevelIsMissing");
+                e.InvariantMessage = UserExceptions.PostgreSQL.ResourceManager.GetString("ResolutionLevelIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<PostgreSQLUserException>();
         }

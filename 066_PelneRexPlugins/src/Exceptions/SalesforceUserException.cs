@@ -57,9 +57,9 @@ namespace PelneRex.Plugins.Exceptions
             // it is skipped.
             if (!PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Salesforce.Culture.IsInvariantUICulture())
             {
-                // GetString with no culture argument resolves against the invariant resources
+                // GetString with the invariant culture resolves against the invariant resources
                 // here, giving the invariant-language copy.
-                user.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Salesforce.ResourceManager.GetString("SalesforceChannelIsRequiredForThisAction");
+                user.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Salesforce.ResourceManager.GetString("SalesforceChannelIsRequiredForThisAction", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             // AddMetadata runs last so it sees the final code, key and InvariantMessage.
@@ -71,7 +71,7 @@ namespace PelneRex.Plugins.Exceptions
             var user = new SalesforceUserException(localized) { ExceptionCode = "Plugins-Salesforce-F967A84E", ResourceKey = "TheCurrentDataWarehouseDoesNotSupportIncrementingRPContactID", ResourceFileName = "Salesforce", ResourceGroupName = "Plugins" };
             if (!PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Salesforce.Culture.IsInvariantUICulture())
             {
-                user.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Salesforce.ResourceManager.GetString("TheCurrentDataWarehouseDoesNotSupportIncrementingRPContactID");
+                user.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Salesforce.ResourceManager.GetString("TheCurrentDataWarehouseDoesNotSupportIncrementingRPContactID", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return user.AddMetadata<SalesforceUserException>();

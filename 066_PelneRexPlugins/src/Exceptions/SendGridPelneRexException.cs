@@ -102,7 +102,7 @@ public class SendGridPelneRexException : PelneRexException
 		if (!Globalization.PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture())
 		{
 			exception.InvariantMessage = string
-				.Format(Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("AlreadyExistsInFileHeaders"), arg0)
+				.Format(Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("AlreadyExistsInFileHeaders", System.Globalization.CultureInfo.InvariantCulture), arg0)
 				;
 		}
 		// The metadata is attached only after InvariantMessage is set, so it sees the final state
@@ -132,7 +132,7 @@ public class SendGridPelneRexException : PelneRexException
 		if (!Globalization.PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture())
 		{
 			exception.InvariantMessage = string
-				.Format(Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("AnInvalidUniformResourceIdentifierDetected"), arg0)
+				.Format(Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("AnInvalidUniformResourceIdentifierDetected", System.Globalization.CultureInfo.InvariantCulture), arg0)
 				;
 		}
 		return exception.AddMetadata<SendGridPelneRexException>();
@@ -161,7 +161,7 @@ public class SendGridPelneRexException : PelneRexException
 		{
 			// The key string here must stay equal to the property name used above. A mismatch
 			// makes InvariantMessage null, with no exception.
-			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("APIKeyNotFound")
+			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("APIKeyNotFound", System.Globalization.CultureInfo.InvariantCulture)
 				;
 		}
 		return exception.AddMetadata<SendGridPelneRexException>();
@@ -188,7 +188,7 @@ public class SendGridPelneRexException : PelneRexException
 		if (!Globalization.PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture())
 		{
 			exception.InvariantMessage = string
-				.Format(Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("AttemptedToAccessPathThatIsNotOnTheDisk"), arg0)
+				.Format(Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("AttemptedToAccessPathThatIsNotOnTheDisk", System.Globalization.CultureInfo.InvariantCulture), arg0)
 				;
 		}
 		return exception.AddMetadata<SendGridPelneRexException>();
@@ -213,7 +213,7 @@ public class SendGridPelneRexException : PelneRexException
 		};
 		if (!Globalization.PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture())
 		{
-			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("AttemptToOverwriteSetting")
+			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("AttemptToOverwriteSetting", System.Globalization.CultureInfo.InvariantCulture)
 				;
 		}
 		return exception.AddMetadata<SendGridPelneRexException>();
@@ -238,7 +238,7 @@ public class SendGridPelneRexException : PelneRexException
 		};
 		if (!Globalization.PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture())
 		{
-			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("BadKeyPath")
+			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("BadKeyPath", System.Globalization.CultureInfo.InvariantCulture)
 				;
 		}
 		return exception.AddMetadata<SendGridPelneRexException>();
@@ -263,7 +263,7 @@ public class SendGridPelneRexException : PelneRexException
 		};
 		if (!Globalization.PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture())
 		{
-			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("CampaignGroupNotFound")
+			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("CampaignGroupNotFound", System.Globalization.CultureInfo.InvariantCulture)
 				;
 		}
 		return exception.AddMetadata<SendGridPelneRexException>();
@@ -288,7 +288,7 @@ public class SendGridPelneRexException : PelneRexException
 		};
 		if (!Globalization.PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture())
 		{
-			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("CampaignRecipientsIsNotAvailable")
+			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("CampaignRecipientsIsNotAvailable", System.Globalization.CultureInfo.InvariantCulture)
 				;
 		}
 		return exception.AddMetadata<SendGridPelneRexException>();
@@ -313,7 +313,7 @@ public class SendGridPelneRexException : PelneRexException
 		};
 		if (!Globalization.PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture())
 		{
-			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("ClientIdNotFound")
+			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("ClientIdNotFound", System.Globalization.CultureInfo.InvariantCulture)
 				;
 		}
 		return exception.AddMetadata<SendGridPelneRexException>();
@@ -341,7 +341,7 @@ public class SendGridPelneRexException : PelneRexException
 		};
 		if (!Globalization.PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture())
 		{
-			sendGridException.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("DynamicViewCompilationToGenerateMailMergeTemplatesHasFailed")
+			sendGridException.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("DynamicViewCompilationToGenerateMailMergeTemplatesHasFailed", System.Globalization.CultureInfo.InvariantCulture)
 				;
 		}
 		return sendGridException.AddMetadata<SendGridPelneRexException>();
@@ -366,7 +366,7 @@ public class SendGridPelneRexException : PelneRexException
 		};
 		if (!Globalization.PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture())
 		{
-			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("EmailAddressIsRequired")
+			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("EmailAddressIsRequired", System.Globalization.CultureInfo.InvariantCulture)
 				;
 		}
 		return exception.AddMetadata<SendGridPelneRexException>();
@@ -391,7 +391,7 @@ public class SendGridPelneRexException : PelneRexException
 		};
 		if (!Globalization.PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture())
 		{
-			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("EmailBodyIsMissing")
+			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("EmailBodyIsMissing", System.Globalization.CultureInfo.InvariantCulture)
 				;
 		}
 		return exception.AddMetadata<SendGridPelneRexException>();
@@ -416,7 +416,7 @@ public class SendGridPelneRexException : PelneRexException
 		};
 		if (!Globalization.PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture())
 		{
-			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("EmailEventsSharedFolderWasNotProvided")
+			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("EmailEventsSharedFolderWasNotProvided", System.Globalization.CultureInfo.InvariantCulture)
 				;
 		}
 		return exception.AddMetadata<SendGridPelneRexException>();
@@ -441,7 +441,7 @@ public class SendGridPelneRexException : PelneRexException
 		};
 		if (!Globalization.PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture())
 		{
-			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("EmailSubjectLineIsMissing")
+			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("EmailSubjectLineIsMissing", System.Globalization.CultureInfo.InvariantCulture)
 				;
 		}
 		return exception.AddMetadata<SendGridPelneRexException>();
@@ -468,7 +468,7 @@ public class SendGridPelneRexException : PelneRexException
 		if (!Globalization.PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture())
 		{
 			exception.InvariantMessage = string
-				.Format(Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("ErrorCreatingEmailResultFolderWithArgs"), arg0)
+				.Format(Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("ErrorCreatingEmailResultFolderWithArgs", System.Globalization.CultureInfo.InvariantCulture), arg0)
 				;
 		}
 		return exception.AddMetadata<SendGridPelneRexException>();
@@ -493,7 +493,7 @@ public class SendGridPelneRexException : PelneRexException
 		};
 		if (!Globalization.PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture())
 		{
-			sendGridException.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("FailedToCalculateMailMergeContentHashcode")
+			sendGridException.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("FailedToCalculateMailMergeContentHashcode", System.Globalization.CultureInfo.InvariantCulture)
 				;
 		}
 		return sendGridException.AddMetadata<SendGridPelneRexException>();
@@ -518,7 +518,7 @@ public class SendGridPelneRexException : PelneRexException
 		};
 		if (!Globalization.PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture())
 		{
-			sendGridException.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("FailedToConvertRowToAMailMergeSRowFormat")
+			sendGridException.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("FailedToConvertRowToAMailMergeSRowFormat", System.Globalization.CultureInfo.InvariantCulture)
 				;
 		}
 		return sendGridException.AddMetadata<SendGridPelneRexException>();
@@ -543,7 +543,7 @@ public class SendGridPelneRexException : PelneRexException
 		};
 		if (!Globalization.PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture())
 		{
-			sendGridException.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("FailedToCreateANewChannelSendGridChannelObject")
+			sendGridException.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("FailedToCreateANewChannelSendGridChannelObject", System.Globalization.CultureInfo.InvariantCulture)
 				;
 		}
 		return sendGridException.AddMetadata<SendGridPelneRexException>();
@@ -568,7 +568,7 @@ public class SendGridPelneRexException : PelneRexException
 		};
 		if (!Globalization.PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture())
 		{
-			sendGridException.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("FailedToCreateMailingList")
+			sendGridException.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("FailedToCreateMailingList", System.Globalization.CultureInfo.InvariantCulture)
 				;
 		}
 		return sendGridException.AddMetadata<SendGridPelneRexException>();
@@ -593,7 +593,7 @@ public class SendGridPelneRexException : PelneRexException
 		};
 		if (!Globalization.PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture())
 		{
-			sendGridException.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("FailedToCreateSmtpClient")
+			sendGridException.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("FailedToCreateSmtpClient", System.Globalization.CultureInfo.InvariantCulture)
 				;
 		}
 		return sendGridException.AddMetadata<SendGridPelneRexException>();
@@ -620,7 +620,7 @@ public class SendGridPelneRexException : PelneRexException
 		if (!Globalization.PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture())
 		{
 			exception.InvariantMessage = string
-				.Format(Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("FailedToGenerateAUniqueFilenameFor"), arg0)
+				.Format(Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("FailedToGenerateAUniqueFilenameFor", System.Globalization.CultureInfo.InvariantCulture), arg0)
 				;
 		}
 		return exception.AddMetadata<SendGridPelneRexException>();
@@ -646,7 +646,7 @@ public class SendGridPelneRexException : PelneRexException
 		};
 		if (!Globalization.PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture())
 		{
-			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("FailedToLoadEventsExternalProviderRootFolders")
+			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("FailedToLoadEventsExternalProviderRootFolders", System.Globalization.CultureInfo.InvariantCulture)
 				;
 		}
 		return exception.AddMetadata<SendGridPelneRexException>();
@@ -673,7 +673,7 @@ public class SendGridPelneRexException : PelneRexException
 		if (!Globalization.PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture())
 		{
 			exception.InvariantMessage = string
-				.Format(Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("FailedToLoadEventsExternalProviderRootFoldersWithError"), arg0)
+				.Format(Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("FailedToLoadEventsExternalProviderRootFoldersWithError", System.Globalization.CultureInfo.InvariantCulture), arg0)
 				;
 		}
 		return exception.AddMetadata<SendGridPelneRexException>();
@@ -698,7 +698,7 @@ public class SendGridPelneRexException : PelneRexException
 		};
 		if (!Globalization.PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture())
 		{
-			sendGridException.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("FailedToParseAssetContentOnAGivenRow")
+			sendGridException.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("FailedToParseAssetContentOnAGivenRow", System.Globalization.CultureInfo.InvariantCulture)
 				;
 		}
 		return sendGridException.AddMetadata<SendGridPelneRexException>();
@@ -723,7 +723,7 @@ public class SendGridPelneRexException : PelneRexException
 		};
 		if (!Globalization.PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture())
 		{
-			sendGridException.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("FailedToReConstructAssetContentOnAGivenRow")
+			sendGridException.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("FailedToReConstructAssetContentOnAGivenRow", System.Globalization.CultureInfo.InvariantCulture)
 				;
 		}
 		return sendGridException.AddMetadata<SendGridPelneRexException>();
@@ -748,7 +748,7 @@ public class SendGridPelneRexException : PelneRexException
 		};
 		if (!Globalization.PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture())
 		{
-			sendGridException.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("FailedToReTagAllCustomFormattingFunctions")
+			sendGridException.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("FailedToReTagAllCustomFormattingFunctions", System.Globalization.CultureInfo.InvariantCulture)
 				;
 		}
 		return sendGridException.AddMetadata<SendGridPelneRexException>();
@@ -773,7 +773,7 @@ public class SendGridPelneRexException : PelneRexException
 		};
 		if (!Globalization.PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture())
 		{
-			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("FailedToRetrieveEmailAddressesFromASuppressionList")
+			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("FailedToRetrieveEmailAddressesFromASuppressionList", System.Globalization.CultureInfo.InvariantCulture)
 				;
 		}
 		return exception.AddMetadata<SendGridPelneRexException>();
@@ -798,7 +798,7 @@ public class SendGridPelneRexException : PelneRexException
 		};
 		if (!Globalization.PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture())
 		{
-			sendGridException.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("FailedToSearchCustomFormattingFunctions")
+			sendGridException.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("FailedToSearchCustomFormattingFunctions", System.Globalization.CultureInfo.InvariantCulture)
 				;
 		}
 		return sendGridException.AddMetadata<SendGridPelneRexException>();
@@ -823,7 +823,7 @@ public class SendGridPelneRexException : PelneRexException
 		};
 		if (!Globalization.PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture())
 		{
-			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("FolderPathIsNotValid")
+			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("FolderPathIsNotValid", System.Globalization.CultureInfo.InvariantCulture)
 				;
 		}
 		return exception.AddMetadata<SendGridPelneRexException>();
@@ -852,7 +852,7 @@ public class SendGridPelneRexException : PelneRexException
 		if (!Globalization.PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture())
 		{
 			sendGridException.InvariantMessage = string
-				.Format(Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("InvalidContentDetectedWhenDeserializingUnsubscribeJSONContent"), arg0)
+				.Format(Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("InvalidContentDetectedWhenDeserializingUnsubscribeJSONContent", System.Globalization.CultureInfo.InvariantCulture), arg0)
 				;
 		}
 		return sendGridException.AddMetadata<SendGridPelneRexException>();
@@ -877,7 +877,7 @@ public class SendGridPelneRexException : PelneRexException
 		};
 		if (!Globalization.PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture())
 		{
-			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("InvalidEmailResultFolderPathFormat")
+			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("InvalidEmailResultFolderPathFormat", System.Globalization.CultureInfo.InvariantCulture)
 				;
 		}
 		return exception.AddMetadata<SendGridPelneRexException>();
@@ -902,7 +902,7 @@ public class SendGridPelneRexException : PelneRexException
 		};
 		if (!Globalization.PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture())
 		{
-			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("InvalidOrMissingHttpRequestBody")
+			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("InvalidOrMissingHttpRequestBody", System.Globalization.CultureInfo.InvariantCulture)
 				;
 		}
 		return exception.AddMetadata<SendGridPelneRexException>();
@@ -927,7 +927,7 @@ public class SendGridPelneRexException : PelneRexException
 		};
 		if (!Globalization.PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture())
 		{
-			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("InvalidUsername")
+			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("InvalidUsername", System.Globalization.CultureInfo.InvariantCulture)
 				;
 		}
 		return exception.AddMetadata<SendGridPelneRexException>();
@@ -952,7 +952,7 @@ public class SendGridPelneRexException : PelneRexException
 		};
 		if (!Globalization.PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture())
 		{
-			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("MailMergeIdIsMissingSendingWillBeTerminated")
+			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("MailMergeIdIsMissingSendingWillBeTerminated", System.Globalization.CultureInfo.InvariantCulture)
 				;
 		}
 		return exception.AddMetadata<SendGridPelneRexException>();
@@ -979,7 +979,7 @@ public class SendGridPelneRexException : PelneRexException
 		if (!Globalization.PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture())
 		{
 			exception.InvariantMessage = string
-				.Format(Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("MailMergeOutputForContentIsEmpty"), arg0)
+				.Format(Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("MailMergeOutputForContentIsEmpty", System.Globalization.CultureInfo.InvariantCulture), arg0)
 				;
 		}
 		return exception.AddMetadata<SendGridPelneRexException>();
@@ -1004,7 +1004,7 @@ public class SendGridPelneRexException : PelneRexException
 		};
 		if (!Globalization.PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture())
 		{
-			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("NoMailMergeHasBeenGeneratedAndSendingWillBeTerminated")
+			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("NoMailMergeHasBeenGeneratedAndSendingWillBeTerminated", System.Globalization.CultureInfo.InvariantCulture)
 				;
 		}
 		return exception.AddMetadata<SendGridPelneRexException>();
@@ -1029,7 +1029,7 @@ public class SendGridPelneRexException : PelneRexException
 		};
 		if (!Globalization.PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture())
 		{
-			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("NoTemplateHasBeenGeneratedForMailMerge")
+			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("NoTemplateHasBeenGeneratedForMailMerge", System.Globalization.CultureInfo.InvariantCulture)
 				;
 		}
 		return exception.AddMetadata<SendGridPelneRexException>();
@@ -1054,7 +1054,7 @@ public class SendGridPelneRexException : PelneRexException
 		};
 		if (!Globalization.PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture())
 		{
-			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("NoValidEmailAddressEsHaveBeenFoundInSeeds")
+			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("NoValidEmailAddressEsHaveBeenFoundInSeeds", System.Globalization.CultureInfo.InvariantCulture)
 				;
 		}
 		return exception.AddMetadata<SendGridPelneRexException>();
@@ -1084,7 +1084,7 @@ public class SendGridPelneRexException : PelneRexException
 		{
 			// The same argument order is passed here, so both texts describe the same values.
 			exception.InvariantMessage = string
-				.Format(Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("OneOrMoreErrorsHaveBeenDetectedWhileGeneratingMailMergeFiles"), arg0, arg1)
+				.Format(Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("OneOrMoreErrorsHaveBeenDetectedWhileGeneratingMailMergeFiles", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1)
 				;
 		}
 		return exception.AddMetadata<SendGridPelneRexException>();
@@ -1109,7 +1109,7 @@ public class SendGridPelneRexException : PelneRexException
 		};
 		if (!Globalization.PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture())
 		{
-			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("ProcessFailed")
+			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("ProcessFailed", System.Globalization.CultureInfo.InvariantCulture)
 				;
 		}
 		return exception.AddMetadata<SendGridPelneRexException>();
@@ -1134,7 +1134,7 @@ public class SendGridPelneRexException : PelneRexException
 		};
 		if (!Globalization.PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture())
 		{
-			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("RecipientsHeaderFileIsMissing")
+			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("RecipientsHeaderFileIsMissing", System.Globalization.CultureInfo.InvariantCulture)
 				;
 		}
 		return exception.AddMetadata<SendGridPelneRexException>();
@@ -1159,7 +1159,7 @@ public class SendGridPelneRexException : PelneRexException
 		};
 		if (!Globalization.PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture())
 		{
-			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("RequiredParametersToBuildMailingListAreMissing")
+			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("RequiredParametersToBuildMailingListAreMissing", System.Globalization.CultureInfo.InvariantCulture)
 				;
 		}
 		return exception.AddMetadata<SendGridPelneRexException>();
@@ -1184,7 +1184,7 @@ public class SendGridPelneRexException : PelneRexException
 		};
 		if (!Globalization.PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture())
 		{
-			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("SenderEmailAddressIsMissing")
+			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("SenderEmailAddressIsMissing", System.Globalization.CultureInfo.InvariantCulture)
 				;
 		}
 		return exception.AddMetadata<SendGridPelneRexException>();
@@ -1209,7 +1209,7 @@ public class SendGridPelneRexException : PelneRexException
 		};
 		if (!Globalization.PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture())
 		{
-			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("SenderNameIsMissing")
+			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("SenderNameIsMissing", System.Globalization.CultureInfo.InvariantCulture)
 				;
 		}
 		return exception.AddMetadata<SendGridPelneRexException>();
@@ -1234,7 +1234,7 @@ public class SendGridPelneRexException : PelneRexException
 		};
 		if (!Globalization.PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture())
 		{
-			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("SendingCouldNotBeExecutedNoMailingListHasBeenGenerated")
+			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("SendingCouldNotBeExecutedNoMailingListHasBeenGenerated", System.Globalization.CultureInfo.InvariantCulture)
 				;
 		}
 		return exception.AddMetadata<SendGridPelneRexException>();
@@ -1261,7 +1261,7 @@ public class SendGridPelneRexException : PelneRexException
 		if (!Globalization.PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture())
 		{
 			exception.InvariantMessage = string
-				.Format(Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("SharedFolder0DoesNotExistsSendGridEventsCannotBeRetrieved"), arg0)
+				.Format(Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("SharedFolder0DoesNotExistsSendGridEventsCannotBeRetrieved", System.Globalization.CultureInfo.InvariantCulture), arg0)
 				;
 		}
 		return exception.AddMetadata<SendGridPelneRexException>();
@@ -1286,7 +1286,7 @@ public class SendGridPelneRexException : PelneRexException
 		};
 		if (!Globalization.PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture())
 		{
-			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("SomeOfTheEmailAddressesFoundInSeedsAreInvalid")
+			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("SomeOfTheEmailAddressesFoundInSeedsAreInvalid", System.Globalization.CultureInfo.InvariantCulture)
 				;
 		}
 		return exception.AddMetadata<SendGridPelneRexException>();
@@ -1311,7 +1311,7 @@ public class SendGridPelneRexException : PelneRexException
 		};
 		if (!Globalization.PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture())
 		{
-			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("TemplateForMailMergeCouldNotBeFound")
+			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("TemplateForMailMergeCouldNotBeFound", System.Globalization.CultureInfo.InvariantCulture)
 				;
 		}
 		return exception.AddMetadata<SendGridPelneRexException>();
@@ -1336,7 +1336,7 @@ public class SendGridPelneRexException : PelneRexException
 		};
 		if (!Globalization.PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture())
 		{
-			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("TheSelectedEventsExternalContentProviderDoesnTHaveAnyValidJSONConfiguration")
+			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("TheSelectedEventsExternalContentProviderDoesnTHaveAnyValidJSONConfiguration", System.Globalization.CultureInfo.InvariantCulture)
 				;
 		}
 		return exception.AddMetadata<SendGridPelneRexException>();
@@ -1361,7 +1361,7 @@ public class SendGridPelneRexException : PelneRexException
 		};
 		if (!Globalization.PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture())
 		{
-			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("UnableToGenerateSendGridEventsQueryTemplate")
+			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("UnableToGenerateSendGridEventsQueryTemplate", System.Globalization.CultureInfo.InvariantCulture)
 				;
 		}
 		return exception.AddMetadata<SendGridPelneRexException>();
@@ -1386,7 +1386,7 @@ public class SendGridPelneRexException : PelneRexException
 		};
 		if (!Globalization.PelneRexExceptions.SendGrid.Culture.IsInvariantUICulture())
 		{
-			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("UserAccountNotFound")
+			exception.InvariantMessage = Globalization.PelneRexExceptions.SendGrid.ResourceManager.GetString("UserAccountNotFound", System.Globalization.CultureInfo.InvariantCulture)
 				;
 		}
 		return exception.AddMetadata<SendGridPelneRexException>();

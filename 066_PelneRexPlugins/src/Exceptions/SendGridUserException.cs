@@ -54,7 +54,7 @@ namespace PelneRex.Plugins.Exceptions
             // missing there would fail for both.
             if (!PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SendGrid.Culture.IsInvariantUICulture())
             {
-                user.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SendGrid.ResourceManager.GetString("EventsExternalFolderMustBeSelected");
+                user.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SendGrid.ResourceManager.GetString("EventsExternalFolderMustBeSelected", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return user.AddMetadata<SendGridUserException>();
@@ -69,7 +69,7 @@ namespace PelneRex.Plugins.Exceptions
             var user = new SendGridUserException(localized) { ExceptionCode = "Plugins-SendGrid-913482AA", ResourceKey = "PleaseSelectEventsExternalFolder", ResourceFileName = "SendGrid", ResourceGroupName = "Plugins" };
             if (!PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SendGrid.Culture.IsInvariantUICulture())
             {
-                user.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SendGrid.ResourceManager.GetString("PleaseSelectEventsExternalFolder");
+                user.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SendGrid.ResourceManager.GetString("PleaseSelectEventsExternalFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return user.AddMetadata<SendGridUserException>();
@@ -84,7 +84,7 @@ namespace PelneRex.Plugins.Exceptions
             var user = new SendGridUserException(localized) { ExceptionCode = "Plugins-SendGrid-6E603F55", ResourceKey = "SelectedSendgridAPIVersionIsNotSupportedForDataConnectors", ResourceFileName = "SendGrid", ResourceGroupName = "Plugins" };
             if (!PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SendGrid.Culture.IsInvariantUICulture())
             {
-                user.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SendGrid.ResourceManager.GetString("SelectedSendgridAPIVersionIsNotSupportedForDataConnectors");
+                user.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SendGrid.ResourceManager.GetString("SelectedSendgridAPIVersionIsNotSupportedForDataConnectors", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             // AddMetadata is the last step here as in every factory.

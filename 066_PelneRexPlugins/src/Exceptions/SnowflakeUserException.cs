@@ -52,7 +52,7 @@ namespace PelneRex.Plugins.Exceptions
             // The invariant copy is stored only when the resource culture is not invariant.
             if (!PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Snowflake.Culture.IsInvariantUICulture())
             {
-                user.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Snowflake.ResourceManager.GetString("ForSnowflakeMapAttributesMustBeBasedOnVariantColumnsContainingValidJSON");
+                user.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.Snowflake.ResourceManager.GetString("ForSnowflakeMapAttributesMustBeBasedOnVariantColumnsContainingValidJSON", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             // Metadata is attached only after code, key and both texts are final.

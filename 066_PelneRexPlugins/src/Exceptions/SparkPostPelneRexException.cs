@@ -120,7 +120,7 @@ namespace PelneRex.Plugins.Exceptions
                 // GetString returns null for an unknown key. The key string here is a literal and
                 // is not checked against the property name used above, so renaming the resource
                 // requires changing both.
-                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("APIKeysAssociatedWithSubaccountsAreNotSupportedPleaseProvideAMasterAPIKeyInstead");
+                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("APIKeysAssociatedWithSubaccountsAreNotSupportedPleaseProvideAMasterAPIKeyInstead", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata<SparkPostPelneRexException>();
@@ -147,7 +147,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!Globalization.PelneRexExceptions.SparkPost.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("AtLeastOneGroupByAttributeIsRequired");
+                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("AtLeastOneGroupByAttributeIsRequired", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata<SparkPostPelneRexException>();
@@ -174,7 +174,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!Globalization.PelneRexExceptions.SparkPost.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("AtLeastOneSendDescriptorIsRequiredToSendACampaign");
+                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("AtLeastOneSendDescriptorIsRequiredToSendACampaign", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata<SparkPostPelneRexException>();
@@ -201,7 +201,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!Globalization.PelneRexExceptions.SparkPost.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("BufferSizeTooSmall");
+                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("BufferSizeTooSmall", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata<SparkPostPelneRexException>();
@@ -234,7 +234,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // The same arg0 is formatted into both texts, so the localized and invariant
                 // messages name the same value. For example, arg0 = 5 puts "5" into both.
-                e.InvariantMessage = string.Format(Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("CannotReadRecordAtIndex"), arg0);
+                e.InvariantMessage = string.Format(Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("CannotReadRecordAtIndex", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return e.AddMetadata<SparkPostPelneRexException>();
@@ -261,7 +261,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!Globalization.PelneRexExceptions.SparkPost.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("ConnectionIsNotValid");
+                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("ConnectionIsNotValid", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata<SparkPostPelneRexException>();
@@ -288,7 +288,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!Globalization.PelneRexExceptions.SparkPost.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("EndpointCannotBeNullOrEmpty");
+                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("EndpointCannotBeNullOrEmpty", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata<SparkPostPelneRexException>();
@@ -314,7 +314,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!Globalization.PelneRexExceptions.SparkPost.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("EnumerationVersionCheckFailed");
+                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("EnumerationVersionCheckFailed", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata<SparkPostPelneRexException>();
@@ -341,7 +341,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!Globalization.PelneRexExceptions.SparkPost.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("FailedToCreateANewSparkPostEmailChannelObject");
+                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("FailedToCreateANewSparkPostEmailChannelObject", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata<SparkPostPelneRexException>();
@@ -368,7 +368,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!Globalization.PelneRexExceptions.SparkPost.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("FailedToCreateFooterForEmailMessage");
+                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("FailedToCreateFooterForEmailMessage", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata<SparkPostPelneRexException>();
@@ -395,7 +395,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!Globalization.PelneRexExceptions.SparkPost.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("FailedToEvaluateHTMLDynamicContent");
+                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("FailedToEvaluateHTMLDynamicContent", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata<SparkPostPelneRexException>();
@@ -422,7 +422,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!Globalization.PelneRexExceptions.SparkPost.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("FailedToEvaluateSubjectLineDynamicContent");
+                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("FailedToEvaluateSubjectLineDynamicContent", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata<SparkPostPelneRexException>();
@@ -449,7 +449,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!Globalization.PelneRexExceptions.SparkPost.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("FailedToEvaluateTextDynamicContent");
+                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("FailedToEvaluateTextDynamicContent", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata<SparkPostPelneRexException>();
@@ -476,7 +476,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!Globalization.PelneRexExceptions.SparkPost.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("FailedToParseAssetContentOnAGivenRow");
+                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("FailedToParseAssetContentOnAGivenRow", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata<SparkPostPelneRexException>();
@@ -503,7 +503,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!Globalization.PelneRexExceptions.SparkPost.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("FailedToReConstructAssetContentOnAGivenRow");
+                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("FailedToReConstructAssetContentOnAGivenRow", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata<SparkPostPelneRexException>();
@@ -530,7 +530,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!Globalization.PelneRexExceptions.SparkPost.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("FailedToRetaggedHtmlContent");
+                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("FailedToRetaggedHtmlContent", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata<SparkPostPelneRexException>();
@@ -556,7 +556,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!Globalization.PelneRexExceptions.SparkPost.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = string.Format(Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("FieldHeaderNotFound"), arg0);
+                e.InvariantMessage = string.Format(Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("FieldHeaderNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return e.AddMetadata<SparkPostPelneRexException>();
@@ -583,7 +583,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!Globalization.PelneRexExceptions.SparkPost.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = string.Format(Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("FieldIndexOutOfRange"), arg0);
+                e.InvariantMessage = string.Format(Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("FieldIndexOutOfRange", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return e.AddMetadata<SparkPostPelneRexException>();
@@ -610,7 +610,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!Globalization.PelneRexExceptions.SparkPost.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("HttpVerbCannotBeNullOrEmpty");
+                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("HttpVerbCannotBeNullOrEmpty", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata<SparkPostPelneRexException>();
@@ -638,7 +638,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!Globalization.PelneRexExceptions.SparkPost.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = string.Format(Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("IsNotValidFileLocationFormat"), arg0);
+                e.InvariantMessage = string.Format(Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("IsNotValidFileLocationFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return e.AddMetadata<SparkPostPelneRexException>();
@@ -664,7 +664,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!Globalization.PelneRexExceptions.SparkPost.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = string.Format(Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("KeyIsMissingRegularExpressionSpecification"), arg0);
+                e.InvariantMessage = string.Format(Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("KeyIsMissingRegularExpressionSpecification", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return e.AddMetadata<SparkPostPelneRexException>();
@@ -691,7 +691,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!Globalization.PelneRexExceptions.SparkPost.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("MaximumNumberOfHTTPRequestAttemptsHaveBeenReachedPleaseTryAgain");
+                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("MaximumNumberOfHTTPRequestAttemptsHaveBeenReachedPleaseTryAgain", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata<SparkPostPelneRexException>();
@@ -717,7 +717,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!Globalization.PelneRexExceptions.SparkPost.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = string.Format(Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("MissingFieldActionNotSupported"), arg0);
+                e.InvariantMessage = string.Format(Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("MissingFieldActionNotSupported", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return e.AddMetadata<SparkPostPelneRexException>();
@@ -743,7 +743,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!Globalization.PelneRexExceptions.SparkPost.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("NoCurrentRecord");
+                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("NoCurrentRecord", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata<SparkPostPelneRexException>();
@@ -769,7 +769,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!Globalization.PelneRexExceptions.SparkPost.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("NoHeaders");
+                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("NoHeaders", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata<SparkPostPelneRexException>();
@@ -795,7 +795,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!Globalization.PelneRexExceptions.SparkPost.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("NoMailMergeHasBeenGeneratedSendingWillBeTerminated");
+                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("NoMailMergeHasBeenGeneratedSendingWillBeTerminated", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata<SparkPostPelneRexException>();
@@ -821,7 +821,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!Globalization.PelneRexExceptions.SparkPost.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("NotEnoughSpaceInArray");
+                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("NotEnoughSpaceInArray", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata<SparkPostPelneRexException>();
@@ -847,7 +847,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!Globalization.PelneRexExceptions.SparkPost.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("ParameterNameIsNullOrEmpty");
+                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("ParameterNameIsNullOrEmpty", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata<SparkPostPelneRexException>();
@@ -873,7 +873,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!Globalization.PelneRexExceptions.SparkPost.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = string.Format(Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("ParameterWithNameAlreadyExists"), arg0);
+                e.InvariantMessage = string.Format(Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("ParameterWithNameAlreadyExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return e.AddMetadata<SparkPostPelneRexException>();
@@ -900,7 +900,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!Globalization.PelneRexExceptions.SparkPost.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = string.Format(Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("ParseErrorActionInvalidInsideParseErrorEvent"), arg0);
+                e.InvariantMessage = string.Format(Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("ParseErrorActionInvalidInsideParseErrorEvent", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return e.AddMetadata<SparkPostPelneRexException>();
@@ -927,7 +927,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!Globalization.PelneRexExceptions.SparkPost.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = string.Format(Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("ParseErrorActionNotSupported"), arg0);
+                e.InvariantMessage = string.Format(Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("ParseErrorActionNotSupported", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return e.AddMetadata<SparkPostPelneRexException>();
@@ -954,7 +954,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!Globalization.PelneRexExceptions.SparkPost.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("PathForEmailTemplateNotFound");
+                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("PathForEmailTemplateNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata<SparkPostPelneRexException>();
@@ -980,7 +980,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!Globalization.PelneRexExceptions.SparkPost.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("ReaderClosed");
+                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("ReaderClosed", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata<SparkPostPelneRexException>();
@@ -1007,7 +1007,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!Globalization.PelneRexExceptions.SparkPost.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = string.Format(Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("RequestFailedReceivedHTTP"), arg0);
+                e.InvariantMessage = string.Format(Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("RequestFailedReceivedHTTP", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return e.AddMetadata<SparkPostPelneRexException>();
@@ -1033,7 +1033,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!Globalization.PelneRexExceptions.SparkPost.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("RequestForMessageEventsHasTimedOut");
+                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("RequestForMessageEventsHasTimedOut", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata<SparkPostPelneRexException>();
@@ -1059,7 +1059,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!Globalization.PelneRexExceptions.SparkPost.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("RequestParameterCannotBeNull");
+                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("RequestParameterCannotBeNull", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata<SparkPostPelneRexException>();
@@ -1085,7 +1085,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!Globalization.PelneRexExceptions.SparkPost.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("SendDescriptorIdNotFound");
+                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("SendDescriptorIdNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata<SparkPostPelneRexException>();
@@ -1114,7 +1114,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!Globalization.PelneRexExceptions.SparkPost.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = string.Format(Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("UnableToRetrievedMetricsForTransmissionError"), arg0, arg1);
+                e.InvariantMessage = string.Format(Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("UnableToRetrievedMetricsForTransmissionError", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
 
             return e.AddMetadata<SparkPostPelneRexException>();
@@ -1140,7 +1140,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!Globalization.PelneRexExceptions.SparkPost.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = string.Format(Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("WorkingFolderWasNotGenerated"), arg0);
+                e.InvariantMessage = string.Format(Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("WorkingFolderWasNotGenerated", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return e.AddMetadata<SparkPostPelneRexException>();
@@ -1167,7 +1167,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!Globalization.PelneRexExceptions.SparkPost.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("YamlParsingExpectingMappingEntryToContainAAtLineProperCase");
+                e.InvariantMessage = Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("YamlParsingExpectingMappingEntryToContainAAtLineProperCase", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return e.AddMetadata<SparkPostPelneRexException>();
@@ -1194,7 +1194,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!Globalization.PelneRexExceptions.SparkPost.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = string.Format(Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("YamlParsingExpectingMappingEntryToContainAAtLinWithFormat"), arg0);
+                e.InvariantMessage = string.Format(Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("YamlParsingExpectingMappingEntryToContainAAtLinWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return e.AddMetadata<SparkPostPelneRexException>();
@@ -1221,7 +1221,7 @@ namespace PelneRex.Plugins.Exceptions
 
             if (!Globalization.PelneRexExceptions.SparkPost.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = string.Format(Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("YamlParsingExpectingScalarMappingEntryToContainAAtLinWithFormat"), arg0);
+                e.InvariantMessage = string.Format(Globalization.PelneRexExceptions.SparkPost.ResourceManager.GetString("YamlParsingExpectingScalarMappingEntryToContainAAtLinWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return e.AddMetadata<SparkPostPelneRexException>();

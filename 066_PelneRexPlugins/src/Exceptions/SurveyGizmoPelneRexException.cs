@@ -67,7 +67,7 @@ namespace PelneRex.Plugins.Exceptions
             var ex = new SurveyGizmoPelneRexException(message) { ExceptionCode = "Plugins-SurveyGizmo-1B3AC6FE", ResourceKey = "AccountWasNotAbleToRetrieve", ResourceFileName = "SurveyGizmo", ResourceGroupName = "Plugins" };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SurveyGizmo.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.SurveyGizmo.ResourceManager.GetString("AccountWasNotAbleToRetrieve");
+                ex.InvariantMessage = PelneRexExceptions.SurveyGizmo.ResourceManager.GetString("AccountWasNotAbleToRetrieve", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -82,7 +82,7 @@ namespace PelneRex.Plugins.Exceptions
             var ex = new SurveyGizmoPelneRexException(message) { ExceptionCode = "Plugins-SurveyGizmo-90AFDBC4", ResourceKey = "AlchemerChannelInstanceNotFound", ResourceFileName = "SurveyGizmo", ResourceGroupName = "Plugins" };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SurveyGizmo.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.SurveyGizmo.ResourceManager.GetString("AlchemerChannelInstanceNotFound");
+                ex.InvariantMessage = PelneRexExceptions.SurveyGizmo.ResourceManager.GetString("AlchemerChannelInstanceNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -93,7 +93,7 @@ namespace PelneRex.Plugins.Exceptions
             var ex = new SurveyGizmoPelneRexException(message) { ExceptionCode = "Plugins-SurveyGizmo-EAD634A5", ResourceKey = "EndpointUrlIsNotSupported", ResourceFileName = "SurveyGizmo", ResourceGroupName = "Plugins" };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SurveyGizmo.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.SurveyGizmo.ResourceManager.GetString("EndpointUrlIsNotSupported");
+                ex.InvariantMessage = PelneRexExceptions.SurveyGizmo.ResourceManager.GetString("EndpointUrlIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -111,7 +111,7 @@ namespace PelneRex.Plugins.Exceptions
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SurveyGizmo.Culture))
             {
                 // The invariant text takes no arguments, matching the unformatted message above.
-                ex.InvariantMessage = PelneRexExceptions.SurveyGizmo.ResourceManager.GetString("FailedToRetrieveSurveyLinks");
+                ex.InvariantMessage = PelneRexExceptions.SurveyGizmo.ResourceManager.GetString("FailedToRetrieveSurveyLinks", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -122,7 +122,7 @@ namespace PelneRex.Plugins.Exceptions
             var ex = new SurveyGizmoPelneRexException(message) { ExceptionCode = "Plugins-SurveyGizmo-7CFB798C", ResourceKey = "NoSurveySubscriptionHasBeenConfigured", ResourceFileName = "SurveyGizmo", ResourceGroupName = "Plugins" };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SurveyGizmo.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.SurveyGizmo.ResourceManager.GetString("NoSurveySubscriptionHasBeenConfigured");
+                ex.InvariantMessage = PelneRexExceptions.SurveyGizmo.ResourceManager.GetString("NoSurveySubscriptionHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -137,7 +137,7 @@ namespace PelneRex.Plugins.Exceptions
             var ex = new SurveyGizmoPelneRexException(message) { ExceptionCode = "Plugins-SurveyGizmo-E81828D", ResourceKey = "SurveyGizmoChannelInstanceNotFound", ResourceFileName = "SurveyGizmo", ResourceGroupName = "Plugins" };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SurveyGizmo.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.SurveyGizmo.ResourceManager.GetString("SurveyGizmoChannelInstanceNotFound");
+                ex.InvariantMessage = PelneRexExceptions.SurveyGizmo.ResourceManager.GetString("SurveyGizmoChannelInstanceNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -152,7 +152,7 @@ namespace PelneRex.Plugins.Exceptions
             var ex = new SurveyGizmoPelneRexException(message) { ExceptionCode = "Plugins-SurveyGizmo-7D40E0FA", ResourceKey = "SurveyGizmoChannelNotFound", ResourceFileName = "SurveyGizmo", ResourceGroupName = "Plugins" };
             if (!global::PelneRex.Shared.ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.SurveyGizmo.Culture))
             {
-                ex.InvariantMessage = PelneRexExceptions.SurveyGizmo.ResourceManager.GetString("SurveyGizmoChannelNotFound");
+                ex.InvariantMessage = PelneRexExceptions.SurveyGizmo.ResourceManager.GetString("SurveyGizmoChannelNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }

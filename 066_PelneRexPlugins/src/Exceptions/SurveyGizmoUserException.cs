@@ -68,7 +68,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SurveyGizmo.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SurveyGizmo.ResourceManager.GetString("ConfiguredSurveyGizmoSubscriptionGroupChannelNotMatchToTheCurrentExecutingChannel");
+                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SurveyGizmo.ResourceManager.GetString("ConfiguredSurveyGizmoSubscriptionGroupChannelNotMatchToTheCurrentExecutingChannel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<SurveyGizmoUserException>();
         }
@@ -87,7 +87,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SurveyGizmo.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SurveyGizmo.ResourceManager.GetString("SurveyWithIdNotFound"), arg0);
+                exception.InvariantMessage = string.Format(PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SurveyGizmo.ResourceManager.GetString("SurveyWithIdNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<SurveyGizmoUserException>();
         }
@@ -108,7 +108,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SurveyGizmo.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SurveyGizmo.ResourceManager.GetString("TheConfiguredAlchemeSubscriptionGroupChannelDoesNotMatchTheCurrentExistingChannel");
+                exception.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SurveyGizmo.ResourceManager.GetString("TheConfiguredAlchemeSubscriptionGroupChannelDoesNotMatchTheCurrentExistingChannel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<SurveyGizmoUserException>();
         }
@@ -131,7 +131,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SurveyGizmo.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SurveyGizmo.ResourceManager.GetString("UnableToLoadSurveysPleaseSeeLogsForMoreDetails");
+                result.InvariantMessage = PelneRex.Plugins.Exceptions.Globalization.UserExceptions.SurveyGizmo.ResourceManager.GetString("UnableToLoadSurveysPleaseSeeLogsForMoreDetails", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<SurveyGizmoUserException>();
         }

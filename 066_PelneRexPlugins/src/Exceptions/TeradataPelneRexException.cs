@@ -75,7 +75,7 @@ namespace PelneRex.Plugins.Exceptions
             // same argument.
             if (!PelneRexExceptions.Teradata.Culture.IsInvariantUICulture())
             {
-                e1.InvariantMessage = String.Format(PelneRexExceptions.Teradata.ResourceManager.GetString("OpenConnection"), arg0);
+                e1.InvariantMessage = String.Format(PelneRexExceptions.Teradata.ResourceManager.GetString("OpenConnection", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e1.AddMetadata();
         }
@@ -97,7 +97,7 @@ namespace PelneRex.Plugins.Exceptions
             };
             if (!PelneRexExceptions.Teradata.Culture.IsInvariantUICulture())
             {
-                e1.InvariantMessage = String.Format(PelneRexExceptions.Teradata.ResourceManager.GetString("PerformBulkInsert"), arg0);
+                e1.InvariantMessage = String.Format(PelneRexExceptions.Teradata.ResourceManager.GetString("PerformBulkInsert", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e1.AddMetadata();
         }

@@ -69,7 +69,7 @@ public class TeradataUserException : UserException
         // message already is that text.
         if (!Globalization.UserExceptions.Teradata.Culture.IsInvariantUICulture())
         {
-            ex.InvariantMessage = Globalization.UserExceptions.Teradata.ResourceManager.GetString("AttributeComparisonIsNotCurrentlySupported");
+            ex.InvariantMessage = Globalization.UserExceptions.Teradata.ResourceManager.GetString("AttributeComparisonIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
         }
         return ex.AddMetadata<TeradataUserException>();
     }

@@ -102,10 +102,9 @@ namespace PelneRex.Plugins.Exceptions
             // InvariantMessage keeps whatever the constructor left.
             if (!PelneRexExceptions.Twilio.Culture.IsInvariantUICulture())
             {
-                // GetString without a culture argument uses the thread's current UI culture, not
-                // the Culture checked above. The result is invariant text only where that UI
-                // culture resolves to the neutral resources.
-                ex.InvariantMessage = PelneRexExceptions.Twilio.ResourceManager.GetString("FailedToCreateANewTwilioInboundSMSCallChannelObject");
+                // GetString with the invariant culture reads the neutral resources, whatever the
+                // thread's current UI culture and the Culture checked above.
+                ex.InvariantMessage = PelneRexExceptions.Twilio.ResourceManager.GetString("FailedToCreateANewTwilioInboundSMSCallChannelObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Metadata is added last, so it sees the final code and key rather than the generic
             // ones set by the constructor.
@@ -126,7 +125,7 @@ namespace PelneRex.Plugins.Exceptions
             ex.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.Twilio.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Twilio.ResourceManager.GetString("FailedToCreateANewTwilioNotifyCallChannelObject");
+                ex.InvariantMessage = PelneRexExceptions.Twilio.ResourceManager.GetString("FailedToCreateANewTwilioNotifyCallChannelObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -143,7 +142,7 @@ namespace PelneRex.Plugins.Exceptions
             ex.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.Twilio.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Twilio.ResourceManager.GetString("FailedToCreateANewTwilioNotifyDirectCallChannelObject");
+                ex.InvariantMessage = PelneRexExceptions.Twilio.ResourceManager.GetString("FailedToCreateANewTwilioNotifyDirectCallChannelObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -160,7 +159,7 @@ namespace PelneRex.Plugins.Exceptions
             ex.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.Twilio.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Twilio.ResourceManager.GetString("FailedToCreateANewTwilioSMSChannelObject");
+                ex.InvariantMessage = PelneRexExceptions.Twilio.ResourceManager.GetString("FailedToCreateANewTwilioSMSChannelObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -177,7 +176,7 @@ namespace PelneRex.Plugins.Exceptions
             ex.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.Twilio.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Twilio.ResourceManager.GetString("FailedToHandleTheChangeInOfferTemplateWithinTheTwilioNotifyDirectOfferDesigner");
+                ex.InvariantMessage = PelneRexExceptions.Twilio.ResourceManager.GetString("FailedToHandleTheChangeInOfferTemplateWithinTheTwilioNotifyDirectOfferDesigner", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -194,7 +193,7 @@ namespace PelneRex.Plugins.Exceptions
             ex.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.Twilio.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Twilio.ResourceManager.GetString("FailedToHandleTheChangeInOfferTemplateWithinTheTwilioNotifyOfferDesigner");
+                ex.InvariantMessage = PelneRexExceptions.Twilio.ResourceManager.GetString("FailedToHandleTheChangeInOfferTemplateWithinTheTwilioNotifyOfferDesigner", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -211,7 +210,7 @@ namespace PelneRex.Plugins.Exceptions
             ex.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.Twilio.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Twilio.ResourceManager.GetString("FailedToInitializeTheTwilioNotifyDirectOfferDesigner");
+                ex.InvariantMessage = PelneRexExceptions.Twilio.ResourceManager.GetString("FailedToInitializeTheTwilioNotifyDirectOfferDesigner", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -228,7 +227,7 @@ namespace PelneRex.Plugins.Exceptions
             ex.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.Twilio.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Twilio.ResourceManager.GetString("FailedToInitializeTheTwilioNotifyOfferDesigner");
+                ex.InvariantMessage = PelneRexExceptions.Twilio.ResourceManager.GetString("FailedToInitializeTheTwilioNotifyOfferDesigner", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -247,7 +246,7 @@ namespace PelneRex.Plugins.Exceptions
             ex.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.Twilio.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Twilio.ResourceManager.GetString("NoMailMergeHasBeenGeneratedSendingWillBeTerminated");
+                ex.InvariantMessage = PelneRexExceptions.Twilio.ResourceManager.GetString("NoMailMergeHasBeenGeneratedSendingWillBeTerminated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -264,7 +263,7 @@ namespace PelneRex.Plugins.Exceptions
             ex.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.Twilio.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Twilio.ResourceManager.GetString("PhoneNumbersMustBeginWithASign");
+                ex.InvariantMessage = PelneRexExceptions.Twilio.ResourceManager.GetString("PhoneNumbersMustBeginWithASign", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -281,7 +280,7 @@ namespace PelneRex.Plugins.Exceptions
             ex.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.Twilio.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Twilio.ResourceManager.GetString("TheDocumentDatabaseIsNotSupported");
+                ex.InvariantMessage = PelneRexExceptions.Twilio.ResourceManager.GetString("TheDocumentDatabaseIsNotSupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -298,7 +297,7 @@ namespace PelneRex.Plugins.Exceptions
             ex.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.Twilio.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Twilio.ResourceManager.GetString("TheTimeoutHasExpiredForSendingSMS");
+                ex.InvariantMessage = PelneRexExceptions.Twilio.ResourceManager.GetString("TheTimeoutHasExpiredForSendingSMS", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -320,7 +319,7 @@ namespace PelneRex.Plugins.Exceptions
             ex.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.Twilio.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Twilio.ResourceManager.GetString("TwilioNotifyTemplateIsNotOfTheCorrectType");
+                ex.InvariantMessage = PelneRexExceptions.Twilio.ResourceManager.GetString("TwilioNotifyTemplateIsNotOfTheCorrectType", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -339,7 +338,7 @@ namespace PelneRex.Plugins.Exceptions
             ex.ResourceGroupName = "Plugins";
             if (!PelneRexExceptions.Twilio.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = PelneRexExceptions.Twilio.ResourceManager.GetString("UsersTag");
+                ex.InvariantMessage = PelneRexExceptions.Twilio.ResourceManager.GetString("UsersTag", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }

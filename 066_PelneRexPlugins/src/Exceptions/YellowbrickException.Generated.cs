@@ -84,9 +84,9 @@ namespace PelneRex.Plugins.Exceptions
             // otherwise Message already holds the invariant text.
             if (!PelneRexExceptions.Yellowbrick.Culture.IsInvariantUICulture())
             {
-                // GetString with no culture argument resolves against the current UI culture, not
-                // necessarily the invariant one.
-                exception.InvariantMessage = PelneRexExceptions.Yellowbrick.ResourceManager.GetString("AggregateAttributeTableRequiresPrimaryKeyToBeConfigured");
+                // GetString with the invariant culture resolves against the invariant resources,
+                // not the current UI culture.
+                exception.InvariantMessage = PelneRexExceptions.Yellowbrick.ResourceManager.GetString("AggregateAttributeTableRequiresPrimaryKeyToBeConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<YellowbrickPelneRexException>();
         }
@@ -113,7 +113,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                 // If the key were missing, GetString would return null and string.Format would
                 // throw, so the resource key must match the method name exactly.
-                exception.InvariantMessage = string.Format(PelneRexExceptions.Yellowbrick.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTable"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.Yellowbrick.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTable", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<YellowbrickPelneRexException>();
         }

@@ -74,7 +74,7 @@ namespace PelneRex.Plugins.Exceptions
             // The second-language copy is added only when the resource culture is not invariant.
             if(!PelneRexExceptions.mPulse.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = PelneRexExceptions.mPulse.ResourceManager.GetString("FailedToCreateANewMPulseChannelObject");
+                e.InvariantMessage = PelneRexExceptions.mPulse.ResourceManager.GetString("FailedToCreateANewMPulseChannelObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             e.ExceptionCode = "Plugins-mPulse-2836F9E5";
             e.ResourceKey = "FailedToCreateANewMPulseChannelObject";
@@ -96,7 +96,7 @@ namespace PelneRex.Plugins.Exceptions
             var e = new mPulsePelneRexException(message);
             if(!PelneRexExceptions.mPulse.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = string.Format(PelneRexExceptions.mPulse.ResourceManager.GetString("RetryHasExceededMaximumNumberOfAttemptsFailedToLoadFilesFromDirectory"), arg0);
+                e.InvariantMessage = string.Format(PelneRexExceptions.mPulse.ResourceManager.GetString("RetryHasExceededMaximumNumberOfAttemptsFailedToLoadFilesFromDirectory", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             e.ExceptionCode = "Plugins-mPulse-EC211531";
             e.ResourceKey = "RetryHasExceededMaximumNumberOfAttemptsFailedToLoadFilesFromDirectory";
