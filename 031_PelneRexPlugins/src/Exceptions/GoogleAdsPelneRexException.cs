@@ -80,7 +80,7 @@ namespace PelneRex.Plugins.Exceptions
             // invariant one.
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.GoogleAds.Culture))
             {
-                  pelneRexException.InvariantMessage = PelneRexExceptions.GoogleAds.ResourceManager.GetString("FailedToCreateANewGoogleAdsCustomerMatchChannelObject");
+                  pelneRexException.InvariantMessage = PelneRexExceptions.GoogleAds.ResourceManager.GetString("FailedToCreateANewGoogleAdsCustomerMatchChannelObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pelneRexException.AddMetadata();
         }
@@ -103,7 +103,7 @@ namespace PelneRex.Plugins.Exceptions
             {
                   // Lookup uses the same key as ResourceKey, so renaming the resource entry
                   // requires updating both strings.
-                  pelneRexException.InvariantMessage = PelneRexExceptions.GoogleAds.ResourceManager.GetString("ValueMustBeOfTypeCustomerMatchModeAndParameterIsString");
+                  pelneRexException.InvariantMessage = PelneRexExceptions.GoogleAds.ResourceManager.GetString("ValueMustBeOfTypeCustomerMatchModeAndParameterIsString", System.Globalization.CultureInfo.InvariantCulture);
             }
             return pelneRexException.AddMetadata();
         }
