@@ -78,10 +78,10 @@ public class ClientJobsUserException : UserException
         // base class sets.
         if (!UserExceptions.ClientJobs.Culture.IsInvariantUICulture())
         {
-            // The resource manager is called with no culture argument, so this relies on it
-            // resolving the neutral resources. If this call is changed to pass a culture, the
+            // The resource manager is called with the invariant culture, so it reads the
+            // neutral resources. If this call is changed to pass another culture, the
             // localized text would be stored as the invariant copy.
-            exception.InvariantMessage = UserExceptions.ClientJobs.ResourceManager.GetString("AnonymousDatabasesCannotBeUsedWithTheDataViewer");
+            exception.InvariantMessage = UserExceptions.ClientJobs.ResourceManager.GetString("AnonymousDatabasesCannotBeUsedWithTheDataViewer", System.Globalization.CultureInfo.InvariantCulture);
         }
         // AddMetadata runs last, after the code and keys are final, so any metadata it reads
         // reflects this factory's values rather than the constructor's defaults.
@@ -98,7 +98,7 @@ public class ClientJobsUserException : UserException
         exception.ResourceGroupName = "Shared";
         if (!UserExceptions.ClientJobs.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = UserExceptions.ClientJobs.ResourceManager.GetString("ChannelNotFound");
+            exception.InvariantMessage = UserExceptions.ClientJobs.ResourceManager.GetString("ChannelNotFound", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata();
     }
@@ -113,7 +113,7 @@ public class ClientJobsUserException : UserException
         exception.ResourceGroupName = "Shared";
         if (!UserExceptions.ClientJobs.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = UserExceptions.ClientJobs.ResourceManager.GetString("ChannelTypeDoesNotSupportThisFeature");
+            exception.InvariantMessage = UserExceptions.ClientJobs.ResourceManager.GetString("ChannelTypeDoesNotSupportThisFeature", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata();
     }
@@ -134,7 +134,7 @@ public class ClientJobsUserException : UserException
             // The same argument is passed again so the invariant copy matches the localized
             // message apart from language. For example, if the argument is a type name, both
             // copies name the same type.
-            exception.InvariantMessage = string.Format(UserExceptions.ClientJobs.ResourceManager.GetString("ConfiguredEmailDeliveryCheckServiceDoesNotImplementExpectedInterface"), arg0);
+            exception.InvariantMessage = string.Format(UserExceptions.ClientJobs.ResourceManager.GetString("ConfiguredEmailDeliveryCheckServiceDoesNotImplementExpectedInterface", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return exception.AddMetadata();
     }
@@ -149,7 +149,7 @@ public class ClientJobsUserException : UserException
         exception.ResourceGroupName = "Shared";
         if (!UserExceptions.ClientJobs.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = UserExceptions.ClientJobs.ResourceManager.GetString("DataExportFailed");
+            exception.InvariantMessage = UserExceptions.ClientJobs.ResourceManager.GetString("DataExportFailed", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata();
     }
@@ -164,7 +164,7 @@ public class ClientJobsUserException : UserException
         exception.ResourceGroupName = "Shared";
         if (!UserExceptions.ClientJobs.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = UserExceptions.ClientJobs.ResourceManager.GetString("ErrorCreatingActivityFilter");
+            exception.InvariantMessage = UserExceptions.ClientJobs.ResourceManager.GetString("ErrorCreatingActivityFilter", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata();
     }
@@ -179,7 +179,7 @@ public class ClientJobsUserException : UserException
         exception.ResourceGroupName = "Shared";
         if (!UserExceptions.ClientJobs.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = UserExceptions.ClientJobs.ResourceManager.GetString("ExportDirectoryNotConfigured");
+            exception.InvariantMessage = UserExceptions.ClientJobs.ResourceManager.GetString("ExportDirectoryNotConfigured", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata();
     }
@@ -194,7 +194,7 @@ public class ClientJobsUserException : UserException
         exception.ResourceGroupName = "Shared";
         if (!UserExceptions.ClientJobs.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = UserExceptions.ClientJobs.ResourceManager.GetString("ExportTemplateContainsFieldsThatCannotBeExportedFromThisAnonymousDatabase");
+            exception.InvariantMessage = UserExceptions.ClientJobs.ResourceManager.GetString("ExportTemplateContainsFieldsThatCannotBeExportedFromThisAnonymousDatabase", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata();
     }
@@ -209,7 +209,7 @@ public class ClientJobsUserException : UserException
         exception.ResourceGroupName = "Shared";
         if (!UserExceptions.ClientJobs.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = UserExceptions.ClientJobs.ResourceManager.GetString("FileAssetDirectoryNotConfigured");
+            exception.InvariantMessage = UserExceptions.ClientJobs.ResourceManager.GetString("FileAssetDirectoryNotConfigured", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata();
     }
@@ -226,7 +226,7 @@ public class ClientJobsUserException : UserException
         exception.ResourceGroupName = "Shared";
         if (!UserExceptions.ClientJobs.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = string.Format(UserExceptions.ClientJobs.ResourceManager.GetString("FileNotFoundInProcessingDirectory"), arg0);
+            exception.InvariantMessage = string.Format(UserExceptions.ClientJobs.ResourceManager.GetString("FileNotFoundInProcessingDirectory", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return exception.AddMetadata();
     }
@@ -241,7 +241,7 @@ public class ClientJobsUserException : UserException
         exception.ResourceGroupName = "Shared";
         if (!UserExceptions.ClientJobs.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = UserExceptions.ClientJobs.ResourceManager.GetString("FulfillmentActivityNotFound");
+            exception.InvariantMessage = UserExceptions.ClientJobs.ResourceManager.GetString("FulfillmentActivityNotFound", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata();
     }
@@ -256,7 +256,7 @@ public class ClientJobsUserException : UserException
         exception.ResourceGroupName = "Shared";
         if (!UserExceptions.ClientJobs.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = UserExceptions.ClientJobs.ResourceManager.GetString("NoEmailDeliveryCheckServiceHasBeenConfigured");
+            exception.InvariantMessage = UserExceptions.ClientJobs.ResourceManager.GetString("NoEmailDeliveryCheckServiceHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata();
     }
@@ -271,7 +271,7 @@ public class ClientJobsUserException : UserException
         exception.ResourceGroupName = "Shared";
         if (!UserExceptions.ClientJobs.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = UserExceptions.ClientJobs.ResourceManager.GetString("OnlyASingleFieldPerExportFileCanBeExportedFromAnAnonymousDatabase");
+            exception.InvariantMessage = UserExceptions.ClientJobs.ResourceManager.GetString("OnlyASingleFieldPerExportFileCanBeExportedFromAnAnonymousDatabase", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata();
     }
@@ -286,7 +286,7 @@ public class ClientJobsUserException : UserException
         exception.ResourceGroupName = "Shared";
         if (!UserExceptions.ClientJobs.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = UserExceptions.ClientJobs.ResourceManager.GetString("ReAnalysisRequestedButNoFileOptionsWereSpecified");
+            exception.InvariantMessage = UserExceptions.ClientJobs.ResourceManager.GetString("ReAnalysisRequestedButNoFileOptionsWereSpecified", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata();
     }
@@ -307,7 +307,7 @@ public class ClientJobsUserException : UserException
         exception.ResourceGroupName = "Shared";
         if (!UserExceptions.ClientJobs.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = string.Format(UserExceptions.ClientJobs.ResourceManager.GetString("RuleReturnsFewerRecordsThanTheMinimumExportCountOf0SetForThisAnonymousDatabase"), arg0);
+            exception.InvariantMessage = string.Format(UserExceptions.ClientJobs.ResourceManager.GetString("RuleReturnsFewerRecordsThanTheMinimumExportCountOf0SetForThisAnonymousDatabase", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return exception.AddMetadata();
     }
@@ -322,7 +322,7 @@ public class ClientJobsUserException : UserException
         exception.ResourceGroupName = "Shared";
         if (!UserExceptions.ClientJobs.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = UserExceptions.ClientJobs.ResourceManager.GetString("UnableToLoadCompletedActivityInstance");
+            exception.InvariantMessage = UserExceptions.ClientJobs.ResourceManager.GetString("UnableToLoadCompletedActivityInstance", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata();
     }

@@ -86,9 +86,9 @@ namespace PelneRex.Shared.Exceptions
             // left unset.
             if (!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ClusterShared.Culture.IsInvariantUICulture())
             {
-                // GetString is called without a culture, so this reads the resource for the
-                // current UI culture.
-                ret.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ClusterShared.ResourceManager.GetString("ClientNotFound");
+                // GetString is called with the invariant culture, so this reads the invariant
+                // resource.
+                ret.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ClusterShared.ResourceManager.GetString("ClientNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<ClusterSharedException>();
         }
@@ -108,7 +108,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The same arguments are formatted into the invariant text so both copies name the
                 // same plugin and source.
-                ret.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ClusterShared.ResourceManager.GetString("ConfigurationJobPluginCouldNotBeLoadedFromNoErrorInformationWasProvided"), arg0, arg1);
+                ret.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ClusterShared.ResourceManager.GetString("ConfigurationJobPluginCouldNotBeLoadedFromNoErrorInformationWasProvided", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return ret.AddMetadata<ClusterSharedException>();
         }
@@ -124,7 +124,7 @@ namespace PelneRex.Shared.Exceptions
             ret.ResourceGroupName = "Shared";
             if (!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ClusterShared.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ClusterShared.ResourceManager.GetString("DirectorySpecifiedDoesNotExist"), arg0);
+                ret.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ClusterShared.ResourceManager.GetString("DirectorySpecifiedDoesNotExist", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ret.AddMetadata<ClusterSharedException>();
         }
@@ -141,7 +141,7 @@ namespace PelneRex.Shared.Exceptions
             ret.ResourceGroupName = "Shared";
             if (!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ClusterShared.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ClusterShared.ResourceManager.GetString("DuplicateTokenFailed"), arg0, arg1);
+                ret.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ClusterShared.ResourceManager.GetString("DuplicateTokenFailed", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return ret.AddMetadata<ClusterSharedException>();
         }
@@ -158,7 +158,7 @@ namespace PelneRex.Shared.Exceptions
             ret.ResourceGroupName = "Shared";
             if (!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ClusterShared.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ClusterShared.ResourceManager.GetString("FailedToCopyFilesFromTo"), arg0, arg1);
+                ret.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ClusterShared.ResourceManager.GetString("FailedToCopyFilesFromTo", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return ret.AddMetadata<ClusterSharedException>();
         }
@@ -175,7 +175,7 @@ namespace PelneRex.Shared.Exceptions
             ret.ResourceGroupName = "Shared";
             if (!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ClusterShared.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ClusterShared.ResourceManager.GetString("FailedToCopyHelpFiles");
+                ret.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ClusterShared.ResourceManager.GetString("FailedToCopyHelpFiles", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<ClusterSharedException>();
         }
@@ -191,7 +191,7 @@ namespace PelneRex.Shared.Exceptions
             ret.ResourceGroupName = "Shared";
             if (!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ClusterShared.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ClusterShared.ResourceManager.GetString("FailedToInitializePriorToResumingJobQueue");
+                ret.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ClusterShared.ResourceManager.GetString("FailedToInitializePriorToResumingJobQueue", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<ClusterSharedException>();
         }
@@ -208,7 +208,7 @@ namespace PelneRex.Shared.Exceptions
             ret.ResourceGroupName = "Shared";
             if (!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ClusterShared.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ClusterShared.ResourceManager.GetString("FailedToLoadConfigurationJobPluginFrom"), arg0, arg1);
+                ret.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ClusterShared.ResourceManager.GetString("FailedToLoadConfigurationJobPluginFrom", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return ret.AddMetadata<ClusterSharedException>();
         }
@@ -223,7 +223,7 @@ namespace PelneRex.Shared.Exceptions
             ret.ResourceGroupName = "Shared";
             if (!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ClusterShared.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ClusterShared.ResourceManager.GetString("FailedToLoadJobQueue");
+                ret.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ClusterShared.ResourceManager.GetString("FailedToLoadJobQueue", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<ClusterSharedException>();
         }
@@ -240,7 +240,7 @@ namespace PelneRex.Shared.Exceptions
             ret.ResourceGroupName = "Shared";
             if (!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ClusterShared.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ClusterShared.ResourceManager.GetString("FailedToReplaceParametersInRootXMLElement");
+                ret.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ClusterShared.ResourceManager.GetString("FailedToReplaceParametersInRootXMLElement", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<ClusterSharedException>();
         }
@@ -255,7 +255,7 @@ namespace PelneRex.Shared.Exceptions
             ret.ResourceGroupName = "Shared";
             if (!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ClusterShared.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ClusterShared.ResourceManager.GetString("FailedToStartExecutingJobQueue");
+                ret.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ClusterShared.ResourceManager.GetString("FailedToStartExecutingJobQueue", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ret.AddMetadata<ClusterSharedException>();
         }
@@ -272,7 +272,7 @@ namespace PelneRex.Shared.Exceptions
             ret.ResourceGroupName = "Shared";
             if (!global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ClusterShared.Culture.IsInvariantUICulture())
             {
-                ret.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ClusterShared.ResourceManager.GetString("LogonUserFailed"), arg0, arg1);
+                ret.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ClusterShared.ResourceManager.GetString("LogonUserFailed", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return ret.AddMetadata<ClusterSharedException>();
         }

@@ -91,7 +91,7 @@ namespace PelneRex.Shared.Exceptions
             // keeps whatever the base class left there. Code reading InvariantMessage must cope
             // with that case.
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("AnErrorOccurredWhileCreatingCreatingShare0ForFolder1"), arg0, arg1);
+                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("AnErrorOccurredWhileCreatingCreatingShare0ForFolder1", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             // AddMetadata is called last so that it sees the final code, key and invariant message
             // set above.
             return exc.AddMetadata<ConfigurationClientException>();
@@ -102,7 +102,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.CouldNotConnectToTheServiceControlManager) { ExceptionCode = "Shared-ConfigurationClient-3989A85D", ResourceKey = "CouldNotConnectToTheServiceControlManager", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("CouldNotConnectToTheServiceControlManager");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("CouldNotConnectToTheServiceControlManager", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -112,7 +112,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(string.Format(PelneRexExceptions.ConfigurationClient.CouldNotDeleteService0ErrorCode1, arg0, arg1)) { ExceptionCode = "Shared-ConfigurationClient-E5633880", ResourceKey = "CouldNotDeleteService0ErrorCode1", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("CouldNotDeleteService0ErrorCode1"), arg0, arg1);
+                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("CouldNotDeleteService0ErrorCode1", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -121,7 +121,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.CouldNotDetermineRealtimeConfigVersionFromProvidedFile, exception) { ExceptionCode = "Shared-ConfigurationClient-4349B46D", ResourceKey = "CouldNotDetermineRealtimeConfigVersionFromProvidedFile", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("CouldNotDetermineRealtimeConfigVersionFromProvidedFile");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("CouldNotDetermineRealtimeConfigVersionFromProvidedFile", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -130,7 +130,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(string.Format(PelneRexExceptions.ConfigurationClient.CouldNotFindTheDomainAccount01, arg0, arg1)) { ExceptionCode = "Shared-ConfigurationClient-8DDD698A", ResourceKey = "CouldNotFindTheDomainAccount01", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("CouldNotFindTheDomainAccount01"), arg0, arg1);
+                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("CouldNotFindTheDomainAccount01", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -139,7 +139,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(string.Format(PelneRexExceptions.ConfigurationClient.CouldNotOpenThe0ServiceToStartIt, arg0)) { ExceptionCode = "Shared-ConfigurationClient-6C63C2A", ResourceKey = "CouldNotOpenThe0ServiceToStartIt", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("CouldNotOpenThe0ServiceToStartIt"), arg0);
+                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("CouldNotOpenThe0ServiceToStartIt", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -148,7 +148,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(string.Format(PelneRexExceptions.ConfigurationClient.CouldNotOpenThe0ServiceToStopIt, arg0)) { ExceptionCode = "Shared-ConfigurationClient-A37CE1A8", ResourceKey = "CouldNotOpenThe0ServiceToStopIt", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("CouldNotOpenThe0ServiceToStopIt"), arg0);
+                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("CouldNotOpenThe0ServiceToStopIt", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -157,7 +157,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(string.Format(PelneRexExceptions.ConfigurationClient.DuplicateTokenFailed01, arg0, arg1)) { ExceptionCode = "Shared-ConfigurationClient-43FE8E96", ResourceKey = "DuplicateTokenFailed01", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("DuplicateTokenFailed01"), arg0, arg1);
+                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("DuplicateTokenFailed01", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -166,7 +166,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(string.Format(PelneRexExceptions.ConfigurationClient.ErrorExtractingSecurityDescriptorOfTheSharedPath0, arg0)) { ExceptionCode = "Shared-ConfigurationClient-F0B42F56", ResourceKey = "ErrorExtractingSecurityDescriptorOfTheSharedPath0", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("ErrorExtractingSecurityDescriptorOfTheSharedPath0"), arg0);
+                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("ErrorExtractingSecurityDescriptorOfTheSharedPath0", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -175,7 +175,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(string.Format(PelneRexExceptions.ConfigurationClient.ErrorExtractingSecurityDescriptorOfTheSharedPath0ErrorCode1, arg0, arg1)) { ExceptionCode = "Shared-ConfigurationClient-37FF7BC0", ResourceKey = "ErrorExtractingSecurityDescriptorOfTheSharedPath0ErrorCode1", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("ErrorExtractingSecurityDescriptorOfTheSharedPath0ErrorCode1"), arg0, arg1);
+                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("ErrorExtractingSecurityDescriptorOfTheSharedPath0ErrorCode1", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -184,7 +184,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.ErrorLoadingFile, exception) { ExceptionCode = "Shared-ConfigurationClient-CC0C32A2", ResourceKey = "ErrorLoadingFile", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("ErrorLoadingFile");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("ErrorLoadingFile", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -193,7 +193,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(string.Format(PelneRexExceptions.ConfigurationClient.ErrorUpgradingPushToConsolidatedOfferForClientWithFormat, arg0, arg1)) { ExceptionCode = "Shared-ConfigurationClient-E68CD9C", ResourceKey = "ErrorUpgradingPushToConsolidatedOfferForClientWithFormat", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("ErrorUpgradingPushToConsolidatedOfferForClientWithFormat"), arg0, arg1);
+                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("ErrorUpgradingPushToConsolidatedOfferForClientWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -203,7 +203,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(string.Format(PelneRexExceptions.ConfigurationClient.FailedCallToChangeServiceConfig2ErrorCode, arg0)) { ExceptionCode = "Shared-ConfigurationClient-855CC632", ResourceKey = "FailedCallToChangeServiceConfig2ErrorCode", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedCallToChangeServiceConfig2ErrorCode"), arg0);
+                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedCallToChangeServiceConfig2ErrorCode", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -212,7 +212,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToAddANewClient, exception) { ExceptionCode = "Shared-ConfigurationClient-B409891D", ResourceKey = "FailedToAddANewClient", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToAddANewClient");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToAddANewClient", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -221,7 +221,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToAddANewUser, exception) { ExceptionCode = "Shared-ConfigurationClient-6319E145", ResourceKey = "FailedToAddANewUser", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToAddANewUser");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToAddANewUser", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -230,7 +230,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToAddNewListItemInRealtimeProfiles, exception) { ExceptionCode = "Shared-ConfigurationClient-E67CD65A", ResourceKey = "FailedToAddNewListItemInRealtimeProfiles", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToAddNewListItemInRealtimeProfiles");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToAddNewListItemInRealtimeProfiles", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
         
@@ -240,7 +240,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToApplySortingToTheSourceObjectProvided, exception) { ExceptionCode = "Shared-ConfigurationClient-5438CCAF", ResourceKey = "FailedToApplySortingToTheSourceObjectProvided", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToApplySortingToTheSourceObjectProvided");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToApplySortingToTheSourceObjectProvided", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -249,7 +249,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(string.Format(PelneRexExceptions.ConfigurationClient.FailedToApplyTheReadWriteDeletePermissionsToThe0Folder, arg0), exception) { ExceptionCode = "Shared-ConfigurationClient-163AD9FB", ResourceKey = "FailedToApplyTheReadWriteDeletePermissionsToThe0Folder", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToApplyTheReadWriteDeletePermissionsToThe0Folder"), arg0);
+                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToApplyTheReadWriteDeletePermissionsToThe0Folder", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -258,7 +258,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToCallUpTheDialogToAddClientsToTheSelectedUser, exception) { ExceptionCode = "Shared-ConfigurationClient-AD59A674", ResourceKey = "FailedToCallUpTheDialogToAddClientsToTheSelectedUser", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToCallUpTheDialogToAddClientsToTheSelectedUser");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToCallUpTheDialogToAddClientsToTheSelectedUser", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -267,7 +267,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToCallUpTheDialogToAddUsersToTheSelectedClient, exception) { ExceptionCode = "Shared-ConfigurationClient-8FB1A7D4", ResourceKey = "FailedToCallUpTheDialogToAddUsersToTheSelectedClient", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToCallUpTheDialogToAddUsersToTheSelectedClient");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToCallUpTheDialogToAddUsersToTheSelectedClient", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -276,7 +276,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToCallUpTheGroupChooseForTheClientUserProvided, exception) { ExceptionCode = "Shared-ConfigurationClient-A7EE9CA5", ResourceKey = "FailedToCallUpTheGroupChooseForTheClientUserProvided", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToCallUpTheGroupChooseForTheClientUserProvided");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToCallUpTheGroupChooseForTheClientUserProvided", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -285,7 +285,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToChangeTheClientSIcon, exception) { ExceptionCode = "Shared-ConfigurationClient-6EDDBACE", ResourceKey = "FailedToChangeTheClientSIcon", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToChangeTheClientSIcon");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToChangeTheClientSIcon", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -294,7 +294,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToCheckThisConfigurationPageForChanges, exception) { ExceptionCode = "Shared-ConfigurationClient-3DE24265", ResourceKey = "FailedToCheckThisConfigurationPageForChanges", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToCheckThisConfigurationPageForChanges");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToCheckThisConfigurationPageForChanges", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -303,7 +303,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToCreateANewExternalContentProvider, exception) { ExceptionCode = "Shared-ConfigurationClient-25AD7F6A", ResourceKey = "FailedToCreateANewExternalContentProvider", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToCreateANewExternalContentProvider");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToCreateANewExternalContentProvider", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -312,7 +312,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToCreateANewProvider, exception) { ExceptionCode = "Shared-ConfigurationClient-26E68534", ResourceKey = "FailedToCreateANewProvider", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToCreateANewProvider");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToCreateANewProvider", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -321,7 +321,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToCreateARealtimeProfile, exception) { ExceptionCode = "Shared-ConfigurationClient-ACB3CA71", ResourceKey = "FailedToCreateARealtimeProfile", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToCreateARealtimeProfile");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToCreateARealtimeProfile", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -330,7 +330,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(string.Format(PelneRexExceptions.ConfigurationClient.FailedToCreateShare0ForFolder1ReturnCode2, arg0, arg1, arg2)) { ExceptionCode = "Shared-ConfigurationClient-BBBB9B14", ResourceKey = "FailedToCreateShare0ForFolder1ReturnCode2", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToCreateShare0ForFolder1ReturnCode2"), arg0, arg1, arg2);
+                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToCreateShare0ForFolder1ReturnCode2", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1, arg2);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -339,7 +339,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToDeleteTheSelectedProviders, exception) { ExceptionCode = "Shared-ConfigurationClient-40EA95C7", ResourceKey = "FailedToDeleteTheSelectedProviders", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToDeleteTheSelectedProviders");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToDeleteTheSelectedProviders", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
         
@@ -348,7 +348,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToDeleteTheSelectedRealtimeConfigurations, exception) { ExceptionCode = "Shared-ConfigurationClient-2DA1B529", ResourceKey = "FailedToDeleteTheSelectedRealtimeConfigurations", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToDeleteTheSelectedRealtimeConfigurations");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToDeleteTheSelectedRealtimeConfigurations", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
         
@@ -358,7 +358,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToFindTheListboxItemFromTheFrameworkElementSourceProvided, exception) { ExceptionCode = "Shared-ConfigurationClient-CF1CC14D", ResourceKey = "FailedToFindTheListboxItemFromTheFrameworkElementSourceProvided", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToFindTheListboxItemFromTheFrameworkElementSourceProvided");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToFindTheListboxItemFromTheFrameworkElementSourceProvided", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -367,7 +367,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToFindTheMainUIWindowToReturnALocalNodeManagerAgentServiceClient) { ExceptionCode = "Shared-ConfigurationClient-4061197E", ResourceKey = "FailedToFindTheMainUIWindowToReturnALocalNodeManagerAgentServiceClient", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToFindTheMainUIWindowToReturnALocalNodeManagerAgentServiceClient");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToFindTheMainUIWindowToReturnALocalNodeManagerAgentServiceClient", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -376,7 +376,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToGenerateRealtimeProfileExportContent, exception) { ExceptionCode = "Shared-ConfigurationClient-4A829AE0", ResourceKey = "FailedToGenerateRealtimeProfileExportContent", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToGenerateRealtimeProfileExportContent");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToGenerateRealtimeProfileExportContent", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -385,7 +385,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToGetAConnectionToTheLocalNodeManagerAgentService, exception) { ExceptionCode = "Shared-ConfigurationClient-2A0A6C15", ResourceKey = "FailedToGetAConnectionToTheLocalNodeManagerAgentService", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToGetAConnectionToTheLocalNodeManagerAgentService");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToGetAConnectionToTheLocalNodeManagerAgentService", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -394,7 +394,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(string.Format(PelneRexExceptions.ConfigurationClient.FailedToGetAConnectionToTheNodeManagerAgentServiceOn01, arg0, arg1), exception) { ExceptionCode = "Shared-ConfigurationClient-6149E038", ResourceKey = "FailedToGetAConnectionToTheNodeManagerAgentServiceOn01", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToGetAConnectionToTheNodeManagerAgentServiceOn01"), arg0, arg1);
+                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToGetAConnectionToTheNodeManagerAgentServiceOn01", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -403,7 +403,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToGetTheClientConfigurationParametersAsXML, exception) { ExceptionCode = "Shared-ConfigurationClient-BDBBAB73", ResourceKey = "FailedToGetTheClientConfigurationParametersAsXML", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToGetTheClientConfigurationParametersAsXML");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToGetTheClientConfigurationParametersAsXML", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -412,7 +412,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToGetTheConfigurationParametersAsXML, exception) { ExceptionCode = "Shared-ConfigurationClient-CA93FCB6", ResourceKey = "FailedToGetTheConfigurationParametersAsXML", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToGetTheConfigurationParametersAsXML");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToGetTheConfigurationParametersAsXML", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -421,7 +421,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(string.Format(PelneRexExceptions.ConfigurationClient.FailedToGetTheField0FromTheListOfFieldsProvided, arg0), exception) { ExceptionCode = "Shared-ConfigurationClient-B410FFAB", ResourceKey = "FailedToGetTheField0FromTheListOfFieldsProvided", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToGetTheField0FromTheListOfFieldsProvided"), arg0);
+                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToGetTheField0FromTheListOfFieldsProvided", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -430,7 +430,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToGetTheListOfStringValuesAsLines, exception) { ExceptionCode = "Shared-ConfigurationClient-AB87FFF6", ResourceKey = "FailedToGetTheListOfStringValuesAsLines", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToGetTheListOfStringValuesAsLines");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToGetTheListOfStringValuesAsLines", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -439,7 +439,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToImportThePlugins, exception) { ExceptionCode = "Shared-ConfigurationClient-DA5BAA0E", ResourceKey = "FailedToImportThePlugins", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToImportThePlugins");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToImportThePlugins", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -448,7 +448,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToInitializeTheQueueProvidersPageAfterItHasLoaded, exception) { ExceptionCode = "Shared-ConfigurationClient-C72D7649", ResourceKey = "FailedToInitializeTheQueueProvidersPageAfterItHasLoaded", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToInitializeTheQueueProvidersPageAfterItHasLoaded");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToInitializeTheQueueProvidersPageAfterItHasLoaded", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -457,7 +457,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(string.Format(PelneRexExceptions.ConfigurationClient.FailedToInstallThe0ServiceErrorCode1, arg0, arg1)) { ExceptionCode = "Shared-ConfigurationClient-FAF07FB5", ResourceKey = "FailedToInstallThe0ServiceErrorCode1", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToInstallThe0ServiceErrorCode1"), arg0, arg1);
+                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToInstallThe0ServiceErrorCode1", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -466,7 +466,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToLoadAnAttachAndImageToTheImageContentFile, exception) { ExceptionCode = "Shared-ConfigurationClient-C720F5F2", ResourceKey = "FailedToLoadAnAttachAndImageToTheImageContentFile", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToLoadAnAttachAndImageToTheImageContentFile");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToLoadAnAttachAndImageToTheImageContentFile", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -475,7 +475,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(string.Format(PelneRexExceptions.ConfigurationClient.FailedToLoadThe0PluginFrom1, arg0, arg1), exception) { ExceptionCode = "Shared-ConfigurationClient-ACA6B0E5", ResourceKey = "FailedToLoadThe0PluginFrom1", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToLoadThe0PluginFrom1"), arg0, arg1);
+                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToLoadThe0PluginFrom1", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -484,7 +484,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToLoadTheClientConfigurationParametersFromTheXMLProvided, exception) { ExceptionCode = "Shared-ConfigurationClient-C6E1F775", ResourceKey = "FailedToLoadTheClientConfigurationParametersFromTheXMLProvided", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToLoadTheClientConfigurationParametersFromTheXMLProvided");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToLoadTheClientConfigurationParametersFromTheXMLProvided", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -493,7 +493,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToLoadTheCollection, exception) { ExceptionCode = "Shared-ConfigurationClient-E68B1B15", ResourceKey = "FailedToLoadTheCollection", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToLoadTheCollection");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToLoadTheCollection", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -502,7 +502,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(string.Format(PelneRexExceptions.ConfigurationClient.FailedToLoadTheConfigurationJobPlugin0From1, arg0, arg1), exception) { ExceptionCode = "Shared-ConfigurationClient-36D9571C", ResourceKey = "FailedToLoadTheConfigurationJobPlugin0From1", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToLoadTheConfigurationJobPlugin0From1"), arg0, arg1);
+                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToLoadTheConfigurationJobPlugin0From1", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -511,7 +511,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToLoadTheConfigurationParametersFromTheXMLProvided, exception) { ExceptionCode = "Shared-ConfigurationClient-19C7175E", ResourceKey = "FailedToLoadTheConfigurationParametersFromTheXMLProvided", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToLoadTheConfigurationParametersFromTheXMLProvided");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToLoadTheConfigurationParametersFromTheXMLProvided", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -520,7 +520,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToLoadTheJobQueue, exception) { ExceptionCode = "Shared-ConfigurationClient-7CEFD821", ResourceKey = "FailedToLoadTheJobQueue", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToLoadTheJobQueue");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToLoadTheJobQueue", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -529,7 +529,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToLoadTheQueueProviderAdminPlugins, exception) { ExceptionCode = "Shared-ConfigurationClient-13F78C28", ResourceKey = "FailedToLoadTheQueueProviderAdminPlugins", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToLoadTheQueueProviderAdminPlugins");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToLoadTheQueueProviderAdminPlugins", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -538,7 +538,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToLoadTheSpecifiedFileAsAnImage, exception) { ExceptionCode = "Shared-ConfigurationClient-64E52CFD", ResourceKey = "FailedToLoadTheSpecifiedFileAsAnImage", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToLoadTheSpecifiedFileAsAnImage");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToLoadTheSpecifiedFileAsAnImage", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -547,7 +547,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToManageTheAdditionalDataWarehouseConnections, exception) { ExceptionCode = "Shared-ConfigurationClient-F064B68D", ResourceKey = "FailedToManageTheAdditionalDataWarehouseConnections", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToManageTheAdditionalDataWarehouseConnections");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToManageTheAdditionalDataWarehouseConnections", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -556,7 +556,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(string.Format(PelneRexExceptions.ConfigurationClient.FailedToOverwriteTheConnectionStringDetailsName0NewValue1NewProviderName2, arg0, arg1, arg2), exception) { ExceptionCode = "Shared-ConfigurationClient-F7F3A790", ResourceKey = "FailedToOverwriteTheConnectionStringDetailsName0NewValue1NewProviderName2", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToOverwriteTheConnectionStringDetailsName0NewValue1NewProviderName2"), arg0, arg1, arg2);
+                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToOverwriteTheConnectionStringDetailsName0NewValue1NewProviderName2", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1, arg2);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -565,7 +565,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToOverwriteTheServiceBaseAddress, exception) { ExceptionCode = "Shared-ConfigurationClient-7F504818", ResourceKey = "FailedToOverwriteTheServiceBaseAddress", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToOverwriteTheServiceBaseAddress");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToOverwriteTheServiceBaseAddress", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -574,7 +574,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(string.Format(PelneRexExceptions.ConfigurationClient.FailedToQueryTheConfigOfService0UsingTheProvidedServiceHandle, arg0)) { ExceptionCode = "Shared-ConfigurationClient-D0581360", ResourceKey = "FailedToQueryTheConfigOfService0UsingTheProvidedServiceHandle", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToQueryTheConfigOfService0UsingTheProvidedServiceHandle"), arg0);
+                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToQueryTheConfigOfService0UsingTheProvidedServiceHandle", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -583,7 +583,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToQueryTheStatusOfAServiceUsingTheProvidedServiceHandle) { ExceptionCode = "Shared-ConfigurationClient-E570D8A5", ResourceKey = "FailedToQueryTheStatusOfAServiceUsingTheProvidedServiceHandle", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToQueryTheStatusOfAServiceUsingTheProvidedServiceHandle");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToQueryTheStatusOfAServiceUsingTheProvidedServiceHandle", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -592,7 +592,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToReadInputFile, exception) { ExceptionCode = "Shared-ConfigurationClient-19E53688", ResourceKey = "FailedToReadInputFile", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToReadInputFile");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToReadInputFile", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -601,7 +601,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToRefreshTheListOfPlugins, exception) { ExceptionCode = "Shared-ConfigurationClient-E1C6772D", ResourceKey = "FailedToRefreshTheListOfPlugins", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToRefreshTheListOfPlugins");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToRefreshTheListOfPlugins", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -611,7 +611,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToRefreshThePage, exception) { ExceptionCode = "Shared-ConfigurationClient-F17ED777", ResourceKey = "FailedToRefreshThePage", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToRefreshThePage");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToRefreshThePage", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -620,7 +620,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToRemoveSelectedListItemInRealtimeProfiles, exception) { ExceptionCode = "Shared-ConfigurationClient-B14B6120", ResourceKey = "FailedToRemoveSelectedListItemInRealtimeProfiles", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToRemoveSelectedListItemInRealtimeProfiles");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToRemoveSelectedListItemInRealtimeProfiles", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
         
@@ -629,7 +629,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToRemoveTheSelectedClient, exception) { ExceptionCode = "Shared-ConfigurationClient-59C0352B", ResourceKey = "FailedToRemoveTheSelectedClient", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToRemoveTheSelectedClient");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToRemoveTheSelectedClient", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -638,7 +638,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToRemoveTheSelectedClientsFromTheSelectedUser, exception) { ExceptionCode = "Shared-ConfigurationClient-987E298B", ResourceKey = "FailedToRemoveTheSelectedClientsFromTheSelectedUser", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToRemoveTheSelectedClientsFromTheSelectedUser");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToRemoveTheSelectedClientsFromTheSelectedUser", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -647,7 +647,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToRemoveTheSelectedUser, exception) { ExceptionCode = "Shared-ConfigurationClient-6F71F933", ResourceKey = "FailedToRemoveTheSelectedUser", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToRemoveTheSelectedUser");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToRemoveTheSelectedUser", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -656,7 +656,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToRemoveTheSelectedUsersFromTheSelectedClient, exception) { ExceptionCode = "Shared-ConfigurationClient-53603C8B", ResourceKey = "FailedToRemoveTheSelectedUsersFromTheSelectedClient", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToRemoveTheSelectedUsersFromTheSelectedClient");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToRemoveTheSelectedUsersFromTheSelectedClient", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -665,7 +665,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToReplaceParametersInTheRootXMLElement, exception) { ExceptionCode = "Shared-ConfigurationClient-C36D80A9", ResourceKey = "FailedToReplaceParametersInTheRootXMLElement", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToReplaceParametersInTheRootXMLElement");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToReplaceParametersInTheRootXMLElement", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -674,7 +674,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToResumeTheDeploymentOperation, exception) { ExceptionCode = "Shared-ConfigurationClient-7EBD3410", ResourceKey = "FailedToResumeTheDeploymentOperation", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToResumeTheDeploymentOperation");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToResumeTheDeploymentOperation", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -683,7 +683,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToRetrieveTheLatestListOfAuxiliaryDatabasesFromTheServer, exception) { ExceptionCode = "Shared-ConfigurationClient-EDD58FF1", ResourceKey = "FailedToRetrieveTheLatestListOfAuxiliaryDatabasesFromTheServer", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToRetrieveTheLatestListOfAuxiliaryDatabasesFromTheServer");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToRetrieveTheLatestListOfAuxiliaryDatabasesFromTheServer", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -692,7 +692,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToRetrieveTheMemoryStreamFromTheImageProvided, exception) { ExceptionCode = "Shared-ConfigurationClient-239A8DCD", ResourceKey = "FailedToRetrieveTheMemoryStreamFromTheImageProvided", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToRetrieveTheMemoryStreamFromTheImageProvided");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToRetrieveTheMemoryStreamFromTheImageProvided", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
         
@@ -701,7 +701,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToSaveChanges, exception) { ExceptionCode = "Shared-ConfigurationClient-AD21035C", ResourceKey = "FailedToSaveChanges", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToSaveChanges");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToSaveChanges", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -710,7 +710,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToSaveTheCollection, exception) { ExceptionCode = "Shared-ConfigurationClient-57DEA1DE", ResourceKey = "FailedToSaveTheCollection", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToSaveTheCollection");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToSaveTheCollection", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -719,7 +719,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToSaveTheListOfAuxiliaryDatabasesToTheServer, exception) { ExceptionCode = "Shared-ConfigurationClient-627183BC", ResourceKey = "FailedToSaveTheListOfAuxiliaryDatabasesToTheServer", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToSaveTheListOfAuxiliaryDatabasesToTheServer");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToSaveTheListOfAuxiliaryDatabasesToTheServer", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -728,7 +728,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToSelectTheFirstItemWithinTheSourceObjectProvided, exception) { ExceptionCode = "Shared-ConfigurationClient-1A591789", ResourceKey = "FailedToSelectTheFirstItemWithinTheSourceObjectProvided", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToSelectTheFirstItemWithinTheSourceObjectProvided");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToSelectTheFirstItemWithinTheSourceObjectProvided", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -737,7 +737,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToSelectTheItemWithinTheSourceObjectProvided, exception) { ExceptionCode = "Shared-ConfigurationClient-887661FB", ResourceKey = "FailedToSelectTheItemWithinTheSourceObjectProvided", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToSelectTheItemWithinTheSourceObjectProvided");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToSelectTheItemWithinTheSourceObjectProvided", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -746,7 +746,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(string.Format(PelneRexExceptions.ConfigurationClient.FailedToSetTheDescriptionForThe0Service, arg0), exception) { ExceptionCode = "Shared-ConfigurationClient-47EC59F0", ResourceKey = "FailedToSetTheDescriptionForThe0Service", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToSetTheDescriptionForThe0Service"), arg0);
+                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToSetTheDescriptionForThe0Service", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -755,7 +755,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToShowTheSetPasswordDialog, exception) { ExceptionCode = "Shared-ConfigurationClient-51FBA587", ResourceKey = "FailedToShowTheSetPasswordDialog", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToShowTheSetPasswordDialog");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToShowTheSetPasswordDialog", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -764,7 +764,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToStartExecutingTheJobQueue, exception) { ExceptionCode = "Shared-ConfigurationClient-6E8F5EA9", ResourceKey = "FailedToStartExecutingTheJobQueue", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToStartExecutingTheJobQueue");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToStartExecutingTheJobQueue", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -773,7 +773,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToStartTheDeploymentOperation, exception) { ExceptionCode = "Shared-ConfigurationClient-A0A068BD", ResourceKey = "FailedToStartTheDeploymentOperation", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToStartTheDeploymentOperation");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToStartTheDeploymentOperation", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -782,7 +782,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToStartTheProcess, exception) { ExceptionCode = "Shared-ConfigurationClient-8D7A962A", ResourceKey = "FailedToStartTheProcess", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToStartTheProcess");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToStartTheProcess", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -791,7 +791,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToTestTheAuxiliaryDatabaseConnection, exception) { ExceptionCode = "Shared-ConfigurationClient-34BC6886", ResourceKey = "FailedToTestTheAuxiliaryDatabaseConnection", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToTestTheAuxiliaryDatabaseConnection");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToTestTheAuxiliaryDatabaseConnection", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -800,7 +800,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToTestTheClientDataWarehouseConnection, exception) { ExceptionCode = "Shared-ConfigurationClient-DA961909", ResourceKey = "FailedToTestTheClientDataWarehouseConnection", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToTestTheClientDataWarehouseConnection");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToTestTheClientDataWarehouseConnection", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -809,7 +809,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToTestTheClientOperationalDatabasesConnections, exception) { ExceptionCode = "Shared-ConfigurationClient-6A9DB8E1", ResourceKey = "FailedToTestTheClientOperationalDatabasesConnections", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToTestTheClientOperationalDatabasesConnections");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToTestTheClientOperationalDatabasesConnections", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -818,7 +818,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToUpdateTheDesignerForTheConnectorProvided, exception) { ExceptionCode = "Shared-ConfigurationClient-FEAE0ACB", ResourceKey = "FailedToUpdateTheDesignerForTheConnectorProvided", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToUpdateTheDesignerForTheConnectorProvided");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToUpdateTheDesignerForTheConnectorProvided", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
         
@@ -828,7 +828,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToUpdateTheEditArea, exception) { ExceptionCode = "Shared-ConfigurationClient-5846D0BF", ResourceKey = "FailedToUpdateTheEditArea", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToUpdateTheEditArea");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToUpdateTheEditArea", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -837,7 +837,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.FailedToUpdateTheWaitoverlayControlWithTheFailureMessage, exception) { ExceptionCode = "Shared-ConfigurationClient-47D8C51C", ResourceKey = "FailedToUpdateTheWaitoverlayControlWithTheFailureMessage", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToUpdateTheWaitoverlayControlWithTheFailureMessage");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("FailedToUpdateTheWaitoverlayControlWithTheFailureMessage", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -846,7 +846,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.ImportFileIsNotAValidJSONDocument, exception) { ExceptionCode = "Shared-ConfigurationClient-6DB28776", ResourceKey = "ImportFileIsNotAValidJSONDocument", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("ImportFileIsNotAValidJSONDocument");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("ImportFileIsNotAValidJSONDocument", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -855,7 +855,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.ImportFileNotFound, exception) { ExceptionCode = "Shared-ConfigurationClient-2A177002", ResourceKey = "ImportFileNotFound", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("ImportFileNotFound");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("ImportFileNotFound", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -864,7 +864,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.InvalidArgumentProvidedToTheRefreshWorkerWasExpectingRefreshWorkerCommand) { ExceptionCode = "Shared-ConfigurationClient-BC26EAC2", ResourceKey = "InvalidArgumentProvidedToTheRefreshWorkerWasExpectingRefreshWorkerCommand", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("InvalidArgumentProvidedToTheRefreshWorkerWasExpectingRefreshWorkerCommand");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("InvalidArgumentProvidedToTheRefreshWorkerWasExpectingRefreshWorkerCommand", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -873,7 +873,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(string.Format(PelneRexExceptions.ConfigurationClient.LogonUserFailed01, arg0, arg1)) { ExceptionCode = "Shared-ConfigurationClient-1B510DE4", ResourceKey = "LogonUserFailed01", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("LogonUserFailed01"), arg0, arg1);
+                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("LogonUserFailed01", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -883,7 +883,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.NoDesignerCouldBeFoundForTheChosenProviderTypeCreated) { ExceptionCode = "Shared-ConfigurationClient-453F3977", ResourceKey = "NoDesignerCouldBeFoundForTheChosenProviderTypeCreated", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("NoDesignerCouldBeFoundForTheChosenProviderTypeCreated");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("NoDesignerCouldBeFoundForTheChosenProviderTypeCreated", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -892,7 +892,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.NoHttpClientCouldBeCreatedAsThereIsNoAccessTokenAvailableAndNoUsernamePasswordWasSuppliedToRetrieveANewOne) { ExceptionCode = "Shared-ConfigurationClient-63593B37", ResourceKey = "NoHttpClientCouldBeCreatedAsThereIsNoAccessTokenAvailableAndNoUsernamePasswordWasSuppliedToRetrieveANewOne", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("NoHttpClientCouldBeCreatedAsThereIsNoAccessTokenAvailableAndNoUsernamePasswordWasSuppliedToRetrieveANewOne");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("NoHttpClientCouldBeCreatedAsThereIsNoAccessTokenAvailableAndNoUsernamePasswordWasSuppliedToRetrieveANewOne", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -902,7 +902,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.OnlyAClusterNodeOrServerRoleCanGoOffline) { ExceptionCode = "Shared-ConfigurationClient-BE5D8A9E", ResourceKey = "OnlyAClusterNodeOrServerRoleCanGoOffline", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("OnlyAClusterNodeOrServerRoleCanGoOffline");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("OnlyAClusterNodeOrServerRoleCanGoOffline", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -911,7 +911,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.OnlyAClusterNodeOrServerRoleCanGoOnline) { ExceptionCode = "Shared-ConfigurationClient-D2F533A4", ResourceKey = "OnlyAClusterNodeOrServerRoleCanGoOnline", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("OnlyAClusterNodeOrServerRoleCanGoOnline");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("OnlyAClusterNodeOrServerRoleCanGoOnline", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -920,7 +920,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.PleaseChooseAProviderToTestConnectivity) { ExceptionCode = "Shared-ConfigurationClient-8407CE3F", ResourceKey = "PleaseChooseAProviderToTestConnectivity", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("PleaseChooseAProviderToTestConnectivity");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("PleaseChooseAProviderToTestConnectivity", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -929,7 +929,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(string.Format(PelneRexExceptions.ConfigurationClient.RealtimeProfileImportIsOnlySupportedForRealtimeConfigurationsThatAreVersion50OrAboveVersionDetected0, arg0)) { ExceptionCode = "Shared-ConfigurationClient-45A60866", ResourceKey = "RealtimeProfileImportIsOnlySupportedForRealtimeConfigurationsThatAreVersion50OrAboveVersionDetected0", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("RealtimeProfileImportIsOnlySupportedForRealtimeConfigurationsThatAreVersion50OrAboveVersionDetected0"), arg0);
+                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("RealtimeProfileImportIsOnlySupportedForRealtimeConfigurationsThatAreVersion50OrAboveVersionDetected0", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -938,7 +938,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.SearchCompletedButNoResultsWereReturned) { ExceptionCode = "Shared-ConfigurationClient-400F64D5", ResourceKey = "SearchCompletedButNoResultsWereReturned", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("SearchCompletedButNoResultsWereReturned");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("SearchCompletedButNoResultsWereReturned", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -947,7 +947,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(string.Format(PelneRexExceptions.ConfigurationClient.Service0CannotBeUninstalledAsItIsNotInstalled, arg0)) { ExceptionCode = "Shared-ConfigurationClient-5EC8BBAC", ResourceKey = "Service0CannotBeUninstalledAsItIsNotInstalled", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("Service0CannotBeUninstalledAsItIsNotInstalled"), arg0);
+                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("Service0CannotBeUninstalledAsItIsNotInstalled", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -956,7 +956,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(string.Format(PelneRexExceptions.ConfigurationClient.The0NodeCouldNotBeFoundInTheDeploymentXML, arg0)) { ExceptionCode = "Shared-ConfigurationClient-65A9BD52", ResourceKey = "The0NodeCouldNotBeFoundInTheDeploymentXML", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("The0NodeCouldNotBeFoundInTheDeploymentXML"), arg0);
+                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("The0NodeCouldNotBeFoundInTheDeploymentXML", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -965,7 +965,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.TheApplicationSettingsElementIsMissingFromTheInstalledNORTALIARealtimeAgentWebConfig) { ExceptionCode = "Shared-ConfigurationClient-A70B6F46", ResourceKey = "TheApplicationSettingsElementIsMissingFromTheInstalledNORTALIARealtimeAgentWebConfig", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheApplicationSettingsElementIsMissingFromTheInstalledNORTALIARealtimeAgentWebConfig");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheApplicationSettingsElementIsMissingFromTheInstalledNORTALIARealtimeAgentWebConfig", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -974,7 +974,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.TheApplicationSettingsElementIsMissingFromTheInstalledNORTALIARealtimeAPIWebConfig) { ExceptionCode = "Shared-ConfigurationClient-C0E0367", ResourceKey = "TheApplicationSettingsElementIsMissingFromTheInstalledNORTALIARealtimeAPIWebConfig", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheApplicationSettingsElementIsMissingFromTheInstalledNORTALIARealtimeAPIWebConfig");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheApplicationSettingsElementIsMissingFromTheInstalledNORTALIARealtimeAPIWebConfig", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
        
@@ -983,7 +983,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.TheArgumentPassedToTheConfigurationWorkerWasNotAJobProcessor) { ExceptionCode = "Shared-ConfigurationClient-58EBFF06", ResourceKey = "TheArgumentPassedToTheConfigurationWorkerWasNotAJobProcessor", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheArgumentPassedToTheConfigurationWorkerWasNotAJobProcessor");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheArgumentPassedToTheConfigurationWorkerWasNotAJobProcessor", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -992,7 +992,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(string.Format(PelneRexExceptions.ConfigurationClient.TheAssemblyForThePluginCouldNotBeLoaded0, arg0)) { ExceptionCode = "Shared-ConfigurationClient-7C58AE9E", ResourceKey = "TheAssemblyForThePluginCouldNotBeLoaded0", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheAssemblyForThePluginCouldNotBeLoaded0"), arg0);
+                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheAssemblyForThePluginCouldNotBeLoaded0", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -1001,7 +1001,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.TheClientsUsersCollectionHasnTBeenInitializedSoItCannotBeSaved) { ExceptionCode = "Shared-ConfigurationClient-EE98D6E9", ResourceKey = "TheClientsUsersCollectionHasnTBeenInitializedSoItCannotBeSaved", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheClientsUsersCollectionHasnTBeenInitializedSoItCannotBeSaved");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheClientsUsersCollectionHasnTBeenInitializedSoItCannotBeSaved", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -1010,7 +1010,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.TheClusterClientsAndUsersWorkerCompletedButNoResultWasReturned) { ExceptionCode = "Shared-ConfigurationClient-68957EA6", ResourceKey = "TheClusterClientsAndUsersWorkerCompletedButNoResultWasReturned", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheClusterClientsAndUsersWorkerCompletedButNoResultWasReturned");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheClusterClientsAndUsersWorkerCompletedButNoResultWasReturned", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -1019,7 +1019,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.TheConfigSectionsElementIsMissingFromTheInstalledNORTALIARealtimeAgentWebConfig) { ExceptionCode = "Shared-ConfigurationClient-AD05F2F9", ResourceKey = "TheConfigSectionsElementIsMissingFromTheInstalledNORTALIARealtimeAgentWebConfig", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheConfigSectionsElementIsMissingFromTheInstalledNORTALIARealtimeAgentWebConfig");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheConfigSectionsElementIsMissingFromTheInstalledNORTALIARealtimeAgentWebConfig", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -1028,7 +1028,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.TheConfigSectionsElementIsMissingFromTheInstalledNORTALIARealtimeAPIWebConfig) { ExceptionCode = "Shared-ConfigurationClient-A340EFC4", ResourceKey = "TheConfigSectionsElementIsMissingFromTheInstalledNORTALIARealtimeAPIWebConfig", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheConfigSectionsElementIsMissingFromTheInstalledNORTALIARealtimeAPIWebConfig");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheConfigSectionsElementIsMissingFromTheInstalledNORTALIARealtimeAPIWebConfig", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -1037,7 +1037,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(string.Format(PelneRexExceptions.ConfigurationClient.TheConfigurationJobPlugin0CouldNotBeLoadedFrom1NoErrorInformationWasProvided, arg0, arg1)) { ExceptionCode = "Shared-ConfigurationClient-B7D5587", ResourceKey = "TheConfigurationJobPlugin0CouldNotBeLoadedFrom1NoErrorInformationWasProvided", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheConfigurationJobPlugin0CouldNotBeLoadedFrom1NoErrorInformationWasProvided"), arg0, arg1);
+                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheConfigurationJobPlugin0CouldNotBeLoadedFrom1NoErrorInformationWasProvided", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -1046,7 +1046,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.TheDeploymentCommandsCouldNotBeUpdatedAsTheConfigurationParametersHasNotBeenSetBeforeTheClusterNodeIsAvailable) { ExceptionCode = "Shared-ConfigurationClient-34A755CF", ResourceKey = "TheDeploymentCommandsCouldNotBeUpdatedAsTheConfigurationParametersHasNotBeenSetBeforeTheClusterNodeIsAvailable", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheDeploymentCommandsCouldNotBeUpdatedAsTheConfigurationParametersHasNotBeenSetBeforeTheClusterNodeIsAvailable");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheDeploymentCommandsCouldNotBeUpdatedAsTheConfigurationParametersHasNotBeenSetBeforeTheClusterNodeIsAvailable", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -1055,7 +1055,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.TheDeploymentXMLCouldNotBeParsed) { ExceptionCode = "Shared-ConfigurationClient-3229B3D7", ResourceKey = "TheDeploymentXMLCouldNotBeParsed", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheDeploymentXMLCouldNotBeParsed");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheDeploymentXMLCouldNotBeParsed", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
         
@@ -1064,7 +1064,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.TheDeploymentXMLIsEmptyOrNotSet) { ExceptionCode = "Shared-ConfigurationClient-3DCBDE0E", ResourceKey = "TheDeploymentXMLIsEmptyOrNotSet", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheDeploymentXMLIsEmptyOrNotSet");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheDeploymentXMLIsEmptyOrNotSet", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -1073,7 +1073,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(string.Format(PelneRexExceptions.ConfigurationClient.TheDirectorySpecifiedDoesNotExist0, arg0)) { ExceptionCode = "Shared-ConfigurationClient-B2D8A9BD", ResourceKey = "TheDirectorySpecifiedDoesNotExist0", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheDirectorySpecifiedDoesNotExist0"), arg0);
+                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheDirectorySpecifiedDoesNotExist0", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return exc.AddMetadata<ConfigurationClientException>();
         }
         
@@ -1083,7 +1083,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.ThePluginRequestedDoesNotExistInTheAssemblyProvided) { ExceptionCode = "Shared-ConfigurationClient-64BC5CF8", ResourceKey = "ThePluginRequestedDoesNotExistInTheAssemblyProvided", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("ThePluginRequestedDoesNotExistInTheAssemblyProvided");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("ThePluginRequestedDoesNotExistInTheAssemblyProvided", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -1092,7 +1092,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.ThePluginRequestedDoesNotMatchTheTypeProvided) { ExceptionCode = "Shared-ConfigurationClient-26D6B279", ResourceKey = "ThePluginRequestedDoesNotMatchTheTypeProvided", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("ThePluginRequestedDoesNotMatchTheTypeProvided");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("ThePluginRequestedDoesNotMatchTheTypeProvided", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -1101,7 +1101,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.TheRealtimeAPIConfigurationElementIsMissingFromProvidedConfigFile) { ExceptionCode = "Shared-ConfigurationClient-A8F36FAB", ResourceKey = "TheRealtimeAPIConfigurationElementIsMissingFromProvidedConfigFile", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheRealtimeAPIConfigurationElementIsMissingFromProvidedConfigFile");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheRealtimeAPIConfigurationElementIsMissingFromProvidedConfigFile", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -1110,7 +1110,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.TheRealtimeAPIConfigurationElementIsMissingFromTheInstalledNORTALIARealtimeAPIAppSettingsJsonConfig) { ExceptionCode = "Shared-ConfigurationClient-A7C27B17", ResourceKey = "TheRealtimeAPIConfigurationElementIsMissingFromTheInstalledNORTALIARealtimeAPIAppSettingsJsonConfig", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheRealtimeAPIConfigurationElementIsMissingFromTheInstalledNORTALIARealtimeAPIAppSettingsJsonConfig");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheRealtimeAPIConfigurationElementIsMissingFromTheInstalledNORTALIARealtimeAPIAppSettingsJsonConfig", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -1119,7 +1119,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.ThePelneRexInteractionRealtimePropertiesSettingsElementIsMissingFromTheInstalledWebConfig) { ExceptionCode = "Shared-ConfigurationClient-CB9810C8", ResourceKey = "ThePelneRexInteractionRealtimePropertiesSettingsElementIsMissingFromTheInstalledWebConfig", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("ThePelneRexInteractionRealtimePropertiesSettingsElementIsMissingFromTheInstalledWebConfig");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("ThePelneRexInteractionRealtimePropertiesSettingsElementIsMissingFromTheInstalledWebConfig", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -1128,7 +1128,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.ThePelneRexResonanceWebSharedPropertiesSettingsElementIsMissingFromTheInstalledWebConfig) { ExceptionCode = "Shared-ConfigurationClient-EF2ED432", ResourceKey = "ThePelneRexResonanceWebSharedPropertiesSettingsElementIsMissingFromTheInstalledWebConfig", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("ThePelneRexResonanceWebSharedPropertiesSettingsElementIsMissingFromTheInstalledWebConfig");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("ThePelneRexResonanceWebSharedPropertiesSettingsElementIsMissingFromTheInstalledWebConfig", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -1137,7 +1137,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.TheRefreshCompletedButNoConfigurationParametersWereReturned) { ExceptionCode = "Shared-ConfigurationClient-75E912AF", ResourceKey = "TheRefreshCompletedButNoConfigurationParametersWereReturned", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheRefreshCompletedButNoConfigurationParametersWereReturned");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheRefreshCompletedButNoConfigurationParametersWereReturned", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -1146,7 +1146,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.TheRefreshCompletedButNoDeploymentCommandStatusObjectWasReturned) { ExceptionCode = "Shared-ConfigurationClient-D2ABA", ResourceKey = "TheRefreshCompletedButNoDeploymentCommandStatusObjectWasReturned", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheRefreshCompletedButNoDeploymentCommandStatusObjectWasReturned");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheRefreshCompletedButNoDeploymentCommandStatusObjectWasReturned", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -1155,7 +1155,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.TheRefreshCompletedButNoPluginsWereReturned) { ExceptionCode = "Shared-ConfigurationClient-AAEA1E2B", ResourceKey = "TheRefreshCompletedButNoPluginsWereReturned", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheRefreshCompletedButNoPluginsWereReturned");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheRefreshCompletedButNoPluginsWereReturned", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -1164,7 +1164,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.TheSectionGroupElementIsMissingFromTheInstalledNORTALIARealtimeAPIWebConfig) { ExceptionCode = "Shared-ConfigurationClient-F9947D3C", ResourceKey = "TheSectionGroupElementIsMissingFromTheInstalledNORTALIARealtimeAPIWebConfig", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheSectionGroupElementIsMissingFromTheInstalledNORTALIARealtimeAPIWebConfig");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheSectionGroupElementIsMissingFromTheInstalledNORTALIARealtimeAPIWebConfig", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -1173,7 +1173,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.TheSelectedProviderTypeCouldNotBeCreated) { ExceptionCode = "Shared-ConfigurationClient-49FB6652", ResourceKey = "TheSelectedProviderTypeCouldNotBeCreated", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheSelectedProviderTypeCouldNotBeCreated");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheSelectedProviderTypeCouldNotBeCreated", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -1182,7 +1182,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(string.Format(PelneRexExceptions.ConfigurationClient.TheService0IsNotInstalledToGetTheUsername, arg0)) { ExceptionCode = "Shared-ConfigurationClient-C9ECDFB1", ResourceKey = "TheService0IsNotInstalledToGetTheUsername", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheService0IsNotInstalledToGetTheUsername"), arg0);
+                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheService0IsNotInstalledToGetTheUsername", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -1191,7 +1191,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(string.Format(PelneRexExceptions.ConfigurationClient.TheServiceStatusFor0CannotBeReturnedAsItIsNotInstalled, arg0)) { ExceptionCode = "Shared-ConfigurationClient-F8F54A0E", ResourceKey = "TheServiceStatusFor0CannotBeReturnedAsItIsNotInstalled", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheServiceStatusFor0CannotBeReturnedAsItIsNotInstalled"), arg0);
+                exc.InvariantMessage = string.Format(PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheServiceStatusFor0CannotBeReturnedAsItIsNotInstalled", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return exc.AddMetadata<ConfigurationClientException>();
         }
         
@@ -1201,7 +1201,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.TheSharedFolderWithGivenNameDoesNotExist) { ExceptionCode = "Shared-ConfigurationClient-1D39E34B", ResourceKey = "TheSharedFolderWithGivenNameDoesNotExist", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheSharedFolderWithGivenNameDoesNotExist");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("TheSharedFolderWithGivenNameDoesNotExist", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -1210,7 +1210,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.ThisProviderDoesNotSupportTestingConnectivity) { ExceptionCode = "Shared-ConfigurationClient-25044ED3", ResourceKey = "ThisProviderDoesNotSupportTestingConnectivity", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("ThisProviderDoesNotSupportTestingConnectivity");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("ThisProviderDoesNotSupportTestingConnectivity", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -1219,7 +1219,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.ThisProviderTypeIsNotCurrentlySupported) { ExceptionCode = "Shared-ConfigurationClient-861F9D28", ResourceKey = "ThisProviderTypeIsNotCurrentlySupported", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("ThisProviderTypeIsNotCurrentlySupported");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("ThisProviderTypeIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -1228,7 +1228,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.UnableToAllocateTheServiceDescriptionBuffer) { ExceptionCode = "Shared-ConfigurationClient-AD0BE4C5", ResourceKey = "UnableToAllocateTheServiceDescriptionBuffer", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("UnableToAllocateTheServiceDescriptionBuffer");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("UnableToAllocateTheServiceDescriptionBuffer", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
 
@@ -1237,7 +1237,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var exc = new ConfigurationClientException(PelneRexExceptions.ConfigurationClient.UnexpectedErrorSavingTheCollection) { ExceptionCode = "Shared-ConfigurationClient-23E4A06E", ResourceKey = "UnexpectedErrorSavingTheCollection", ResourceFileName = "ConfigurationClient", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
-                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("UnexpectedErrorSavingTheCollection");
+                exc.InvariantMessage = PelneRexExceptions.ConfigurationClient.ResourceManager.GetString("UnexpectedErrorSavingTheCollection", System.Globalization.CultureInfo.InvariantCulture);
             return exc.AddMetadata<ConfigurationClientException>();
         }
     }

@@ -62,7 +62,7 @@ public class ConfigurationUserException : UserException
         exception.ResourceGroupName = "Shared";
         if (!UserExceptions.Configuration.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = string.Format(UserExceptions.Configuration.ResourceManager.GetString("ConfigParameterNotFound"), arg0);
+            exception.InvariantMessage = string.Format(UserExceptions.Configuration.ResourceManager.GetString("ConfigParameterNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return exception.AddMetadata();
     }
@@ -83,7 +83,7 @@ public class ConfigurationUserException : UserException
         exception.ResourceGroupName = "Shared";
         if (!UserExceptions.Configuration.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = string.Format(UserExceptions.Configuration.ResourceManager.GetString("ConfigurationParameterNotFound"), arg0);
+            exception.InvariantMessage = string.Format(UserExceptions.Configuration.ResourceManager.GetString("ConfigurationParameterNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
         }
         return exception.AddMetadata();
     }
@@ -100,7 +100,7 @@ public class ConfigurationUserException : UserException
         // message already is that text.
         if (!UserExceptions.Configuration.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = UserExceptions.Configuration.ResourceManager.GetString("EncryptionHasNotBeenProperlyConfiguredOnThisServer");
+            exception.InvariantMessage = UserExceptions.Configuration.ResourceManager.GetString("EncryptionHasNotBeenProperlyConfiguredOnThisServer", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata();
     }
@@ -115,7 +115,7 @@ public class ConfigurationUserException : UserException
         exception.ResourceGroupName = "Shared";
         if (!UserExceptions.Configuration.Culture.IsInvariantUICulture())
         {
-            exception.InvariantMessage = UserExceptions.Configuration.ResourceManager.GetString("GlobalFileOutputDirectoryHasNotBeenConfigured");
+            exception.InvariantMessage = UserExceptions.Configuration.ResourceManager.GetString("GlobalFileOutputDirectoryHasNotBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
         }
         return exception.AddMetadata();
     }

@@ -83,7 +83,7 @@ public class DataIntakeException : PelneRexException
             ResourceKey = "DecompressionHasTimedOut",
             ResourceFileName = "DataIntake",
             ResourceGroupName = "Shared",
-            InvariantMessage = PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataIntake.ResourceManager.GetString("DecompressionHasTimedOut")!
+            InvariantMessage = PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataIntake.ResourceManager.GetString("DecompressionHasTimedOut", System.Globalization.CultureInfo.InvariantCulture)!
         }.AddMetadata();
     }
 
@@ -96,7 +96,7 @@ public class DataIntakeException : PelneRexException
             ResourceKey = "EmptyExcelFileDetected",
             ResourceFileName = "DataIntake",
             ResourceGroupName = "Shared",
-            InvariantMessage = PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataIntake.ResourceManager.GetString("EmptyExcelFileDetected")!
+            InvariantMessage = PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataIntake.ResourceManager.GetString("EmptyExcelFileDetected", System.Globalization.CultureInfo.InvariantCulture)!
         }.AddMetadata();
     }
 
@@ -109,7 +109,7 @@ public class DataIntakeException : PelneRexException
             ResourceKey = "EmptyXmlFileDetected",
             ResourceFileName = "DataIntake",
             ResourceGroupName = "Shared",
-            InvariantMessage = PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataIntake.ResourceManager.GetString("EmptyXmlFileDetected")!
+            InvariantMessage = PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataIntake.ResourceManager.GetString("EmptyXmlFileDetected", System.Globalization.CultureInfo.InvariantCulture)!
         }.AddMetadata();
     }
 
@@ -129,7 +129,7 @@ public class DataIntakeException : PelneRexException
             ResourceKey = "FailedToRetrieveLatestDataProjectFileInstanceResultsForProjectID",
             ResourceFileName = "DataIntake",
             ResourceGroupName = "Shared",
-            InvariantMessage = PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture() ? null : string.Format(PelneRexExceptions.DataIntake.ResourceManager.GetString("FailedToRetrieveLatestDataProjectFileInstanceResultsForProjectID")!, arg0)
+            InvariantMessage = PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture() ? null : string.Format(PelneRexExceptions.DataIntake.ResourceManager.GetString("FailedToRetrieveLatestDataProjectFileInstanceResultsForProjectID", System.Globalization.CultureInfo.InvariantCulture)!, arg0)
         }.AddMetadata();
     }
 
@@ -142,7 +142,7 @@ public class DataIntakeException : PelneRexException
             ResourceKey = "FailedToRetrieveLatestDataProjectLoadResultsForProjectID",
             ResourceFileName = "DataIntake",
             ResourceGroupName = "Shared",
-            InvariantMessage = PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture() ? null : string.Format(PelneRexExceptions.DataIntake.ResourceManager.GetString("FailedToRetrieveLatestDataProjectLoadResultsForProjectID")!, arg0)
+            InvariantMessage = PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture() ? null : string.Format(PelneRexExceptions.DataIntake.ResourceManager.GetString("FailedToRetrieveLatestDataProjectLoadResultsForProjectID", System.Globalization.CultureInfo.InvariantCulture)!, arg0)
         }.AddMetadata();
     }
 
@@ -159,7 +159,7 @@ public class DataIntakeException : PelneRexException
             ResourceKey = "FailedToSetTheFileOptionsToNewOptionsProvided",
             ResourceFileName = "DataIntake",
             ResourceGroupName = "Shared",
-            InvariantMessage = PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataIntake.ResourceManager.GetString("FailedToSetTheFileOptionsToNewOptionsProvided")!
+            InvariantMessage = PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataIntake.ResourceManager.GetString("FailedToSetTheFileOptionsToNewOptionsProvided", System.Globalization.CultureInfo.InvariantCulture)!
         }.AddMetadata();
     }
 
@@ -176,7 +176,7 @@ public class DataIntakeException : PelneRexException
             ResourceKey = "FatalErrorOccurredDuringDecompressionIfPasswordProtectedCheckPasswordIsCorrect",
             ResourceFileName = "DataIntake",
             ResourceGroupName = "Shared",
-            InvariantMessage = PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataIntake.ResourceManager.GetString("FatalErrorOccurredDuringDecompressionIfPasswordProtectedCheckPasswordIsCorrect")!
+            InvariantMessage = PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataIntake.ResourceManager.GetString("FatalErrorOccurredDuringDecompressionIfPasswordProtectedCheckPasswordIsCorrect", System.Globalization.CultureInfo.InvariantCulture)!
         }.AddMetadata();
     }
 
@@ -193,7 +193,7 @@ public class DataIntakeException : PelneRexException
             ResourceKey = "FileNotFound",
             ResourceFileName = "DataIntake",
             ResourceGroupName = "Shared",
-            InvariantMessage = PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture() ? null : string.Format(PelneRexExceptions.DataIntake.ResourceManager.GetString("FileNotFound")!, arg0)
+            InvariantMessage = PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture() ? null : string.Format(PelneRexExceptions.DataIntake.ResourceManager.GetString("FileNotFound", System.Globalization.CultureInfo.InvariantCulture)!, arg0)
         }.AddMetadata();
     }
 
@@ -206,7 +206,7 @@ public class DataIntakeException : PelneRexException
             ResourceKey = "InputSchemaIsNotAssigned",
             ResourceFileName = "DataIntake",
             ResourceGroupName = "Shared",
-            InvariantMessage = PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataIntake.ResourceManager.GetString("InputSchemaIsNotAssigned")!
+            InvariantMessage = PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataIntake.ResourceManager.GetString("InputSchemaIsNotAssigned", System.Globalization.CultureInfo.InvariantCulture)!
         }.AddMetadata();
     }
 
@@ -223,7 +223,7 @@ public class DataIntakeException : PelneRexException
             ResourceKey = "LatestProjectFileInstanceIsNullForProjectID",
             ResourceFileName = "DataIntake",
             ResourceGroupName = "Shared",
-            InvariantMessage = PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture() ? null : string.Format(PelneRexExceptions.DataIntake.ResourceManager.GetString("LatestProjectFileInstanceIsNullForProjectID")!, arg0)
+            InvariantMessage = PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture() ? null : string.Format(PelneRexExceptions.DataIntake.ResourceManager.GetString("LatestProjectFileInstanceIsNullForProjectID", System.Globalization.CultureInfo.InvariantCulture)!, arg0)
         }.AddMetadata();
     }
 
@@ -240,7 +240,7 @@ public class DataIntakeException : PelneRexException
             ResourceKey = "MissingDataSourceParameterInConnectionString",
             ResourceFileName = "DataIntake",
             ResourceGroupName = "Shared",
-            InvariantMessage = PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataIntake.ResourceManager.GetString("MissingDataSourceParameterInConnectionString")!
+            InvariantMessage = PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataIntake.ResourceManager.GetString("MissingDataSourceParameterInConnectionString", System.Globalization.CultureInfo.InvariantCulture)!
         }.AddMetadata();
     }
 
@@ -253,7 +253,7 @@ public class DataIntakeException : PelneRexException
             ResourceKey = "MissingInitialCatalogParameterInConnectionString",
             ResourceFileName = "DataIntake",
             ResourceGroupName = "Shared",
-            InvariantMessage = PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataIntake.ResourceManager.GetString("MissingInitialCatalogParameterInConnectionString")!
+            InvariantMessage = PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataIntake.ResourceManager.GetString("MissingInitialCatalogParameterInConnectionString", System.Globalization.CultureInfo.InvariantCulture)!
         }.AddMetadata();
     }
 
@@ -266,7 +266,7 @@ public class DataIntakeException : PelneRexException
             ResourceKey = "MissingPasswordParameterInConnectionString",
             ResourceFileName = "DataIntake",
             ResourceGroupName = "Shared",
-            InvariantMessage = PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataIntake.ResourceManager.GetString("MissingPasswordParameterInConnectionString")!
+            InvariantMessage = PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataIntake.ResourceManager.GetString("MissingPasswordParameterInConnectionString", System.Globalization.CultureInfo.InvariantCulture)!
         }.AddMetadata();
     }
 
@@ -279,7 +279,7 @@ public class DataIntakeException : PelneRexException
             ResourceKey = "MissingUserIDParameterInConnectionString",
             ResourceFileName = "DataIntake",
             ResourceGroupName = "Shared",
-            InvariantMessage = PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataIntake.ResourceManager.GetString("MissingUserIDParameterInConnectionString")!
+            InvariantMessage = PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataIntake.ResourceManager.GetString("MissingUserIDParameterInConnectionString", System.Globalization.CultureInfo.InvariantCulture)!
         }.AddMetadata();
     }
 
@@ -292,7 +292,7 @@ public class DataIntakeException : PelneRexException
             ResourceKey = "NotSupportedExtension",
             ResourceFileName = "DataIntake",
             ResourceGroupName = "Shared",
-            InvariantMessage = PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataIntake.ResourceManager.GetString("NotSupportedExtension")!
+            InvariantMessage = PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataIntake.ResourceManager.GetString("NotSupportedExtension", System.Globalization.CultureInfo.InvariantCulture)!
         }.AddMetadata();
     }
 
@@ -305,7 +305,7 @@ public class DataIntakeException : PelneRexException
             ResourceKey = "TableNameValidationFailed",
             ResourceFileName = "DataIntake",
             ResourceGroupName = "Shared",
-            InvariantMessage = PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataIntake.ResourceManager.GetString("TableNameValidationFailed")!
+            InvariantMessage = PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataIntake.ResourceManager.GetString("TableNameValidationFailed", System.Globalization.CultureInfo.InvariantCulture)!
         }.AddMetadata();
     }
 
@@ -321,7 +321,7 @@ public class DataIntakeException : PelneRexException
             ResourceKey = "ThisLoadStrategyIsNotCurrentlySupported",
             ResourceFileName = "DataIntake",
             ResourceGroupName = "Shared",
-            InvariantMessage = PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture() ? null : string.Format(PelneRexExceptions.DataIntake.ResourceManager.GetString("ThisLoadStrategyIsNotCurrentlySupported")!, arg0)
+            InvariantMessage = PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture() ? null : string.Format(PelneRexExceptions.DataIntake.ResourceManager.GetString("ThisLoadStrategyIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture)!, arg0)
         }.AddMetadata();
     }
 
@@ -338,7 +338,7 @@ public class DataIntakeException : PelneRexException
             ResourceKey = "UnexpectedErrorHitDuringDecompression",
             ResourceFileName = "DataIntake",
             ResourceGroupName = "Shared",
-            InvariantMessage = PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataIntake.ResourceManager.GetString("UnexpectedErrorHitDuringDecompression")!
+            InvariantMessage = PelneRexExceptions.DataIntake.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataIntake.ResourceManager.GetString("UnexpectedErrorHitDuringDecompression", System.Globalization.CultureInfo.InvariantCulture)!
         }.AddMetadata();
     }
 }

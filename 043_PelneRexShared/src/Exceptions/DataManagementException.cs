@@ -94,7 +94,7 @@ namespace PelneRex.Shared.Exceptions
             // InvariantMessage is not assigned here.
             if (!global::PelneRex.Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataManagement.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataManagement.ResourceManager.GetString("DMOAPIJobCompletedWithErrors");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataManagement.ResourceManager.GetString("DMOAPIJobCompletedWithErrors", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is called only after every field is set, so it works with the final code
             // and key rather than the constructor defaults.
@@ -111,7 +111,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if (!global::PelneRex.Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataManagement.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataManagement.ResourceManager.GetString("ErrorConnectingToDataManagementOAPIWebService");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataManagement.ResourceManager.GetString("ErrorConnectingToDataManagementOAPIWebService", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -126,7 +126,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if (!global::PelneRex.Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataManagement.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataManagement.ResourceManager.GetString("ErrorLoadingDMProjectsNoProjectIDAvailable");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataManagement.ResourceManager.GetString("ErrorLoadingDMProjectsNoProjectIDAvailable", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -143,7 +143,7 @@ namespace PelneRex.Shared.Exceptions
             exception1.ResourceGroupName = "Shared";
             if (!global::PelneRex.Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataManagement.Culture))
             {
-                exception1.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataManagement.ResourceManager.GetString("ErrorRunningDMProject");
+                exception1.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataManagement.ResourceManager.GetString("ErrorRunningDMProject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata();
         }
@@ -160,7 +160,7 @@ namespace PelneRex.Shared.Exceptions
             exception1.ResourceGroupName = "Shared";
             if (!global::PelneRex.Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataManagement.Culture))
             {
-                exception1.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataManagement.ResourceManager.GetString("ErrorRunningTheDataProject");
+                exception1.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataManagement.ResourceManager.GetString("ErrorRunningTheDataProject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception1.AddMetadata();
         }
@@ -175,7 +175,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if (!global::PelneRex.Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataManagement.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataManagement.ResourceManager.GetString("JobCompletedWithErrors");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.DataManagement.ResourceManager.GetString("JobCompletedWithErrors", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }

@@ -67,7 +67,7 @@ public class DataSamplerException : PelneRexException
             ResourceKey = "ErrorImportingData",
             ResourceFileName = "DataSampler",
             ResourceGroupName = "Shared",
-            InvariantMessage = PelneRexExceptions.DataSampler.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataSampler.ResourceManager.GetString("ErrorImportingData")!
+            InvariantMessage = PelneRexExceptions.DataSampler.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataSampler.ResourceManager.GetString("ErrorImportingData", System.Globalization.CultureInfo.InvariantCulture)!
         }.AddMetadata();
     }
 
@@ -84,7 +84,7 @@ public class DataSamplerException : PelneRexException
             ResourceKey = "ErrorImportingDataBatch",
             ResourceFileName = "DataSampler",
             ResourceGroupName = "Shared",
-            InvariantMessage = PelneRexExceptions.DataSampler.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataSampler.ResourceManager.GetString("ErrorImportingDataBatch")!
+            InvariantMessage = PelneRexExceptions.DataSampler.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataSampler.ResourceManager.GetString("ErrorImportingDataBatch", System.Globalization.CultureInfo.InvariantCulture)!
         }.AddMetadata();
     }
 
@@ -97,7 +97,7 @@ public class DataSamplerException : PelneRexException
             ResourceKey = "FailedToImportKeysForAuxiliaryFilters",
             ResourceFileName = "DataSampler",
             ResourceGroupName = "Shared",
-            InvariantMessage = PelneRexExceptions.DataSampler.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataSampler.ResourceManager.GetString("FailedToImportKeysForAuxiliaryFilters")!
+            InvariantMessage = PelneRexExceptions.DataSampler.Culture.IsInvariantUICulture() ? null : PelneRexExceptions.DataSampler.ResourceManager.GetString("FailedToImportKeysForAuxiliaryFilters", System.Globalization.CultureInfo.InvariantCulture)!
         }.AddMetadata();
     }
 
@@ -114,7 +114,7 @@ public class DataSamplerException : PelneRexException
             ResourceKey = "UnexpectedJoinKey",
             ResourceFileName = "DataSampler",
             ResourceGroupName = "Shared",
-            InvariantMessage = PelneRexExceptions.DataSampler.Culture.IsInvariantUICulture() ? null : string.Format(PelneRexExceptions.DataSampler.ResourceManager.GetString("UnexpectedJoinKey")!, arg0)
+            InvariantMessage = PelneRexExceptions.DataSampler.Culture.IsInvariantUICulture() ? null : string.Format(PelneRexExceptions.DataSampler.ResourceManager.GetString("UnexpectedJoinKey", System.Globalization.CultureInfo.InvariantCulture)!, arg0)
         }.AddMetadata();
     }
 }

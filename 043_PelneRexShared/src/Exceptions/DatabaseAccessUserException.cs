@@ -64,8 +64,8 @@ public class DatabaseAccessUserException : UserException
         // stays unset otherwise.
         if (!ExceptionExtensions.IsInvariantUICulture(UserExceptions.DatabaseAccess.Culture))
         {
-            // GetString without a culture argument resolves through the current UI culture.
-            result.InvariantMessage = UserExceptions.DatabaseAccess.ResourceManager.GetString("DataImportFailed");
+            // GetString with the invariant culture argument resolves through that culture.
+            result.InvariantMessage = UserExceptions.DatabaseAccess.ResourceManager.GetString("DataImportFailed", System.Globalization.CultureInfo.InvariantCulture);
         }
 
         return result.AddMetadata();

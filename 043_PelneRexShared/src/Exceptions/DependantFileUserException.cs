@@ -171,7 +171,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The invariant message is formatted with the same arg0, so both texts name the
                 // same file.
-                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.DependantFile.ResourceManager.GetString("FileHasDependentFiles"), arg0);
+                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.DependantFile.ResourceManager.GetString("FileHasDependentFiles", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }

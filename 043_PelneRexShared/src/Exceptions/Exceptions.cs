@@ -95,7 +95,7 @@ namespace PelneRex.Shared.Exceptions
                 // typed property. The string literal must stay identical to ResourceKey and to the
                 // property name; a typo would not fail to compile, and GetString would return null
                 // for an unknown key.
-                exception.InvariantMessage = PelneRexExceptions.Decisions.ResourceManager.GetString(@"CALLookupKeyShouldBeAnDatabaseColumnAttribute");
+                exception.InvariantMessage = PelneRexExceptions.Decisions.ResourceManager.GetString(@"CALLookupKeyShouldBeAnDatabaseColumnAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is the final step in every factory and its result is what gets returned.
             // Any new field assignment belongs above this call.
@@ -116,7 +116,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRexExceptions.Decisions.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.Decisions.ResourceManager.GetString(@"CALLookupKeyShouldBeAnDocumentDatabaseAttribute");
+                exception.InvariantMessage = PelneRexExceptions.Decisions.ResourceManager.GetString(@"CALLookupKeyShouldBeAnDocumentDatabaseAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<DecisionsException>();
         }
@@ -135,7 +135,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRexExceptions.Decisions.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.Decisions.ResourceManager.GetString(@"CALLookupKeyShouldBeAnNoSQLDatabaseAttribute");
+                exception.InvariantMessage = PelneRexExceptions.Decisions.ResourceManager.GetString(@"CALLookupKeyShouldBeAnNoSQLDatabaseAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<DecisionsException>();
         }
@@ -154,7 +154,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRexExceptions.Decisions.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.Decisions.ResourceManager.GetString(@"NoSQLDatabaseExecutionContextIsNotAvailable");
+                exception.InvariantMessage = PelneRexExceptions.Decisions.ResourceManager.GetString(@"NoSQLDatabaseExecutionContextIsNotAvailable", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<DecisionsException>();
         }
@@ -233,7 +233,7 @@ namespace PelneRex.Shared.Exceptions
                 // the same slot. If the key were missing, GetString would return null and
                 // string.Format would throw ArgumentNullException instead of returning the
                 // exception.
-                exception.InvariantMessage = string.Format(PelneRexExceptions.Deployment.ResourceManager.GetString(@"DeploymentXmlFileNotFound"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.Deployment.ResourceManager.GetString(@"DeploymentXmlFileNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<DeploymentException>();
         }
@@ -256,7 +256,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRexExceptions.Deployment.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.Deployment.ResourceManager.GetString(@"JobWithNameNotFoundInProcessorInDeploymentFile"), arg0, arg1, arg2);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.Deployment.ResourceManager.GetString(@"JobWithNameNotFoundInProcessorInDeploymentFile", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1, arg2);
             }
             return exception.AddMetadata<DeploymentException>();
         }
@@ -280,7 +280,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The argument list must match the line above; the count and order here are what
                 // keep Message and InvariantMessage consistent.
-                exception.InvariantMessage = string.Format(PelneRexExceptions.Deployment.ResourceManager.GetString(@"ProcessorJobTypeNotFoundInDeploymentFile"), arg0, arg1);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.Deployment.ResourceManager.GetString(@"ProcessorJobTypeNotFoundInDeploymentFile", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exception.AddMetadata<DeploymentException>();
         }
@@ -353,7 +353,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRexExceptions.Execution.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString(@"NoWorkflowCommandHandlerHasBeenRegistered");
+                exception.InvariantMessage = PelneRexExceptions.Execution.ResourceManager.GetString(@"NoWorkflowCommandHandlerHasBeenRegistered", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<ExecutionException>();
         }
@@ -428,7 +428,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The inner exception is attached only through the constructor. InvariantMessage
                 // is plain text and does not include the inner exception's message.
-                fileSystemException.InvariantMessage = string.Format(PelneRexExceptions.FileSystem.ResourceManager.GetString(@"AnErrorOccurredWhileCreatingCreatingShareForFolder"), arg0, arg1);
+                fileSystemException.InvariantMessage = string.Format(PelneRexExceptions.FileSystem.ResourceManager.GetString(@"AnErrorOccurredWhileCreatingCreatingShareForFolder", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return fileSystemException.AddMetadata<FileSystemException>();
         }
@@ -450,7 +450,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRexExceptions.FileSystem.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.FileSystem.ResourceManager.GetString(@"CouldNotFindDomainAccount"), arg0, arg1);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.FileSystem.ResourceManager.GetString(@"CouldNotFindDomainAccount", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exception.AddMetadata<FileSystemException>();
         }
@@ -472,7 +472,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRexExceptions.FileSystem.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.FileSystem.ResourceManager.GetString(@"ErrorExtractingSecurityDescriptorOfSharedPath"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.FileSystem.ResourceManager.GetString(@"ErrorExtractingSecurityDescriptorOfSharedPath", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<FileSystemException>();
         }
@@ -495,7 +495,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRexExceptions.FileSystem.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.FileSystem.ResourceManager.GetString(@"ErrorExtractingSecurityDescriptorOfSharedPathErrorCode"), arg0, arg1);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.FileSystem.ResourceManager.GetString(@"ErrorExtractingSecurityDescriptorOfSharedPathErrorCode", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exception.AddMetadata<FileSystemException>();
         }
@@ -517,7 +517,7 @@ namespace PelneRex.Shared.Exceptions
             fileSystemException.ResourceGroupName = @"Shared";
             if (!PelneRexExceptions.FileSystem.Culture.IsInvariantUICulture())
             {
-                fileSystemException.InvariantMessage = string.Format(PelneRexExceptions.FileSystem.ResourceManager.GetString(@"FailedToApplyReadWriteDeletePermissionsToFolder"), arg0);
+                fileSystemException.InvariantMessage = string.Format(PelneRexExceptions.FileSystem.ResourceManager.GetString(@"FailedToApplyReadWriteDeletePermissionsToFolder", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return fileSystemException.AddMetadata<FileSystemException>();
         }
@@ -538,7 +538,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRexExceptions.FileSystem.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.FileSystem.ResourceManager.GetString(@"FailedToCreateShareForFolderReturnCode"), arg0, arg1, arg2);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.FileSystem.ResourceManager.GetString(@"FailedToCreateShareForFolderReturnCode", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1, arg2);
             }
             return exception.AddMetadata<FileSystemException>();
         }
@@ -559,7 +559,7 @@ namespace PelneRex.Shared.Exceptions
             fileSystemException.ResourceGroupName = @"Shared";
             if (!PelneRexExceptions.FileSystem.Culture.IsInvariantUICulture())
             {
-                fileSystemException.InvariantMessage = string.Format(PelneRexExceptions.FileSystem.ResourceManager.GetString(@"FailedToOverwriteConnectionStringDetailsNameNewValueNewProviderName"), arg0, arg1, arg2);
+                fileSystemException.InvariantMessage = string.Format(PelneRexExceptions.FileSystem.ResourceManager.GetString(@"FailedToOverwriteConnectionStringDetailsNameNewValueNewProviderName", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1, arg2);
             }
             return fileSystemException.AddMetadata<FileSystemException>();
         }
@@ -580,7 +580,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRexExceptions.FileSystem.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.FileSystem.ResourceManager.GetString(@"SharedFolderWithGivenNameDoesNotExist");
+                exception.InvariantMessage = PelneRexExceptions.FileSystem.ResourceManager.GetString(@"SharedFolderWithGivenNameDoesNotExist", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<FileSystemException>();
         }
@@ -601,7 +601,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRexExceptions.FileSystem.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.FileSystem.ResourceManager.GetString(@"SpecifiedFileNameIsNotDiskBasedFile"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.FileSystem.ResourceManager.GetString(@"SpecifiedFileNameIsNotDiskBasedFile", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<FileSystemException>();
         }
@@ -622,7 +622,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRexExceptions.FileSystem.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.FileSystem.ResourceManager.GetString(@"SpecifiedModeIsNotSupported"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.FileSystem.ResourceManager.GetString(@"SpecifiedModeIsNotSupported", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<FileSystemException>();
         }
@@ -644,7 +644,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = @"Shared";
             if (!PelneRexExceptions.FileSystem.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.FileSystem.ResourceManager.GetString(@"SpecifiedStreamNameContainsInvalidCharacters"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.FileSystem.ResourceManager.GetString(@"SpecifiedStreamNameContainsInvalidCharacters", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<FileSystemException>();
         }
@@ -722,7 +722,7 @@ namespace PelneRex.Shared.Exceptions
             // its own Culture, so the invariant check is decided separately for each file.
             if (!PelneRexExceptions.HealthCheck.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.HealthCheck.ResourceManager.GetString(@"NoWorkflowCommandHandlerHasBeenRegistered");
+                exception.InvariantMessage = PelneRexExceptions.HealthCheck.ResourceManager.GetString(@"NoWorkflowCommandHandlerHasBeenRegistered", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<HealthCheckException>();
         }

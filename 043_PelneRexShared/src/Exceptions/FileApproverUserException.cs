@@ -67,7 +67,7 @@ namespace PelneRex.Shared.Exceptions
                 // This string literal must equal ResourceKey and the property name used for the
                 // message. A typo still compiles but looks up a different entry, and
                 // ResourceManager.GetString returns null for a name it cannot find.
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileApprover.ResourceManager.GetString("ApprovalDenialIsNotAvailable");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileApprover.ResourceManager.GetString("ApprovalDenialIsNotAvailable", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is called last, after the code, key, resource names and invariant
             // message are set, so it receives the fully populated exception.
@@ -85,7 +85,7 @@ namespace PelneRex.Shared.Exceptions
             var exception = new FileApproverUserException(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileApprover.ApprovalHasAlreadyBeenRequestedForThisFile) { ExceptionCode = "Shared-FileApprover-C26D11A2", ResourceKey = "ApprovalHasAlreadyBeenRequestedForThisFile", ResourceFileName = "FileApprover", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileApprover.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileApprover.ResourceManager.GetString("ApprovalHasAlreadyBeenRequestedForThisFile");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileApprover.ResourceManager.GetString("ApprovalHasAlreadyBeenRequestedForThisFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<FileApproverUserException>();
         }
@@ -99,7 +99,7 @@ namespace PelneRex.Shared.Exceptions
             var exception = new FileApproverUserException(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileApprover.ApprovalHasNotBeenRequestedForThisFile) { ExceptionCode = "Shared-FileApprover-5DFEA1CF", ResourceKey = "ApprovalHasNotBeenRequestedForThisFile", ResourceFileName = "FileApprover", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileApprover.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileApprover.ResourceManager.GetString("ApprovalHasNotBeenRequestedForThisFile");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileApprover.ResourceManager.GetString("ApprovalHasNotBeenRequestedForThisFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<FileApproverUserException>();
         }
@@ -113,7 +113,7 @@ namespace PelneRex.Shared.Exceptions
             var exception = new FileApproverUserException(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileApprover.FileApprovalHasBeenDenied) { ExceptionCode = "Shared-FileApprover-EA318220", ResourceKey = "FileApprovalHasBeenDenied", ResourceFileName = "FileApprover", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileApprover.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileApprover.ResourceManager.GetString("FileApprovalHasBeenDenied");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileApprover.ResourceManager.GetString("FileApprovalHasBeenDenied", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<FileApproverUserException>();
         }
@@ -127,7 +127,7 @@ namespace PelneRex.Shared.Exceptions
             var exception = new FileApproverUserException(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileApprover.FileApprovalIsNotAvailable) { ExceptionCode = "Shared-FileApprover-FF9B222F", ResourceKey = "FileApprovalIsNotAvailable", ResourceFileName = "FileApprover", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileApprover.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileApprover.ResourceManager.GetString("FileApprovalIsNotAvailable");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileApprover.ResourceManager.GetString("FileApprovalIsNotAvailable", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<FileApproverUserException>();
         }
@@ -141,7 +141,7 @@ namespace PelneRex.Shared.Exceptions
             var exception = new FileApproverUserException(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileApprover.FileApprovalIsNotEnabledForThisFileType) { ExceptionCode = "Shared-FileApprover-30D2ECA6", ResourceKey = "FileApprovalIsNotEnabledForThisFileType", ResourceFileName = "FileApprover", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileApprover.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileApprover.ResourceManager.GetString("FileApprovalIsNotEnabledForThisFileType");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileApprover.ResourceManager.GetString("FileApprovalIsNotEnabledForThisFileType", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<FileApproverUserException>();
         }
@@ -155,7 +155,7 @@ namespace PelneRex.Shared.Exceptions
             var exception = new FileApproverUserException(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileApprover.FileApprovalRequestIsNotGranted) { ExceptionCode = "Shared-FileApprover-84E8B7C0", ResourceKey = "FileApprovalRequestIsNotGranted", ResourceFileName = "FileApprover", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileApprover.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileApprover.ResourceManager.GetString("FileApprovalRequestIsNotGranted");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileApprover.ResourceManager.GetString("FileApprovalRequestIsNotGranted", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<FileApproverUserException>();
         }
@@ -172,7 +172,7 @@ namespace PelneRex.Shared.Exceptions
             var exception = new FileApproverUserException(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileApprover.FileHasAlreadyBeenApproved) { ExceptionCode = "Shared-FileApprover-276D579D", ResourceKey = "FileHasAlreadyBeenApproved", ResourceFileName = "FileApprover", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileApprover.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileApprover.ResourceManager.GetString("FileHasAlreadyBeenApproved");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileApprover.ResourceManager.GetString("FileHasAlreadyBeenApproved", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<FileApproverUserException>();
         }
@@ -189,7 +189,7 @@ namespace PelneRex.Shared.Exceptions
             var exception = new FileApproverUserException(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileApprover.FileIsNoLongerInStateToApproveYourApprovalStatusMayNeedToBeRefreshed) { ExceptionCode = "Shared-FileApprover-8DBFD05D", ResourceKey = "FileIsNoLongerInStateToApproveYourApprovalStatusMayNeedToBeRefreshed", ResourceFileName = "FileApprover", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileApprover.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileApprover.ResourceManager.GetString("FileIsNoLongerInStateToApproveYourApprovalStatusMayNeedToBeRefreshed");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileApprover.ResourceManager.GetString("FileIsNoLongerInStateToApproveYourApprovalStatusMayNeedToBeRefreshed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<FileApproverUserException>();
         }
@@ -203,7 +203,7 @@ namespace PelneRex.Shared.Exceptions
             var exception = new FileApproverUserException(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileApprover.FileIsNoLongerInStateToCancelTheApprovalRequestYourApprovalStatusMayNeedToBeRefreshed) { ExceptionCode = "Shared-FileApprover-97F4A773", ResourceKey = "FileIsNoLongerInStateToCancelTheApprovalRequestYourApprovalStatusMayNeedToBeRefreshed", ResourceFileName = "FileApprover", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileApprover.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileApprover.ResourceManager.GetString("FileIsNoLongerInStateToCancelTheApprovalRequestYourApprovalStatusMayNeedToBeRefreshed");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileApprover.ResourceManager.GetString("FileIsNoLongerInStateToCancelTheApprovalRequestYourApprovalStatusMayNeedToBeRefreshed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<FileApproverUserException>();
         }
@@ -217,7 +217,7 @@ namespace PelneRex.Shared.Exceptions
             var exception = new FileApproverUserException(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileApprover.FileIsNoLongerInStateToDenyApprovalYourApprovalStatusMayNeedToBeRefreshed) { ExceptionCode = "Shared-FileApprover-3CA8B25F", ResourceKey = "FileIsNoLongerInStateToDenyApprovalYourApprovalStatusMayNeedToBeRefreshed", ResourceFileName = "FileApprover", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileApprover.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileApprover.ResourceManager.GetString("FileIsNoLongerInStateToDenyApprovalYourApprovalStatusMayNeedToBeRefreshed");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileApprover.ResourceManager.GetString("FileIsNoLongerInStateToDenyApprovalYourApprovalStatusMayNeedToBeRefreshed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<FileApproverUserException>();
         }
@@ -231,7 +231,7 @@ namespace PelneRex.Shared.Exceptions
             var exception = new FileApproverUserException(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileApprover.FileIsNoLongerInStateToRequestApprovalYourApprovalStatusMayNeedToBeRefreshed) { ExceptionCode = "Shared-FileApprover-5E3E7BB0", ResourceKey = "FileIsNoLongerInStateToRequestApprovalYourApprovalStatusMayNeedToBeRefreshed", ResourceFileName = "FileApprover", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileApprover.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileApprover.ResourceManager.GetString("FileIsNoLongerInStateToRequestApprovalYourApprovalStatusMayNeedToBeRefreshed");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileApprover.ResourceManager.GetString("FileIsNoLongerInStateToRequestApprovalYourApprovalStatusMayNeedToBeRefreshed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<FileApproverUserException>();
         }
@@ -245,7 +245,7 @@ namespace PelneRex.Shared.Exceptions
             var exception = new FileApproverUserException(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileApprover.FileIsNoLongerInStateToResendTheApprovalRequestYourApprovalStatusMayNeedToBeRefreshed) { ExceptionCode = "Shared-FileApprover-E73BD1EA", ResourceKey = "FileIsNoLongerInStateToResendTheApprovalRequestYourApprovalStatusMayNeedToBeRefreshed", ResourceFileName = "FileApprover", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileApprover.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileApprover.ResourceManager.GetString("FileIsNoLongerInStateToResendTheApprovalRequestYourApprovalStatusMayNeedToBeRefreshed");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileApprover.ResourceManager.GetString("FileIsNoLongerInStateToResendTheApprovalRequestYourApprovalStatusMayNeedToBeRefreshed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<FileApproverUserException>();
         }
@@ -262,7 +262,7 @@ namespace PelneRex.Shared.Exceptions
             var exception = new FileApproverUserException(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileApprover.ResendingApprovalRequestsIsNotEnabledForThisApprovalType) { ExceptionCode = "Shared-FileApprover-FE1C74", ResourceKey = "ResendingApprovalRequestsIsNotEnabledForThisApprovalType", ResourceFileName = "FileApprover", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileApprover.Culture))
             {
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileApprover.ResourceManager.GetString("ResendingApprovalRequestsIsNotEnabledForThisApprovalType");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileApprover.ResourceManager.GetString("ResendingApprovalRequestsIsNotEnabledForThisApprovalType", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<FileApproverUserException>();
         }

@@ -95,7 +95,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The key string must match a resource entry exactly. If GetString returns null,
                 // string.Format throws ArgumentNullException while the error is still being built.
-                exception.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("AdapterDoesNotSupportURLShortening"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("AdapterDoesNotSupportURLShortening", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<InteractionAPIException>();
         }
@@ -120,7 +120,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The same arg0 is formatted into both texts, so the two messages differ only in
                 // wording, never in values.
-                exception2.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("AnUnexpectedErrorOccurredWhileDecompressing"), arg0);
+                exception2.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("AnUnexpectedErrorOccurredWhileDecompressing", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception2.AddMetadata<InteractionAPIException>();
         }
@@ -143,7 +143,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // No formatting here, so a missing key simply leaves InvariantMessage null rather
                 // than throwing.
-                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("AnUpdatedClientIsMissingName");
+                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("AnUpdatedClientIsMissingName", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<InteractionAPIException>();
         }
@@ -160,7 +160,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("AttributeFileNotFound");
+                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("AttributeFileNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<InteractionAPIException>();
         }
@@ -177,7 +177,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("AudienceSnapshotNotFound");
+                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("AudienceSnapshotNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<InteractionAPIException>();
         }
@@ -198,7 +198,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("AuditingDatabaseConnectionStringForClientIsMissing"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("AuditingDatabaseConnectionStringForClientIsMissing", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<InteractionAPIException>();
         }
@@ -215,7 +215,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("ChannelIsNotSubscriptionChannel");
+                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("ChannelIsNotSubscriptionChannel", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<InteractionAPIException>();
         }
@@ -232,7 +232,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("ChannelNotFound");
+                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("ChannelNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<InteractionAPIException>();
         }
@@ -249,7 +249,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("ClientIDNotAvailable");
+                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("ClientIDNotAvailable", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<InteractionAPIException>();
         }
@@ -266,7 +266,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("ClientNotFound");
+                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("ClientNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<InteractionAPIException>();
         }
@@ -283,7 +283,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("ClusterDetailsAreMissing");
+                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("ClusterDetailsAreMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<InteractionAPIException>();
         }
@@ -300,7 +300,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("ContentManagementConnectorNotFound");
+                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("ContentManagementConnectorNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<InteractionAPIException>();
         }
@@ -317,7 +317,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("CurrentLoggedInUsernameNotAvailable");
+                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("CurrentLoggedInUsernameNotAvailable", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<InteractionAPIException>();
         }
@@ -337,7 +337,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("DataWarehouseConnectionDetailsForClientAreMissing"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("DataWarehouseConnectionDetailsForClientAreMissing", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<InteractionAPIException>();
         }
@@ -354,7 +354,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("ECPFolderHasNotBeenConfigured");
+                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("ECPFolderHasNotBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<InteractionAPIException>();
         }
@@ -375,7 +375,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("EmailAddressExceedsCharactersInLength"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("EmailAddressExceedsCharactersInLength", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<InteractionAPIException>();
         }
@@ -392,7 +392,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("EmailAddressIsAssociatedWithAnotherUser"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("EmailAddressIsAssociatedWithAnotherUser", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<InteractionAPIException>();
         }
@@ -409,7 +409,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("EmailAddressIsMissing");
+                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("EmailAddressIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<InteractionAPIException>();
         }
@@ -426,7 +426,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("EmailAddressIsNotValidFormat");
+                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("EmailAddressIsNotValidFormat", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<InteractionAPIException>();
         }
@@ -443,7 +443,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("ExecutionRecordNotFound");
+                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("ExecutionRecordNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<InteractionAPIException>();
         }
@@ -460,7 +460,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("FailedToFindCurrentUserDetails");
+                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("FailedToFindCurrentUserDetails", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<InteractionAPIException>();
         }
@@ -477,7 +477,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("FailedToUnlockUserAccount");
+                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("FailedToUnlockUserAccount", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<InteractionAPIException>();
         }
@@ -500,7 +500,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("FailedToUpdateUser"), arg0, arg1, arg2);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("FailedToUpdateUser", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1, arg2);
             }
             return exception.AddMetadata<InteractionAPIException>();
         }
@@ -521,7 +521,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("FeatureIsNoLongerSupportedPleaseStopOrStartTheWorkflowManagerWindowServiceManually");
+                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("FeatureIsNoLongerSupportedPleaseStopOrStartTheWorkflowManagerWindowServiceManually", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<InteractionAPIException>();
         }
@@ -538,7 +538,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("FileIDDoesNotRelateToAnOffer");
+                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("FileIDDoesNotRelateToAnOffer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<InteractionAPIException>();
         }
@@ -555,7 +555,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("FileIDDoesNotRelateToAnOfferOrALandingPage");
+                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("FileIDDoesNotRelateToAnOfferOrALandingPage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<InteractionAPIException>();
         }
@@ -572,7 +572,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("InteractionNotFound");
+                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("InteractionNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<InteractionAPIException>();
         }
@@ -589,7 +589,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("InvalidAction");
+                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("InvalidAction", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<InteractionAPIException>();
         }
@@ -606,7 +606,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("InvalidApprovalAction");
+                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("InvalidApprovalAction", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<InteractionAPIException>();
         }
@@ -623,7 +623,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("InvalidRequest");
+                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("InvalidRequest", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<InteractionAPIException>();
         }
@@ -644,7 +644,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("MaximumLengthOfClientNameIsCharacters"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("MaximumLengthOfClientNameIsCharacters", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<InteractionAPIException>();
         }
@@ -665,7 +665,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("MaximumLengthOfTheDatabaseSuffixIsCharaters"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("MaximumLengthOfTheDatabaseSuffixIsCharaters", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<InteractionAPIException>();
         }
@@ -682,7 +682,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("NoParentFolderHasBeenProvided");
+                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("NoParentFolderHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<InteractionAPIException>();
         }
@@ -699,7 +699,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("OfferContentNotFound");
+                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("OfferContentNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<InteractionAPIException>();
         }
@@ -716,7 +716,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("OfferTemplateIsNotAWebTemplate");
+                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("OfferTemplateIsNotAWebTemplate", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<InteractionAPIException>();
         }
@@ -733,7 +733,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("OfferTemplateNotFound");
+                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("OfferTemplateNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<InteractionAPIException>();
         }
@@ -750,7 +750,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("OfferTypeNotCurrentlySupported");
+                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("OfferTypeNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<InteractionAPIException>();
         }
@@ -767,7 +767,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("OperationalDatabaseConnectionStringForClientIsMissing"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("OperationalDatabaseConnectionStringForClientIsMissing", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<InteractionAPIException>();
         }
@@ -784,7 +784,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("QueueNotFound");
+                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("QueueNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<InteractionAPIException>();
         }
@@ -805,7 +805,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("StrengthInBitsMustBeEvenlyDivisibleBy8");
+                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("StrengthInBitsMustBeEvenlyDivisibleBy8", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<InteractionAPIException>();
         }
@@ -828,7 +828,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                exception2.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("UnableToDeserializeArguments");
+                exception2.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("UnableToDeserializeArguments", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception2.AddMetadata<InteractionAPIException>();
         }
@@ -848,7 +848,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("UserCouldnotBeDeletedFromSystem"), arg0, arg1);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("UserCouldnotBeDeletedFromSystem", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exception.AddMetadata<InteractionAPIException>();
         }
@@ -865,7 +865,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("UsernameExceedsCharactersInLength"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("UsernameExceedsCharactersInLength", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<InteractionAPIException>();
         }
@@ -882,7 +882,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("UsernameIsMissing");
+                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("UsernameIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<InteractionAPIException>();
         }
@@ -899,7 +899,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("UsernameProvidedIsAlreadyBeingUsed");
+                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("UsernameProvidedIsAlreadyBeingUsed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<InteractionAPIException>();
         }
@@ -916,7 +916,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("UserProvidedDoesNotExistOnSystem");
+                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("UserProvidedDoesNotExistOnSystem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<InteractionAPIException>();
         }
@@ -937,7 +937,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("UserProvidedDoesNotExistOnSystemUserID"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("UserProvidedDoesNotExistOnSystemUserID", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<InteractionAPIException>();
         }
@@ -954,7 +954,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("UsersFullNameExceedsCharactersInLength"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.InteractionAPI.ResourceManager.GetString("UsersFullNameExceedsCharactersInLength", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<InteractionAPIException>();
         }
@@ -975,7 +975,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!PelneRexExceptions.InteractionAPI.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("WebAdapterNotFound");
+                exception.InvariantMessage = PelneRexExceptions.InteractionAPI.ResourceManager.GetString("WebAdapterNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<InteractionAPIException>();
         }

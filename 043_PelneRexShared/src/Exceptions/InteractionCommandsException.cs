@@ -72,14 +72,14 @@ namespace PelneRex.Shared.Exceptions
             var exception = new InteractionCommandsException(string.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.NamedDMExecutionServerIsNotActiveOrAvailableInDMEnvironment, arg0)) { ExceptionCode = "Shared-InteractionCommands-6DBC0EBD", ResourceKey = "NamedDMExecutionServerIsNotActiveOrAvailableInDMEnvironment", ResourceFileName = "InteractionCommands", ResourceGroupName = "Shared" };
 
             // The localized text above is read through the Culture-bound accessor; this block adds
-            // a second copy from ResourceManager.GetString with no culture argument, so
-            // InvariantMessage is set only when that culture is not the invariant UI culture and
+            // a second copy from ResourceManager.GetString in the invariant culture, so
+            // InvariantMessage is set only when the accessor's culture is not the invariant UI culture and
             // stays unset otherwise.
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.Culture))
             {
                 // arg0 is formatted into both copies the same way, so the invariant text carries
                 // the same server value as the localized one.
-                exception.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.ResourceManager.GetString("NamedDMExecutionServerIsNotActiveOrAvailableInDMEnvironment"), arg0);
+                exception.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.ResourceManager.GetString("NamedDMExecutionServerIsNotActiveOrAvailableInDMEnvironment", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata();
@@ -93,7 +93,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.Culture))
             {
-                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.ResourceManager.GetString("NoAvailableMachineConnectionCouldNotBeEstablished");
+                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.ResourceManager.GetString("NoAvailableMachineConnectionCouldNotBeEstablished", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -106,7 +106,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.Culture))
             {
-                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.ResourceManager.GetString("EVBEBEXCommandIsNull");
+                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.ResourceManager.GetString("EVBEBEXCommandIsNull", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -119,7 +119,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.Culture))
             {
-                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.ResourceManager.GetString("EVBEBEXServerValueIsNull");
+                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.ResourceManager.GetString("EVBEBEXServerValueIsNull", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata();
@@ -136,7 +136,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The invariant copy holds only the resource text; the inner exception's message
                 // is not folded into either message.
-                exception2.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.ResourceManager.GetString("SFTPLoginFailed");
+                exception2.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.ResourceManager.GetString("SFTPLoginFailed", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception2.AddMetadata();
@@ -149,7 +149,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.Culture))
             {
-                exception2.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.ResourceManager.GetString("UnableToConnectToFTP");
+                exception2.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.ResourceManager.GetString("UnableToConnectToFTP", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception2.AddMetadata();
@@ -162,7 +162,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.Culture))
             {
-                exception2.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.ResourceManager.GetString("UnableToConnectToSFTPHost");
+                exception2.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.InteractionCommands.ResourceManager.GetString("UnableToConnectToSFTPHost", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception2.AddMetadata();

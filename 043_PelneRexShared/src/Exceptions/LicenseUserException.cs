@@ -93,11 +93,11 @@ namespace PelneRex.Shared.Exceptions
             // invariant text, so InvariantMessage is left unset.
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.Culture))
             {
-                // GetString is called here without a culture argument, unlike the strongly typed
+                // GetString is called here with the invariant culture, unlike the strongly typed
                 // property used for the main message. Any difference between the two texts
                 // therefore comes from the Culture property that property reads. The same argument
                 // is formatted into both texts, so both describe one value.
-                result.InvariantMessage = String.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.ResourceManager.GetString("CurrentLicenseIsInvalid"), arg0);
+                result.InvariantMessage = String.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.ResourceManager.GetString("CurrentLicenseIsInvalid", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             // AddMetadata runs last, so it sees the final code, resource key, file and group.
             // Moving it above the initializer or above the invariant-message branch would attach
@@ -123,7 +123,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The invariant copy is a plain resource lookup, because this message takes no
                 // arguments.
-                result.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.ResourceManager.GetString("ErrorValidatingTheLicenseRemotely");
+                result.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.ResourceManager.GetString("ErrorValidatingTheLicenseRemotely", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<LicenseUserException>();
         }
@@ -142,7 +142,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.Culture))
             {
-                result.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.ResourceManager.GetString("InvalidRemoteLicense");
+                result.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.ResourceManager.GetString("InvalidRemoteLicense", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<LicenseUserException>();
         }
@@ -159,7 +159,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.Culture))
             {
-                result.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.ResourceManager.GetString("LicenseDoesNotContainAnySerialNumbers");
+                result.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.ResourceManager.GetString("LicenseDoesNotContainAnySerialNumbers", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<LicenseUserException>();
         }
@@ -176,7 +176,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.Culture))
             {
-                result.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.ResourceManager.GetString("LicenseDoesPermitCloudNodes");
+                result.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.ResourceManager.GetString("LicenseDoesPermitCloudNodes", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<LicenseUserException>();
         }
@@ -193,7 +193,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.Culture))
             {
-                result.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.ResourceManager.GetString("LicenseExpiryDateNotFound");
+                result.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.ResourceManager.GetString("LicenseExpiryDateNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<LicenseUserException>();
         }
@@ -210,7 +210,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.Culture))
             {
-                result.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.ResourceManager.GetString("LicenseIsNotValidForTheCurrentVersionOfTheSoftware");
+                result.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.ResourceManager.GetString("LicenseIsNotValidForTheCurrentVersionOfTheSoftware", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<LicenseUserException>();
         }
@@ -227,7 +227,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.Culture))
             {
-                result.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.ResourceManager.GetString("LicenseSerialNumberAreNotValidForThisServer");
+                result.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.ResourceManager.GetString("LicenseSerialNumberAreNotValidForThisServer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<LicenseUserException>();
         }
@@ -244,7 +244,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.Culture))
             {
-                result.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.ResourceManager.GetString("LicenseSerialNumberIsInvalidForThisServer");
+                result.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.ResourceManager.GetString("LicenseSerialNumberIsInvalidForThisServer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<LicenseUserException>();
         }
@@ -265,7 +265,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.Culture))
             {
-                result.InvariantMessage = String.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.ResourceManager.GetString("LicenseValidationDetailsAreInvalid"), arg0);
+                result.InvariantMessage = String.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.ResourceManager.GetString("LicenseValidationDetailsAreInvalid", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<LicenseUserException>();
         }
@@ -282,7 +282,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.Culture))
             {
-                result.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.ResourceManager.GetString("LicenseValidationDetailsCannotBeFoundPleaseUploadValidLicense");
+                result.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.ResourceManager.GetString("LicenseValidationDetailsCannotBeFoundPleaseUploadValidLicense", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<LicenseUserException>();
         }
@@ -303,7 +303,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.Culture))
             {
-                result.InvariantMessage = String.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.ResourceManager.GetString("LicenseVerificationFailed"), arg0);
+                result.InvariantMessage = String.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.ResourceManager.GetString("LicenseVerificationFailed", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<LicenseUserException>();
         }
@@ -320,7 +320,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.Culture))
             {
-                result.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.ResourceManager.GetString("MaximumTimeLimitHasPassedSinceTheLicenseActivationWasLastValidated");
+                result.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.ResourceManager.GetString("MaximumTimeLimitHasPassedSinceTheLicenseActivationWasLastValidated", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<LicenseUserException>();
         }
@@ -337,7 +337,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.Culture))
             {
-                result.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.ResourceManager.GetString("NoLicenseFound");
+                result.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.ResourceManager.GetString("NoLicenseFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<LicenseUserException>();
         }
@@ -354,7 +354,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.Culture))
             {
-                result.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.ResourceManager.GetString("NumberOfInstalledClientsExceedsPremittedLicensedValue");
+                result.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.ResourceManager.GetString("NumberOfInstalledClientsExceedsPremittedLicensedValue", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<LicenseUserException>();
         }
@@ -377,7 +377,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.Culture))
             {
-                result.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.ResourceManager.GetString("NumberOfInstalledServerNodesExceedsPremittedLicensedValue");
+                result.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.ResourceManager.GetString("NumberOfInstalledServerNodesExceedsPremittedLicensedValue", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<LicenseUserException>();
         }
@@ -398,7 +398,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.Culture))
             {
-                result.InvariantMessage = String.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.ResourceManager.GetString("OperationalDatabaseHasServerSuffixNoServerSuffixIsSpecifiedLicense"), arg0);
+                result.InvariantMessage = String.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.ResourceManager.GetString("OperationalDatabaseHasServerSuffixNoServerSuffixIsSpecifiedLicense", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<LicenseUserException>();
         }
@@ -415,7 +415,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.Culture))
             {
-                result.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.ResourceManager.GetString("OperationalDatabaseNameIsMissingLicensedServerSuffix");
+                result.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.ResourceManager.GetString("OperationalDatabaseNameIsMissingLicensedServerSuffix", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<LicenseUserException>();
         }
@@ -436,7 +436,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.Culture))
             {
-                result.InvariantMessage = String.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.ResourceManager.GetString("OperationalDatabaseServerNameDoesNotMatchLicensedDatabaseServerName"), arg0);
+                result.InvariantMessage = String.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.ResourceManager.GetString("OperationalDatabaseServerNameDoesNotMatchLicensedDatabaseServerName", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<LicenseUserException>();
         }
@@ -457,7 +457,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.Culture))
             {
-                result.InvariantMessage = String.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.ResourceManager.GetString("OperationalDatabaseServerSuffixDoesNotMatchLicensedServerSuffix"), arg0);
+                result.InvariantMessage = String.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.ResourceManager.GetString("OperationalDatabaseServerSuffixDoesNotMatchLicensedServerSuffix", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<LicenseUserException>();
         }
@@ -478,7 +478,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.Culture))
             {
-                result.InvariantMessage = String.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.ResourceManager.GetString("RemoteLicenseValidationFailed"), arg0);
+                result.InvariantMessage = String.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.ResourceManager.GetString("RemoteLicenseValidationFailed", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<LicenseUserException>();
         }
@@ -495,7 +495,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.Culture))
             {
-                result.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.ResourceManager.GetString("RemoteValidationURLHasNotBeenProvided");
+                result.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.ResourceManager.GetString("RemoteValidationURLHasNotBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<LicenseUserException>();
         }
@@ -515,7 +515,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.Culture))
             {
-                result.InvariantMessage = String.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.ResourceManager.GetString("SignatureVerificationFailed"), arg0);
+                result.InvariantMessage = String.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.ResourceManager.GetString("SignatureVerificationFailed", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<LicenseUserException>();
         }
@@ -532,7 +532,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.Culture))
             {
-                result.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.ResourceManager.GetString("UnableToAuthenticateTheUser");
+                result.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.ResourceManager.GetString("UnableToAuthenticateTheUser", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<LicenseUserException>();
         }
@@ -553,7 +553,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.Culture))
             {
-                result.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.ResourceManager.GetString("UnableToParseTheValidationResponse");
+                result.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.ResourceManager.GetString("UnableToParseTheValidationResponse", System.Globalization.CultureInfo.InvariantCulture);
             }
             return result.AddMetadata<LicenseUserException>();
         }
@@ -573,7 +573,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.Culture))
             {
-                result.InvariantMessage = String.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.ResourceManager.GetString("UnableToReadTheLicenseFile"), arg0);
+                result.InvariantMessage = String.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.License.ResourceManager.GetString("UnableToReadTheLicenseFile", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return result.AddMetadata<LicenseUserException>();
         }

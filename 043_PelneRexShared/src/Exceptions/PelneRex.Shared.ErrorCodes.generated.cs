@@ -101,11 +101,10 @@ namespace PelneRex.Shared.Exceptions
 			// back to Message when InvariantMessage is empty.
 			if (!global::PelneRex.Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Miscellaneous.Culture))
 			{
-				// ResourceManager.GetString is called without a culture, so it resolves against
-				// the current UI culture rather than the resource class's Culture; the invariant
-				// text therefore depends on thread state at the moment the exception is built. The
+				// ResourceManager.GetString is called with the invariant culture, so it resolves against
+				// that culture rather than the resource class's Culture or the thread's. The
 				// same arg0 is formatted in, so both messages carry the same value.
-				ex.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Miscellaneous.ResourceManager.GetString("ChildBlockExistsAlreadyInTheHierarchy"), arg0);
+				ex.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Miscellaneous.ResourceManager.GetString("ChildBlockExistsAlreadyInTheHierarchy", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
 			// AddMetadata is applied last so it sees the final code, key and both messages;
 			// calling it before the initializer or the invariant step would attach metadata for
@@ -134,7 +133,7 @@ namespace PelneRex.Shared.Exceptions
 			// set to a non-invariant culture.
 			if (!global::PelneRex.Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Miscellaneous.Culture))
 			{
-				ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Miscellaneous.ResourceManager.GetString("NoAttributesHaveBeenConfiguredInExportTemplate");
+				ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Miscellaneous.ResourceManager.GetString("NoAttributesHaveBeenConfiguredInExportTemplate", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<MiscellaneousUserException>();
 		}
@@ -160,7 +159,7 @@ namespace PelneRex.Shared.Exceptions
 			// differ only in language.
 			if (!global::PelneRex.Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Miscellaneous.Culture))
 			{
-				ex.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Miscellaneous.ResourceManager.GetString("ParameterCalledAlreadyExists"), arg0);
+				ex.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Miscellaneous.ResourceManager.GetString("ParameterCalledAlreadyExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
 			return ex.AddMetadata<MiscellaneousUserException>();
 		}
@@ -184,7 +183,7 @@ namespace PelneRex.Shared.Exceptions
                 };
 			if (!global::PelneRex.Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Miscellaneous.Culture))
 			{
-				ex.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Miscellaneous.ResourceManager.GetString("ParameterOverrideCalledAlreadyExists"), arg0);
+				ex.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Miscellaneous.ResourceManager.GetString("ParameterOverrideCalledAlreadyExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
 			return ex.AddMetadata<MiscellaneousUserException>();
 		}
@@ -281,7 +280,7 @@ namespace PelneRex.Shared.Exceptions
 			// resource class decides separately whether an invariant copy is recorded.
 			if (!global::PelneRex.Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.NodeManager.Culture))
 			{
-				ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.NodeManager.ResourceManager.GetString("FolderDoesNotExist");
+				ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.NodeManager.ResourceManager.GetString("FolderDoesNotExist", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<NodeManagerUserException>();
 		}
@@ -303,7 +302,7 @@ namespace PelneRex.Shared.Exceptions
                 };
 			if (!global::PelneRex.Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.NodeManager.Culture))
 			{
-				ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.NodeManager.ResourceManager.GetString("NodeManagerInstallerIsCurrentlyBusy");
+				ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.NodeManager.ResourceManager.GetString("NodeManagerInstallerIsCurrentlyBusy", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<NodeManagerUserException>();
 		}
@@ -327,7 +326,7 @@ namespace PelneRex.Shared.Exceptions
                 };
 			if (!global::PelneRex.Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.NodeManager.Culture))
 			{
-				ex.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.NodeManager.ResourceManager.GetString("UnableToFindClusterNodeConfigurationForServerNameWithFormat"), arg0);
+				ex.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.NodeManager.ResourceManager.GetString("UnableToFindClusterNodeConfigurationForServerNameWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
 			return ex.AddMetadata<NodeManagerUserException>();
 		}
@@ -421,7 +420,7 @@ namespace PelneRex.Shared.Exceptions
 			// InvariantMessage null.
 			if (!global::PelneRex.Shared.Exceptions.ExceptionExtensions.IsInvariantUICulture(Globalization.UserExceptions.Planning.Culture))
 			{
-				ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Planning.ResourceManager.GetString("ExpressionNotResolved");
+				ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Planning.ResourceManager.GetString("ExpressionNotResolved", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata<PlanningUserException>();
 		}

@@ -79,7 +79,7 @@ public class ProcessHelperException : PelneRexException
     // spares a second lookup when the two texts would already match.
     if (!PelneRexExceptions.ProcessHelper.Culture.IsInvariantUICulture())
     {
-      exception.InvariantMessage = PelneRexExceptions.ProcessHelper.ResourceManager.GetString("DestinationFolderNotFound");
+      exception.InvariantMessage = PelneRexExceptions.ProcessHelper.ResourceManager.GetString("DestinationFolderNotFound", System.Globalization.CultureInfo.InvariantCulture);
     }
     // AddMetadata runs last, after every code and message field is final, so the attached metadata
     // sees the completed exception.
@@ -102,7 +102,7 @@ public class ProcessHelperException : PelneRexException
     };
     if (!PelneRexExceptions.ProcessHelper.Culture.IsInvariantUICulture())
     {
-      exception.InvariantMessage = PelneRexExceptions.ProcessHelper.ResourceManager.GetString("ExecutionRecordNotFound");
+      exception.InvariantMessage = PelneRexExceptions.ProcessHelper.ResourceManager.GetString("ExecutionRecordNotFound", System.Globalization.CultureInfo.InvariantCulture);
     }
     return exception.AddMetadata<ProcessHelperException>();
   }
@@ -123,7 +123,7 @@ public class ProcessHelperException : PelneRexException
     };
     if (!PelneRexExceptions.ProcessHelper.Culture.IsInvariantUICulture())
     {
-      exception.InvariantMessage = PelneRexExceptions.ProcessHelper.ResourceManager.GetString("FileIDDoesNotRelateToAnOffer");
+      exception.InvariantMessage = PelneRexExceptions.ProcessHelper.ResourceManager.GetString("FileIDDoesNotRelateToAnOffer", System.Globalization.CultureInfo.InvariantCulture);
     }
     return exception.AddMetadata<ProcessHelperException>();
   }
@@ -140,7 +140,7 @@ public class ProcessHelperException : PelneRexException
     };
     if (!PelneRexExceptions.ProcessHelper.Culture.IsInvariantUICulture())
     {
-      exception.InvariantMessage = PelneRexExceptions.ProcessHelper.ResourceManager.GetString("FileIDDoesNotRelateToPreviewableFile");
+      exception.InvariantMessage = PelneRexExceptions.ProcessHelper.ResourceManager.GetString("FileIDDoesNotRelateToPreviewableFile", System.Globalization.CultureInfo.InvariantCulture);
     }
     return exception.AddMetadata<ProcessHelperException>();
   }
@@ -161,7 +161,7 @@ public class ProcessHelperException : PelneRexException
     };
     if (!PelneRexExceptions.ProcessHelper.Culture.IsInvariantUICulture())
     {
-      exception.InvariantMessage = PelneRexExceptions.ProcessHelper.ResourceManager.GetString("InvalidAction");
+      exception.InvariantMessage = PelneRexExceptions.ProcessHelper.ResourceManager.GetString("InvalidAction", System.Globalization.CultureInfo.InvariantCulture);
     }
     return exception.AddMetadata<ProcessHelperException>();
   }
@@ -178,7 +178,7 @@ public class ProcessHelperException : PelneRexException
     };
     if (!PelneRexExceptions.ProcessHelper.Culture.IsInvariantUICulture())
     {
-      exception.InvariantMessage = PelneRexExceptions.ProcessHelper.ResourceManager.GetString("OfferContentNotFound");
+      exception.InvariantMessage = PelneRexExceptions.ProcessHelper.ResourceManager.GetString("OfferContentNotFound", System.Globalization.CultureInfo.InvariantCulture);
     }
     return exception.AddMetadata<ProcessHelperException>();
   }
@@ -195,7 +195,7 @@ public class ProcessHelperException : PelneRexException
     };
     if (!PelneRexExceptions.ProcessHelper.Culture.IsInvariantUICulture())
     {
-      exception.InvariantMessage = PelneRexExceptions.ProcessHelper.ResourceManager.GetString("OfferTemplateNotFound");
+      exception.InvariantMessage = PelneRexExceptions.ProcessHelper.ResourceManager.GetString("OfferTemplateNotFound", System.Globalization.CultureInfo.InvariantCulture);
     }
     return exception.AddMetadata<ProcessHelperException>();
   }
@@ -212,7 +212,7 @@ public class ProcessHelperException : PelneRexException
     };
     if (!PelneRexExceptions.ProcessHelper.Culture.IsInvariantUICulture())
     {
-      exception.InvariantMessage = PelneRexExceptions.ProcessHelper.ResourceManager.GetString("OfferTypeNotCurrentlySupported");
+      exception.InvariantMessage = PelneRexExceptions.ProcessHelper.ResourceManager.GetString("OfferTypeNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture);
     }
     return exception.AddMetadata<ProcessHelperException>();
   }
@@ -234,7 +234,7 @@ public class ProcessHelperException : PelneRexException
     };
     if (!PelneRexExceptions.ProcessHelper.Culture.IsInvariantUICulture())
     {
-      exception.InvariantMessage = PelneRexExceptions.ProcessHelper.ResourceManager.GetString("UnableToRollBackWorkflowAssociationInstanceNotFound");
+      exception.InvariantMessage = PelneRexExceptions.ProcessHelper.ResourceManager.GetString("UnableToRollBackWorkflowAssociationInstanceNotFound", System.Globalization.CultureInfo.InvariantCulture);
     }
     return exception.AddMetadata<ProcessHelperException>();
   }
@@ -255,7 +255,7 @@ public class ProcessHelperException : PelneRexException
     };
     if (!PelneRexExceptions.ProcessHelper.Culture.IsInvariantUICulture())
     {
-      exception.InvariantMessage = PelneRexExceptions.ProcessHelper.ResourceManager.GetString("WorkflowTypeNotSupported");
+      exception.InvariantMessage = PelneRexExceptions.ProcessHelper.ResourceManager.GetString("WorkflowTypeNotSupported", System.Globalization.CultureInfo.InvariantCulture);
     }
     return exception.AddMetadata<ProcessHelperException>();
   }

@@ -92,7 +92,7 @@ namespace PelneRex.Shared.Exceptions
                 // The key passed to GetString must equal ResourceKey set above. If the key is
                 // renamed in only one place, the lookup returns null and InvariantMessage ends up
                 // null.
-                exception.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("ActiveJoinAlreadyExists");
+                exception.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("ActiveJoinAlreadyExists", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             // AddMetadata runs last so it sees the final ExceptionCode, ResourceKey and
@@ -123,7 +123,7 @@ namespace PelneRex.Shared.Exceptions
                 // The same argument is formatted into both the localized and the neutral template.
                 // If a translation has a different number of placeholders than arg0 fills,
                 // String.Format throws FormatException here instead of returning the exception.
-                exception.InvariantMessage = String.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("ActiveJoinNotFound"), arg0);
+                exception.InvariantMessage = String.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("ActiveJoinNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<QueryComponentException>();
@@ -148,7 +148,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("AggregateAttributeTableRequiresPrimaryKeyToBeConfigured");
+                exception.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("AggregateAttributeTableRequiresPrimaryKeyToBeConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<QueryComponentException>();
@@ -172,7 +172,7 @@ namespace PelneRex.Shared.Exceptions
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
                 // The neutral copy uses the same arg0 as the localized message.
-                exception.InvariantMessage = String.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("AuxiliaryDatabaseNotFound"), arg0);
+                exception.InvariantMessage = String.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("AuxiliaryDatabaseNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<QueryComponentException>();
@@ -196,7 +196,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // If this key's neutral template is missing, String.Format receives a null format
                 // and throws ArgumentNullException.
-                exception.InvariantMessage = String.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("AuxiliaryDatabasePluginNotFound"), arg0);
+                exception.InvariantMessage = String.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("AuxiliaryDatabasePluginNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<QueryComponentException>();
@@ -218,7 +218,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("BothRangeOperatorsAreSetToNoLimit");
+                exception.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("BothRangeOperatorsAreSetToNoLimit", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<QueryComponentException>();
@@ -240,7 +240,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("ClientJobNotFound");
+                exception.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("ClientJobNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<QueryComponentException>();
@@ -262,7 +262,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("CommandObjectIsMissing");
+                exception.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("CommandObjectIsMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<QueryComponentException>();
@@ -284,7 +284,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("CriteriaIDDoesNotMatchToObjectOfAllowedType");
+                exception.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("CriteriaIDDoesNotMatchToObjectOfAllowedType", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<QueryComponentException>();
@@ -306,7 +306,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("CriteriaIDNotFound");
+                exception.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("CriteriaIDNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<QueryComponentException>();
@@ -328,7 +328,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("CurrentDatawareHouseHasNoSupportForDistributionKey");
+                exception.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("CurrentDatawareHouseHasNoSupportForDistributionKey", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<QueryComponentException>();
@@ -351,7 +351,7 @@ namespace PelneRex.Shared.Exceptions
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
                 // The column name is substituted into the neutral template as well.
-                exception.InvariantMessage = String.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("DatabaseColumnWithName0CannotBeUsedAsDistributionKey"), arg0);
+                exception.InvariantMessage = String.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("DatabaseColumnWithName0CannotBeUsedAsDistributionKey", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<QueryComponentException>();
@@ -373,7 +373,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("DatabaseDoesNotSupportSubQueries");
+                exception.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("DatabaseDoesNotSupportSubQueries", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<QueryComponentException>();
@@ -395,7 +395,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("DataSamplersCannotBeCreatedForNoSQLDatabases");
+                exception.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("DataSamplersCannotBeCreatedForNoSQLDatabases", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<QueryComponentException>();
@@ -421,7 +421,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // Both arguments are repeated in the same order as in the localized message, so
                 // the two texts always describe the same pair.
-                exception.InvariantMessage = String.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("ErrorFoundWithJoinBetween"), arg0, arg1);
+                exception.InvariantMessage = String.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("ErrorFoundWithJoinBetween", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
 
             return exception.AddMetadata<QueryComponentException>();
@@ -443,7 +443,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("ExportTemplateHasNoResolutionSet");
+                exception.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("ExportTemplateHasNoResolutionSet", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<QueryComponentException>();
@@ -471,7 +471,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // Only the message text is made culture-neutral. The inner exception's own message
                 // is left as it was raised.
-                result.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("FailedToBuildUpAssetSpecificDetailsForAttribute");
+                result.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("FailedToBuildUpAssetSpecificDetailsForAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<QueryComponentException>();
@@ -495,7 +495,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                result.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("FailedToBuildUpAssetSpecificDetailsForSelectionRule");
+                result.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("FailedToBuildUpAssetSpecificDetailsForSelectionRule", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return result.AddMetadata<QueryComponentException>();
@@ -517,7 +517,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = String.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("InvalidJobDefinitionForJob"), arg0);
+                exception.InvariantMessage = String.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("InvalidJobDefinitionForJob", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<QueryComponentException>();
@@ -539,7 +539,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = String.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("ItemNotFound"), arg0);
+                exception.InvariantMessage = String.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("ItemNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<QueryComponentException>();
@@ -561,7 +561,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = String.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("JobNotFound"), arg0);
+                exception.InvariantMessage = String.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("JobNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<QueryComponentException>();
@@ -585,7 +585,7 @@ namespace PelneRex.Shared.Exceptions
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
                 // Two-argument formatting repeated for the neutral copy.
-                exception.InvariantMessage = String.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("JoinCouldNotBeCreatedColumnNotFoundInTable"), arg0, arg1);
+                exception.InvariantMessage = String.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("JoinCouldNotBeCreatedColumnNotFoundInTable", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
 
             return exception.AddMetadata<QueryComponentException>();
@@ -607,7 +607,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("MetaItemAlreadyExists");
+                exception.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("MetaItemAlreadyExists", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<QueryComponentException>();
@@ -629,7 +629,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("NoAttributeKeyValueIsSpecified");
+                exception.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("NoAttributeKeyValueIsSpecified", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<QueryComponentException>();
@@ -651,7 +651,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("NoCommandExecutorAvailable");
+                exception.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("NoCommandExecutorAvailable", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<QueryComponentException>();
@@ -673,7 +673,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("NoMapColumnIsSpecified");
+                exception.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("NoMapColumnIsSpecified", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<QueryComponentException>();
@@ -695,7 +695,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = String.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTable"), arg0);
+                exception.InvariantMessage = String.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("NoPrimaryKeyIsDefinedForTable", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<QueryComponentException>();
@@ -717,7 +717,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = String.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("NoPrimaryOrResolutionKeyFoundOnTheTable"), arg0);
+                exception.InvariantMessage = String.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("NoPrimaryOrResolutionKeyFoundOnTheTable", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<QueryComponentException>();
@@ -739,7 +739,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("QueueArgumentConnectionStringsAreNull");
+                exception.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("QueueArgumentConnectionStringsAreNull", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<QueryComponentException>();
@@ -761,7 +761,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = String.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("ResolutionKeyFieldForResolutionLevel"), arg0);
+                exception.InvariantMessage = String.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("ResolutionKeyFieldForResolutionLevel", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<QueryComponentException>();
@@ -783,7 +783,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("ScheduleNotFound");
+                exception.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("ScheduleNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<QueryComponentException>();
@@ -805,7 +805,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("TimeoutExceededReadingMessageQueue");
+                exception.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("TimeoutExceededReadingMessageQueue", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<QueryComponentException>();
@@ -827,7 +827,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = String.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("UnableToConvertPluginToADataAdapter"), arg0);
+                exception.InvariantMessage = String.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("UnableToConvertPluginToADataAdapter", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<QueryComponentException>();
@@ -849,7 +849,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = String.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("UnableToFindCustomEncoding"), arg0);
+                exception.InvariantMessage = String.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("UnableToFindCustomEncoding", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
 
             return exception.AddMetadata<QueryComponentException>();
@@ -873,7 +873,7 @@ namespace PelneRex.Shared.Exceptions
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
                 // Both arguments are substituted in the same order as in the localized message.
-                exception.InvariantMessage = String.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("UnableToLoadCustomEncodingException"), arg0, arg1);
+                exception.InvariantMessage = String.Format(PelneRexExceptions.QueryComponent.ResourceManager.GetString("UnableToLoadCustomEncodingException", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
 
             return exception.AddMetadata<QueryComponentException>();
@@ -895,7 +895,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("UnexpectedEntryId");
+                exception.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("UnexpectedEntryId", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<QueryComponentException>();
@@ -917,7 +917,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("UnexpectedNumberOfColumnsReturnedIneAnalyzeResultSet");
+                exception.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("UnexpectedNumberOfColumnsReturnedIneAnalyzeResultSet", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<QueryComponentException>();
@@ -939,7 +939,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("UnexpectedRuleType");
+                exception.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("UnexpectedRuleType", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<QueryComponentException>();
@@ -961,7 +961,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!PelneRexExceptions.QueryComponent.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("XMLAttributesAreNotCurrentlySupportedOnThisDatabaseType");
+                exception.InvariantMessage = PelneRexExceptions.QueryComponent.ResourceManager.GetString("XMLAttributesAreNotCurrentlySupportedOnThisDatabaseType", System.Globalization.CultureInfo.InvariantCulture);
             }
 
             return exception.AddMetadata<QueryComponentException>();
