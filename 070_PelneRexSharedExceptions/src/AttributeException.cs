@@ -63,7 +63,7 @@ namespace PelneRex.Shared.Exceptions
             var exception = new AttributeException(EnglishMessage) { ExceptionCode = "Shared-Attribute-73095A5A", ResourceKey = "AttributeAlreadyExists", ResourceFileName = "Attribute", ResourceGroupName = "Shared" };
             // The invariant copy is built only when the resource culture is not invariant.
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Attribute.Culture))
-                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Attribute.ResourceManager.GetString("AttributeAlreadyExists"), arg0);
+                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Attribute.ResourceManager.GetString("AttributeAlreadyExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return exception.AddMetadata();
         }
     }

@@ -65,7 +65,7 @@ namespace PelneRex.Shared.Exceptions
             var exception = new ClientAccessException(EnglishMessage) { ExceptionCode = "Shared-ClientAccess-114B9AB1", ResourceKey = "UnableToParseVersion", ResourceFileName = "ClientAccess", ResourceGroupName = "Shared" };
             // The invariant copy is built only when the resource culture is not invariant.
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ClientAccess.Culture))
-                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ClientAccess.ResourceManager.GetString("UnableToParseVersion"), arg0);
+                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.ClientAccess.ResourceManager.GetString("UnableToParseVersion", System.Globalization.CultureInfo.InvariantCulture), arg0);
             return exception.AddMetadata();
         }
     }

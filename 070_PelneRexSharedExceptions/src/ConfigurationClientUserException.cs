@@ -83,10 +83,9 @@ namespace PelneRex.Shared.Exceptions
             // invariant culture Message already holds it and InvariantMessage stays unset.
             if (!UserExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                // GetString with no culture argument uses the thread's current UI culture, not the
-                // resource class Culture; this gives the invariant text only when that culture has
-                // no translation of its own.
-                ex.InvariantMessage = UserExceptions.ConfigurationClient.ResourceManager.GetString("AnErrorOccurredWhileUpdatingTheListOfValidationIssues");
+                // GetString with the invariant culture argument uses that culture, not the
+                // resource class Culture, so it gives the invariant text.
+                ex.InvariantMessage = UserExceptions.ConfigurationClient.ResourceManager.GetString("AnErrorOccurredWhileUpdatingTheListOfValidationIssues", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -102,7 +101,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!UserExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.ConfigurationClient.ResourceManager.GetString("FailedToRetrieveAnyResultsFromTheConnectivityTest");
+                ex.InvariantMessage = UserExceptions.ConfigurationClient.ResourceManager.GetString("FailedToRetrieveAnyResultsFromTheConnectivityTest", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -118,7 +117,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!UserExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.ConfigurationClient.ResourceManager.GetString("FailedToRetrieveTheJSONConfigurationForTheSelectedQueueProviderAndCopyItToTheClipboard");
+                ex.InvariantMessage = UserExceptions.ConfigurationClient.ResourceManager.GetString("FailedToRetrieveTheJSONConfigurationForTheSelectedQueueProviderAndCopyItToTheClipboard", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -134,7 +133,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!UserExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.ConfigurationClient.ResourceManager.GetString("FailedToShowTheBrowserForAuthentication");
+                ex.InvariantMessage = UserExceptions.ConfigurationClient.ResourceManager.GetString("FailedToShowTheBrowserForAuthentication", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -150,7 +149,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!UserExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.ConfigurationClient.ResourceManager.GetString("FailedToStartTheConnectivityTestForTheSelectedProvider");
+                ex.InvariantMessage = UserExceptions.ConfigurationClient.ResourceManager.GetString("FailedToStartTheConnectivityTestForTheSelectedProvider", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -166,7 +165,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!UserExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.ConfigurationClient.ResourceManager.GetString("FailedToTestTheAdditionalDatawarehouseConnectionStrings");
+                ex.InvariantMessage = UserExceptions.ConfigurationClient.ResourceManager.GetString("FailedToTestTheAdditionalDatawarehouseConnectionStrings", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -182,7 +181,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!UserExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.ConfigurationClient.ResourceManager.GetString("PleaseChooseAProviderToCopyXMLConfigurationToTheClipboard");
+                ex.InvariantMessage = UserExceptions.ConfigurationClient.ResourceManager.GetString("PleaseChooseAProviderToCopyXMLConfigurationToTheClipboard", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -202,7 +201,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!UserExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.ConfigurationClient.ResourceManager.GetString("ServerCouldBeContactedButPelneRexInteractionIsEitherNotInstalledOrConfiguredCorrectlyAsUnexpectedDataIsBeingReturnedPleaseCheckWhetherTheSQLServerInstanceRunningTheOperationalDatabasesIsRunningAndContactable");
+                ex.InvariantMessage = UserExceptions.ConfigurationClient.ResourceManager.GetString("ServerCouldBeContactedButPelneRexInteractionIsEitherNotInstalledOrConfiguredCorrectlyAsUnexpectedDataIsBeingReturnedPleaseCheckWhetherTheSQLServerInstanceRunningTheOperationalDatabasesIsRunningAndContactable", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -218,7 +217,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!UserExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.ConfigurationClient.ResourceManager.GetString("TheSelectedQueueProviderDoesnTHaveAnyValidJSONConfiguration");
+                ex.InvariantMessage = UserExceptions.ConfigurationClient.ResourceManager.GetString("TheSelectedQueueProviderDoesnTHaveAnyValidJSONConfiguration", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -239,7 +238,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!UserExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.ConfigurationClient.ResourceManager.GetString("TheUsernameOrPasswordIsIncorrectOrYouHaveLoggedInToThisServerUsingTheSameUsernameOnAnotherInstanceOfTheServerWorkbenchApplication");
+                ex.InvariantMessage = UserExceptions.ConfigurationClient.ResourceManager.GetString("TheUsernameOrPasswordIsIncorrectOrYouHaveLoggedInToThisServerUsingTheSameUsernameOnAnotherInstanceOfTheServerWorkbenchApplication", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -255,7 +254,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!UserExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.ConfigurationClient.ResourceManager.GetString("UnableToAuthenticateTheUser");
+                ex.InvariantMessage = UserExceptions.ConfigurationClient.ResourceManager.GetString("UnableToAuthenticateTheUser", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -278,7 +277,7 @@ namespace PelneRex.Shared.Exceptions
                 // The invariant text is formatted separately and not taken from the translated
                 // message, so the two may differ in wording but hold the same argument.
                 ex.InvariantMessage = string.Format(
-                    UserExceptions.ConfigurationClient.ResourceManager.GetString("UnableToAuthenticateTheUserFormat"),
+                    UserExceptions.ConfigurationClient.ResourceManager.GetString("UnableToAuthenticateTheUserFormat", System.Globalization.CultureInfo.InvariantCulture),
                     arg0);
             }
             return ex.AddMetadata();
@@ -295,7 +294,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!UserExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.ConfigurationClient.ResourceManager.GetString("YourAccountHasNotBeenApprovedToLoginPleaseContactYourSystemAdministratorToGainAccess");
+                ex.InvariantMessage = UserExceptions.ConfigurationClient.ResourceManager.GetString("YourAccountHasNotBeenApprovedToLoginPleaseContactYourSystemAdministratorToGainAccess", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -315,7 +314,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!UserExceptions.ConfigurationClient.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.ConfigurationClient.ResourceManager.GetString("YourAccountIsCurrentlyLockedOutPleaseWaitBeforeTryingAgain");
+                ex.InvariantMessage = UserExceptions.ConfigurationClient.ResourceManager.GetString("YourAccountIsCurrentlyLockedOutPleaseWaitBeforeTryingAgain", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }

@@ -70,9 +70,9 @@ namespace PelneRex.Shared.Exceptions
             // separately from the client one.
             if (!UserExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                // GetString uses the current UI culture, so InvariantMessage holds the invariant
-                // text only when that culture has no translation.
-                ex.InvariantMessage = UserExceptions.ConfigurationShared.ResourceManager.GetString("ServerCouldBeContactedButPelneRexInteractionIsEitherNotInstalledOrConfiguredCorrectlyAsUnexpectedDataIsBeingReturnedPleaseCheckWhetherTheSQLServerInstanceRunningTheOperationalDatabasesIsRunningAndContactable");
+                // GetString uses the invariant culture, so InvariantMessage holds the invariant
+                // text.
+                ex.InvariantMessage = UserExceptions.ConfigurationShared.ResourceManager.GetString("ServerCouldBeContactedButPelneRexInteractionIsEitherNotInstalledOrConfiguredCorrectlyAsUnexpectedDataIsBeingReturnedPleaseCheckWhetherTheSQLServerInstanceRunningTheOperationalDatabasesIsRunningAndContactable", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -88,7 +88,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!UserExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.ConfigurationShared.ResourceManager.GetString("UnableToAuthenticateTheUser");
+                ex.InvariantMessage = UserExceptions.ConfigurationShared.ResourceManager.GetString("UnableToAuthenticateTheUser", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -108,7 +108,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!UserExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.ConfigurationShared.ResourceManager.GetString("UsernameOrPasswordIsIncorrectOrYouHaveLoggedInToThisServerUsingTheSameUsernameOnAnotherInstanceOfTheServerWorkbenchApplication");
+                ex.InvariantMessage = UserExceptions.ConfigurationShared.ResourceManager.GetString("UsernameOrPasswordIsIncorrectOrYouHaveLoggedInToThisServerUsingTheSameUsernameOnAnotherInstanceOfTheServerWorkbenchApplication", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -124,7 +124,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!UserExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.ConfigurationShared.ResourceManager.GetString("YourAccountHasNotBeenApprovedToLoginPleaseContactYourSystemAdministratorToGainAccess");
+                ex.InvariantMessage = UserExceptions.ConfigurationShared.ResourceManager.GetString("YourAccountHasNotBeenApprovedToLoginPleaseContactYourSystemAdministratorToGainAccess", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -143,7 +143,7 @@ namespace PelneRex.Shared.Exceptions
             ex.ResourceGroupName = "Shared";
             if (!UserExceptions.ConfigurationShared.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.ConfigurationShared.ResourceManager.GetString("YourAccountIsCurrentlyLockedOutPleaseWaitBeforeTryingAgain");
+                ex.InvariantMessage = UserExceptions.ConfigurationShared.ResourceManager.GetString("YourAccountIsCurrentlyLockedOutPleaseWaitBeforeTryingAgain", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }

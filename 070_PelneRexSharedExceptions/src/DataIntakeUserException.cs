@@ -95,10 +95,9 @@ namespace PelneRex.Shared.Exceptions
             // InvariantMessage stays unset, so readers must handle that case.
             if (!(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.DataIntake.Culture.IsInvariantUICulture()))
             {
-                // ResourceManager.GetString with no culture argument resolves against the current
-                // UI culture. It yields the invariant text here only because of how the generated
-                // resource class and IsInvariantUICulture behave.
-                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.DataIntake.ResourceManager.GetString(@"CannotAddDivisionsUnlessFileIsFixedWidth");
+                // ResourceManager.GetString with the invariant culture argument resolves against
+                // that culture, so it yields the invariant text.
+                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.DataIntake.ResourceManager.GetString(@"CannotAddDivisionsUnlessFileIsFixedWidth", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -110,7 +109,7 @@ namespace PelneRex.Shared.Exceptions
             var ex = new global::PelneRex.Shared.Exceptions.DataIntakeUserException(message) { ExceptionCode = @"Shared-DataIntake-4A114C55", ResourceKey = @"CannotAnalyzeACompressedFileContainingMoreThanOneFile", ResourceFileName = @"DataIntake", ResourceGroupName = @"Shared" };
             if (!(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.DataIntake.Culture.IsInvariantUICulture()))
             {
-                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.DataIntake.ResourceManager.GetString(@"CannotAnalyzeACompressedFileContainingMoreThanOneFile");
+                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.DataIntake.ResourceManager.GetString(@"CannotAnalyzeACompressedFileContainingMoreThanOneFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -122,7 +121,7 @@ namespace PelneRex.Shared.Exceptions
             var ex = new global::PelneRex.Shared.Exceptions.DataIntakeUserException(message) { ExceptionCode = @"Shared-DataIntake-67D61A87", ResourceKey = @"CannotRemoveFirstColumn", ResourceFileName = @"DataIntake", ResourceGroupName = @"Shared" };
             if (!(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.DataIntake.Culture.IsInvariantUICulture()))
             {
-                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.DataIntake.ResourceManager.GetString(@"CannotRemoveFirstColumn");
+                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.DataIntake.ResourceManager.GetString(@"CannotRemoveFirstColumn", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -143,7 +142,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // If GetString returns null for a missing key, string.Format throws
                 // ArgumentNullException here. That exception would replace the one being built.
-                ex.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.DataIntake.ResourceManager.GetString(@"ErrorsWereFoundAfterAnalyzingRecords"), arg0, arg1);
+                ex.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.DataIntake.ResourceManager.GetString(@"ErrorsWereFoundAfterAnalyzingRecords", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return ex.AddMetadata();
         }
@@ -157,7 +156,7 @@ namespace PelneRex.Shared.Exceptions
             var ex = new global::PelneRex.Shared.Exceptions.DataIntakeUserException(message, exception) { ExceptionCode = @"Shared-DataIntake-C4753FA0", ResourceKey = @"FailedToCreateSimpleJoin", ResourceFileName = @"DataIntake", ResourceGroupName = @"Shared" };
             if (!(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.DataIntake.Culture.IsInvariantUICulture()))
             {
-                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.DataIntake.ResourceManager.GetString(@"FailedToCreateSimpleJoin");
+                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.DataIntake.ResourceManager.GetString(@"FailedToCreateSimpleJoin", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -173,7 +172,7 @@ namespace PelneRex.Shared.Exceptions
             var ex = new global::PelneRex.Shared.Exceptions.DataIntakeUserException(message) { ExceptionCode = @"Shared-DataIntake-40632071", ResourceKey = @"File0DoesNotExist", ResourceFileName = @"DataIntake", ResourceGroupName = @"Shared" };
             if (!(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.DataIntake.Culture.IsInvariantUICulture()))
             {
-                ex.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.DataIntake.ResourceManager.GetString(@"File0DoesNotExist"), arg0);
+                ex.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.DataIntake.ResourceManager.GetString(@"File0DoesNotExist", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }
@@ -185,7 +184,7 @@ namespace PelneRex.Shared.Exceptions
             var ex = new global::PelneRex.Shared.Exceptions.DataIntakeUserException(message) { ExceptionCode = @"Shared-DataIntake-E2E0DA59", ResourceKey = @"FileIsNotParseableWithOptionsSelected", ResourceFileName = @"DataIntake", ResourceGroupName = @"Shared" };
             if (!(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.DataIntake.Culture.IsInvariantUICulture()))
             {
-                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.DataIntake.ResourceManager.GetString(@"FileIsNotParseableWithOptionsSelected");
+                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.DataIntake.ResourceManager.GetString(@"FileIsNotParseableWithOptionsSelected", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -197,7 +196,7 @@ namespace PelneRex.Shared.Exceptions
             var ex = new global::PelneRex.Shared.Exceptions.DataIntakeUserException(message) { ExceptionCode = @"Shared-DataIntake-F10E76FC", ResourceKey = @"FirstLineOfThisFileIsNotParseableWithOptionsSelected", ResourceFileName = @"DataIntake", ResourceGroupName = @"Shared" };
             if (!(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.DataIntake.Culture.IsInvariantUICulture()))
             {
-                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.DataIntake.ResourceManager.GetString(@"FirstLineOfThisFileIsNotParseableWithOptionsSelected");
+                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.DataIntake.ResourceManager.GetString(@"FirstLineOfThisFileIsNotParseableWithOptionsSelected", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -209,7 +208,7 @@ namespace PelneRex.Shared.Exceptions
             var ex = new global::PelneRex.Shared.Exceptions.DataIntakeUserException(message) { ExceptionCode = @"Shared-DataIntake-A3E83820", ResourceKey = @"NoColumnToRemoveAtThisPosition", ResourceFileName = @"DataIntake", ResourceGroupName = @"Shared" };
             if (!(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.DataIntake.Culture.IsInvariantUICulture()))
             {
-                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.DataIntake.ResourceManager.GetString(@"NoColumnToRemoveAtThisPosition");
+                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.DataIntake.ResourceManager.GetString(@"NoColumnToRemoveAtThisPosition", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -221,7 +220,7 @@ namespace PelneRex.Shared.Exceptions
             var ex = new global::PelneRex.Shared.Exceptions.DataIntakeUserException(message) { ExceptionCode = @"Shared-DataIntake-F9F62854", ResourceKey = @"NoColumnToSplitAtThisPosition", ResourceFileName = @"DataIntake", ResourceGroupName = @"Shared" };
             if (!(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.DataIntake.Culture.IsInvariantUICulture()))
             {
-                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.DataIntake.ResourceManager.GetString(@"NoColumnToSplitAtThisPosition");
+                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.DataIntake.ResourceManager.GetString(@"NoColumnToSplitAtThisPosition", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -233,7 +232,7 @@ namespace PelneRex.Shared.Exceptions
             var ex = new global::PelneRex.Shared.Exceptions.DataIntakeUserException(message) { ExceptionCode = @"Shared-DataIntake-BEA75FF3", ResourceKey = @"NoDelimiterHasBeenProvided", ResourceFileName = @"DataIntake", ResourceGroupName = @"Shared" };
             if (!(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.DataIntake.Culture.IsInvariantUICulture()))
             {
-                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.DataIntake.ResourceManager.GetString(@"NoDelimiterHasBeenProvided");
+                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.DataIntake.ResourceManager.GetString(@"NoDelimiterHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -249,7 +248,7 @@ namespace PelneRex.Shared.Exceptions
             var ex = new global::PelneRex.Shared.Exceptions.DataIntakeUserException(message) { ExceptionCode = @"Shared-DataIntake-6BD586D", ResourceKey = @"YouMayNotRemoveLastColumnFromFile", ResourceFileName = @"DataIntake", ResourceGroupName = @"Shared" };
             if (!(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.DataIntake.Culture.IsInvariantUICulture()))
             {
-                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.DataIntake.ResourceManager.GetString(@"YouMayNotRemoveLastColumnFromFile");
+                ex.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.DataIntake.ResourceManager.GetString(@"YouMayNotRemoveLastColumnFromFile", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }

@@ -99,7 +99,7 @@ namespace PelneRex.Shared.Exceptions
 				// return a different or null entry. A null entry leaves InvariantMessage null,
 				// because no formatting is applied in factories without arguments.
 				exception.InvariantMessage = PelneRexExceptions.Dataflow.ResourceManager.GetString(
-					"BlockFilterResolutionKeyIsNull");
+					"BlockFilterResolutionKeyIsNull", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			// The result is returned, not thrown, so callers write "throw DataflowException.X()"
 			// and the stack trace starts at the throw site.
@@ -120,7 +120,7 @@ namespace PelneRex.Shared.Exceptions
 			if (!PelneRexExceptions.Dataflow.Culture.IsInvariantUICulture())
 			{
 				exception.InvariantMessage = PelneRexExceptions.Dataflow.ResourceManager.GetString(
-					"CannotAddSampleWithSameNameToSampleList");
+					"CannotAddSampleWithSameNameToSampleList", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return exception.AddMetadata<DataflowException>();
 		}
@@ -151,7 +151,7 @@ namespace PelneRex.Shared.Exceptions
 				// ArgumentNullException while the error is being built. This replaces the intended
 				// error, so the key must exist in the resource file.
 				exception.InvariantMessage = string.Format(
-					PelneRexExceptions.Dataflow.ResourceManager.GetString("CannotBuildSourceCodeDimensionBased"),
+					PelneRexExceptions.Dataflow.ResourceManager.GetString("CannotBuildSourceCodeDimensionBased", System.Globalization.CultureInfo.InvariantCulture),
 					arg0);
 			}
 			return exception.AddMetadata<DataflowException>();
@@ -171,7 +171,7 @@ namespace PelneRex.Shared.Exceptions
 			if (!PelneRexExceptions.Dataflow.Culture.IsInvariantUICulture())
 			{
 				exception.InvariantMessage = string.Format(
-					PelneRexExceptions.Dataflow.ResourceManager.GetString("ChannelContactKeyShouldBeAnAttributeColumn"),
+					PelneRexExceptions.Dataflow.ResourceManager.GetString("ChannelContactKeyShouldBeAnAttributeColumn", System.Globalization.CultureInfo.InvariantCulture),
 					arg0);
 			}
 			return exception.AddMetadata<DataflowException>();
@@ -191,7 +191,7 @@ namespace PelneRex.Shared.Exceptions
 			if (!PelneRexExceptions.Dataflow.Culture.IsInvariantUICulture())
 			{
 				exception.InvariantMessage = string.Format(
-					PelneRexExceptions.Dataflow.ResourceManager.GetString("ChannelExecutionFieldNotFoundInOfferHistoryTableObject"),
+					PelneRexExceptions.Dataflow.ResourceManager.GetString("ChannelExecutionFieldNotFoundInOfferHistoryTableObject", System.Globalization.CultureInfo.InvariantCulture),
 					arg0);
 			}
 			return exception.AddMetadata<DataflowException>();
@@ -211,7 +211,7 @@ namespace PelneRex.Shared.Exceptions
 			if (!PelneRexExceptions.Dataflow.Culture.IsInvariantUICulture())
 			{
 				exception.InvariantMessage = PelneRexExceptions.Dataflow.ResourceManager.GetString(
-					"CompletedResultsNotFoundForWaterfallInstance");
+					"CompletedResultsNotFoundForWaterfallInstance", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return exception.AddMetadata<DataflowException>();
 		}
@@ -230,7 +230,7 @@ namespace PelneRex.Shared.Exceptions
 			if (!PelneRexExceptions.Dataflow.Culture.IsInvariantUICulture())
 			{
 				exception.InvariantMessage = PelneRexExceptions.Dataflow.ResourceManager.GetString(
-					"DocumentAudienceMustSetToEmbeddedOnly");
+					"DocumentAudienceMustSetToEmbeddedOnly", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return exception.AddMetadata<DataflowException>();
 		}
@@ -249,7 +249,7 @@ namespace PelneRex.Shared.Exceptions
 			if (!PelneRexExceptions.Dataflow.Culture.IsInvariantUICulture())
 			{
 				exception.InvariantMessage = PelneRexExceptions.Dataflow.ResourceManager.GetString(
-					"DocumentDefinitionIsMissingAudienceOutputParameter");
+					"DocumentDefinitionIsMissingAudienceOutputParameter", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return exception.AddMetadata<DataflowException>();
 		}
@@ -272,7 +272,7 @@ namespace PelneRex.Shared.Exceptions
 			if (!PelneRexExceptions.Dataflow.Culture.IsInvariantUICulture())
 			{
 				exception.InvariantMessage = string.Format(
-					PelneRexExceptions.Dataflow.ResourceManager.GetString("EmbeddedAudienceHasFailed"),
+					PelneRexExceptions.Dataflow.ResourceManager.GetString("EmbeddedAudienceHasFailed", System.Globalization.CultureInfo.InvariantCulture),
 					arg0);
 			}
 			return exception.AddMetadata<DataflowException>();
@@ -292,7 +292,7 @@ namespace PelneRex.Shared.Exceptions
 			if (!PelneRexExceptions.Dataflow.Culture.IsInvariantUICulture())
 			{
 				exception.InvariantMessage = PelneRexExceptions.Dataflow.ResourceManager.GetString(
-					"ExcelWorksheetNotFoundForWaterfallInstance");
+					"ExcelWorksheetNotFoundForWaterfallInstance", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return exception.AddMetadata<DataflowException>();
 		}
@@ -311,7 +311,7 @@ namespace PelneRex.Shared.Exceptions
 			if (!PelneRexExceptions.Dataflow.Culture.IsInvariantUICulture())
 			{
 				exception.InvariantMessage = string.Format(
-					PelneRexExceptions.Dataflow.ResourceManager.GetString("ExternalContentConnectorWithIdNotFound"),
+					PelneRexExceptions.Dataflow.ResourceManager.GetString("ExternalContentConnectorWithIdNotFound", System.Globalization.CultureInfo.InvariantCulture),
 					arg0);
 			}
 			return exception.AddMetadata<DataflowException>();
@@ -339,7 +339,7 @@ namespace PelneRex.Shared.Exceptions
 			if (!PelneRexExceptions.Dataflow.Culture.IsInvariantUICulture())
 			{
 				exception2.InvariantMessage = PelneRexExceptions.Dataflow.ResourceManager.GetString(
-					"FailedToBuildUpAssetSpecificDetailsForProcessBatchCampaign");
+					"FailedToBuildUpAssetSpecificDetailsForProcessBatchCampaign", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return exception2.AddMetadata<DataflowException>();
 		}
@@ -358,7 +358,7 @@ namespace PelneRex.Shared.Exceptions
 			if (!PelneRexExceptions.Dataflow.Culture.IsInvariantUICulture())
 			{
 				exception.InvariantMessage = PelneRexExceptions.Dataflow.ResourceManager.GetString(
-					"FailedToImportKeysForAuxiliaryFilters");
+					"FailedToImportKeysForAuxiliaryFilters", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return exception.AddMetadata<DataflowException>();
 		}
@@ -377,7 +377,7 @@ namespace PelneRex.Shared.Exceptions
 			if (!PelneRexExceptions.Dataflow.Culture.IsInvariantUICulture())
 			{
 				exception.InvariantMessage = PelneRexExceptions.Dataflow.ResourceManager.GetString(
-					"InvalidDataSamplerType");
+					"InvalidDataSamplerType", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return exception.AddMetadata<DataflowException>();
 		}
@@ -396,7 +396,7 @@ namespace PelneRex.Shared.Exceptions
 			if (!PelneRexExceptions.Dataflow.Culture.IsInvariantUICulture())
 			{
 				exception.InvariantMessage = PelneRexExceptions.Dataflow.ResourceManager.GetString(
-					"MessageListIsMissing");
+					"MessageListIsMissing", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return exception.AddMetadata<DataflowException>();
 		}
@@ -419,7 +419,7 @@ namespace PelneRex.Shared.Exceptions
 			if (!PelneRexExceptions.Dataflow.Culture.IsInvariantUICulture())
 			{
 				exception.InvariantMessage = PelneRexExceptions.Dataflow.ResourceManager.GetString(
-					"NoAudienceIsConfigured");
+					"NoAudienceIsConfigured", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return exception.AddMetadata<DataflowException>();
 		}
@@ -438,7 +438,7 @@ namespace PelneRex.Shared.Exceptions
 			if (!PelneRexExceptions.Dataflow.Culture.IsInvariantUICulture())
 			{
 				exception.InvariantMessage = PelneRexExceptions.Dataflow.ResourceManager.GetString(
-					"NoCommandInvokerFound");
+					"NoCommandInvokerFound", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return exception.AddMetadata<DataflowException>();
 		}
@@ -457,7 +457,7 @@ namespace PelneRex.Shared.Exceptions
 			if (!PelneRexExceptions.Dataflow.Culture.IsInvariantUICulture())
 			{
 				exception.InvariantMessage = PelneRexExceptions.Dataflow.ResourceManager.GetString(
-					"NoExternalContentConnectorsHaveBeenConfigured");
+					"NoExternalContentConnectorsHaveBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return exception.AddMetadata<DataflowException>();
 		}
@@ -480,7 +480,7 @@ namespace PelneRex.Shared.Exceptions
 			if (!PelneRexExceptions.Dataflow.Culture.IsInvariantUICulture())
 			{
 				exception.InvariantMessage = string.Format(
-					PelneRexExceptions.Dataflow.ResourceManager.GetString("OfferHistoryKeyFieldIsMissing"),
+					PelneRexExceptions.Dataflow.ResourceManager.GetString("OfferHistoryKeyFieldIsMissing", System.Globalization.CultureInfo.InvariantCulture),
 					arg0);
 			}
 			return exception.AddMetadata<DataflowException>();
@@ -500,7 +500,7 @@ namespace PelneRex.Shared.Exceptions
 			if (!PelneRexExceptions.Dataflow.Culture.IsInvariantUICulture())
 			{
 				exception.InvariantMessage = PelneRexExceptions.Dataflow.ResourceManager.GetString(
-					"OutputDimensionFieldNotFoundInAudienceInputTable");
+					"OutputDimensionFieldNotFoundInAudienceInputTable", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return exception.AddMetadata<DataflowException>();
 		}
@@ -519,7 +519,7 @@ namespace PelneRex.Shared.Exceptions
 			if (!PelneRexExceptions.Dataflow.Culture.IsInvariantUICulture())
 			{
 				exception.InvariantMessage = PelneRexExceptions.Dataflow.ResourceManager.GetString(
-					"ParentAudienceIsMissing");
+					"ParentAudienceIsMissing", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return exception.AddMetadata<DataflowException>();
 		}
@@ -538,7 +538,7 @@ namespace PelneRex.Shared.Exceptions
 			if (!PelneRexExceptions.Dataflow.Culture.IsInvariantUICulture())
 			{
 				exception.InvariantMessage = string.Format(
-					PelneRexExceptions.Dataflow.ResourceManager.GetString("ResolutionKeyNotFoundInPreDedupeOfferHistoryTable"),
+					PelneRexExceptions.Dataflow.ResourceManager.GetString("ResolutionKeyNotFoundInPreDedupeOfferHistoryTable", System.Globalization.CultureInfo.InvariantCulture),
 					arg0);
 			}
 			return exception.AddMetadata<DataflowException>();
@@ -558,7 +558,7 @@ namespace PelneRex.Shared.Exceptions
 			if (!PelneRexExceptions.Dataflow.Culture.IsInvariantUICulture())
 			{
 				exception.InvariantMessage = string.Format(
-					PelneRexExceptions.Dataflow.ResourceManager.GetString("ResultsInstanceNotFoundForInstance"),
+					PelneRexExceptions.Dataflow.ResourceManager.GetString("ResultsInstanceNotFoundForInstance", System.Globalization.CultureInfo.InvariantCulture),
 					arg0);
 			}
 			return exception.AddMetadata<DataflowException>();
@@ -582,7 +582,7 @@ namespace PelneRex.Shared.Exceptions
 			if (!PelneRexExceptions.Dataflow.Culture.IsInvariantUICulture())
 			{
 				exception.InvariantMessage = PelneRexExceptions.Dataflow.ResourceManager.GetString(
-					"RollbackFailed");
+					"RollbackFailed", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return exception.AddMetadata<DataflowException>();
 		}
@@ -601,7 +601,7 @@ namespace PelneRex.Shared.Exceptions
 			if (!PelneRexExceptions.Dataflow.Culture.IsInvariantUICulture())
 			{
 				exception.InvariantMessage = PelneRexExceptions.Dataflow.ResourceManager.GetString(
-					"SuppressionRuleIsAnUnexpectedType");
+					"SuppressionRuleIsAnUnexpectedType", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return exception.AddMetadata<DataflowException>();
 		}
@@ -624,7 +624,7 @@ namespace PelneRex.Shared.Exceptions
 			if (!PelneRexExceptions.Dataflow.Culture.IsInvariantUICulture())
 			{
 				exception.InvariantMessage = PelneRexExceptions.Dataflow.ResourceManager.GetString(
-					"TestingExceptionHandling");
+					"TestingExceptionHandling", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return exception.AddMetadata<DataflowException>();
 		}
@@ -647,7 +647,7 @@ namespace PelneRex.Shared.Exceptions
 			if (!PelneRexExceptions.Dataflow.Culture.IsInvariantUICulture())
 			{
 				exception.InvariantMessage = PelneRexExceptions.Dataflow.ResourceManager.GetString(
-					"TimedOutWaitingForRealtimeCacheImportBatchesToComplete");
+					"TimedOutWaitingForRealtimeCacheImportBatchesToComplete", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return exception.AddMetadata<DataflowException>();
 		}
@@ -666,7 +666,7 @@ namespace PelneRex.Shared.Exceptions
 			if (!PelneRexExceptions.Dataflow.Culture.IsInvariantUICulture())
 			{
 				exception.InvariantMessage = PelneRexExceptions.Dataflow.ResourceManager.GetString(
-					"TransactionKeyColumnIsNull");
+					"TransactionKeyColumnIsNull", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return exception.AddMetadata<DataflowException>();
 		}
@@ -690,7 +690,7 @@ namespace PelneRex.Shared.Exceptions
 			if (!PelneRexExceptions.Dataflow.Culture.IsInvariantUICulture())
 			{
 				exception2.InvariantMessage = PelneRexExceptions.Dataflow.ResourceManager.GetString(
-					"UnableToCreateActionExportDirectory");
+					"UnableToCreateActionExportDirectory", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return exception2.AddMetadata<DataflowException>();
 		}
@@ -709,7 +709,7 @@ namespace PelneRex.Shared.Exceptions
 			if (!PelneRexExceptions.Dataflow.Culture.IsInvariantUICulture())
 			{
 				exception.InvariantMessage = PelneRexExceptions.Dataflow.ResourceManager.GetString(
-					"UnableToCreateExternalRootExportPath");
+					"UnableToCreateExternalRootExportPath", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return exception.AddMetadata<DataflowException>();
 		}
@@ -732,7 +732,7 @@ namespace PelneRex.Shared.Exceptions
 			if (!PelneRexExceptions.Dataflow.Culture.IsInvariantUICulture())
 			{
 				exception.InvariantMessage = string.Format(
-					PelneRexExceptions.Dataflow.ResourceManager.GetString("UnableToLocatedCopiedBlock0"),
+					PelneRexExceptions.Dataflow.ResourceManager.GetString("UnableToLocatedCopiedBlock0", System.Globalization.CultureInfo.InvariantCulture),
 					arg0);
 			}
 			return exception.AddMetadata<DataflowException>();
@@ -756,7 +756,7 @@ namespace PelneRex.Shared.Exceptions
 			if (!PelneRexExceptions.Dataflow.Culture.IsInvariantUICulture())
 			{
 				exception.InvariantMessage = string.Format(
-					PelneRexExceptions.Dataflow.ResourceManager.GetString("UnableToLocatedCopiedBlockOnName0"),
+					PelneRexExceptions.Dataflow.ResourceManager.GetString("UnableToLocatedCopiedBlockOnName0", System.Globalization.CultureInfo.InvariantCulture),
 					arg0);
 			}
 			return exception.AddMetadata<DataflowException>();
@@ -781,7 +781,7 @@ namespace PelneRex.Shared.Exceptions
 			if (!PelneRexExceptions.Dataflow.Culture.IsInvariantUICulture())
 			{
 				exception.InvariantMessage = PelneRexExceptions.Dataflow.ResourceManager.GetString(
-					"UnexpectedAudienceDefinitionType");
+					"UnexpectedAudienceDefinitionType", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return exception.AddMetadata<DataflowException>();
 		}
@@ -804,7 +804,7 @@ namespace PelneRex.Shared.Exceptions
 			if (!PelneRexExceptions.Dataflow.Culture.IsInvariantUICulture())
 			{
 				exception.InvariantMessage = PelneRexExceptions.Dataflow.ResourceManager.GetString(
-					"UnexpectedAudienceDefintionType");
+					"UnexpectedAudienceDefintionType", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return exception.AddMetadata<DataflowException>();
 		}
@@ -823,7 +823,7 @@ namespace PelneRex.Shared.Exceptions
 			if (!PelneRexExceptions.Dataflow.Culture.IsInvariantUICulture())
 			{
 				exception.InvariantMessage = PelneRexExceptions.Dataflow.ResourceManager.GetString(
-					"UnexpectedAudienceInstanceType");
+					"UnexpectedAudienceInstanceType", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return exception.AddMetadata<DataflowException>();
 		}
@@ -842,7 +842,7 @@ namespace PelneRex.Shared.Exceptions
 			if (!PelneRexExceptions.Dataflow.Culture.IsInvariantUICulture())
 			{
 				exception.InvariantMessage = PelneRexExceptions.Dataflow.ResourceManager.GetString(
-					"UnexpectedAudienceType");
+					"UnexpectedAudienceType", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return exception.AddMetadata<DataflowException>();
 		}
@@ -861,7 +861,7 @@ namespace PelneRex.Shared.Exceptions
 			if (!PelneRexExceptions.Dataflow.Culture.IsInvariantUICulture())
 			{
 				exception.InvariantMessage = PelneRexExceptions.Dataflow.ResourceManager.GetString(
-					"UnexpectedInputFilterRuleType");
+					"UnexpectedInputFilterRuleType", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return exception.AddMetadata<DataflowException>();
 		}
@@ -884,7 +884,7 @@ namespace PelneRex.Shared.Exceptions
 			if (!PelneRexExceptions.Dataflow.Culture.IsInvariantUICulture())
 			{
 				exception.InvariantMessage = PelneRexExceptions.Dataflow.ResourceManager.GetString(
-					"WaterfallFailedUnexpectedlyNoErrorReported");
+					"WaterfallFailedUnexpectedlyNoErrorReported", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return exception.AddMetadata<DataflowException>();
 		}

@@ -94,7 +94,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The key literal must match the property name read above. A mismatched key makes
                 // GetString return null, leaving InvariantMessage null without any error.
-                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AttributeAlreadyExists");
+                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AttributeAlreadyExists", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is generic over the concrete type, so the call returns a
             // DataflowUserException and callers can throw it directly.
@@ -112,7 +112,7 @@ namespace PelneRex.Shared.Exceptions
             var e = new DataflowUserException(message) { ExceptionCode = "Shared-Dataflow-64D36AE0", ResourceKey = "AttributesUsedPartChannelActivityConfigurationResultedZeroRowsBeingExported", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AttributesUsedPartChannelActivityConfigurationResultedZeroRowsBeingExported");
+                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AttributesUsedPartChannelActivityConfigurationResultedZeroRowsBeingExported", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<DataflowUserException>();
         }
@@ -128,7 +128,7 @@ namespace PelneRex.Shared.Exceptions
             var e = new DataflowUserException(message) { ExceptionCode = "Shared-Dataflow-39EF9D3", ResourceKey = "AudienceDefinitionChannelTableFoundMakeSureServicesRunningWithSufficientPermissionCreateTablesDataWarehouse", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AudienceDefinitionChannelTableFoundMakeSureServicesRunningWithSufficientPermissionCreateTablesDataWarehouse");
+                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AudienceDefinitionChannelTableFoundMakeSureServicesRunningWithSufficientPermissionCreateTablesDataWarehouse", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<DataflowUserException>();
         }
@@ -140,7 +140,7 @@ namespace PelneRex.Shared.Exceptions
             var e = new DataflowUserException(message) { ExceptionCode = "Shared-Dataflow-EFA6A024", ResourceKey = "AudienceDefinitionEventTableFoundMakeSureServicesRunningWithSufficientPermissionCreateTablesDataWarehouse", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AudienceDefinitionEventTableFoundMakeSureServicesRunningWithSufficientPermissionCreateTablesDataWarehouse");
+                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AudienceDefinitionEventTableFoundMakeSureServicesRunningWithSufficientPermissionCreateTablesDataWarehouse", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<DataflowUserException>();
         }
@@ -152,7 +152,7 @@ namespace PelneRex.Shared.Exceptions
             var e = new DataflowUserException(message) { ExceptionCode = "Shared-Dataflow-8B96F473", ResourceKey = "AudienceDefinitionIsMissingMetaTableReference", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AudienceDefinitionIsMissingMetaTableReference");
+                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AudienceDefinitionIsMissingMetaTableReference", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<DataflowUserException>();
         }
@@ -164,7 +164,7 @@ namespace PelneRex.Shared.Exceptions
             var e = new DataflowUserException(message) { ExceptionCode = "Shared-Dataflow-EF452CF4", ResourceKey = "AudienceDefinitionIsMissingOfferHistoryTableReference", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AudienceDefinitionIsMissingOfferHistoryTableReference");
+                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AudienceDefinitionIsMissingOfferHistoryTableReference", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<DataflowUserException>();
         }
@@ -176,7 +176,7 @@ namespace PelneRex.Shared.Exceptions
             var e = new DataflowUserException(message) { ExceptionCode = "Shared-Dataflow-E4F146E1", ResourceKey = "AudienceDefinitionIsMissingResolutionKeyReference", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AudienceDefinitionIsMissingResolutionKeyReference");
+                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AudienceDefinitionIsMissingResolutionKeyReference", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<DataflowUserException>();
         }
@@ -188,7 +188,7 @@ namespace PelneRex.Shared.Exceptions
             var e = new DataflowUserException(message) { ExceptionCode = "Shared-Dataflow-B8675812", ResourceKey = "AudienceDefinitionIsMissingResolutionLevelReference", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AudienceDefinitionIsMissingResolutionLevelReference");
+                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AudienceDefinitionIsMissingResolutionLevelReference", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<DataflowUserException>();
         }
@@ -200,7 +200,7 @@ namespace PelneRex.Shared.Exceptions
             var e = new DataflowUserException(message) { ExceptionCode = "Shared-Dataflow-1F007DC4", ResourceKey = "AudienceDefinitionIsNotValid", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AudienceDefinitionIsNotValid");
+                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AudienceDefinitionIsNotValid", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<DataflowUserException>();
         }
@@ -212,7 +212,7 @@ namespace PelneRex.Shared.Exceptions
             var e = new DataflowUserException(message) { ExceptionCode = "Shared-Dataflow-23DA1E7F", ResourceKey = "AudienceDefinitionOfferHistoryMetaTableFoundMakeSureServicesRunningWithSufficientPermissionCreateTablesDataWarehouse", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AudienceDefinitionOfferHistoryMetaTableFoundMakeSureServicesRunningWithSufficientPermissionCreateTablesDataWarehouse");
+                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AudienceDefinitionOfferHistoryMetaTableFoundMakeSureServicesRunningWithSufficientPermissionCreateTablesDataWarehouse", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<DataflowUserException>();
         }
@@ -224,7 +224,7 @@ namespace PelneRex.Shared.Exceptions
             var e = new DataflowUserException(message) { ExceptionCode = "Shared-Dataflow-9A5D3AFC", ResourceKey = "AudienceDefinitionOfferHistoryTableFoundMakeSureServicesRunningWithSufficientPermissionCreateTablesDataWarehouse", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AudienceDefinitionOfferHistoryTableFoundMakeSureServicesRunningWithSufficientPermissionCreateTablesDataWarehouse");
+                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AudienceDefinitionOfferHistoryTableFoundMakeSureServicesRunningWithSufficientPermissionCreateTablesDataWarehouse", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<DataflowUserException>();
         }
@@ -236,7 +236,7 @@ namespace PelneRex.Shared.Exceptions
             var e = new DataflowUserException(message) { ExceptionCode = "Shared-Dataflow-A5C9E379", ResourceKey = "AudienceMustSavedBeforeExecuting", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AudienceMustSavedBeforeExecuting");
+                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AudienceMustSavedBeforeExecuting", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<DataflowUserException>();
         }
@@ -248,7 +248,7 @@ namespace PelneRex.Shared.Exceptions
             var e = new DataflowUserException(message) { ExceptionCode = "Shared-Dataflow-F6702A25", ResourceKey = "AudienceSegmentDimensionAlreadyExists", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AudienceSegmentDimensionAlreadyExists");
+                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AudienceSegmentDimensionAlreadyExists", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<DataflowUserException>();
         }
@@ -260,7 +260,7 @@ namespace PelneRex.Shared.Exceptions
             var e = new DataflowUserException(message) { ExceptionCode = "Shared-Dataflow-8CDE1DCA", ResourceKey = "AudienceSnapshotCannotBeFound", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AudienceSnapshotCannotBeFound");
+                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("AudienceSnapshotCannotBeFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<DataflowUserException>();
         }
@@ -272,7 +272,7 @@ namespace PelneRex.Shared.Exceptions
             var e = new DataflowUserException(message) { ExceptionCode = "Shared-Dataflow-9D837E72", ResourceKey = "ChannelAvailabilityTestDetectedAnIssuePleaseResolveBeforeReExecuting", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("ChannelAvailabilityTestDetectedAnIssuePleaseResolveBeforeReExecuting");
+                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("ChannelAvailabilityTestDetectedAnIssuePleaseResolveBeforeReExecuting", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<DataflowUserException>();
         }
@@ -284,7 +284,7 @@ namespace PelneRex.Shared.Exceptions
             var e = new DataflowUserException(message) { ExceptionCode = "Shared-Dataflow-5A79C7EA", ResourceKey = "EmbeddingThisAudienceWillCauseCircularReference", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("EmbeddingThisAudienceWillCauseCircularReference");
+                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("EmbeddingThisAudienceWillCauseCircularReference", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<DataflowUserException>();
         }
@@ -296,7 +296,7 @@ namespace PelneRex.Shared.Exceptions
             var e = new DataflowUserException(message) { ExceptionCode = "Shared-Dataflow-74E2C3E8", ResourceKey = "EmbeddingThisCellListWillCauseCircularReference", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("EmbeddingThisCellListWillCauseCircularReference");
+                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("EmbeddingThisCellListWillCauseCircularReference", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<DataflowUserException>();
         }
@@ -308,7 +308,7 @@ namespace PelneRex.Shared.Exceptions
             var e = new DataflowUserException(message) { ExceptionCode = "Shared-Dataflow-5D5BCF2E", ResourceKey = "FTPSettingsHaveNotBeenSet", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("FTPSettingsHaveNotBeenSet");
+                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("FTPSettingsHaveNotBeenSet", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<DataflowUserException>();
         }
@@ -320,7 +320,7 @@ namespace PelneRex.Shared.Exceptions
             var e = new DataflowUserException(message) { ExceptionCode = "Shared-Dataflow-E0736C57", ResourceKey = "InputSampleNotFound", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("InputSampleNotFound");
+                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("InputSampleNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<DataflowUserException>();
         }
@@ -332,7 +332,7 @@ namespace PelneRex.Shared.Exceptions
             var e = new DataflowUserException(message) { ExceptionCode = "Shared-Dataflow-84B76F06", ResourceKey = "JoinCardinalityAttributesUsedPartThisChannelActivityResultedMoreRowsBeingExportedThanExpected", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("JoinCardinalityAttributesUsedPartThisChannelActivityResultedMoreRowsBeingExportedThanExpected");
+                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("JoinCardinalityAttributesUsedPartThisChannelActivityResultedMoreRowsBeingExportedThanExpected", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<DataflowUserException>();
         }
@@ -354,7 +354,7 @@ namespace PelneRex.Shared.Exceptions
                 // If GetString returns null for this key, string.Format throws
                 // ArgumentNullException. The method then fails instead of returning the exception,
                 // but only under a non-invariant culture.
-                e.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("JoinNotFoundBetween"), arg0, arg1);
+                e.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("JoinNotFoundBetween", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return e.AddMetadata<DataflowUserException>();
         }
@@ -370,7 +370,7 @@ namespace PelneRex.Shared.Exceptions
             var e = new DataflowUserException(message) { ExceptionCode = "Shared-Dataflow-4913282B", ResourceKey = "KeyDoesNotExistInTableAndNoOtherJoinIsSpecifiedBetween", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("KeyDoesNotExistInTableAndNoOtherJoinIsSpecifiedBetween"), arg0, arg1, arg2);
+                e.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("KeyDoesNotExistInTableAndNoOtherJoinIsSpecifiedBetween", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1, arg2);
             }
             return e.AddMetadata<DataflowUserException>();
         }
@@ -388,7 +388,7 @@ namespace PelneRex.Shared.Exceptions
             var e = new DataflowUserException(message) { ExceptionCode = "Shared-Dataflow-B16FAA17", ResourceKey = "LandingPage0IsNotCurrentlyPublishedLinkWillValid", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("LandingPage0IsNotCurrentlyPublishedLinkWillValid"), arg0);
+                e.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("LandingPage0IsNotCurrentlyPublishedLinkWillValid", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<DataflowUserException>();
         }
@@ -400,7 +400,7 @@ namespace PelneRex.Shared.Exceptions
             var e = new DataflowUserException(message) { ExceptionCode = "Shared-Dataflow-F8158883", ResourceKey = "LandingPageReferencedInLinkHasNotBeenPublished", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("LandingPageReferencedInLinkHasNotBeenPublished");
+                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("LandingPageReferencedInLinkHasNotBeenPublished", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<DataflowUserException>();
         }
@@ -412,7 +412,7 @@ namespace PelneRex.Shared.Exceptions
             var e = new DataflowUserException(message) { ExceptionCode = "Shared-Dataflow-AF00BE9", ResourceKey = "MessageListDetailsAreMissing", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("MessageListDetailsAreMissing");
+                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("MessageListDetailsAreMissing", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<DataflowUserException>();
         }
@@ -424,7 +424,7 @@ namespace PelneRex.Shared.Exceptions
             var e = new DataflowUserException(message) { ExceptionCode = "Shared-Dataflow-171E2D2A", ResourceKey = "MessageListHasBeenDisabledToUseLatestVersionMustBeReActivatedInMessageListTracker", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("MessageListHasBeenDisabledToUseLatestVersionMustBeReActivatedInMessageListTracker");
+                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("MessageListHasBeenDisabledToUseLatestVersionMustBeReActivatedInMessageListTracker", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<DataflowUserException>();
         }
@@ -436,7 +436,7 @@ namespace PelneRex.Shared.Exceptions
             var e = new DataflowUserException(message) { ExceptionCode = "Shared-Dataflow-FCC3561F", ResourceKey = "MessageListHasNotBeenEnabled", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("MessageListHasNotBeenEnabled");
+                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("MessageListHasNotBeenEnabled", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<DataflowUserException>();
         }
@@ -448,7 +448,7 @@ namespace PelneRex.Shared.Exceptions
             var e = new DataflowUserException(message) { ExceptionCode = "Shared-Dataflow-1E7EFD3E", ResourceKey = "NoApprovedVersionOfMessageListCouldBeFound", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("NoApprovedVersionOfMessageListCouldBeFound");
+                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("NoApprovedVersionOfMessageListCouldBeFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<DataflowUserException>();
         }
@@ -460,7 +460,7 @@ namespace PelneRex.Shared.Exceptions
             var e = new DataflowUserException(message) { ExceptionCode = "Shared-Dataflow-F6A51A85", ResourceKey = "NoApprovedVersionOfOfferHasBeenFound", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("NoApprovedVersionOfOfferHasBeenFound");
+                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("NoApprovedVersionOfOfferHasBeenFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<DataflowUserException>();
         }
@@ -477,7 +477,7 @@ namespace PelneRex.Shared.Exceptions
             var e = new DataflowUserException(message) { ExceptionCode = "Shared-Dataflow-7CB4703A", ResourceKey = "NoCrossDatabaseJoinFoundBetween", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("NoCrossDatabaseJoinFoundBetween"), arg0, arg1);
+                e.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("NoCrossDatabaseJoinFoundBetween", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return e.AddMetadata<DataflowUserException>();
         }
@@ -489,7 +489,7 @@ namespace PelneRex.Shared.Exceptions
             var e = new DataflowUserException(message) { ExceptionCode = "Shared-Dataflow-65E9E81A", ResourceKey = "NoDefaultContentLocationHasBeenConfigured", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("NoDefaultContentLocationHasBeenConfigured");
+                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("NoDefaultContentLocationHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<DataflowUserException>();
         }
@@ -501,7 +501,7 @@ namespace PelneRex.Shared.Exceptions
             var e = new DataflowUserException(message) { ExceptionCode = "Shared-Dataflow-BB2102DB", ResourceKey = "NoJoinFoundBetween", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("NoJoinFoundBetween"), arg0, arg1);
+                e.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("NoJoinFoundBetween", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return e.AddMetadata<DataflowUserException>();
         }
@@ -513,7 +513,7 @@ namespace PelneRex.Shared.Exceptions
             var e = new DataflowUserException(message) { ExceptionCode = "Shared-Dataflow-A5E42872", ResourceKey = "NoSeedsExistInSelectedSeedGroup", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("NoSeedsExistInSelectedSeedGroup");
+                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("NoSeedsExistInSelectedSeedGroup", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<DataflowUserException>();
         }
@@ -525,7 +525,7 @@ namespace PelneRex.Shared.Exceptions
             var e = new DataflowUserException(message) { ExceptionCode = "Shared-Dataflow-8024E2C8", ResourceKey = "NoSFTPHostHasBeenConfigured", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("NoSFTPHostHasBeenConfigured");
+                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("NoSFTPHostHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<DataflowUserException>();
         }
@@ -537,7 +537,7 @@ namespace PelneRex.Shared.Exceptions
             var e = new DataflowUserException(message) { ExceptionCode = "Shared-Dataflow-296668D5", ResourceKey = "NoSFTPPasswordHasBeenConfigured", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("NoSFTPPasswordHasBeenConfigured");
+                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("NoSFTPPasswordHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<DataflowUserException>();
         }
@@ -549,7 +549,7 @@ namespace PelneRex.Shared.Exceptions
             var e = new DataflowUserException(message) { ExceptionCode = "Shared-Dataflow-B2DCB22E", ResourceKey = "NoSFTPUserNameHasBeenConfigured", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("NoSFTPUserNameHasBeenConfigured");
+                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("NoSFTPUserNameHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<DataflowUserException>();
         }
@@ -561,7 +561,7 @@ namespace PelneRex.Shared.Exceptions
             var e = new DataflowUserException(message) { ExceptionCode = "Shared-Dataflow-AED990C3", ResourceKey = "OutboundMessageListsAreOnlySupportedOnRelationDatabaseAudiences", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("OutboundMessageListsAreOnlySupportedOnRelationDatabaseAudiences");
+                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("OutboundMessageListsAreOnlySupportedOnRelationDatabaseAudiences", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<DataflowUserException>();
         }
@@ -573,7 +573,7 @@ namespace PelneRex.Shared.Exceptions
             var e = new DataflowUserException(message) { ExceptionCode = "Shared-Dataflow-D00ACE1", ResourceKey = "ResolutionCannotBeFoundInCampaignTable", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("ResolutionCannotBeFoundInCampaignTable");
+                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("ResolutionCannotBeFoundInCampaignTable", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<DataflowUserException>();
         }
@@ -589,7 +589,7 @@ namespace PelneRex.Shared.Exceptions
             var e = new DataflowUserException(message) { ExceptionCode = "Shared-Dataflow-ACCD3C01", ResourceKey = "ResolutionKeyWasNotFoundInAudienceDefinition", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("ResolutionKeyWasNotFoundInAudienceDefinition"), arg0, arg1);
+                e.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("ResolutionKeyWasNotFoundInAudienceDefinition", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return e.AddMetadata<DataflowUserException>();
         }
@@ -601,7 +601,7 @@ namespace PelneRex.Shared.Exceptions
             var e = new DataflowUserException(message) { ExceptionCode = "Shared-Dataflow-52E6822F", ResourceKey = "ResolutionTableDatabaseKeyIsMissingFromAudienceDefinition", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("ResolutionTableDatabaseKeyIsMissingFromAudienceDefinition");
+                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("ResolutionTableDatabaseKeyIsMissingFromAudienceDefinition", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<DataflowUserException>();
         }
@@ -616,7 +616,7 @@ namespace PelneRex.Shared.Exceptions
             var e = new DataflowUserException(message) { ExceptionCode = "Shared-Dataflow-9C0F96D2", ResourceKey = "ResolutionTableNoLongerExists", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("ResolutionTableNoLongerExists"), arg0);
+                e.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("ResolutionTableNoLongerExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return e.AddMetadata<DataflowUserException>();
         }
@@ -628,7 +628,7 @@ namespace PelneRex.Shared.Exceptions
             var e = new DataflowUserException(message) { ExceptionCode = "Shared-Dataflow-2472B908", ResourceKey = "ResolutionTablePrimaryKeyIsMissingFromAudienceDefinition", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("ResolutionTablePrimaryKeyIsMissingFromAudienceDefinition");
+                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("ResolutionTablePrimaryKeyIsMissingFromAudienceDefinition", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<DataflowUserException>();
         }
@@ -645,7 +645,7 @@ namespace PelneRex.Shared.Exceptions
             var e = new DataflowUserException(message) { ExceptionCode = "Shared-Dataflow-E93E6189", ResourceKey = "ThisInputAudienceWillCauseCircularReference", ResourceFileName = "Dataflow", ResourceGroupName = "Shared" };
             if (!global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.Culture.IsInvariantUICulture())
             {
-                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("ThisInputAudienceWillCauseCircularReference");
+                e.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.Dataflow.ResourceManager.GetString("ThisInputAudienceWillCauseCircularReference", System.Globalization.CultureInfo.InvariantCulture);
             }
             return e.AddMetadata<DataflowUserException>();
         }

@@ -84,7 +84,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // A resource key that GetString cannot find returns null. string.Format then
                 // throws instead of returning this exception.
-                ex.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.DependantFSINotFound.ResourceManager.GetString(@"DependantFileNotFoundNameAndType"), arg0, arg1);
+                ex.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.DependantFSINotFound.ResourceManager.GetString(@"DependantFileNotFoundNameAndType", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return ex.AddMetadata();
         }
@@ -96,7 +96,7 @@ namespace PelneRex.Shared.Exceptions
             var ex = new global::PelneRex.Shared.Exceptions.DependantFSINotFoundUserException(message) { ExceptionCode = @"Shared-DependantFSINotFound-CF015062", ResourceKey = @"DependantFileNotFoundUID", ResourceFileName = @"DependantFSINotFound", ResourceGroupName = @"Shared" };
             if (!(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.DependantFSINotFound.Culture.IsInvariantUICulture()))
             {
-                ex.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.DependantFSINotFound.ResourceManager.GetString(@"DependantFileNotFoundUID"), arg0);
+                ex.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.DependantFSINotFound.ResourceManager.GetString(@"DependantFileNotFoundUID", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }
@@ -112,7 +112,7 @@ namespace PelneRex.Shared.Exceptions
             var ex = new global::PelneRex.Shared.Exceptions.DependantFSINotFoundUserException(message) { ExceptionCode = @"Shared-DependantFSINotFound-ACE9EDF", ResourceKey = @"DependentFileNotFoundNameType", ResourceFileName = @"DependantFSINotFound", ResourceGroupName = @"Shared" };
             if (!(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.DependantFSINotFound.Culture.IsInvariantUICulture()))
             {
-                ex.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.DependantFSINotFound.ResourceManager.GetString(@"DependentFileNotFoundNameType"), arg0, arg1);
+                ex.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.DependantFSINotFound.ResourceManager.GetString(@"DependentFileNotFoundNameType", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return ex.AddMetadata();
         }
@@ -128,7 +128,7 @@ namespace PelneRex.Shared.Exceptions
             var ex = new global::PelneRex.Shared.Exceptions.DependantFSINotFoundUserException(message) { ExceptionCode = @"Shared-DependantFSINotFound-4D01705E", ResourceKey = @"DependentFileNotFoundUID", ResourceFileName = @"DependantFSINotFound", ResourceGroupName = @"Shared" };
             if (!(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.DependantFSINotFound.Culture.IsInvariantUICulture()))
             {
-                ex.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.DependantFSINotFound.ResourceManager.GetString(@"DependentFileNotFoundUID"), arg0);
+                ex.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.DependantFSINotFound.ResourceManager.GetString(@"DependentFileNotFoundUID", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }

@@ -261,7 +261,7 @@ namespace PelneRex.Shared.Exceptions
             // The invariant copy is built only when the resource culture is not already invariant.
             // Otherwise InvariantMessage stays as the base leaves it.
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileConflict.Culture))
-                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileConflict.ResourceManager.GetString("FileHasBeenCheckedOutByAnotherUser"), arg0, arg1);
+                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileConflict.ResourceManager.GetString("FileHasBeenCheckedOutByAnotherUser", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             return exception.AddMetadata();
         }
 
@@ -271,7 +271,7 @@ namespace PelneRex.Shared.Exceptions
             var EnglishMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileConflict.FileHasBeenModifiedByAnotherUser, arg0, arg1);
             var exception = new FileConflictUserException(EnglishMessage) { ExceptionCode = "Shared-FileConflict-C7B9E01C", ResourceKey = "FileHasBeenModifiedByAnotherUser", ResourceFileName = "FileConflict", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileConflict.Culture))
-                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileConflict.ResourceManager.GetString("FileHasBeenModifiedByAnotherUser"), arg0, arg1);
+                exception.InvariantMessage = string.Format(global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileConflict.ResourceManager.GetString("FileHasBeenModifiedByAnotherUser", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             return exception.AddMetadata();
         }
 
@@ -282,7 +282,7 @@ namespace PelneRex.Shared.Exceptions
             var EnglishMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileConflict.FileOfThisTypeWithSameNameAlreadyExistsInThisFolder;
             var exception = new FileConflictUserException(EnglishMessage) { ExceptionCode = "Shared-FileConflict-EF8E8EFB", ResourceKey = "FileOfThisTypeWithSameNameAlreadyExistsInThisFolder", ResourceFileName = "FileConflict", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileConflict.Culture))
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileConflict.ResourceManager.GetString("FileOfThisTypeWithSameNameAlreadyExistsInThisFolder");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileConflict.ResourceManager.GetString("FileOfThisTypeWithSameNameAlreadyExistsInThisFolder", System.Globalization.CultureInfo.InvariantCulture);
             return exception.AddMetadata();
         }
 
@@ -292,7 +292,7 @@ namespace PelneRex.Shared.Exceptions
             var EnglishMessage = PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileConflict.YouHaveAlreadyMadeChangesToAnotherVersionOfThisFile;
             var exception = new FileConflictUserException(EnglishMessage) { ExceptionCode = "Shared-FileConflict-C4D9233A", ResourceKey = "YouHaveAlreadyMadeChangesToAnotherVersionOfThisFile", ResourceFileName = "FileConflict", ResourceGroupName = "Shared" };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileConflict.Culture))
-                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileConflict.ResourceManager.GetString("YouHaveAlreadyMadeChangesToAnotherVersionOfThisFile");
+                exception.InvariantMessage = global::PelneRex.Shared.Exceptions.Globalization.UserExceptions.FileConflict.ResourceManager.GetString("YouHaveAlreadyMadeChangesToAnotherVersionOfThisFile", System.Globalization.CultureInfo.InvariantCulture);
             return exception.AddMetadata();
         }
     }

@@ -100,11 +100,11 @@ namespace PelneRex.Shared.Exceptions
 			// stays unset rather than being a duplicate.
 			if (!PelneRexExceptions.Interactions.Culture.IsInvariantUICulture())
 			{
-				// GetString with no culture argument uses the resource manager's own lookup
+				// GetString with the invariant culture argument uses that as its lookup
 				// culture, not the Culture property. That is what lets this call return the
 				// invariant text. The same arguments are formatted again so that both copies carry
 				// the same values.
-				exception.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("BroadcastChannelNotFoundID"), arg0);
+				exception.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("BroadcastChannelNotFoundID", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
             // The metadata is attached after InvariantMessage is set, so it is added to the
             // finished exception.
@@ -130,7 +130,7 @@ namespace PelneRex.Shared.Exceptions
 			};
 			if (!PelneRexExceptions.Interactions.Culture.IsInvariantUICulture())
 			{
-				exception.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("ChannelIsNotSubscriptionGroupChannel");
+				exception.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("ChannelIsNotSubscriptionGroupChannel", System.Globalization.CultureInfo.InvariantCulture);
 			}
             return exception.AddMetadata<InteractionsException>();
         }
@@ -152,7 +152,7 @@ namespace PelneRex.Shared.Exceptions
 			};
 			if (!PelneRexExceptions.Interactions.Culture.IsInvariantUICulture())
 			{
-				exception.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("ChannelNotFound"), arg0);
+				exception.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("ChannelNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
             return exception.AddMetadata<InteractionsException>();
         }
@@ -170,7 +170,7 @@ namespace PelneRex.Shared.Exceptions
 			};
 			if (!PelneRexExceptions.Interactions.Culture.IsInvariantUICulture())
 			{
-				exception.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("DataManagementFileImportIsNotSupportedByThisEmailChannel");
+				exception.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("DataManagementFileImportIsNotSupportedByThisEmailChannel", System.Globalization.CultureInfo.InvariantCulture);
 			}
             return exception.AddMetadata<InteractionsException>();
         }
@@ -192,7 +192,7 @@ namespace PelneRex.Shared.Exceptions
 			};
 			if (!PelneRexExceptions.Interactions.Culture.IsInvariantUICulture())
 			{
-				exception.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("ErrorInteractionRealtimeCache"), arg0, arg1);
+				exception.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("ErrorInteractionRealtimeCache", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
 			}
             return exception.AddMetadata<InteractionsException>();
         }
@@ -214,7 +214,7 @@ namespace PelneRex.Shared.Exceptions
 			};
 			if (!PelneRexExceptions.Interactions.Culture.IsInvariantUICulture())
 			{
-				exception.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("ErrorInteractionRealtimeCacheGettingToken"), arg0, arg1);
+				exception.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("ErrorInteractionRealtimeCacheGettingToken", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
 			}
             return exception.AddMetadata<InteractionsException>();
         }
@@ -232,7 +232,7 @@ namespace PelneRex.Shared.Exceptions
 			};
 			if (!PelneRexExceptions.Interactions.Culture.IsInvariantUICulture())
 			{
-				exception.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("ErrorInteractionRealtimeCacheGettingTokenNoTokenReceived");
+				exception.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("ErrorInteractionRealtimeCacheGettingTokenNoTokenReceived", System.Globalization.CultureInfo.InvariantCulture);
 			}
             return exception.AddMetadata<InteractionsException>();
         }
@@ -258,7 +258,7 @@ namespace PelneRex.Shared.Exceptions
 			{
 				// The invariant copy is formatted with arg0 only, the same as the localized
 				// message.
-				exceptionResult.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("ErrorSettingAttachmentForImage"), arg0);
+				exceptionResult.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("ErrorSettingAttachmentForImage", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
             return exceptionResult.AddMetadata<InteractionsException>();
         }
@@ -276,7 +276,7 @@ namespace PelneRex.Shared.Exceptions
 			};
 			if (!PelneRexExceptions.Interactions.Culture.IsInvariantUICulture())
 			{
-				exception.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("ExternalContentProviderForCachingImagesNotFound"), arg0);
+				exception.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("ExternalContentProviderForCachingImagesNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
             return exception.AddMetadata<InteractionsException>();
         }
@@ -294,7 +294,7 @@ namespace PelneRex.Shared.Exceptions
 			};
 			if (!PelneRexExceptions.Interactions.Culture.IsInvariantUICulture())
 			{
-				exception.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("ExternalContentProviderNotFound");
+				exception.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("ExternalContentProviderNotFound", System.Globalization.CultureInfo.InvariantCulture);
 			}
             return exception.AddMetadata<InteractionsException>();
         }
@@ -317,7 +317,7 @@ namespace PelneRex.Shared.Exceptions
 			};
 			if (!PelneRexExceptions.Interactions.Culture.IsInvariantUICulture())
 			{
-				exceptionResult.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("FailedToBuildUpAssetSpecificDetailsForCampaign");
+				exceptionResult.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("FailedToBuildUpAssetSpecificDetailsForCampaign", System.Globalization.CultureInfo.InvariantCulture);
 			}
             return exceptionResult.AddMetadata<InteractionsException>();
         }
@@ -335,7 +335,7 @@ namespace PelneRex.Shared.Exceptions
 			};
 			if (!PelneRexExceptions.Interactions.Culture.IsInvariantUICulture())
 			{
-				exception.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("FileNotFoundForWorkflowFormat"), arg0);
+				exception.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("FileNotFoundForWorkflowFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
             return exception.AddMetadata<InteractionsException>();
         }
@@ -353,7 +353,7 @@ namespace PelneRex.Shared.Exceptions
 			};
 			if (!PelneRexExceptions.Interactions.Culture.IsInvariantUICulture())
 			{
-				exception.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("FTPLocationNotFound");
+				exception.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("FTPLocationNotFound", System.Globalization.CultureInfo.InvariantCulture);
 			}
             return exception.AddMetadata<InteractionsException>();
         }
@@ -371,7 +371,7 @@ namespace PelneRex.Shared.Exceptions
 			};
 			if (!PelneRexExceptions.Interactions.Culture.IsInvariantUICulture())
 			{
-				exception.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("ImageNotFound"), arg0);
+				exception.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("ImageNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
             return exception.AddMetadata<InteractionsException>();
         }
@@ -389,7 +389,7 @@ namespace PelneRex.Shared.Exceptions
 			};
 			if (!PelneRexExceptions.Interactions.Culture.IsInvariantUICulture())
 			{
-				exception.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("InvalidDynamicContentLevel");
+				exception.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("InvalidDynamicContentLevel", System.Globalization.CultureInfo.InvariantCulture);
 			}
             return exception.AddMetadata<InteractionsException>();
         }
@@ -407,7 +407,7 @@ namespace PelneRex.Shared.Exceptions
 			};
 			if (!PelneRexExceptions.Interactions.Culture.IsInvariantUICulture())
 			{
-				exception.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("MessageListInstanceNotFound");
+				exception.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("MessageListInstanceNotFound", System.Globalization.CultureInfo.InvariantCulture);
 			}
             return exception.AddMetadata<InteractionsException>();
         }
@@ -425,7 +425,7 @@ namespace PelneRex.Shared.Exceptions
 			};
 			if (!PelneRexExceptions.Interactions.Culture.IsInvariantUICulture())
 			{
-				exception.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("NoCommandExecutorAvailable");
+				exception.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("NoCommandExecutorAvailable", System.Globalization.CultureInfo.InvariantCulture);
 			}
             return exception.AddMetadata<InteractionsException>();
         }
@@ -443,7 +443,7 @@ namespace PelneRex.Shared.Exceptions
 			};
 			if (!PelneRexExceptions.Interactions.Culture.IsInvariantUICulture())
 			{
-				exception.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("NoCommandListenerHasBeenRegistered");
+				exception.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("NoCommandListenerHasBeenRegistered", System.Globalization.CultureInfo.InvariantCulture);
 			}
             return exception.AddMetadata<InteractionsException>();
         }
@@ -461,7 +461,7 @@ namespace PelneRex.Shared.Exceptions
 			};
 			if (!PelneRexExceptions.Interactions.Culture.IsInvariantUICulture())
 			{
-				exception.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("NoDefaultDynamicContentFolderHasBeenConfigured");
+				exception.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("NoDefaultDynamicContentFolderHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
 			}
             return exception.AddMetadata<InteractionsException>();
         }
@@ -479,7 +479,7 @@ namespace PelneRex.Shared.Exceptions
 			};
 			if (!PelneRexExceptions.Interactions.Culture.IsInvariantUICulture())
 			{
-				exception.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("NoOfferContentReviewFolderHasBeenConfigured");
+				exception.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("NoOfferContentReviewFolderHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
 			}
             return exception.AddMetadata<InteractionsException>();
         }
@@ -497,7 +497,7 @@ namespace PelneRex.Shared.Exceptions
 			};
 			if (!PelneRexExceptions.Interactions.Culture.IsInvariantUICulture())
 			{
-				exception.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("NoPublishingWebSiteHasBeenSpecified");
+				exception.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("NoPublishingWebSiteHasBeenSpecified", System.Globalization.CultureInfo.InvariantCulture);
 			}
             return exception.AddMetadata<InteractionsException>();
         }
@@ -515,7 +515,7 @@ namespace PelneRex.Shared.Exceptions
 			};
 			if (!PelneRexExceptions.Interactions.Culture.IsInvariantUICulture())
 			{
-				exception.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("NoWebSiteFolderHasBeenSpecifiedToPublishTo");
+				exception.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("NoWebSiteFolderHasBeenSpecifiedToPublishTo", System.Globalization.CultureInfo.InvariantCulture);
 			}
             return exception.AddMetadata<InteractionsException>();
         }
@@ -533,7 +533,7 @@ namespace PelneRex.Shared.Exceptions
 			};
 			if (!PelneRexExceptions.Interactions.Culture.IsInvariantUICulture())
 			{
-				exception.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("NoWorkflowCommandHandlerHasBeenRegistered");
+				exception.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("NoWorkflowCommandHandlerHasBeenRegistered", System.Globalization.CultureInfo.InvariantCulture);
 			}
             return exception.AddMetadata<InteractionsException>();
         }
@@ -551,7 +551,7 @@ namespace PelneRex.Shared.Exceptions
 			};
 			if (!PelneRexExceptions.Interactions.Culture.IsInvariantUICulture())
 			{
-				exception.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("OfferNotFound"), arg0);
+				exception.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("OfferNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
             return exception.AddMetadata<InteractionsException>();
         }
@@ -569,7 +569,7 @@ namespace PelneRex.Shared.Exceptions
 			};
 			if (!PelneRexExceptions.Interactions.Culture.IsInvariantUICulture())
 			{
-				exception.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("OfferTemplateNotFoundForChannel"), arg0);
+				exception.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("OfferTemplateNotFoundForChannel", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
             return exception.AddMetadata<InteractionsException>();
         }
@@ -592,7 +592,7 @@ namespace PelneRex.Shared.Exceptions
 			};
 			if (!PelneRexExceptions.Interactions.Culture.IsInvariantUICulture())
 			{
-				exception.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("OnlyWebPagesRealtimeContentInboundMessageListsAndOffersContainingWebChannelsCanBePublished");
+				exception.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("OnlyWebPagesRealtimeContentInboundMessageListsAndOffersContainingWebChannelsCanBePublished", System.Globalization.CultureInfo.InvariantCulture);
 			}
             return exception.AddMetadata<InteractionsException>();
         }
@@ -610,7 +610,7 @@ namespace PelneRex.Shared.Exceptions
 			};
 			if (!PelneRexExceptions.Interactions.Culture.IsInvariantUICulture())
 			{
-				exception.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("PublishedFileNotFound"), arg0);
+				exception.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("PublishedFileNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
             return exception.AddMetadata<InteractionsException>();
         }
@@ -628,7 +628,7 @@ namespace PelneRex.Shared.Exceptions
 			};
 			if (!PelneRexExceptions.Interactions.Culture.IsInvariantUICulture())
 			{
-				exception.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("PublishedInstanceNotFound"), arg0);
+				exception.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("PublishedInstanceNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
             return exception.AddMetadata<InteractionsException>();
         }
@@ -649,7 +649,7 @@ namespace PelneRex.Shared.Exceptions
 			};
 			if (!PelneRexExceptions.Interactions.Culture.IsInvariantUICulture())
 			{
-				exception.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("PublishingWebSiteDoesNotHaveExternalContentProviderConfigured");
+				exception.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("PublishingWebSiteDoesNotHaveExternalContentProviderConfigured", System.Globalization.CultureInfo.InvariantCulture);
 			}
             return exception.AddMetadata<InteractionsException>();
         }
@@ -667,7 +667,7 @@ namespace PelneRex.Shared.Exceptions
 			};
 			if (!PelneRexExceptions.Interactions.Culture.IsInvariantUICulture())
 			{
-				exception.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("PublishingWebSiteDoesNotHaveFTPLocationConfigured");
+				exception.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("PublishingWebSiteDoesNotHaveFTPLocationConfigured", System.Globalization.CultureInfo.InvariantCulture);
 			}
             return exception.AddMetadata<InteractionsException>();
         }
@@ -689,7 +689,7 @@ namespace PelneRex.Shared.Exceptions
 			};
 			if (!PelneRexExceptions.Interactions.Culture.IsInvariantUICulture())
 			{
-				exception.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("PublishingWebSiteNotFound");
+				exception.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("PublishingWebSiteNotFound", System.Globalization.CultureInfo.InvariantCulture);
 			}
             return exception.AddMetadata<InteractionsException>();
         }
@@ -707,7 +707,7 @@ namespace PelneRex.Shared.Exceptions
 			};
 			if (!PelneRexExceptions.Interactions.Culture.IsInvariantUICulture())
 			{
-				exception.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("PublishLocationTypeNotSupported");
+				exception.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("PublishLocationTypeNotSupported", System.Globalization.CultureInfo.InvariantCulture);
 			}
             return exception.AddMetadata<InteractionsException>();
         }
@@ -725,7 +725,7 @@ namespace PelneRex.Shared.Exceptions
 			};
 			if (!PelneRexExceptions.Interactions.Culture.IsInvariantUICulture())
 			{
-				exception.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("UnexpectedAudienceDefinitionType");
+				exception.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("UnexpectedAudienceDefinitionType", System.Globalization.CultureInfo.InvariantCulture);
 			}
             return exception.AddMetadata<InteractionsException>();
         }
@@ -743,7 +743,7 @@ namespace PelneRex.Shared.Exceptions
 			};
 			if (!PelneRexExceptions.Interactions.Culture.IsInvariantUICulture())
 			{
-				exception.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("UnexpectedAudienceType");
+				exception.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("UnexpectedAudienceType", System.Globalization.CultureInfo.InvariantCulture);
 			}
             return exception.AddMetadata<InteractionsException>();
         }
@@ -761,7 +761,7 @@ namespace PelneRex.Shared.Exceptions
 			};
 			if (!PelneRexExceptions.Interactions.Culture.IsInvariantUICulture())
 			{
-				exception.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("UnexpectedProcessType");
+				exception.InvariantMessage = PelneRexExceptions.Interactions.ResourceManager.GetString("UnexpectedProcessType", System.Globalization.CultureInfo.InvariantCulture);
 			}
             return exception.AddMetadata<InteractionsException>();
         }
@@ -783,7 +783,7 @@ namespace PelneRex.Shared.Exceptions
 			};
 			if (!PelneRexExceptions.Interactions.Culture.IsInvariantUICulture())
 			{
-				exception.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("WorkflowFormatNotFound"), arg0);
+				exception.InvariantMessage = string.Format(PelneRexExceptions.Interactions.ResourceManager.GetString("WorkflowFormatNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
             return exception.AddMetadata<InteractionsException>();
         }

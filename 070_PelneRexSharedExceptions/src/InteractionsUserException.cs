@@ -88,10 +88,9 @@ namespace PelneRex.Shared.Exceptions
             // InvariantMessage stays unset rather than holding a copy.
             if (!UserExceptions.Interactions.Culture.IsInvariantUICulture())
             {
-                // GetString with no culture argument uses the current UI culture, not a forced
-                // invariant one. What it returns depends on the resource manager's fallback for
-                // that culture.
-                ex.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString("AddingThisAssetWouldCreateCircularReference");
+                // GetString with the invariant culture argument reads the invariant text,
+                // whatever the current UI culture.
+                ex.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString("AddingThisAssetWouldCreateCircularReference", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is called after InvariantMessage is set, so any metadata it records sees
             // the finished exception. It returns the exception, which lets the factory return it
@@ -106,7 +105,7 @@ namespace PelneRex.Shared.Exceptions
             var ex = new InteractionsUserException(message) { ExceptionCode = "Shared-Interactions-62679CCE", ResourceKey = "AnObjectCannotBeEmbeddedInItself", ResourceFileName = "Interactions", ResourceGroupName = "Shared" };
             if (!UserExceptions.Interactions.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString("AnObjectCannotBeEmbeddedInItself");
+                ex.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString("AnObjectCannotBeEmbeddedInItself", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -118,7 +117,7 @@ namespace PelneRex.Shared.Exceptions
             var ex = new InteractionsUserException(message) { ExceptionCode = "Shared-Interactions-6A993988", ResourceKey = "AttributeIsNotOfAValidTypeToAddToOffer", ResourceFileName = "Interactions", ResourceGroupName = "Shared" };
             if (!UserExceptions.Interactions.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString("AttributeIsNotOfAValidTypeToAddToOffer");
+                ex.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString("AttributeIsNotOfAValidTypeToAddToOffer", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -130,7 +129,7 @@ namespace PelneRex.Shared.Exceptions
             var ex = new InteractionsUserException(message) { ExceptionCode = "Shared-Interactions-B6289603", ResourceKey = "BroadcastWasUnableToStartAfterConnectionValidationTestsFailed", ResourceFileName = "Interactions", ResourceGroupName = "Shared" };
             if (!UserExceptions.Interactions.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString("BroadcastWasUnableToStartAfterConnectionValidationTestsFailed");
+                ex.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString("BroadcastWasUnableToStartAfterConnectionValidationTestsFailed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -148,7 +147,7 @@ namespace PelneRex.Shared.Exceptions
                 // The same arguments are formatted a second time into the invariant template. An
                 // argument whose ToString depends on culture can therefore read differently in the
                 // two messages.
-                ex.InvariantMessage = string.Format(UserExceptions.Interactions.ResourceManager.GetString("CannotBeAddedAsAChildActivityOf"), arg0, arg1);
+                ex.InvariantMessage = string.Format(UserExceptions.Interactions.ResourceManager.GetString("CannotBeAddedAsAChildActivityOf", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return ex.AddMetadata();
         }
@@ -161,7 +160,7 @@ namespace PelneRex.Shared.Exceptions
             var ex = new InteractionsUserException(message) { ExceptionCode = "Shared-Interactions-CB079450", ResourceKey = "ConfigSettingIsMissing", ResourceFileName = "Interactions", ResourceGroupName = "Shared" };
             if (!UserExceptions.Interactions.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(UserExceptions.Interactions.ResourceManager.GetString("ConfigSettingIsMissing"), arg0);
+                ex.InvariantMessage = string.Format(UserExceptions.Interactions.ResourceManager.GetString("ConfigSettingIsMissing", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }
@@ -173,7 +172,7 @@ namespace PelneRex.Shared.Exceptions
             var ex = new InteractionsUserException(message) { ExceptionCode = "Shared-Interactions-4856C94D", ResourceKey = "ConfigSettingIsMissingValue", ResourceFileName = "Interactions", ResourceGroupName = "Shared" };
             if (!UserExceptions.Interactions.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(UserExceptions.Interactions.ResourceManager.GetString("ConfigSettingIsMissingValue"), arg0);
+                ex.InvariantMessage = string.Format(UserExceptions.Interactions.ResourceManager.GetString("ConfigSettingIsMissingValue", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }
@@ -185,7 +184,7 @@ namespace PelneRex.Shared.Exceptions
             var ex = new InteractionsUserException(message) { ExceptionCode = "Shared-Interactions-7DC1427B", ResourceKey = "ContentIsNotFileImage", ResourceFileName = "Interactions", ResourceGroupName = "Shared" };
             if (!UserExceptions.Interactions.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString("ContentIsNotFileImage");
+                ex.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString("ContentIsNotFileImage", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -197,7 +196,7 @@ namespace PelneRex.Shared.Exceptions
             var ex = new InteractionsUserException(message) { ExceptionCode = "Shared-Interactions-59116F79", ResourceKey = "ContentManagementConnectorMissingForEmbeddedContent", ResourceFileName = "Interactions", ResourceGroupName = "Shared" };
             if (!UserExceptions.Interactions.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(UserExceptions.Interactions.ResourceManager.GetString("ContentManagementConnectorMissingForEmbeddedContent"), arg0);
+                ex.InvariantMessage = string.Format(UserExceptions.Interactions.ResourceManager.GetString("ContentManagementConnectorMissingForEmbeddedContent", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }
@@ -209,7 +208,7 @@ namespace PelneRex.Shared.Exceptions
             var ex = new InteractionsUserException(message) { ExceptionCode = "Shared-Interactions-25134B1B", ResourceKey = "ContentManagementConnectorMissingForEmbeddedImage", ResourceFileName = "Interactions", ResourceGroupName = "Shared" };
             if (!UserExceptions.Interactions.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(UserExceptions.Interactions.ResourceManager.GetString("ContentManagementConnectorMissingForEmbeddedImage"), arg0);
+                ex.InvariantMessage = string.Format(UserExceptions.Interactions.ResourceManager.GetString("ContentManagementConnectorMissingForEmbeddedImage", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }
@@ -221,7 +220,7 @@ namespace PelneRex.Shared.Exceptions
             var ex = new InteractionsUserException(message) { ExceptionCode = "Shared-Interactions-2EAD14C5", ResourceKey = "DataflowNotFound", ResourceFileName = "Interactions", ResourceGroupName = "Shared" };
             if (!UserExceptions.Interactions.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString("DataflowNotFound");
+                ex.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString("DataflowNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -233,7 +232,7 @@ namespace PelneRex.Shared.Exceptions
             var ex = new InteractionsUserException(message) { ExceptionCode = "Shared-Interactions-59B2204F", ResourceKey = "EmbeddedMessageHasNotBeenEnabled", ResourceFileName = "Interactions", ResourceGroupName = "Shared" };
             if (!UserExceptions.Interactions.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString("EmbeddedMessageHasNotBeenEnabled");
+                ex.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString("EmbeddedMessageHasNotBeenEnabled", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -245,7 +244,7 @@ namespace PelneRex.Shared.Exceptions
             var ex = new InteractionsUserException(message) { ExceptionCode = "Shared-Interactions-2D43C3D9", ResourceKey = "EmbeddingThisContentWillCauseCircularReference", ResourceFileName = "Interactions", ResourceGroupName = "Shared" };
             if (!UserExceptions.Interactions.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString("EmbeddingThisContentWillCauseCircularReference");
+                ex.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString("EmbeddingThisContentWillCauseCircularReference", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -257,7 +256,7 @@ namespace PelneRex.Shared.Exceptions
             var ex = new InteractionsUserException(message) { ExceptionCode = "Shared-Interactions-FF659F38", ResourceKey = "EmbeddingThisLinkWillCauseCircularReference", ResourceFileName = "Interactions", ResourceGroupName = "Shared" };
             if (!UserExceptions.Interactions.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString("EmbeddingThisLinkWillCauseCircularReference");
+                ex.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString("EmbeddingThisLinkWillCauseCircularReference", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -269,7 +268,7 @@ namespace PelneRex.Shared.Exceptions
             var ex = new InteractionsUserException(message) { ExceptionCode = "Shared-Interactions-A6C4A329", ResourceKey = "FileNotFound", ResourceFileName = "Interactions", ResourceGroupName = "Shared" };
             if (!UserExceptions.Interactions.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(UserExceptions.Interactions.ResourceManager.GetString("FileNotFound"), arg0);
+                ex.InvariantMessage = string.Format(UserExceptions.Interactions.ResourceManager.GetString("FileNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }
@@ -281,7 +280,7 @@ namespace PelneRex.Shared.Exceptions
             var ex = new InteractionsUserException(message) { ExceptionCode = "Shared-Interactions-2E3BCC8D", ResourceKey = "ImageContentNotFoundInFileSystem", ResourceFileName = "Interactions", ResourceGroupName = "Shared" };
             if (!UserExceptions.Interactions.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString("ImageContentNotFoundInFileSystem");
+                ex.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString("ImageContentNotFoundInFileSystem", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -293,7 +292,7 @@ namespace PelneRex.Shared.Exceptions
             var ex = new InteractionsUserException(message) { ExceptionCode = "Shared-Interactions-D5E30CBA", ResourceKey = "LandingPageContainsDynamicContentThatIsNotSupportedForUseWithRealtimeAndNoSQLDatabases", ResourceFileName = "Interactions", ResourceGroupName = "Shared" };
             if (!UserExceptions.Interactions.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(UserExceptions.Interactions.ResourceManager.GetString("LandingPageContainsDynamicContentThatIsNotSupportedForUseWithRealtimeAndNoSQLDatabases"), arg0);
+                ex.InvariantMessage = string.Format(UserExceptions.Interactions.ResourceManager.GetString("LandingPageContainsDynamicContentThatIsNotSupportedForUseWithRealtimeAndNoSQLDatabases", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }
@@ -305,7 +304,7 @@ namespace PelneRex.Shared.Exceptions
             var ex = new InteractionsUserException(message) { ExceptionCode = "Shared-Interactions-55DC9B44", ResourceKey = "MachineLearningIsNotCurrentlyEnabledForGoalDrivenAssets", ResourceFileName = "Interactions", ResourceGroupName = "Shared" };
             if (!UserExceptions.Interactions.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString("MachineLearningIsNotCurrentlyEnabledForGoalDrivenAssets");
+                ex.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString("MachineLearningIsNotCurrentlyEnabledForGoalDrivenAssets", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -317,7 +316,7 @@ namespace PelneRex.Shared.Exceptions
             var ex = new InteractionsUserException(message) { ExceptionCode = "Shared-Interactions-FCC3561F", ResourceKey = "MessageListHasNotBeenEnabled", ResourceFileName = "Interactions", ResourceGroupName = "Shared" };
             if (!UserExceptions.Interactions.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(UserExceptions.Interactions.ResourceManager.GetString("MessageListHasNotBeenEnabled"), arg0);
+                ex.InvariantMessage = string.Format(UserExceptions.Interactions.ResourceManager.GetString("MessageListHasNotBeenEnabled", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }
@@ -329,7 +328,7 @@ namespace PelneRex.Shared.Exceptions
             var ex = new InteractionsUserException(message) { ExceptionCode = "Shared-Interactions-448B91D2", ResourceKey = "NoInboundMembershipFilterHasBeenConfigured", ResourceFileName = "Interactions", ResourceGroupName = "Shared" };
             if (!UserExceptions.Interactions.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString("NoInboundMembershipFilterHasBeenConfigured");
+                ex.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString("NoInboundMembershipFilterHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -341,7 +340,7 @@ namespace PelneRex.Shared.Exceptions
             var ex = new InteractionsUserException(message) { ExceptionCode = "Shared-Interactions-17DE2CAF", ResourceKey = "NoPublishLocationHasBeenConfigured", ResourceFileName = "Interactions", ResourceGroupName = "Shared" };
             if (!UserExceptions.Interactions.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString("NoPublishLocationHasBeenConfigured");
+                ex.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString("NoPublishLocationHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -353,7 +352,7 @@ namespace PelneRex.Shared.Exceptions
             var ex = new InteractionsUserException(message) { ExceptionCode = "Shared-Interactions-799C4E71", ResourceKey = "OfferDoesNotContainEmailContent", ResourceFileName = "Interactions", ResourceGroupName = "Shared" };
             if (!UserExceptions.Interactions.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString("OfferDoesNotContainEmailContent");
+                ex.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString("OfferDoesNotContainEmailContent", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -365,7 +364,7 @@ namespace PelneRex.Shared.Exceptions
             var ex = new InteractionsUserException(message) { ExceptionCode = "Shared-Interactions-259ED495", ResourceKey = "OnlyBroadcastChannelsCanBeUsedWithBroadcastActivities", ResourceFileName = "Interactions", ResourceGroupName = "Shared" };
             if (!UserExceptions.Interactions.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString("OnlyBroadcastChannelsCanBeUsedWithBroadcastActivities");
+                ex.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString("OnlyBroadcastChannelsCanBeUsedWithBroadcastActivities", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -377,7 +376,7 @@ namespace PelneRex.Shared.Exceptions
             var ex = new InteractionsUserException(message) { ExceptionCode = "Shared-Interactions-E2D0F6B9", ResourceKey = "PleaseSetConfigurationSettingForWebProcessorServerAddressRealtimeAPIAddress", ResourceFileName = "Interactions", ResourceGroupName = "Shared" };
             if (!UserExceptions.Interactions.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString("PleaseSetConfigurationSettingForWebProcessorServerAddressRealtimeAPIAddress");
+                ex.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString("PleaseSetConfigurationSettingForWebProcessorServerAddressRealtimeAPIAddress", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -389,7 +388,7 @@ namespace PelneRex.Shared.Exceptions
             var ex = new InteractionsUserException(message) { ExceptionCode = "Shared-Interactions-5C5B4DA4", ResourceKey = "SubscriptionGroupActivationWasUnableToStartAfterConnectionValidationTestsFailed", ResourceFileName = "Interactions", ResourceGroupName = "Shared" };
             if (!UserExceptions.Interactions.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString("SubscriptionGroupActivationWasUnableToStartAfterConnectionValidationTestsFailed");
+                ex.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString("SubscriptionGroupActivationWasUnableToStartAfterConnectionValidationTestsFailed", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }
@@ -401,7 +400,7 @@ namespace PelneRex.Shared.Exceptions
             var ex = new InteractionsUserException(message) { ExceptionCode = "Shared-Interactions-AA0F65D2", ResourceKey = "SuppressionTableConfigurationParameterIsMissing", ResourceFileName = "Interactions", ResourceGroupName = "Shared" };
             if (!UserExceptions.Interactions.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(UserExceptions.Interactions.ResourceManager.GetString("SuppressionTableConfigurationParameterIsMissing"), arg0);
+                ex.InvariantMessage = string.Format(UserExceptions.Interactions.ResourceManager.GetString("SuppressionTableConfigurationParameterIsMissing", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }
@@ -413,7 +412,7 @@ namespace PelneRex.Shared.Exceptions
             var ex = new InteractionsUserException(message) { ExceptionCode = "Shared-Interactions-75507AA5", ResourceKey = "TemplateNamedAlreadyExists", ResourceFileName = "Interactions", ResourceGroupName = "Shared" };
             if (!UserExceptions.Interactions.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = string.Format(UserExceptions.Interactions.ResourceManager.GetString("TemplateNamedAlreadyExists"), arg0);
+                ex.InvariantMessage = string.Format(UserExceptions.Interactions.ResourceManager.GetString("TemplateNamedAlreadyExists", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return ex.AddMetadata();
         }
@@ -425,7 +424,7 @@ namespace PelneRex.Shared.Exceptions
             var ex = new InteractionsUserException(message) { ExceptionCode = "Shared-Interactions-F06E7851", ResourceKey = "ValueListsCanOnlyBeUsedWithStringDataType", ResourceFileName = "Interactions", ResourceGroupName = "Shared" };
             if (!UserExceptions.Interactions.Culture.IsInvariantUICulture())
             {
-                ex.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString("ValueListsCanOnlyBeUsedWithStringDataType");
+                ex.InvariantMessage = UserExceptions.Interactions.ResourceManager.GetString("ValueListsCanOnlyBeUsedWithStringDataType", System.Globalization.CultureInfo.InvariantCulture);
             }
             return ex.AddMetadata();
         }

@@ -82,7 +82,7 @@ namespace PelneRex.Shared.Exceptions
                 // nameof keeps this lookup key identical to the property read above. Renaming the
                 // resource entry breaks compilation here instead of returning a missing string at
                 // runtime.
-                exception.InvariantMessage = PelneRexExceptions.Messages.ResourceManager.GetString(nameof(PelneRexExceptions.Messages.CurrentListIsNull));
+                exception.InvariantMessage = PelneRexExceptions.Messages.ResourceManager.GetString(nameof(PelneRexExceptions.Messages.CurrentListIsNull), System.Globalization.CultureInfo.InvariantCulture);
             }
             // The pattern above repeats for each factory that takes no arguments. A new one needs
             // a unique code, the matching ExceptionDisplay attribute and the same nameof key in
@@ -101,7 +101,7 @@ namespace PelneRex.Shared.Exceptions
             MessagesException exception = new MessagesException(message) { ExceptionCode = "Shared-Messages-C51C3DD8", ResourceKey = nameof(PelneRexExceptions.Messages.ListStorageItemIsMissing), ResourceFileName = "Messages", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.Messages.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.Messages.ResourceManager.GetString(nameof(PelneRexExceptions.Messages.ListStorageItemIsMissing));
+                exception.InvariantMessage = PelneRexExceptions.Messages.ResourceManager.GetString(nameof(PelneRexExceptions.Messages.ListStorageItemIsMissing), System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<MessagesException>();
         }
@@ -117,7 +117,7 @@ namespace PelneRex.Shared.Exceptions
             MessagesException exception = new MessagesException(message) { ExceptionCode = "Shared-Messages-A8DBD408", ResourceKey = nameof(PelneRexExceptions.Messages.MessageListIsNull), ResourceFileName = "Messages", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.Messages.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.Messages.ResourceManager.GetString(nameof(PelneRexExceptions.Messages.MessageListIsNull));
+                exception.InvariantMessage = PelneRexExceptions.Messages.ResourceManager.GetString(nameof(PelneRexExceptions.Messages.MessageListIsNull), System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<MessagesException>();
         }
@@ -133,7 +133,7 @@ namespace PelneRex.Shared.Exceptions
             MessagesException exception = new MessagesException(message) { ExceptionCode = "Shared-Messages-5547BB04", ResourceKey = nameof(PelneRexExceptions.Messages.NoCommandListenerHasBeenRegistered), ResourceFileName = "Messages", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.Messages.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.Messages.ResourceManager.GetString(nameof(PelneRexExceptions.Messages.NoCommandListenerHasBeenRegistered));
+                exception.InvariantMessage = PelneRexExceptions.Messages.ResourceManager.GetString(nameof(PelneRexExceptions.Messages.NoCommandListenerHasBeenRegistered), System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<MessagesException>();
         }
@@ -157,7 +157,7 @@ namespace PelneRex.Shared.Exceptions
                 // The same two arguments are formatted into the second copy of the text, so both
                 // messages name the same item. For example, arg0 "Orders" and arg1 "42" fill
                 // {0}.{1} as "Orders.42".
-                exceptionInstance.InvariantMessage = string.Format(PelneRexExceptions.Messages.ResourceManager.GetString(nameof(PelneRexExceptions.Messages.UnableToAddMessageLimitSurplusForMessageID)), arg0, arg1);
+                exceptionInstance.InvariantMessage = string.Format(PelneRexExceptions.Messages.ResourceManager.GetString(nameof(PelneRexExceptions.Messages.UnableToAddMessageLimitSurplusForMessageID), System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exceptionInstance.AddMetadata<MessagesException>();
         }
@@ -175,7 +175,7 @@ namespace PelneRex.Shared.Exceptions
             MessagesException exceptionInstance = new MessagesException(message, exception) { ExceptionCode = "Shared-Messages-155AB47F", ResourceKey = nameof(PelneRexExceptions.Messages.UnableToGetMessageLimitForMessageID), ResourceFileName = "Messages", ResourceGroupName = "Shared" };
             if (!PelneRexExceptions.Messages.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = string.Format(PelneRexExceptions.Messages.ResourceManager.GetString(nameof(PelneRexExceptions.Messages.UnableToGetMessageLimitForMessageID)), arg0, arg1);
+                exceptionInstance.InvariantMessage = string.Format(PelneRexExceptions.Messages.ResourceManager.GetString(nameof(PelneRexExceptions.Messages.UnableToGetMessageLimitForMessageID), System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exceptionInstance.AddMetadata<MessagesException>();
         }
@@ -194,7 +194,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The format arguments here must stay in step with the call above, or the two
                 // copies of the message will differ.
-                exceptionInstance.InvariantMessage = string.Format(PelneRexExceptions.Messages.ResourceManager.GetString(nameof(PelneRexExceptions.Messages.UnableToSetMessageLimitsForMessageList)), arg0);
+                exceptionInstance.InvariantMessage = string.Format(PelneRexExceptions.Messages.ResourceManager.GetString(nameof(PelneRexExceptions.Messages.UnableToSetMessageLimitsForMessageList), System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exceptionInstance.AddMetadata<MessagesException>();
         }

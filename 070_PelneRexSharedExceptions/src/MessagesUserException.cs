@@ -72,9 +72,9 @@ namespace PelneRex.Shared.Exceptions
             // InvariantMessage is left as it is.
             if (!Messages.Culture.IsInvariantUICulture())
             {
-                // GetString without a culture argument uses the resource manager's current UI
-                // culture, not Messages.Culture.
-                exceptionInstance.InvariantMessage = Messages.ResourceManager.GetString("CurrentVersionOfMessageListHasNotBeenApproved");
+                // GetString with the invariant culture argument uses that culture, not
+                // Messages.Culture.
+                exceptionInstance.InvariantMessage = Messages.ResourceManager.GetString("CurrentVersionOfMessageListHasNotBeenApproved", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return exceptionInstance.AddMetadata<MessagesUserException>();
@@ -89,7 +89,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!Messages.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = Messages.ResourceManager.GetString("NoDefaultDynamicContentFolderHasBeenConfigured");
+                exceptionInstance.InvariantMessage = Messages.ResourceManager.GetString("NoDefaultDynamicContentFolderHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return exceptionInstance.AddMetadata<MessagesUserException>();
@@ -110,7 +110,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The same arg0 is formatted into the other text, so the localized message and the
                 // neutral copy show the same value.
-                exceptionInstance.InvariantMessage = String.Format(Messages.ResourceManager.GetString("OfferHasNotBeenApproved"), arg0);
+                exceptionInstance.InvariantMessage = String.Format(Messages.ResourceManager.GetString("OfferHasNotBeenApproved", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             
             return exceptionInstance.AddMetadata<MessagesUserException>();

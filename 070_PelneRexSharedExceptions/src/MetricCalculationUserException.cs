@@ -72,7 +72,7 @@ namespace PelneRex.Shared.Exceptions
             // default text is already neutral.
             if (!MetricCalculation.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = MetricCalculation.ResourceManager.GetString("ChoiceTypeNotRecognized");
+                exceptionInstance.InvariantMessage = MetricCalculation.ResourceManager.GetString("ChoiceTypeNotRecognized", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return exceptionInstance.AddMetadata<MetricCalculationUserException>();
@@ -93,7 +93,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The key passed to GetString has to match the resource property name. Otherwise
                 // GetString returns null and no neutral text is recorded.
-                exceptionInstance.InvariantMessage = MetricCalculation.ResourceManager.GetString("DivideByZeroError");
+                exceptionInstance.InvariantMessage = MetricCalculation.ResourceManager.GetString("DivideByZeroError", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return exceptionInstance.AddMetadata<MetricCalculationUserException>();
@@ -112,7 +112,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!MetricCalculation.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = MetricCalculation.ResourceManager.GetString("FailedToCalculateIRRForCashFlowSeriesProvided");
+                exceptionInstance.InvariantMessage = MetricCalculation.ResourceManager.GetString("FailedToCalculateIRRForCashFlowSeriesProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return exceptionInstance.AddMetadata<MetricCalculationUserException>();
@@ -127,7 +127,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!MetricCalculation.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = MetricCalculation.ResourceManager.GetString("IllegalOperatorUsedWithModeChoiceMetric");
+                exceptionInstance.InvariantMessage = MetricCalculation.ResourceManager.GetString("IllegalOperatorUsedWithModeChoiceMetric", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return exceptionInstance.AddMetadata<MetricCalculationUserException>();
@@ -147,7 +147,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!MetricCalculation.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = MetricCalculation.ResourceManager.GetString("InputValueToLogarithmMustBeGreaterThanZero");
+                exceptionInstance.InvariantMessage = MetricCalculation.ResourceManager.GetString("InputValueToLogarithmMustBeGreaterThanZero", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return exceptionInstance.AddMetadata<MetricCalculationUserException>();
@@ -166,7 +166,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!MetricCalculation.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = MetricCalculation.ResourceManager.GetString("IRRCalculationRequiresAtLeast2PlanInteractionsToServeAsInputCashFlows");
+                exceptionInstance.InvariantMessage = MetricCalculation.ResourceManager.GetString("IRRCalculationRequiresAtLeast2PlanInteractionsToServeAsInputCashFlows", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return exceptionInstance.AddMetadata<MetricCalculationUserException>();
@@ -181,7 +181,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!MetricCalculation.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = MetricCalculation.ResourceManager.GetString("IRRCalculationRequiresCashflowSummaryGroup");
+                exceptionInstance.InvariantMessage = MetricCalculation.ResourceManager.GetString("IRRCalculationRequiresCashflowSummaryGroup", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return exceptionInstance.AddMetadata<MetricCalculationUserException>();
@@ -200,7 +200,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!MetricCalculation.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = MetricCalculation.ResourceManager.GetString("IRRCalculationRequiresFirstCashFlowToBeLessThanZero");
+                exceptionInstance.InvariantMessage = MetricCalculation.ResourceManager.GetString("IRRCalculationRequiresFirstCashFlowToBeLessThanZero", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return exceptionInstance.AddMetadata<MetricCalculationUserException>();
@@ -215,7 +215,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!MetricCalculation.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = MetricCalculation.ResourceManager.GetString("MetricFunctionIsMissingItsMetricTemplate");
+                exceptionInstance.InvariantMessage = MetricCalculation.ResourceManager.GetString("MetricFunctionIsMissingItsMetricTemplate", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return exceptionInstance.AddMetadata<MetricCalculationUserException>();
@@ -230,7 +230,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!MetricCalculation.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = MetricCalculation.ResourceManager.GetString("MetricUsedByThisMetricCannotBeFound");
+                exceptionInstance.InvariantMessage = MetricCalculation.ResourceManager.GetString("MetricUsedByThisMetricCannotBeFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return exceptionInstance.AddMetadata<MetricCalculationUserException>();
@@ -245,7 +245,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!MetricCalculation.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = MetricCalculation.ResourceManager.GetString("MetricUsedByThisMetricHasReturnedAnError");
+                exceptionInstance.InvariantMessage = MetricCalculation.ResourceManager.GetString("MetricUsedByThisMetricHasReturnedAnError", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return exceptionInstance.AddMetadata<MetricCalculationUserException>();
@@ -264,7 +264,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!MetricCalculation.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = MetricCalculation.ResourceManager.GetString("MoreThanOneSubPlanInteractionEndOnSameDay");
+                exceptionInstance.InvariantMessage = MetricCalculation.ResourceManager.GetString("MoreThanOneSubPlanInteractionEndOnSameDay", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return exceptionInstance.AddMetadata<MetricCalculationUserException>();
@@ -283,7 +283,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!MetricCalculation.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = MetricCalculation.ResourceManager.GetString("NoDiscountRateHasBeenConfigured");
+                exceptionInstance.InvariantMessage = MetricCalculation.ResourceManager.GetString("NoDiscountRateHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return exceptionInstance.AddMetadata<MetricCalculationUserException>();
@@ -298,7 +298,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!MetricCalculation.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = MetricCalculation.ResourceManager.GetString("NoInputNumberHasBeenConfigured");
+                exceptionInstance.InvariantMessage = MetricCalculation.ResourceManager.GetString("NoInputNumberHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return exceptionInstance.AddMetadata<MetricCalculationUserException>();
@@ -313,7 +313,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!MetricCalculation.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = MetricCalculation.ResourceManager.GetString("NoNetCashFlowHasBeenConfigured");
+                exceptionInstance.InvariantMessage = MetricCalculation.ResourceManager.GetString("NoNetCashFlowHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return exceptionInstance.AddMetadata<MetricCalculationUserException>();
@@ -332,7 +332,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!MetricCalculation.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = MetricCalculation.ResourceManager.GetString("NoRightHandSideExpressionHasBeenProvided");
+                exceptionInstance.InvariantMessage = MetricCalculation.ResourceManager.GetString("NoRightHandSideExpressionHasBeenProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return exceptionInstance.AddMetadata<MetricCalculationUserException>();
@@ -351,7 +351,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!MetricCalculation.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = MetricCalculation.ResourceManager.GetString("NoTimePeriodHasBeenConfigured");
+                exceptionInstance.InvariantMessage = MetricCalculation.ResourceManager.GetString("NoTimePeriodHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return exceptionInstance.AddMetadata<MetricCalculationUserException>();
@@ -370,7 +370,7 @@ namespace PelneRex.Shared.Exceptions
 
             if (!MetricCalculation.Culture.IsInvariantUICulture())
             {
-                exceptionInstance.InvariantMessage = MetricCalculation.ResourceManager.GetString("UnableToCalculateSquareRootOfANegativeNumber");
+                exceptionInstance.InvariantMessage = MetricCalculation.ResourceManager.GetString("UnableToCalculateSquareRootOfANegativeNumber", System.Globalization.CultureInfo.InvariantCulture);
             }
             
             return exceptionInstance.AddMetadata<MetricCalculationUserException>();

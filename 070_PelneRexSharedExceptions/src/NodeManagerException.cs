@@ -74,10 +74,10 @@ namespace PelneRex.Shared.Exceptions
             // already is the neutral text and InvariantMessage stays unset.
             if (!PelneRexExceptions.NodeManager.Culture.IsInvariantUICulture())
             {
-                // GetString is called without a culture, so it uses the ResourceManager's own
+                // GetString is called with the invariant culture, so it uses the invariant
                 // lookup, not the Culture property used for Message. The check above relies on
                 // these two resolving differently when the culture is not invariant.
-                exception.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("ClientToInstallNotFound");
+                exception.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("ClientToInstallNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is called last, so it sees the final code and key. Callers receive its
             // return value, not the local variable.
@@ -100,7 +100,7 @@ namespace PelneRex.Shared.Exceptions
                 // Formats the neutral template with the same arguments. Both templates therefore
                 // need matching placeholder indexes, for example {0} for the server and {1} for
                 // the port.
-                exception.InvariantMessage = string.Format(PelneRexExceptions.NodeManager.ResourceManager.GetString("ClusterNodeNotFoundForServerAndPortWithFormat"), arg0, arg1);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.NodeManager.ResourceManager.GetString("ClusterNodeNotFoundForServerAndPortWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exception.AddMetadata();
         }
@@ -117,7 +117,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.NodeManager.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.NodeManager.ResourceManager.GetString("ClusterNodeNotFoundForServerWithFormat"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.NodeManager.ResourceManager.GetString("ClusterNodeNotFoundForServerWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -134,7 +134,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.NodeManager.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.NodeManager.ResourceManager.GetString("DeploymentFileShareCannotBeFound"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.NodeManager.ResourceManager.GetString("DeploymentFileShareCannotBeFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -149,7 +149,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.NodeManager.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("DeploymentFileShareHasNotBeenConfigured");
+                exception.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("DeploymentFileShareHasNotBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -164,7 +164,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.NodeManager.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("DeploymentInstanceIsNotCurrentlyPaused");
+                exception.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("DeploymentInstanceIsNotCurrentlyPaused", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -179,7 +179,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.NodeManager.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("DeploymentInstanceIsNotFound");
+                exception.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("DeploymentInstanceIsNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -194,7 +194,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.NodeManager.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("DeploymentWorkerIsCurrentlyBusy");
+                exception.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("DeploymentWorkerIsCurrentlyBusy", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -211,7 +211,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.NodeManager.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.NodeManager.ResourceManager.GetString("DeploymentXMLFileFormatCannotBeFound"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.NodeManager.ResourceManager.GetString("DeploymentXMLFileFormatCannotBeFound", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -228,7 +228,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.NodeManager.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.NodeManager.ResourceManager.GetString("ElementCannotBeFoundInTheDeploymentXMLWithFormat"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.NodeManager.ResourceManager.GetString("ElementCannotBeFoundInTheDeploymentXMLWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -245,7 +245,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.NodeManager.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.NodeManager.ResourceManager.GetString("FailedToFindWorkflowAssociationForInteractionWithFormat"), arg0, arg1);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.NodeManager.ResourceManager.GetString("FailedToFindWorkflowAssociationForInteractionWithFormat", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exception.AddMetadata();
         }
@@ -260,7 +260,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.NodeManager.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("InstallerIsCurrentlyBusy");
+                exception.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("InstallerIsCurrentlyBusy", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -275,7 +275,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.NodeManager.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("NodeEntryNotFound");
+                exception.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("NodeEntryNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -290,7 +290,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.NodeManager.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("NodeManagerInstanceIsNull");
+                exception.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("NodeManagerInstanceIsNull", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -305,7 +305,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.NodeManager.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.NodeManager.ResourceManager.GetString("OperationalDatabaseTypeFormatIsNotValid"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.NodeManager.ResourceManager.GetString("OperationalDatabaseTypeFormatIsNotValid", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -320,7 +320,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.NodeManager.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("OperationalDatabaseTypeHasNotBeenConfigured");
+                exception.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("OperationalDatabaseTypeHasNotBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -339,7 +339,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.NodeManager.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("UnableToInstallTheClientAsTheStatusIsNotNotInstalled");
+                exception.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("UnableToInstallTheClientAsTheStatusIsNotNotInstalled", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -354,7 +354,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.NodeManager.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("UnableToParseTheClusterVersion");
+                exception.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("UnableToParseTheClusterVersion", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -369,7 +369,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.NodeManager.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("UnknownDeploymentOperation");
+                exception.InvariantMessage = PelneRexExceptions.NodeManager.ResourceManager.GetString("UnknownDeploymentOperation", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }

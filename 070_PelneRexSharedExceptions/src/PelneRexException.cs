@@ -87,10 +87,10 @@ namespace PelneRex.Shared.Exceptions
             // the same detail in different languages.
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRex.Culture))
             {
-                // ResourceManager.GetString with no culture resolves through the current UI
-                // culture, so the invariant result depends on how the culture is set when this
+                // ResourceManager.GetString with the invariant culture resolves through that
+                // culture, so the invariant result does not depend on how the culture is set when this
                 // runs.
-                exception.InvariantMessage = string.Format(PelneRexExceptions.PelneRex.ResourceManager.GetString("ArgumentException"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.PelneRex.ResourceManager.GetString("ArgumentException", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<PelneRexException>();
         }
@@ -108,7 +108,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRex.Culture))
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.PelneRex.ResourceManager.GetString("ArgumentNullException"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.PelneRex.ResourceManager.GetString("ArgumentNullException", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<PelneRexException>();
         }
@@ -130,7 +130,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRex.Culture))
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.PelneRex.ResourceManager.GetString("ArgumentOutOfRangeException"), arg0, arg1);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.PelneRex.ResourceManager.GetString("ArgumentOutOfRangeException", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exception.AddMetadata<PelneRexException>();
         }
@@ -152,7 +152,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRex.Culture))
             {
-                exception0.InvariantMessage = string.Format(PelneRexExceptions.PelneRex.ResourceManager.GetString("IndexOutOfRangeException"), arg0);
+                exception0.InvariantMessage = string.Format(PelneRexExceptions.PelneRex.ResourceManager.GetString("IndexOutOfRangeException", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception0.AddMetadata<PelneRexException>();
         }
@@ -170,7 +170,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRex.Culture))
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.PelneRex.ResourceManager.GetString("InvalidOperationException"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.PelneRex.ResourceManager.GetString("InvalidOperationException", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<PelneRexException>();
         }
@@ -188,7 +188,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRex.Culture))
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.PelneRex.ResourceManager.GetString("NotImplementedException"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.PelneRex.ResourceManager.GetString("NotImplementedException", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<PelneRexException>();
         }
@@ -206,7 +206,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRex.Culture))
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.PelneRex.ResourceManager.GetString("NotSupportedException"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.PelneRex.ResourceManager.GetString("NotSupportedException", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<PelneRexException>();
         }
@@ -224,7 +224,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRex.Culture))
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.PelneRex.ResourceManager.GetString("NullReferenceException"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.PelneRex.ResourceManager.GetString("NullReferenceException", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<PelneRexException>();
         }
@@ -242,7 +242,7 @@ namespace PelneRex.Shared.Exceptions
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.PelneRex.Culture))
             {
-                exception.InvariantMessage = string.Format(PelneRexExceptions.PelneRex.ResourceManager.GetString("UriFormatException"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.PelneRex.ResourceManager.GetString("UriFormatException", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<PelneRexException>();
         }

@@ -92,10 +92,9 @@ namespace PelneRex.Shared.Exceptions
 			// Message is already the invariant text.
 			if (!Globalization.UserExceptions.PermissionDenied.Culture.IsInvariantUICulture())
 			{
-				// GetString without a culture argument uses the current UI culture, so the
-				// invariant text depends on what IsInvariantUICulture and the resource setup
-				// resolve to, not on an explicit culture here.
-				ex.InvariantMessage = string.Format(Globalization.UserExceptions.PermissionDenied.ResourceManager.GetString("ChangePasswordForUserDenied"), arg0);
+				// GetString with the invariant culture argument reads the invariant text,
+				// whatever the current UI culture.
+				ex.InvariantMessage = string.Format(Globalization.UserExceptions.PermissionDenied.ResourceManager.GetString("ChangePasswordForUserDenied", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
 			// AddMetadata runs last so it sees the final code, key and messages.
 			return ex.AddMetadata();
@@ -116,7 +115,7 @@ namespace PelneRex.Shared.Exceptions
 			ex.ResourceGroupName = "Shared";
 			if (!Globalization.UserExceptions.PermissionDenied.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = string.Format(Globalization.UserExceptions.PermissionDenied.ResourceManager.GetString("PermissionDeniedToUser"), arg0);
+				ex.InvariantMessage = string.Format(Globalization.UserExceptions.PermissionDenied.ResourceManager.GetString("PermissionDeniedToUser", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
 			return ex.AddMetadata();
 		}
@@ -140,7 +139,7 @@ namespace PelneRex.Shared.Exceptions
 			{
 				// Formats with the same two arguments in the same order as the localized message
 				// so both copies name the same values.
-				ex.InvariantMessage = string.Format(Globalization.UserExceptions.PermissionDenied.ResourceManager.GetString("PermissionDeniedToUserWithPermissionName"), arg0, arg1);
+				ex.InvariantMessage = string.Format(Globalization.UserExceptions.PermissionDenied.ResourceManager.GetString("PermissionDeniedToUserWithPermissionName", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
 			}
 			return ex.AddMetadata();
 		}
@@ -160,7 +159,7 @@ namespace PelneRex.Shared.Exceptions
 			ex.ResourceGroupName = "Shared";
 			if (!Globalization.UserExceptions.PermissionDenied.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = string.Format(Globalization.UserExceptions.PermissionDenied.ResourceManager.GetString("UserDoNotHaveAnyPermissionAssigned"), arg0);
+				ex.InvariantMessage = string.Format(Globalization.UserExceptions.PermissionDenied.ResourceManager.GetString("UserDoNotHaveAnyPermissionAssigned", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
 			return ex.AddMetadata();
 		}
@@ -180,7 +179,7 @@ namespace PelneRex.Shared.Exceptions
 			ex.ResourceGroupName = "Shared";
 			if (!Globalization.UserExceptions.PermissionDenied.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = string.Format(Globalization.UserExceptions.PermissionDenied.ResourceManager.GetString("UserDonotHavePermissionAssigned"), arg0);
+				ex.InvariantMessage = string.Format(Globalization.UserExceptions.PermissionDenied.ResourceManager.GetString("UserDonotHavePermissionAssigned", System.Globalization.CultureInfo.InvariantCulture), arg0);
 			}
 			return ex.AddMetadata();
 		}
@@ -201,7 +200,7 @@ namespace PelneRex.Shared.Exceptions
 			ex.ResourceGroupName = "Shared";
 			if (!Globalization.UserExceptions.PermissionDenied.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = Globalization.UserExceptions.PermissionDenied.ResourceManager.GetString("UserIsNotClusterAdmin");
+				ex.InvariantMessage = Globalization.UserExceptions.PermissionDenied.ResourceManager.GetString("UserIsNotClusterAdmin", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata();
 		}
@@ -221,7 +220,7 @@ namespace PelneRex.Shared.Exceptions
 			ex.ResourceGroupName = "Shared";
 			if (!Globalization.UserExceptions.PermissionDenied.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = Globalization.UserExceptions.PermissionDenied.ResourceManager.GetString("UserPermissions");
+				ex.InvariantMessage = Globalization.UserExceptions.PermissionDenied.ResourceManager.GetString("UserPermissions", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata();
 		}
@@ -241,7 +240,7 @@ namespace PelneRex.Shared.Exceptions
 			ex.ResourceGroupName = "Shared";
 			if (!Globalization.UserExceptions.PermissionDenied.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = Globalization.UserExceptions.PermissionDenied.ResourceManager.GetString("YouDoNotHavePermissionToApproveFiles");
+				ex.InvariantMessage = Globalization.UserExceptions.PermissionDenied.ResourceManager.GetString("YouDoNotHavePermissionToApproveFiles", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata();
 		}
@@ -261,7 +260,7 @@ namespace PelneRex.Shared.Exceptions
 			ex.ResourceGroupName = "Shared";
 			if (!Globalization.UserExceptions.PermissionDenied.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = Globalization.UserExceptions.PermissionDenied.ResourceManager.GetString("YouDoNotHavePermissionToEditCustomSQLExpressions");
+				ex.InvariantMessage = Globalization.UserExceptions.PermissionDenied.ResourceManager.GetString("YouDoNotHavePermissionToEditCustomSQLExpressions", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata();
 		}
@@ -281,7 +280,7 @@ namespace PelneRex.Shared.Exceptions
 			ex.ResourceGroupName = "Shared";
 			if (!Globalization.UserExceptions.PermissionDenied.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = Globalization.UserExceptions.PermissionDenied.ResourceManager.GetString("YouDoNotHavePermissionToWorkWithDynamicAssets");
+				ex.InvariantMessage = Globalization.UserExceptions.PermissionDenied.ResourceManager.GetString("YouDoNotHavePermissionToWorkWithDynamicAssets", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata();
 		}
@@ -301,7 +300,7 @@ namespace PelneRex.Shared.Exceptions
 			ex.ResourceGroupName = "Shared";
 			if (!Globalization.UserExceptions.PermissionDenied.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = Globalization.UserExceptions.PermissionDenied.ResourceManager.GetString("YouDoNotHavePermissionToWorkWithFileAssets");
+				ex.InvariantMessage = Globalization.UserExceptions.PermissionDenied.ResourceManager.GetString("YouDoNotHavePermissionToWorkWithFileAssets", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata();
 		}
@@ -321,7 +320,7 @@ namespace PelneRex.Shared.Exceptions
 			ex.ResourceGroupName = "Shared";
 			if (!Globalization.UserExceptions.PermissionDenied.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = Globalization.UserExceptions.PermissionDenied.ResourceManager.GetString("YouDoNotHavePermissionToWorkWithGoalDrivenAssets");
+				ex.InvariantMessage = Globalization.UserExceptions.PermissionDenied.ResourceManager.GetString("YouDoNotHavePermissionToWorkWithGoalDrivenAssets", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata();
 		}
@@ -341,7 +340,7 @@ namespace PelneRex.Shared.Exceptions
 			ex.ResourceGroupName = "Shared";
 			if (!Globalization.UserExceptions.PermissionDenied.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = Globalization.UserExceptions.PermissionDenied.ResourceManager.GetString("YouDoNotHavePermissionToWorkWithHTMLAssets");
+				ex.InvariantMessage = Globalization.UserExceptions.PermissionDenied.ResourceManager.GetString("YouDoNotHavePermissionToWorkWithHTMLAssets", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata();
 		}
@@ -361,7 +360,7 @@ namespace PelneRex.Shared.Exceptions
 			ex.ResourceGroupName = "Shared";
 			if (!Globalization.UserExceptions.PermissionDenied.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = Globalization.UserExceptions.PermissionDenied.ResourceManager.GetString("YouDoNotHavePermissionToWorkWithImageAssets");
+				ex.InvariantMessage = Globalization.UserExceptions.PermissionDenied.ResourceManager.GetString("YouDoNotHavePermissionToWorkWithImageAssets", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata();
 		}
@@ -381,7 +380,7 @@ namespace PelneRex.Shared.Exceptions
 			ex.ResourceGroupName = "Shared";
 			if (!Globalization.UserExceptions.PermissionDenied.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = Globalization.UserExceptions.PermissionDenied.ResourceManager.GetString("YouDoNotHavePermissionToWorkWithTableAssets");
+				ex.InvariantMessage = Globalization.UserExceptions.PermissionDenied.ResourceManager.GetString("YouDoNotHavePermissionToWorkWithTableAssets", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata();
 		}
@@ -401,7 +400,7 @@ namespace PelneRex.Shared.Exceptions
 			ex.ResourceGroupName = "Shared";
 			if (!Globalization.UserExceptions.PermissionDenied.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = Globalization.UserExceptions.PermissionDenied.ResourceManager.GetString("YouDoNotHavePermissionToWorkWithTextAssets");
+				ex.InvariantMessage = Globalization.UserExceptions.PermissionDenied.ResourceManager.GetString("YouDoNotHavePermissionToWorkWithTextAssets", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata();
 		}
@@ -421,7 +420,7 @@ namespace PelneRex.Shared.Exceptions
 			ex.ResourceGroupName = "Shared";
 			if (!Globalization.UserExceptions.PermissionDenied.Culture.IsInvariantUICulture())
 			{
-				ex.InvariantMessage = Globalization.UserExceptions.PermissionDenied.ResourceManager.GetString("YouDoNotHavePermissionToWorkWithWebFormAssets");
+				ex.InvariantMessage = Globalization.UserExceptions.PermissionDenied.ResourceManager.GetString("YouDoNotHavePermissionToWorkWithWebFormAssets", System.Globalization.CultureInfo.InvariantCulture);
 			}
 			return ex.AddMetadata();
 		}

@@ -61,7 +61,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The neutral template must also take a single {0}. A mismatch throws while the
                 // error is being raised and hides the original failure.
-                exception.InvariantMessage = string.Format(PelneRexExceptions.Planning.ResourceManager.GetString("CollectingStateDataIsNotValidWhenOHCollectionModeIsToFalse"), arg0);
+                exception.InvariantMessage = string.Format(PelneRexExceptions.Planning.ResourceManager.GetString("CollectingStateDataIsNotValidWhenOHCollectionModeIsToFalse", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata();
         }
@@ -78,7 +78,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.Planning.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.Planning.ResourceManager.GetString("GetLinkedEndNodesDoesNotFilterFromWithinSameDefinition");
+                exception.InvariantMessage = PelneRexExceptions.Planning.ResourceManager.GetString("GetLinkedEndNodesDoesNotFilterFromWithinSameDefinition", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }

@@ -70,7 +70,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The neutral text takes the same two arguments. The inner exception is unaffected
                 // by culture.
-                exception2.InvariantMessage = string.Format(PelneRexExceptions.PluginHelper.ResourceManager.GetString("FailedToLoadPluginFrom"), arg0, arg1);
+                exception2.InvariantMessage = string.Format(PelneRexExceptions.PluginHelper.ResourceManager.GetString("FailedToLoadPluginFrom", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exception2.AddMetadata();
         }
@@ -87,7 +87,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.PluginHelper.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.PluginHelper.ResourceManager.GetString("PluginRequestedDoesNotExistInAssemblyProvided");
+                exception.InvariantMessage = PelneRexExceptions.PluginHelper.ResourceManager.GetString("PluginRequestedDoesNotExistInAssemblyProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }
@@ -102,7 +102,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if (!PelneRexExceptions.PluginHelper.Culture.IsInvariantUICulture())
             {
-                exception.InvariantMessage = PelneRexExceptions.PluginHelper.ResourceManager.GetString("PluginRequestedDoesNotMatchTypeProvided");
+                exception.InvariantMessage = PelneRexExceptions.PluginHelper.ResourceManager.GetString("PluginRequestedDoesNotMatchTypeProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata();
         }

@@ -80,7 +80,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The same arguments are formatted into the invariant text, so both messages
                 // describe the same values.
-                exception.InvariantMessage = string.Format( PelneRexExceptions.Process.ResourceManager.GetString( "DataContextIs0But1IsExpected" ), arg0, arg1 );
+                exception.InvariantMessage = string.Format( PelneRexExceptions.Process.ResourceManager.GetString( "DataContextIs0But1IsExpected", System.Globalization.CultureInfo.InvariantCulture ), arg0, arg1 );
             }
 
             return ExceptionExtensions.AddMetadata( exception );
@@ -101,7 +101,7 @@ namespace PelneRex.Shared.Exceptions
             exception.ResourceGroupName = "Shared";
             if ( !ExceptionExtensions.IsInvariantUICulture( PelneRexExceptions.Process.Culture ) )
             {
-                exception.InvariantMessage = PelneRexExceptions.Process.ResourceManager.GetString( "NoWorkflowCommandHandlerHasBeenRegistered" );
+                exception.InvariantMessage = PelneRexExceptions.Process.ResourceManager.GetString( "NoWorkflowCommandHandlerHasBeenRegistered", System.Globalization.CultureInfo.InvariantCulture );
             }
 
             return ExceptionExtensions.AddMetadata( exception );

@@ -94,7 +94,7 @@ namespace PelneRex.Shared.Exceptions
             // InvariantMessage keeps whatever default the base type gives it. The lookup uses the
             // same key string as ResourceKey. A key missing from the resource file makes GetString
             // return null.
-            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("CurrentLoggedInUserAccountDetailsNoLongerExist"); }
+            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("CurrentLoggedInUserAccountDetailsNoLongerExist", System.Globalization.CultureInfo.InvariantCulture); }
             // Returns the typed instance, so callers can write "throw
             // ProcessHelperUserException.FileNotFound();".
             return exception.AddMetadata<ProcessHelperUserException>();
@@ -113,7 +113,7 @@ namespace PelneRex.Shared.Exceptions
             // The neutral text is formatted with the same argument as the localized text, so both
             // describe the same file. If GetString returns null for the key, string.Format throws
             // an ArgumentNullException here instead of producing this error.
-            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("FileCannotOverwriteItself"), arg0); }
+            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("FileCannotOverwriteItself", System.Globalization.CultureInfo.InvariantCulture), arg0); }
             return exception.AddMetadata<ProcessHelperUserException>();
         }
 
@@ -128,7 +128,7 @@ namespace PelneRex.Shared.Exceptions
             var exception = new ProcessHelperUserException(string.Format(UserExceptions.ProcessHelper.FileHasBeenDeletedPleaseRestoreFileBeforeSavingOrUseSaveAs, arg0)) {ExceptionCode = "Shared-ProcessHelper-AC0B678D", ResourceKey = "FileHasBeenDeletedPleaseRestoreFileBeforeSavingOrUseSaveAs", ResourceFileName = "ProcessHelper", ResourceGroupName = "Shared" };
             // Only the formatted neutral text is stored, not the raw template, so support staff
             // see the actual file name.
-            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("FileHasBeenDeletedPleaseRestoreFileBeforeSavingOrUseSaveAs"), arg0); }
+            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("FileHasBeenDeletedPleaseRestoreFileBeforeSavingOrUseSaveAs", System.Globalization.CultureInfo.InvariantCulture), arg0); }
             return exception.AddMetadata<ProcessHelperUserException>();
         }
 
@@ -141,7 +141,7 @@ namespace PelneRex.Shared.Exceptions
             // Raised when another user holds the file. It takes no argument, so the message does
             // not name that user or the file.
             var exception = new ProcessHelperUserException(UserExceptions.ProcessHelper.FileIsCheckedOutByAnotherUser) {ExceptionCode = "Shared-ProcessHelper-597E4F6A", ResourceKey = "FileIsCheckedOutByAnotherUser", ResourceFileName = "ProcessHelper", ResourceGroupName = "Shared" };
-            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("FileIsCheckedOutByAnotherUser"); }
+            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("FileIsCheckedOutByAnotherUser", System.Globalization.CultureInfo.InvariantCulture); }
             return exception.AddMetadata<ProcessHelperUserException>();
         }
 
@@ -155,7 +155,7 @@ namespace PelneRex.Shared.Exceptions
             // argument, so the message does not say which file.
             var exception = new ProcessHelperUserException(UserExceptions.ProcessHelper.FileNotFound) {ExceptionCode = "Shared-ProcessHelper-A6C4A329", ResourceKey = "FileNotFound", ResourceFileName = "ProcessHelper", ResourceGroupName = "Shared" };
             // Stored only for non-invariant cultures, like every other factory here.
-            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("FileNotFound"); }
+            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("FileNotFound", System.Globalization.CultureInfo.InvariantCulture); }
             return exception.AddMetadata<ProcessHelperUserException>();
         }
 
@@ -169,7 +169,7 @@ namespace PelneRex.Shared.Exceptions
             // mark.
             var exception = new ProcessHelperUserException(string.Format(UserExceptions.ProcessHelper.FileNotMarkedAsDeleted, arg0)) {ExceptionCode = "Shared-ProcessHelper-8A15B0A6", ResourceKey = "FileNotMarkedAsDeleted", ResourceFileName = "ProcessHelper", ResourceGroupName = "Shared" };
             // Formatted with the same arg0 as the user-facing message.
-            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("FileNotMarkedAsDeleted"), arg0); }
+            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("FileNotMarkedAsDeleted", System.Globalization.CultureInfo.InvariantCulture), arg0); }
             return exception.AddMetadata<ProcessHelperUserException>();
         }
 
@@ -182,7 +182,7 @@ namespace PelneRex.Shared.Exceptions
             // No argument, so neither the name nor the folder appears in the message. Compare
             // FileOfTypeNamedAlreadyExistsInDestinationFolder, which names both.
             var exception = new ProcessHelperUserException(UserExceptions.ProcessHelper.FileOfThisTypeWithTheSameNameAlreadyExistsInThisFolder) {ExceptionCode = "Shared-ProcessHelper-74995B14", ResourceKey = "FileOfThisTypeWithTheSameNameAlreadyExistsInThisFolder", ResourceFileName = "ProcessHelper", ResourceGroupName = "Shared" };
-            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("FileOfThisTypeWithTheSameNameAlreadyExistsInThisFolder"); }
+            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("FileOfThisTypeWithTheSameNameAlreadyExistsInThisFolder", System.Globalization.CultureInfo.InvariantCulture); }
             return exception.AddMetadata<ProcessHelperUserException>();
         }
 
@@ -199,7 +199,7 @@ namespace PelneRex.Shared.Exceptions
             var exception = new ProcessHelperUserException(string.Format(UserExceptions.ProcessHelper.FileOfTypeNamedAlreadyExistsInDestinationFolder, arg0, arg1)) {ExceptionCode = "Shared-ProcessHelper-773BA663", ResourceKey = "FileOfTypeNamedAlreadyExistsInDestinationFolder", ResourceFileName = "ProcessHelper", ResourceGroupName = "Shared" };
             // The neutral text receives arg0 and arg1 in the same order, so a translation may
             // reorder the placeholders freely.
-            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("FileOfTypeNamedAlreadyExistsInDestinationFolder"), arg0, arg1); }
+            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("FileOfTypeNamedAlreadyExistsInDestinationFolder", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1); }
             return exception.AddMetadata<ProcessHelperUserException>();
         }
 
@@ -213,7 +213,7 @@ namespace PelneRex.Shared.Exceptions
             // "A") reads: File named "B" cannot overwrite one named "A".
             var exception = new ProcessHelperUserException(string.Format(UserExceptions.ProcessHelper.FileWithSubTypeOfCannotOverwriteOneWithSubTypeOf, arg0, arg1)) {ExceptionCode = "Shared-ProcessHelper-59F781FA", ResourceKey = "FileWithSubTypeOfCannotOverwriteOneWithSubTypeOf", ResourceFileName = "ProcessHelper", ResourceGroupName = "Shared" };
             // Same two arguments in the same order as the localized message.
-            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("FileWithSubTypeOfCannotOverwriteOneWithSubTypeOf"), arg0, arg1); }
+            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("FileWithSubTypeOfCannotOverwriteOneWithSubTypeOf", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1); }
             return exception.AddMetadata<ProcessHelperUserException>();
         }
 
@@ -226,7 +226,7 @@ namespace PelneRex.Shared.Exceptions
             // arg0 is the folder name, placed after a colon with no quotes.
             var exception = new ProcessHelperUserException(string.Format(UserExceptions.ProcessHelper.FolderAlreadyExistsWithTheName, arg0)) {ExceptionCode = "Shared-ProcessHelper-5205630E", ResourceKey = "FolderAlreadyExistsWithTheName", ResourceFileName = "ProcessHelper", ResourceGroupName = "Shared" };
             // Formatted with the same arg0.
-            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("FolderAlreadyExistsWithTheName"), arg0); }
+            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("FolderAlreadyExistsWithTheName", System.Globalization.CultureInfo.InvariantCulture), arg0); }
             return exception.AddMetadata<ProcessHelperUserException>();
         }
 
@@ -239,7 +239,7 @@ namespace PelneRex.Shared.Exceptions
             // arg0 is the folder name, shown between commas with no quotes.
             var exception = new ProcessHelperUserException(string.Format(UserExceptions.ProcessHelper.FolderIsSystemFolderAndCannotBeMoved, arg0)) {ExceptionCode = "Shared-ProcessHelper-8DF1983B", ResourceKey = "FolderIsSystemFolderAndCannotBeMoved", ResourceFileName = "ProcessHelper", ResourceGroupName = "Shared" };
             // Formatted with the same arg0.
-            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("FolderIsSystemFolderAndCannotBeMoved"), arg0); }
+            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("FolderIsSystemFolderAndCannotBeMoved", System.Globalization.CultureInfo.InvariantCulture), arg0); }
             return exception.AddMetadata<ProcessHelperUserException>();
         }
 
@@ -252,7 +252,7 @@ namespace PelneRex.Shared.Exceptions
             // No argument, so the message does not echo the rejected name.
             var exception = new ProcessHelperUserException(UserExceptions.ProcessHelper.FolderNameContainsAnIllegalCharacter) {ExceptionCode = "Shared-ProcessHelper-B68BC25A", ResourceKey = "FolderNameContainsAnIllegalCharacter", ResourceFileName = "ProcessHelper", ResourceGroupName = "Shared" };
             // Stored only for non-invariant cultures.
-            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("FolderNameContainsAnIllegalCharacter"); }
+            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("FolderNameContainsAnIllegalCharacter", System.Globalization.CultureInfo.InvariantCulture); }
             return exception.AddMetadata<ProcessHelperUserException>();
         }
 
@@ -265,7 +265,7 @@ namespace PelneRex.Shared.Exceptions
             // arg0 is the name of the folder that clashes in the destination.
             var exception = new ProcessHelperUserException(string.Format(UserExceptions.ProcessHelper.FolderNamedAlreadyExistsInDestinationFolder, arg0)) {ExceptionCode = "Shared-ProcessHelper-110F29F6", ResourceKey = "FolderNamedAlreadyExistsInDestinationFolder", ResourceFileName = "ProcessHelper", ResourceGroupName = "Shared" };
             // Formatted with the same arg0.
-            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("FolderNamedAlreadyExistsInDestinationFolder"), arg0); }
+            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("FolderNamedAlreadyExistsInDestinationFolder", System.Globalization.CultureInfo.InvariantCulture), arg0); }
             return exception.AddMetadata<ProcessHelperUserException>();
         }
 
@@ -279,7 +279,7 @@ namespace PelneRex.Shared.Exceptions
             // not name the interaction.
             var exception = new ProcessHelperUserException(UserExceptions.ProcessHelper.InteractionIsATemplateAndCannotBeExecutedInProduction) {ExceptionCode = "Shared-ProcessHelper-C6C46C27", ResourceKey = "InteractionIsATemplateAndCannotBeExecutedInProduction", ResourceFileName = "ProcessHelper", ResourceGroupName = "Shared" };
             // Stored only for non-invariant cultures.
-            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("InteractionIsATemplateAndCannotBeExecutedInProduction"); }
+            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("InteractionIsATemplateAndCannotBeExecutedInProduction", System.Globalization.CultureInfo.InvariantCulture); }
             return exception.AddMetadata<ProcessHelperUserException>();
         }
 
@@ -293,7 +293,7 @@ namespace PelneRex.Shared.Exceptions
             // message.
             var exception = new ProcessHelperUserException(UserExceptions.ProcessHelper.InvalidAction) {ExceptionCode = "Shared-ProcessHelper-5769B233", ResourceKey = "InvalidAction", ResourceFileName = "ProcessHelper", ResourceGroupName = "Shared" };
             // Stored only for non-invariant cultures.
-            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("InvalidAction"); }
+            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("InvalidAction", System.Globalization.CultureInfo.InvariantCulture); }
             return exception.AddMetadata<ProcessHelperUserException>();
         }
 
@@ -307,7 +307,7 @@ namespace PelneRex.Shared.Exceptions
             // "Payroll run is not approved to execute in production mode."
             var exception = new ProcessHelperUserException(string.Format(UserExceptions.ProcessHelper.IsNotApprovedToExecuteInProductionMode, arg0)) {ExceptionCode = "Shared-ProcessHelper-A05AE347", ResourceKey = "IsNotApprovedToExecuteInProductionMode", ResourceFileName = "ProcessHelper", ResourceGroupName = "Shared" };
             // Formatted with the same arg0.
-            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("IsNotApprovedToExecuteInProductionMode"), arg0); }
+            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("IsNotApprovedToExecuteInProductionMode", System.Globalization.CultureInfo.InvariantCulture), arg0); }
             return exception.AddMetadata<ProcessHelperUserException>();
         }
 
@@ -321,7 +321,7 @@ namespace PelneRex.Shared.Exceptions
             // of their own.
             var exception = new ProcessHelperUserException(UserExceptions.ProcessHelper.ItemNotFound) {ExceptionCode = "Shared-ProcessHelper-F9F45D46", ResourceKey = "ItemNotFound", ResourceFileName = "ProcessHelper", ResourceGroupName = "Shared" };
             // Stored only for non-invariant cultures.
-            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("ItemNotFound"); }
+            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("ItemNotFound", System.Globalization.CultureInfo.InvariantCulture); }
             return exception.AddMetadata<ProcessHelperUserException>();
         }
 
@@ -335,7 +335,7 @@ namespace PelneRex.Shared.Exceptions
             // from FileNotFound.
             var exception = new ProcessHelperUserException(UserExceptions.ProcessHelper.NoCheckedOutFileFound) {ExceptionCode = "Shared-ProcessHelper-86E294A4", ResourceKey = "NoCheckedOutFileFound", ResourceFileName = "ProcessHelper", ResourceGroupName = "Shared" };
             // Stored only for non-invariant cultures.
-            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("NoCheckedOutFileFound"); }
+            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("NoCheckedOutFileFound", System.Globalization.CultureInfo.InvariantCulture); }
             return exception.AddMetadata<ProcessHelperUserException>();
         }
 
@@ -348,7 +348,7 @@ namespace PelneRex.Shared.Exceptions
             // The parent folder is gone from the system. No argument, so the folder is not named.
             var exception = new ProcessHelperUserException(UserExceptions.ProcessHelper.ParentFolderIsNotAvailableInSystem) {ExceptionCode = "Shared-ProcessHelper-33D237B4", ResourceKey = "ParentFolderIsNotAvailableInSystem", ResourceFileName = "ProcessHelper", ResourceGroupName = "Shared" };
             // Stored only for non-invariant cultures.
-            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("ParentFolderIsNotAvailableInSystem"); }
+            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("ParentFolderIsNotAvailableInSystem", System.Globalization.CultureInfo.InvariantCulture); }
             return exception.AddMetadata<ProcessHelperUserException>();
         }
 
@@ -362,7 +362,7 @@ namespace PelneRex.Shared.Exceptions
             // UnableToOverwriteAsItWillCauseACircularReference.
             var exception = new ProcessHelperUserException(UserExceptions.ProcessHelper.SavingTheFileWillResultInCircularFileDependencySaveWasCancelled) {ExceptionCode = "Shared-ProcessHelper-8D1C30B8", ResourceKey = "SavingTheFileWillResultInCircularFileDependencySaveWasCancelled", ResourceFileName = "ProcessHelper", ResourceGroupName = "Shared" };
             // Stored only for non-invariant cultures.
-            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("SavingTheFileWillResultInCircularFileDependencySaveWasCancelled"); }
+            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("SavingTheFileWillResultInCircularFileDependencySaveWasCancelled", System.Globalization.CultureInfo.InvariantCulture); }
             return exception.AddMetadata<ProcessHelperUserException>();
         }
 
@@ -376,7 +376,7 @@ namespace PelneRex.Shared.Exceptions
             // colon with no quotes.
             var exception = new ProcessHelperUserException(string.Format(UserExceptions.ProcessHelper.UnableToCopyFileAttachmentForFile, arg0)) {ExceptionCode = "Shared-ProcessHelper-642736CD", ResourceKey = "UnableToCopyFileAttachmentForFile", ResourceFileName = "ProcessHelper", ResourceGroupName = "Shared" };
             // Formatted with the same arg0.
-            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("UnableToCopyFileAttachmentForFile"), arg0); }
+            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("UnableToCopyFileAttachmentForFile", System.Globalization.CultureInfo.InvariantCulture), arg0); }
             return exception.AddMetadata<ProcessHelperUserException>();
         }
 
@@ -390,7 +390,7 @@ namespace PelneRex.Shared.Exceptions
             // has a separate code.
             var exception = new ProcessHelperUserException(string.Format(UserExceptions.ProcessHelper.UnableToDeleteAsItContainsOneOrMoreProductionWorkflows, arg0)) {ExceptionCode = "Shared-ProcessHelper-BC898E10", ResourceKey = "UnableToDeleteAsItContainsOneOrMoreProductionWorkflows", ResourceFileName = "ProcessHelper", ResourceGroupName = "Shared" };
             // Formatted with the same arg0.
-            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("UnableToDeleteAsItContainsOneOrMoreProductionWorkflows"), arg0); }
+            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("UnableToDeleteAsItContainsOneOrMoreProductionWorkflows", System.Globalization.CultureInfo.InvariantCulture), arg0); }
             return exception.AddMetadata<ProcessHelperUserException>();
         }
 
@@ -404,7 +404,7 @@ namespace PelneRex.Shared.Exceptions
             // ResourceKey string must both use this exact spelling.
             var exception = new ProcessHelperUserException(string.Format(UserExceptions.ProcessHelper.UnableToOverwrite0AsItContainsOneOrMoreProductionWorkflows, arg0)) {ExceptionCode = "Shared-ProcessHelper-57960630", ResourceKey = "UnableToOverwrite0AsItContainsOneOrMoreProductionWorkflows", ResourceFileName = "ProcessHelper", ResourceGroupName = "Shared" };
             // The lookup key carries the same "0" spelling as the ResourceKey above.
-            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("UnableToOverwrite0AsItContainsOneOrMoreProductionWorkflows"), arg0); }
+            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("UnableToOverwrite0AsItContainsOneOrMoreProductionWorkflows", System.Globalization.CultureInfo.InvariantCulture), arg0); }
             return exception.AddMetadata<ProcessHelperUserException>();
         }
 
@@ -418,7 +418,7 @@ namespace PelneRex.Shared.Exceptions
             // the file.
             var exception = new ProcessHelperUserException(string.Format(UserExceptions.ProcessHelper.UnableToOverwriteAsItContainsHistoricalResults, arg0)) {ExceptionCode = "Shared-ProcessHelper-16242467", ResourceKey = "UnableToOverwriteAsItContainsHistoricalResults", ResourceFileName = "ProcessHelper", ResourceGroupName = "Shared" };
             // Formatted with the same arg0.
-            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("UnableToOverwriteAsItContainsHistoricalResults"), arg0); }
+            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("UnableToOverwriteAsItContainsHistoricalResults", System.Globalization.CultureInfo.InvariantCulture), arg0); }
             return exception.AddMetadata<ProcessHelperUserException>();
         }
 
@@ -431,7 +431,7 @@ namespace PelneRex.Shared.Exceptions
             // arg0 names the file whose overwrite would create the cycle.
             var exception = new ProcessHelperUserException(string.Format(UserExceptions.ProcessHelper.UnableToOverwriteAsItWillCauseACircularReference, arg0)) {ExceptionCode = "Shared-ProcessHelper-F55846A8", ResourceKey = "UnableToOverwriteAsItWillCauseACircularReference", ResourceFileName = "ProcessHelper", ResourceGroupName = "Shared" };
             // Formatted with the same arg0.
-            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("UnableToOverwriteAsItWillCauseACircularReference"), arg0); }
+            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("UnableToOverwriteAsItWillCauseACircularReference", System.Globalization.CultureInfo.InvariantCulture), arg0); }
             return exception.AddMetadata<ProcessHelperUserException>();
         }
 
@@ -445,7 +445,7 @@ namespace PelneRex.Shared.Exceptions
             // next factory.
             var exception = new ProcessHelperUserException(string.Format(UserExceptions.ProcessHelper.YouCannotCopyFolderIntoDescendantFolder, arg0)) {ExceptionCode = "Shared-ProcessHelper-714A69CE", ResourceKey = "YouCannotCopyFolderIntoDescendantFolder", ResourceFileName = "ProcessHelper", ResourceGroupName = "Shared" };
             // Formatted with the same arg0.
-            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("YouCannotCopyFolderIntoDescendantFolder"), arg0); }
+            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("YouCannotCopyFolderIntoDescendantFolder", System.Globalization.CultureInfo.InvariantCulture), arg0); }
             return exception.AddMetadata<ProcessHelperUserException>();
         }
 
@@ -459,7 +459,7 @@ namespace PelneRex.Shared.Exceptions
             // own code.
             var exception = new ProcessHelperUserException(string.Format(UserExceptions.ProcessHelper.YouCannotCopyFolderIntoItself, arg0)) {ExceptionCode = "Shared-ProcessHelper-36C1B326", ResourceKey = "YouCannotCopyFolderIntoItself", ResourceFileName = "ProcessHelper", ResourceGroupName = "Shared" };
             // Formatted with the same arg0.
-            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("YouCannotCopyFolderIntoItself"), arg0); }
+            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("YouCannotCopyFolderIntoItself", System.Globalization.CultureInfo.InvariantCulture), arg0); }
             return exception.AddMetadata<ProcessHelperUserException>();
         }
 
@@ -472,7 +472,7 @@ namespace PelneRex.Shared.Exceptions
             // No argument, so the message does not name the file being moved.
             var exception = new ProcessHelperUserException(UserExceptions.ProcessHelper.YouCannotMoveFileToRootFolder) {ExceptionCode = "Shared-ProcessHelper-C6325AD4", ResourceKey = "YouCannotMoveFileToRootFolder", ResourceFileName = "ProcessHelper", ResourceGroupName = "Shared" };
             // Stored only for non-invariant cultures.
-            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("YouCannotMoveFileToRootFolder"); }
+            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("YouCannotMoveFileToRootFolder", System.Globalization.CultureInfo.InvariantCulture); }
             return exception.AddMetadata<ProcessHelperUserException>();
         }
 
@@ -485,7 +485,7 @@ namespace PelneRex.Shared.Exceptions
             // The move counterpart of YouCannotCopyFolderIntoDescendantFolder, with its own code.
             var exception = new ProcessHelperUserException(string.Format(UserExceptions.ProcessHelper.YouCannotMoveFolderIntoDescendantFolder, arg0)) {ExceptionCode = "Shared-ProcessHelper-7B8A2D52", ResourceKey = "YouCannotMoveFolderIntoDescendantFolder", ResourceFileName = "ProcessHelper", ResourceGroupName = "Shared" };
             // Formatted with the same arg0.
-            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("YouCannotMoveFolderIntoDescendantFolder"), arg0); }
+            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("YouCannotMoveFolderIntoDescendantFolder", System.Globalization.CultureInfo.InvariantCulture), arg0); }
             return exception.AddMetadata<ProcessHelperUserException>();
         }
 
@@ -498,7 +498,7 @@ namespace PelneRex.Shared.Exceptions
             // The move counterpart of YouCannotCopyFolderIntoItself.
             var exception = new ProcessHelperUserException(string.Format(UserExceptions.ProcessHelper.YouCannotMoveFolderIntoItself, arg0)) {ExceptionCode = "Shared-ProcessHelper-D2E1B8CA", ResourceKey = "YouCannotMoveFolderIntoItself", ResourceFileName = "ProcessHelper", ResourceGroupName = "Shared" };
             // Formatted with the same arg0.
-            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("YouCannotMoveFolderIntoItself"), arg0); }
+            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("YouCannotMoveFolderIntoItself", System.Globalization.CultureInfo.InvariantCulture), arg0); }
             return exception.AddMetadata<ProcessHelperUserException>();
         }
 
@@ -511,7 +511,7 @@ namespace PelneRex.Shared.Exceptions
             // No argument, so the message names neither the folder nor its parent.
             var exception = new ProcessHelperUserException(UserExceptions.ProcessHelper.YouCannotMoveFolderToTheFolderInWhichItCurrentlyExists) {ExceptionCode = "Shared-ProcessHelper-39D1BA80", ResourceKey = "YouCannotMoveFolderToTheFolderInWhichItCurrentlyExists", ResourceFileName = "ProcessHelper", ResourceGroupName = "Shared" };
             // Stored only for non-invariant cultures.
-            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("YouCannotMoveFolderToTheFolderInWhichItCurrentlyExists"); }
+            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("YouCannotMoveFolderToTheFolderInWhichItCurrentlyExists", System.Globalization.CultureInfo.InvariantCulture); }
             return exception.AddMetadata<ProcessHelperUserException>();
         }
 
@@ -525,7 +525,7 @@ namespace PelneRex.Shared.Exceptions
             // name.
             var exception = new ProcessHelperUserException(string.Format(UserExceptions.ProcessHelper.YouDoNotHavePermissionToMoveFileFromItsCurrentLocation, arg0)) {ExceptionCode = "Shared-ProcessHelper-F3D39DCE", ResourceKey = "YouDoNotHavePermissionToMoveFileFromItsCurrentLocation", ResourceFileName = "ProcessHelper", ResourceGroupName = "Shared" };
             // Formatted with the same arg0.
-            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("YouDoNotHavePermissionToMoveFileFromItsCurrentLocation"), arg0); }
+            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("YouDoNotHavePermissionToMoveFileFromItsCurrentLocation", System.Globalization.CultureInfo.InvariantCulture), arg0); }
             return exception.AddMetadata<ProcessHelperUserException>();
         }
 
@@ -538,7 +538,7 @@ namespace PelneRex.Shared.Exceptions
             // arg0 is the folder name, shown in quotes.
             var exception = new ProcessHelperUserException(string.Format(UserExceptions.ProcessHelper.YouDoNotHavePermissionToMoveFolderFromItsCurrentLocation, arg0)) {ExceptionCode = "Shared-ProcessHelper-E8715788", ResourceKey = "YouDoNotHavePermissionToMoveFolderFromItsCurrentLocation", ResourceFileName = "ProcessHelper", ResourceGroupName = "Shared" };
             // Formatted with the same arg0.
-            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("YouDoNotHavePermissionToMoveFolderFromItsCurrentLocation"), arg0); }
+            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("YouDoNotHavePermissionToMoveFolderFromItsCurrentLocation", System.Globalization.CultureInfo.InvariantCulture), arg0); }
             return exception.AddMetadata<ProcessHelperUserException>();
         }
 
@@ -552,7 +552,7 @@ namespace PelneRex.Shared.Exceptions
             // YouDoNotHavePermissionToMoveFolderFromItsCurrentLocation.
             var exception = new ProcessHelperUserException(string.Format(UserExceptions.ProcessHelper.YouDoNotHavePermissionToMoveFolderFromRootFolder, arg0)) {ExceptionCode = "Shared-ProcessHelper-1DF761BC", ResourceKey = "YouDoNotHavePermissionToMoveFolderFromRootFolder", ResourceFileName = "ProcessHelper", ResourceGroupName = "Shared" };
             // Formatted with the same arg0.
-            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("YouDoNotHavePermissionToMoveFolderFromRootFolder"), arg0); }
+            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = string.Format(UserExceptions.ProcessHelper.ResourceManager.GetString("YouDoNotHavePermissionToMoveFolderFromRootFolder", System.Globalization.CultureInfo.InvariantCulture), arg0); }
             return exception.AddMetadata<ProcessHelperUserException>();
         }
 
@@ -565,7 +565,7 @@ namespace PelneRex.Shared.Exceptions
             // The catch-all permission refusal. It names neither the task nor the item.
             var exception = new ProcessHelperUserException(UserExceptions.ProcessHelper.YouDoNotHavePermissionToPerformThisTask) {ExceptionCode = "Shared-ProcessHelper-76261C8D", ResourceKey = "YouDoNotHavePermissionToPerformThisTask", ResourceFileName = "ProcessHelper", ResourceGroupName = "Shared" };
             // Stored only for non-invariant cultures.
-            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("YouDoNotHavePermissionToPerformThisTask"); }
+            if (!UserExceptions.ProcessHelper.Culture.IsInvariantUICulture()) { exception.InvariantMessage = UserExceptions.ProcessHelper.ResourceManager.GetString("YouDoNotHavePermissionToPerformThisTask", System.Globalization.CultureInfo.InvariantCulture); }
             return exception.AddMetadata<ProcessHelperUserException>();
         }
     }

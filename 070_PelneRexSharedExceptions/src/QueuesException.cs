@@ -70,7 +70,7 @@ namespace PelneRex.Shared.Exceptions
             // Message.
             if(!ExceptionExtensions.IsInvariantUICulture(PelneRexExceptions.Queues.Culture))
             {
-                exception0.InvariantMessage = PelneRexExceptions.Queues.ResourceManager.GetString("UnableToReadFromQueuePleaseCheckQueuePathIsCorrect");
+                exception0.InvariantMessage = PelneRexExceptions.Queues.ResourceManager.GetString("UnableToReadFromQueuePleaseCheckQueuePathIsCorrect", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception0.AddMetadata<QueuesException>();
         }

@@ -69,9 +69,9 @@ namespace PelneRex.Shared.Exceptions {
             // The invariant text is looked up only when the resource culture is not the invariant
             // UI culture. Otherwise Message already holds it and InvariantMessage stays unset.
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.SelectionRules.Culture)){
-                // GetString is called with no culture argument. The key must match the ResourceKey
+                // GetString is called with the invariant culture. The key must match the ResourceKey
                 // set above, or the invariant text comes from a different entry.
-                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.SelectionRules.ResourceManager.GetString("DatabaseRuleIsNotCompatibleWithDatabaseObjects");
+                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.SelectionRules.ResourceManager.GetString("DatabaseRuleIsNotCompatibleWithDatabaseObjects", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<SelectionRulesException>();
         }
@@ -86,7 +86,7 @@ namespace PelneRex.Shared.Exceptions {
                 ResourceGroupName = "Shared",
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.SelectionRules.Culture)){
-                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.SelectionRules.ResourceManager.GetString("ImporterHasNotBeenInitialized");
+                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.SelectionRules.ResourceManager.GetString("ImporterHasNotBeenInitialized", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<SelectionRulesException>();
         }
@@ -101,7 +101,7 @@ namespace PelneRex.Shared.Exceptions {
                 ResourceGroupName = "Shared",
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.SelectionRules.Culture)){
-                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.SelectionRules.ResourceManager.GetString("NoAuxiliaryJoinKeysFound");
+                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.SelectionRules.ResourceManager.GetString("NoAuxiliaryJoinKeysFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<SelectionRulesException>();
         }

@@ -69,7 +69,7 @@ namespace PelneRex.Shared.Exceptions {
                 // The invariant template is formatted with the same arg0, so both texts describe
                 // the same item. A template with braces that do not match its arguments throws
                 // FormatException here, before the exception is returned.
-                exception.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Serialization.ResourceManager.GetString("ConfigurationItemExistsButDoesnotSupportIPagePartConfigurationValueItem"), arg0);
+                exception.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Serialization.ResourceManager.GetString("ConfigurationItemExistsButDoesnotSupportIPagePartConfigurationValueItem", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<SerializationException>();
         }
@@ -86,7 +86,7 @@ namespace PelneRex.Shared.Exceptions {
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Serialization.Culture)){
                 // This does the same formatting as the localized message above, using the
                 // invariant template and the same single argument.
-                exception.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Serialization.ResourceManager.GetString("ConfigurationItemExistsButIsNotSimpleItem"), arg0);
+                exception.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Serialization.ResourceManager.GetString("ConfigurationItemExistsButIsNotSimpleItem", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<SerializationException>();
         }
@@ -102,7 +102,7 @@ namespace PelneRex.Shared.Exceptions {
             };
             // Only the invariant lookup is needed here, because this message takes no arguments.
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Serialization.Culture)){
-                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Serialization.ResourceManager.GetString("TypeMismatchWithDeserializedObject");
+                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.Serialization.ResourceManager.GetString("TypeMismatchWithDeserializedObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<SerializationException>();
         }

@@ -87,7 +87,7 @@ namespace PelneRex.Shared.Exceptions
                 // for the message. The literal must stay identical to the property name and to
                 // ResourceKey above, or GetString finds nothing. string.Format throws
                 // ArgumentNullException when the format it receives is null.
-                instance.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("ThereIsAlreadyFolderCalledThatYouDoNotHavePermissionToRead"), arg0);    
+                instance.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("ThereIsAlreadyFolderCalledThatYouDoNotHavePermissionToRead", System.Globalization.CultureInfo.InvariantCulture), arg0);    
             }
             // AddMetadata is the last step, so it sees the final ExceptionCode, ResourceKey and
             // InvariantMessage. If it is moved above the initializer or the culture branch, it
@@ -104,7 +104,7 @@ namespace PelneRex.Shared.Exceptions
             var instance = new FilePermissionUserException(message) { ExceptionCode = "Shared-FilePermission-F7C81016", ResourceKey = "YouCannotDeleteFolderAsItIsNotEmpty", ResourceFileName = "FilePermission", ResourceGroupName = "Shared" };
             if (PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.Culture.IsInvariantUICulture() == false)
             {
-                instance.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouCannotDeleteFolderAsItIsNotEmpty"), arg0);    
+                instance.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouCannotDeleteFolderAsItIsNotEmpty", System.Globalization.CultureInfo.InvariantCulture), arg0);    
             }
             return instance.AddMetadata<FilePermissionUserException>();
         }
@@ -116,7 +116,7 @@ namespace PelneRex.Shared.Exceptions
             var instance = new FilePermissionUserException(message) { ExceptionCode = "Shared-FilePermission-506010DB", ResourceKey = "YouDoNotHavePermissionToAccessThisFolder", ResourceFileName = "FilePermission", ResourceGroupName = "Shared" };
             if (PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.Culture.IsInvariantUICulture() == false)
             {
-                instance.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToAccessThisFolder"), arg0);    
+                instance.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToAccessThisFolder", System.Globalization.CultureInfo.InvariantCulture), arg0);    
             }
             return instance.AddMetadata<FilePermissionUserException>();
         }
@@ -128,7 +128,7 @@ namespace PelneRex.Shared.Exceptions
             var instance = new FilePermissionUserException(message) { ExceptionCode = "Shared-FilePermission-216E38A7", ResourceKey = "YouDoNotHavePermissionToCopyItemsToThisFolder", ResourceFileName = "FilePermission", ResourceGroupName = "Shared" };
             if (PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.Culture.IsInvariantUICulture() == false)
             {
-                instance.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToCopyItemsToThisFolder"), arg0);    
+                instance.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToCopyItemsToThisFolder", System.Globalization.CultureInfo.InvariantCulture), arg0);    
             }
             return instance.AddMetadata<FilePermissionUserException>();
         }
@@ -140,7 +140,7 @@ namespace PelneRex.Shared.Exceptions
             var instance = new FilePermissionUserException(message) { ExceptionCode = "Shared-FilePermission-EF1EE559", ResourceKey = "YouDoNotHavePermissionToCopyToThisFolder", ResourceFileName = "FilePermission", ResourceGroupName = "Shared" };
             if (PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.Culture.IsInvariantUICulture() == false)
             {
-                instance.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToCopyToThisFolder"), arg0);    
+                instance.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToCopyToThisFolder", System.Globalization.CultureInfo.InvariantCulture), arg0);    
             }
             return instance.AddMetadata<FilePermissionUserException>();
         }
@@ -152,7 +152,7 @@ namespace PelneRex.Shared.Exceptions
             var instance = new FilePermissionUserException(message) { ExceptionCode = "Shared-FilePermission-998CCC94", ResourceKey = "YouDoNotHavePermissionToDeleteThisFile", ResourceFileName = "FilePermission", ResourceGroupName = "Shared" };
             if (PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.Culture.IsInvariantUICulture() == false)
             {
-                instance.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToDeleteThisFile"), arg0);    
+                instance.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToDeleteThisFile", System.Globalization.CultureInfo.InvariantCulture), arg0);    
             }
             return instance.AddMetadata<FilePermissionUserException>();
         }
@@ -164,7 +164,7 @@ namespace PelneRex.Shared.Exceptions
             var instance = new FilePermissionUserException(message) { ExceptionCode = "Shared-FilePermission-6A72F94E", ResourceKey = "YouDoNotHavePermissionToDeleteThisFolder", ResourceFileName = "FilePermission", ResourceGroupName = "Shared" };
             if (PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.Culture.IsInvariantUICulture() == false)
             {
-                instance.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToDeleteThisFolder"), arg0);    
+                instance.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToDeleteThisFolder", System.Globalization.CultureInfo.InvariantCulture), arg0);    
             }
             return instance.AddMetadata<FilePermissionUserException>();
         }
@@ -180,7 +180,7 @@ namespace PelneRex.Shared.Exceptions
             var instance = new FilePermissionUserException(message) { ExceptionCode = "Shared-FilePermission-1DB81A3", ResourceKey = "YouDoNotHavePermissionToModifyThisFile", ResourceFileName = "FilePermission", ResourceGroupName = "Shared" };
             if (PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.Culture.IsInvariantUICulture() == false)
             {
-                instance.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToModifyThisFile"), arg0);    
+                instance.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToModifyThisFile", System.Globalization.CultureInfo.InvariantCulture), arg0);    
             }
             return instance.AddMetadata<FilePermissionUserException>();
         }
@@ -192,7 +192,7 @@ namespace PelneRex.Shared.Exceptions
             var instance = new FilePermissionUserException(message) { ExceptionCode = "Shared-FilePermission-52ADBB1F", ResourceKey = "YouDoNotHavePermissionToModifyThisFolder", ResourceFileName = "FilePermission", ResourceGroupName = "Shared" };
             if (PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.Culture.IsInvariantUICulture() == false)
             {
-                instance.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToModifyThisFolder"), arg0);    
+                instance.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToModifyThisFolder", System.Globalization.CultureInfo.InvariantCulture), arg0);    
             }
             return instance.AddMetadata<FilePermissionUserException>();
         }
@@ -204,7 +204,7 @@ namespace PelneRex.Shared.Exceptions
             var instance = new FilePermissionUserException(message) { ExceptionCode = "Shared-FilePermission-4B357EAB", ResourceKey = "YouDoNotHavePermissionToMoveItemsToThisFolder", ResourceFileName = "FilePermission", ResourceGroupName = "Shared" };
             if (PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.Culture.IsInvariantUICulture() == false)
             {
-                instance.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToMoveItemsToThisFolder"), arg0);    
+                instance.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToMoveItemsToThisFolder", System.Globalization.CultureInfo.InvariantCulture), arg0);    
             }
             return instance.AddMetadata<FilePermissionUserException>();
         }
@@ -216,7 +216,7 @@ namespace PelneRex.Shared.Exceptions
             var instance = new FilePermissionUserException(message) { ExceptionCode = "Shared-FilePermission-D0941367", ResourceKey = "YouDoNotHavePermissionToRestoreIntoThisFolder", ResourceFileName = "FilePermission", ResourceGroupName = "Shared" };
             if (PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.Culture.IsInvariantUICulture() == false)
             {
-                instance.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToRestoreIntoThisFolder"), arg0);    
+                instance.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToRestoreIntoThisFolder", System.Globalization.CultureInfo.InvariantCulture), arg0);    
             }
             return instance.AddMetadata<FilePermissionUserException>();
         }
@@ -228,7 +228,7 @@ namespace PelneRex.Shared.Exceptions
             var instance = new FilePermissionUserException(message) { ExceptionCode = "Shared-FilePermission-70A7C13B", ResourceKey = "YouDoNotHavePermissionToRestoreThisFile", ResourceFileName = "FilePermission", ResourceGroupName = "Shared" };
             if (PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.Culture.IsInvariantUICulture() == false)
             {
-                instance.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToRestoreThisFile"), arg0);    
+                instance.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToRestoreThisFile", System.Globalization.CultureInfo.InvariantCulture), arg0);    
             }
             return instance.AddMetadata<FilePermissionUserException>();
         }
@@ -240,7 +240,7 @@ namespace PelneRex.Shared.Exceptions
             var instance = new FilePermissionUserException(message) { ExceptionCode = "Shared-FilePermission-B7F98429", ResourceKey = "YouDoNotHavePermissionToSaveToThisFolder", ResourceFileName = "FilePermission", ResourceGroupName = "Shared" };
             if (PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.Culture.IsInvariantUICulture() == false)
             {
-                instance.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToSaveToThisFolder"), arg0);    
+                instance.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToSaveToThisFolder", System.Globalization.CultureInfo.InvariantCulture), arg0);    
             }
             return instance.AddMetadata<FilePermissionUserException>();
         }
@@ -252,7 +252,7 @@ namespace PelneRex.Shared.Exceptions
             var instance = new FilePermissionUserException(message) { ExceptionCode = "Shared-FilePermission-92E9B0C6", ResourceKey = "YouDoNotHavePermissionToUpdateThisFile", ResourceFileName = "FilePermission", ResourceGroupName = "Shared" };
             if (PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.Culture.IsInvariantUICulture() == false)
             {
-                instance.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToUpdateThisFile"), arg0);    
+                instance.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToUpdateThisFile", System.Globalization.CultureInfo.InvariantCulture), arg0);    
             }
             return instance.AddMetadata<FilePermissionUserException>();
         }
@@ -264,7 +264,7 @@ namespace PelneRex.Shared.Exceptions
             var instance = new FilePermissionUserException(message) { ExceptionCode = "Shared-FilePermission-F52EE76C", ResourceKey = "YouDoNotHavePermissionToUpdateThisFolder", ResourceFileName = "FilePermission", ResourceGroupName = "Shared" };
             if (PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.Culture.IsInvariantUICulture() == false)
             {
-                instance.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToUpdateThisFolder"), arg0);    
+                instance.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToUpdateThisFolder", System.Globalization.CultureInfo.InvariantCulture), arg0);    
             }
             return instance.AddMetadata<FilePermissionUserException>();
         }
@@ -276,7 +276,7 @@ namespace PelneRex.Shared.Exceptions
             var instance = new FilePermissionUserException(message) { ExceptionCode = "Shared-FilePermission-CD315AE2", ResourceKey = "YouDoNotHavePermissionToViewThisFile", ResourceFileName = "FilePermission", ResourceGroupName = "Shared" };
             if (PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.Culture.IsInvariantUICulture() == false)
             {
-                instance.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToViewThisFile"), arg0);    
+                instance.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToViewThisFile", System.Globalization.CultureInfo.InvariantCulture), arg0);    
             }
             return instance.AddMetadata<FilePermissionUserException>();
         }
@@ -288,7 +288,7 @@ namespace PelneRex.Shared.Exceptions
             var instance = new FilePermissionUserException(message) { ExceptionCode = "Shared-FilePermission-436FD2D0", ResourceKey = "YouDoNotHavePermissionToViewThisFolder", ResourceFileName = "FilePermission", ResourceGroupName = "Shared" };
             if (PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.Culture.IsInvariantUICulture() == false)
             {
-                instance.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToViewThisFolder"), arg0);    
+                instance.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToViewThisFolder", System.Globalization.CultureInfo.InvariantCulture), arg0);    
             }
             return instance.AddMetadata<FilePermissionUserException>();
         }
@@ -300,7 +300,7 @@ namespace PelneRex.Shared.Exceptions
             var instance = new FilePermissionUserException(message) { ExceptionCode = "Shared-FilePermission-DAED5DD5", ResourceKey = "YouDoNotHavePermissionToWriteToThisFile", ResourceFileName = "FilePermission", ResourceGroupName = "Shared" };
             if (PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.Culture.IsInvariantUICulture() == false)
             {
-                instance.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToWriteToThisFile"), arg0);    
+                instance.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToWriteToThisFile", System.Globalization.CultureInfo.InvariantCulture), arg0);    
             }
             return instance.AddMetadata<FilePermissionUserException>();
         }
@@ -312,7 +312,7 @@ namespace PelneRex.Shared.Exceptions
             var instance = new FilePermissionUserException(message) { ExceptionCode = "Shared-FilePermission-CBA0FA91", ResourceKey = "YouDoNotHavePermissionToWriteToThisFolder", ResourceFileName = "FilePermission", ResourceGroupName = "Shared" };
             if (PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.Culture.IsInvariantUICulture() == false)
             {
-                instance.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToWriteToThisFolder"), arg0);    
+                instance.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FilePermission.ResourceManager.GetString("YouDoNotHavePermissionToWriteToThisFolder", System.Globalization.CultureInfo.InvariantCulture), arg0);    
             }
             return instance.AddMetadata<FilePermissionUserException>();
         }
@@ -379,7 +379,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // This is the same key-string lookup as elsewhere, with no formatting. The literal
                 // must match the property name used for the message.
-                instance.InvariantMessage = (PelneRex.Shared.Exceptions.Globalization.UserExceptions.FSINotFound.ResourceManager.GetString("DetailsNoLongerAvailableFileMayHaveBeenDeleted"));    
+                instance.InvariantMessage = (PelneRex.Shared.Exceptions.Globalization.UserExceptions.FSINotFound.ResourceManager.GetString("DetailsNoLongerAvailableFileMayHaveBeenDeleted", System.Globalization.CultureInfo.InvariantCulture));    
             }
             return instance.AddMetadata<FSINotFoundUserException>();
         }
@@ -391,7 +391,7 @@ namespace PelneRex.Shared.Exceptions
             var instance = new FSINotFoundUserException(message) { ExceptionCode = "Shared-FSINotFound-F45FBF52", ResourceKey = "FileNoLongerExists", ResourceFileName = "FSINotFound", ResourceGroupName = "Shared" };
             if (PelneRex.Shared.Exceptions.Globalization.UserExceptions.FSINotFound.Culture.IsInvariantUICulture() == false)
             {
-                instance.InvariantMessage = (PelneRex.Shared.Exceptions.Globalization.UserExceptions.FSINotFound.ResourceManager.GetString("FileNoLongerExists"));    
+                instance.InvariantMessage = (PelneRex.Shared.Exceptions.Globalization.UserExceptions.FSINotFound.ResourceManager.GetString("FileNoLongerExists", System.Globalization.CultureInfo.InvariantCulture));    
             }
             return instance.AddMetadata<FSINotFoundUserException>();
         }
@@ -411,7 +411,7 @@ namespace PelneRex.Shared.Exceptions
             {
                 // The same arg0 is formatted into both texts, so the two messages carry identical
                 // inserted values.
-                instance.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FSINotFound.ResourceManager.GetString("FileNotFoundUID"), arg0);    
+                instance.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.UserExceptions.FSINotFound.ResourceManager.GetString("FileNotFoundUID", System.Globalization.CultureInfo.InvariantCulture), arg0);    
             }
             // AddMetadata stays last, so the metadata reflects the final code, key and
             // InvariantMessage.

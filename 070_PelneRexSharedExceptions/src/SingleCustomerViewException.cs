@@ -67,7 +67,7 @@ namespace PelneRex.Shared.Exceptions {
                 ResourceGroupName = "Shared",
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.SingleCustomerView.Culture)){
-                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.SingleCustomerView.ResourceManager.GetString("CustomerViewDoesNotContainAnAudienceDefinition");
+                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.SingleCustomerView.ResourceManager.GetString("CustomerViewDoesNotContainAnAudienceDefinition", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<SingleCustomerViewException>();
         }
@@ -82,7 +82,7 @@ namespace PelneRex.Shared.Exceptions {
                 ResourceGroupName = "Shared",
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.SingleCustomerView.Culture)){
-                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.SingleCustomerView.ResourceManager.GetString("CustomerViewNotFound");
+                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.SingleCustomerView.ResourceManager.GetString("CustomerViewNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<SingleCustomerViewException>();
         }
@@ -103,7 +103,7 @@ namespace PelneRex.Shared.Exceptions {
             // The invariant message is filled in only when the resource culture differs from the
             // invariant UI culture.
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.SingleCustomerView.Culture)){
-                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.SingleCustomerView.ResourceManager.GetString("DatabaseConnectionDetailsNotLoaded");
+                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.SingleCustomerView.ResourceManager.GetString("DatabaseConnectionDetailsNotLoaded", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<SingleCustomerViewException>();
         }
@@ -118,7 +118,7 @@ namespace PelneRex.Shared.Exceptions {
                 ResourceGroupName = "Shared",
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.SingleCustomerView.Culture)){
-                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.SingleCustomerView.ResourceManager.GetString("NoAudienceDefinitionHasBeenConfigured");
+                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.SingleCustomerView.ResourceManager.GetString("NoAudienceDefinitionHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<SingleCustomerViewException>();
         }
@@ -133,7 +133,7 @@ namespace PelneRex.Shared.Exceptions {
                 ResourceGroupName = "Shared",
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.SingleCustomerView.Culture)){
-                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.SingleCustomerView.ResourceManager.GetString("NoNoSQLOfferHistoryDefinitionHasBeenConfigured");
+                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.SingleCustomerView.ResourceManager.GetString("NoNoSQLOfferHistoryDefinitionHasBeenConfigured", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<SingleCustomerViewException>();
         }
@@ -148,7 +148,7 @@ namespace PelneRex.Shared.Exceptions {
                 ResourceGroupName = "Shared",
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.SingleCustomerView.Culture)){
-                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.SingleCustomerView.ResourceManager.GetString("NoSearchArgumentsProvided");
+                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.SingleCustomerView.ResourceManager.GetString("NoSearchArgumentsProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<SingleCustomerViewException>();
         }
@@ -167,7 +167,7 @@ namespace PelneRex.Shared.Exceptions {
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.SingleCustomerView.Culture)){
                 // This formats the invariant template with the same arg0 and arg1 as the localized
                 // message. A template that asks for an index beyond 1 throws FormatException.
-                exception.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.SingleCustomerView.ResourceManager.GetString("OperatorIsNotCurrentlySupportedWithDataType"), arg0, arg1);
+                exception.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.SingleCustomerView.ResourceManager.GetString("OperatorIsNotCurrentlySupportedWithDataType", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             return exception.AddMetadata<SingleCustomerViewException>();
         }
@@ -188,7 +188,7 @@ namespace PelneRex.Shared.Exceptions {
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.SingleCustomerView.Culture)){
                 // GetString must use exactly the same key as ResourceKey. A key that is not in the
                 // resources makes GetString return null, which leaves InvariantMessage null.
-                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.SingleCustomerView.ResourceManager.GetString("RealtimeMasterkeyOverrideShouldBeAParameterAttributeCreatedFromTheDocumentDefinitionAssociatedWithTheViewSOfferHistoryDBDefinition");
+                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.SingleCustomerView.ResourceManager.GetString("RealtimeMasterkeyOverrideShouldBeAParameterAttributeCreatedFromTheDocumentDefinitionAssociatedWithTheViewSOfferHistoryDBDefinition", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<SingleCustomerViewException>();
         }
@@ -203,7 +203,7 @@ namespace PelneRex.Shared.Exceptions {
                 ResourceGroupName = "Shared",
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.SingleCustomerView.Culture)){
-                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.SingleCustomerView.ResourceManager.GetString("SearchableAttributeGroupNotFound");
+                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.SingleCustomerView.ResourceManager.GetString("SearchableAttributeGroupNotFound", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<SingleCustomerViewException>();
         }
@@ -222,7 +222,7 @@ namespace PelneRex.Shared.Exceptions {
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.SingleCustomerView.Culture)){
                 // This applies the same formatting as the message above, so both texts name the
                 // same operator value.
-                exception.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.SingleCustomerView.ResourceManager.GetString("TheOperatorIsNotCurrentlySupported"), arg0);
+                exception.InvariantMessage = string.Format(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.SingleCustomerView.ResourceManager.GetString("TheOperatorIsNotCurrentlySupported", System.Globalization.CultureInfo.InvariantCulture), arg0);
             }
             return exception.AddMetadata<SingleCustomerViewException>();
         }
@@ -241,7 +241,7 @@ namespace PelneRex.Shared.Exceptions {
                 ResourceGroupName = "Shared",
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.SingleCustomerView.Culture)){
-                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.SingleCustomerView.ResourceManager.GetString("UnableToParseValueToBoolean");
+                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.SingleCustomerView.ResourceManager.GetString("UnableToParseValueToBoolean", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<SingleCustomerViewException>();
         }
@@ -259,7 +259,7 @@ namespace PelneRex.Shared.Exceptions {
                 ResourceGroupName = "Shared",
             };
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.SingleCustomerView.Culture)){
-                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.SingleCustomerView.ResourceManager.GetString("UnableToParseValueToDatetime");
+                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.SingleCustomerView.ResourceManager.GetString("UnableToParseValueToDatetime", System.Globalization.CultureInfo.InvariantCulture);
             }
             return exception.AddMetadata<SingleCustomerViewException>();
         }

@@ -65,7 +65,7 @@ namespace PelneRex.Shared.Exceptions {
             // The invariant text is added only when the TaskManager resource culture is not the
             // invariant UI culture.
             if (!ExceptionExtensions.IsInvariantUICulture(PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.TaskManager.Culture)){
-                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.TaskManager.ResourceManager.GetString("NoWorkflowCommandHandlerHasBeenRegistered");
+                exception.InvariantMessage = PelneRex.Shared.Exceptions.Globalization.PelneRexExceptions.TaskManager.ResourceManager.GetString("NoWorkflowCommandHandlerHasBeenRegistered", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata runs after every field is set, so the metadata it adds sees the final
             // code and messages.

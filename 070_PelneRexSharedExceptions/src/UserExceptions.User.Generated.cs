@@ -68,7 +68,7 @@ namespace PelneRex.Shared.Exceptions
 
     if (!User.Culture.IsInvariantUICulture())
     {
-      userException.InvariantMessage = User.ResourceManager.GetString("NewMessageCannotHaveAnExpiryDateInThePast");
+      userException.InvariantMessage = User.ResourceManager.GetString("NewMessageCannotHaveAnExpiryDateInThePast", System.Globalization.CultureInfo.InvariantCulture);
     }
 
     return userException.AddMetadata<UserException>();
@@ -88,7 +88,7 @@ namespace PelneRex.Shared.Exceptions
 
     if (!User.Culture.IsInvariantUICulture())
     {
-      userException.InvariantMessage = User.ResourceManager.GetString("ParentFolderIsNotAvailable");
+      userException.InvariantMessage = User.ResourceManager.GetString("ParentFolderIsNotAvailable", System.Globalization.CultureInfo.InvariantCulture);
     }
 
     return userException.AddMetadata<UserException>();

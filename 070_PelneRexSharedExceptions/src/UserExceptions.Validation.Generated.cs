@@ -67,7 +67,7 @@ namespace PelneRex.Shared.Exceptions
 
     if (!Validation.Culture.IsInvariantUICulture())
     {
-      userException.InvariantMessage = Validation.ResourceManager.GetString("DataProjectConfigurationIsNotValid");
+      userException.InvariantMessage = Validation.ResourceManager.GetString("DataProjectConfigurationIsNotValid", System.Globalization.CultureInfo.InvariantCulture);
     }
 
     return userException.AddMetadata<ValidationUserException>();

@@ -79,7 +79,7 @@ namespace PelneRex.Shared.Exceptions
             var exception = new WorkflowInteractionException(message) { ExceptionCode = "Shared-WorkflowInteraction-DCD5AA1D", ResourceKey = "DataWorkflowNotFoundInTable", ResourceFileName = "WorkflowInteraction", ResourceGroupName = "Shared" };
             // InvariantMessage is filled only when the culture is not invariant. Otherwise Message
             // already holds that text.
-            if (!( PelneRexExceptions.WorkflowInteraction.Culture.IsInvariantUICulture() )) { exception.InvariantMessage = PelneRexExceptions.WorkflowInteraction.ResourceManager.GetString("DataWorkflowNotFoundInTable"); }
+            if (!( PelneRexExceptions.WorkflowInteraction.Culture.IsInvariantUICulture() )) { exception.InvariantMessage = PelneRexExceptions.WorkflowInteraction.ResourceManager.GetString("DataWorkflowNotFoundInTable", System.Globalization.CultureInfo.InvariantCulture); }
             return exception.AddMetadata<WorkflowInteractionException>();
         }
 
@@ -92,7 +92,7 @@ namespace PelneRex.Shared.Exceptions
             var exception = new WorkflowInteractionException(message) { ExceptionCode = "Shared-WorkflowInteraction-2274A15A", ResourceKey = "InitialiseDataWorkflowActivityName", ResourceFileName = "WorkflowInteraction", ResourceGroupName = "Shared" };
             // The invariant lookup uses the same key and argument as the localized text, so both
             // messages carry the same value.
-            if (!( PelneRexExceptions.WorkflowInteraction.Culture.IsInvariantUICulture() )) { exception.InvariantMessage = string.Format(PelneRexExceptions.WorkflowInteraction.ResourceManager.GetString("InitialiseDataWorkflowActivityName"), arg0); }
+            if (!( PelneRexExceptions.WorkflowInteraction.Culture.IsInvariantUICulture() )) { exception.InvariantMessage = string.Format(PelneRexExceptions.WorkflowInteraction.ResourceManager.GetString("InitialiseDataWorkflowActivityName", System.Globalization.CultureInfo.InvariantCulture), arg0); }
             return exception.AddMetadata<WorkflowInteractionException>();
         }
 
@@ -101,7 +101,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var message = PelneRexExceptions.WorkflowInteraction.InterimResultsReturnedAsNull;
             var exception = new WorkflowInteractionException(message) { ExceptionCode = "Shared-WorkflowInteraction-6F7A8A3E", ResourceKey = "InterimResultsReturnedAsNull", ResourceFileName = "WorkflowInteraction", ResourceGroupName = "Shared" };
-            if (!( PelneRexExceptions.WorkflowInteraction.Culture.IsInvariantUICulture() )) { exception.InvariantMessage = PelneRexExceptions.WorkflowInteraction.ResourceManager.GetString("InterimResultsReturnedAsNull"); }
+            if (!( PelneRexExceptions.WorkflowInteraction.Culture.IsInvariantUICulture() )) { exception.InvariantMessage = PelneRexExceptions.WorkflowInteraction.ResourceManager.GetString("InterimResultsReturnedAsNull", System.Globalization.CultureInfo.InvariantCulture); }
             return exception.AddMetadata<WorkflowInteractionException>();
         }
 
@@ -114,7 +114,7 @@ namespace PelneRex.Shared.Exceptions
         {
             var message = PelneRexExceptions.WorkflowInteraction.NoReportingMetricsProvided;
             var exception = new WorkflowInteractionException(message) { ExceptionCode = "Shared-WorkflowInteraction-95B7C23", ResourceKey = "NoReportingMetricsProvided", ResourceFileName = "WorkflowInteraction", ResourceGroupName = "Shared" };
-            if (!( PelneRexExceptions.WorkflowInteraction.Culture.IsInvariantUICulture() )) { exception.InvariantMessage = PelneRexExceptions.WorkflowInteraction.ResourceManager.GetString("NoReportingMetricsProvided"); }
+            if (!( PelneRexExceptions.WorkflowInteraction.Culture.IsInvariantUICulture() )) { exception.InvariantMessage = PelneRexExceptions.WorkflowInteraction.ResourceManager.GetString("NoReportingMetricsProvided", System.Globalization.CultureInfo.InvariantCulture); }
             return exception.AddMetadata<WorkflowInteractionException>();
         }
 
@@ -129,7 +129,7 @@ namespace PelneRex.Shared.Exceptions
             var exception = new WorkflowInteractionException(message) { ExceptionCode = "Shared-WorkflowInteraction-65AC451", ResourceKey = "WorkflowHostIDNotFound", ResourceFileName = "WorkflowInteraction", ResourceGroupName = "Shared" };
             // The resource key string here has to stay in step with the ResourceKey assigned on
             // the line above.
-            if (!( PelneRexExceptions.WorkflowInteraction.Culture.IsInvariantUICulture() )) { exception.InvariantMessage = string.Format(PelneRexExceptions.WorkflowInteraction.ResourceManager.GetString("WorkflowHostIDNotFound"), arg0); }
+            if (!( PelneRexExceptions.WorkflowInteraction.Culture.IsInvariantUICulture() )) { exception.InvariantMessage = string.Format(PelneRexExceptions.WorkflowInteraction.ResourceManager.GetString("WorkflowHostIDNotFound", System.Globalization.CultureInfo.InvariantCulture), arg0); }
             return exception.AddMetadata<WorkflowInteractionException>();
         }
     }
