@@ -121,6 +121,8 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.WindowsServices
                             LogErrorMessage("Service '{0}' is not installed", serviceName);
                         }
                     }
+
+                    CompletedStepCount++;
                 }
                 LogInfoMessage("Completed");
             }
