@@ -25,6 +25,7 @@ namespace PelneRex.Resonance.ClusterShared.ClientJobs.Prerequisites
 
 		public override void Execute()
 		{
+			PrincipalContext principalContext = null;
 			try
 			{
 				var credentialsPassValidation = false;
@@ -32,7 +33,7 @@ namespace PelneRex.Resonance.ClusterShared.ClientJobs.Prerequisites
 
 				if (ConfigurationParameters.IsUsingCustomServiceCredentials)
 				{
-					PrincipalContext principalContext = null;
+					principalContext = null;
 					// Domain context is tried first; a machine not joined to a domain throws here
 					// and falls back to the local machine context.
 					try
@@ -57,7 +58,8 @@ namespace PelneRex.Resonance.ClusterShared.ClientJobs.Prerequisites
 					// failure message below is logged too.
 					if (principalContext != null)
 					{
-						using (principalContext)
+						// The context stays open until the job ends, so the user principal found
+						// here can still be tested for membership below.
 						{
 							string customUsername = ConfigurationParameters.ServiceCredentialsUsernameStandardized;
 							string customPassword = ConfigurationParameters.ServiceCredentialsPassword ?? string.Empty;
@@ -207,6 +209,10 @@ namespace PelneRex.Resonance.ClusterShared.ClientJobs.Prerequisites
 			catch (Exception generalizedException)
 			{
 				LogException(generalizedException);
+			}
+			finally
+			{
+				principalContext?.Dispose();
 			}
 		}
 	}
