@@ -80,8 +80,8 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.Database.Helpers
                 }
                 else if (configurationParameters.CoreDatabaseType == OpDatabaseType.AmazonRDSSQL)
                 {
-                    connection = $@"Server={connSettings.Server};Database={interactionDB};User ID={connSettings.Username};Password={connSettings.Password};Trusted_Connection=False;Encrypt=True;Connection Timeout=0;TrustServerCertificate=True;";
-                    auditConnection = $@"Server={connSettings.Server};Database={interactionAuditDB};User ID={connSettings.Username};Password={connSettings.Password};Trusted_Connection=False;Encrypt=True;Connection Timeout=0;TrustServerCertificate=True;";
+                    connection = $@"Server={connSettings.Server};Database={interactionDB};User ID={connSettings.Username};Password={connSettings.Password};Trusted_Connection=False;Encrypt=True;Connection Timeout=0;TrustServerCertificate={connSettings.SQLServerSettings.TrustServerCertificate};";
+                    auditConnection = $@"Server={connSettings.Server};Database={interactionAuditDB};User ID={connSettings.Username};Password={connSettings.Password};Trusted_Connection=False;Encrypt=True;Connection Timeout=0;TrustServerCertificate={connSettings.SQLServerSettings.TrustServerCertificate};";
                 }
                 else if(configurationParameters.CoreDatabaseType == OpDatabaseType.GoogleCloudSQL
                     && configurationParameters.CoreSubDatabaseType == GoogleCloudSqlDatabaseType.SQLServer)
