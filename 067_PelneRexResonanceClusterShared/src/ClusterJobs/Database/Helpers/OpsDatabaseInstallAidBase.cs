@@ -545,7 +545,7 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.Database.Helpers
                                     sqlBuilder.Append(value.ToString());
                                     break;
                                 case InsertFieldType.xml:
-                                    sqlBuilder.Append(GetSQLInsertValue_XML(value.ToString()));
+                                    sqlBuilder.Append(GetSQLInsertValue_XML(value.ToString().Replace("'", "''")));
                                     break;
                                 case InsertFieldType.guid:
                                     // "NewID()" is a marker for the dialect's new-GUID expression,
