@@ -2,7 +2,9 @@ using Microsoft.EntityFrameworkCore;
 using Microsoft.EntityFrameworkCore.Metadata;
 using Npgsql;
 using System.Text.RegularExpressions;
+using System.Xml.Linq;
 using PelneRex.Resonance.ClusterShared;
+using PelneRex.Resonance.ClusterShared.ClusterJobs.Database;
 using PelneRex.Resonance.ClusterShared.Deployment;
 using PelneRex.Shared.DataModels;
 using PelneRex.Tests.Shared;
@@ -59,6 +61,45 @@ public class CreateDatabaseJobTests
             Assert.True(wrong.Count == 0, $"{database.Name} lacks or types otherwise: " + string.Join("; ", wrong));
             Assert.All(database.Functions, function => Assert.True(installAid.ProcedureExists(connection, "public", function), $"{database.Name} lacks {function}"));
         }
+    }
+
+    [Fact]
+    public void Upgrade_seeds_and_refreshes_configuration_rows_whose_seed_text_holds_an_apostrophe()
+    {
+        using var created = new TestDatabase("Interaction");
+        var root = Directory.CreateTempSubdirectory().FullName;
+        var documents = Path.Combine(root, "JSON Documents", "Interaction Database");
+        Directory.CreateDirectory(Path.Combine(documents, "Upgrades"));
+        Directory.CreateDirectory(Path.Combine(documents, "Inserts"));
+        File.WriteAllText(Path.Combine(documents, "Upgrades", "Upgrade_99_0.json"),
+            """{ "Configuration": { "Inserts": [ "ReportTitle" ], "Updates": [ "EnableNonNestedStyleWaterfallReport" ] } }""");
+        File.WriteAllText(Path.Combine(documents, "Inserts", "op_ConfigValues.json"), """
+            { "Fields": { "Name": "text", "Description": "text", "Group": "text", "Value": "text", "SystemInfo": "xml" },
+              "Items": [
+                { "Name": "EnableNonNestedStyleWaterfallReport", "Description": "Each criterion's own count", "Group": "Selection Rules", "Value": "False", "SystemInfo": "<ConfigValue />" },
+                { "Name": "ReportTitle", "Description": "The report's title", "Group": "Reporting", "Value": "Today's", "SystemInfo": "<ConfigValue><v Label='Title' /></ConfigValue>" } ] }
+            """);
+        created.Job.ConfigurationParameters.SourceRootFolder = root;
+        var upgrade = new CreateDatabaseJob
+        {
+            ConfigurationParameters = created.Job.ConfigurationParameters,
+            RootConfigurationElement = XElement.Parse("<Job><RunScripts databaseName=\"Interaction\" type=\"upgrade\"/></Job>")
+        };
+
+        upgrade.Execute();
+
+        Assert.False(upgrade.HasWarnings || upgrade.HasErrors, upgrade.LastWarningMessage ?? upgrade.LastErrorMessage);
+        using var connection = new NpgsqlConnection(created.ConnectionString["PostgreSQL:".Length..]);
+        connection.Open();
+        using var command = new NpgsqlCommand("SELECT \"Name\", \"Description\", \"Group\", \"Value\" FROM \"op_ConfigValues\" WHERE \"Name\" IN ('EnableNonNestedStyleWaterfallReport', 'ReportTitle') ORDER BY \"Name\"", connection);
+        using var reader = command.ExecuteReader();
+        var rows = new List<string>();
+        while (reader.Read())
+        {
+            rows.Add($"{reader.GetString(0)}|{reader.GetString(1)}|{reader.GetString(2)}|{reader.GetString(3)}");
+        }
+        // the update refreshes the description and group only, leaving the stored value
+        Assert.Equal(new[] { "EnableNonNestedStyleWaterfallReport|Each criterion's own count|Selection Rules|False", "ReportTitle|The report's title|Reporting|Today's" }, rows);
     }
 
     /// <summary>A PostgreSQL type as format_type writes it (the model's types may use the short names).</summary>
