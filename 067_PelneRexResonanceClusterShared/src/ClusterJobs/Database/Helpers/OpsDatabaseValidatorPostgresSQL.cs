@@ -236,6 +236,9 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.Database.Helpers
             sb.AppendLine("CROSS JOIN LATERAL unnest (i.indkey) WITH ORDINALITY AS c (colnum, ordinality)");
             sb.AppendLine("LEFT JOIN LATERAL unnest (i.indoption) WITH ORDINALITY AS o (option, ordinality) ON c.ordinality = o.ordinality");
             sb.AppendLine("JOIN pg_attribute AS a ON trel.oid = a.attrelid AND a.attnum = c.colnum");
+            // indkey lists the key columns first, then any INCLUDE columns, which are not key
+            // fields.
+            sb.AppendLine("WHERE c.ordinality <= i.indnkeyatts");
             sb.AppendLine("GROUP BY tnsp.nspname, trel.relname, irel.relname,i.indisprimary, i.indisclustered, i.indisunique, a.attname, o.option");
             sb.AppendLine("ORDER BY tnsp.nspname, trel.relname, irel.relname,i.indisprimary, i.indisclustered, i.indisunique, a.attname, o.option");
             return sb.ToString();
