@@ -137,11 +137,11 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.WebServices
                         string certHash = XMLHelper.GetAttributeValue(WebApplicationOverridesElement, "iisCertHash");
                         // A present but blank certificate hash clears the configured hash, so the
                         // site is created without one.
-                        if (string.IsNullOrWhiteSpace(certHash))
+                        if (WebApplicationOverridesElement.Attribute("iisCertHash") != null && string.IsNullOrWhiteSpace(certHash))
                         {
                             certHashBytes = null;
                         }
-                        else
+                        else if (!string.IsNullOrWhiteSpace(certHash))
                         {
                             certHashBytes = PelneRex.Resonance.ClusterShared.ClusterJobs.Processors.ConfigurationParameters.GetBytes(certHash);
                         }
