@@ -82,6 +82,7 @@ namespace PelneRex.Resonance.ClusterShared.ClusterJobs.WebServices
                 if (PerformIISTest)
                 {
                     ExecuteIISTest();
+                    CompletedStepCount++;
                 }
 
                 foreach (var serviceExists in ServiceExistsElements)
