@@ -75,8 +75,7 @@ namespace PelneRex.Resonance.ChannelPlugins.OutboundDelivery
 
         /// <summary>
         /// An empty client id maps to the Default folder. Read or save failures thrown here are
-        /// logged and rethrown, but SaveEvents catches its own errors, so the caller still gets
-        /// "200".
+        /// logged and rethrown, so the caller gets "200" only when the events were stored.
         /// </summary>
         public string PostEvents(string clientId, Stream data)
         {
@@ -172,7 +171,7 @@ namespace PelneRex.Resonance.ChannelPlugins.OutboundDelivery
             }
             catch (Exception exc)
             {
-                // Errors are logged and swallowed, never rethrown. The thread client id is set
+                // Errors are logged and rethrown. The thread client id is set
                 // only when the folder name parses as a GUID, so "Default" leaves it unchanged.
                 Guid guid;
                 if (!string.IsNullOrEmpty(clientId) && Guid.TryParse(clientId, out guid))
@@ -180,6 +179,7 @@ namespace PelneRex.Resonance.ChannelPlugins.OutboundDelivery
                     ClientDetails.ThreadClientID = guid;
                 }
                 LoggerHelper.HandleException(exc, "Business Exception Policy");
+                throw;
             }
         }
 
@@ -211,6 +211,7 @@ namespace PelneRex.Resonance.ChannelPlugins.OutboundDelivery
                     ClientDetails.ThreadClientID = guid;
                 }
                 LoggerHelper.HandleException(exc, "Business Exception Policy");
+                throw;
             }
         }
     }
