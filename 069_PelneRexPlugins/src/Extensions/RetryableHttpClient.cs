@@ -320,6 +320,10 @@ public class RetryableHttpClient : IDisposable, IPluginTrace
         {
             client.Retry(responseMessage, retryCount);
         }
+
+        // The failed attempt is discarded by the policy, so release what it holds.
+        responseMessage?.Result?.Dispose();
+        (responseMessage?.Exception as RetryableHttpClientPelneRexException)?.Content?.Dispose();
     }
 
     private static async Task<HttpResponseMessage> DoProcessRequestAsync(RetryableHttpClient instanceClient,
@@ -351,6 +355,11 @@ public class RetryableHttpClient : IDisposable, IPluginTrace
                 // statusCode starts as the HTTP status; an override may replace it before an
                 // exception is thrown.
                 instanceClient.EnsureSuccessResponseContent(streamResult, out statusCode);
+
+                if (response.IsSuccessStatusCode && (int)statusCode is < 200 or > 299)
+                {
+                    throw new HttpRequestException(statusCode.ToString());
+                }
             }
             catch (Exception httpRequestException)
             {
