@@ -199,10 +199,10 @@ public class HttpClientLoggingHandler : MessageProcessingHandler, IPluginTrace
             // any other parameter holding those letters.
             if (uriQuery.Contains(ob))
             {
-                // Just take the first occurance
+                // Take each occurrence in turn
                 var keyStart = uriQuery.IndexOf(ob, StringComparison.Ordinal);
 
-                if (keyStart >= 0)
+                while (keyStart >= 0)
                 {
                     var sb = new StringBuilder(128);
                     // Skips the name and the one character after it, assumed to be '='. For
@@ -226,9 +226,16 @@ public class HttpClientLoggingHandler : MessageProcessingHandler, IPluginTrace
                     if (invoids.Length > 0)
                     {
                         // Every occurrence of the value text in the query is replaced, not just
-                        // this parameter's value.
+                        // this parameter's value. Earlier copies change length too, so the
+                        // name's position is moved with them before the search goes on.
+                        keyStart = uriQuery.Substring(0, keyStart).Replace(invoids, "********").Length;
                         uriQuery = uriQuery.Replace(invoids, "********");
                     }
+
+                    var nextStart = keyStart + ob.Length;
+                    keyStart = nextStart < uriQuery.Length
+                        ? uriQuery.IndexOf(ob, nextStart, StringComparison.Ordinal)
+                        : -1;
                 }
             }
         }
