@@ -44,17 +44,19 @@ namespace PelneRex.Plugins.Helpers
 
             // Trim length to max bytes.
             int actualLength = Encoding.UTF8.GetByteCount(result);
-            // When every character is a single UTF-8 byte, the byte count equals the length and no
-            // further cut is needed.
-            if (actualLength <= result.Length)
+            // When the byte count fits the limit, no further cut is needed.
+            if (actualLength <= maxLength)
             {
                 return result;
             }
 
-            // The extra byte count is taken off the character length; for example, 10 chars that
-            // need 14 bytes are cut to 6 chars.
-            actualLength = Math.Max(0, result.Length - (actualLength - result.Length));
-            result = result.Substring(0, actualLength);
+            // Characters are taken off the end until the byte count fits the limit.
+            while (actualLength > maxLength && result.Length > 0)
+            {
+                result = result.Substring(0, result.Length - 1);
+                actualLength = Encoding.UTF8.GetByteCount(result);
+            }
+
             return result;
         }
     }
