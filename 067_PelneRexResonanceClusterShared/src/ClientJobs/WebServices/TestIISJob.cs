@@ -83,6 +83,7 @@ namespace PelneRex.Resonance.ClusterShared.ClientJobs.WebServices
 
           // Determine whether the configured IIS site exists
           ExecuteIISTest();
+          this.CompletedStepCount++;
         }
 
         /*
