@@ -461,6 +461,10 @@ public class RetryableHttpClient : IDisposable, IPluginTrace
         }
 
         retryableHttpClient.Retry(responseMessage, retryCount);
+
+        // The failed attempt is discarded by the policy, so release what it holds.
+        responseMessage?.Result?.Dispose();
+        (responseMessage?.Exception as RetryableHttpClientPelneRexException)?.Content?.Dispose();
     }
 
     private static async Task<HttpResponseMessage> DoProcessRequestAsync(
