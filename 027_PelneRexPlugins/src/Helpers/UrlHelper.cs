@@ -29,14 +29,15 @@ public static class UrlHelper
         }
         
         var byteCount = System.Text.Encoding.UTF8.GetByteCount(retVal);
-        if (byteCount <= retVal.Length) {
+        if (byteCount <= maxLength) {
             return retVal;
         }
         
-        // Shortens by the extra UTF-8 bytes: a 10-char string of 13 bytes is cut to 7 chars. The
-        // result is not guaranteed to fit in the original character count as bytes.
-        byteCount = Math.Max(0, retVal.Length - (byteCount - retVal.Length));
-        retVal = retVal[..byteCount];
+        // Characters are taken off the end until the byte count fits maxLength.
+        while (byteCount > maxLength && retVal.Length > 0) {
+            retVal = retVal[..^1];
+            byteCount = System.Text.Encoding.UTF8.GetByteCount(retVal);
+        }
 
         return retVal;
     }
