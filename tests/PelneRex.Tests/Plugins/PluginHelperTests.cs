@@ -107,4 +107,12 @@ public class PluginHelperTests
 
         Assert.StartsWith(trimmed, url);
     }
+
+    [Fact]
+    public void Short_url_with_a_non_ascii_character_is_kept_whole()
+    {
+        var url = "https://example.com/caf\u00e9";
+
+        Assert.Equal(url, UrlHelper.TrimUrlQuery(url));
+    }
 }
