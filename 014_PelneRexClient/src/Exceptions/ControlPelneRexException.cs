@@ -569,7 +569,7 @@ namespace PelneRex.Client.Exceptions
         [ExceptionDisplay("Client-Control-64B96FAF", "64B96FAF", "Client", "Control", "FailedToParseFeedForUrl", "ControlPelneRexException")]
         public static ControlPelneRexException FailedToParseFeedForUrl(System.Exception exception, System.Object arg0)
         {
-            var _result = new ControlPelneRexException(string.Format(PelneRexExceptions.Control.FailedToParseFeedForUrl, (object)arg0), exception)
+            var _result = new ControlPelneRexException(string.Format(PelneRexExceptions.Control.FailedToParseFeedForUrl, arg0), exception)
             {
                 ExceptionCode = "Client-Control-64B96FAF",
                 ResourceKey = "FailedToParseFeedForUrl",
@@ -578,7 +578,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = string.Format(PelneRexExceptions.Control.ResourceManager.GetString("FailedToParseFeedForUrl", System.Globalization.CultureInfo.InvariantCulture)!, (object)arg0);
+                _result.InvariantMessage = string.Format(PelneRexExceptions.Control.ResourceManager.GetString("FailedToParseFeedForUrl", System.Globalization.CultureInfo.InvariantCulture)!, arg0);
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -777,7 +777,7 @@ namespace PelneRex.Client.Exceptions
         [ExceptionDisplay("Client-Control-3E9D4B99", "3E9D4B99", "Client", "Control", "FailedToShowFeedForUrl", "ControlPelneRexException")]
         public static ControlPelneRexException FailedToShowFeedForUrl(System.Exception exception, System.Object arg0)
         {
-            var _result = new ControlPelneRexException(string.Format(PelneRexExceptions.Control.FailedToShowFeedForUrl, (object)arg0), exception)
+            var _result = new ControlPelneRexException(string.Format(PelneRexExceptions.Control.FailedToShowFeedForUrl, arg0), exception)
             {
                 ExceptionCode = "Client-Control-3E9D4B99",
                 ResourceKey = "FailedToShowFeedForUrl",
@@ -786,7 +786,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = string.Format(PelneRexExceptions.Control.ResourceManager.GetString("FailedToShowFeedForUrl", System.Globalization.CultureInfo.InvariantCulture)!, (object)arg0);
+                _result.InvariantMessage = string.Format(PelneRexExceptions.Control.ResourceManager.GetString("FailedToShowFeedForUrl", System.Globalization.CultureInfo.InvariantCulture)!, arg0);
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
@@ -1065,7 +1065,7 @@ namespace PelneRex.Client.Exceptions
         [ExceptionDisplay("Client-Control-79619C4D", "79619C4D", "Client", "Control", "PluginDesignerForTypeProvidedCouldNotBeFound", "ControlPelneRexException")]
         public static ControlPelneRexException PluginDesignerForTypeProvidedCouldNotBeFound(System.Object arg0)
         {
-            var _result = new ControlPelneRexException(string.Format(PelneRexExceptions.Control.PluginDesignerForTypeProvidedCouldNotBeFound, (object)arg0))
+            var _result = new ControlPelneRexException(string.Format(PelneRexExceptions.Control.PluginDesignerForTypeProvidedCouldNotBeFound, arg0))
             {
                 ExceptionCode = "Client-Control-79619C4D",
                 ResourceKey = "PluginDesignerForTypeProvidedCouldNotBeFound",
@@ -1074,14 +1074,14 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = string.Format(PelneRexExceptions.Control.ResourceManager.GetString("PluginDesignerForTypeProvidedCouldNotBeFound", System.Globalization.CultureInfo.InvariantCulture)!, (object)arg0);
+                _result.InvariantMessage = string.Format(PelneRexExceptions.Control.ResourceManager.GetString("PluginDesignerForTypeProvidedCouldNotBeFound", System.Globalization.CultureInfo.InvariantCulture)!, arg0);
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
         [ExceptionDisplay("Client-Control-6C8EAC9C", "6C8EAC9C", "Client", "Control", "PluginDesignerFoundForTypeProvidedDoesNotCreateIcontentinsertInstance", "ControlPelneRexException")]
         public static ControlPelneRexException PluginDesignerFoundForTypeProvidedDoesNotCreateIcontentinsertInstance(System.Object arg0)
         {
-            var _result = new ControlPelneRexException(string.Format(PelneRexExceptions.Control.PluginDesignerFoundForTypeProvidedDoesNotCreateIcontentinsertInstance, (object)arg0))
+            var _result = new ControlPelneRexException(string.Format(PelneRexExceptions.Control.PluginDesignerFoundForTypeProvidedDoesNotCreateIcontentinsertInstance, arg0))
             {
                 ExceptionCode = "Client-Control-6C8EAC9C",
                 ResourceKey = "PluginDesignerFoundForTypeProvidedDoesNotCreateIcontentinsertInstance",
@@ -1090,14 +1090,14 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = string.Format(PelneRexExceptions.Control.ResourceManager.GetString("PluginDesignerFoundForTypeProvidedDoesNotCreateIcontentinsertInstance", System.Globalization.CultureInfo.InvariantCulture)!, (object)arg0);
+                _result.InvariantMessage = string.Format(PelneRexExceptions.Control.ResourceManager.GetString("PluginDesignerFoundForTypeProvidedDoesNotCreateIcontentinsertInstance", System.Globalization.CultureInfo.InvariantCulture)!, arg0);
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
         [ExceptionDisplay("Client-Control-B8EDC25", "B8EDC25", "Client", "Control", "TemplateWithIdCouldNotBeFoundInOfferBeingPreviewed", "ControlPelneRexException")]
         public static ControlPelneRexException TemplateWithIdCouldNotBeFoundInOfferBeingPreviewed(System.Object arg0)
         {
-            var _result = new ControlPelneRexException(string.Format(PelneRexExceptions.Control.TemplateWithIdCouldNotBeFoundInOfferBeingPreviewed, (object)arg0))
+            var _result = new ControlPelneRexException(string.Format(PelneRexExceptions.Control.TemplateWithIdCouldNotBeFoundInOfferBeingPreviewed, arg0))
             {
                 ExceptionCode = "Client-Control-B8EDC25",
                 ResourceKey = "TemplateWithIdCouldNotBeFoundInOfferBeingPreviewed",
@@ -1106,7 +1106,7 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Control.Culture.IsInvariantUICulture())
             {
-                _result.InvariantMessage = string.Format(PelneRexExceptions.Control.ResourceManager.GetString("TemplateWithIdCouldNotBeFoundInOfferBeingPreviewed", System.Globalization.CultureInfo.InvariantCulture)!, (object)arg0);
+                _result.InvariantMessage = string.Format(PelneRexExceptions.Control.ResourceManager.GetString("TemplateWithIdCouldNotBeFoundInOfferBeingPreviewed", System.Globalization.CultureInfo.InvariantCulture)!, arg0);
             }
             return _result.AddMetadata<ControlPelneRexException>();
         }
