@@ -58,10 +58,10 @@ namespace PelneRex.Client.Exceptions
         public static HomePageUserException FailedToInitializeTheNavigationToolbox(Exception exception)
         {
             // Uses the resource text in the current UI culture as the exception message.
-            var english = UserExceptions.HomePage.FailedToInitializeTheNavigationToolbox;
+            var message = UserExceptions.HomePage.FailedToInitializeTheNavigationToolbox;
             // The initializer runs after the constructor, so these values replace the
             // DynamicMessage defaults it sets.
-            HomePageUserException resultingException = new HomePageUserException(english, exception) {
+            HomePageUserException resultingException = new HomePageUserException(message, exception) {
             ExceptionCode = "Client-HomePage-352E09B4", ResourceKey = "FailedToInitializeTheNavigationToolbox", ResourceFileName = "HomePage", ResourceGroupName = "Client"
             };
             // Only off the invariant culture does the message differ from the invariant text, so
@@ -76,10 +76,10 @@ namespace PelneRex.Client.Exceptions
         [ExceptionDisplay("Client-HomePage-AA15F77A", "AA15F77A", "Client", "HomePage", nameof(TheReportChosenIsNotValidOrCouldNotBeFound), nameof(HomePageUserException))]
         public static HomePageUserException TheReportChosenIsNotValidOrCouldNotBeFound()
         {
-            var english = UserExceptions.HomePage.TheReportChosenIsNotValidOrCouldNotBeFound;
+            var message = UserExceptions.HomePage.TheReportChosenIsNotValidOrCouldNotBeFound;
             // Fields must stay consistent with the ExceptionDisplay attribute above, AA15F77A in
             // both places.
-            HomePageUserException resultingException = new HomePageUserException(english) {
+            HomePageUserException resultingException = new HomePageUserException(message) {
             ExceptionCode = "Client-HomePage-AA15F77A", ResourceKey = "TheReportChosenIsNotValidOrCouldNotBeFound", ResourceFileName = "HomePage", ResourceGroupName = "Client"
             };
             if (!(UserExceptions.HomePage.Culture).IsInvariantUICulture()) {

@@ -19,10 +19,10 @@ namespace PelneRex.Client.Exceptions
             // The display text is read through the generated property with the same name as the
             // ResourceKey string below. Renaming the property without renaming the string leaves
             // the key and the message pointing at different entries.
-            var s0 = PelneRexExceptions.Page.FailedToAddPlanViewToListOfWorkingItems;
+            var message = PelneRexExceptions.Page.FailedToAddPlanViewToListOfWorkingItems;
             // The caught exception is passed through unchanged as the inner exception, whether or
             // not it is null.
-            var e = new PagePelneRexException(s0, exception)
+            var e = new PagePelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Page-6251FA02",
                 ResourceKey = "FailedToAddPlanViewToListOfWorkingItems",
@@ -50,8 +50,8 @@ namespace PelneRex.Client.Exceptions
         public static PagePelneRexException FailedToAddRealtimeDecisionPanelToDesigner(Exception exception)
         {
             // The property name and the key string below must stay identical.
-            var s0 = PelneRexExceptions.Page.FailedToAddRealtimeDecisionPanelToDesigner;
-            var e = new PagePelneRexException(s0, exception)
+            var message = PelneRexExceptions.Page.FailedToAddRealtimeDecisionPanelToDesigner;
+            var e = new PagePelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Page-2A2541BC",
                 ResourceKey = "FailedToAddRealtimeDecisionPanelToDesigner",
@@ -75,8 +75,8 @@ namespace PelneRex.Client.Exceptions
         {
             // The property read here and the key string passed to GetString name the same resource
             // entry.
-            var s0 = PelneRexExceptions.Page.FailedToAddRealtimeDecisionToDesigner;
-            var e = new PagePelneRexException(s0, exception)
+            var message = PelneRexExceptions.Page.FailedToAddRealtimeDecisionToDesigner;
+            var e = new PagePelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Page-1CA49B82",
                 ResourceKey = "FailedToAddRealtimeDecisionToDesigner",
@@ -99,10 +99,10 @@ namespace PelneRex.Client.Exceptions
         {
             // The resource name ends in IsNull, and the factory is built without a cause, so
             // callers raise it directly rather than wrapping a caught failure.
-            var s0 = PelneRexExceptions.Page.FailedToAddSelectedPlanToChosenParentPlanAsChildtoaddIsNull;
+            var message = PelneRexExceptions.Page.FailedToAddSelectedPlanToChosenParentPlanAsChildtoaddIsNull;
             // No inner exception is attached, so a stack of causes cannot be followed from this
             // error.
-            var e = new PagePelneRexException(s0)
+            var e = new PagePelneRexException(message)
             {
                 ExceptionCode = "Client-Page-51ED0C08",
                 ResourceKey = "FailedToAddSelectedPlanToChosenParentPlanAsChildtoaddIsNull",
@@ -125,8 +125,8 @@ namespace PelneRex.Client.Exceptions
         {
             // The key string is duplicated in ResourceKey and in the GetString call below, and
             // both must match this property name.
-            var s0 = PelneRexExceptions.Page.FailedToAddSelectionRuleExportJobToJobQueue;
-            var e = new PagePelneRexException(s0, exception)
+            var message = PelneRexExceptions.Page.FailedToAddSelectionRuleExportJobToJobQueue;
+            var e = new PagePelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Page-4C201AF1",
                 ResourceKey = "FailedToAddSelectionRuleExportJobToJobQueue",
@@ -148,8 +148,8 @@ namespace PelneRex.Client.Exceptions
         [ExceptionDisplay("Client-Page-27B01951", "27B01951", "Client", "Page", "FailedToApplyAnyChangesMadeToDiagramForThisAudience", "PagePelneRexException")]
         public static PagePelneRexException FailedToApplyAnyChangesMadeToDiagramForThisAudience(Exception exception)
         {
-            var s0 = PelneRexExceptions.Page.FailedToApplyAnyChangesMadeToDiagramForThisAudience;
-            var e = new PagePelneRexException(s0, exception)
+            var message = PelneRexExceptions.Page.FailedToApplyAnyChangesMadeToDiagramForThisAudience;
+            var e = new PagePelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Page-27B01951",
                 ResourceKey = "FailedToApplyAnyChangesMadeToDiagramForThisAudience",
@@ -170,8 +170,8 @@ namespace PelneRex.Client.Exceptions
         [ExceptionDisplay("Client-Page-DF3228E7", "DF3228E7", "Client", "Page", "FailedToApplyAnyChangesMadeToDiagramForThisEngagementGroup", "PagePelneRexException")]
         public static PagePelneRexException FailedToApplyAnyChangesMadeToDiagramForThisEngagementGroup(Exception exception)
         {
-            var s0 = PelneRexExceptions.Page.FailedToApplyAnyChangesMadeToDiagramForThisEngagementGroup;
-            var e = new PagePelneRexException(s0, exception)
+            var message = PelneRexExceptions.Page.FailedToApplyAnyChangesMadeToDiagramForThisEngagementGroup;
+            var e = new PagePelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Page-DF3228E7",
                 ResourceKey = "FailedToApplyAnyChangesMadeToDiagramForThisEngagementGroup",
@@ -192,8 +192,8 @@ namespace PelneRex.Client.Exceptions
         [ExceptionDisplay("Client-Page-E7B17ED3", "E7B17ED3", "Client", "Page", "FailedToApplyAnyChangesMadeToDiagramForThisInteraction", "PagePelneRexException")]
         public static PagePelneRexException FailedToApplyAnyChangesMadeToDiagramForThisInteraction(Exception exception)
         {
-            var s0 = PelneRexExceptions.Page.FailedToApplyAnyChangesMadeToDiagramForThisInteraction;
-            var e = new PagePelneRexException(s0, exception)
+            var message = PelneRexExceptions.Page.FailedToApplyAnyChangesMadeToDiagramForThisInteraction;
+            var e = new PagePelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Page-E7B17ED3",
                 ResourceKey = "FailedToApplyAnyChangesMadeToDiagramForThisInteraction",
@@ -214,8 +214,8 @@ namespace PelneRex.Client.Exceptions
         [ExceptionDisplay("Client-Page-A8D16831", "A8D16831", "Client", "Page", "FailedToApplyChangesMadeInAddremoveTemplatesPanel", "PagePelneRexException")]
         public static PagePelneRexException FailedToApplyChangesMadeInAddremoveTemplatesPanel(Exception exception)
         {
-            var s0 = PelneRexExceptions.Page.FailedToApplyChangesMadeInAddremoveTemplatesPanel;
-            var e = new PagePelneRexException(s0, exception)
+            var message = PelneRexExceptions.Page.FailedToApplyChangesMadeInAddremoveTemplatesPanel;
+            var e = new PagePelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Page-A8D16831",
                 ResourceKey = "FailedToApplyChangesMadeInAddremoveTemplatesPanel",
@@ -235,8 +235,8 @@ namespace PelneRex.Client.Exceptions
         [ExceptionDisplay("Client-Page-D659D94C", "D659D94C", "Client", "Page", "FailedToApplyChangesToReport", "PagePelneRexException")]
         public static PagePelneRexException FailedToApplyChangesToReport(Exception exception)
         {
-            var s0 = PelneRexExceptions.Page.FailedToApplyChangesToReport;
-            var e = new PagePelneRexException(s0, exception)
+            var message = PelneRexExceptions.Page.FailedToApplyChangesToReport;
+            var e = new PagePelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Page-D659D94C",
                 ResourceKey = "FailedToApplyChangesToReport",
@@ -257,8 +257,8 @@ namespace PelneRex.Client.Exceptions
         [ExceptionDisplay("Client-Page-DEBAA419", "DEBAA419", "Client", "Page", "FailedToApplyEngagementActivityInformationToPanel", "PagePelneRexException")]
         public static PagePelneRexException FailedToApplyEngagementActivityInformationToPanel(Exception exception)
         {
-            var s0 = PelneRexExceptions.Page.FailedToApplyEngagementActivityInformationToPanel;
-            var e = new PagePelneRexException(s0, exception)
+            var message = PelneRexExceptions.Page.FailedToApplyEngagementActivityInformationToPanel;
+            var e = new PagePelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Page-DEBAA419",
                 ResourceKey = "FailedToApplyEngagementActivityInformationToPanel",
@@ -278,8 +278,8 @@ namespace PelneRex.Client.Exceptions
         [ExceptionDisplay("Client-Page-E3F03942", "E3F03942", "Client", "Page", "FailedToApplyLatestStatusToExecutionTabWithinUserInterface", "PagePelneRexException")]
         public static PagePelneRexException FailedToApplyLatestStatusToExecutionTabWithinUserInterface(Exception exception)
         {
-            var s0 = PelneRexExceptions.Page.FailedToApplyLatestStatusToExecutionTabWithinUserInterface;
-            var e = new PagePelneRexException(s0, exception)
+            var message = PelneRexExceptions.Page.FailedToApplyLatestStatusToExecutionTabWithinUserInterface;
+            var e = new PagePelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Page-E3F03942",
                 ResourceKey = "FailedToApplyLatestStatusToExecutionTabWithinUserInterface",
@@ -299,8 +299,8 @@ namespace PelneRex.Client.Exceptions
         [ExceptionDisplay("Client-Page-2E5AEA4D", "2E5AEA4D", "Client", "Page", "FailedToApplyStatusToDefinitionTab", "PagePelneRexException")]
         public static PagePelneRexException FailedToApplyStatusToDefinitionTab(Exception exception)
         {
-            var s0 = PelneRexExceptions.Page.FailedToApplyStatusToDefinitionTab;
-            var e = new PagePelneRexException(s0, exception)
+            var message = PelneRexExceptions.Page.FailedToApplyStatusToDefinitionTab;
+            var e = new PagePelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Page-2E5AEA4D",
                 ResourceKey = "FailedToApplyStatusToDefinitionTab",
@@ -321,8 +321,8 @@ namespace PelneRex.Client.Exceptions
         [ExceptionDisplay("Client-Page-94F82564", "94F82564", "Client", "Page", "FailedToApplyStatusUpdatesToEngagementActivitiesOnCanvas", "PagePelneRexException")]
         public static PagePelneRexException FailedToApplyStatusUpdatesToEngagementActivitiesOnCanvas(Exception exception)
         {
-            var s0 = PelneRexExceptions.Page.FailedToApplyStatusUpdatesToEngagementActivitiesOnCanvas;
-            var e = new PagePelneRexException(s0, exception)
+            var message = PelneRexExceptions.Page.FailedToApplyStatusUpdatesToEngagementActivitiesOnCanvas;
+            var e = new PagePelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Page-94F82564",
                 ResourceKey = "FailedToApplyStatusUpdatesToEngagementActivitiesOnCanvas",
@@ -342,8 +342,8 @@ namespace PelneRex.Client.Exceptions
         [ExceptionDisplay("Client-Page-977B1C66", "977B1C66", "Client", "Page", "FailedToApplyStatusUpdatesToWorkflowsOnCanvas", "PagePelneRexException")]
         public static PagePelneRexException FailedToApplyStatusUpdatesToWorkflowsOnCanvas(Exception exception)
         {
-            var s0 = PelneRexExceptions.Page.FailedToApplyStatusUpdatesToWorkflowsOnCanvas;
-            var e = new PagePelneRexException(s0, exception)
+            var message = PelneRexExceptions.Page.FailedToApplyStatusUpdatesToWorkflowsOnCanvas;
+            var e = new PagePelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Page-977B1C66",
                 ResourceKey = "FailedToApplyStatusUpdatesToWorkflowsOnCanvas",
@@ -363,8 +363,8 @@ namespace PelneRex.Client.Exceptions
         [ExceptionDisplay("Client-Page-72B438AD", "72B438AD", "Client", "Page", "FailedToApplySummariesToCurrentInstance", "PagePelneRexException")]
         public static PagePelneRexException FailedToApplySummariesToCurrentInstance(Exception exception)
         {
-            var s0 = PelneRexExceptions.Page.FailedToApplySummariesToCurrentInstance;
-            var e = new PagePelneRexException(s0, exception)
+            var message = PelneRexExceptions.Page.FailedToApplySummariesToCurrentInstance;
+            var e = new PagePelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Page-72B438AD",
                 ResourceKey = "FailedToApplySummariesToCurrentInstance",
@@ -385,8 +385,8 @@ namespace PelneRex.Client.Exceptions
         [ExceptionDisplay("Client-Page-5E6F9B4F", "5E6F9B4F", "Client", "Page", "FailedToApplyTheConfigurationFromThePagepartToTheContainer", "PagePelneRexException")]
         public static PagePelneRexException FailedToApplyTheConfigurationFromThePagepartToTheContainer(Exception exception)
         {
-            var s0 = PelneRexExceptions.Page.FailedToApplyTheConfigurationFromThePagepartToTheContainer;
-            var e = new PagePelneRexException(s0, exception)
+            var message = PelneRexExceptions.Page.FailedToApplyTheConfigurationFromThePagepartToTheContainer;
+            var e = new PagePelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Page-5E6F9B4F",
                 ResourceKey = "FailedToApplyTheConfigurationFromThePagepartToTheContainer",
@@ -406,8 +406,8 @@ namespace PelneRex.Client.Exceptions
         [ExceptionDisplay("Client-Page-FEDAF8D4", "FEDAF8D4", "Client", "Page", "FailedToApplyWorkflowInformationToInteractionPanel", "PagePelneRexException")]
         public static PagePelneRexException FailedToApplyWorkflowInformationToInteractionPanel(Exception exception)
         {
-            var s0 = PelneRexExceptions.Page.FailedToApplyWorkflowInformationToInteractionPanel;
-            var e = new PagePelneRexException(s0, exception)
+            var message = PelneRexExceptions.Page.FailedToApplyWorkflowInformationToInteractionPanel;
+            var e = new PagePelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Page-FEDAF8D4",
                 ResourceKey = "FailedToApplyWorkflowInformationToInteractionPanel",
@@ -427,8 +427,8 @@ namespace PelneRex.Client.Exceptions
         [ExceptionDisplay("Client-Page-C69ACC91", "C69ACC91", "Client", "Page", "FailedToBuildBlockCollection", "PagePelneRexException")]
         public static PagePelneRexException FailedToBuildBlockCollection(Exception exception)
         {
-            var s0 = PelneRexExceptions.Page.FailedToBuildBlockCollection;
-            var e = new PagePelneRexException(s0, exception)
+            var message = PelneRexExceptions.Page.FailedToBuildBlockCollection;
+            var e = new PagePelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Page-C69ACC91",
                 ResourceKey = "FailedToBuildBlockCollection",
@@ -448,8 +448,8 @@ namespace PelneRex.Client.Exceptions
         [ExceptionDisplay("Client-Page-48181C72", "48181C72", "Client", "Page", "FailedToBuildListOfSeriesForOverviewChart", "PagePelneRexException")]
         public static PagePelneRexException FailedToBuildListOfSeriesForOverviewChart(Exception exception)
         {
-            var s0 = PelneRexExceptions.Page.FailedToBuildListOfSeriesForOverviewChart;
-            var e = new PagePelneRexException(s0, exception)
+            var message = PelneRexExceptions.Page.FailedToBuildListOfSeriesForOverviewChart;
+            var e = new PagePelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Page-48181C72",
                 ResourceKey = "FailedToBuildListOfSeriesForOverviewChart",
@@ -469,8 +469,8 @@ namespace PelneRex.Client.Exceptions
         [ExceptionDisplay("Client-Page-75D5F565", "75D5F565", "Client", "Page", "FailedToBuildParentPlansFromCurrentChartPlans", "PagePelneRexException")]
         public static PagePelneRexException FailedToBuildParentPlansFromCurrentChartPlans(Exception exception)
         {
-            var s0 = PelneRexExceptions.Page.FailedToBuildParentPlansFromCurrentChartPlans;
-            var e = new PagePelneRexException(s0, exception)
+            var message = PelneRexExceptions.Page.FailedToBuildParentPlansFromCurrentChartPlans;
+            var e = new PagePelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Page-75D5F565",
                 ResourceKey = "FailedToBuildParentPlansFromCurrentChartPlans",
@@ -491,8 +491,8 @@ namespace PelneRex.Client.Exceptions
         [ExceptionDisplay("Client-Page-F9F8604C", "F9F8604C", "Client", "Page", "FailedToBuildUpListOfAllLinkedRulesWithinSelectionRule", "PagePelneRexException")]
         public static PagePelneRexException FailedToBuildUpListOfAllLinkedRulesWithinSelectionRule(Exception exception)
         {
-            var s0 = PelneRexExceptions.Page.FailedToBuildUpListOfAllLinkedRulesWithinSelectionRule;
-            var e = new PagePelneRexException(s0, exception)
+            var message = PelneRexExceptions.Page.FailedToBuildUpListOfAllLinkedRulesWithinSelectionRule;
+            var e = new PagePelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Page-F9F8604C",
                 ResourceKey = "FailedToBuildUpListOfAllLinkedRulesWithinSelectionRule",
@@ -513,8 +513,8 @@ namespace PelneRex.Client.Exceptions
         [ExceptionDisplay("Client-Page-D86331E8", "D86331E8", "Client", "Page", "FailedToCancelAddremoveTemplatesPanel", "PagePelneRexException")]
         public static PagePelneRexException FailedToCancelAddremoveTemplatesPanel(Exception exception)
         {
-            var s0 = PelneRexExceptions.Page.FailedToCancelAddremoveTemplatesPanel;
-            var e = new PagePelneRexException(s0, exception)
+            var message = PelneRexExceptions.Page.FailedToCancelAddremoveTemplatesPanel;
+            var e = new PagePelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Page-D86331E8",
                 ResourceKey = "FailedToCancelAddremoveTemplatesPanel",
@@ -536,8 +536,8 @@ namespace PelneRex.Client.Exceptions
         public static PagePelneRexException FailedToCancelCurrentDelayedSearch(Exception exception)
         {
             // The property and the key literal below name the same resource entry.
-            var s0 = PelneRexExceptions.Page.FailedToCancelCurrentDelayedSearch;
-            var e = new PagePelneRexException(s0, exception)
+            var message = PelneRexExceptions.Page.FailedToCancelCurrentDelayedSearch;
+            var e = new PagePelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Page-1790469",
                 ResourceKey = "FailedToCancelCurrentDelayedSearch",
@@ -558,8 +558,8 @@ namespace PelneRex.Client.Exceptions
         [ExceptionDisplay("Client-Page-C5CA8F5C", "C5CA8F5C", "Client", "Page", "FailedToCanceledDelayedRefresh", "PagePelneRexException")]
         public static PagePelneRexException FailedToCanceledDelayedRefresh(Exception exception)
         {
-            var s0 = PelneRexExceptions.Page.FailedToCanceledDelayedRefresh;
-            var e = new PagePelneRexException(s0, exception)
+            var message = PelneRexExceptions.Page.FailedToCanceledDelayedRefresh;
+            var e = new PagePelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Page-C5CA8F5C",
                 ResourceKey = "FailedToCanceledDelayedRefresh",
@@ -582,8 +582,8 @@ namespace PelneRex.Client.Exceptions
         {
             // The property name, ResourceKey and the GetString literal all refer to one resource
             // entry.
-            var s0 = PelneRexExceptions.Page.FailedToCheckIfAudienceSnapshotsAreCurrentlyValid;
-            var e = new PagePelneRexException(s0, exception)
+            var message = PelneRexExceptions.Page.FailedToCheckIfAudienceSnapshotsAreCurrentlyValid;
+            var e = new PagePelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Page-1CABFEE6",
                 ResourceKey = "FailedToCheckIfAudienceSnapshotsAreCurrentlyValid",

@@ -23,11 +23,11 @@ namespace PelneRex.Client.Exceptions
             // This reads the message through the generated property, which formats nothing. It is
             // passed to the base constructor as the exception message, so it is fixed at creation
             // and is not looked up again if the culture changes later.
-            var normal = PelneRexExceptions.Page.FailedToUpdateOperationsPageBasedOnNavigationArgumentsProvided;
+            var message = PelneRexExceptions.Page.FailedToUpdateOperationsPageBasedOnNavigationArgumentsProvided;
             // The object initializer runs after the constructor, so the code, key, file and group
             // are not yet set while the base constructor runs. Anything that needs them must run
             // after this statement.
-            var exp = new PagePelneRexException(normal, exception)
+            var exp = new PagePelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Page-FCE56F89",
                 ResourceKey = "FailedToUpdateOperationsPageBasedOnNavigationArgumentsProvided",
@@ -62,8 +62,8 @@ namespace PelneRex.Client.Exceptions
         public static PagePelneRexException FailedToUpdatePageAfterItHasBeenNavigatedTo(Exception exception)
         {
             // This message follows the culture of the resource class at the moment of the call.
-            var normal = PelneRexExceptions.Page.FailedToUpdatePageAfterItHasBeenNavigatedTo;
-            var exp = new PagePelneRexException(normal, exception)
+            var message = PelneRexExceptions.Page.FailedToUpdatePageAfterItHasBeenNavigatedTo;
+            var exp = new PagePelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Page-A2C85CB1",
                 ResourceKey = "FailedToUpdatePageAfterItHasBeenNavigatedTo",
@@ -92,8 +92,8 @@ namespace PelneRex.Client.Exceptions
             "PagePelneRexException")]
         public static PagePelneRexException FailedToUpdateOverviewChart(Exception exception)
         {
-            var normal = PelneRexExceptions.Page.FailedToUpdateOverviewChart;
-            var exp = new PagePelneRexException(normal, exception)
+            var message = PelneRexExceptions.Page.FailedToUpdateOverviewChart;
+            var exp = new PagePelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Page-7038EBC4",
                 ResourceKey = "FailedToUpdateOverviewChart",
@@ -121,8 +121,8 @@ namespace PelneRex.Client.Exceptions
             "PagePelneRexException")]
         public static PagePelneRexException FailedToUpdatePivotChart(Exception exception)
         {
-            var normal = PelneRexExceptions.Page.FailedToUpdatePivotChart;
-            var exp = new PagePelneRexException(normal, exception)
+            var message = PelneRexExceptions.Page.FailedToUpdatePivotChart;
+            var exp = new PagePelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Page-2934239",
                 ResourceKey = "FailedToUpdatePivotChart",
@@ -150,8 +150,8 @@ namespace PelneRex.Client.Exceptions
             "PagePelneRexException")]
         public static PagePelneRexException FailedToUpdateListOfSubscriptionChannels(Exception exception)
         {
-            var normal = PelneRexExceptions.Page.FailedToUpdateListOfSubscriptionChannels;
-            var exp = new PagePelneRexException(normal, exception)
+            var message = PelneRexExceptions.Page.FailedToUpdateListOfSubscriptionChannels;
+            var exp = new PagePelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Page-434B89",
                 ResourceKey = "FailedToUpdateListOfSubscriptionChannels",
@@ -180,8 +180,8 @@ namespace PelneRex.Client.Exceptions
             "PagePelneRexException")]
         public static PagePelneRexException FailedToViewSelectedReport(Exception exception)
         {
-            var normal = PelneRexExceptions.Page.FailedToViewSelectedReport;
-            var exp = new PagePelneRexException(normal, exception)
+            var message = PelneRexExceptions.Page.FailedToViewSelectedReport;
+            var exp = new PagePelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Page-54E8CA00",
                 ResourceKey = "FailedToViewSelectedReport",
@@ -209,8 +209,8 @@ namespace PelneRex.Client.Exceptions
             "PagePelneRexException")]
         public static PagePelneRexException FailedToUpdateStatusForInteraction(Exception exception)
         {
-            var normal = PelneRexExceptions.Page.FailedToUpdateStatusForInteraction;
-            var exp = new PagePelneRexException(normal, exception)
+            var message = PelneRexExceptions.Page.FailedToUpdateStatusForInteraction;
+            var exp = new PagePelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Page-D60451BC",
                 ResourceKey = "FailedToUpdateStatusForInteraction",
@@ -236,8 +236,8 @@ namespace PelneRex.Client.Exceptions
             "PagePelneRexException")]
         public static PagePelneRexException FailedToUpdateStatusForEngagementGroup(Exception exception)
         {
-            var normal = PelneRexExceptions.Page.FailedToUpdateStatusForEngagementGroup;
-            var exp = new PagePelneRexException(normal, exception)
+            var message = PelneRexExceptions.Page.FailedToUpdateStatusForEngagementGroup;
+            var exp = new PagePelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Page-483B47DA",
                 ResourceKey = "FailedToUpdateStatusForEngagementGroup",
@@ -262,8 +262,8 @@ namespace PelneRex.Client.Exceptions
             "PagePelneRexException")]
         public static PagePelneRexException FailedToUpdateStatusForDataProject(Exception exception)
         {
-            var normal = PelneRexExceptions.Page.FailedToUpdateStatusForDataProject;
-            var exp = new PagePelneRexException(normal, exception)
+            var message = PelneRexExceptions.Page.FailedToUpdateStatusForDataProject;
+            var exp = new PagePelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Page-78BAED3F",
                 ResourceKey = "FailedToUpdateStatusForDataProject",
@@ -288,8 +288,8 @@ namespace PelneRex.Client.Exceptions
             "PagePelneRexException")]
         public static PagePelneRexException FailedToUpdateThePreview(Exception exception)
         {
-            var normal = PelneRexExceptions.Page.FailedToUpdateThePreview;
-            var exp = new PagePelneRexException(normal, exception)
+            var message = PelneRexExceptions.Page.FailedToUpdateThePreview;
+            var exp = new PagePelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Page-88723B12",
                 ResourceKey = "FailedToUpdateThePreview",
@@ -315,8 +315,8 @@ namespace PelneRex.Client.Exceptions
             "PagePelneRexException")]
         public static PagePelneRexException FailedToUpdateResultsForContent(Exception exception)
         {
-            var normal = PelneRexExceptions.Page.FailedToUpdateResultsForContent;
-            var exp = new PagePelneRexException(normal, exception)
+            var message = PelneRexExceptions.Page.FailedToUpdateResultsForContent;
+            var exp = new PagePelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Page-EE8A0A4D",
                 ResourceKey = "FailedToUpdateResultsForContent",
@@ -342,8 +342,8 @@ namespace PelneRex.Client.Exceptions
             "PagePelneRexException")]
         public static PagePelneRexException FailedToUpdateResultsForReferrals(Exception exception)
         {
-            var normal = PelneRexExceptions.Page.FailedToUpdateResultsForReferrals;
-            var exp = new PagePelneRexException(normal, exception)
+            var message = PelneRexExceptions.Page.FailedToUpdateResultsForReferrals;
+            var exp = new PagePelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Page-A139DD8",
                 ResourceKey = "FailedToUpdateResultsForReferrals",
@@ -371,8 +371,8 @@ namespace PelneRex.Client.Exceptions
             "PagePelneRexException")]
         public static PagePelneRexException FailedToUpdateResultsForContentOverview(Exception exception)
         {
-            var normal = PelneRexExceptions.Page.FailedToUpdateResultsForContentOverview;
-            var exp = new PagePelneRexException(normal, exception)
+            var message = PelneRexExceptions.Page.FailedToUpdateResultsForContentOverview;
+            var exp = new PagePelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Page-2169E760",
                 ResourceKey = "FailedToUpdateResultsForContentOverview",
@@ -397,8 +397,8 @@ namespace PelneRex.Client.Exceptions
             "PagePelneRexException")]
         public static PagePelneRexException FailedToUpdateResultsForLandingPageOverview(Exception exception)
         {
-            var normal = PelneRexExceptions.Page.FailedToUpdateResultsForLandingPageOverview;
-            var exp = new PagePelneRexException(normal, exception)
+            var message = PelneRexExceptions.Page.FailedToUpdateResultsForLandingPageOverview;
+            var exp = new PagePelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Page-169CAEC7",
                 ResourceKey = "FailedToUpdateResultsForLandingPageOverview",
@@ -423,8 +423,8 @@ namespace PelneRex.Client.Exceptions
             "PagePelneRexException")]
         public static PagePelneRexException FailedToUpdateResultsForLandingPageInstance(Exception exception)
         {
-            var normal = PelneRexExceptions.Page.FailedToUpdateResultsForLandingPageInstance;
-            var exp = new PagePelneRexException(normal, exception)
+            var message = PelneRexExceptions.Page.FailedToUpdateResultsForLandingPageInstance;
+            var exp = new PagePelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Page-D4F3ADE5",
                 ResourceKey = "FailedToUpdateResultsForLandingPageInstance",
@@ -449,8 +449,8 @@ namespace PelneRex.Client.Exceptions
             "PagePelneRexException")]
         public static PagePelneRexException FailedToUpdateResultsForWebForms(Exception exception)
         {
-            var normal = PelneRexExceptions.Page.FailedToUpdateResultsForWebForms;
-            var exp = new PagePelneRexException(normal, exception)
+            var message = PelneRexExceptions.Page.FailedToUpdateResultsForWebForms;
+            var exp = new PagePelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Page-521895B1",
                 ResourceKey = "FailedToUpdateResultsForWebForms",
@@ -475,8 +475,8 @@ namespace PelneRex.Client.Exceptions
             "PagePelneRexException")]
         public static PagePelneRexException FailedToUpdateResultsForLinks(Exception exception)
         {
-            var normal = PelneRexExceptions.Page.FailedToUpdateResultsForLinks;
-            var exp = new PagePelneRexException(normal, exception)
+            var message = PelneRexExceptions.Page.FailedToUpdateResultsForLinks;
+            var exp = new PagePelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Page-14B91197",
                 ResourceKey = "FailedToUpdateResultsForLinks",
@@ -503,8 +503,8 @@ namespace PelneRex.Client.Exceptions
             "PagePelneRexException")]
         public static PagePelneRexException FailedToUpdateTopRowScheduleInformationTextBasedOnCurrentscheduleviewinfo(Exception exception)
         {
-            var normal = PelneRexExceptions.Page.FailedToUpdateTopRowScheduleInformationTextBasedOnCurrentscheduleviewinfo;
-            var exp = new PagePelneRexException(normal, exception)
+            var message = PelneRexExceptions.Page.FailedToUpdateTopRowScheduleInformationTextBasedOnCurrentscheduleviewinfo;
+            var exp = new PagePelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Page-AC8BB80F",
                 ResourceKey = "FailedToUpdateTopRowScheduleInformationTextBasedOnCurrentscheduleviewinfo",
@@ -530,8 +530,8 @@ namespace PelneRex.Client.Exceptions
             "PagePelneRexException")]
         public static PagePelneRexException FailedToUpdateTheTitleUsingTheCurrentDashboard(Exception exception)
         {
-            var normal = PelneRexExceptions.Page.FailedToUpdateTheTitleUsingTheCurrentDashboard;
-            var exp = new PagePelneRexException(normal, exception)
+            var message = PelneRexExceptions.Page.FailedToUpdateTheTitleUsingTheCurrentDashboard;
+            var exp = new PagePelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Page-E54A0F58",
                 ResourceKey = "FailedToUpdateTheTitleUsingTheCurrentDashboard",
@@ -556,8 +556,8 @@ namespace PelneRex.Client.Exceptions
             "PagePelneRexException")]
         public static PagePelneRexException FailedToUpdateDesignerUsingCurrentInteraction(Exception exception)
         {
-            var normal = PelneRexExceptions.Page.FailedToUpdateDesignerUsingCurrentInteraction;
-            var exp = new PagePelneRexException(normal, exception)
+            var message = PelneRexExceptions.Page.FailedToUpdateDesignerUsingCurrentInteraction;
+            var exp = new PagePelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Page-89FED0C9",
                 ResourceKey = "FailedToUpdateDesignerUsingCurrentInteraction",
@@ -582,8 +582,8 @@ namespace PelneRex.Client.Exceptions
             "PagePelneRexException")]
         public static PagePelneRexException FailedToValidateReport(Exception exception)
         {
-            var normal = PelneRexExceptions.Page.FailedToValidateReport;
-            var exp = new PagePelneRexException(normal, exception)
+            var message = PelneRexExceptions.Page.FailedToValidateReport;
+            var exp = new PagePelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Page-5CBA9656",
                 ResourceKey = "FailedToValidateReport",
@@ -609,8 +609,8 @@ namespace PelneRex.Client.Exceptions
             "PagePelneRexException")]
         public static PagePelneRexException FailedToValidatePageBeforeItIsClosed(Exception exception)
         {
-            var normal = PelneRexExceptions.Page.FailedToValidatePageBeforeItIsClosed;
-            var exp = new PagePelneRexException(normal, exception)
+            var message = PelneRexExceptions.Page.FailedToValidatePageBeforeItIsClosed;
+            var exp = new PagePelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Page-5999931",
                 ResourceKey = "FailedToValidatePageBeforeItIsClosed",
@@ -635,8 +635,8 @@ namespace PelneRex.Client.Exceptions
             "PagePelneRexException")]
         public static PagePelneRexException FailedToViewReport(Exception exception)
         {
-            var normal = PelneRexExceptions.Page.FailedToViewReport;
-            var exp = new PagePelneRexException(normal, exception)
+            var message = PelneRexExceptions.Page.FailedToViewReport;
+            var exp = new PagePelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Page-18477EA7",
                 ResourceKey = "FailedToViewReport",
@@ -661,8 +661,8 @@ namespace PelneRex.Client.Exceptions
             "PagePelneRexException")]
         public static PagePelneRexException FailedToViewReportInBrowser(Exception exception)
         {
-            var normal = PelneRexExceptions.Page.FailedToViewReportInBrowser;
-            var exp = new PagePelneRexException(normal, exception)
+            var message = PelneRexExceptions.Page.FailedToViewReportInBrowser;
+            var exp = new PagePelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Page-AD478FBE",
                 ResourceKey = "FailedToViewReportInBrowser",
@@ -687,8 +687,8 @@ namespace PelneRex.Client.Exceptions
             "PagePelneRexException")]
         public static PagePelneRexException FailedToUpdateInteractionAndWorkflowDetailsForSelectedInteractions(Exception exception)
         {
-            var normal = PelneRexExceptions.Page.FailedToUpdateInteractionAndWorkflowDetailsForSelectedInteractions;
-            var exp = new PagePelneRexException(normal, exception)
+            var message = PelneRexExceptions.Page.FailedToUpdateInteractionAndWorkflowDetailsForSelectedInteractions;
+            var exp = new PagePelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Page-B58CE2BA",
                 ResourceKey = "FailedToUpdateInteractionAndWorkflowDetailsForSelectedInteractions",
@@ -713,8 +713,8 @@ namespace PelneRex.Client.Exceptions
             "PagePelneRexException")]
         public static PagePelneRexException FailedToUpdateListOfOrphanedActivitiesForCurrentEngagementGroup(Exception exception)
         {
-            var normal = PelneRexExceptions.Page.FailedToUpdateListOfOrphanedActivitiesForCurrentEngagementGroup;
-            var exp = new PagePelneRexException(normal, exception)
+            var message = PelneRexExceptions.Page.FailedToUpdateListOfOrphanedActivitiesForCurrentEngagementGroup;
+            var exp = new PagePelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Page-62D495D2",
                 ResourceKey = "FailedToUpdateListOfOrphanedActivitiesForCurrentEngagementGroup",
@@ -739,8 +739,8 @@ namespace PelneRex.Client.Exceptions
             "PagePelneRexException")]
         public static PagePelneRexException FailedToUpdateListOfOrphanedActivitiesForCurrentInteraction(Exception exception)
         {
-            var normal = PelneRexExceptions.Page.FailedToUpdateListOfOrphanedActivitiesForCurrentInteraction;
-            var exp = new PagePelneRexException(normal, exception)
+            var message = PelneRexExceptions.Page.FailedToUpdateListOfOrphanedActivitiesForCurrentInteraction;
+            var exp = new PagePelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Page-B6E61EF8",
                 ResourceKey = "FailedToUpdateListOfOrphanedActivitiesForCurrentInteraction",

@@ -57,8 +57,8 @@ namespace PelneRex.Client.Exceptions
         [PelneRex.Shared.ExceptionDisplay("Client-SelectionRuleDesigner-9B8324D5", "9B8324D5", "Client", "SelectionRuleDesigner", "CannotDropSelectionRuleOntoItself", "SelectionRuleDesignerUserException")]
         public static SelectionRuleDesignerUserException CannotDropSelectionRuleOntoItself()
         {
-			var normal = PelneRex.Client.Exceptions.Globalization.UserExceptions.SelectionRuleDesigner.CannotDropSelectionRuleOntoItself;
-			var exc = new SelectionRuleDesignerUserException(normal)
+			var message = PelneRex.Client.Exceptions.Globalization.UserExceptions.SelectionRuleDesigner.CannotDropSelectionRuleOntoItself;
+			var exc = new SelectionRuleDesignerUserException(message)
 			{
 				ExceptionCode = "Client-SelectionRuleDesigner-9B8324D5",
 				ResourceKey = "CannotDropSelectionRuleOntoItself",
@@ -76,8 +76,8 @@ namespace PelneRex.Client.Exceptions
         [PelneRex.Shared.ExceptionDisplay("Client-SelectionRuleDesigner-A1D5613D", "A1D5613D", "Client", "SelectionRuleDesigner", "FailedToEmbedSelectionRule", "SelectionRuleDesignerUserException")]
         public static SelectionRuleDesignerUserException FailedToEmbedSelectionRule(Exception exception)
         {
-			var normal = PelneRex.Client.Exceptions.Globalization.UserExceptions.SelectionRuleDesigner.FailedToEmbedSelectionRule;
-			var exc = new SelectionRuleDesignerUserException(normal, exception)
+			var message = PelneRex.Client.Exceptions.Globalization.UserExceptions.SelectionRuleDesigner.FailedToEmbedSelectionRule;
+			var exc = new SelectionRuleDesignerUserException(message, exception)
 			{
 				ExceptionCode = "Client-SelectionRuleDesigner-A1D5613D",
 				ResourceKey = "FailedToEmbedSelectionRule",
@@ -95,8 +95,8 @@ namespace PelneRex.Client.Exceptions
         [PelneRex.Shared.ExceptionDisplay("Client-SelectionRuleDesigner-8D2B2410", "8D2B2410", "Client", "SelectionRuleDesigner", "ThereAreNoWarningMessagesToDisplay", "SelectionRuleDesignerUserException")]
         public static SelectionRuleDesignerUserException ThereAreNoWarningMessagesToDisplay()
         {
-			var normal = PelneRex.Client.Exceptions.Globalization.UserExceptions.SelectionRuleDesigner.ThereAreNoWarningMessagesToDisplay;
-			var exc = new SelectionRuleDesignerUserException(normal)
+			var message = PelneRex.Client.Exceptions.Globalization.UserExceptions.SelectionRuleDesigner.ThereAreNoWarningMessagesToDisplay;
+			var exc = new SelectionRuleDesignerUserException(message)
 			{
 				ExceptionCode = "Client-SelectionRuleDesigner-8D2B2410",
 				ResourceKey = "ThereAreNoWarningMessagesToDisplay",
@@ -114,8 +114,8 @@ namespace PelneRex.Client.Exceptions
         [PelneRex.Shared.ExceptionDisplay("Client-SelectionRuleDesigner-43335E55", "43335E55", "Client", "SelectionRuleDesigner", "ThisRuleCannotBeAddedToThisSelectionRule", "SelectionRuleDesignerUserException")]
         public static SelectionRuleDesignerUserException ThisRuleCannotBeAddedToThisSelectionRule()
         {
-			var normal = PelneRex.Client.Exceptions.Globalization.UserExceptions.SelectionRuleDesigner.ThisRuleCannotBeAddedToThisSelectionRule;
-			var exc = new SelectionRuleDesignerUserException(normal)
+			var message = PelneRex.Client.Exceptions.Globalization.UserExceptions.SelectionRuleDesigner.ThisRuleCannotBeAddedToThisSelectionRule;
+			var exc = new SelectionRuleDesignerUserException(message)
 			{
 				ExceptionCode = "Client-SelectionRuleDesigner-43335E55",
 				ResourceKey = "ThisRuleCannotBeAddedToThisSelectionRule",

@@ -57,8 +57,8 @@ namespace PelneRex.Client.Exceptions
         [PelneRex.Shared.ExceptionDisplay("Client-Service-69AD9893", "69AD9893", "Client", "Service", "CurrentLoginSessionCouldNotBeRefreshed", "ServiceUserException")]
         public static ServiceUserException CurrentLoginSessionCouldNotBeRefreshed()
         {
-			var normal = PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.CurrentLoginSessionCouldNotBeRefreshed;
-			var exc = new ServiceUserException(normal)
+			var message = PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.CurrentLoginSessionCouldNotBeRefreshed;
+			var exc = new ServiceUserException(message)
 			{
 				ExceptionCode = "Client-Service-69AD9893",
 				ResourceKey = "CurrentLoginSessionCouldNotBeRefreshed",
@@ -76,8 +76,8 @@ namespace PelneRex.Client.Exceptions
         [PelneRex.Shared.ExceptionDisplay("Client-Service-BACD0158", "BACD0158", "Client", "Service", "FailedToValidateLoginSettings", "ServiceUserException")]
         public static ServiceUserException FailedToValidateLoginSettings(Exception exception)
         {
-			var normal = PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.FailedToValidateLoginSettings;
-			var exc = new ServiceUserException(normal, exception)
+			var message = PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.FailedToValidateLoginSettings;
+			var exc = new ServiceUserException(message, exception)
 			{
 				ExceptionCode = "Client-Service-BACD0158",
 				ResourceKey = "FailedToValidateLoginSettings",
@@ -95,8 +95,8 @@ namespace PelneRex.Client.Exceptions
         [PelneRex.Shared.ExceptionDisplay("Client-Service-95B42494", "95B42494", "Client", "Service", "LoginSettingsAreCurrentlyBlank", "ServiceUserException")]
         public static ServiceUserException LoginSettingsAreCurrentlyBlank()
         {
-			var normal = PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.LoginSettingsAreCurrentlyBlank;
-			var exc = new ServiceUserException(normal)
+			var message = PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.LoginSettingsAreCurrentlyBlank;
+			var exc = new ServiceUserException(message)
 			{
 				ExceptionCode = "Client-Service-95B42494",
 				ResourceKey = "LoginSettingsAreCurrentlyBlank",
@@ -114,8 +114,8 @@ namespace PelneRex.Client.Exceptions
         [PelneRex.Shared.ExceptionDisplay("Client-Service-196ECC21", "196ECC21", "Client", "Service", "OneOrMoreLoginSettingsAreEmpty", "ServiceUserException")]
         public static ServiceUserException OneOrMoreLoginSettingsAreEmpty()
         {
-			var normal = PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.OneOrMoreLoginSettingsAreEmpty;
-			var exc = new ServiceUserException(normal)
+			var message = PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.OneOrMoreLoginSettingsAreEmpty;
+			var exc = new ServiceUserException(message)
 			{
 				ExceptionCode = "Client-Service-196ECC21",
 				ResourceKey = "OneOrMoreLoginSettingsAreEmpty",
@@ -133,8 +133,8 @@ namespace PelneRex.Client.Exceptions
         [PelneRex.Shared.ExceptionDisplay("Client-Service-DA5E2176", "DA5E2176", "Client", "Service", "ServerCouldBeContactedButPelneRexInteractionIsEitherNotInstalledOrConfiguredCorrectlyAsUnexpectedDataIsBeingReturnedPleaseContactYourSystemAdministrator", "ServiceUserException")]
         public static ServiceUserException ServerCouldBeContactedButPelneRexInteractionIsEitherNotInstalledOrConfiguredCorrectlyAsUnexpectedDataIsBeingReturnedPleaseContactYourSystemAdministrator(Exception exception)
         {
-			var normal = PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.ServerCouldBeContactedButPelneRexInteractionIsEitherNotInstalledOrConfiguredCorrectlyAsUnexpectedDataIsBeingReturnedPleaseContactYourSystemAdministrator;
-			var exc = new ServiceUserException(normal, exception)
+			var message = PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.ServerCouldBeContactedButPelneRexInteractionIsEitherNotInstalledOrConfiguredCorrectlyAsUnexpectedDataIsBeingReturnedPleaseContactYourSystemAdministrator;
+			var exc = new ServiceUserException(message, exception)
 			{
 				ExceptionCode = "Client-Service-DA5E2176",
 				ResourceKey = "ServerCouldBeContactedButPelneRexInteractionIsEitherNotInstalledOrConfiguredCorrectlyAsUnexpectedDataIsBeingReturnedPleaseContactYourSystemAdministrator",
@@ -152,8 +152,8 @@ namespace PelneRex.Client.Exceptions
         [PelneRex.Shared.ExceptionDisplay("Client-Service-5FCF86A8", "5FCF86A8", "Client", "Service", "SignInWasCanceledByUser", "ServiceUserException")]
         public static ServiceUserException SignInWasCanceledByUser()
         {
-			var normal = PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.SignInWasCanceledByUser;
-			var exc = new ServiceUserException(normal)
+			var message = PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.SignInWasCanceledByUser;
+			var exc = new ServiceUserException(message)
 			{
 				ExceptionCode = "Client-Service-5FCF86A8",
 				ResourceKey = "SignInWasCanceledByUser",
@@ -171,8 +171,8 @@ namespace PelneRex.Client.Exceptions
         [PelneRex.Shared.ExceptionDisplay("Client-Service-9041E6A7", "9041E6A7", "Client", "Service", "SignInWasCanceledByUserOrAccessWasDenied", "ServiceUserException")]
         public static ServiceUserException SignInWasCanceledByUserOrAccessWasDenied()
         {
-			var normal = PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.SignInWasCanceledByUserOrAccessWasDenied;
-			var exc = new ServiceUserException(normal)
+			var message = PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.SignInWasCanceledByUserOrAccessWasDenied;
+			var exc = new ServiceUserException(message)
 			{
 				ExceptionCode = "Client-Service-9041E6A7",
 				ResourceKey = "SignInWasCanceledByUserOrAccessWasDenied",
@@ -190,8 +190,8 @@ namespace PelneRex.Client.Exceptions
         [PelneRex.Shared.ExceptionDisplay("Client-Service-DC6BD436", "DC6BD436", "Client", "Service", "UnableToAuthenticateUser", "ServiceUserException")]
         public static ServiceUserException UnableToAuthenticateUser()
         {
-			var normal = PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.UnableToAuthenticateUser;
-			var exc = new ServiceUserException(normal)
+			var message = PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.UnableToAuthenticateUser;
+			var exc = new ServiceUserException(message)
 			{
 				ExceptionCode = "Client-Service-DC6BD436",
 				ResourceKey = "UnableToAuthenticateUser",
@@ -209,8 +209,8 @@ namespace PelneRex.Client.Exceptions
         [PelneRex.Shared.ExceptionDisplay("Client-Service-30D5B47", "30D5B47", "Client", "Service", "UsernameOrPasswordIsIncorrect", "ServiceUserException")]
         public static ServiceUserException UsernameOrPasswordIsIncorrect()
         {
-			var normal = PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.UsernameOrPasswordIsIncorrect;
-			var exc = new ServiceUserException(normal)
+			var message = PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.UsernameOrPasswordIsIncorrect;
+			var exc = new ServiceUserException(message)
 			{
 				ExceptionCode = "Client-Service-30D5B47",
 				ResourceKey = "UsernameOrPasswordIsIncorrect",
@@ -228,8 +228,8 @@ namespace PelneRex.Client.Exceptions
         [PelneRex.Shared.ExceptionDisplay("Client-Service-A5BBAA92", "A5BBAA92", "Client", "Service", "YourAccountHasNotBeenApprovedToLogin", "ServiceUserException")]
         public static ServiceUserException YourAccountHasNotBeenApprovedToLogin()
         {
-			var normal = PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.YourAccountHasNotBeenApprovedToLogin;
-			var exc = new ServiceUserException(normal)
+			var message = PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.YourAccountHasNotBeenApprovedToLogin;
+			var exc = new ServiceUserException(message)
 			{
 				ExceptionCode = "Client-Service-A5BBAA92",
 				ResourceKey = "YourAccountHasNotBeenApprovedToLogin",
@@ -247,8 +247,8 @@ namespace PelneRex.Client.Exceptions
         [PelneRex.Shared.ExceptionDisplay("Client-Service-36E25728", "36E25728", "Client", "Service", "YourAccountIsCurrentlyLockedOut", "ServiceUserException")]
         public static ServiceUserException YourAccountIsCurrentlyLockedOut()
         {
-			var normal = PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.YourAccountIsCurrentlyLockedOut;
-			var exc = new ServiceUserException(normal)
+			var message = PelneRex.Client.Exceptions.Globalization.UserExceptions.Service.YourAccountIsCurrentlyLockedOut;
+			var exc = new ServiceUserException(message)
 			{
 				ExceptionCode = "Client-Service-36E25728",
 				ResourceKey = "YourAccountIsCurrentlyLockedOut",
