@@ -31,7 +31,7 @@ namespace PelneRex.Shared.Validation
 			var str = Resources.InteractionMustBeApproved;
 			// ResourceKey must be the exact name used for the lookups in this method. Code that
 			// stores or compares issues can then go back to the same resource entry.
-			var v = new ValidationIssue() {
+			var issue = new ValidationIssue() {
 				Message = str,
 				ValidationCode = @"Client-ValidationIssue-48B8DD59",
 				ResourceKey = @"InteractionMustBeApproved",
@@ -45,18 +45,18 @@ namespace PelneRex.Shared.Validation
 			{
 				// This overload passes the invariant culture, so ResourceManager resolves the string
 				// from the neutral set rather than with Resources.Culture.
-				v.InvariantMessage = Resources.ResourceManager.GetString(@"InteractionMustBeApproved", CultureInfo.InvariantCulture);
+				issue.InvariantMessage = Resources.ResourceManager.GetString(@"InteractionMustBeApproved", CultureInfo.InvariantCulture);
 			}
 			// A new instance is returned on every call. Callers may change it without affecting
 			// later issues of the same kind.
-			return v;
+			return issue;
 		}
 
 		[ValidationIssueDisplay("Client-ValidationIssue-F8905772", "F8905772", "Client", "ValidationIssue", "MessageListMustBeApproved")]
 		public static ValidationIssue MessageListMustBeApproved()
 		{
 			var str = Resources.MessageListMustBeApproved;
-			var v = new ValidationIssue() {
+			var issue = new ValidationIssue() {
 				Message = str,
 				ValidationCode = @"Client-ValidationIssue-F8905772",
 				ResourceKey = @"MessageListMustBeApproved",
@@ -65,9 +65,9 @@ namespace PelneRex.Shared.Validation
 			} ;
 			if (!Resources.Culture.IsInvariantUICulture())
 			{
-				v.InvariantMessage = Resources.ResourceManager.GetString(@"MessageListMustBeApproved", CultureInfo.InvariantCulture);
+				issue.InvariantMessage = Resources.ResourceManager.GetString(@"MessageListMustBeApproved", CultureInfo.InvariantCulture);
 			}
-			return v;
+			return issue;
 		}
 
 		[ValidationIssueDisplay("Client-ValidationIssue-587E3CB0", "587E3CB0", "Client", "ValidationIssue", "NoFileHasBeenSpecifiedWithFormat")]
@@ -79,7 +79,7 @@ namespace PelneRex.Shared.Validation
 			// throws ArgumentNullException. For example, a pattern "No file has been specified for
 			// {0}." with arg0 "Import" yields "No file has been specified for Import.".
 			var str = string.Format(Resources.NoFileHasBeenSpecifiedWithFormat, arg0);
-			var v = new ValidationIssue() {
+			var issue = new ValidationIssue() {
 				Message = str,
 				ValidationCode = @"Client-ValidationIssue-587E3CB0",
 				ResourceKey = @"NoFileHasBeenSpecifiedWithFormat",
@@ -91,16 +91,16 @@ namespace PelneRex.Shared.Validation
 				// The same argument is formatted into the second lookup, so both texts name the
 				// same file. This call reads the neutral entry; any translation must still keep {0}
 				// as its only placeholder, or the Message line above throws in that culture.
-				v.InvariantMessage = String.Format(Resources.ResourceManager.GetString(@"NoFileHasBeenSpecifiedWithFormat", CultureInfo.InvariantCulture), arg0);
+				issue.InvariantMessage = String.Format(Resources.ResourceManager.GetString(@"NoFileHasBeenSpecifiedWithFormat", CultureInfo.InvariantCulture), arg0);
 			}
-			return v;
+			return issue;
 		}
 
 		[ValidationIssueDisplay("Client-ValidationIssue-5D3D82D2", "5D3D82D2", "Client", "ValidationIssue", "PleaseEnsureTheFilterIsFromTheSameDatabaseFromTheChosenAttribute")]
 		public static ValidationIssue PleaseEnsureTheFilterIsFromTheSameDatabaseFromTheChosenAttribute()
 		{
 			var str = Resources.PleaseEnsureTheFilterIsFromTheSameDatabaseFromTheChosenAttribute;
-			var v = new ValidationIssue() {
+			var issue = new ValidationIssue() {
 				Message = str,
 				ValidationCode = @"Client-ValidationIssue-5D3D82D2",
 				ResourceKey = @"PleaseEnsureTheFilterIsFromTheSameDatabaseFromTheChosenAttribute",
@@ -109,16 +109,16 @@ namespace PelneRex.Shared.Validation
 			} ;
 			if (!Resources.Culture.IsInvariantUICulture())
 			{
-				v.InvariantMessage = Resources.ResourceManager.GetString(@"PleaseEnsureTheFilterIsFromTheSameDatabaseFromTheChosenAttribute", CultureInfo.InvariantCulture);
+				issue.InvariantMessage = Resources.ResourceManager.GetString(@"PleaseEnsureTheFilterIsFromTheSameDatabaseFromTheChosenAttribute", CultureInfo.InvariantCulture);
 			}
-			return v;
+			return issue;
 		}
 
 		[ValidationIssueDisplay("Client-ValidationIssue-8F98DC05", "8F98DC05", "Client", "ValidationIssue", "PleaseEnsureTheFunctionAttributeDiffersFromTheChosenAttribute")]
 		public static ValidationIssue PleaseEnsureTheFunctionAttributeDiffersFromTheChosenAttribute()
 		{
 			var str = Resources.PleaseEnsureTheFunctionAttributeDiffersFromTheChosenAttribute;
-			var v = new ValidationIssue() {
+			var issue = new ValidationIssue() {
 				Message = str,
 				ValidationCode = @"Client-ValidationIssue-8F98DC05",
 				ResourceKey = @"PleaseEnsureTheFunctionAttributeDiffersFromTheChosenAttribute",
@@ -127,16 +127,16 @@ namespace PelneRex.Shared.Validation
 			} ;
 			if (!Resources.Culture.IsInvariantUICulture())
 			{
-				v.InvariantMessage = Resources.ResourceManager.GetString(@"PleaseEnsureTheFunctionAttributeDiffersFromTheChosenAttribute", CultureInfo.InvariantCulture);
+				issue.InvariantMessage = Resources.ResourceManager.GetString(@"PleaseEnsureTheFunctionAttributeDiffersFromTheChosenAttribute", CultureInfo.InvariantCulture);
 			}
-			return v;
+			return issue;
 		}
 
 		[ValidationIssueDisplay("Client-ValidationIssue-86CCC69E", "86CCC69E", "Client", "ValidationIssue", "PleaseEnsureTheFunctionAttributeIsFromTheSameDatabaseFromTheChosenAttribute")]
 		public static ValidationIssue PleaseEnsureTheFunctionAttributeIsFromTheSameDatabaseFromTheChosenAttribute()
 		{
 			var str = Resources.PleaseEnsureTheFunctionAttributeIsFromTheSameDatabaseFromTheChosenAttribute;
-			var v = new ValidationIssue() {
+			var issue = new ValidationIssue() {
 				Message = str,
 				ValidationCode = @"Client-ValidationIssue-86CCC69E",
 				ResourceKey = @"PleaseEnsureTheFunctionAttributeIsFromTheSameDatabaseFromTheChosenAttribute",
@@ -145,16 +145,16 @@ namespace PelneRex.Shared.Validation
 			} ;
 			if (!Resources.Culture.IsInvariantUICulture())
 			{
-				v.InvariantMessage = Resources.ResourceManager.GetString(@"PleaseEnsureTheFunctionAttributeIsFromTheSameDatabaseFromTheChosenAttribute", CultureInfo.InvariantCulture);
+				issue.InvariantMessage = Resources.ResourceManager.GetString(@"PleaseEnsureTheFunctionAttributeIsFromTheSameDatabaseFromTheChosenAttribute", CultureInfo.InvariantCulture);
 			}
-			return v;
+			return issue;
 		}
 
 		[ValidationIssueDisplay("Client-ValidationIssue-6DEBA847", "6DEBA847", "Client", "ValidationIssue", "PleaseEnsureTheHeatmapAttributeDiffersFromTheChosenAttribute")]
 		public static ValidationIssue PleaseEnsureTheHeatmapAttributeDiffersFromTheChosenAttribute()
 		{
 			var str = Resources.PleaseEnsureTheHeatmapAttributeDiffersFromTheChosenAttribute;
-			var v = new ValidationIssue() {
+			var issue = new ValidationIssue() {
 				Message = str,
 				ValidationCode = @"Client-ValidationIssue-6DEBA847",
 				ResourceKey = @"PleaseEnsureTheHeatmapAttributeDiffersFromTheChosenAttribute",
@@ -163,16 +163,16 @@ namespace PelneRex.Shared.Validation
 			} ;
 			if (!Resources.Culture.IsInvariantUICulture())
 			{
-				v.InvariantMessage = Resources.ResourceManager.GetString(@"PleaseEnsureTheHeatmapAttributeDiffersFromTheChosenAttribute", CultureInfo.InvariantCulture);
+				issue.InvariantMessage = Resources.ResourceManager.GetString(@"PleaseEnsureTheHeatmapAttributeDiffersFromTheChosenAttribute", CultureInfo.InvariantCulture);
 			}
-			return v;
+			return issue;
 		}
 
 		[ValidationIssueDisplay("Client-ValidationIssue-90B408AD", "90B408AD", "Client", "ValidationIssue", "PleaseEnsureTheHeatmapAttributeDiffersFromTheChosenFunctionAttribute")]
 		public static ValidationIssue PleaseEnsureTheHeatmapAttributeDiffersFromTheChosenFunctionAttribute()
 		{
 			var str = Resources.PleaseEnsureTheHeatmapAttributeDiffersFromTheChosenFunctionAttribute;
-			var v = new ValidationIssue() {
+			var issue = new ValidationIssue() {
 				Message = str,
 				ValidationCode = @"Client-ValidationIssue-90B408AD",
 				ResourceKey = @"PleaseEnsureTheHeatmapAttributeDiffersFromTheChosenFunctionAttribute",
@@ -181,16 +181,16 @@ namespace PelneRex.Shared.Validation
 			} ;
 			if (!Resources.Culture.IsInvariantUICulture())
 			{
-				v.InvariantMessage = Resources.ResourceManager.GetString(@"PleaseEnsureTheHeatmapAttributeDiffersFromTheChosenFunctionAttribute", CultureInfo.InvariantCulture);
+				issue.InvariantMessage = Resources.ResourceManager.GetString(@"PleaseEnsureTheHeatmapAttributeDiffersFromTheChosenFunctionAttribute", CultureInfo.InvariantCulture);
 			}
-			return v;
+			return issue;
 		}
 
 		[ValidationIssueDisplay("Client-ValidationIssue-5E639698", "5E639698", "Client", "ValidationIssue", "PleaseEnsureTheHeatmapAttributeIsFromTheSameDatabaseFromTheChosenAttribute")]
 		public static ValidationIssue PleaseEnsureTheHeatmapAttributeIsFromTheSameDatabaseFromTheChosenAttribute()
 		{
 			var str = Resources.PleaseEnsureTheHeatmapAttributeIsFromTheSameDatabaseFromTheChosenAttribute;
-			var v = new ValidationIssue() {
+			var issue = new ValidationIssue() {
 				Message = str,
 				ValidationCode = @"Client-ValidationIssue-5E639698",
 				ResourceKey = @"PleaseEnsureTheHeatmapAttributeIsFromTheSameDatabaseFromTheChosenAttribute",
@@ -199,16 +199,16 @@ namespace PelneRex.Shared.Validation
 			} ;
 			if (!Resources.Culture.IsInvariantUICulture())
 			{
-				v.InvariantMessage = Resources.ResourceManager.GetString(@"PleaseEnsureTheHeatmapAttributeIsFromTheSameDatabaseFromTheChosenAttribute", CultureInfo.InvariantCulture);
+				issue.InvariantMessage = Resources.ResourceManager.GetString(@"PleaseEnsureTheHeatmapAttributeIsFromTheSameDatabaseFromTheChosenAttribute", CultureInfo.InvariantCulture);
 			}
-			return v;
+			return issue;
 		}
 
 		[ValidationIssueDisplay("Client-ValidationIssue-3EE64AC8", "3EE64AC8", "Client", "ValidationIssue", "PleaseEnsureTheHeatmapAttributeIsFromTheSameDatabaseFromTheChosenFunctionAttribute")]
 		public static ValidationIssue PleaseEnsureTheHeatmapAttributeIsFromTheSameDatabaseFromTheChosenFunctionAttribute()
 		{
 			var str = Resources.PleaseEnsureTheHeatmapAttributeIsFromTheSameDatabaseFromTheChosenFunctionAttribute;
-			var v = new ValidationIssue() {
+			var issue = new ValidationIssue() {
 				Message = str,
 				ValidationCode = @"Client-ValidationIssue-3EE64AC8",
 				ResourceKey = @"PleaseEnsureTheHeatmapAttributeIsFromTheSameDatabaseFromTheChosenFunctionAttribute",
@@ -217,16 +217,16 @@ namespace PelneRex.Shared.Validation
 			} ;
 			if (!Resources.Culture.IsInvariantUICulture())
 			{
-				v.InvariantMessage = Resources.ResourceManager.GetString(@"PleaseEnsureTheHeatmapAttributeIsFromTheSameDatabaseFromTheChosenFunctionAttribute", CultureInfo.InvariantCulture);
+				issue.InvariantMessage = Resources.ResourceManager.GetString(@"PleaseEnsureTheHeatmapAttributeIsFromTheSameDatabaseFromTheChosenFunctionAttribute", CultureInfo.InvariantCulture);
 			}
-			return v;
+			return issue;
 		}
 
 		[ValidationIssueDisplay("Client-ValidationIssue-1C3F3732", "1C3F3732", "Client", "ValidationIssue", "PleaseMakeSureEveryRuleToChartHasBeenAssignedASelectionRule")]
 		public static ValidationIssue PleaseMakeSureEveryRuleToChartHasBeenAssignedASelectionRule()
 		{
 			var str = Resources.PleaseMakeSureEveryRuleToChartHasBeenAssignedASelectionRule;
-			var v = new ValidationIssue() {
+			var issue = new ValidationIssue() {
 				Message = str,
 				ValidationCode = @"Client-ValidationIssue-1C3F3732",
 				ResourceKey = @"PleaseMakeSureEveryRuleToChartHasBeenAssignedASelectionRule",
@@ -235,16 +235,16 @@ namespace PelneRex.Shared.Validation
 			} ;
 			if (!Resources.Culture.IsInvariantUICulture())
 			{
-				v.InvariantMessage = Resources.ResourceManager.GetString(@"PleaseMakeSureEveryRuleToChartHasBeenAssignedASelectionRule", CultureInfo.InvariantCulture);
+				issue.InvariantMessage = Resources.ResourceManager.GetString(@"PleaseMakeSureEveryRuleToChartHasBeenAssignedASelectionRule", CultureInfo.InvariantCulture);
 			}
-			return v;
+			return issue;
 		}
 
 		[ValidationIssueDisplay("Client-ValidationIssue-2FD772BD", "2FD772BD", "Client", "ValidationIssue", "PleaseMakeSureEveryTaskHasAName")]
 		public static ValidationIssue PleaseMakeSureEveryTaskHasAName()
 		{
 			var str = Resources.PleaseMakeSureEveryTaskHasAName;
-			var v = new ValidationIssue() {
+			var issue = new ValidationIssue() {
 				Message = str,
 				ValidationCode = @"Client-ValidationIssue-2FD772BD",
 				ResourceKey = @"PleaseMakeSureEveryTaskHasAName",
@@ -253,9 +253,9 @@ namespace PelneRex.Shared.Validation
 			} ;
 			if (!Resources.Culture.IsInvariantUICulture())
 			{
-				v.InvariantMessage = Resources.ResourceManager.GetString(@"PleaseMakeSureEveryTaskHasAName", CultureInfo.InvariantCulture);
+				issue.InvariantMessage = Resources.ResourceManager.GetString(@"PleaseMakeSureEveryTaskHasAName", CultureInfo.InvariantCulture);
 			}
-			return v;
+			return issue;
 		}
 
 		/// <summary>
@@ -266,7 +266,7 @@ namespace PelneRex.Shared.Validation
 		public static ValidationIssue PleaseSelectAtLeastOneAggregation()
 		{
 			var str = Resources.PleaseSelectAtLeastOneAggregation;
-			var v = new ValidationIssue() {
+			var issue = new ValidationIssue() {
 				Message = str,
 				ValidationCode = @"Client-ValidationIssue-48DFDC4",
 				ResourceKey = @"PleaseSelectAtLeastOneAggregation",
@@ -275,9 +275,9 @@ namespace PelneRex.Shared.Validation
 			} ;
 			if (!Resources.Culture.IsInvariantUICulture())
 			{
-				v.InvariantMessage = Resources.ResourceManager.GetString(@"PleaseSelectAtLeastOneAggregation", CultureInfo.InvariantCulture);
+				issue.InvariantMessage = Resources.ResourceManager.GetString(@"PleaseSelectAtLeastOneAggregation", CultureInfo.InvariantCulture);
 			}
-			return v;
+			return issue;
 		}
 
 		[ValidationIssueDisplay("Client-ValidationIssue-871F5683", "871F5683", "Client", "ValidationIssue", "RulePlaceholderMustBeProvidedWithAValueWithFormat")]
@@ -286,7 +286,7 @@ namespace PelneRex.Shared.Validation
 			// Formatting follows the same rules as the file message: one argument, {0} only, and a
 			// null arg0 shows as empty text.
 			var str = string.Format(Resources.RulePlaceholderMustBeProvidedWithAValueWithFormat, arg0);
-			var v = new ValidationIssue() {
+			var issue = new ValidationIssue() {
 				Message = str,
 				ValidationCode = @"Client-ValidationIssue-871F5683",
 				ResourceKey = @"RulePlaceholderMustBeProvidedWithAValueWithFormat",
@@ -297,16 +297,16 @@ namespace PelneRex.Shared.Validation
 			{
 				// The second copy is built from the same arg0. Code comparing Message with
 				// InvariantMessage therefore sees the same value substituted in both.
-				v.InvariantMessage = String.Format(Resources.ResourceManager.GetString(@"RulePlaceholderMustBeProvidedWithAValueWithFormat", CultureInfo.InvariantCulture), arg0);
+				issue.InvariantMessage = String.Format(Resources.ResourceManager.GetString(@"RulePlaceholderMustBeProvidedWithAValueWithFormat", CultureInfo.InvariantCulture), arg0);
 			}
-			return v;
+			return issue;
 		}
 
 		[ValidationIssueDisplay("Client-ValidationIssue-1349B232", "1349B232", "Client", "ValidationIssue", "UnnamedNoNameHasBeenSpecified")]
 		public static ValidationIssue UnnamedNoNameHasBeenSpecified()
 		{
 			var str = Resources.UnnamedNoNameHasBeenSpecified;
-			var v = new ValidationIssue() {
+			var issue = new ValidationIssue() {
 				Message = str,
 				ValidationCode = @"Client-ValidationIssue-1349B232",
 				ResourceKey = @"UnnamedNoNameHasBeenSpecified",
@@ -315,9 +315,9 @@ namespace PelneRex.Shared.Validation
 			} ;
 			if (!Resources.Culture.IsInvariantUICulture())
 			{
-				v.InvariantMessage = Resources.ResourceManager.GetString(@"UnnamedNoNameHasBeenSpecified", CultureInfo.InvariantCulture);
+				issue.InvariantMessage = Resources.ResourceManager.GetString(@"UnnamedNoNameHasBeenSpecified", CultureInfo.InvariantCulture);
 			}
-			return v;
+			return issue;
 		}
 	}
 }
