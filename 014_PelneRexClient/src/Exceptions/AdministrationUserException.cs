@@ -87,7 +87,7 @@ namespace PelneRex.Client.Exceptions
             // The shown text comes from the typed resource property, which follows
             // Administration.Culture. The ResourceKey string must match that property's name for
             // the later lookup and any lookup by key to find the same entry.
-            var x = new AdministrationUserException(Administration.CannotModifySystemDefinedGroups)
+            var result = new AdministrationUserException(Administration.CannotModifySystemDefinedGroups)
             {
                 ExceptionCode = "Client-Administration-69725D41",
                 ResourceKey = "CannotModifySystemDefinedGroups",
@@ -102,17 +102,17 @@ namespace PelneRex.Client.Exceptions
                 // This lookup goes by the literal key through ResourceManager.GetString in the
                 // invariant culture, so the string must stay identical to the ResourceKey above. If
                 // the key is missing, GetString returns null.
-                x.InvariantMessage = Administration.ResourceManager.GetString("CannotModifySystemDefinedGroups", System.Globalization.CultureInfo.InvariantCulture);
+                result.InvariantMessage = Administration.ResourceManager.GetString("CannotModifySystemDefinedGroups", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Metadata is attached only after InvariantMessage may have been set, so it sees both
             // texts.
-            return x.AddMetadata<AdministrationUserException>();
+            return result.AddMetadata<AdministrationUserException>();
         }
 
         [ExceptionDisplay("Client-Administration-D93D6332", "D93D6332", "Client", "Administration", "CouldNotUnlockThisUserAccount", "AdministrationUserException")]
         public static AdministrationUserException CouldNotUnlockThisUserAccount()
         {
-            var x = new AdministrationUserException(Administration.CouldNotUnlockThisUserAccount)
+            var result = new AdministrationUserException(Administration.CouldNotUnlockThisUserAccount)
             {
                 ExceptionCode = "Client-Administration-D93D6332",
                 ResourceKey = "CouldNotUnlockThisUserAccount",
@@ -121,9 +121,9 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Administration.Culture.IsInvariantUICulture())
             {
-                x.InvariantMessage = Administration.ResourceManager.GetString("CouldNotUnlockThisUserAccount", System.Globalization.CultureInfo.InvariantCulture);
+                result.InvariantMessage = Administration.ResourceManager.GetString("CouldNotUnlockThisUserAccount", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return x.AddMetadata<AdministrationUserException>();
+            return result.AddMetadata<AdministrationUserException>();
         }
 
         /// <summary>
@@ -135,7 +135,7 @@ namespace PelneRex.Client.Exceptions
         {
             // The caught exception goes to the two-argument constructor, so it stays reachable as
             // InnerException after the code and key are overwritten.
-            var x = new AdministrationUserException(Administration.FailedToChangeUsersProfilePicture, exception)
+            var result = new AdministrationUserException(Administration.FailedToChangeUsersProfilePicture, exception)
             {
                 ExceptionCode = "Client-Administration-33BFBC97",
                 ResourceKey = "FailedToChangeUsersProfilePicture",
@@ -144,15 +144,15 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Administration.Culture.IsInvariantUICulture())
             {
-                x.InvariantMessage = Administration.ResourceManager.GetString("FailedToChangeUsersProfilePicture", System.Globalization.CultureInfo.InvariantCulture);
+                result.InvariantMessage = Administration.ResourceManager.GetString("FailedToChangeUsersProfilePicture", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return x.AddMetadata<AdministrationUserException>();
+            return result.AddMetadata<AdministrationUserException>();
         }
 
         [ExceptionDisplay("Client-Administration-E0598214", "E0598214", "Client", "Administration", "FailedToClearManagedList", "AdministrationUserException")]
         public static AdministrationUserException FailedToClearManagedList(Exception exception)
         {
-            var x = new AdministrationUserException(Administration.FailedToClearManagedList, exception)
+            var result = new AdministrationUserException(Administration.FailedToClearManagedList, exception)
             {
                 ExceptionCode = "Client-Administration-E0598214",
                 ResourceKey = "FailedToClearManagedList",
@@ -161,15 +161,15 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Administration.Culture.IsInvariantUICulture())
             {
-                x.InvariantMessage = Administration.ResourceManager.GetString("FailedToClearManagedList", System.Globalization.CultureInfo.InvariantCulture);
+                result.InvariantMessage = Administration.ResourceManager.GetString("FailedToClearManagedList", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return x.AddMetadata<AdministrationUserException>();
+            return result.AddMetadata<AdministrationUserException>();
         }
 
         [ExceptionDisplay("Client-Administration-8A2AB4F6", "8A2AB4F6", "Client", "Administration", "FailedToClearManagedListDefaultValue", "AdministrationUserException")]
         public static AdministrationUserException FailedToClearManagedListDefaultValue(Exception exception)
         {
-            var x = new AdministrationUserException(Administration.FailedToClearManagedListDefaultValue, exception)
+            var result = new AdministrationUserException(Administration.FailedToClearManagedListDefaultValue, exception)
             {
                 ExceptionCode = "Client-Administration-8A2AB4F6",
                 ResourceKey = "FailedToClearManagedListDefaultValue",
@@ -178,15 +178,15 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Administration.Culture.IsInvariantUICulture())
             {
-                x.InvariantMessage = Administration.ResourceManager.GetString("FailedToClearManagedListDefaultValue", System.Globalization.CultureInfo.InvariantCulture);
+                result.InvariantMessage = Administration.ResourceManager.GetString("FailedToClearManagedListDefaultValue", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return x.AddMetadata<AdministrationUserException>();
+            return result.AddMetadata<AdministrationUserException>();
         }
 
         [ExceptionDisplay("Client-Administration-E5E56709", "E5E56709", "Client", "Administration", "FailedToClearTheValueList", "AdministrationUserException")]
         public static AdministrationUserException FailedToClearTheValueList(Exception exception)
         {
-            var x = new AdministrationUserException(Administration.FailedToClearTheValueList, exception)
+            var result = new AdministrationUserException(Administration.FailedToClearTheValueList, exception)
             {
                 ExceptionCode = "Client-Administration-E5E56709",
                 ResourceKey = "FailedToClearTheValueList",
@@ -195,15 +195,15 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Administration.Culture.IsInvariantUICulture())
             {
-                x.InvariantMessage = Administration.ResourceManager.GetString("FailedToClearTheValueList", System.Globalization.CultureInfo.InvariantCulture);
+                result.InvariantMessage = Administration.ResourceManager.GetString("FailedToClearTheValueList", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return x.AddMetadata<AdministrationUserException>();
+            return result.AddMetadata<AdministrationUserException>();
         }
 
         [ExceptionDisplay("Client-Administration-87BAACC1", "87BAACC1", "Client", "Administration", "FailedToClearTheValueListDefaultValue", "AdministrationUserException")]
         public static AdministrationUserException FailedToClearTheValueListDefaultValue(Exception exception)
         {
-            var x = new AdministrationUserException(Administration.FailedToClearTheValueListDefaultValue, exception)
+            var result = new AdministrationUserException(Administration.FailedToClearTheValueListDefaultValue, exception)
             {
                 ExceptionCode = "Client-Administration-87BAACC1",
                 ResourceKey = "FailedToClearTheValueListDefaultValue",
@@ -212,15 +212,15 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Administration.Culture.IsInvariantUICulture())
             {
-                x.InvariantMessage = Administration.ResourceManager.GetString("FailedToClearTheValueListDefaultValue", System.Globalization.CultureInfo.InvariantCulture);
+                result.InvariantMessage = Administration.ResourceManager.GetString("FailedToClearTheValueListDefaultValue", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return x.AddMetadata<AdministrationUserException>();
+            return result.AddMetadata<AdministrationUserException>();
         }
 
         [ExceptionDisplay("Client-Administration-940ECBF6", "940ECBF6", "Client", "Administration", "FailedToInitializeTagsConfigurationPageAfterItHasBeenShown", "AdministrationUserException")]
         public static AdministrationUserException FailedToInitializeTagsConfigurationPageAfterItHasBeenShown(Exception exception)
         {
-            var x = new AdministrationUserException(Administration.FailedToInitializeTagsConfigurationPageAfterItHasBeenShown, exception)
+            var result = new AdministrationUserException(Administration.FailedToInitializeTagsConfigurationPageAfterItHasBeenShown, exception)
             {
                 ExceptionCode = "Client-Administration-940ECBF6",
                 ResourceKey = "FailedToInitializeTagsConfigurationPageAfterItHasBeenShown",
@@ -229,9 +229,9 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Administration.Culture.IsInvariantUICulture())
             {
-                x.InvariantMessage = Administration.ResourceManager.GetString("FailedToInitializeTagsConfigurationPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
+                result.InvariantMessage = Administration.ResourceManager.GetString("FailedToInitializeTagsConfigurationPageAfterItHasBeenShown", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return x.AddMetadata<AdministrationUserException>();
+            return result.AddMetadata<AdministrationUserException>();
         }
 
         /// <summary>
@@ -244,7 +244,7 @@ namespace PelneRex.Client.Exceptions
         {
             // As above, the resource property, the ResourceKey string and the lookup key all use
             // this exact spelling.
-            var x = new AdministrationUserException(Administration.FailedToIntiailseUserGroupsConfigurationPage, exception)
+            var result = new AdministrationUserException(Administration.FailedToIntiailseUserGroupsConfigurationPage, exception)
             {
                 ExceptionCode = "Client-Administration-C29C2524",
                 ResourceKey = "FailedToIntiailseUserGroupsConfigurationPage",
@@ -253,15 +253,15 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Administration.Culture.IsInvariantUICulture())
             {
-                x.InvariantMessage = Administration.ResourceManager.GetString("FailedToIntiailseUserGroupsConfigurationPage", System.Globalization.CultureInfo.InvariantCulture);
+                result.InvariantMessage = Administration.ResourceManager.GetString("FailedToIntiailseUserGroupsConfigurationPage", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return x.AddMetadata<AdministrationUserException>();
+            return result.AddMetadata<AdministrationUserException>();
         }
 
         [ExceptionDisplay("Client-Administration-4A81997C", "4A81997C", "Client", "Administration", "FailedToRetrieveUsersAndGroupsFromServer", "AdministrationUserException")]
         public static AdministrationUserException FailedToRetrieveUsersAndGroupsFromServer(Exception exception)
         {
-            var x = new AdministrationUserException(Administration.FailedToRetrieveUsersAndGroupsFromServer, exception)
+            var result = new AdministrationUserException(Administration.FailedToRetrieveUsersAndGroupsFromServer, exception)
             {
                 ExceptionCode = "Client-Administration-4A81997C",
                 ResourceKey = "FailedToRetrieveUsersAndGroupsFromServer",
@@ -270,15 +270,15 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Administration.Culture.IsInvariantUICulture())
             {
-                x.InvariantMessage = Administration.ResourceManager.GetString("FailedToRetrieveUsersAndGroupsFromServer", System.Globalization.CultureInfo.InvariantCulture);
+                result.InvariantMessage = Administration.ResourceManager.GetString("FailedToRetrieveUsersAndGroupsFromServer", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return x.AddMetadata<AdministrationUserException>();
+            return result.AddMetadata<AdministrationUserException>();
         }
 
         [ExceptionDisplay("Client-Administration-3694C688", "3694C688", "Client", "Administration", "FailedToStartLoadingUserRolesAndGroupsFromServer", "AdministrationUserException")]
         public static AdministrationUserException FailedToStartLoadingUserRolesAndGroupsFromServer(Exception exception)
         {
-            var x = new AdministrationUserException(Administration.FailedToStartLoadingUserRolesAndGroupsFromServer, exception)
+            var result = new AdministrationUserException(Administration.FailedToStartLoadingUserRolesAndGroupsFromServer, exception)
             {
                 ExceptionCode = "Client-Administration-3694C688",
                 ResourceKey = "FailedToStartLoadingUserRolesAndGroupsFromServer",
@@ -287,15 +287,15 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Administration.Culture.IsInvariantUICulture())
             {
-                x.InvariantMessage = Administration.ResourceManager.GetString("FailedToStartLoadingUserRolesAndGroupsFromServer", System.Globalization.CultureInfo.InvariantCulture);
+                result.InvariantMessage = Administration.ResourceManager.GetString("FailedToStartLoadingUserRolesAndGroupsFromServer", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return x.AddMetadata<AdministrationUserException>();
+            return result.AddMetadata<AdministrationUserException>();
         }
 
         [ExceptionDisplay("Client-Administration-1B095F48", "1B095F48", "Client", "Administration", "FailedToStartLoadingUsersAndGroupsFromServer", "AdministrationUserException")]
         public static AdministrationUserException FailedToStartLoadingUsersAndGroupsFromServer(Exception exception)
         {
-            var x = new AdministrationUserException(Administration.FailedToStartLoadingUsersAndGroupsFromServer, exception)
+            var result = new AdministrationUserException(Administration.FailedToStartLoadingUsersAndGroupsFromServer, exception)
             {
                 ExceptionCode = "Client-Administration-1B095F48",
                 ResourceKey = "FailedToStartLoadingUsersAndGroupsFromServer",
@@ -304,15 +304,15 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Administration.Culture.IsInvariantUICulture())
             {
-                x.InvariantMessage = Administration.ResourceManager.GetString("FailedToStartLoadingUsersAndGroupsFromServer", System.Globalization.CultureInfo.InvariantCulture);
+                result.InvariantMessage = Administration.ResourceManager.GetString("FailedToStartLoadingUsersAndGroupsFromServer", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return x.AddMetadata<AdministrationUserException>();
+            return result.AddMetadata<AdministrationUserException>();
         }
 
         [ExceptionDisplay("Client-Administration-1562D86B", "1562D86B", "Client", "Administration", "FailedToUpdateListOfPermissionsBasedOnSelectedGroups", "AdministrationUserException")]
         public static AdministrationUserException FailedToUpdateListOfPermissionsBasedOnSelectedGroups(Exception exception)
         {
-            var x = new AdministrationUserException(Administration.FailedToUpdateListOfPermissionsBasedOnSelectedGroups, exception)
+            var result = new AdministrationUserException(Administration.FailedToUpdateListOfPermissionsBasedOnSelectedGroups, exception)
             {
                 ExceptionCode = "Client-Administration-1562D86B",
                 ResourceKey = "FailedToUpdateListOfPermissionsBasedOnSelectedGroups",
@@ -321,15 +321,15 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Administration.Culture.IsInvariantUICulture())
             {
-                x.InvariantMessage = Administration.ResourceManager.GetString("FailedToUpdateListOfPermissionsBasedOnSelectedGroups", System.Globalization.CultureInfo.InvariantCulture);
+                result.InvariantMessage = Administration.ResourceManager.GetString("FailedToUpdateListOfPermissionsBasedOnSelectedGroups", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return x.AddMetadata<AdministrationUserException>();
+            return result.AddMetadata<AdministrationUserException>();
         }
 
         [ExceptionDisplay("Client-Administration-95DA7258", "95DA7258", "Client", "Administration", "FailedToUpdateSelectedDetails", "AdministrationUserException")]
         public static AdministrationUserException FailedToUpdateSelectedDetails(Exception exception)
         {
-            var x = new AdministrationUserException(Administration.FailedToUpdateSelectedDetails, exception)
+            var result = new AdministrationUserException(Administration.FailedToUpdateSelectedDetails, exception)
             {
                 ExceptionCode = "Client-Administration-95DA7258",
                 ResourceKey = "FailedToUpdateSelectedDetails",
@@ -338,15 +338,15 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Administration.Culture.IsInvariantUICulture())
             {
-                x.InvariantMessage = Administration.ResourceManager.GetString("FailedToUpdateSelectedDetails", System.Globalization.CultureInfo.InvariantCulture);
+                result.InvariantMessage = Administration.ResourceManager.GetString("FailedToUpdateSelectedDetails", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return x.AddMetadata<AdministrationUserException>();
+            return result.AddMetadata<AdministrationUserException>();
         }
 
         [ExceptionDisplay("Client-Administration-C0051786", "C0051786", "Client", "Administration", "NewTagsCannotBeAddedToDeletedTags", "AdministrationUserException")]
         public static AdministrationUserException NewTagsCannotBeAddedToDeletedTags()
         {
-            var x = new AdministrationUserException(Administration.NewTagsCannotBeAddedToDeletedTags)
+            var result = new AdministrationUserException(Administration.NewTagsCannotBeAddedToDeletedTags)
             {
                 ExceptionCode = "Client-Administration-C0051786",
                 ResourceKey = "NewTagsCannotBeAddedToDeletedTags",
@@ -355,15 +355,15 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Administration.Culture.IsInvariantUICulture())
             {
-                x.InvariantMessage = Administration.ResourceManager.GetString("NewTagsCannotBeAddedToDeletedTags", System.Globalization.CultureInfo.InvariantCulture);
+                result.InvariantMessage = Administration.ResourceManager.GetString("NewTagsCannotBeAddedToDeletedTags", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return x.AddMetadata<AdministrationUserException>();
+            return result.AddMetadata<AdministrationUserException>();
         }
 
         [ExceptionDisplay("Client-Administration-4693B133", "4693B133", "Client", "Administration", "PleaseChooseFolderForUser", "AdministrationUserException")]
         public static AdministrationUserException PleaseChooseFolderForUser()
         {
-            var x = new AdministrationUserException(Administration.PleaseChooseFolderForUser)
+            var result = new AdministrationUserException(Administration.PleaseChooseFolderForUser)
             {
                 ExceptionCode = "Client-Administration-4693B133",
                 ResourceKey = "PleaseChooseFolderForUser",
@@ -372,15 +372,15 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Administration.Culture.IsInvariantUICulture())
             {
-                x.InvariantMessage = Administration.ResourceManager.GetString("PleaseChooseFolderForUser", System.Globalization.CultureInfo.InvariantCulture);
+                result.InvariantMessage = Administration.ResourceManager.GetString("PleaseChooseFolderForUser", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return x.AddMetadata<AdministrationUserException>();
+            return result.AddMetadata<AdministrationUserException>();
         }
 
         [ExceptionDisplay("Client-Administration-E90CAE66", "E90CAE66", "Client", "Administration", "PleaseEnterEmailForUser", "AdministrationUserException")]
         public static AdministrationUserException PleaseEnterEmailForUser()
         {
-            var x = new AdministrationUserException(Administration.PleaseEnterEmailForUser)
+            var result = new AdministrationUserException(Administration.PleaseEnterEmailForUser)
             {
                 ExceptionCode = "Client-Administration-E90CAE66",
                 ResourceKey = "PleaseEnterEmailForUser",
@@ -389,15 +389,15 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Administration.Culture.IsInvariantUICulture())
             {
-                x.InvariantMessage = Administration.ResourceManager.GetString("PleaseEnterEmailForUser", System.Globalization.CultureInfo.InvariantCulture);
+                result.InvariantMessage = Administration.ResourceManager.GetString("PleaseEnterEmailForUser", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return x.AddMetadata<AdministrationUserException>();
+            return result.AddMetadata<AdministrationUserException>();
         }
 
         [ExceptionDisplay("Client-Administration-4E9AE184", "4E9AE184", "Client", "Administration", "PleaseEnterFullNameForUser", "AdministrationUserException")]
         public static AdministrationUserException PleaseEnterFullNameForUser()
         {
-            var x = new AdministrationUserException(Administration.PleaseEnterFullNameForUser)
+            var result = new AdministrationUserException(Administration.PleaseEnterFullNameForUser)
             {
                 ExceptionCode = "Client-Administration-4E9AE184",
                 ResourceKey = "PleaseEnterFullNameForUser",
@@ -406,15 +406,15 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Administration.Culture.IsInvariantUICulture())
             {
-                x.InvariantMessage = Administration.ResourceManager.GetString("PleaseEnterFullNameForUser", System.Globalization.CultureInfo.InvariantCulture);
+                result.InvariantMessage = Administration.ResourceManager.GetString("PleaseEnterFullNameForUser", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return x.AddMetadata<AdministrationUserException>();
+            return result.AddMetadata<AdministrationUserException>();
         }
 
         [ExceptionDisplay("Client-Administration-922605F6", "922605F6", "Client", "Administration", "PleaseEnterNameForUserGroup", "AdministrationUserException")]
         public static AdministrationUserException PleaseEnterNameForUserGroup()
         {
-            var x = new AdministrationUserException(Administration.PleaseEnterNameForUserGroup)
+            var result = new AdministrationUserException(Administration.PleaseEnterNameForUserGroup)
             {
                 ExceptionCode = "Client-Administration-922605F6",
                 ResourceKey = "PleaseEnterNameForUserGroup",
@@ -423,9 +423,9 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Administration.Culture.IsInvariantUICulture())
             {
-                x.InvariantMessage = Administration.ResourceManager.GetString("PleaseEnterNameForUserGroup", System.Globalization.CultureInfo.InvariantCulture);
+                result.InvariantMessage = Administration.ResourceManager.GetString("PleaseEnterNameForUserGroup", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return x.AddMetadata<AdministrationUserException>();
+            return result.AddMetadata<AdministrationUserException>();
         }
 
         /// <summary>
@@ -435,7 +435,7 @@ namespace PelneRex.Client.Exceptions
         [ExceptionDisplay("Client-Administration-D9296499", "D9296499", "Client", "Administration", "PleaseEnterPassword", "AdministrationUserException")]
         public static AdministrationUserException PleaseEnterPassword(Exception exception)
         {
-            var x = new AdministrationUserException(Administration.PleaseEnterPassword, exception)
+            var result = new AdministrationUserException(Administration.PleaseEnterPassword, exception)
             {
                 ExceptionCode = "Client-Administration-D9296499",
                 ResourceKey = "PleaseEnterPassword",
@@ -444,15 +444,15 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Administration.Culture.IsInvariantUICulture())
             {
-                x.InvariantMessage = Administration.ResourceManager.GetString("PleaseEnterPassword", System.Globalization.CultureInfo.InvariantCulture);
+                result.InvariantMessage = Administration.ResourceManager.GetString("PleaseEnterPassword", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return x.AddMetadata<AdministrationUserException>();
+            return result.AddMetadata<AdministrationUserException>();
         }
 
         [ExceptionDisplay("Client-Administration-D82756CE", "D82756CE", "Client", "Administration", "PleaseEnterUsername", "AdministrationUserException")]
         public static AdministrationUserException PleaseEnterUsername()
         {
-            var x = new AdministrationUserException(Administration.PleaseEnterUsername)
+            var result = new AdministrationUserException(Administration.PleaseEnterUsername)
             {
                 ExceptionCode = "Client-Administration-D82756CE",
                 ResourceKey = "PleaseEnterUsername",
@@ -461,15 +461,15 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Administration.Culture.IsInvariantUICulture())
             {
-                x.InvariantMessage = Administration.ResourceManager.GetString("PleaseEnterUsername", System.Globalization.CultureInfo.InvariantCulture);
+                result.InvariantMessage = Administration.ResourceManager.GetString("PleaseEnterUsername", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return x.AddMetadata<AdministrationUserException>();
+            return result.AddMetadata<AdministrationUserException>();
         }
 
         [ExceptionDisplay("Client-Administration-214ECF50", "214ECF50", "Client", "Administration", "PleaseEnterValidEmailAddress", "AdministrationUserException")]
         public static AdministrationUserException PleaseEnterValidEmailAddress()
         {
-            var x = new AdministrationUserException(Administration.PleaseEnterValidEmailAddress)
+            var result = new AdministrationUserException(Administration.PleaseEnterValidEmailAddress)
             {
                 ExceptionCode = "Client-Administration-214ECF50",
                 ResourceKey = "PleaseEnterValidEmailAddress",
@@ -478,9 +478,9 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Administration.Culture.IsInvariantUICulture())
             {
-                x.InvariantMessage = Administration.ResourceManager.GetString("PleaseEnterValidEmailAddress", System.Globalization.CultureInfo.InvariantCulture);
+                result.InvariantMessage = Administration.ResourceManager.GetString("PleaseEnterValidEmailAddress", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return x.AddMetadata<AdministrationUserException>();
+            return result.AddMetadata<AdministrationUserException>();
         }
 
         /// <summary>
@@ -489,7 +489,7 @@ namespace PelneRex.Client.Exceptions
         [ExceptionDisplay("Client-Administration-63C59DD9", "63C59DD9", "Client", "Administration", "PleaseMakeSureTwoPasswordsAreSame", "AdministrationUserException")]
         public static AdministrationUserException PleaseMakeSureTwoPasswordsAreSame(Exception exception)
         {
-            var x = new AdministrationUserException(Administration.PleaseMakeSureTwoPasswordsAreSame, exception)
+            var result = new AdministrationUserException(Administration.PleaseMakeSureTwoPasswordsAreSame, exception)
             {
                 ExceptionCode = "Client-Administration-63C59DD9",
                 ResourceKey = "PleaseMakeSureTwoPasswordsAreSame",
@@ -498,9 +498,9 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Administration.Culture.IsInvariantUICulture())
             {
-                x.InvariantMessage = Administration.ResourceManager.GetString("PleaseMakeSureTwoPasswordsAreSame", System.Globalization.CultureInfo.InvariantCulture);
+                result.InvariantMessage = Administration.ResourceManager.GetString("PleaseMakeSureTwoPasswordsAreSame", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return x.AddMetadata<AdministrationUserException>();
+            return result.AddMetadata<AdministrationUserException>();
         }
 
         /// <summary>
@@ -509,7 +509,7 @@ namespace PelneRex.Client.Exceptions
         [ExceptionDisplay("Client-Administration-A859F71E", "A859F71E", "Client", "Administration", "PleaseSelectAtLeastOnePermissionForUserGroup", "AdministrationUserException")]
         public static AdministrationUserException PleaseSelectAtLeastOnePermissionForUserGroup(Exception exception)
         {
-            var x = new AdministrationUserException(Administration.PleaseSelectAtLeastOnePermissionForUserGroup, exception)
+            var result = new AdministrationUserException(Administration.PleaseSelectAtLeastOnePermissionForUserGroup, exception)
             {
                 ExceptionCode = "Client-Administration-A859F71E",
                 ResourceKey = "PleaseSelectAtLeastOnePermissionForUserGroup",
@@ -518,15 +518,15 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Administration.Culture.IsInvariantUICulture())
             {
-                x.InvariantMessage = Administration.ResourceManager.GetString("PleaseSelectAtLeastOnePermissionForUserGroup", System.Globalization.CultureInfo.InvariantCulture);
+                result.InvariantMessage = Administration.ResourceManager.GetString("PleaseSelectAtLeastOnePermissionForUserGroup", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return x.AddMetadata<AdministrationUserException>();
+            return result.AddMetadata<AdministrationUserException>();
         }
 
         [ExceptionDisplay("Client-Administration-C24F239B", "C24F239B", "Client", "Administration", "ThisTagHasAlreadyBeenMarkedForDeletion", "AdministrationUserException")]
         public static AdministrationUserException ThisTagHasAlreadyBeenMarkedForDeletion()
         {
-            var x = new AdministrationUserException(Administration.ThisTagHasAlreadyBeenMarkedForDeletion)
+            var result = new AdministrationUserException(Administration.ThisTagHasAlreadyBeenMarkedForDeletion)
             {
                 ExceptionCode = "Client-Administration-C24F239B",
                 ResourceKey = "ThisTagHasAlreadyBeenMarkedForDeletion",
@@ -535,15 +535,15 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Administration.Culture.IsInvariantUICulture())
             {
-                x.InvariantMessage = Administration.ResourceManager.GetString("ThisTagHasAlreadyBeenMarkedForDeletion", System.Globalization.CultureInfo.InvariantCulture);
+                result.InvariantMessage = Administration.ResourceManager.GetString("ThisTagHasAlreadyBeenMarkedForDeletion", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return x.AddMetadata<AdministrationUserException>();
+            return result.AddMetadata<AdministrationUserException>();
         }
 
         [ExceptionDisplay("Client-Administration-51CDDF08", "51CDDF08", "Client", "Administration", "UserDoesNotHaveAccessToThisFolder", "AdministrationUserException")]
         public static AdministrationUserException UserDoesNotHaveAccessToThisFolder()
         {
-            var x = new AdministrationUserException(Administration.UserDoesNotHaveAccessToThisFolder)
+            var result = new AdministrationUserException(Administration.UserDoesNotHaveAccessToThisFolder)
             {
                 ExceptionCode = "Client-Administration-51CDDF08",
                 ResourceKey = "UserDoesNotHaveAccessToThisFolder",
@@ -552,9 +552,9 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Administration.Culture.IsInvariantUICulture())
             {
-                x.InvariantMessage = Administration.ResourceManager.GetString("UserDoesNotHaveAccessToThisFolder", System.Globalization.CultureInfo.InvariantCulture);
+                result.InvariantMessage = Administration.ResourceManager.GetString("UserDoesNotHaveAccessToThisFolder", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return x.AddMetadata<AdministrationUserException>();
+            return result.AddMetadata<AdministrationUserException>();
         }
 
         /// <summary>
@@ -564,7 +564,7 @@ namespace PelneRex.Client.Exceptions
         [ExceptionDisplay("Client-Administration-127DC415", "127DC415", "Client", "Administration", "UsersCannotBeCreatedAsSystemConfigurationSettingUsersfolderidHasNotBeenSet", "AdministrationUserException")]
         public static AdministrationUserException UsersCannotBeCreatedAsSystemConfigurationSettingUsersfolderidHasNotBeenSet()
         {
-            var x = new AdministrationUserException(Administration.UsersCannotBeCreatedAsSystemConfigurationSettingUsersfolderidHasNotBeenSet)
+            var result = new AdministrationUserException(Administration.UsersCannotBeCreatedAsSystemConfigurationSettingUsersfolderidHasNotBeenSet)
             {
                 ExceptionCode = "Client-Administration-127DC415",
                 ResourceKey = "UsersCannotBeCreatedAsSystemConfigurationSettingUsersfolderidHasNotBeenSet",
@@ -573,9 +573,9 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Administration.Culture.IsInvariantUICulture())
             {
-                x.InvariantMessage = Administration.ResourceManager.GetString("UsersCannotBeCreatedAsSystemConfigurationSettingUsersfolderidHasNotBeenSet", System.Globalization.CultureInfo.InvariantCulture);
+                result.InvariantMessage = Administration.ResourceManager.GetString("UsersCannotBeCreatedAsSystemConfigurationSettingUsersfolderidHasNotBeenSet", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return x.AddMetadata<AdministrationUserException>();
+            return result.AddMetadata<AdministrationUserException>();
         }
 
         /// <summary>
@@ -589,7 +589,7 @@ namespace PelneRex.Client.Exceptions
             // empty string. A resource text with a slot numbered {2} or higher throws
             // FormatException here, before the exception is built, so every translation may use
             // only {0} and {1}.
-            var x = new AdministrationUserException(string.Format(Administration.YouCannotRevokeYourOwnConfigurationPrivileges, arg0, arg1))
+            var result = new AdministrationUserException(string.Format(Administration.YouCannotRevokeYourOwnConfigurationPrivileges, arg0, arg1))
             {
                 ExceptionCode = "Client-Administration-3C05428D",
                 ResourceKey = "YouCannotRevokeYourOwnConfigurationPrivileges",
@@ -603,10 +603,10 @@ namespace PelneRex.Client.Exceptions
                 // The same arg0 and arg1 go into the looked-up text so both copies name the same
                 // values. If the key lookup returns null, string.Format throws
                 // ArgumentNullException here.
-                x.InvariantMessage = string.Format(Administration.ResourceManager.GetString("YouCannotRevokeYourOwnConfigurationPrivileges", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
+                result.InvariantMessage = string.Format(Administration.ResourceManager.GetString("YouCannotRevokeYourOwnConfigurationPrivileges", System.Globalization.CultureInfo.InvariantCulture), arg0, arg1);
             }
             // Metadata is attached after both formatted texts are in place.
-            return x.AddMetadata<AdministrationUserException>();
+            return result.AddMetadata<AdministrationUserException>();
         }
 
         /// <summary>
@@ -618,7 +618,7 @@ namespace PelneRex.Client.Exceptions
         {
             // As with every factory, the ResourceKey string here must equal the property name that
             // supplies the shown text.
-            var x = new AdministrationUserException(Administration.YouCannotSortOnValueColumn)
+            var result = new AdministrationUserException(Administration.YouCannotSortOnValueColumn)
             {
                 ExceptionCode = "Client-Administration-29400C12",
                 ResourceKey = "YouCannotSortOnValueColumn",
@@ -627,9 +627,9 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Administration.Culture.IsInvariantUICulture())
             {
-                x.InvariantMessage = Administration.ResourceManager.GetString("YouCannotSortOnValueColumn", System.Globalization.CultureInfo.InvariantCulture);
+                result.InvariantMessage = Administration.ResourceManager.GetString("YouCannotSortOnValueColumn", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return x.AddMetadata<AdministrationUserException>();
+            return result.AddMetadata<AdministrationUserException>();
         }
     }
 }

@@ -221,7 +221,7 @@ namespace PelneRex.Client.Exceptions
         {
             // The resource text is not formatted, so nothing from the inner exception appears in
             // the user message. Details are available only through InnerException.
-            var exceptionV = new BuilderUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.FailedToAddNewCustomValueToListOfSelectedValues, exception)
+            var result = new BuilderUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.FailedToAddNewCustomValueToListOfSelectedValues, exception)
             {
                 ExceptionCode = "Client-Builder-F3661ACC",
                 ResourceKey = "FailedToAddNewCustomValueToListOfSelectedValues",
@@ -232,9 +232,9 @@ namespace PelneRex.Client.Exceptions
             // does not affect translation.
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exceptionV.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FailedToAddNewCustomValueToListOfSelectedValues", System.Globalization.CultureInfo.InvariantCulture);
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FailedToAddNewCustomValueToListOfSelectedValues", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return exceptionV.AddMetadata();
+            return result.AddMetadata();
         }
 
         /// <summary>
@@ -244,7 +244,7 @@ namespace PelneRex.Client.Exceptions
         [ExceptionDisplay("Client-Builder-50E75D2D", "50E75D2D", "Client", "Builder", "FailedToAddSelectedValuesToList", "BuilderUserException")]
         public static BuilderUserException FailedToAddSelectedValuesToList(System.Exception exception)
         {
-            var exceptionV = new BuilderUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.FailedToAddSelectedValuesToList, exception)
+            var result = new BuilderUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.FailedToAddSelectedValuesToList, exception)
             {
                 ExceptionCode = "Client-Builder-50E75D2D",
                 ResourceKey = "FailedToAddSelectedValuesToList",
@@ -253,9 +253,9 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exceptionV.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FailedToAddSelectedValuesToList", System.Globalization.CultureInfo.InvariantCulture);
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FailedToAddSelectedValuesToList", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return exceptionV.AddMetadata();
+            return result.AddMetadata();
         }
 
         /// <summary>
@@ -265,7 +265,7 @@ namespace PelneRex.Client.Exceptions
         [ExceptionDisplay("Client-Builder-C5A263B3", "C5A263B3", "Client", "Builder", "FailedToCopySelectedValuesToClipboard", "BuilderUserException")]
         public static BuilderUserException FailedToCopySelectedValuesToClipboard(System.Exception exception)
         {
-            var exceptionV = new BuilderUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.FailedToCopySelectedValuesToClipboard, exception)
+            var result = new BuilderUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.FailedToCopySelectedValuesToClipboard, exception)
             {
                 ExceptionCode = "Client-Builder-C5A263B3",
                 ResourceKey = "FailedToCopySelectedValuesToClipboard",
@@ -274,9 +274,9 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exceptionV.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FailedToCopySelectedValuesToClipboard", System.Globalization.CultureInfo.InvariantCulture);
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FailedToCopySelectedValuesToClipboard", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return exceptionV.AddMetadata();
+            return result.AddMetadata();
         }
 
         /// <summary>
@@ -285,7 +285,7 @@ namespace PelneRex.Client.Exceptions
         [ExceptionDisplay("Client-Builder-3C71B497", "3C71B497", "Client", "Builder", "FailedToDisplayPopupToAddCustomValueToListOfSelectedValues", "BuilderUserException")]
         public static BuilderUserException FailedToDisplayPopupToAddCustomValueToListOfSelectedValues(System.Exception exception)
         {
-            var exceptionV = new BuilderUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.FailedToDisplayPopupToAddCustomValueToListOfSelectedValues, exception)
+            var result = new BuilderUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.FailedToDisplayPopupToAddCustomValueToListOfSelectedValues, exception)
             {
                 ExceptionCode = "Client-Builder-3C71B497",
                 ResourceKey = "FailedToDisplayPopupToAddCustomValueToListOfSelectedValues",
@@ -294,9 +294,9 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exceptionV.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FailedToDisplayPopupToAddCustomValueToListOfSelectedValues", System.Globalization.CultureInfo.InvariantCulture);
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FailedToDisplayPopupToAddCustomValueToListOfSelectedValues", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return exceptionV.AddMetadata();
+            return result.AddMetadata();
         }
 
         /// <summary>
@@ -306,7 +306,7 @@ namespace PelneRex.Client.Exceptions
         [ExceptionDisplay("Client-Builder-AC047D16", "AC047D16", "Client", "Builder", "FailedToPasteClipboardAsSelectedValues", "BuilderUserException")]
         public static BuilderUserException FailedToPasteClipboardAsSelectedValues(System.Exception exception)
         {
-            var exceptionV = new BuilderUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.FailedToPasteClipboardAsSelectedValues, exception)
+            var result = new BuilderUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.FailedToPasteClipboardAsSelectedValues, exception)
             {
                 ExceptionCode = "Client-Builder-AC047D16",
                 ResourceKey = "FailedToPasteClipboardAsSelectedValues",
@@ -315,9 +315,9 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exceptionV.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FailedToPasteClipboardAsSelectedValues", System.Globalization.CultureInfo.InvariantCulture);
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FailedToPasteClipboardAsSelectedValues", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return exceptionV.AddMetadata();
+            return result.AddMetadata();
         }
 
         /// <summary>
@@ -326,7 +326,7 @@ namespace PelneRex.Client.Exceptions
         [ExceptionDisplay("Client-Builder-C8E53A51", "C8E53A51", "Client", "Builder", "FailedToRemoveSelectedBands", "BuilderUserException")]
         public static BuilderUserException FailedToRemoveSelectedBands(System.Exception exception)
         {
-            var exceptionV = new BuilderUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.FailedToRemoveSelectedBands, exception)
+            var result = new BuilderUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.FailedToRemoveSelectedBands, exception)
             {
                 ExceptionCode = "Client-Builder-C8E53A51",
                 ResourceKey = "FailedToRemoveSelectedBands",
@@ -335,9 +335,9 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exceptionV.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FailedToRemoveSelectedBands", System.Globalization.CultureInfo.InvariantCulture);
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FailedToRemoveSelectedBands", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return exceptionV.AddMetadata();
+            return result.AddMetadata();
         }
 
         /// <summary>
@@ -346,7 +346,7 @@ namespace PelneRex.Client.Exceptions
         [ExceptionDisplay("Client-Builder-3751A0FF", "3751A0FF", "Client", "Builder", "FailedToRemoveSelectedValuesFromList", "BuilderUserException")]
         public static BuilderUserException FailedToRemoveSelectedValuesFromList(System.Exception exception)
         {
-            var exceptionV = new BuilderUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.FailedToRemoveSelectedValuesFromList, exception)
+            var result = new BuilderUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.FailedToRemoveSelectedValuesFromList, exception)
             {
                 ExceptionCode = "Client-Builder-3751A0FF",
                 ResourceKey = "FailedToRemoveSelectedValuesFromList",
@@ -355,9 +355,9 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exceptionV.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FailedToRemoveSelectedValuesFromList", System.Globalization.CultureInfo.InvariantCulture);
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FailedToRemoveSelectedValuesFromList", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return exceptionV.AddMetadata();
+            return result.AddMetadata();
         }
 
         /// <summary>
@@ -367,7 +367,7 @@ namespace PelneRex.Client.Exceptions
         [ExceptionDisplay("Client-Builder-7CE3FDE9", "7CE3FDE9", "Client", "Builder", "FailedToRetrieveValuesForAttribute", "BuilderUserException")]
         public static BuilderUserException FailedToRetrieveValuesForAttribute(System.Exception exception)
         {
-            var exceptionV = new BuilderUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.FailedToRetrieveValuesForAttribute, exception)
+            var result = new BuilderUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.FailedToRetrieveValuesForAttribute, exception)
             {
                 ExceptionCode = "Client-Builder-7CE3FDE9",
                 ResourceKey = "FailedToRetrieveValuesForAttribute",
@@ -376,9 +376,9 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exceptionV.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FailedToRetrieveValuesForAttribute", System.Globalization.CultureInfo.InvariantCulture);
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FailedToRetrieveValuesForAttribute", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return exceptionV.AddMetadata();
+            return result.AddMetadata();
         }
 
         /// <summary>
@@ -387,7 +387,7 @@ namespace PelneRex.Client.Exceptions
         [ExceptionDisplay("Client-Builder-FB31194C", "FB31194C", "Client", "Builder", "FailedToStartCreatingAttributes", "BuilderUserException")]
         public static BuilderUserException FailedToStartCreatingAttributes(System.Exception exception)
         {
-            var exceptionV = new BuilderUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.FailedToStartCreatingAttributes, exception)
+            var result = new BuilderUserException(PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.FailedToStartCreatingAttributes, exception)
             {
                 ExceptionCode = "Client-Builder-FB31194C",
                 ResourceKey = "FailedToStartCreatingAttributes",
@@ -396,9 +396,9 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.Culture.IsInvariantUICulture())
             {
-                exceptionV.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FailedToStartCreatingAttributes", System.Globalization.CultureInfo.InvariantCulture);
+                result.InvariantMessage = PelneRex.Client.Exceptions.Globalization.UserExceptions.Builder.ResourceManager.GetString("FailedToStartCreatingAttributes", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return exceptionV.AddMetadata();
+            return result.AddMetadata();
         }
 
         /// <summary>

@@ -72,7 +72,7 @@ namespace PelneRex.Client.Exceptions
         {
             // The message is read in the culture held by FileApproval.Culture. The ResourceKey,
             // file and group name let the message be looked up again later.
-            var ox = new FileApprovalUserException(
+            var result = new FileApprovalUserException(
                 Globalization.UserExceptions.FileApproval.FailedToManageApprovalForFile,
                 exception)
             {
@@ -86,10 +86,10 @@ namespace PelneRex.Client.Exceptions
             // differs from the thread's also sets this copy.
             if (!Globalization.UserExceptions.FileApproval.Culture.IsInvariantUICulture())
             {
-                ox.InvariantMessage = Globalization.UserExceptions.FileApproval.ResourceManager.GetString("FailedToManageApprovalForFile", CultureInfo.InvariantCulture);
+                result.InvariantMessage = Globalization.UserExceptions.FileApproval.ResourceManager.GetString("FailedToManageApprovalForFile", CultureInfo.InvariantCulture);
             }
             // AddMetadata runs last so it sees the final code, key and messages.
-            return ox.AddMetadata();
+            return result.AddMetadata();
         }
 
         /// <summary>
@@ -102,7 +102,7 @@ namespace PelneRex.Client.Exceptions
         {
             // Same pattern as above. The code in ExceptionCode must stay equal to the one in the
             // ExceptionDisplay attribute.
-            var ox = new FileApprovalUserException(
+            var result = new FileApprovalUserException(
                 Globalization.UserExceptions.FileApproval.FailedToUpdateApproverConfigurationPanel,
                 exception)
             {
@@ -113,9 +113,9 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Globalization.UserExceptions.FileApproval.Culture.IsInvariantUICulture())
             {
-                ox.InvariantMessage = Globalization.UserExceptions.FileApproval.ResourceManager.GetString("FailedToUpdateApproverConfigurationPanel", CultureInfo.InvariantCulture);
+                result.InvariantMessage = Globalization.UserExceptions.FileApproval.ResourceManager.GetString("FailedToUpdateApproverConfigurationPanel", CultureInfo.InvariantCulture);
             }
-            return ox.AddMetadata();
+            return result.AddMetadata();
         }
 
         /// <summary>
@@ -128,7 +128,7 @@ namespace PelneRex.Client.Exceptions
         {
             // This one has no inner exception because nothing failed underneath. It reports
             // missing input.
-            var ox = new FileApprovalUserException(
+            var result = new FileApprovalUserException(
                 Globalization.UserExceptions.FileApproval.NoFileWasProvidedToManageApproval)
             {
                 ExceptionCode = "Client-FileApproval-1457B11A",
@@ -138,9 +138,9 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Globalization.UserExceptions.FileApproval.Culture.IsInvariantUICulture())
             {
-                ox.InvariantMessage = Globalization.UserExceptions.FileApproval.ResourceManager.GetString("NoFileWasProvidedToManageApproval", CultureInfo.InvariantCulture);
+                result.InvariantMessage = Globalization.UserExceptions.FileApproval.ResourceManager.GetString("NoFileWasProvidedToManageApproval", CultureInfo.InvariantCulture);
             }
-            return ox.AddMetadata();
+            return result.AddMetadata();
         }
     }
 }

@@ -68,7 +68,7 @@ namespace PelneRex.Client.Exceptions
         {
             // The message comes from Gantt.Culture. The code here, the attribute's code and the
             // resource key must all name the same entry.
-            var ox = new GanttUserException(
+            var result = new GanttUserException(
                 Globalization.UserExceptions.Gantt.FailedToBringPlanIntoVerticalView,
                 exception)
             {
@@ -81,9 +81,9 @@ namespace PelneRex.Client.Exceptions
             // the invariant culture, so it is the neutral resource string.
             if (!Globalization.UserExceptions.Gantt.Culture.IsInvariantUICulture())
             {
-                ox.InvariantMessage = Globalization.UserExceptions.Gantt.ResourceManager.GetString("FailedToBringPlanIntoVerticalView", System.Globalization.CultureInfo.InvariantCulture);
+                result.InvariantMessage = Globalization.UserExceptions.Gantt.ResourceManager.GetString("FailedToBringPlanIntoVerticalView", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return ox.AddMetadata();
+            return result.AddMetadata();
         }
 
         /// <summary>
@@ -96,7 +96,7 @@ namespace PelneRex.Client.Exceptions
         {
             // Same construction for the treeview selection failure. The inner exception is kept as
             // the cause.
-            var ox = new GanttUserException(
+            var result = new GanttUserException(
                 Globalization.UserExceptions.Gantt.FailedToSelectPlanProvidedInTreeview,
                 exception)
             {
@@ -107,11 +107,11 @@ namespace PelneRex.Client.Exceptions
             };
             if (!Globalization.UserExceptions.Gantt.Culture.IsInvariantUICulture())
             {
-                ox.InvariantMessage = Globalization.UserExceptions.Gantt.ResourceManager.GetString("FailedToSelectPlanProvidedInTreeview", System.Globalization.CultureInfo.InvariantCulture);
+                result.InvariantMessage = Globalization.UserExceptions.Gantt.ResourceManager.GetString("FailedToSelectPlanProvidedInTreeview", System.Globalization.CultureInfo.InvariantCulture);
             }
             // AddMetadata is called after every field is set, so its result reflects the final
             // values.
-            return ox.AddMetadata();
+            return result.AddMetadata();
         }
     }
 }

@@ -20,7 +20,7 @@ public partial class PagePelneRexException : PelneRexException
         // The message comes from the localized Page resource property, and the inner exception is
         // kept as the cause. The factory only wraps the failure and never throws it, so callers
         // must throw or log the returned value.
-        var rpex = new PagePelneRexException(PelneRexExceptions.Page.FailedToCheckWorkspaceForAnyDirtyItems, exception)
+        var pageException = new PagePelneRexException(PelneRexExceptions.Page.FailedToCheckWorkspaceForAnyDirtyItems, exception)
         {
             ExceptionCode = "Client-Page-16AFDA18",
             ResourceKey = "FailedToCheckWorkspaceForAnyDirtyItems",
@@ -35,16 +35,16 @@ public partial class PagePelneRexException : PelneRexException
             // This GetString call uses the same key as ResourceKey. If a resource entry is
             // renamed, this string, ResourceKey and the attribute must all change with it, or the
             // lookup will no longer find the entry.
-            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWorkspaceForAnyDirtyItems", System.Globalization.CultureInfo.InvariantCulture);
+            pageException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWorkspaceForAnyDirtyItems", System.Globalization.CultureInfo.InvariantCulture);
         }
         // AddMetadata runs last, after every property and the optional InvariantMessage are set,
-        // so whatever it attaches sees the final values. Its result is returned instead of rpex.
-        return rpex.AddMetadata();
+        // so whatever it attaches sees the final values. Its result is returned instead of pageException.
+        return pageException.AddMetadata();
     }
     [ExceptionDisplay("Client-Page-12602CA9", "12602CA9", "Client", "Page", "FailedToCheckWorkspaceForAnyDirtyMetricsThatNeedToBeSaved", "PagePelneRexException")]
     public static PagePelneRexException FailedToCheckWorkspaceForAnyDirtyMetricsThatNeedToBeSaved(Exception exception)
     {
-        var rpex = new PagePelneRexException(PelneRexExceptions.Page.FailedToCheckWorkspaceForAnyDirtyMetricsThatNeedToBeSaved, exception)
+        var pageException = new PagePelneRexException(PelneRexExceptions.Page.FailedToCheckWorkspaceForAnyDirtyMetricsThatNeedToBeSaved, exception)
         {
             ExceptionCode = "Client-Page-12602CA9",
             ResourceKey = "FailedToCheckWorkspaceForAnyDirtyMetricsThatNeedToBeSaved",
@@ -53,9 +53,9 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWorkspaceForAnyDirtyMetricsThatNeedToBeSaved", System.Globalization.CultureInfo.InvariantCulture);
+            pageException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWorkspaceForAnyDirtyMetricsThatNeedToBeSaved", System.Globalization.CultureInfo.InvariantCulture);
         }
-        return rpex.AddMetadata();
+        return pageException.AddMetadata();
     }
     /// <summary>
     /// Three storage-item workspace checks (rule, realtime decision and metric) each have their own
@@ -65,7 +65,7 @@ public partial class PagePelneRexException : PelneRexException
     [ExceptionDisplay("Client-Page-BFDC8155", "BFDC8155", "Client", "Page", "FailedToCheckWhetherStorageItemProvidedIsWithinCurrentRuleWorkspace", "PagePelneRexException")]
     public static PagePelneRexException FailedToCheckWhetherStorageItemProvidedIsWithinCurrentRuleWorkspace(Exception exception)
     {
-        var rpex = new PagePelneRexException(PelneRexExceptions.Page.FailedToCheckWhetherStorageItemProvidedIsWithinCurrentRuleWorkspace, exception)
+        var pageException = new PagePelneRexException(PelneRexExceptions.Page.FailedToCheckWhetherStorageItemProvidedIsWithinCurrentRuleWorkspace, exception)
         {
             ExceptionCode = "Client-Page-BFDC8155",
             ResourceKey = "FailedToCheckWhetherStorageItemProvidedIsWithinCurrentRuleWorkspace",
@@ -74,14 +74,14 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWhetherStorageItemProvidedIsWithinCurrentRuleWorkspace", System.Globalization.CultureInfo.InvariantCulture);
+            pageException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWhetherStorageItemProvidedIsWithinCurrentRuleWorkspace", System.Globalization.CultureInfo.InvariantCulture);
         }
-        return rpex.AddMetadata();
+        return pageException.AddMetadata();
     }
     [ExceptionDisplay("Client-Page-69927438", "69927438", "Client", "Page", "FailedToCheckWorkspaceForAnyDirtyRealtimeDecisionsThatNeedToBeSaved", "PagePelneRexException")]
     public static PagePelneRexException FailedToCheckWorkspaceForAnyDirtyRealtimeDecisionsThatNeedToBeSaved(Exception exception)
     {
-        var rpex = new PagePelneRexException(PelneRexExceptions.Page.FailedToCheckWorkspaceForAnyDirtyRealtimeDecisionsThatNeedToBeSaved, exception)
+        var pageException = new PagePelneRexException(PelneRexExceptions.Page.FailedToCheckWorkspaceForAnyDirtyRealtimeDecisionsThatNeedToBeSaved, exception)
         {
             ExceptionCode = "Client-Page-69927438",
             ResourceKey = "FailedToCheckWorkspaceForAnyDirtyRealtimeDecisionsThatNeedToBeSaved",
@@ -90,14 +90,14 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWorkspaceForAnyDirtyRealtimeDecisionsThatNeedToBeSaved", System.Globalization.CultureInfo.InvariantCulture);
+            pageException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWorkspaceForAnyDirtyRealtimeDecisionsThatNeedToBeSaved", System.Globalization.CultureInfo.InvariantCulture);
         }
-        return rpex.AddMetadata();
+        return pageException.AddMetadata();
     }
     [ExceptionDisplay("Client-Page-57B69730", "57B69730", "Client", "Page", "FailedToCheckWhetherStorageItemProvidedIsWithinCurrentRealtimeDecisionWorkspace", "PagePelneRexException")]
     public static PagePelneRexException FailedToCheckWhetherStorageItemProvidedIsWithinCurrentRealtimeDecisionWorkspace(Exception exception)
     {
-        var rpex = new PagePelneRexException(PelneRexExceptions.Page.FailedToCheckWhetherStorageItemProvidedIsWithinCurrentRealtimeDecisionWorkspace, exception)
+        var pageException = new PagePelneRexException(PelneRexExceptions.Page.FailedToCheckWhetherStorageItemProvidedIsWithinCurrentRealtimeDecisionWorkspace, exception)
         {
             ExceptionCode = "Client-Page-57B69730",
             ResourceKey = "FailedToCheckWhetherStorageItemProvidedIsWithinCurrentRealtimeDecisionWorkspace",
@@ -106,14 +106,14 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWhetherStorageItemProvidedIsWithinCurrentRealtimeDecisionWorkspace", System.Globalization.CultureInfo.InvariantCulture);
+            pageException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWhetherStorageItemProvidedIsWithinCurrentRealtimeDecisionWorkspace", System.Globalization.CultureInfo.InvariantCulture);
         }
-        return rpex.AddMetadata();
+        return pageException.AddMetadata();
     }
     [ExceptionDisplay("Client-Page-BC813853", "BC813853", "Client", "Page", "FailedToCheckWhetherStorageItemProvidedIsWithinCurrentMetricWorkspace", "PagePelneRexException")]
     public static PagePelneRexException FailedToCheckWhetherStorageItemProvidedIsWithinCurrentMetricWorkspace(Exception exception)
     {
-        var rpex = new PagePelneRexException(PelneRexExceptions.Page.FailedToCheckWhetherStorageItemProvidedIsWithinCurrentMetricWorkspace, exception)
+        var pageException = new PagePelneRexException(PelneRexExceptions.Page.FailedToCheckWhetherStorageItemProvidedIsWithinCurrentMetricWorkspace, exception)
         {
             ExceptionCode = "Client-Page-BC813853",
             ResourceKey = "FailedToCheckWhetherStorageItemProvidedIsWithinCurrentMetricWorkspace",
@@ -122,9 +122,9 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWhetherStorageItemProvidedIsWithinCurrentMetricWorkspace", System.Globalization.CultureInfo.InvariantCulture);
+            pageException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWhetherStorageItemProvidedIsWithinCurrentMetricWorkspace", System.Globalization.CultureInfo.InvariantCulture);
         }
-        return rpex.AddMetadata();
+        return pageException.AddMetadata();
     }
     /// <summary>
     /// The codes in this class are stable identifiers, separate from the method names. A method can
@@ -133,7 +133,7 @@ public partial class PagePelneRexException : PelneRexException
     [ExceptionDisplay("Client-Page-5BDCC2E4", "5BDCC2E4", "Client", "Page", "FailedToClearDragEffect", "PagePelneRexException")]
     public static PagePelneRexException FailedToClearDragEffect(Exception exception)
     {
-        var rpex = new PagePelneRexException(PelneRexExceptions.Page.FailedToClearDragEffect, exception)
+        var pageException = new PagePelneRexException(PelneRexExceptions.Page.FailedToClearDragEffect, exception)
         {
             ExceptionCode = "Client-Page-5BDCC2E4",
             ResourceKey = "FailedToClearDragEffect",
@@ -142,14 +142,14 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToClearDragEffect", System.Globalization.CultureInfo.InvariantCulture);
+            pageException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToClearDragEffect", System.Globalization.CultureInfo.InvariantCulture);
         }
-        return rpex.AddMetadata();
+        return pageException.AddMetadata();
     }
     [ExceptionDisplay("Client-Page-93A7FEE6", "93A7FEE6", "Client", "Page", "FailedToClearGridview", "PagePelneRexException")]
     public static PagePelneRexException FailedToClearGridview(Exception exception)
     {
-        var rpex = new PagePelneRexException(PelneRexExceptions.Page.FailedToClearGridview, exception)
+        var pageException = new PagePelneRexException(PelneRexExceptions.Page.FailedToClearGridview, exception)
         {
             ExceptionCode = "Client-Page-93A7FEE6",
             ResourceKey = "FailedToClearGridview",
@@ -158,9 +158,9 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToClearGridview", System.Globalization.CultureInfo.InvariantCulture);
+            pageException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToClearGridview", System.Globalization.CultureInfo.InvariantCulture);
         }
-        return rpex.AddMetadata();
+        return pageException.AddMetadata();
     }
     /// <summary>
     /// ResourceFileName "Page" and ResourceGroupName "Client" are the same in every factory and
@@ -169,7 +169,7 @@ public partial class PagePelneRexException : PelneRexException
     [ExceptionDisplay("Client-Page-83C67A13", "83C67A13", "Client", "Page", "FailedToCleanUpPageBeforeItIsClosed", "PagePelneRexException")]
     public static PagePelneRexException FailedToCleanUpPageBeforeItIsClosed(Exception exception)
     {
-        var rpex = new PagePelneRexException(PelneRexExceptions.Page.FailedToCleanUpPageBeforeItIsClosed, exception)
+        var pageException = new PagePelneRexException(PelneRexExceptions.Page.FailedToCleanUpPageBeforeItIsClosed, exception)
         {
             ExceptionCode = "Client-Page-83C67A13",
             ResourceKey = "FailedToCleanUpPageBeforeItIsClosed",
@@ -178,9 +178,9 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCleanUpPageBeforeItIsClosed", System.Globalization.CultureInfo.InvariantCulture);
+            pageException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCleanUpPageBeforeItIsClosed", System.Globalization.CultureInfo.InvariantCulture);
         }
-        return rpex.AddMetadata();
+        return pageException.AddMetadata();
     }
     /// <summary>
     /// Every factory accepts whatever exception the caller passes as the inner exception. Nothing
@@ -189,7 +189,7 @@ public partial class PagePelneRexException : PelneRexException
     [ExceptionDisplay("Client-Page-8D728E7E", "8D728E7E", "Client", "Page", "FailedToCloseDownAnyOpenToolWindowsAsPageIsLosingFocus", "PagePelneRexException")]
     public static PagePelneRexException FailedToCloseDownAnyOpenToolWindowsAsPageIsLosingFocus(Exception exception)
     {
-        var rpex = new PagePelneRexException(PelneRexExceptions.Page.FailedToCloseDownAnyOpenToolWindowsAsPageIsLosingFocus, exception)
+        var pageException = new PagePelneRexException(PelneRexExceptions.Page.FailedToCloseDownAnyOpenToolWindowsAsPageIsLosingFocus, exception)
         {
             ExceptionCode = "Client-Page-8D728E7E",
             ResourceKey = "FailedToCloseDownAnyOpenToolWindowsAsPageIsLosingFocus",
@@ -198,9 +198,9 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCloseDownAnyOpenToolWindowsAsPageIsLosingFocus", System.Globalization.CultureInfo.InvariantCulture);
+            pageException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCloseDownAnyOpenToolWindowsAsPageIsLosingFocus", System.Globalization.CultureInfo.InvariantCulture);
         }
-        return rpex.AddMetadata();
+        return pageException.AddMetadata();
     }
     /// <summary>
     /// This code and the one on FailedToCreateMessageListDesignerPage have seven hex digits where
@@ -212,7 +212,7 @@ public partial class PagePelneRexException : PelneRexException
     {
         // The resource property, ResourceKey and the method name are all the same identifier here,
         // as in every other factory in the class.
-        var rpex = new PagePelneRexException(PelneRexExceptions.Page.FailedToConvertCriteriaListToSelectionRule, exception)
+        var pageException = new PagePelneRexException(PelneRexExceptions.Page.FailedToConvertCriteriaListToSelectionRule, exception)
         {
             ExceptionCode = "Client-Page-BA8E80B",
             ResourceKey = "FailedToConvertCriteriaListToSelectionRule",
@@ -221,14 +221,14 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToConvertCriteriaListToSelectionRule", System.Globalization.CultureInfo.InvariantCulture);
+            pageException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToConvertCriteriaListToSelectionRule", System.Globalization.CultureInfo.InvariantCulture);
         }
-        return rpex.AddMetadata();
+        return pageException.AddMetadata();
     }
     [ExceptionDisplay("Client-Page-73D2BA64", "73D2BA64", "Client", "Page", "FailedToCreateNewCellList", "PagePelneRexException")]
     public static PagePelneRexException FailedToCreateNewCellList(Exception exception)
     {
-        var rpex = new PagePelneRexException(PelneRexExceptions.Page.FailedToCreateNewCellList, exception)
+        var pageException = new PagePelneRexException(PelneRexExceptions.Page.FailedToCreateNewCellList, exception)
         {
             ExceptionCode = "Client-Page-73D2BA64",
             ResourceKey = "FailedToCreateNewCellList",
@@ -237,9 +237,9 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCreateNewCellList", System.Globalization.CultureInfo.InvariantCulture);
+            pageException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCreateNewCellList", System.Globalization.CultureInfo.InvariantCulture);
         }
-        return rpex.AddMetadata();
+        return pageException.AddMetadata();
     }
     /// <summary>
     /// This code is seven characters long, as on FailedToConvertCriteriaListToSelectionRule. Keep
@@ -248,7 +248,7 @@ public partial class PagePelneRexException : PelneRexException
     [ExceptionDisplay("Client-Page-A482FF7", "A482FF7", "Client", "Page", "FailedToCreateMessageListDesignerPage", "PagePelneRexException")]
     public static PagePelneRexException FailedToCreateMessageListDesignerPage(Exception exception)
     {
-        var rpex = new PagePelneRexException(PelneRexExceptions.Page.FailedToCreateMessageListDesignerPage, exception)
+        var pageException = new PagePelneRexException(PelneRexExceptions.Page.FailedToCreateMessageListDesignerPage, exception)
         {
             ExceptionCode = "Client-Page-A482FF7",
             ResourceKey = "FailedToCreateMessageListDesignerPage",
@@ -257,14 +257,14 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCreateMessageListDesignerPage", System.Globalization.CultureInfo.InvariantCulture);
+            pageException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCreateMessageListDesignerPage", System.Globalization.CultureInfo.InvariantCulture);
         }
-        return rpex.AddMetadata();
+        return pageException.AddMetadata();
     }
     [ExceptionDisplay("Client-Page-57254060", "57254060", "Client", "Page", "FailedToCreateNewEngagementWhiteboard", "PagePelneRexException")]
     public static PagePelneRexException FailedToCreateNewEngagementWhiteboard(Exception exception)
     {
-        var rpex = new PagePelneRexException(PelneRexExceptions.Page.FailedToCreateNewEngagementWhiteboard, exception)
+        var pageException = new PagePelneRexException(PelneRexExceptions.Page.FailedToCreateNewEngagementWhiteboard, exception)
         {
             ExceptionCode = "Client-Page-57254060",
             ResourceKey = "FailedToCreateNewEngagementWhiteboard",
@@ -273,9 +273,9 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCreateNewEngagementWhiteboard", System.Globalization.CultureInfo.InvariantCulture);
+            pageException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCreateNewEngagementWhiteboard", System.Globalization.CultureInfo.InvariantCulture);
         }
-        return rpex.AddMetadata();
+        return pageException.AddMetadata();
     }
     /// <summary>
     /// FailedToCreateNewItem and FailedToCreateTheNewItem are separate failures with separate codes
@@ -284,7 +284,7 @@ public partial class PagePelneRexException : PelneRexException
     [ExceptionDisplay("Client-Page-4A367FD5", "4A367FD5", "Client", "Page", "FailedToCreateNewItem", "PagePelneRexException")]
     public static PagePelneRexException FailedToCreateNewItem(Exception exception)
     {
-        var rpex = new PagePelneRexException(PelneRexExceptions.Page.FailedToCreateNewItem, exception)
+        var pageException = new PagePelneRexException(PelneRexExceptions.Page.FailedToCreateNewItem, exception)
         {
             ExceptionCode = "Client-Page-4A367FD5",
             ResourceKey = "FailedToCreateNewItem",
@@ -293,9 +293,9 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCreateNewItem", System.Globalization.CultureInfo.InvariantCulture);
+            pageException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCreateNewItem", System.Globalization.CultureInfo.InvariantCulture);
         }
-        return rpex.AddMetadata();
+        return pageException.AddMetadata();
     }
     /// <summary>
     /// This factory is distinct from FailedToCreateNewItem above and reads its own resource entry,
@@ -304,7 +304,7 @@ public partial class PagePelneRexException : PelneRexException
     [ExceptionDisplay("Client-Page-E3DF8342", "E3DF8342", "Client", "Page", "FailedToCreateTheNewItem", "PagePelneRexException")]
     public static PagePelneRexException FailedToCreateTheNewItem(Exception exception)
     {
-        var rpex = new PagePelneRexException(PelneRexExceptions.Page.FailedToCreateTheNewItem, exception)
+        var pageException = new PagePelneRexException(PelneRexExceptions.Page.FailedToCreateTheNewItem, exception)
         {
             ExceptionCode = "Client-Page-E3DF8342",
             ResourceKey = "FailedToCreateTheNewItem",
@@ -313,14 +313,14 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCreateTheNewItem", System.Globalization.CultureInfo.InvariantCulture);
+            pageException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCreateTheNewItem", System.Globalization.CultureInfo.InvariantCulture);
         }
-        return rpex.AddMetadata();
+        return pageException.AddMetadata();
     }
     [ExceptionDisplay("Client-Page-3008C276", "3008C276", "Client", "Page", "FailedToCreateTheNewWikiPage", "PagePelneRexException")]
     public static PagePelneRexException FailedToCreateTheNewWikiPage(Exception exception)
     {
-        var rpex = new PagePelneRexException(PelneRexExceptions.Page.FailedToCreateTheNewWikiPage, exception)
+        var pageException = new PagePelneRexException(PelneRexExceptions.Page.FailedToCreateTheNewWikiPage, exception)
         {
             ExceptionCode = "Client-Page-3008C276",
             ResourceKey = "FailedToCreateTheNewWikiPage",
@@ -329,14 +329,14 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCreateTheNewWikiPage", System.Globalization.CultureInfo.InvariantCulture);
+            pageException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCreateTheNewWikiPage", System.Globalization.CultureInfo.InvariantCulture);
         }
-        return rpex.AddMetadata();
+        return pageException.AddMetadata();
     }
     [ExceptionDisplay("Client-Page-B82D0827", "B82D0827", "Client", "Page", "FailedToCreateNewRuleFromAttributeProvided", "PagePelneRexException")]
     public static PagePelneRexException FailedToCreateNewRuleFromAttributeProvided(Exception exception)
     {
-        var rpex = new PagePelneRexException(PelneRexExceptions.Page.FailedToCreateNewRuleFromAttributeProvided, exception)
+        var pageException = new PagePelneRexException(PelneRexExceptions.Page.FailedToCreateNewRuleFromAttributeProvided, exception)
         {
             ExceptionCode = "Client-Page-B82D0827",
             ResourceKey = "FailedToCreateNewRuleFromAttributeProvided",
@@ -345,14 +345,14 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCreateNewRuleFromAttributeProvided", System.Globalization.CultureInfo.InvariantCulture);
+            pageException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCreateNewRuleFromAttributeProvided", System.Globalization.CultureInfo.InvariantCulture);
         }
-        return rpex.AddMetadata();
+        return pageException.AddMetadata();
     }
     [ExceptionDisplay("Client-Page-A009538A", "A009538A", "Client", "Page", "FailedToCreateRuleDesignerPage", "PagePelneRexException")]
     public static PagePelneRexException FailedToCreateRuleDesignerPage(Exception exception)
     {
-        var rpex = new PagePelneRexException(PelneRexExceptions.Page.FailedToCreateRuleDesignerPage, exception)
+        var pageException = new PagePelneRexException(PelneRexExceptions.Page.FailedToCreateRuleDesignerPage, exception)
         {
             ExceptionCode = "Client-Page-A009538A",
             ResourceKey = "FailedToCreateRuleDesignerPage",
@@ -361,9 +361,9 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCreateRuleDesignerPage", System.Globalization.CultureInfo.InvariantCulture);
+            pageException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCreateRuleDesignerPage", System.Globalization.CultureInfo.InvariantCulture);
         }
-        return rpex.AddMetadata();
+        return pageException.AddMetadata();
     }
     /// <summary>
     /// Like the dirty-item checks at the top of the class, this factory covers a failure while
@@ -373,7 +373,7 @@ public partial class PagePelneRexException : PelneRexException
     [ExceptionDisplay("Client-Page-1FE9A318", "1FE9A318", "Client", "Page", "FailedToDetermineIfAnyOfTheOpenConfigurationPagesNeedsToBeSaved", "PagePelneRexException")]
     public static PagePelneRexException FailedToDetermineIfAnyOfTheOpenConfigurationPagesNeedsToBeSaved(Exception exception)
     {
-        var rpex = new PagePelneRexException(PelneRexExceptions.Page.FailedToDetermineIfAnyOfTheOpenConfigurationPagesNeedsToBeSaved, exception)
+        var pageException = new PagePelneRexException(PelneRexExceptions.Page.FailedToDetermineIfAnyOfTheOpenConfigurationPagesNeedsToBeSaved, exception)
         {
             ExceptionCode = "Client-Page-1FE9A318",
             ResourceKey = "FailedToDetermineIfAnyOfTheOpenConfigurationPagesNeedsToBeSaved",
@@ -382,14 +382,14 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToDetermineIfAnyOfTheOpenConfigurationPagesNeedsToBeSaved", System.Globalization.CultureInfo.InvariantCulture);
+            pageException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToDetermineIfAnyOfTheOpenConfigurationPagesNeedsToBeSaved", System.Globalization.CultureInfo.InvariantCulture);
         }
-        return rpex.AddMetadata();
+        return pageException.AddMetadata();
     }
     [ExceptionDisplay("Client-Page-B5049356", "B5049356", "Client", "Page", "FailedToDetermineIfAssociationIsValidAtRuntime", "PagePelneRexException")]
     public static PagePelneRexException FailedToDetermineIfAssociationIsValidAtRuntime(Exception exception)
     {
-        var rpex = new PagePelneRexException(PelneRexExceptions.Page.FailedToDetermineIfAssociationIsValidAtRuntime, exception)
+        var pageException = new PagePelneRexException(PelneRexExceptions.Page.FailedToDetermineIfAssociationIsValidAtRuntime, exception)
         {
             ExceptionCode = "Client-Page-B5049356",
             ResourceKey = "FailedToDetermineIfAssociationIsValidAtRuntime",
@@ -398,14 +398,14 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToDetermineIfAssociationIsValidAtRuntime", System.Globalization.CultureInfo.InvariantCulture);
+            pageException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToDetermineIfAssociationIsValidAtRuntime", System.Globalization.CultureInfo.InvariantCulture);
         }
-        return rpex.AddMetadata();
+        return pageException.AddMetadata();
     }
     [ExceptionDisplay("Client-Page-69296AE1", "69296AE1", "Client", "Page", "FailedToDetermineIfEngagementActivitysAssociationIsValidAtRuntime", "PagePelneRexException")]
     public static PagePelneRexException FailedToDetermineIfEngagementActivitysAssociationIsValidAtRuntime(Exception exception)
     {
-        var rpex = new PagePelneRexException(PelneRexExceptions.Page.FailedToDetermineIfEngagementActivitysAssociationIsValidAtRuntime, exception)
+        var pageException = new PagePelneRexException(PelneRexExceptions.Page.FailedToDetermineIfEngagementActivitysAssociationIsValidAtRuntime, exception)
         {
             ExceptionCode = "Client-Page-69296AE1",
             ResourceKey = "FailedToDetermineIfEngagementActivitysAssociationIsValidAtRuntime",
@@ -414,9 +414,9 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToDetermineIfEngagementActivitysAssociationIsValidAtRuntime", System.Globalization.CultureInfo.InvariantCulture);
+            pageException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToDetermineIfEngagementActivitysAssociationIsValidAtRuntime", System.Globalization.CultureInfo.InvariantCulture);
         }
-        return rpex.AddMetadata();
+        return pageException.AddMetadata();
     }
     /// <summary>
     /// This factory and the next one differ only by "The" in the name. Each has its own code and
@@ -425,7 +425,7 @@ public partial class PagePelneRexException : PelneRexException
     [ExceptionDisplay("Client-Page-A2A8AD0E", "A2A8AD0E", "Client", "Page", "FailedToCheckWhetherTheInteractionDesignerPageContainsTheStorageItem", "PagePelneRexException")]
     public static PagePelneRexException FailedToCheckWhetherTheInteractionDesignerPageContainsTheStorageItem(Exception exception)
     {
-        var rpex = new PagePelneRexException(PelneRexExceptions.Page.FailedToCheckWhetherTheInteractionDesignerPageContainsTheStorageItem, exception)
+        var pageException = new PagePelneRexException(PelneRexExceptions.Page.FailedToCheckWhetherTheInteractionDesignerPageContainsTheStorageItem, exception)
         {
             ExceptionCode = "Client-Page-A2A8AD0E",
             ResourceKey = "FailedToCheckWhetherTheInteractionDesignerPageContainsTheStorageItem",
@@ -434,9 +434,9 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWhetherTheInteractionDesignerPageContainsTheStorageItem", System.Globalization.CultureInfo.InvariantCulture);
+            pageException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWhetherTheInteractionDesignerPageContainsTheStorageItem", System.Globalization.CultureInfo.InvariantCulture);
         }
-        return rpex.AddMetadata();
+        return pageException.AddMetadata();
     }
     /// <summary>
     /// This is a separate entry from the "TheInteractionDesignerPage" variant above. It must keep
@@ -445,7 +445,7 @@ public partial class PagePelneRexException : PelneRexException
     [ExceptionDisplay("Client-Page-F72A710C", "F72A710C", "Client", "Page", "FailedToCheckWhetherInteractionDesignerPageContainsStorageItem", "PagePelneRexException")]
     public static PagePelneRexException FailedToCheckWhetherInteractionDesignerPageContainsStorageItem(Exception exception)
     {
-        var rpex = new PagePelneRexException(PelneRexExceptions.Page.FailedToCheckWhetherInteractionDesignerPageContainsStorageItem, exception)
+        var pageException = new PagePelneRexException(PelneRexExceptions.Page.FailedToCheckWhetherInteractionDesignerPageContainsStorageItem, exception)
         {
             ExceptionCode = "Client-Page-F72A710C",
             ResourceKey = "FailedToCheckWhetherInteractionDesignerPageContainsStorageItem",
@@ -454,14 +454,14 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWhetherInteractionDesignerPageContainsStorageItem", System.Globalization.CultureInfo.InvariantCulture);
+            pageException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWhetherInteractionDesignerPageContainsStorageItem", System.Globalization.CultureInfo.InvariantCulture);
         }
-        return rpex.AddMetadata();
+        return pageException.AddMetadata();
     }
     [ExceptionDisplay("Client-Page-6E25CC9A", "6E25CC9A", "Client", "Page", "FailedToCheckWhetherEngagementGroupDesignerPageContainsStorageItem", "PagePelneRexException")]
     public static PagePelneRexException FailedToCheckWhetherEngagementGroupDesignerPageContainsStorageItem(Exception exception)
     {
-        var rpex = new PagePelneRexException(PelneRexExceptions.Page.FailedToCheckWhetherEngagementGroupDesignerPageContainsStorageItem, exception)
+        var pageException = new PagePelneRexException(PelneRexExceptions.Page.FailedToCheckWhetherEngagementGroupDesignerPageContainsStorageItem, exception)
         {
             ExceptionCode = "Client-Page-6E25CC9A",
             ResourceKey = "FailedToCheckWhetherEngagementGroupDesignerPageContainsStorageItem",
@@ -470,9 +470,9 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWhetherEngagementGroupDesignerPageContainsStorageItem", System.Globalization.CultureInfo.InvariantCulture);
+            pageException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToCheckWhetherEngagementGroupDesignerPageContainsStorageItem", System.Globalization.CultureInfo.InvariantCulture);
         }
-        return rpex.AddMetadata();
+        return pageException.AddMetadata();
     }
     /// <summary>
     /// This is the last factory in the class. A new one should copy this shape in full: the
@@ -481,7 +481,7 @@ public partial class PagePelneRexException : PelneRexException
     [ExceptionDisplay("Client-Page-1B1B6937", "1B1B6937", "Client", "Page", "FailedToDetermineIfTheStorageItemProvidedIsContainedWithinThisPage", "PagePelneRexException")]
     public static PagePelneRexException FailedToDetermineIfTheStorageItemProvidedIsContainedWithinThisPage(Exception exception)
     {
-        var rpex = new PagePelneRexException(PelneRexExceptions.Page.FailedToDetermineIfTheStorageItemProvidedIsContainedWithinThisPage, exception)
+        var pageException = new PagePelneRexException(PelneRexExceptions.Page.FailedToDetermineIfTheStorageItemProvidedIsContainedWithinThisPage, exception)
         {
             ExceptionCode = "Client-Page-1B1B6937",
             ResourceKey = "FailedToDetermineIfTheStorageItemProvidedIsContainedWithinThisPage",
@@ -490,8 +490,8 @@ public partial class PagePelneRexException : PelneRexException
         };
         if (!PelneRexExceptions.Page.Culture.IsInvariantUICulture())
         {
-            rpex.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToDetermineIfTheStorageItemProvidedIsContainedWithinThisPage", System.Globalization.CultureInfo.InvariantCulture);
+            pageException.InvariantMessage = PelneRexExceptions.Page.ResourceManager.GetString("FailedToDetermineIfTheStorageItemProvidedIsContainedWithinThisPage", System.Globalization.CultureInfo.InvariantCulture);
         }
-        return rpex.AddMetadata();
+        return pageException.AddMetadata();
     }
 }

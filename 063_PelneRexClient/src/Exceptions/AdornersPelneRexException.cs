@@ -46,15 +46,15 @@ namespace PelneRex.Client.Exceptions
         [ExceptionDisplay("Client-Adorners-0000000", "0000000", "Client", "Adorners", "WithMessage", "AdornersPelneRexException")]
         public static AdornersPelneRexException WithMessage(string message)
         {
-            var annex = new AdornersPelneRexException(message);
+            var result = new AdornersPelneRexException(message);
             // Callers get back the result of AddMetadata rather than the bare instance.
-            return annex.AddMetadata();
+            return result.AddMetadata();
         }
 
         public static AdornersPelneRexException WithMessage(string message, System.Exception exception)
         {
-            var annex = new AdornersPelneRexException(message, exception);
-            return annex.AddMetadata();
+            var result = new AdornersPelneRexException(message, exception);
+            return result.AddMetadata();
         }
 
     }

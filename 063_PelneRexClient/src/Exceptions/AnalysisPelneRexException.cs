@@ -45,14 +45,14 @@ namespace PelneRex.Client.Exceptions
         [ExceptionDisplay("Client-Analysis-0000000", "0000000", "Client", "Analysis", "WithMessage", "AnalysisPelneRexException")]
         public static AnalysisPelneRexException WithMessage(string message)
         {
-            var annex = new AnalysisPelneRexException(message);
-            return annex.AddMetadata();
+            var result = new AnalysisPelneRexException(message);
+            return result.AddMetadata();
         }
 
         public static AnalysisPelneRexException WithMessage(string message, System.Exception exception)
         {
-            var annex = new AnalysisPelneRexException(message, exception);
-            return annex.AddMetadata();
+            var result = new AnalysisPelneRexException(message, exception);
+            return result.AddMetadata();
         }
 
         /// <summary>
@@ -68,7 +68,7 @@ namespace PelneRex.Client.Exceptions
             var message = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Analysis.FailedToDetermineOfVennsetUniverseIsUnderCurrentMousePoint;
             // The object initializer runs after the constructor, so these values replace its
             // generic code and DynamicMessage key.
-            var annex = new AnalysisPelneRexException(message, exception)
+            var result = new AnalysisPelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Analysis-572986F6",
                 ResourceKey = "FailedToDetermineOfVennsetUniverseIsUnderCurrentMousePoint",
@@ -81,9 +81,9 @@ namespace PelneRex.Client.Exceptions
             {
                 // The key string must match the property name read above, or the two texts come
                 // from different entries.
-                annex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToDetermineOfVennsetUniverseIsUnderCurrentMousePoint", global::System.Globalization.CultureInfo.InvariantCulture);
+                result.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToDetermineOfVennsetUniverseIsUnderCurrentMousePoint", global::System.Globalization.CultureInfo.InvariantCulture);
             }
-            return annex.AddMetadata();
+            return result.AddMetadata();
         }
 
         /// <summary>
@@ -94,7 +94,7 @@ namespace PelneRex.Client.Exceptions
         {
             
             var message = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Analysis.FailedToFindAllVennsetObjectsUnderCurrentMousePoint;
-            var annex = new AnalysisPelneRexException(message, exception)
+            var result = new AnalysisPelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Analysis-F11B9F77",
                 ResourceKey = "FailedToFindAllVennsetObjectsUnderCurrentMousePoint",
@@ -105,9 +105,9 @@ namespace PelneRex.Client.Exceptions
             // invariant.
             if (!global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Analysis.Culture.IsInvariantUICulture())
             {
-                annex.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToFindAllVennsetObjectsUnderCurrentMousePoint", global::System.Globalization.CultureInfo.InvariantCulture);
+                result.InvariantMessage = global::PelneRex.Client.Exceptions.Globalization.PelneRexExceptions.Analysis.ResourceManager.GetString("FailedToFindAllVennsetObjectsUnderCurrentMousePoint", global::System.Globalization.CultureInfo.InvariantCulture);
             }
-            return annex.AddMetadata();
+            return result.AddMetadata();
         }
 
     }

@@ -76,7 +76,7 @@ namespace PelneRex.Client.Exceptions
             var message = PelneRexExceptions.CellListTemplateDesigner.FailedToUpdateListOfAvailableselectedValuesForSelectionDimension;
             // The initializer runs after the constructor, so these values replace the generic
             // "DynamicMessage" key and the 0000000 code.
-            var re = new CellListTemplateDesignerPelneRexException(message, exception)
+            var result = new CellListTemplateDesignerPelneRexException(message, exception)
             {
                 ExceptionCode = "Client-CellListTemplateDesigner-259E8EC9",
                 ResourceKey = "FailedToUpdateListOfAvailableselectedValuesForSelectionDimension",
@@ -89,18 +89,18 @@ namespace PelneRex.Client.Exceptions
             {
                 // GetString with the invariant culture reads the invariant resources, so the text
                 // comes back untranslated.
-                re.InvariantMessage = PelneRexExceptions.CellListTemplateDesigner.ResourceManager.GetString("FailedToUpdateListOfAvailableselectedValuesForSelectionDimension", System.Globalization.CultureInfo.InvariantCulture);
+                result.InvariantMessage = PelneRexExceptions.CellListTemplateDesigner.ResourceManager.GetString("FailedToUpdateListOfAvailableselectedValuesForSelectionDimension", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Metadata is added last so it sees the final code and key rather than the
             // constructor's generic ones.
-            return re.AddMetadata<CellListTemplateDesignerPelneRexException>();
+            return result.AddMetadata<CellListTemplateDesignerPelneRexException>();
         }
 
         [ExceptionDisplay("Client-CellListTemplateDesigner-4D2E514F", "4D2E514F", "Client", "CellListTemplateDesigner", "FailedToUpdateListOfSelectedValues", "CellListTemplateDesignerPelneRexException")]
         public static CellListTemplateDesignerPelneRexException FailedToUpdateListOfSelectedValues(Exception exception)
         {
             var message = PelneRexExceptions.CellListTemplateDesigner.FailedToUpdateListOfSelectedValues;
-            var re = new CellListTemplateDesignerPelneRexException(message, exception)
+            var result = new CellListTemplateDesignerPelneRexException(message, exception)
             {
                 ExceptionCode = "Client-CellListTemplateDesigner-4D2E514F",
                 ResourceKey = "FailedToUpdateListOfSelectedValues",
@@ -109,16 +109,16 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.CellListTemplateDesigner.Culture.IsInvariantUICulture())
             {
-                re.InvariantMessage = PelneRexExceptions.CellListTemplateDesigner.ResourceManager.GetString("FailedToUpdateListOfSelectedValues", System.Globalization.CultureInfo.InvariantCulture);
+                result.InvariantMessage = PelneRexExceptions.CellListTemplateDesigner.ResourceManager.GetString("FailedToUpdateListOfSelectedValues", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return re.AddMetadata<CellListTemplateDesignerPelneRexException>();
+            return result.AddMetadata<CellListTemplateDesignerPelneRexException>();
         }
 
         [ExceptionDisplay("Client-CellListTemplateDesigner-DA19C2AF", "DA19C2AF", "Client", "CellListTemplateDesigner", "FailedToUpdateListOfSelectedValuesForDimensionProvided", "CellListTemplateDesignerPelneRexException")]
         public static CellListTemplateDesignerPelneRexException FailedToUpdateListOfSelectedValuesForDimensionProvided(Exception exception)
         {
             var message = PelneRexExceptions.CellListTemplateDesigner.FailedToUpdateListOfSelectedValuesForDimensionProvided;
-            var re = new CellListTemplateDesignerPelneRexException(message, exception)
+            var result = new CellListTemplateDesignerPelneRexException(message, exception)
             {
                 ExceptionCode = "Client-CellListTemplateDesigner-DA19C2AF",
                 ResourceKey = "FailedToUpdateListOfSelectedValuesForDimensionProvided",
@@ -127,9 +127,9 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.CellListTemplateDesigner.Culture.IsInvariantUICulture())
             {
-                re.InvariantMessage = PelneRexExceptions.CellListTemplateDesigner.ResourceManager.GetString("FailedToUpdateListOfSelectedValuesForDimensionProvided", System.Globalization.CultureInfo.InvariantCulture);
+                result.InvariantMessage = PelneRexExceptions.CellListTemplateDesigner.ResourceManager.GetString("FailedToUpdateListOfSelectedValuesForDimensionProvided", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return re.AddMetadata<CellListTemplateDesignerPelneRexException>();
+            return result.AddMetadata<CellListTemplateDesignerPelneRexException>();
         }
     }
 }

@@ -76,7 +76,7 @@ namespace PelneRex.Client.Exceptions
             var message = PelneRexExceptions.ChannelAdmin.FailedToCreateNewAtlChannelObject;
             // Initializer values override the constructor's generic key and code, so the order of
             // construction matters here.
-            var re = new ChannelAdminPelneRexException(message, exception)
+            var result = new ChannelAdminPelneRexException(message, exception)
             {
                 ExceptionCode = "Client-ChannelAdmin-8389D5AF",
                 ResourceKey = "FailedToCreateNewAtlChannelObject",
@@ -89,17 +89,17 @@ namespace PelneRex.Client.Exceptions
             {
                 // The key string must name an existing entry in the ChannelAdmin resource, or the
                 // invariant copy has nothing behind it.
-                re.InvariantMessage = PelneRexExceptions.ChannelAdmin.ResourceManager.GetString("FailedToCreateNewAtlChannelObject", System.Globalization.CultureInfo.InvariantCulture);
+                result.InvariantMessage = PelneRexExceptions.ChannelAdmin.ResourceManager.GetString("FailedToCreateNewAtlChannelObject", System.Globalization.CultureInfo.InvariantCulture);
             }
             // Metadata is attached after every field is final, including InvariantMessage.
-            return re.AddMetadata<ChannelAdminPelneRexException>();
+            return result.AddMetadata<ChannelAdminPelneRexException>();
         }
 
         [ExceptionDisplay("Client-ChannelAdmin-8D3C96CF", "8D3C96CF", "Client", "ChannelAdmin", "FailedToCreateNewDataExtractChannelObject", "ChannelAdminPelneRexException")]
         public static ChannelAdminPelneRexException FailedToCreateNewDataExtractChannelObject(Exception exception)
         {
             var message = PelneRexExceptions.ChannelAdmin.FailedToCreateNewDataExtractChannelObject;
-            var re = new ChannelAdminPelneRexException(message, exception)
+            var result = new ChannelAdminPelneRexException(message, exception)
             {
                 ExceptionCode = "Client-ChannelAdmin-8D3C96CF",
                 ResourceKey = "FailedToCreateNewDataExtractChannelObject",
@@ -108,16 +108,16 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.ChannelAdmin.Culture.IsInvariantUICulture())
             {
-                re.InvariantMessage = PelneRexExceptions.ChannelAdmin.ResourceManager.GetString("FailedToCreateNewDataExtractChannelObject", System.Globalization.CultureInfo.InvariantCulture);
+                result.InvariantMessage = PelneRexExceptions.ChannelAdmin.ResourceManager.GetString("FailedToCreateNewDataExtractChannelObject", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return re.AddMetadata<ChannelAdminPelneRexException>();
+            return result.AddMetadata<ChannelAdminPelneRexException>();
         }
 
         [ExceptionDisplay("Client-ChannelAdmin-A2ACA6C8", "A2ACA6C8", "Client", "ChannelAdmin", "FailedToCreateNewRealtimeCacheChannel", "ChannelAdminPelneRexException")]
         public static ChannelAdminPelneRexException FailedToCreateNewRealtimeCacheChannel(Exception exception)
         {
             var message = PelneRexExceptions.ChannelAdmin.FailedToCreateNewRealtimeCacheChannel;
-            var re = new ChannelAdminPelneRexException(message, exception)
+            var result = new ChannelAdminPelneRexException(message, exception)
             {
                 ExceptionCode = "Client-ChannelAdmin-A2ACA6C8",
                 ResourceKey = "FailedToCreateNewRealtimeCacheChannel",
@@ -126,16 +126,16 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.ChannelAdmin.Culture.IsInvariantUICulture())
             {
-                re.InvariantMessage = PelneRexExceptions.ChannelAdmin.ResourceManager.GetString("FailedToCreateNewRealtimeCacheChannel", System.Globalization.CultureInfo.InvariantCulture);
+                result.InvariantMessage = PelneRexExceptions.ChannelAdmin.ResourceManager.GetString("FailedToCreateNewRealtimeCacheChannel", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return re.AddMetadata<ChannelAdminPelneRexException>();
+            return result.AddMetadata<ChannelAdminPelneRexException>();
         }
 
         [ExceptionDisplay("Client-ChannelAdmin-ADE0519B", "ADE0519B", "Client", "ChannelAdmin", "FailedToCreateNewTranspromoChannelObject", "ChannelAdminPelneRexException")]
         public static ChannelAdminPelneRexException FailedToCreateNewTranspromoChannelObject(Exception exception)
         {
             var message = PelneRexExceptions.ChannelAdmin.FailedToCreateNewTranspromoChannelObject;
-            var re = new ChannelAdminPelneRexException(message, exception)
+            var result = new ChannelAdminPelneRexException(message, exception)
             {
                 ExceptionCode = "Client-ChannelAdmin-ADE0519B",
                 ResourceKey = "FailedToCreateNewTranspromoChannelObject",
@@ -144,16 +144,16 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.ChannelAdmin.Culture.IsInvariantUICulture())
             {
-                re.InvariantMessage = PelneRexExceptions.ChannelAdmin.ResourceManager.GetString("FailedToCreateNewTranspromoChannelObject", System.Globalization.CultureInfo.InvariantCulture);
+                result.InvariantMessage = PelneRexExceptions.ChannelAdmin.ResourceManager.GetString("FailedToCreateNewTranspromoChannelObject", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return re.AddMetadata<ChannelAdminPelneRexException>();
+            return result.AddMetadata<ChannelAdminPelneRexException>();
         }
 
         [ExceptionDisplay("Client-ChannelAdmin-2F771806", "2F771806", "Client", "ChannelAdmin", "FailedToCreateNewWebChannelObject", "ChannelAdminPelneRexException")]
         public static ChannelAdminPelneRexException FailedToCreateNewWebChannelObject(Exception exception)
         {
             var message = PelneRexExceptions.ChannelAdmin.FailedToCreateNewWebChannelObject;
-            var re = new ChannelAdminPelneRexException(message, exception)
+            var result = new ChannelAdminPelneRexException(message, exception)
             {
                 ExceptionCode = "Client-ChannelAdmin-2F771806",
                 ResourceKey = "FailedToCreateNewWebChannelObject",
@@ -162,9 +162,9 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.ChannelAdmin.Culture.IsInvariantUICulture())
             {
-                re.InvariantMessage = PelneRexExceptions.ChannelAdmin.ResourceManager.GetString("FailedToCreateNewWebChannelObject", System.Globalization.CultureInfo.InvariantCulture);
+                result.InvariantMessage = PelneRexExceptions.ChannelAdmin.ResourceManager.GetString("FailedToCreateNewWebChannelObject", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return re.AddMetadata<ChannelAdminPelneRexException>();
+            return result.AddMetadata<ChannelAdminPelneRexException>();
         }
 
         /// <summary>
@@ -175,7 +175,7 @@ namespace PelneRex.Client.Exceptions
         public static ChannelAdminPelneRexException FailedToInitializeFtpLocationsWhenLoadingDataExtractChannelAdminPage(Exception exception)
         {
             var message = PelneRexExceptions.ChannelAdmin.FailedToInitializeFtpLocationsWhenLoadingDataExtractChannelAdminPage;
-            var re = new ChannelAdminPelneRexException(message, exception)
+            var result = new ChannelAdminPelneRexException(message, exception)
             {
                 ExceptionCode = "Client-ChannelAdmin-B1BD6622",
                 ResourceKey = "FailedToInitializeFtpLocationsWhenLoadingDataExtractChannelAdminPage",
@@ -186,9 +186,9 @@ namespace PelneRex.Client.Exceptions
             {
                 // Passes the invariant culture to GetString, so the text it returns does not depend
                 // on the thread's current UI culture.
-                re.InvariantMessage = PelneRexExceptions.ChannelAdmin.ResourceManager.GetString("FailedToInitializeFtpLocationsWhenLoadingDataExtractChannelAdminPage", System.Globalization.CultureInfo.InvariantCulture);
+                result.InvariantMessage = PelneRexExceptions.ChannelAdmin.ResourceManager.GetString("FailedToInitializeFtpLocationsWhenLoadingDataExtractChannelAdminPage", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return re.AddMetadata<ChannelAdminPelneRexException>();
+            return result.AddMetadata<ChannelAdminPelneRexException>();
         }
     }
 }

@@ -63,7 +63,7 @@ namespace PelneRex.Client.Exceptions
         public static ChartingPelneRexException FailedToHandleChangeInStateresults(Exception exception)
         {
             var message = PelneRexExceptions.Charting.FailedToHandleChangeInStateresults;
-            var re = new ChartingPelneRexException(message, exception)
+            var result = new ChartingPelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Charting-439FE09E",
                 ResourceKey = "FailedToHandleChangeInStateresults",
@@ -74,9 +74,9 @@ namespace PelneRex.Client.Exceptions
             // the invariant UI culture; otherwise it stays unset.
             if (!PelneRexExceptions.Charting.Culture.IsInvariantUICulture())
             {
-                re.InvariantMessage = PelneRexExceptions.Charting.ResourceManager.GetString("FailedToHandleChangeInStateresults", System.Globalization.CultureInfo.InvariantCulture);
+                result.InvariantMessage = PelneRexExceptions.Charting.ResourceManager.GetString("FailedToHandleChangeInStateresults", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return re.AddMetadata<ChartingPelneRexException>();
+            return result.AddMetadata<ChartingPelneRexException>();
         }
 
         /// <summary>
@@ -87,7 +87,7 @@ namespace PelneRex.Client.Exceptions
         public static ChartingPelneRexException FailedToHandleChangeInStateresultsUpdate(Exception exception)
         {
             var message = PelneRexExceptions.Charting.FailedToHandleChangeInStateresultsUpdate;
-            var re = new ChartingPelneRexException(message, exception)
+            var result = new ChartingPelneRexException(message, exception)
             {
                 ExceptionCode = "Client-Charting-2B39549F",
                 ResourceKey = "FailedToHandleChangeInStateresultsUpdate",
@@ -96,9 +96,9 @@ namespace PelneRex.Client.Exceptions
             };
             if (!PelneRexExceptions.Charting.Culture.IsInvariantUICulture())
             {
-                re.InvariantMessage = PelneRexExceptions.Charting.ResourceManager.GetString("FailedToHandleChangeInStateresultsUpdate", System.Globalization.CultureInfo.InvariantCulture);
+                result.InvariantMessage = PelneRexExceptions.Charting.ResourceManager.GetString("FailedToHandleChangeInStateresultsUpdate", System.Globalization.CultureInfo.InvariantCulture);
             }
-            return re.AddMetadata<ChartingPelneRexException>();
+            return result.AddMetadata<ChartingPelneRexException>();
         }
     }
 }
