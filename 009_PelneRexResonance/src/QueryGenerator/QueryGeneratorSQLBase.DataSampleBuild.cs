@@ -372,7 +372,7 @@ namespace PelneRex.Resonance.QueryGenerator {
                         // and the name-based ordering.
                         queries.Add($"SELECT {GetDataSampleQueries_ColumnDisplayNames(sampler, fieldNames)} FROM {GetDatabaseObjectIndentifier(this.WriteSchema)}.{tempTable}{sortByColumnName}");
                     } else if (tempTable == saveTable) {
-                        // A new output table was made as the temp table itself (see step 1): its rows are in it already.
+                        // A new output table was made as the temp table itself (where source and destination are set, above): its rows are in it already.
                     } else if (sampler is DataSamplerTable) {
                         DataSamplerTable df = (DataSamplerTable)sampler;
 
